@@ -1,0 +1,23 @@
+using ConfigurationCoreLib;
+using ConfigurationCoreLib.Xml;
+using GlacialComponents.Controls.GlacialList;
+using GlacialComponents.Controls.GlacialTreeList;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Forms.Controls;
+using System;
+using System.Windows.Forms;
+using Watchdog;
+using WiComm.Controls;
+using WiComm.h3gsm.Inmarsat;
+using WiComm.HTTP;
+using WiComm.Xml;
+
+namespace WiComm {
+    public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier {
+        /// <summary>
+        /// Explicit IScreen implementation that stores nothing itself; reads and writes go straight
+        /// to the base form's ExitProgrammingFlag, so both views always share one value.
+        /// </summary>
+        Boolean IScreen.ExitProgrammingFlag { get { return base.ExitProgrammingFlag; } set { base.ExitProgrammingFlag = value; } }
+    }
+}

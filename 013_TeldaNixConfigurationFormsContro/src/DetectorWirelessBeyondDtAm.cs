@@ -1,0 +1,189 @@
+#region Using
+
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Drawing;
+
+using TeldaNix.Configuration.Forms.Controls.Security.Properties;
+
+using CDICommonLib;
+
+#endregion
+
+namespace TeldaNix.Configuration.Forms.Controls.Security
+{
+  /// <summary>
+  /// Wireless detector picture with a blinking status mark. Its layout depends on the oldView
+  /// setting from the base panel.
+  /// </summary>
+  public class DetectorWirelessBeyondDtAm : AccessoriesStyleViewPanel, ICDI
+  {
+    #region Fields
+
+    /// <summary>
+    /// This is the colour the next paint uses: the status colour, or the blink colour during the
+    /// blink phase.
+    /// </summary>
+    private Color _draw_color     = Color.Lime;
+    private Color _status_color   = Color.Lime;
+    private Color _blink_color    = Color.Transparent;
+    private Timer _timer;
+    private bool  _blinked        = false;
+
+    private IContainer components;
+
+    #endregion
+
+    #region Constructor
+
+    public DetectorWirelessBeyondDtAm()
+    {
+      //Init timer.
+      _timer          = new Timer();
+      // Each phase lasts 500 milliseconds, so one full blink takes a second.
+      _timer.Interval = 500;
+      _timer.Enabled  = false;
+      _timer.Tick    += new EventHandler(this.OnTimerTick);
+
+      //Init styles.
+      this.SetStyle(ControlStyles.UserPaint |
+                    ControlStyles.SupportsTransparentBackColor |
+                    ControlStyles.AllPaintingInWmPaint |
+                    ControlStyles.DoubleBuffer, true);
+      // The transparent BackColor set below requires SupportsTransparentBackColor to be set first.
+      // Without it the assignment throws.
+      this.UpdateStyles();
+
+      InitializeComponent();
+
+      //Transparent background.
+      this.BackColor  = Color.Transparent;
+    }
+
+    #endregion
+
+    #region Members
+
+    //Timer event processing.
+    private void OnTimerTick(object sender, EventArgs e)
+    {
+      _blinked    = !_blinked;
+      _draw_color = (_blinked ? BlinkColor : StatusColor);
+      this.Invalidate();
+    }
+
+    public Color StatusColor
+    {
+      get { return _status_color; }
+
+      set
+      {
+        // The new status is drawn at once, mid-blink or after blinking stopped with the blink
+        // colour showing.
+        _draw_color   = value;
+        _status_color = value;
+        this.Invalidate();
+      }
+    }
+
+    public bool Blink
+    {
+      get { return _timer.Enabled; }
+      // Stopping does not restore the status colour. The next StatusColor assignment does.
+      set { _timer.Enabled = value; }
+    }
+
+    public int BlinkRate
+    {
+      get { return _timer.Interval; }
+      // The timer rejects values under 1.
+      set { _timer.Interval = value; }
+    }
+
+    #region ICDI Members
+
+    //Must be public
+    public TagMultiDetectorType MultiDetectorType { get; set; }
+
+    #endregion
+
+    #endregion
+
+    #region Properties
+
+    public Color BlinkColor
+    {
+      get { return _blink_color; }
+      // There is no repaint, so the new colour shows from the next tick. The default, Transparent,
+      // hides the mark in that phase.
+      set { _blink_color = value; }
+    }
+
+    #endregion
+
+    #region Event Handlers
+
+    protected override void OnResize(EventArgs eventargs)
+    {
+      //Resizing the control.
+      this.Size = (oldView ? Resources.Beyond_DT_AM.Size : size);
+      // In the old view the picture keeps its own size and is drawn one to one. Otherwise the base
+      // panel's size is used and the picture is stretched.
+      base.OnResize(eventargs);
+    }
+
+    //Paint the control.
+    protected override void OnPaint(PaintEventArgs e)
+    {
+      //Status indicator.
+      Rectangle indicator = (oldView ? new Rectangle(10, 5, 15, 17) : new Rectangle(8, 4, 9, 12));
+      // Each view has its own mark rectangle: 15 by 17 at 10,5 in the old view, or 9 by 12 at 8,4.
+      // The mark is filled under the picture.
+      e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+
+      //Picture.
+      e.Graphics.DrawImage(Resources.Beyond_DT_AM, this.ClientRectangle);
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+
+      base.Dispose(disposing);
+    }
+
+    #endregion
+
+    #region Component
+
+    #region Private Functions
+
+    //Component initialization.
+    private void InitializeComponent()
+    {
+      this.SuspendLayout();
+      this.Size = new Size(32, 32);
+      this.ResumeLayout(false);
+    }
+
+    #endregion
+
+    bool ICDI.Visible
+    {
+      get { return this.Visible; }
+      set { this.Visible = value; }
+    }
+
+    object ICDI.Tag
+    {
+      get { return this.Tag; }
+      set { this.Tag = value; }
+    }
+
+    #endregion
+  }
+}

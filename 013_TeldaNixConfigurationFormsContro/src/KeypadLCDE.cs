@@ -1,0 +1,181 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.ComponentModel;
+using CDICommonLib;
+using CDICommonLib.Controls;
+using TeldaNix.Configuration.Forms.Controls.Security.Properties;
+
+namespace TeldaNix.Configuration.Forms.Controls.Security
+{
+    /// <summary>
+    /// Keypad picture over a coloured status light that blinks between StatusColor and BlinkColor
+    /// while Blink is on.
+    /// </summary>
+    public class KeypadLCDE : Panel, ICDI
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        #region Fields...
+
+        private Color _draw_color;
+        private Color _status_color;
+        private Color _blink_color;
+
+        private Timer _timer;
+        private bool _blinked;
+        #endregion //Fields
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // KeypadLCDE
+            // 
+            this.Size = new System.Drawing.Size(32, 32);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        #region Constructor...
+
+        /// <summary>
+        /// Instance new control
+        /// </summary>
+        public KeypadLCDE()
+        {
+            _draw_color = Color.Lime;
+            _status_color = Color.Lime;
+            _blink_color = Color.Transparent;
+            _blinked = false;
+
+            _timer = new Timer();
+            _timer.Interval = 500;
+            _timer.Enabled = false;
+            _timer.Tick += new EventHandler(OnTimerTick);
+
+            // SupportsTransparentBackColor must be set before BackColor is set to
+            // Color.Transparent below, or that assignment throws.
+            SetStyle(ControlStyles.UserPaint |
+                  ControlStyles.SupportsTransparentBackColor |
+                  ControlStyles.AllPaintingInWmPaint |
+                  ControlStyles.DoubleBuffer, true);
+
+            UpdateStyles();
+            // The 32x32 size set here raises Resize, and OnResize replaces it with the fixed
+            // picture size.
+            InitializeComponent();
+
+            BackColor = Color.Transparent;
+        }
+        #endregion // Constructor
+
+        #region Methods...
+
+        /// <summary>
+        /// Each tick swaps the light between BlinkColor and StatusColor, so at the default 500 ms
+        /// one full on-off cycle takes 1000 ms.
+        /// </summary>
+        private void OnTimerTick(object sender, EventArgs e)
+        {
+            _blinked = !_blinked;
+            _draw_color = _blinked ? BlinkColor : StatusColor;
+
+            Invalidate();
+        }
+
+        public Color StatusColor
+        {
+            get { return _status_color; }
+            set
+            {
+                // Shows the new colour at once; a running blink keeps its current phase and
+                // returns to this colour on its StatusColor ticks.
+                _draw_color = value;
+                _status_color = value;
+                Invalidate();
+            }
+        }
+
+        public bool Blink
+        {
+            get { return _timer.Enabled; }
+            set { _timer.Enabled = value; }
+        }
+
+        /// <summary>
+        /// Milliseconds per blink phase; the Windows Forms Timer rejects values below 1.
+        /// </summary>
+        public int BlinkRate
+        {
+            get { return _timer.Interval; }
+            set { _timer.Interval = value; }
+        }
+
+        public TagMultiDetectorType MultiDetectorType { get; set; }
+
+        public Color BlinkColor
+        {
+            get { return _blink_color; }
+            set
+            {
+                // Nothing is repainted here; the new colour first shows on the next blink tick.
+                _blink_color = value;
+            }
+        }
+
+        protected override void OnResize(EventArgs eventargs)
+        {
+            // Setting Size raises Resize again only when the size changes, so this settles after
+            // one extra pass.
+            Size = Resources.flood_detector.Size;
+
+            base.OnResize(eventargs);
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            // The light spans x 12 to 26 and y 10 to 23 in client coordinates.
+            int x = 12, y = 10, wdt = 15, hgt = 14;
+            Rectangle light = new Rectangle(x, y, wdt, hgt);
+
+            // The light is filled before the picture is drawn over it, so it shows only where the
+            // picture leaves it uncovered.
+            e.Graphics.FillRectangle(new SolidBrush(_draw_color), light);
+            e.Graphics.DrawImage(Resources.Elegant_keypad, ClientRectangle);
+        }
+
+        #region ICDI interface...
+        bool ICDI.Visible
+        {
+            get { return Visible; }
+            set { Visible = value; }
+        }
+
+        object ICDI.Tag
+        {
+            get { return Tag; }
+            set { Tag = value; }
+        }
+
+        #endregion // ICDI interface!
+
+        #endregion // Methods!
+    }
+}

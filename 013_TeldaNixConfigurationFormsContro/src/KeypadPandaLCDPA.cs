@@ -1,0 +1,145 @@
+using CDICommonLib;
+using TeldaNix.Configuration.Forms.Controls.Security.Properties;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TeldaNix.Configuration.Forms.Controls.Security
+{
+    public class KeypadPandaLCDPA : Panel, ICDI
+    {
+        private Color _draw_color;
+        private Color _status_color;
+        private Color _blink_color;
+        private Timer _timer;
+        private bool _blinked;
+        private IContainer components = (IContainer)null;
+
+        public KeypadPandaLCDPA()
+        {
+            this._draw_color = Color.Lime;
+            this._status_color = Color.Lime;
+            this._blink_color = Color.Transparent;
+            this._blinked = false;
+            this._timer = new Timer();
+            this._timer.Interval = 500;
+            this._timer.Enabled = false;
+            this._timer.Tick += new EventHandler(this.OnTimerTick);
+            this.SetStyle(ControlStyles.DoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint, true);
+            this.UpdateStyles();
+            this.InitializeComponent();
+            this.BackColor = Color.Transparent;
+        }
+
+        private void OnTimerTick(object sender, EventArgs e)
+        {
+            this._blinked = !this._blinked;
+            this._draw_color = this._blinked ? this.BlinkColor : this.StatusColor;
+            this.Invalidate();
+        }
+
+        public Color StatusColor
+        {
+            get
+            {
+                return this._status_color;
+            }
+            set
+            {
+                this._draw_color = value;
+                this._status_color = value;
+                this.Invalidate();
+            }
+        }
+
+        public bool Blink
+        {
+            get
+            {
+                return this._timer.Enabled;
+            }
+            set
+            {
+                this._timer.Enabled = value;
+            }
+        }
+
+        public int BlinkRate
+        {
+            get
+            {
+                return this._timer.Interval;
+            }
+            set
+            {
+                this._timer.Interval = value;
+            }
+        }
+
+        public TagMultiDetectorType MultiDetectorType { get; set; }
+
+        public Color BlinkColor
+        {
+            get
+            {
+                return this._blink_color;
+            }
+            set
+            {
+                this._blink_color = value;
+            }
+        }
+
+        protected override void OnResize(EventArgs eventargs)
+        {
+            this.Size = Resources.KeypadPanda.Size;
+            base.OnResize(eventargs);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle rectangle = new Rectangle(10, 12, 13, 16);
+            e.Graphics.FillRectangle((Brush)new SolidBrush(this._draw_color), rectangle);
+            e.Graphics.DrawImage((Image)Resources.KeypadPanda, this.ClientRectangle);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.Size = new Size(32, 32);
+            this.ResumeLayout(false);
+        }
+
+        bool ICDI.Visible
+        {
+            get
+            {
+                return this.Visible;
+            }
+            set
+            {
+                this.Visible = value;
+            }
+        }
+
+        object ICDI.Tag
+        {
+            get
+            {
+                return this.Tag;
+            }
+            set
+            {
+                this.Tag = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace WiCommPro.VariantNames
+{
+	using System;
+
+	public class Common
+	{
+		public static Int32 NoneIndex
+		{
+			get
+			{
+				return -9999;
+			}
+		}
+	}
+}

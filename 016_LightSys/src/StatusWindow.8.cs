@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using TeldaNix.Configuration.Check;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Common.EventArgs;
+using TeldaNix.Configuration.CommunicationProtocols;
+using TeldaNix.Configuration.CommunicationProtocols.Custom_Events.Arguments;
+using TeldaNix.Configuration.Devices;
+using TeldaNix.Configuration.ErrorManager;
+using TeldaNix.Configuration.Forms.Builders;
+using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.CSP;
+using TeldaNix.Configuration.Forms;
+using TeldaNix.Configuration.Devices.Common;
+
+
+
+namespace LightSys
+{
+    public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier
+    {
+        /// <summary>
+        /// Explicit IScreen implementation that forwards to the FormEx flag, so both views share
+        /// one value.
+        /// </summary>
+        bool IScreen.ExitProgrammingFlag { set { base.ExitProgrammingFlag = value; } get { return base.ExitProgrammingFlag; } }
+
+        private static readonly decimal Lighsys2Version = 2.40M;
+        /// <summary>
+        /// Firmware version where partition trouble reporting changes; decimal holds 5.19 exactly.
+        /// </summary>
+        private static readonly decimal Lighsys5PartitionTroubel = 5.19M;
+        /// <summary>
+        /// The change a toggle is waiting for; zero means nothing is pending.
+        /// </summary>
+        private enum buttonStatusWaitChange
+        {
+            NotWatting = 0,
+            WaitForOn = 1,
+            WaitForOff = 2, 
+            WaitWrite = 3, 
+            WaitRead = 4
+        }
+    }
+}

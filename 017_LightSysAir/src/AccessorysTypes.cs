@@ -1,0 +1,65 @@
+using System;
+using CdiCommonLib.CommonUtils;
+using GlacialComponents.Controls.GlacialTreeList;
+using LightSysAir.AccessoriesRegularExpression;
+using LightSysAir.PublicVariables;
+using LightSysAir.Rs232;
+using TeldaNix.Configuration.Accessories;
+using TeldaNix.Configuration.Engine;
+using static GlacialComponents.Controls.GlacialTreeList.GLItem;
+
+namespace LightSysAir
+{
+    #region Enum
+    internal enum TagShowAccessories : int
+    {
+        Exist = 0,
+        NonExisting = 1,
+        All = 2
+    }
+
+    internal enum TagAutoLernPostBack : int
+    {
+        Allocation = 0,
+        Identification = 1
+    }
+
+
+    #endregion
+    /// <summary>
+    /// Categoty is spelled that way in the field name, and any code using it must match.
+    /// </summary>
+    internal struct AccessoryItem
+    {
+        public int Categoty;
+        public int Column;
+        public string Text;
+    }
+
+    /// <summary>
+    /// Describes one device allocation entry; Allocate and Connect are separate flags, so a device
+    /// can have either without the other.
+    /// </summary>
+    internal struct AllocDevice
+    {
+        public string Key;
+        public string Name;
+        public object Value;
+        public string VariantName;
+        public string Type;
+        public string Index;
+        public bool Allocate;
+        public bool Connect;
+        public TagScanAction Action;
+        public string Signature;
+    }
+
+    /// <summary>
+    /// CID is 0 and SIA is 1, so a zero-initialised value means CID.
+    /// </summary>
+    public enum TagReportCodesCommunicationFormat 
+    {
+        CID = 0,
+        SIA = 1
+    }
+}

@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using TeldaNix.Configuration.Common;
+using TeldaNix.ConfigurationCore;
+using TeldaNix.ConfigurationCore.DataObjects;
+using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.Forms.Utils;
+using TeldaNix.Configuration.Forms.Exceptions;
+using TeldaNix.Configuration.Forms.EventModel;
+using TeldaNix.Configuration.Forms.Controls.TreeView.Constraints;
+using LightSysAir.Properties;
+using Utils = TeldaNix.ConfigurationCore.Utils;
+using TeldaNix.Configuration.Forms.Controls.TabControl;
+using TeldaNix.Configuration.Forms.Controls.Button;
+using TeldaNix.Configuration.Forms.Controls.Tree;
+
+namespace LightSysAir
+{
+    public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
+    {
+        #region Constants
+
+        /// <summary>
+        /// Lowest panel firmware version from which wireless device signal levels can be read. The
+        /// m suffix keeps the value exact as a decimal, where a double would round it.
+        /// </summary>
+        private const decimal PanelVersionSupportWirelessDevicessSignalLevel = 3.01010001m;
+
+        #endregion
+
+        #region Implementation of IScreen
+
+        /// <summary>
+        /// Explicit implementation that stores nothing of its own, so the flag seen through IScreen
+        /// is always the base form's flag.
+        /// </summary>
+        bool IScreen.ExitProgrammingFlag
+        {
+            get { return base.ExitProgrammingFlag; }
+            set { base.ExitProgrammingFlag = value; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,642 @@
+namespace LightSysAir
+{
+    using System;
+    using System.CodeDom;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Resources;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using TeldaNix.Configuration.BaseClass;
+    using TeldaNix.Configuration.Common;
+    using TeldaNix.Configuration.Common.Constants;
+    using TeldaNix.Configuration.Data;
+    using TeldaNix.Configuration.Data.Authorization;
+    using TeldaNix.Configuration.Data.Device;
+    using TeldaNix.Configuration.Forms;
+    using TeldaNix.Configuration.Forms.Controls;
+    using TeldaNix.Configuration.Services;
+    using LightSysAir.Properties;
+
+    public partial class ReportCodesWindow : FormEx, IPopup
+    {
+        /// <summary>
+        /// Column and row indices below must match the order in which each list's columns and rows
+        /// are built, because cells are located by position only.
+        /// </summary>
+        private const int AlarmsColumnIndexHeader = 0;
+        private const int AlarmsColumnIndexEventCode = 1;
+        private const int AlarmsColumnIndexRestoreCode = 2;
+        /// <summary>
+        /// Row positions in the emergency list. Each row index is also passed on to look up that
+        /// row's stored setting name.
+        /// </summary>
+        private const int AlarmsRowIndexPanic = 0;
+        private const int AlarmsRowIndexFire = 1;
+        private const int AlarmsRowIndexMedical = 2;
+        private const int AlarmsRowIndexDuress = 3;
+        private const int AlarmsRowIndexBoxTamper = 4;
+        private const int AlarmsRowIndexConfirmedAlarm = 5;
+        private const int AlarmsRowIndexRecentClose = 6;
+        private const int ConfirmedHoldupAlarm = 7;
+        private const int MainColumnIndexHeader = 0;
+        private const int MainColumnIndexEventCode = 1;
+        private const int MainColumnIndexRestoreCode = 2;
+        private const int MainRowIndexLowBattery = 0;
+        private const int MainRowIndexACLoss = 1;
+        private const int MainRowIndexClockNoSet = 2;
+        private const int MainRowIndexPhoneTrouble = 3;
+        private const int MainRowIndexGsmTrouble = 4;
+        private const int MainRowIndexIpNetwork = 5;
+        private const int MainRowIndexFalseCodeFail = 6;
+        private const int MainRowIndexMS1Trouble = 7;
+        private const int MainRowIndexMS2Trouble = 8;
+        private const int MainRowIndexMS3Trouble = 9;
+        private const int MainRowIndexReceiverJamming = 10;
+        private const int UsersColumnIndexNumber = 0;
+        private const int UsersColumnIndexLabel = 1;
+        private const int UsersColumnIndexEventCode = 2;
+        private const int UsersColumnIndexRestoreCode = 3;
+        /// <summary>
+        /// The arm/disarm row constants are declared out of numeric order. Their values, not their
+        /// order here, give the row positions (key switch 0 through auto fail 5).
+        /// </summary>
+        private const int ArmDisarmRowIndexAuto = 1;
+        private const int ArmDisarmRowIndexAutoFail = 5;
+        private const int ArmDisarmRowIndexForce = 3;
+        private const int ArmDisarmRowIndexKeySwitch = 0;
+        private const int ArmDisarmRowIndexQuick = 4;
+        private const int ArmDisarmRowIndexRemote = 2;
+        private const string ClassName = "ReportCodesWindow";
+        private const int DetectorsColumnIndexNumber = 0;
+        private const int DetectorsColumnIndexLabel = 1;
+        private const int DetectorsColumnIndexAlarmEvent = 2;
+        private const int DetectorsColumnIndexAlarmRestore = 3;
+        private const int DetectorsColumnIndexTroubleEvent = 4;
+        private const int DetectorsColumnIndexTroubleRestore = 5;
+        private const int DetectorsColumnIndexBypassAlarm = 6;
+        private const int DetectorsColumnIndexTamperAlarm = 7;
+        private const int DetectorsColumnIndexTamperRestore = 8;
+        private const int DetectorsColumnIndexLowBatteryAlarm = 9;
+        private const int DetectorsColumnIndexLowBatteryRestore = 10;
+        private const int DetectorsOtherRowIndexZoneSoakTest = 0;
+        private const int DetectorsOtherRowIndexZoneLost = 1;
+        private const int DetectorsOtherRowIndexZoneSelfTest = 2;
+        private const int ColumnIndexHeadre = 0;
+        private const int ColumnIndexEventCode = 1;
+        private const int ColumnIndexRestoreCode = 2;
+        private const int MiscColumnIndexHeader = 0;
+        private const int MiscColumnIndexEventCode = 1;
+        private const int MiscColumnIndexRestoreCode = 2;
+        private const int MiscRowIndexEnterProg = 0;
+        private const int MiscRowIndexExitProg = 1;
+        private const int MiscRowIndexMsPeriodicTest = 2;
+        private const int MiscRowIndexMsKeepAlive = 3;
+        private const int MiscRowIndexSystemReset = 4;
+        private const int MiscRowIndexListenIn = 5;
+        private const int MiscRowIndexCancelReport = 6;
+        private const int MiscRowIndexWalkTest = 7;
+        private const int MiscRowIndexExitError = 8;
+        private const int MiscRowIndexEnterServiceMode = 9;
+        private const int MiscRowIndexExitServiceMode = 10;
+        /// <summary>
+        /// Position of the cloud reporting failure row in the miscellaneous list.
+        /// </summary>
+        private const int MiscRowIndexFailCloud = 11;//cloud reporting
+        private const int IoexpanderColumnIndexHeader = 0;
+        private const int IoexpanderColumnIndexEventCode = 1;
+        private const int IoexpanderColumnIndexRestoreCode = 2;
+        private const int IoexpanderRowIndexJamming = 4;
+        private const int KeypadColumnAccessoryHeader = 0;
+        private const int KeypadColumnAccessoryEventCode = 1;
+        private const int KeypadColumnAccessoryRestoreCode = 2;
+        private const int OutputExpenderColumnAccessoryNumber = 0;
+        private const int OutputExpenderColumnAccessoryTamper = 1;
+        private const int OutputExpenderColumnAccessoryTamperRestore = 2;
+        private const int SounderColumnAccessoryNumber = 0;
+        private const int SounderColumnAccessoryTamper = 1;
+        private const int SounderColumnAccessoryTamperRestore = 2;
+        private const int SounderColumnAccessoryLowBattery = 3;
+        private const int SounderColumnAccessoryLowBatteryRestore = 4;
+        private const int SounderColumnAccessoryBellTrouble = 5;
+        private const int SounderColumnAccessoryBellTroubleRestore = 6;
+        private const int ReceiverColumnAccessoryNumber = 0;
+        private const int ReceiverColumnAccessoryJamming = 1;
+        private const int ReceiverColumnAccessoryJammingRestore = 2;
+        private const int RemoteControlColumnAccessoryNumber = 0;
+        private const int RemoteControlColumnAccessoryLabel = 1;
+        private const int RemoteControlColumnAccessoryArm = 2;
+        private const int RemoteControlColumnAccessoryDisArm = 3;
+        private const int RemoteControlColumnAccessoryLowBattery = 4;
+        private const int RemoteControlColumnAccessoryLowBatteryRestore = 5;
+        private const int VoiceModuleColumnAccessoryNumber = 0;
+        private const int VoiceModuleColumnAccessoryTamper = 1;
+        private const int VoiceModuleColumnAccessoryTamperRestore = 2;
+        private const int BusExpanderColumnAccessoryNumber = 0;
+        private const int BusExpanderColumnAccessoryTamper = 1;
+        private const int BusExpanderColumnAccessoryTamperRestore = 2;
+        private const int ProximityKeyReaderColumnAccessoryNumber = 0;
+        private const int ProximityKeyReaderColumnAccessoryTamper = 1;
+        private const int ProximityKeyReaderColumnAccessoryTamperRestore = 2;
+        private const int IoexpanderRowIndexLoss = 2;
+        private const int IoexpanderRowIndexLowBattery = 1;
+        private const int IoexpanderRowIndexTamper = 0;
+        private const int IoexpanderRowIndexTrouble = 3;
+        private const int KeyfobColumnIndexArm = 2;
+        private const int KeyfobColumnIndexDisarm = 3;
+        private const int KeyfobColumnIndexLabel = 1;
+        private const int KeyfobColumnIndexLowBattery = 4;
+        private const int KeyfobColumnIndexLowBatteryRestore = 5;
+        private const int KeyfobColumnIndexNumber = 0;
+        /// <summary>
+        /// The Lead values tell the lookup helpers which table a cell belongs to. The helpers
+        /// receive the same row and column numbers for every table, so only this value tells one
+        /// table from another.
+        /// </summary>
+        private const int LeadEmergency = 1;
+        private const int LeadMainTrouble = 2;
+        private const int LeadArmDisarmUsers = 3;
+        private const int LeadArmDisarmOther = 4;
+        private const int LeadDetectors = 5;
+        private const int LeadDetectorsAll = 6;
+        private const int LeadMisc = 7;
+
+        private const int leadRepeaters = 8;
+        private const int LeadAccessories = 10;
+        private const int LeadKeypadCategory = 11;
+        private const int LeadOutputExpenderCategory = 12;
+        private const int LeadSounderCategory = 13;
+        private const int LeadRemoteControlCategory = 14;
+        private const int LeadProximityKeyReaderCategory = 15;
+
+        /// <summary>
+        /// The accessory category values are also the items' values in the category drop-down. In
+        /// the fixed-row tables, KeypadCategory (1) and OutputExpenderCategory (2) are passed as
+        /// column positions, matching the event code (1) and restore code (2) columns.
+        /// </summary>
+        private const int KeypadCategory = 1;
+        private const int OutputExpenderCategory = 2;
+        private const int SounderCategory = 3;
+        private const int RemoteControlCategory = 4;
+        private const int ProximityKeyReaderCategory = 5;
+
+        /// <summary>
+        /// Communication format selectors for the monitoring station codes.
+        /// </summary>
+        private const int MsFormatCid = 0;
+        private const int MsFormatSia = 1;
+        private const int SirenColumnIndexBellTrouble = 5;
+        private const int SirenColumnIndexBellTroubleRestore = 6;
+        private const int SirenColumnIndexAuxiliryTrouble = 7;
+        private const int SirenColumnIndexAuxiliryTroubleRestore = 8;
+        private const int SirenColumnIndexLowBattery = 3;
+        private const int SirenColumnIndexLowBatteryResore = 4;
+        private const int SirenColumnIndexNumber = 0;
+        private const int SirenColumnIndexTamper = 1;
+        private const int SirenColumnIndexTamperRestore = 2;
+        private const int RepeaterColumnIndexHeader = 0;
+        private const int RepeaterColumnIndexEventCode = 1;
+        private const int RepeaterColumnIndexRestoreCode = 2;
+        private const int RepeaterRowIndexTamper = 0;
+        private const int RepeaterRowIndexLowBattery = 1;
+        private const int RepeaterRowIndexLoss = 2;
+        private const int RepeaterRowIndexAc = 3;
+        private const int RepeaterRowIndexJammimg = 4;
+        private const int RepeaterRowIndexBatteryChargeTrouble=5;
+        /// <summary>
+        /// Static, so every window of this type shares one logger instance. It is fetched once, by
+        /// the first window created.
+        /// </summary>
+        private static RalnotixLoggingClass _ralnotixLoggingClass;
+        private readonly TagReportCodesCommunicationFormat _format;
+        private readonly IScreen _parentUi;
+        private Assistant _assistant;
+        private TeldaNix.Configuration.Data.Authorization.Screen _authorizeScreen;
+        private Device _device;
+        private bool _editable;
+        private bool _online;
+        private decimal _deviceVer;
+        private BankStorage _bank;
+        private readonly List<AccessoryItem> _headerTable;
+        private IContainer components;
+        private Panel panel1;
+        private Panel panel2;
+        private Panel panel6;
+        private ButtonBlack buttonCancel;
+        private ButtonBlack buttonOK;
+        private Panel panelButtonRAlign;
+        private Panel panel4;
+        private GPanel gpanel1;
+        private Panel panel21;
+        private Panel panel8;
+        private Panel panel15;
+        private Panel panel16;
+        private Panel panel17;
+        private RangedNumericUpDown rangedNumericUpDownVoiceMessageReccurrenc;
+        private Label label4;
+        private RangedNumericUpDown numericUpDownFollowMeRetries;
+        private Label labelKeepAlive;
+        private Panel panel18;
+        private Label label3;
+        private Panel panel19;
+        private Panel panel12;
+        private Panel panel3;
+        private Panel panel5;
+        private CheckBox checkBoxDisarmStopFM;
+        private CheckBox checkBoxFollowMeEnable;
+        private Panel panel7;
+        private Label labelControls;
+        private Panel panel9;
+        private Panel panel10;
+        private TeldaNix.Configuration.Forms.Controls.TabControl tabControl1;
+        private TabPage tabPageMain;
+        private TabPage tabPageArmDisarm;
+        private Panel panel53;
+        private Panel panel54;
+        private Panel panel55;
+        private Panel panel56;
+        private Label label11;
+        private Panel panel66;
+        private Panel panel57;
+        private GLListView glacialListViewArmDisarmUsers;
+        private Panel panel58;
+        private Panel panel59;
+        private Panel panel60;
+        private GLListView glacialListViewArmDisarmOther;
+        private Panel panel67;
+        private Label label12;
+        private Panel panel74;
+        private Panel panel23;
+        private Panel panel11;
+        private Panel panel13;
+        private Panel panel14;
+        private GLListView glacialListViewMainTroubles;
+        private Panel panel20;
+        private Label label1;
+        private Panel panel69;
+        private TabPage tabPageDetectors;
+        private GLListView glacialListViewDetectors;
+        private Panel panel30;
+        private Panel panel43;
+        private Panel panel52;
+        private Panel panel61;
+        private Label label13;
+        private Panel panel62;
+        private TabPage tabPageAlarms;
+        private TabPage tabPageMisc;
+        private Panel panel24;
+        private Panel panel26;
+        private Panel panel28;
+        private Panel panel27;
+        private GLListView glacialListViewEmergency;
+        private Panel panel68;
+        private Label label5;
+        private Panel panel72;
+        private Panel panel25;
+        private Panel panel63;
+        private Panel panel64;
+        private GLListView glacialListViewMiscellanaeous;
+        private Panel panel65;
+        private Label label2;
+        private Panel panel70;
+        private ContextMenuStrip contextMenuStripGridBased;
+        private ToolStripMenuItem sendGridBasedtoolStripMenuItem;
+        private ToolStripMenuItem receiveGridBasedtoolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripMenuItem restoreDefaultsGridBasedtoolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator3;
+        private ToolStripMenuItem copyTextGridBasedtoolStripMenuItem;
+        private Panel panel73;
+        private Panel panel75;
+        private Panel panel76;
+        private Panel panel77;
+        private GLListView glacialListViewDetectorsOther;
+        private Panel panel78;
+        private Label label9;
+        private Panel panel79;
+        private TabPage tabPageAccessories;
+        private Panel panel90;
+        private ComboBox comboBoxAccessoriesCategory;
+        private Label labelAccessoriesCategory;
+        private Panel panel92;
+        private Panel panel93;
+        private Panel panel94;
+        private Label labelAccessories;
+        private Panel panel95;
+        private GLListView glacialListViewAccessories;
+        private Panel panel22;
+        private TabPage tabPageRepeater;
+        private Panel panelRepeaters;
+        private Panel panel81;
+        private Panel panel82;
+        private Panel panel83;
+        private GLListView glacialListViewRepeater;
+        private Panel panel84;
+        private Label label14;
+        private Panel panel85;
+ 
+        /// <summary>
+        /// Builds the window for one parent screen and format. The lists must be built before the
+        /// header table is filled and before the parent events are hooked up, so a populate or post
+        /// notification never finds them missing.
+        /// </summary>
+        public ReportCodesWindow(IScreen parentUi, TagReportCodesCommunicationFormat format)
+        {
+            _parentUi = parentUi;
+            _assistant = new Assistant() ;
+            _format = format;
+            _editable = true;
+            // The logger is read from the AppDomain slot only while the shared field is still
+            // null. Later windows reuse it.
+            if (_ralnotixLoggingClass == null)
+            {
+                _ralnotixLoggingClass = (RalnotixLoggingClass) AppDomain.CurrentDomain.GetData("LOG4NET");
+            }
+         
+            // Starts at zero until a device version is known.
+            _deviceVer = new decimal();
+            // The designer controls must exist before InitializeGui and the context menus can
+            // configure them.
+            InitializeComponent();
+            InitializeGui();
+            InitializeContextMenus();            
+            _headerTable = new List<AccessoryItem>();
+            PopulateHeaderTable();
+            // Subscribed last, once every field is assigned, so the handlers run against a fully
+            // built window.
+            _parentUi.PopulateFinished += OnParentPopulateFinished;
+            _parentUi.PostFinished += OnParentPostFinished;
+        }
+
+        /// <summary>
+        /// Fills every code table from the given bank. Nothing is filled while no device is set,
+        /// but layout is still suspended and resumed. The bank is kept only when a device is
+        /// present.
+        /// </summary>
+        public void Populate(BankStorage bank)
+        {
+            // Layout stays suspended while many cells are added, so the lists are not redrawn for
+            // each insert.
+            _assistant.SuspendLayout(this);
+            if (_device != null)
+            {
+                _bank = bank;
+                SerializeTypeConvert convert = new SerializeTypeConvert();
+                // The zone rows are rebuilt from scratch on each call, so the list is emptied
+                // first to avoid duplicated rows.
+                glacialListViewDetectors.Items.Clear();
+                // Fixed-row table: its rows and header cells already exist, and only the code
+                // cells are inserted here. A row's position in the list is its row index for the
+                // lookups.
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in (System.Collections.CollectionBase)glacialListViewEmergency.Items)
+                {
+                    int index = glacialListViewEmergency.Items.IndexOf(item);
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item2 = null;
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item3 = null;
+                    string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadEmergency, index, KeypadCategory);
+                    // An empty name means this setting has no variant for the current device, so
+                    // the cell is left out and the row keeps only the cells that exist.
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        item2 = Linkage(LeadEmergency, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item2 != null)
+                        {
+                            // The event code goes in right after the header cell at position 0. It
+                            // must be inserted before the restore code so that the restore code
+                            // lands at position 2, after it.
+                            item.SubItems.Insert(1, item2);
+                        }
+                    }
+                    variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadEmergency, index, OutputExpenderCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        item3 = Linkage(LeadEmergency, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item3 != null)
+                        {
+                            // Position 2 assumes the event code cell was inserted at 1 just
+                            // before.
+                            item.SubItems.Insert(2, item3);
+                        }
+                    }
+                }
+                // Same fill for the main troubles table: event code at position 1, then restore
+                // code at position 2.
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item4 in
+                         (System.Collections.CollectionBase)glacialListViewMainTroubles.Items)
+                {
+                    int index4 = glacialListViewMainTroubles.Items.IndexOf(item4);
+                    string name = GetVariantNameWithVersionValidation(LeadMainTrouble, index4, KeypadCategory);
+                    if (name.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item5 =
+                            Linkage(LeadMainTrouble, index4,
+                                KeypadCategory, bank.GetItem(name));
+                        if (item5 != null)
+                        {
+                            item4.SubItems.Insert(1, item5);
+                        }
+                    }
+                    name = GetVariantNameWithVersionValidation(LeadMainTrouble, index4, OutputExpenderCategory);
+                    if (name.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item6 = Linkage(LeadMainTrouble, index4,
+                            OutputExpenderCategory, bank.GetItem(name));
+                        if (item6 != null)
+                        {
+                            item4.SubItems.Insert(2, item6);
+                        }
+                    }
+
+                }
+
+                // Builds one row per user, up to the device's user count. Rows are zero-based, but
+                // the settings are numbered from 1. For example, row 0 reads user 1's settings and
+                // row 4 reads user 5's.
+                for (int i = 0; i < _device.Panel.Quantities.Users; i++)
+                {
+                    GlacialComponents.Controls.GlacialListView.GLVItem item7 = new GlacialComponents.Controls.GlacialListView.GLVItem();
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item8 = new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(i + 1));
+                    // The column numbers passed here (1, 2, 3) match the users' label, event and
+                    // restore column positions.
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item9 = Linkage(LeadArmDisarmUsers, i, 1,
+                        bank.GetItem(LightSysAir.VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.FullName));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item10 = Linkage(LeadArmDisarmUsers, i, 2,
+                        bank.GetItem(LightSysAir.VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item11 = Linkage(LeadArmDisarmUsers, i, 3,
+                        bank.GetItem(LightSysAir.VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
+                    // The cells must be added in column order: number, label, event code, restore
+                    // code.
+                    item7.SubItems.Add(item8); //number
+                    item7.SubItems.Add(item9); //name
+                    item7.SubItems.Add(item10);
+                    item7.SubItems.Add(item11);
+                    this.glacialListViewArmDisarmUsers.Items.Add(item7);
+                }
+
+                // Arm/disarm other is a fixed-row table. Its category constants double as the
+                // insert positions 1 and 2.
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item12 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewArmDisarmOther).Items)
+                {
+                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewArmDisarmOther).Items.IndexOf(item12);
+                    string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadArmDisarmOther, index, KeypadCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item13 = Linkage(LeadArmDisarmOther, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item13 != null)
+                        {
+                            // KeypadCategory is 1 here, the event code column right after the
+                            // header.
+                            item12.SubItems.Insert(KeypadCategory, item13);
+                        }
+                    }
+                    variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadArmDisarmOther, index, OutputExpenderCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item14 = Linkage(LeadArmDisarmOther, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item14 != null)
+                        {
+                            // OutputExpenderCategory is 2 here, the restore code column. This
+                            // depends on the event code having been inserted first.
+                            item12.SubItems.Insert(OutputExpenderCategory, item14);
+                        }
+                    }
+                }
+                // Builds one row per zone, up to the device's zone count. As with users, row j
+                // reads the settings of zone j + 1.
+                for (int j = 0; j < _device.Panel.Quantities.Zones; j++)
+                {
+                    GlacialComponents.Controls.GlacialListView.GLVItem item15 = new GlacialComponents.Controls.GlacialListView.GLVItem();
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item16 = new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(j + 1));//number
+                    // Columns 1 to 10 passed to Linkage match the Detectors column constants, from
+                    // label through low battery restore.
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item17 = Linkage(LeadDetectors, j, 1,
+                        bank.GetItem(VariantNames.Zone.GetLabel(j + 1)));//Label
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item18 = Linkage(LeadDetectors, j, 2,
+                        bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(j + 1)));//Alarm event
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item19 = Linkage(LeadDetectors, j, 3,
+                        bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(j + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item20 = Linkage(LeadDetectors, j, 4,
+                        bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(j + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item21 = Linkage(LeadDetectors, j, 5,
+                        bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(j + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item22 = Linkage(LeadDetectors, j, 6,
+                        bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(j + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item23 = Linkage(LeadDetectors, j, 7,
+                        bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(j + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item24 = Linkage(LeadDetectors, j, 8
+                        , bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(j + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item25 = Linkage(LeadDetectors, j, 
+                        9, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(j + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item26 = Linkage(LeadDetectors, j, 10,
+                        bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(j + 1)));
+                    // The cells are added in the same order as the column constants, with the
+                    // number cell at position 0. Reordering these adds would show codes under the
+                    // wrong headers.
+                    item15.SubItems.Add(item16);
+                    item15.SubItems.Add(item17);
+                    item15.SubItems.Add(item18);
+                    item15.SubItems.Add(item19);
+                    item15.SubItems.Add(item20);
+                    item15.SubItems.Add(item21);
+                    item15.SubItems.Add(item22);
+                    item15.SubItems.Add(item23);
+                    item15.SubItems.Add(item24);
+                    item15.SubItems.Add(item25);
+                    item15.SubItems.Add(item26);
+                    this.glacialListViewDetectors.Items.Add(item15);
+                }
+                // The zone-wide codes (soak test, lost, self test) use the same fixed-row fill as
+                // the emergency table.
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item27 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewDetectorsOther).Items)
+                {
+                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewDetectorsOther).Items.IndexOf(item27);
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item28 = null;
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem item29 = null;
+                    string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadDetectorsAll, index, KeypadCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        item28 = Linkage(LeadDetectorsAll, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item28 != null)
+                        {
+                            item27.SubItems.Insert(1, item28);
+                        }
+                    }
+                    variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadDetectorsAll, index, OutputExpenderCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        item29 = Linkage(LeadDetectorsAll, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item29 != null)
+                        {
+                            item27.SubItems.Insert(2, item29);
+                        }
+                    }
+                }
+                // Miscellaneous codes use the same fixed-row fill. Row positions follow the Misc
+                // row constants.
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item30 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewMiscellanaeous).Items)
+                {
+                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewMiscellanaeous).Items.IndexOf(item30);
+                    string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadMisc, index, KeypadCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item31 = Linkage(LeadMisc, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item31 != null)
+                        {
+                            item30.SubItems.Insert(1, item31);
+                        }
+                    }
+                    variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadMisc, index, OutputExpenderCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item32 = Linkage(LeadMisc, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item32 != null)
+                        {
+                            item30.SubItems.Insert(2, item32);
+                        }
+                    }
+                }
+
+
+                // The repeater table uses the same fixed-row fill, keyed by leadRepeaters.
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item33 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewRepeater).Items)
+                {
+                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewRepeater).Items.IndexOf(item33);
+                    string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(leadRepeaters, index, KeypadCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item31 = Linkage(leadRepeaters, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item31 != null)
+                        {
+                            item33.SubItems.Insert(1, item31);
+                        }
+                    }
+                    variantNameWithVersionValidation = GetVariantNameWithVersionValidation(leadRepeaters, index, OutputExpenderCategory);
+                    if (variantNameWithVersionValidation.Length > 0)
+                    {
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem item32 = Linkage(leadRepeaters, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (item32 != null)
+                        {
+                            item33.SubItems.Insert(2, item32);
+                        }
+                    }
+                }
+                
+                // The category drop-down is refilled on every populate. Each item's value is the
+                // category constant that later selects which accessory table to show.
+                List<DropDownItem> items = new List<DropDownItem>()
+                {
+                    new DropDownItem(KeypadCategory, Resources.ACCESSORY_KEYPAD_CATEGORY),
+                    new DropDownItem(OutputExpenderCategory, Resources.ACCESSORY_OUTPUTEXPENDER_CATEGORY),
+                    new DropDownItem(SounderCategory, Resources.ACCESSORY_SOUNDER_CATEGORY),
+                    new DropDownItem(RemoteControlCategory, Resources.ACCESSORY_REMOTECONTROL_CATEGORY),
+                };
+                // Cleared first so that repeated populate calls do not stack duplicate categories.
+                comboBoxAccessoriesCategory.Items.Clear();
+                Collector.Populate(comboBoxAccessoriesCategory, items, true);
+            }
+            // Resumed on every path, including when no device is set, so the suspend and resume
+            // calls always stay paired.
+            _assistant.ResumeLayout(this);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace LightSysAir.VariantNames
+{
+    /// <summary>
+    /// Parameters names for "RemoteControl"
+    /// </summary>
+    public class RemoteControl
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using GlacialComponents.Controls;
+using GlacialComponents.Controls.GLControl.XMLUtils;
+using TeldaNix.CdiLib.I_O;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Common.DataTypes;
+using TeldaNix.Configuration.DataClasses;
+using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.Forms.Controls.Controls;
+using TeldaNix.Configuration.ProtocolHal.Interfaces.CdiComm;
+using System.Windows.Forms;
+namespace LightSysPlus
+{
+    public partial class SystemParametersWindow : TeldaNix.Configuration.Forms.Controls.FormEx, IScreen, IWindowIdentifier, ITransferEventFireProvider
+    { 
+        /// <summary>
+        /// Reads and writes through IScreen go straight to the FormEx flag, so the interface and
+        /// the base form always share one exit-programming state.
+        /// </summary>
+        bool IScreen.ExitProgrammingFlag // Explicit interface to implement the interface. 
+        {
+            get
+            {
+                return base.ExitProgrammingFlag;
+            }
+            set
+            {
+                // No separate field is kept here, so a set through IScreen changes the base flag
+                // itself.
+                base.ExitProgrammingFlag = value;
+            }
+        }
+    }
+}

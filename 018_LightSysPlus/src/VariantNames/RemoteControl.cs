@@ -1,0 +1,9 @@
+namespace LightSysPlus.VariantNames
+{
+    /// <summary>
+    /// RemoteControl
+    /// </summary>
+    public class RemoteControl
+    {
+    }
+}

@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+using CDCIDLLLib;
+using DataCommon;
+using ProsysPlus.Configurations;
+using TeldaNix.Common.Configuration.CdiDal;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.ProsysPlus;
+using TeldaNix.Configuration.ProsysPlus.Communication;
+using TeldaNix.Configuration.ProsysPlus.Configurations;
+using TeldaNix.Configuration.ProsysPlus.Factory;
+using ProsysPlus.Database;
+using TeldaNix.Configuration.Report;
+using PanelType = DataCommon.PanelType;
+
+namespace ProsysPlus
+{
+	public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
+	{
+        /// <summary>
+        /// Explicit interface member forwards to the FormEx base property, so the screen framework
+        /// and the form read and write one shared flag.
+        /// </summary>
+        bool IScreen.ExitProgrammingFlag
+        {
+            get
+            {
+                return base.ExitProgrammingFlag;
+            }
+            set
+            {
+                base.ExitProgrammingFlag = value;
+            }
+        }
+
+        /// <summary>
+        /// Held as decimal so version comparisons are exact, with no binary floating-point
+        /// rounding.
+        /// </summary>
+        private const decimal SupportCobVersion = 1.02010002M;
+	}
+}

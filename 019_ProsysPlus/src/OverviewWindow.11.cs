@@ -1,0 +1,53 @@
+using System.Windows.Forms;
+
+using GlacialComponents.Controls.GLUITree;
+using TeldaNix.Configuration.ActiveEditing;
+using TeldaNix.Configuration.Collections;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Controls;
+using TeldaNix.Configuration.Controls.Tree;
+using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.General;
+using TeldaNix.Configuration.Helpers;
+using TeldaNix.Configuration.Local;
+using TeldaNix.Configuration.Reports;
+using TeldaNix.Configuration.Requests;
+using TeldaNix.DB;
+using TeldaNix.Reports;
+using TeldaNix.Security;
+using TeldaNix.Security.Common;
+using TeldaNix.Security.SystemSecurity;
+using TeldaNix.Security.UserSecurity;
+using TeldaNix.Security.RolesSecurity;
+using TeldaNix.Security.DBObjectSecurity;
+using TeldaNix.Security.ReportsSecurity;
+using ProsysPlus.Mobile;
+
+namespace ProsysPlus
+{
+    public partial class OverviewWindow:FormEx, IScreen, TeldaNix.Configuration.Common.IWindowIdentifier
+    {
+#region Overriding Property Members
+
+        /// <summary>
+        /// Explicit IScreen implementation: callers holding the window as IScreen read and write
+        /// the flag kept by FormEx, so both views always share one value. Going through base keeps
+        /// any FormEx property logic in effect.
+        /// </summary>
+        bool IScreen.ExitProgrammingFlag
+        {
+            get
+            {
+                // Reads the FormEx state directly, so no separate copy can drift from it.
+                return base.ExitProgrammingFlag;
+            }
+            set
+            {
+                // Writes only to the base, which remains the single owner of the flag.
+                base.ExitProgrammingFlag = value;
+            }
+        }
+
+#endregion //Overriding Property Members
+    }
+}
