@@ -3,25 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Xml;
 
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.RCI.RCIData;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Data.Key;
-using TeldaNix.Configuration.Data.Keypad;
-using TeldaNix.Configuration.Data.Monitoring;
-using TeldaNix.Configuration.Data.Panel;
-using TeldaNix.Configuration.Data.PanelMemory;
-using TeldaNix.Configuration.Data.User;
-using TeldaNix.Configuration.Protocol.Base.VerifyActions;
-using TeldaNix.Configuration.Protocol.Interfaces;
-using TeldaNix.Configuration.Protocol.Interfaces.Activities;
-using TeldaNix.Configuration.Protocol.Interfaces.Activities.StatusResponse;
-using TeldaNix.Configuration.Protocol.Interfaces.Activities.StatusResponse.StatusResponseData;
-using TeldaNix.Configuration.Protocol.Interfaces.Activities.Commands;
-using TeldaNix.Configuration.Protocol.Interfaces.Activities.Commands.CommandData;
-using TeldaNix.Configuration.Resources;
-using TeldaNix.Configuration.Services.Data;
-using TeldaNix.Configuration.Services.ServerActions;
-using TeldaNix.Configuration.Data.Connectivity.Connection;
 using TeldaNix.Configuration.Services;
 using BatchOperationsCommon.BatchResultsData;
 

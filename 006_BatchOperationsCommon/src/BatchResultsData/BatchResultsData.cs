@@ -2,33 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using TeldaNix.Configuration.Data.Panel;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Data.Key;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Common.RCI;
-using TeldaNix.Configuration.Data.Monitoring;
-using TeldaNix.Configuration.Data.User;
-using TeldaNix.Configuration.Common.RCI.Commands;
-using TeldaNix.Configuration.Common.RCI.RCIData;
-using TeldaNix.Configuration.Common.PanelCommands;
-using TeldaNix.Configuration.Common.PanelCommands.PanelCommandsData;
-using TeldaNix.Configuration.Common.PanelCommands.PanelCommandsData.PA8000Commands;
-using TeldaNix.Configuration.Common.PanelCommands.PanelCommandsData.RP432Commands;
-using TeldaNix.Configuration.Common.PanelCommands.PanelCommandsData.WirelessTranslator;
-using TeldaNix.Configuration.Common.PanelCommands.PanelCommandsData.StaticGenericCommands;
-using TeldaNix.Configuration.Common.PanelCommands.PanelCommandsData.ApiCommands;
-using TeldaNix.Configuration.Common.PanelCommands.PanelCommandsData.UserCommands;
-using TeldaNix.Configuration.Data.PanelIndex;
-using TeldaNix.Configuration.Data.PanelMemory;
-using TeldaNix.Configuration.Data.Constants;
-using TeldaNix.Configuration.Data.ObjectLists;
-using TeldaNix.Configuration.Data.DBStructs;
-using TeldaNix.Configuration.Services.Data;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.ServerActions;
-using TeldaNix.Configuration.Protocol.Base;
-using TeldaNix.Configuration.Resources;
 
 
 namespace BatchOperationsCommon.BatchResultsData
