@@ -28,7 +28,7 @@ namespace TeldaNix.Configuration.Common
 
         event SocketDatapReceivedEventHandler DataReceived;
 
-        event NetworkmEventHandler ServerConnectionStatusChange;
+        event NetworkEvent ServerConnectionStatusChange;
 
         void Reconnect();
 

@@ -25,7 +25,7 @@ namespace TeldaNix.Configuration.Common
 
         void SetAutorization(Data.Authorization.Screen authorizeScreen);
 
-        void SetDevice(Device device);
+        void SetDevice(Data.Device.Device device);
 
         void SetDeviceVersion(Decimal deviceVersion);
 

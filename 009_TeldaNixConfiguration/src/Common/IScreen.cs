@@ -62,7 +62,7 @@ namespace TeldaNix.Configuration.Common
         //\authorization
 
         // Device data
-        void SetDevice(Device Device);
+        void SetDevice(Data.Device.Device Device);
 
         bool IsValidate();
 

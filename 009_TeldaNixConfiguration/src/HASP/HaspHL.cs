@@ -3,6 +3,7 @@ using System.Text;
 using System.Threading;
 using Aladdin.HASP;
 using Logger = TeldaNix.Configuration.Services.Logger;
+using tagHaspHLStatus = Aladdin.HASP.HaspStatus;
 
 namespace TeldaNix.Configuration.HASP
 {
@@ -356,6 +357,8 @@ namespace TeldaNix.Configuration.HASP
     }
     #endregion
   }
+
+  public delegate void HASPHLStatusChanged(object sender, HASPHLEventArgs e);
 
   public class HASPHLEventArgs : EventArgs
   {

@@ -11,7 +11,6 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Dialogs;
 using TeldaNix.Configuration.Services;
 
 

@@ -1,5 +1,4 @@
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Data.Access;
 
 namespace TeldaNix.Configuration.Settings
 {

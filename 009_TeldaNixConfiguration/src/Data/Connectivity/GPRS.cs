@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Enumerators;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Network;
 

@@ -6,7 +6,6 @@ using System.Collections;
 using System.Xml;
 using System.IO;
 
-using TeldaNix.Configuration.Enumerators;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Common;
 

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Enumerators;
 using TeldaNix.Configuration.Services;
 
 namespace TeldaNix.Configuration.Data.Defaults

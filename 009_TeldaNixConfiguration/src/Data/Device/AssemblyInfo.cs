@@ -1,7 +1,6 @@
 using System.Xml;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Driver.Common;
 
 namespace TeldaNix.Configuration.Data.Device
 {

@@ -7,8 +7,6 @@ using System.Reflection;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Forms.Policies;
-using TeldaNix.Configuration.Forms.Presenters;
 
 using DatabaseInterface;
 

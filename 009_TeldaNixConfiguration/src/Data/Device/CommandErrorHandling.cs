@@ -10,7 +10,7 @@ namespace TeldaNix.Configuration.Data.Device
     /// One handling rule for a device command error. It is stored as an "Error" element with the
     /// children Id, Ignore, ConvertToError, Text and Action.
     /// </summary>
-    public class CommandErrorHandling : Common.IXML
+    public class CommandErrorHandling : Configuration.Common.IXML
     {
         // XML  constants
         private const string ClassName = "CommandErrorHandling";

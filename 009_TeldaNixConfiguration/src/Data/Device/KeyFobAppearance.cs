@@ -14,7 +14,7 @@ namespace TeldaNix.Configuration.Data.Device
         /// <summary>
         /// Accesory tag
         /// </summary>
-        private const string NAME_ACCESSORY = "Sounder";
+        private const string NAME_ACCESSORY = "KeyFob";
         /// <summary>
         /// Tamper tag
         /// </summary>

@@ -8,7 +8,7 @@ namespace TeldaNix.Configuration.Data.Device
     /// <summary>
     /// Represents control instructions for the UI (Navigation between system menus)
     /// </summary>
-    public class Navigation : Common.IXML
+    public class Navigation : Configuration.Common.IXML
     {
         #region CTOR
 
@@ -17,7 +17,7 @@ namespace TeldaNix.Configuration.Data.Device
         /// </summary>
         public Navigation()
         {
-            this.Nodes = new List<Common.INavigationNode>();
+            this.Nodes = new List<Configuration.Common.INavigationNode>();
         }
 
         /// <summary>
@@ -44,18 +44,18 @@ namespace TeldaNix.Configuration.Data.Device
                     XmlAttribute nodetype = node.Attributes["NodeType"];
                     if (nodetype != null)
                     {
-                        Common.INavigationNode nd = null;
+                        Configuration.Common.INavigationNode nd = null;
 
-                        Common.tagNavigationNodeType nodetypeval =
-                            (Common.tagNavigationNodeType)converter.ToObject(nodetype.InnerText, typeof(Common.tagNavigationNodeType));
+                        Configuration.Common.tagNavigationNodeType nodetypeval =
+                            (Configuration.Common.tagNavigationNodeType)converter.ToObject(nodetype.InnerText, typeof(Configuration.Common.tagNavigationNodeType));
                         // Only Menu and Screen become nodes. Any other type leaves nd null and is
                         // dropped.
                         switch (nodetypeval)
                         {
-                            case Common.tagNavigationNodeType.Menu:
+                            case Configuration.Common.tagNavigationNodeType.Menu:
                                 nd = new MenuNode(node);
                                 break;
-                            case Common.tagNavigationNodeType.Screen:
+                            case Configuration.Common.tagNavigationNodeType.Screen:
                                 nd = new ScreenNode(node);
                                 break;
                         }
@@ -73,7 +73,7 @@ namespace TeldaNix.Configuration.Data.Device
         /// Navigation Node Array
         /// each node containes - Node Type (Menu / Screen) navigation inforamation between system screens and menus
         /// </summary>
-        public List<Common.INavigationNode> Nodes;
+        public List<Configuration.Common.INavigationNode> Nodes;
 
         #endregion
 
@@ -91,7 +91,7 @@ namespace TeldaNix.Configuration.Data.Device
             XmlNode NODE = xmldocument.CreateNode(XmlNodeType.Element, "Navigation", string.Empty);
             XmlNode NodeList = xmldocument.CreateNode(XmlNodeType.Element, "Nodes", string.Empty);
 
-            foreach (Common.INavigationNode n in this.Nodes)
+            foreach (Configuration.Common.INavigationNode n in this.Nodes)
             {
                 XmlNode NodeItem = n.ToXML(xmldocument);
                 NodeList.AppendChild(NodeItem);

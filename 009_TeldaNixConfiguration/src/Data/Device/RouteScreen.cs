@@ -2,7 +2,6 @@ using System.Xml;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Data.Script;
 
 // solved artificial scenario issue by adding this class - not intended for generic screen
 namespace TeldaNix.Configuration.Data.Device

@@ -4,7 +4,7 @@ using System.Xml;
 namespace TeldaNix.Configuration.Data.Device
 {
     // struct for variant
-    public class VariantItem : Common.IXML
+    public class VariantItem : Configuration.Common.IXML
     {
         /// <summary>
         /// These element names are shared by ToXML and both XML constructors. Renaming one stops

@@ -739,6 +739,8 @@ namespace TeldaNix.Configuration.Database.SQLEXPRESS
         
     }
 
+    public delegate void InstallProgressEventHandler(object sender, InstallProgressEventArgs e);
+
     public class InstallProgressEventArgs : EventArgs
     {
         public int Percent;
