@@ -1,6 +1,6 @@
 using System;
 
-namespace TeldaNix.DatabaseInterface.Installers
+namespace TeldaNix.Configuration.Common
 {
     /// <summary>
     /// The value under which an enum member is stored in the database.

@@ -1,5 +1,3 @@
-using TeldaNix.DatabaseInterface.Installers;
-
 namespace TeldaNix.Configuration.Common
 {
     /// <summary>
