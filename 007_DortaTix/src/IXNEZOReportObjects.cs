@@ -10,6 +10,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using DortaTix.Properties;
+using Resources = DortaTix.Properties.Resources;
 using TeldaNix.Configuration.Services;
 
 namespace DortaTix
@@ -172,7 +173,7 @@ namespace DortaTix
             // LighSYSorProcessPlus. WiCom and WiComPlus set Wicom. Any other signature leaves both
             // false and takes the generic branches below.
             _panelDeviceSignature = (TagSignature)Enum.Parse(typeof(TagSignature), DeviceItem.Device.Signature);
-            if (_panelDeviceSignature == TagSignature.LightSys || _panelDeviceSignature == TagSignature.ProcessPlus || _panelDeviceSignature == TagSignature.LightSysPlus)
+            if (_panelDeviceSignature == TagSignature.RP432 || _panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
             {
                 LighSYSorProcessPlus = true;
             }
@@ -347,7 +348,7 @@ namespace DortaTix
             {
                 if (psuExists.IsExists(i - 1))
                 {
-                    string pChannel = GetChannel(bundle, i, TagLighsysAccessoryType.PowerSupply);
+                    string pChannel = GetChannel(bundle, i, TagLighsysAccessoryType.PowerSupplay);
                     string pName = GetBankValue("PSLABEL" + i);
                     bool isError = false;
                     string pStatus = m_statusHelper.GetPSUStatus(bundle.GetItem(CommandsText.CommandPowerSupplyStatus + i), ref isError);
@@ -397,7 +398,7 @@ namespace DortaTix
                 if (soundersExists.IsExists(i - 1) && !wsirenAlloc.IsExists(i - 1))
                 {
                     //get channel
-                    string pChannel = GetChannel(bundle, i, TagLighsysAccessoryType.Sirene);
+                    string pChannel = GetChannel(bundle, i, TagLighsysAccessoryType.Siren);
                     //get name
                     string pName = GetBankValue("SLABEL" + i);
                     //get status
@@ -430,13 +431,13 @@ namespace DortaTix
             VariantItem item = null;
             try
             {
-                if (_panelDeviceSignature == TagSignature.LightSysPlus || _panelDeviceSignature == TagSignature.ProcessPlus)
+                if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
                 {
                     char[] delimiterChars = { ',' };
                     item = null;
                     switch (acc)
                     {
-                        case TagLighsysAccessoryType.Sirene:
+                        case TagLighsysAccessoryType.Siren:
                             item = bundle.GetItem(CommandsText.SirenAllocation + index);
                             if (item == null) break;
                             else goto default;
@@ -444,7 +445,7 @@ namespace DortaTix
                             item = bundle.GetItem(CommandsText.ZoneExpanderAllocation + index);
                             if (item == null) break;
                             else goto default;
-                        case TagLighsysAccessoryType.PowerSupply:
+                        case TagLighsysAccessoryType.PowerSupplay:
                             item = bundle.GetItem(CommandsText.PowerSupplyAllocation + index);
                             if (item == null) break;
                             else goto default;
@@ -467,7 +468,7 @@ namespace DortaTix
                             break;
                     }
                 }
-                else if (_panelDeviceSignature == TagSignature.LightSys)
+                else if (_panelDeviceSignature == TagSignature.RP432)
                 {
                     channel = string.Format("0:{0}", index.ToString().PadLeft(2, '0'));
                 }
@@ -522,7 +523,7 @@ namespace DortaTix
                     {
                         //get channel
                         string pChannel = string.Empty;
-                        if (_panelDeviceSignature == TagSignature.LightSysPlus || _panelDeviceSignature == TagSignature.ProcessPlus)
+                        if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
                         {
                             //should return BT (Bus Type - Mini Module/Expender), CHANNEL, ADDRESS Decimal, ADDRESS Hex,
                             string value = bundle.GetItemValue("DTYPZ" + i).ToString().Trim();
@@ -555,7 +556,7 @@ namespace DortaTix
                                     parts[1].PadLeft(2, '0'));
                             }
                         }
-                        else if (_panelDeviceSignature == TagSignature.LightSys)
+                        else if (_panelDeviceSignature == TagSignature.RP432)
                         {
                             string eId = bundle.GetItemValue("ZLNKEID" + i);
                             int xDialID = 0;
@@ -782,7 +783,7 @@ namespace DortaTix
             string lastMesuredTime = "ZRSSITIM";
             Dictionary<string, VariantItem> rows = null;
 
-            if (_panelDeviceSignature == TagSignature.LightSysPlus || _panelDeviceSignature == TagSignature.ProcessPlus)
+            if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
             {
                 rows = bundle.Items.FindAll(x => x.VariantName == "ZLBL" + index || x.VariantName == CommandsText.CommandZoneStatus + index || x.VariantName == "ZRRI" + index ||
                     x.VariantName == "ZRSSI" + index || x.VariantName == "DTYPZ" + index || x.VariantName == "DSPLRS" + index || x.VariantName == "DSPLVL" + index ||
@@ -809,7 +810,7 @@ namespace DortaTix
 
             string BusType = string.Empty;
             int pBusId = 0;
-            if (_panelDeviceSignature == TagSignature.LightSysPlus || _panelDeviceSignature == TagSignature.ProcessPlus)
+            if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
             {
                 string value = GetItem(rows, "DTYPZ", index);
                 char[] delimiterChars = { ',' };
@@ -1234,7 +1235,7 @@ namespace DortaTix
 
                     // ProcessPlus uses the IP enable flag. LightSys and LightSysPlus use the IP
                     // card allocation in the bank, whose item must exist, or Value throws.
-                    if (_panelDeviceSignature == TagSignature.ProcessPlus)
+                    if (_panelDeviceSignature == TagSignature.RP512)
                     {
                         ipIsNotDisabled = IpIsNotDisabled(bundle); 
                     }
@@ -1464,7 +1465,7 @@ namespace DortaTix
             {
                 string m_accountsVariantName = string.Empty;
                 // The station account is read from a different variant on the Plus panels.
-                if (_panelDeviceSignature == TagSignature.ProcessPlus || _panelDeviceSignature == TagSignature.LightSysPlus)
+                if (_panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
                 {
                     m_accountsVariantName = "MSPRTACC1";
                 }

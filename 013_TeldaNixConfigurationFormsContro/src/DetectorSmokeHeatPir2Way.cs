@@ -5,7 +5,6 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
     using System.Windows.Forms;
     using CDICommonLib;
     using TeldaNix.Configuration.Forms.Controls.Security.Properties;
-    using CDICommonLib.DataContext.GlobalHelpers;
 
     /// <summary>
     /// Smoke/heat/PIR two-way picture over a coloured status patch that can blink.

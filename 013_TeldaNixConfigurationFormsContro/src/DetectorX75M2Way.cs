@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using CDICommonLib;
-using CDICommonLib.Controls;
 
 using TeldaNix.Configuration.Forms.Controls.Security.Properties;
 

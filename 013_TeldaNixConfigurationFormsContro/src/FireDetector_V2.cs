@@ -5,7 +5,6 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
     using System.Windows.Forms;
     using CDICommonLib;
     using TeldaNix.Configuration.Forms.Controls.Security.Properties;
-    using CDICommonLib.DataContext.GlobalHelpers;
 
     /// <summary>
     /// Fire detector picture over a status patch coloured by StatusColor, alternating with

@@ -5,7 +5,6 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
     using System.Windows.Forms;
     using CDICommonLib;
     using TeldaNix.Configuration.Forms.Controls.Security.Properties;
-    using CDICommonLib.DataContext.GlobalHelpers;
 
     /// <summary>
     /// Infrared detector picture with status bars painted over it. The bars show StatusColor, or

@@ -202,11 +202,11 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // stored under "APPLICATION_POINT" before the control is painted.
             switch (point)
             {
-                case (AppPointTag.RALNOTIX_APP):
+                case (AppPointTag.Ralnotix):
                     e.Graphics.DrawImage(Resources._2way_wl_keypad, ClientRectangle);
                     break;
-                case (AppPointTag.DALVELOR_APP):
-                    e.Graphics.DrawImage(Resources.DalvelorKeypad2Way, ClientRectangle);
+                case (AppPointTag.Dalvelor):
+                    e.Graphics.DrawImage(Resources.SeptamKeypad2Way, ClientRectangle);
                     break;
                 // Any other edition gets no picture, so only the status mark is drawn.
                 default:

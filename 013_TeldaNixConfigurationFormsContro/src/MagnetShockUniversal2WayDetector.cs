@@ -34,7 +34,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             _timer = new Timer();
             _timer.Interval = 500;
             _timer.Enabled = false;
-            this._multiDetectorType = TagMultiDetectorType.Multi;
+            this._multiDetectorType = TagMultiDetectorType.None;
             _timer.Tick += new EventHandler(OnTimerTick);
 
             // SupportsTransparentBackColor has to be on before the Transparent BackColor below, or
@@ -159,14 +159,14 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // type and the view.
             switch (MultiDetectorType)
             {
-                case TagMultiDetectorType.Magnet2Way:
+                case TagMultiDetectorType.Magnet:
                     rect_LED = oldView ?
                         new Rectangle(10, 10, 12, 14):
                         new Rectangle(8,12,10,10);
                     e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
                     e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Magnet2wayDetector, this.ClientRectangle);
                     break;
-                case TagMultiDetectorType.Shock2Way:
+                case TagMultiDetectorType.Shock:
                     rect_LED = oldView ?
                         new Rectangle(13, 10, 12, 14):
                         new Rectangle(8,10,9,12);
@@ -174,7 +174,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                     e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
                     e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Shock2wayDetector, this.ClientRectangle);
                     break;
-                case TagMultiDetectorType.Universal2Way:
+                case TagMultiDetectorType.Universal:
                     // Old view example: the LED at 13,5 sized 12 by 22 spans x 13 to 24 and y 5 to
                     // 26.
                     rect_LED = oldView ?

@@ -4,7 +4,6 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
     using System.Drawing;
     using System.Windows.Forms;
     using CDICommonLib;
-    using CDICommonLib.DataContext.GlobalHelpers;
     using TeldaNix.Configuration.Forms.Controls.Security.Properties;
 
     /// <summary>

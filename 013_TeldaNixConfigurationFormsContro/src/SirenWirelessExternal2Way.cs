@@ -169,11 +169,11 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// value other than the two below draws only the indicator.
 			switch((AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT"))
 			{
-					case AppPointTag.SyX6:
+					case AppPointTag.Ralnotix:
     			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_wireless_external_sounder, this.ClientRectangle);
     			break;
     			
-	 				case AppPointTag.LumIn4:
+	 				case AppPointTag.Dalvelor:
     			// Stretched to the client area, which has the size of the SyX6 image.
     			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LUM8Siren2Way, this.ClientRectangle);
 		 			break;
