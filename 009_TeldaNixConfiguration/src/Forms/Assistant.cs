@@ -18,7 +18,6 @@ using TeldaNix.Configuration.Services.Parsers;
 using TeldaNix.Configuration.Engine;
 
 using TeldaNix.Configuration.Forms.Controls;
-using Log4NetHelper;
 using TeldaNix.Configuration.BaseClass;
 using System.Management;
 using DatabaseInterface;
@@ -26,8 +25,6 @@ using CDICommonLib;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
 using log4net.Appender;
-using hsWinDkey;
-using mDataBase;
 using System.Web;
 
 namespace TeldaNix.Configuration.Forms
@@ -3462,9 +3459,9 @@ namespace TeldaNix.Configuration.Forms
             // Only two-way zone group B detectors of the main multi-tech product are examined. The
             // zone counts as a slave when an earlier zone is marked in the bank as a main
             // multi-tech zone: one or two places back, or up to three for hardwired detectors. For
-            // locally looped detectors, a main zone two places back gives Slave3rd. Anything else,
-            // or any error, gives Not.
-            TagMultiDetectorType retVal = TagMultiDetectorType.Not;
+            // locally looped detectors, a main zone two places back gives Universal. Anything else,
+            // or any error, gives None. One place back gives Magnet, two places back Shock.
+            TagMultiDetectorType retVal = TagMultiDetectorType.None;
 
             try
             {
@@ -3486,23 +3483,23 @@ namespace TeldaNix.Configuration.Forms
                                 {
                                     case (int)tagLoopDetectorCategory.Wireless:
                                         if (zoneSerialNumStatusOrigin.IsExists(zoneNumber - 1))
-                                            retVal = TagMultiDetectorType.Slave1st;
+                                            retVal = TagMultiDetectorType.Magnet;
                                         else if (zoneSerialNumStatusOrigin.IsExists(zoneNumber - 2))
-                                            retVal = TagMultiDetectorType.Slave2nd;
+                                            retVal = TagMultiDetectorType.Shock;
                                         break;
                                     case (int)tagLoopDetectorCategory.Hardwired:
                                         if (zoneSerialNumStatusOrigin.IsExists(zoneNumber - 1))
-                                            retVal = TagMultiDetectorType.Slave1st;
+                                            retVal = TagMultiDetectorType.Magnet;
                                         else if (zoneSerialNumStatusOrigin.IsExists(zoneNumber - 2))
-                                            retVal = TagMultiDetectorType.Slave2nd;
+                                            retVal = TagMultiDetectorType.Shock;
                                         else if (zoneSerialNumStatusOrigin.IsExists(zoneNumber - 3))
-                                            retVal = TagMultiDetectorType.Slave3rd;
+                                            retVal = TagMultiDetectorType.Universal;
                                         break;
                                     case (int)tagLoopDetectorCategory.Locallooped:
                                         if (zoneSerialNumStatusOrigin.IsExists(zoneNumber - 1))
-                                            retVal = TagMultiDetectorType.Slave1st;
+                                            retVal = TagMultiDetectorType.Magnet;
                                         else if (zoneSerialNumStatusOrigin.IsExists(zoneNumber - 2))
-                                            retVal = TagMultiDetectorType.Slave3rd;
+                                            retVal = TagMultiDetectorType.Universal;
                                         break;
                                     default:
                                         break;

@@ -1,4 +1,3 @@
-using Glacial.Controls;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Resources;

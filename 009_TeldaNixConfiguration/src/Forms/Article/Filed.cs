@@ -1,6 +1,5 @@
 using System;
 
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GlacialListView;
 using System.Windows.Forms;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TeldaNix.Configuration.Forms.Logic;
 
 namespace TeldaNix.Configuration.Forms.Controls
 {

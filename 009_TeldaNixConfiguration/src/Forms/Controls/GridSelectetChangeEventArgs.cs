@@ -1,5 +1,4 @@
 using System;
-using Glacial.Controls;
 
 namespace TeldaNix.Configuration.Forms.Controls
 {

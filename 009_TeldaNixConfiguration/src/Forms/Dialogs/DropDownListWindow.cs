@@ -133,12 +133,12 @@ namespace TeldaNix.Configuration.Forms.Dialogs {
       glvColumn1.ImageIndex = -1;
       glvColumn1.Name = "ColumnName";
       glvColumn1.SortDirection = GlacialComponents.Controls.GLVCommon.GSortDirectionTypes.None;
-      glvColumn1.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.nString;
+      glvColumn1.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.None;
       resources.ApplyResources(glvColumn1, "glvColumn1");
       glvColumn1.Width = 259;
       this.glListViewItems.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] {
                                                                                                          glvColumn1});
-      this.glListViewItems.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.ComboBox;
+      this.glListViewItems.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
       this.glListViewItems.DrawSortArrows = false;
       this.glListViewItems.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(51)), ((System.Byte)(51)), ((System.Byte)(51)));
       this.glListViewItems.GridColor = System.Drawing.Color.FromArgb(((System.Byte)(203)), ((System.Byte)(208)), ((System.Byte)(212)));

@@ -9,7 +9,6 @@ using TeldaNix.Configuration.Data.Application;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Properties;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Setup;
 
 namespace TeldaNix.Configuration.Forms.Dialogs
 {
@@ -42,7 +41,7 @@ switch ((AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT"))
 private void InitializeGui()
 {
 
-panelButtonRAlign.Width = Settings.Default.BottomRightAlignButtonWidth;
+panelButtonRAlign.Width = Properties.Settings.Default.BottomRightAlignButtonWidth;
 Text = _applicationTitle;
 }
 

@@ -132,7 +132,7 @@ namespace TeldaNix.Configuration.Forms.Dialogs
             this.glListViewExpander.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] {
             glvColumnZoneChannelId,
             glvColumnState});
-            this.glListViewExpander.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.ListView;
+            this.glListViewExpander.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glListViewExpander, "glListViewExpander");
             this.glListViewExpander.DrawSortArrows = false;
             this.glListViewExpander.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

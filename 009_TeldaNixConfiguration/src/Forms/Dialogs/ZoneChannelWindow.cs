@@ -71,7 +71,7 @@ namespace TeldaNix.Configuration.Forms.Dialogs
 
         private void InitializeGUI()
         {
-            panelButtonRAlign.Width = Settings.Default.BottomRightAlignButtonWidth;
+            panelButtonRAlign.Width = Properties.Settings.Default.BottomRightAlignButtonWidth;
             glListViewExpander.AlternatingColors = false;
         }
 

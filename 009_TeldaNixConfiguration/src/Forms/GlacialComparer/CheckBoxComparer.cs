@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections;
 using GlacialComponents.Controls.GlacialListView;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialTreeList;
 
 namespace TeldaNix.Configuration.Forms.GlacialComparer
@@ -31,9 +30,9 @@ namespace TeldaNix.Configuration.Forms.GlacialComparer
             bool result_x = ( ( GlacialComponents.Controls.GlacialListView.GLVItem ) x ).SubItems[column_index].Checked;
             bool result_y = ( ( GlacialComponents.Controls.GlacialListView.GLVItem ) y ).SubItems[column_index].Checked;
             
-            // Ascending moves unchecked items toward the front. Any direction other than ASC or
-            // DESC leaves every pair equal.
-            if ( this.SortDirection == GlacialComponents.Controls.GLVCommon.GSortDirectionTypes.ASC )
+            // Ascending moves unchecked items toward the front. Any direction other than Ascending or
+            // Descending leaves every pair equal.
+            if ( this.SortDirection == GlacialComponents.Controls.GLVCommon.GSortDirectionTypes.Ascending )
             { 
                 if ( result_x == false ) 
                 {
@@ -44,7 +43,7 @@ namespace TeldaNix.Configuration.Forms.GlacialComparer
                     return 1; 
                 }
             }
-            else if ( this.SortDirection == GlacialComponents.Controls.GLVCommon.GSortDirectionTypes.DESC )
+            else if ( this.SortDirection == GlacialComponents.Controls.GLVCommon.GSortDirectionTypes.Descending )
             {
                 if ( result_y == false ) 
                 { 

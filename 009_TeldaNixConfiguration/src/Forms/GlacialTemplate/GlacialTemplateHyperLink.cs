@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GLVCommon;
 using GlacialComponents.Controls.GlacialListView;

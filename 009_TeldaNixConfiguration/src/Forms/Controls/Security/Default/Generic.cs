@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Resources;
 using TeldaNix.Configuration.Forms.Controls;
-using Glacial.Controls;
 using CDICommonLib;
 
 namespace TeldaNix.Configuration.Forms.Controls.Security.Default

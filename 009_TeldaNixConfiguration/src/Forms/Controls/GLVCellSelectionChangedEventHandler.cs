@@ -1,0 +1,4 @@
+namespace TeldaNix.Configuration.Forms.Controls
+{
+    public delegate void GLVCellSelectionChangedEventHandler(object sender, GLVCellSelectionChangedEventArgs e);
+}

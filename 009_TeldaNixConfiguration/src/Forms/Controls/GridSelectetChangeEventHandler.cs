@@ -1,0 +1,4 @@
+namespace TeldaNix.Configuration.Forms.Controls
+{
+    public delegate void GridSelectetChangeEventHandler(object sender, GridSelectetChangeEventArgs e);
+}

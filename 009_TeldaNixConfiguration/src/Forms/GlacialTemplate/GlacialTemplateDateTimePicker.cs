@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using GlacialComponents.Controls.GLVCommon;
+
+namespace TeldaNix.Configuration.Forms.GlacialTemplate
+{
+	/// <summary>
+	/// DateTimePicker embedded in a grid cell. The cell text is read as a date or time, and the
+	/// picker's text in its current format goes back into the cell.
+	/// </summary>
+	public class GlacialTemplateDateTimePicker : DateTimePicker, IGEmbeddedControl
+	{
+		private object _owner, _userdata;
+
+		public object Owner {
+			get {return _owner;}
+		}
+
+		public object UserData {
+			get {return _userdata;}
+		}
+
+		public string Unload()
+		{
+			return this.Text;
+		}
+
+		/// <summary>
+		/// Text that is empty or can't be read as a date or time loads as the current time.
+		/// </summary>
+		public bool Load(string text, object userData, object owner)
+		{
+			DateTime value;
+			this.Value = DateTime.TryParse(text, out value) ? value : DateTime.Now;
+			_owner = owner;
+			_userdata = userData;
+			return true;
+		}
+	}
+}
