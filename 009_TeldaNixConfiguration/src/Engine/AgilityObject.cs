@@ -1,9 +1,7 @@
 using System;
 using System.Web;
 
-using DataTypes;
 
-using TeldaNix.Configuration.Global;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Properties;
 using TeldaNix.Configuration.Forms;

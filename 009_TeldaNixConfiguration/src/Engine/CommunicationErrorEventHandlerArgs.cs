@@ -2,7 +2,7 @@ using System;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.Engine.Error.Errors.Comunication;
+using static TeldaNix.Configuration.Engine.Error.Errors.Comunication;
 
 namespace TeldaNix.Configuration.Engine
 {

@@ -7,19 +7,16 @@ using System.Diagnostics;
 using System.Reflection;
 
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Engine.BaseClass;
 using TeldaNix.Configuration.Engine.LogicLevel;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.BL.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Error;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Engine.Error;
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.BL.User;
 
 namespace TeldaNix.Configuration.Engine
 {
@@ -70,6 +67,10 @@ namespace TeldaNix.Configuration.Engine
         Device HostPanelDevice;
         string _moduleName;
         string _className;
+        /// <summary>
+        /// Which set of handlers DelegateConnectDisconnect hooks up or takes off.
+        /// </summary>
+        enum tagDelegateNameConDiscon { ConnectionType, LogicDelegate }
         tagStatus EngineStatus;
         #endregion
 
@@ -2467,7 +2468,7 @@ namespace TeldaNix.Configuration.Engine
             try
             {
                 //check listner for connection status
-                stConnectionPar.OnConnectionSMSStatus += new ConnectionOnStatusHandler(stConnectionPar_OnConnectionSMSStatus);
+                stConnectionPar.OnConnectionSMSStatus += new ConnectionOnStatusEvent(stConnectionPar_OnConnectionSMSStatus);
                 return stConnectionPar.OpenComPortSMS(sms_conn);
 
             }
@@ -2515,7 +2516,7 @@ namespace TeldaNix.Configuration.Engine
             try
             {
                 //Remove litstener on connection status
-                stConnectionPar.OnConnectionSMSStatus -= new ConnectionOnStatusHandler(stConnectionPar_OnConnectionSMSStatus);
+                stConnectionPar.OnConnectionSMSStatus -= new ConnectionOnStatusEvent(stConnectionPar_OnConnectionSMSStatus);
                 return stConnectionPar.CloseComPortSMS();
             }
             catch (Exception ex)
@@ -3030,10 +3031,10 @@ namespace TeldaNix.Configuration.Engine
                             if (ConnType != null)
                             {
                                 ConnType.OnConnectionTypeMonitor += new ConnectionType.MonitorConnectionOnEventHandler(OnMonitor);
-                                ConnType.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcvDone);
-                                ConnType.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                                ConnType.OnConnectionModemStatus += new ConnectionOnStatusHandler(ConnType_OnConnectionModemStatus);
-                                ConnType.OnConnectionIPIncommingConnection += new ConnectionOnIncommingEventHandler(ConnType_OnConnectionIPIncommingConnection);
+                                ConnType.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcvDone);
+                                ConnType.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                                ConnType.OnConnectionModemStatus += new ConnectionOnStatusEvent(ConnType_OnConnectionModemStatus);
+                                ConnType.OnConnectionIPIncommingConnection += new ConnectionOnIncommingEvent(ConnType_OnConnectionIPIncommingConnection);
                                 RetVal = 0;
                             }
                         }
@@ -3044,10 +3045,10 @@ namespace TeldaNix.Configuration.Engine
                             if (ConnType != null)
                             {
                                 ConnType.OnConnectionTypeMonitor -= new ConnectionType.MonitorConnectionOnEventHandler(OnMonitor);
-                                ConnType.OnConnectionTypeRcv -= new ConnectionOnRcvEventHandler(OnRcvDone);
-                                ConnType.OnConnectionTypeErr -= new ConnectionOnErrorEventHandler(OnErr);
-                                ConnType.OnConnectionModemStatus -= new ConnectionOnStatusHandler(ConnType_OnConnectionModemStatus);
-                                ConnType.OnConnectionIPIncommingConnection -= new ConnectionOnIncommingEventHandler(ConnType_OnConnectionIPIncommingConnection);
+                                ConnType.OnConnectionTypeRcv -= new ConnectionOnRcvEvent(OnRcvDone);
+                                ConnType.OnConnectionTypeErr -= new ConnectionOnErrorEvent(OnErr);
+                                ConnType.OnConnectionModemStatus -= new ConnectionOnStatusEvent(ConnType_OnConnectionModemStatus);
+                                ConnType.OnConnectionIPIncommingConnection -= new ConnectionOnIncommingEvent(ConnType_OnConnectionIPIncommingConnection);
                             }
                         }
                         break;

@@ -1,5 +1,5 @@
 using System;
-using TeldaNix.Configuration.Engine.Error.Errors.Comunication;
+using static TeldaNix.Configuration.Engine.Error.Errors.Comunication;
 
 namespace TeldaNix.Configuration.Engine
 {

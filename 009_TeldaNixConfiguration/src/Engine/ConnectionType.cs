@@ -3,7 +3,7 @@ using System.Collections;
 using System.Text;
 using System.Threading;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 using TeldaNix.Configuration.Engine.SerialConnectionApi;
 using TeldaNix.Configuration.BaseClass;
 using System.Reflection;
@@ -31,16 +31,16 @@ namespace TeldaNix.Configuration.Engine
         /// </summary>
         private string ClassName;
 
-        private event ConnectionOnErrorEventHandler OnConnectionTypeErrEvent;
-        private event ConnectionOnRcvEventHandler OnConnectionTypeRcvEvent;
+        private event ConnectionOnErrorEvent OnConnectionTypeErrEvent;
+        private event ConnectionOnRcvEvent OnConnectionTypeRcvEvent;
         private event MonitorConnectionOnEventHandler OnConnectionTypeMonitorEvent;
 
         private event ModemConnectDisconnectEventHandler OnConnectionModemDisconnectedEvent;
         private event ModemConnectDisconnectEventHandler OnConnectionModemConnectedEvent;
-        private event ConnectionOnStatusHandler OnConnectionModemStatusEvent;
+        private event ConnectionOnStatusEvent OnConnectionModemStatusEvent;
 
-        private event ConnectionOnIncommingEventHandler OnConnectionIPIncommingConnectionEvent;
-        private event ConnectionOnIncommingEventHandler OnConnectionIPDisconnectedEvent;
+        private event ConnectionOnIncommingEvent OnConnectionIPIncommingConnectionEvent;
+        private event ConnectionOnIncommingEvent OnConnectionIPDisconnectedEvent;
         /// <summary>
         /// Logging class
         /// </summary>
@@ -99,12 +99,12 @@ namespace TeldaNix.Configuration.Engine
         public delegate void ModemConnectDisconnectEventHandler(object sender);
         public delegate void MonitorConnectionOnEventHandler(object sender, MonitorEventArgs e);
 
-        public event ConnectionOnErrorEventHandler OnConnectionTypeErr
+        public event ConnectionOnErrorEvent OnConnectionTypeErr
         {
             add { OnConnectionTypeErrEvent += value; }
             remove { OnConnectionTypeErrEvent -= value; }
         }
-        public event ConnectionOnRcvEventHandler OnConnectionTypeRcv
+        public event ConnectionOnRcvEvent OnConnectionTypeRcv
         {
             add { OnConnectionTypeRcvEvent += value; }
             remove { OnConnectionTypeRcvEvent -= value; }
@@ -125,17 +125,17 @@ namespace TeldaNix.Configuration.Engine
             add { OnConnectionModemConnectedEvent += value; }
             remove { OnConnectionModemConnectedEvent -= value; }
         }
-        public event ConnectionOnStatusHandler OnConnectionModemStatus
+        public event ConnectionOnStatusEvent OnConnectionModemStatus
         {
             add { OnConnectionModemStatusEvent += value; }
             remove { OnConnectionModemStatusEvent -= value; }
         }
-        public event ConnectionOnIncommingEventHandler OnConnectionIPIncommingConnection
+        public event ConnectionOnIncommingEvent OnConnectionIPIncommingConnection
         {
             add { OnConnectionIPIncommingConnectionEvent += value; }
             remove { OnConnectionIPIncommingConnectionEvent -= value; }
         }
-        public event ConnectionOnIncommingEventHandler OnConnectionIPDisconnected
+        public event ConnectionOnIncommingEvent OnConnectionIPDisconnected
         {
             add { OnConnectionIPDisconnectedEvent += value; }
             remove { OnConnectionIPDisconnectedEvent -= value; }
@@ -311,18 +311,18 @@ namespace TeldaNix.Configuration.Engine
             {
                 // Handlers are attached to all three link objects, whatever eConType is, so events
                 // from any of them reach the forwarding methods.
-                ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnModemObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnModemObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnModemObj.OnModemConnected += new ConnectionOnConnectedHandler(ConnModemObj_OnConnected);
-                ConParam.ConnModemObj.OnModemDisconnected += new ConnectionOnConnectedHandler(ConnModemObj_OnDisconnected);
-                ConParam.ConnModemObj.OnModemStatus += new ConnectionOnStatusHandler(ConnModemObj_OnModemStatus);
+                ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnModemObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnModemObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnModemObj.OnModemConnected += new ModemConnectDisconnectEventHandler(ConnModemObj_OnConnected);
+                ConParam.ConnModemObj.OnModemDisconnected += new ModemConnectDisconnectEventHandler(ConnModemObj_OnDisconnected);
+                ConParam.ConnModemObj.OnModemStatus += new ConnectionOnStatusEvent(ConnModemObj_OnModemStatus);
 
-                ConParam.ConnIPObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnIPObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnIPObj.OnConnectionIncomming += new ConnectionOnIncommingEventHandler(OnIPIncommingCall);
-                ConParam.ConnIPObj.OnConnectionDisconnected += new ConnectionOnIncommingEventHandler(ConnIPObj_OnConnectionDisconnected);
+                ConParam.ConnIPObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnIPObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnIPObj.OnConnectionIncomming += new ConnectionOnIncommingEvent(OnIPIncommingCall);
+                ConParam.ConnIPObj.OnConnectionDisconnected += new ConnectionOnIncommingEvent(ConnIPObj_OnConnectionDisconnected);
             }
             stConnectionParams ConParam1 = (stConnectionParams)ConnectionsList[nIndex];
             // The connection ID is the list position at this call. Close removes entries, so later
@@ -364,18 +364,18 @@ namespace TeldaNix.Configuration.Engine
             }
             if (ConParam != null)
             {
-                ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnModemObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnModemObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnModemObj.OnModemConnected += new ConnectionOnConnectedHandler(ConnModemObj_OnConnected);
-                ConParam.ConnModemObj.OnModemDisconnected += new ConnectionOnConnectedHandler(ConnModemObj_OnDisconnected);
-                ConParam.ConnModemObj.OnModemStatus += new ConnectionOnStatusHandler(ConnModemObj_OnModemStatus);
+                ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnModemObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnModemObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnModemObj.OnModemConnected += new ModemConnectDisconnectEventHandler(ConnModemObj_OnConnected);
+                ConParam.ConnModemObj.OnModemDisconnected += new ModemConnectDisconnectEventHandler(ConnModemObj_OnDisconnected);
+                ConParam.ConnModemObj.OnModemStatus += new ConnectionOnStatusEvent(ConnModemObj_OnModemStatus);
 
-                ConParam.ConnIPObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnIPObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnIPObj.OnConnectionIncomming += new ConnectionOnIncommingEventHandler(OnIPIncommingCall);
-                ConParam.ConnIPObj.OnConnectionDisconnected += new ConnectionOnIncommingEventHandler(ConnIPObj_OnConnectionDisconnected);
+                ConParam.ConnIPObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnIPObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnIPObj.OnConnectionIncomming += new ConnectionOnIncommingEvent(OnIPIncommingCall);
+                ConParam.ConnIPObj.OnConnectionDisconnected += new ConnectionOnIncommingEvent(ConnIPObj_OnConnectionDisconnected);
 
             }
             stConnectionParams ConParam1 = (stConnectionParams)ConnectionsList[nIndex];
@@ -410,18 +410,18 @@ namespace TeldaNix.Configuration.Engine
             }
             if (ConParam != null)
             {
-                ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnModemObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnModemObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnModemObj.OnModemConnected += new ConnectionOnConnectedHandler(ConnModemObj_OnConnected);
-                ConParam.ConnModemObj.OnModemDisconnected += new ConnectionOnConnectedHandler(ConnModemObj_OnDisconnected);
-                ConParam.ConnModemObj.OnModemStatus += new ConnectionOnStatusHandler(ConnModemObj_OnModemStatus);
+                ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnModemObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnModemObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnModemObj.OnModemConnected += new ModemConnectDisconnectEventHandler(ConnModemObj_OnConnected);
+                ConParam.ConnModemObj.OnModemDisconnected += new ModemConnectDisconnectEventHandler(ConnModemObj_OnDisconnected);
+                ConParam.ConnModemObj.OnModemStatus += new ConnectionOnStatusEvent(ConnModemObj_OnModemStatus);
 
-                ConParam.ConnIPObj.OnConnectionTypeRcv += new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnIPObj.OnConnectionTypeErr += new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnIPObj.OnConnectionIncomming += new ConnectionOnIncommingEventHandler(OnIPIncommingCall);
-                ConParam.ConnIPObj.OnConnectionDisconnected += new ConnectionOnIncommingEventHandler(ConnIPObj_OnConnectionDisconnected);
+                ConParam.ConnIPObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnIPObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnIPObj.OnConnectionIncomming += new ConnectionOnIncommingEvent(OnIPIncommingCall);
+                ConParam.ConnIPObj.OnConnectionDisconnected += new ConnectionOnIncommingEvent(ConnIPObj_OnConnectionDisconnected);
 
             }
             stConnectionParams ConParam1 = (stConnectionParams)ConnectionsList[nIndex];
@@ -473,19 +473,19 @@ namespace TeldaNix.Configuration.Engine
 
             if (ConParam != null)
             {
-                if (ConParam.ConnDirectObj.IsDelegateOnConnectionTypeRcvInUse()) ConParam.ConnDirectObj.OnConnectionTypeRcv -= new ConnectionOnRcvEventHandler(OnRcv);
-                if (ConParam.ConnDirectObj.IsDelegateOnConnectionTypeErrInUse()) ConParam.ConnDirectObj.OnConnectionTypeErr -= new ConnectionOnErrorEventHandler(OnErr);
+                if (ConParam.ConnDirectObj.IsDelegateOnConnectionTypeRcvInUse()) ConParam.ConnDirectObj.OnConnectionTypeRcv -= new ConnectionOnRcvEvent(OnRcv);
+                if (ConParam.ConnDirectObj.IsDelegateOnConnectionTypeErrInUse()) ConParam.ConnDirectObj.OnConnectionTypeErr -= new ConnectionOnErrorEvent(OnErr);
 
-                ConParam.ConnModemObj.OnConnectionTypeRcv -= new ConnectionOnRcvEventHandler(OnRcv);
-                ConParam.ConnModemObj.OnConnectionTypeErr -= new ConnectionOnErrorEventHandler(OnErr);
-                ConParam.ConnModemObj.OnModemConnected -= new ConnectionOnConnectedHandler(ConnModemObj_OnConnected);
-                ConParam.ConnModemObj.OnModemDisconnected -= new ConnectionOnConnectedHandler(ConnModemObj_OnDisconnected);
-                ConParam.ConnModemObj.OnModemStatus -= new ConnectionOnStatusHandler(ConnModemObj_OnModemStatus);
+                ConParam.ConnModemObj.OnConnectionTypeRcv -= new ConnectionOnRcvEvent(OnRcv);
+                ConParam.ConnModemObj.OnConnectionTypeErr -= new ConnectionOnErrorEvent(OnErr);
+                ConParam.ConnModemObj.OnModemConnected -= new ModemConnectDisconnectEventHandler(ConnModemObj_OnConnected);
+                ConParam.ConnModemObj.OnModemDisconnected -= new ModemConnectDisconnectEventHandler(ConnModemObj_OnDisconnected);
+                ConParam.ConnModemObj.OnModemStatus -= new ConnectionOnStatusEvent(ConnModemObj_OnModemStatus);
 
-                if (ConParam.ConnIPObj.IsDelegateOnConnectionTypeRcvInUse()) ConParam.ConnIPObj.OnConnectionTypeRcv -= new ConnectionOnRcvEventHandler(OnRcv);
-                if (ConParam.ConnIPObj.IsDelegateOnConnectionTypeErrInUse()) ConParam.ConnIPObj.OnConnectionTypeErr -= new ConnectionOnErrorEventHandler(OnErr);
-                if (ConParam.ConnIPObj.IsDelegateOnConnectionIncommingInUse()) ConParam.ConnIPObj.OnConnectionIncomming -= new ConnectionOnIncommingEventHandler(OnIPIncommingCall);
-                if (ConParam.ConnIPObj.IsDelegateOnConnectionDisconnectedInUse()) ConParam.ConnIPObj.OnConnectionDisconnected -= new ConnectionOnIncommingEventHandler(ConnIPObj_OnConnectionDisconnected);
+                if (ConParam.ConnIPObj.IsDelegateOnConnectionTypeRcvInUse()) ConParam.ConnIPObj.OnConnectionTypeRcv -= new ConnectionOnRcvEvent(OnRcv);
+                if (ConParam.ConnIPObj.IsDelegateOnConnectionTypeErrInUse()) ConParam.ConnIPObj.OnConnectionTypeErr -= new ConnectionOnErrorEvent(OnErr);
+                if (ConParam.ConnIPObj.IsDelegateOnConnectionIncommingInUse()) ConParam.ConnIPObj.OnConnectionIncomming -= new ConnectionOnIncommingEvent(OnIPIncommingCall);
+                if (ConParam.ConnIPObj.IsDelegateOnConnectionDisconnectedInUse()) ConParam.ConnIPObj.OnConnectionDisconnected -= new ConnectionOnIncommingEvent(ConnIPObj_OnConnectionDisconnected);
 
 
             }

@@ -7,7 +7,7 @@ using TeldaNix.Configuration.Engine.SerialConnectionApi;
 using System.Collections;
 using System.IO.Ports;
 
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 
 namespace TeldaNix.Configuration.Engine
 {
@@ -16,58 +16,58 @@ namespace TeldaNix.Configuration.Engine
         String ModuleName;
         String ClassName;
 
-        ConnectionOnErrorEventHandler co;
-        public event ConnectionOnErrorEventHandler OnConnectionTypeErr
+        ConnectionOnErrorEvent co;
+        public event ConnectionOnErrorEvent OnConnectionTypeErr
         {
             add
             {
-                ConnectionOnErrorEventHandler tempEH = this.co;
-                ConnectionOnErrorEventHandler eh;
+                ConnectionOnErrorEvent tempEH = this.co;
+                ConnectionOnErrorEvent eh;
                 do
                 {
                     eh = tempEH;
-                    ConnectionOnErrorEventHandler newEH = (ConnectionOnErrorEventHandler)System.Delegate.Combine(eh, value);
+                    ConnectionOnErrorEvent newEH = (ConnectionOnErrorEvent)System.Delegate.Combine(eh, value);
                     tempEH = System.Threading.Interlocked.CompareExchange(ref this.co, newEH, eh);
                 }
                 while ((object)tempEH != (object)eh);
             }
             remove
             {
-                ConnectionOnErrorEventHandler tempEH = this.co;
-                ConnectionOnErrorEventHandler eh;
+                ConnectionOnErrorEvent tempEH = this.co;
+                ConnectionOnErrorEvent eh;
                 do
                 {
                     eh = tempEH;
-                    ConnectionOnErrorEventHandler newEH = (ConnectionOnErrorEventHandler)System.Delegate.Remove(eh, value);
+                    ConnectionOnErrorEvent newEH = (ConnectionOnErrorEvent)System.Delegate.Remove(eh, value);
                     tempEH = System.Threading.Interlocked.CompareExchange(ref this.co, newEH, eh);
                 }
                 while ((object)tempEH != (object)eh);
             }
         }
 
-        ConnectionOnRcvEventHandler cp;
-        public event ConnectionOnRcvEventHandler OnConnectionTypeRcv
+        ConnectionOnRcvEvent cp;
+        public event ConnectionOnRcvEvent OnConnectionTypeRcv
         {
             add
             {
-                ConnectionOnRcvEventHandler tempEH = this.cp;
-                ConnectionOnRcvEventHandler eh;
+                ConnectionOnRcvEvent tempEH = this.cp;
+                ConnectionOnRcvEvent eh;
                 do
                 {
                     eh = tempEH;
-                    ConnectionOnRcvEventHandler newEH = (ConnectionOnRcvEventHandler)System.Delegate.Combine(eh, value);
+                    ConnectionOnRcvEvent newEH = (ConnectionOnRcvEvent)System.Delegate.Combine(eh, value);
                     tempEH = System.Threading.Interlocked.CompareExchange(ref this.cp, newEH, eh);
                 }
                 while ((object)tempEH != (object)eh);
             }
             remove
             {
-                ConnectionOnRcvEventHandler tempEH = this.cp;
-                ConnectionOnRcvEventHandler eh;
+                ConnectionOnRcvEvent tempEH = this.cp;
+                ConnectionOnRcvEvent eh;
                 do
                 {
                     eh = tempEH;
-                    ConnectionOnRcvEventHandler newEH = (ConnectionOnRcvEventHandler)System.Delegate.Remove(eh, value);
+                    ConnectionOnRcvEvent newEH = (ConnectionOnRcvEvent)System.Delegate.Remove(eh, value);
                     tempEH = System.Threading.Interlocked.CompareExchange(ref this.cp, newEH, eh);
                 }
                 while ((object)tempEH != (object)eh);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using TeldaNix.Configuration.BaseClass;
 using System.Diagnostics;
-using mCoreLib;
 
 namespace TeldaNix.Configuration.Engine
 {

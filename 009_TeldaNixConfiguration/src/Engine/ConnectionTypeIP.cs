@@ -4,7 +4,7 @@ using TeldaNix.Configuration.Network;
 using TeldaNix.Configuration.BaseClass;
 using System.Reflection;
 using System.Diagnostics;
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 using TeldaNix.Configuration.Common;
 using System.Threading;
 using TeldaNix.Configuration.Engine.SerialConnectionApi;
@@ -53,10 +53,10 @@ namespace TeldaNix.Configuration.Engine
         public enum eEventFillterType : int { MaxByte, TextIdentified, TimeOut, Cancel }
         #region delegate Events
 
-        public event ConnectionOnErrorEventHandler OnConnectionTypeErr;
-        public event ConnectionOnRcvEventHandler OnConnectionTypeRcv;
-        public event ConnectionOnIncommingEventHandler OnConnectionIncomming;
-        public event ConnectionOnIncommingEventHandler OnConnectionDisconnected;
+        public event ConnectionOnErrorEvent OnConnectionTypeErr;
+        public event ConnectionOnRcvEvent OnConnectionTypeRcv;
+        public event ConnectionOnIncommingEvent OnConnectionIncomming;
+        public event ConnectionOnIncommingEvent OnConnectionDisconnected;
         #endregion
 
 

@@ -1,6 +1,6 @@
 using System;
 using System.Threading;
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 using TeldaNix.Configuration.Engine.SerialConnectionApi;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.Connectivity;
@@ -15,150 +15,150 @@ namespace TeldaNix.Configuration.Engine
     public class ConnectionTypeModem : IDisposable
     {
         #region Delegate
-        private ConnectionOnErrorEventHandler _onConnectionTypeErr;
+        private ConnectionOnErrorEvent _onConnectionTypeErr;
         
-        public event ConnectionOnErrorEventHandler OnConnectionTypeErr
+        public event ConnectionOnErrorEvent OnConnectionTypeErr
         {
             add
             {
-                ConnectionOnErrorEventHandler tempDelegate;
-                ConnectionOnErrorEventHandler oldDelegate;
+                ConnectionOnErrorEvent tempDelegate;
+                ConnectionOnErrorEvent oldDelegate;
                 // Lock-free add: combines into a snapshot and publishes it with CompareExchange.
                 // It retries if another thread changed the field in between, so no subscription is
                 // lost.
                 do
                 {
                     oldDelegate = _onConnectionTypeErr;
-                    tempDelegate = (ConnectionOnErrorEventHandler)System.Delegate.Combine(oldDelegate, value);
+                    tempDelegate = (ConnectionOnErrorEvent)System.Delegate.Combine(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onConnectionTypeErr, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
             remove
             {
-                ConnectionOnErrorEventHandler tempDelegate;
-                ConnectionOnErrorEventHandler oldDelegate;
+                ConnectionOnErrorEvent tempDelegate;
+                ConnectionOnErrorEvent oldDelegate;
                 do
                 {
                     oldDelegate = _onConnectionTypeErr;
-                    tempDelegate = (ConnectionOnErrorEventHandler)System.Delegate.Remove(oldDelegate, value);
+                    tempDelegate = (ConnectionOnErrorEvent)System.Delegate.Remove(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onConnectionTypeErr, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
         }
 
-        private ConnectionOnRcvEventHandler _onConnectionTypeRcv;
+        private ConnectionOnRcvEvent _onConnectionTypeRcv;
 
-        public event ConnectionOnRcvEventHandler OnConnectionTypeRcv
+        public event ConnectionOnRcvEvent OnConnectionTypeRcv
         {
             add
             {
-                ConnectionOnRcvEventHandler tempDelegate;
-                ConnectionOnRcvEventHandler oldDelegate;
+                ConnectionOnRcvEvent tempDelegate;
+                ConnectionOnRcvEvent oldDelegate;
                 do
                 {
                     oldDelegate = _onConnectionTypeRcv;
-                    tempDelegate = (ConnectionOnRcvEventHandler)System.Delegate.Combine(oldDelegate, value);
+                    tempDelegate = (ConnectionOnRcvEvent)System.Delegate.Combine(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onConnectionTypeRcv, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
             remove
             {
-                ConnectionOnRcvEventHandler tempDelegate;
-                ConnectionOnRcvEventHandler oldDelegate;
+                ConnectionOnRcvEvent tempDelegate;
+                ConnectionOnRcvEvent oldDelegate;
                 do
                 {
                     oldDelegate = _onConnectionTypeRcv;
-                    tempDelegate = (ConnectionOnRcvEventHandler)System.Delegate.Remove(oldDelegate, value);
+                    tempDelegate = (ConnectionOnRcvEvent)System.Delegate.Remove(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onConnectionTypeRcv, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
         }
 
-        private ConnectionOnConnectedHandler _onModemConnected;
-        public event ConnectionOnConnectedHandler OnModemConnected
+        private ConnectionType.ModemConnectDisconnectEventHandler _onModemConnected;
+        public event ConnectionType.ModemConnectDisconnectEventHandler OnModemConnected
         {
             add
             {
-                ConnectionOnConnectedHandler tempDelegate;
-                ConnectionOnConnectedHandler oldDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler tempDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler oldDelegate;
                 do
                 {
                     oldDelegate = _onModemConnected;
-                    tempDelegate = (ConnectionOnConnectedHandler)System.Delegate.Combine(oldDelegate, value);
+                    tempDelegate = (ConnectionType.ModemConnectDisconnectEventHandler)System.Delegate.Combine(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onModemConnected, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
             remove
             {
-                ConnectionOnConnectedHandler tempDelegate;
-                ConnectionOnConnectedHandler oldDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler tempDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler oldDelegate;
                 do
                 {
                     oldDelegate = _onModemConnected;
-                    tempDelegate = (ConnectionOnConnectedHandler)System.Delegate.Remove(oldDelegate, value);
+                    tempDelegate = (ConnectionType.ModemConnectDisconnectEventHandler)System.Delegate.Remove(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onModemConnected, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
         }
 
-        private ConnectionOnConnectedHandler _onModemDisconnected;
-        public event ConnectionOnConnectedHandler OnModemDisconnected
+        private ConnectionType.ModemConnectDisconnectEventHandler _onModemDisconnected;
+        public event ConnectionType.ModemConnectDisconnectEventHandler OnModemDisconnected
         {
             add
             {
-                ConnectionOnConnectedHandler tempDelegate;
-                ConnectionOnConnectedHandler oldDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler tempDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler oldDelegate;
                 do
                 {
                     oldDelegate = _onModemDisconnected;
-                    tempDelegate = (ConnectionOnConnectedHandler)System.Delegate.Combine(oldDelegate, value);
+                    tempDelegate = (ConnectionType.ModemConnectDisconnectEventHandler)System.Delegate.Combine(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onModemDisconnected, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
             remove
             {
-                ConnectionOnConnectedHandler tempDelegate;
-                ConnectionOnConnectedHandler oldDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler tempDelegate;
+                ConnectionType.ModemConnectDisconnectEventHandler oldDelegate;
                 do
                 {
                     oldDelegate = _onModemDisconnected;
-                    tempDelegate = (ConnectionOnConnectedHandler)System.Delegate.Remove(oldDelegate, value);
+                    tempDelegate = (ConnectionType.ModemConnectDisconnectEventHandler)System.Delegate.Remove(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onModemDisconnected, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
         }
 
-        private ConnectionOnStatusHandler _onModemStatus;
-        public event ConnectionOnStatusHandler OnModemStatus
+        private ConnectionOnStatusEvent _onModemStatus;
+        public event ConnectionOnStatusEvent OnModemStatus
         {
             add
             {
-                ConnectionOnStatusHandler tempDelegate;
-                ConnectionOnStatusHandler oldDelegate;
+                ConnectionOnStatusEvent tempDelegate;
+                ConnectionOnStatusEvent oldDelegate;
                 do
                 {
                     oldDelegate = _onModemStatus;
-                    tempDelegate = (ConnectionOnStatusHandler)System.Delegate.Combine(oldDelegate, value);
+                    tempDelegate = (ConnectionOnStatusEvent)System.Delegate.Combine(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onModemStatus, tempDelegate, oldDelegate)
                     != oldDelegate);
             }
             remove
             {
-                ConnectionOnStatusHandler tempDelegate;
-                ConnectionOnStatusHandler oldDelegate;
+                ConnectionOnStatusEvent tempDelegate;
+                ConnectionOnStatusEvent oldDelegate;
                 do
                 {
                     oldDelegate = _onModemStatus;
-                    tempDelegate = (ConnectionOnStatusHandler)System.Delegate.Remove(oldDelegate, value);
+                    tempDelegate = (ConnectionOnStatusEvent)System.Delegate.Remove(oldDelegate, value);
                 }
                 while (System.Threading.Interlocked.CompareExchange(ref _onModemStatus, tempDelegate, oldDelegate)
                     != oldDelegate);
@@ -214,6 +214,10 @@ namespace TeldaNix.Configuration.Engine
         private int ConnectError = 0;
         private bool Cancel = false;
         private eConnectionType eCurrentConnectionType = eConnectionType.ConTypeModem;
+        /// <summary>
+        /// The modem step waiting for its result.
+        /// </summary>
+        private enum eModemStage { None, OnConnect, OnDisconnect, OnCallback }
         private eModemStage ModemStage = eModemStage.None;
         public bool isHalfDuplex = true;
         private bool AutoAnswerMachine = false;

@@ -1,6 +1,5 @@
 using System;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Dev;
 using mCore;
 using System.Reflection;
 
@@ -20,16 +19,16 @@ namespace TeldaNix.Configuration.Engine
         public const string LicenseKey = "YOUR-MCORE-LICENSE-KEY";
 
         SMS m_mcoreSMS = null;
-        private ConnectionOnStatusHandler ah;
-        public event ConnectionOnStatusHandler OnSMSStatus
+        private ConnectionOnStatusEvent ah;
+        public event ConnectionOnStatusEvent OnSMSStatus
         {
             // Lock-free add: builds a new combined delegate and retries the compare-exchange until
             // no other thread has replaced the field in between, so concurrent subscriptions are
             // not lost.
-            add { ConnectionOnStatusHandler ah2 = ah; ConnectionOnStatusHandler ahOld; do { ahOld = ah2; ConnectionOnStatusHandler ahNew = (ConnectionOnStatusHandler)System.Delegate.Combine(ahOld, value); ah2 = System.Threading.Interlocked.CompareExchange(ref ah, ahNew, ahOld); } while ((ah2 != ahOld)); }
+            add { ConnectionOnStatusEvent ah2 = ah; ConnectionOnStatusEvent ahOld; do { ahOld = ah2; ConnectionOnStatusEvent ahNew = (ConnectionOnStatusEvent)System.Delegate.Combine(ahOld, value); ah2 = System.Threading.Interlocked.CompareExchange(ref ah, ahNew, ahOld); } while ((ah2 != ahOld)); }
             // Same retry loop as add, using Delegate.Remove. Removing a handler that was never
             // added leaves the list unchanged.
-            remove { ConnectionOnStatusHandler ah2 = ah; ConnectionOnStatusHandler ahOld; do { ahOld = ah2; ConnectionOnStatusHandler ahNew = (ConnectionOnStatusHandler)System.Delegate.Remove(ahOld, value); ah2 = System.Threading.Interlocked.CompareExchange(ref ah, ahNew, ahOld); } while ((ah2 != ahOld)); }
+            remove { ConnectionOnStatusEvent ah2 = ah; ConnectionOnStatusEvent ahOld; do { ahOld = ah2; ConnectionOnStatusEvent ahNew = (ConnectionOnStatusEvent)System.Delegate.Remove(ahOld, value); ah2 = System.Threading.Interlocked.CompareExchange(ref ah, ahNew, ahOld); } while ((ah2 != ahOld)); }
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using TeldaNix.Configuration.BaseClass;
 using System.Reflection;
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 
 namespace TeldaNix.Configuration.Engine
 {

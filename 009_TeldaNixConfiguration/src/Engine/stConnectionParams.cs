@@ -1,12 +1,9 @@
 using System;
 using System.IO.Ports;
-using CDIHLConn;
-using CDILib;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Engine.Error;
-using TeldaNix.Configuration.Engine.Error.Errors;
-using TeldaNix.Configuration.Enums;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 namespace TeldaNix.Configuration.Engine
 {
     #region Connection
@@ -49,7 +46,7 @@ namespace TeldaNix.Configuration.Engine
         public ConnectionTypeIP ConnIPObj;               // IP communication
         public ConnectionTypeSMS ConnSMSObj;             // SMS 
         
-        public event ConnectionOnStatusHandler OnConnectionSMSStatus;
+        public event ConnectionOnStatusEvent OnConnectionSMSStatus;
 
         /// <summary>
         /// This field is static, so every constructed instance replaces the logger used by all
@@ -325,7 +322,7 @@ namespace TeldaNix.Configuration.Engine
                 // Each call adds one more handler, and each CloseComPortSMS removes one. Calling
                 // this twice without closing in between raises OnConnectionSMSStatus twice per
                 // driver event.
-                ConnSMSObj.OnSMSStatus += new ConnectionOnStatusHandler(ConnSMSObj_OnSMSStatus);
+                ConnSMSObj.OnSMSStatus += new ConnectionOnStatusEvent(ConnSMSObj_OnSMSStatus);
                 return ConnSMSObj.OpenSerialPort(sms_conn.PortName, sms_conn.BaudRate);
             }
             catch (System.Exception Ex)
@@ -370,7 +367,7 @@ namespace TeldaNix.Configuration.Engine
             {
                 // A new delegate for the same instance and method compares equal, so this removes
                 // the handler added in OpenComPortSMS.
-                ConnSMSObj.OnSMSStatus -= new ConnectionOnStatusHandler(ConnSMSObj_OnSMSStatus);
+                ConnSMSObj.OnSMSStatus -= new ConnectionOnStatusEvent(ConnSMSObj_OnSMSStatus);
                 return ConnSMSObj.CloseSerialPort();
             }
             catch (System.Exception Ex)

@@ -100,7 +100,7 @@ namespace TeldaNix.Configuration.Network
         /// <summary>
         /// Event indicate Server Connection Status Change
         /// </summary>
-        public event NetworkmEventHandler ServerConnectionStatusChange;
+        public event NetworkEvent ServerConnectionStatusChange;
 
         public SocketClient(string TargetHost, int TargetPort, RalnotixLoggingClass RLC)
         {

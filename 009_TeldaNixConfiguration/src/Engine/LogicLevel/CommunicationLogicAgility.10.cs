@@ -6,7 +6,7 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 using System.Diagnostics;
 using System.Reflection;
 

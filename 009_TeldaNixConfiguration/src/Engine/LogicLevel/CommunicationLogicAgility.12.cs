@@ -5,13 +5,9 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
 
-using TeldaNix.Common;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.UI;
-using TeldaNix.Configuration.UI.User_Control;
-using TeldaNix.Configuration.Engine.PresentationLevel;
 
 
 namespace TeldaNix.Configuration.Engine.LogicLevel

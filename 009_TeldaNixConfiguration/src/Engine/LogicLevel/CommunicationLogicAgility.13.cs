@@ -5,13 +5,9 @@ using System.Reflection;
 using System.Threading;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Panel;
-using TeldaNix.Configuration.EventsArgs;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Classes;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Template;
 
 namespace TeldaNix.Configuration.Engine.LogicLevel
 {

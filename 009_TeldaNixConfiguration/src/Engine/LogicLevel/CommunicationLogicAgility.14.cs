@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using TeldaNix.Configuration.Serials;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.DataSerialization;
-using TeldaNix.Configuration.DataLogic;
-using TeldaNix.Configuration.Operations;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Msg;
 using System.Reflection;
 using System.Diagnostics;
 using TeldaNix.Configuration.Data.Device;

@@ -6,13 +6,6 @@ using System.Reflection;
 using System.Management;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.BaseClass.ThreadingWrapper;
-using TeldaNix.Configuration.Driver;
-using TeldaNix.Configuration.Driver.Usb;
-using TeldaNix.Configuration.Driver.Ip;
-using TeldaNix.Configuration.Driver.GsmAtCard;
-using TeldaNix.Configuration.Driver.PSTNCOM.Garay;
-using TeldaNix.Configuration.Driver.SdDriver;
 
 namespace TeldaNix.Configuration.Engine.LogicLevel
 {
@@ -20,6 +13,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                       InterfaceLogic,
                                        IDisposable
     {
+        /// <summary>
+        /// Whether the panel is in programming mode and who put it there.
+        /// </summary>
+        private enum tagPanelProgMode { NoProgMode, WeSet, SomeOneElse }
+        private enum tagFinishTaskStatus { NoTaskInProgress, TaskInProgress, WattingForFinish }
+
         public enum tagCommandType
         {
             None,

@@ -2,18 +2,11 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 {
     using TeldaNix.Configuration;
     using TeldaNix.Configuration.BaseClass;
-    using TeldaNix.Configuration.datacollection;
-    using TeldaNix.Configuration.Error;
     using TeldaNix.Configuration.Common;
-    using TeldaNix.Configuration.Data.Device.Property;
     using TeldaNix.Configuration.Data.Device;
-    using TeldaNix.Configuration.Engine.Error.Errors;
+    using static TeldaNix.Configuration.Engine.Error.Errors;
     using TeldaNix.Configuration.Forms;
-    using TeldaNix.CommonGUI;
     using TeldaNix.Configuration.Properties;
-    using TeldaNix.Processor;
-    using TeldaNix.Xml;
-    using Ralnotix50_Lib;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
@@ -22,13 +15,6 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
     using System.Security.Cryptography;
     using System.Threading;
     using System.Windows.Forms;
-    using EventControllerData;
-    using GroupByteLib;
-    using TraceComponent;
-    using hasp_net_windows;
-    using LicValidation;
-    using TeldaNix.Configuration.Engine.LogicLevel.ZalvirioAgility;
-    using TeldaNix.Configuration.Data.Device.Report;
     using TeldaNix.Configuration.Services.Parsers;
 
     public partial class CommunicationLogicAgility : ServiceFunctions, InterfaceLogic, IDisposable

@@ -8,11 +8,8 @@ using System.Reflection;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Validation;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.DataBase;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Packets;
 
 namespace TeldaNix.Configuration.Engine.LogicLevel
 {

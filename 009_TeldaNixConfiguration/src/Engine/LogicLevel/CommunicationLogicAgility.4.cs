@@ -4,16 +4,11 @@ using TeldaNix.Configuration.Services.Parsers;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.BaseClass;
 using System.Windows.Forms;
-using GlacialTreeList;
 using System.Reflection;
 using System.IO.Ports;
 using System.Net.Sockets;
-using TeldaNix.Configuration.Engine.Common;
 using System.Net.NetworkInformation;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Services.Parsers.Device.Var;
-using TeldaNix.Configuration.EngineLogicLevel.Hardware;
-using TeldaNix.Process.DataProcessing;
 
 
 

@@ -8,10 +8,8 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
     using System.Text;
     using TeldaNix.Configuration.Data.Device;
     using TeldaNix.Configuration.BaseClass;
-    using TeldaNix.Configuration.Comminication.Packet;
     using TeldaNix.Configuration.Encryption;
     using TeldaNix.Configuration.Common;
-    using TeldaNix.Configuration.Data.Display;
     using TeldaNix.Configuration.Forms;
     using System.Reflection;
     using System.Diagnostics;

@@ -4,13 +4,10 @@ using System.Collections.Generic;
 
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Data.Panel;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.DataBase;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Data.Device.DbInterfaceTablesDevice;
 using TeldaNix.Configuration.Engine.Error;
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 
 using TeldaNix.Configuration.Forms;
 using System.Security;

@@ -4,33 +4,17 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.Reflection;
 
-using TeldaNix.Configuration.DatabaseInterface.Configurator;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Engine.BusinessLogic;
-using TeldaNix.Configuration.Engine.Interpreter;
 
-using TeldaNix.Configuration.Data.General;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.License;
-using TeldaNix.Configuration.Data.Configuration;
-using TeldaNix.Configuration.Data.Physical.Modems;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Engine.Error;
-using TeldaNix.Configuration.Engine.Communication;
-using TeldaNix.Configuration.Engine.Construction;
-using TeldaNix.Configuration.Engine.Communication.ConnectionMedia.TCP_IP;
-using TeldaNix.Configuration.Engine.Communication.ConnectionMedia.Serial;
-using TeldaNix.Configuration.Data.Physical.PhysicalParameter;
 
-using TeldaNix.Configuration.Engine.Error.Errors;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.Data.Communication;
 using System.Windows.Forms;
 using System.Threading;
-using TeldaNix.Configuration.Data.Groups;
-using TeldaNix.Configuration.Data.Reports;
-using TeldaNix.Configuration.Engine.Events;
 
 namespace TeldaNix.Configuration.Engine.LogicLevel
 {

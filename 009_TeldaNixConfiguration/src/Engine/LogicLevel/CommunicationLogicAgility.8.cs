@@ -7,16 +7,10 @@ using System.Resources;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.Threading;
-using NetLib;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Exception;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.GeneralFunctions;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.ModulesLevel;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Driver.Common;
-using TeldaNix.Configuration.Data.TransformService;
 
 namespace TeldaNix.Configuration.Engine.LogicLevel
 {

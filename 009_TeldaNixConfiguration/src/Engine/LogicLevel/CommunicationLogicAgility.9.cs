@@ -6,13 +6,9 @@ using System.Diagnostics;
 using DatabaseInterface;
 using System.Timers;
 using System.Threading;
-using TeldaNix.Configuration.Engine.DBLevel;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Screen;
-using TeldaNix.Configuration.Data.Session;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Default;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Error;
@@ -298,7 +294,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 
                             // A fresh reply turns the idle no-error state into in-progress; any
                             // other finish state is left as it is.
-                            if (FinishMessageFlag == tagFinishTaskStatus.FnCOMSG_NO_ERROR)
+                            if (FinishMessageFlag == tagFinishTaskStatus.NoTaskInProgress)
                             {
                                 FinishMessageFlag = tagFinishTaskStatus.TaskInProgress;
                             }

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using TeldaNix.ConfigDevice;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Services;
-using TeldaNix.DevException;
-using TeldaNix.Driver;
-using TeldaNix.Driver.Common;
 using System.Xml;
 
 namespace TeldaNix.Configuration.Engine.LogicLevel

@@ -9,7 +9,6 @@ using log4net.Layout;
 
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Engine.DataLevel;
 
 namespace TeldaNix.Configuration.Engine.LogicLevel
 {

@@ -9,9 +9,7 @@ using System.Linq;
 using System.Management;
 using System.Diagnostics;
 
-using TeldaNix.Configuration.Data.DB;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Engine.Upgrade;
 using TeldaNix.Configuration.Engine.Error;
 using System.IO.Ports;
 using System.Threading;
@@ -800,6 +798,9 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
             CommObj.ReceivedBytesThreshold = Val;
         }
     }
+
+    public delegate void SerialConnectionOnErrorEventHandler(object sender, SerialConnectionOnErrorEventArgs e);
+    public delegate void SerialConnectionOnRcvEventHandler(object sender, SerialConnectionOnRcvEventArgs e);
 
     public class SerialConnectionOnErrorEventArgs : EventArgs
     {

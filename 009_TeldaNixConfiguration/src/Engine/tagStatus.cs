@@ -1,0 +1,12 @@
+namespace TeldaNix.Configuration.Engine
+{
+    /// <summary>
+    /// The state CommunicationServiceApi.GetStatus reports.
+    /// </summary>
+    public enum tagStatus
+    {
+        Disconnected,
+        Connected,
+        Paused,
+    }
+}
