@@ -51,7 +51,7 @@ namespace TeldaNix.Configuration.BaseClass
             DrvLog = ApplLog;
         }
 
-        public RalnotixLoggingClass():this(Appenders.Names.COMM, COMM_LOGGER_NODULE_NAME)
+        public RalnotixLoggingClass():this(Services.Appenders.Names.COMM, COMM_LOGGER_NODULE_NAME)
         {          
         }
 

@@ -154,7 +154,7 @@ namespace TeldaNix.Configuration.Services
 
         public static void SetColor(Control control, VariantItem item, bool enabled)
         {
-            SetColor(control, (item.Status == tagVariantStatus.Valid || item.Status == tagVariantStatus.Cancel), true);
+            SetColor(control, (item.Status == tagVariantStatus.Success || item.Status == tagVariantStatus.Cancel), true);
         }
 
         public static void SetColor(GLVSubItem glv_subitem, bool valid)
@@ -173,7 +173,7 @@ namespace TeldaNix.Configuration.Services
         /// </summary>
         public static void SetColor(GLVSubItem glv_subitem, VariantItem item, bool enabled)
         {
-            SetColor(glv_subitem, (item.Status == tagVariantStatus.Valid || item.Status == tagVariantStatus.Cancel), enabled);
+            SetColor(glv_subitem, (item.Status == tagVariantStatus.Success || item.Status == tagVariantStatus.Cancel), enabled);
         }
 
         public static void SetColor(GTLSubItem gtl_subitem, bool valid)
@@ -193,7 +193,7 @@ namespace TeldaNix.Configuration.Services
         {
             if (item != null)
             {
-                SetColor(gtl_subitem, (item.Status == tagVariantStatus.Valid || item.Status == tagVariantStatus.Cancel), enabled);
+                SetColor(gtl_subitem, (item.Status == tagVariantStatus.Success || item.Status == tagVariantStatus.Cancel), enabled);
             }
         }
 

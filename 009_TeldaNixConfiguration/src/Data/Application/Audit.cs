@@ -56,7 +56,7 @@ namespace TeldaNix.Configuration.Data.Application
                 // Records without Additional data store an empty string, not null.
                 if (entry.Additional != null)
                 {
-                    strXML = entry.Additional.ToXMLS();
+                    strXML = XMLE.ToXMLS(entry.Additional);
                 }
 
                 int resultAudit = _databaseEngine.AuditAdd(TeldaNix.Configuration.Services.Parsers.DateTime.ToLong(entry.TimeStamp), entry.Uid, 

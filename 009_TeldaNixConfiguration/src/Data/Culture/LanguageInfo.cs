@@ -161,7 +161,7 @@ namespace TeldaNix.Configuration.Data.Culture
         /// </summary>
         public bool Save()
         {
-            string path = Path.GetDirectoryName(Application.ExecutablePath);
+            string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             return Save(path);
         }
         public bool Save(string root_path)
@@ -174,7 +174,7 @@ namespace TeldaNix.Configuration.Data.Culture
         }
         public static LanguageInfo Load()
         {
-            string path = Path.GetDirectoryName(Application.ExecutablePath);
+            string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             return Load(path);
         }
         /// <summary>

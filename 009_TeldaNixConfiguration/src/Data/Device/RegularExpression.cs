@@ -855,11 +855,11 @@ namespace TeldaNix.Configuration.Data.Device
                     if (text.Length == 18)
                     {
                         SerializeTypeConvert safe_cast = new SerializeTypeConvert();
-                        DateTime now = (DateTime)safe_cast.ToObject(text, typeof(DateTime));
+                        System.DateTime now = (System.DateTime)safe_cast.ToObject(text, typeof(System.DateTime));
                     }
                     else
                     {
-                        DateTime now = Convert.ToDateTime(text);
+                        System.DateTime now = Convert.ToDateTime(text);
                     }
                 }
                 catch (Exception exp)
