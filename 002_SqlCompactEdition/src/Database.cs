@@ -335,7 +335,7 @@ namespace SqlCompactEdition
                         break;
                     case "ClientUpdateOwnerMachineInformation":
                         returnValue.Add(
-                            "UPDATE ut_Clients SET OwnerMachineID = '{1}', OwnerMachineExtra = '{1}' WHERE Id = {0}");
+                            "UPDATE ut_Clients SET OwnerMachineID = '{1}', OwnerMachineExtra = '{2}' WHERE Id = {0}");
                         break;
                     case "ClientGetOwnerMachineInformation":
                         returnValue.Add(

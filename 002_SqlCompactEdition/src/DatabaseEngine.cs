@@ -41,7 +41,7 @@ namespace SqlCompactEdition
             // both begin from the same string.
             ConnectionString = connectionString;
             _dataContext = new DatabaseDataContext(connectionString);
-            DatabaseEngaineType = DatabaseInterface.TagDatabaseEngaineType.SqlCompactEditionCe;
+            DatabaseEngaineType = DatabaseInterface.TagDatabaseEngaineType.SqlCompactEdition;
         }
         
         public TagDatabaseEngaineType DatabaseEngaineType { get; set; }
@@ -643,7 +643,7 @@ namespace SqlCompactEdition
             {
                 // Each assignment builds and saves the configuration at once, under the engine
                 // type's name. There is no getter; reading goes through GetConnectionString.
-                var item = new DatabaseInterface.ConnectionDatabseConfiguration(TagDatabaseEngaineType.SqlCompactEditionCe.ToString())
+                var item = new DatabaseInterface.ConnectionDatabseConfiguration(TagDatabaseEngaineType.SqlCompactEdition.ToString())
                            {
                                SqlCompactEditionConnectionString = value
                            };
@@ -820,7 +820,7 @@ namespace SqlCompactEdition
             _dataContext.CloseConnection();
             _dataContext.Dispose();
             _dataContext = new DatabaseDataContext(connectionString);
-            DatabaseEngaineType = DatabaseInterface.TagDatabaseEngaineType.SqlCompactEditionCe;
+            DatabaseEngaineType = DatabaseInterface.TagDatabaseEngaineType.SqlCompactEdition;
         }
 
         public System.Exception ExceptionConnection { get; set; }
