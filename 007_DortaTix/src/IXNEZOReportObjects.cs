@@ -177,7 +177,7 @@ namespace DortaTix
             {
                 LighSYSorProcessPlus = true;
             }
-            else if (_panelDeviceSignature == TagSignature.WiCom || _panelDeviceSignature == TagSignature.WiComPlus)
+            else if (_panelDeviceSignature == TagSignature.RW232 || _panelDeviceSignature == TagSignature.RW332)
             {
                 Wicom = true;
             }
