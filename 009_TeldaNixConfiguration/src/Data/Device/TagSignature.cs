@@ -9,7 +9,7 @@ namespace TeldaNix.Configuration.Data.Device
         #region Lightsys legacy RW132 supported
 
         /// <summary>
-        /// RW132 is 0, the default value; NONE comes last with value 6.
+        /// RW132 is 0, the default value; NONE comes last with value 7.
         /// </summary>
         RW132,
 
@@ -26,6 +26,12 @@ namespace TeldaNix.Configuration.Data.Device
         RW332,
 
         RP432MP,
+
+        #endregion
+
+        #region LightSysAir
+
+        LightSysAir,
 
         #endregion
 
