@@ -10,13 +10,13 @@ using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Collector;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus
 {

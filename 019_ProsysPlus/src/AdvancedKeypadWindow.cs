@@ -14,7 +14,7 @@ using Control=System.Windows.Forms.Control;
 
 namespace ProsysPlus
 {
-    public class AdvancedKeyPadWindow : FormEx, IPopup
+    public partial class AdvancedKeyPadWindow : FormEx, IPopup
     {
         #region members
         private Assistant _assistant;

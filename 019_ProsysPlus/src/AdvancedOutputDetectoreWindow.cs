@@ -17,6 +17,8 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using ProsysPlus.Properties;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {

@@ -16,6 +16,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using Panel = System.Windows.Forms.Panel;
 
 namespace ProsysPlus
 {

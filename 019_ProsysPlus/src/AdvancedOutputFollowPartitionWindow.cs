@@ -17,6 +17,8 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using ProsysPlus.Properties;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Panel = System.Windows.Forms.Panel;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {

@@ -18,6 +18,7 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data.Connectivity;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus
 {

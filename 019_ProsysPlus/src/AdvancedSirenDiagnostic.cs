@@ -21,6 +21,8 @@ namespace ProsysPlus
     using System.Drawing;
     using System.Reflection;
     using System.Windows.Forms;
+    using Panel = System.Windows.Forms.Panel;
+    using Device = TeldaNix.Configuration.Data.Device.Device;
 
     /// <summary>
     /// Diagnostics dialog for the panel's wireless sirens. The technician picks one siren, runs a

@@ -13,6 +13,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {
@@ -21,65 +22,6 @@ namespace ProsysPlus
     /// </summary>
     public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
     {
-        #region Constants
-        /// <summary>
-        /// Type codes compared against the type text the panel stores for each device. Several
-        /// codes share one description text in the dictionary built below.
-        /// </summary>
-        private const string WIRELESS_ONE_WAY_KEYPAD = "WLKP";
-        /// <summary>
-        /// Stored type text that marks a slot with no device. The bundle and list builders test it
-        /// with Contains, so any value holding this text counts as absent. BusTestSetItemsToList
-        /// instead requires an exact match after trimming.
-        /// </summary>
-        private const string BUS_DEVICE_NOT_EXIST = "NONE";
-        private const string ZONE_EXPANDER_NZE08_TYPE = "NZE08";
-        private const string SIREN_SIRN_TYPE = "SIRN";
-        private const string SIREN_LUM8_TYPE = "LUM8";
-        private const string SIREN_SIRN2_TYPE = "SIRN2";
-        private const string POWER_SUPPLY_PS02_TYPE = "PS02";
-		private const string GSM_TYPE_ALLOC = "GSM";
-        private const string IP_TYPE_ALLOC = "IPC";
-        private const string GSM2_TYPE_ALLOC = "G2G3G";
-        private const string IP2_TYPE_ALLOC = "IPC2";
-        private const string LRT_TYPE_ALLOC = "MAT";
-		private const string COB_TYPE_ALLOC = "COB";
-        private const string WIRELESS_INTERNAL_SIREN_TYPE = "INTSR";
-        private const string WIRELESS_EXTERNAL_SIREN_TYPE = "EXSRN";
-
-        /// <summary>
-        /// Bus scan and bus test listview description dicationary, the key contain the bus device type
-        /// the value contain the string description to present in listview
-        /// </summary>
-        private Dictionary<string, string> _busScanAndTestDescription;      
-
-        #endregion
-
-        #region Global
-
-        /// <summary>
-        /// Current used device instance.
-        /// </summary>
-        private Device _screenDevice;
-		
-		/// <summary>
-        /// Helper object that provide an entry point to Assistant class instance.
-        /// </summary>
-        private readonly Assistant _screenAssistant;
-
-        /// <summary>
-        /// Current bank storage instanse.
-        /// </summary>
-        private BankStorage _screenBankStorage;
-
-        private readonly RalnotixLoggingClass _ralnotixLoggingClass;
-        #endregion
-
-        /// <summary>
-        /// Bus test list view.
-        /// </summary>
-        private GLListView glListViewBusTest;
-
         /// <summary>
         /// Init the bus description dictionary
         /// </summary>

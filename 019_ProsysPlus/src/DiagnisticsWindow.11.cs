@@ -11,7 +11,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using GlacialComponents.Controls.GlacialListView;
 using static System.Reflection.MethodBase;
-using static ProsysPlus.Globals;
+using ProsysPlus.Globals;
 using GLVSubItem = GlacialComponents.Controls.GlacialListView.GLVSubItem;
 using SystemConvert = System.Convert;
 using SystemException = System.Exception;

@@ -1,16 +1,6 @@
 using System.Windows.Forms;
-using CDCIDLLLib;
-using DataCommon;
-using ProsysPlus.Configurations;
-using TeldaNix.Common.Configuration.CdiDal;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.ProsysPlus;
-using TeldaNix.Configuration.ProsysPlus.Communication;
-using TeldaNix.Configuration.ProsysPlus.Configurations;
-using TeldaNix.Configuration.ProsysPlus.Factory;
-using ProsysPlus.Database;
-using TeldaNix.Configuration.Report;
 using PanelType = DataCommon.PanelType;
 
 namespace ProsysPlus

@@ -15,7 +15,6 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
-using TeldaNix.Configuration.Security;
 using TeldaNix.Configuration.Services;
 
 using ProsysPlus.AccessoriesRegularExpression;

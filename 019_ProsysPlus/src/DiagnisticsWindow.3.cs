@@ -1,18 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CDI.CommonLib.Configuration;
 using GlacialComponents.Controls.GlacialListView;
-using TeldaNix.CDI.CommonLib;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controller;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.History;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Security;
 
 namespace ProsysPlus
 {

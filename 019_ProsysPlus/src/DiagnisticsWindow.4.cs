@@ -9,18 +9,17 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
-using TeldaNix.Configuration.Data.Connectivity.Serial;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.BaseParser;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Dialogs.Detector;
-using TeldaNix.Configuration.Forms.Subject;
 using TeldaNix.Configuration.Services;
 using GlacialComponents.Controls.GlacialTreeList;
 using Image = GlacialComponents.Controls.GlacialTreeList.Image;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Manager = TeldaNix.Configuration.Data.CDI.Manager;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 namespace ProsysPlus
 {

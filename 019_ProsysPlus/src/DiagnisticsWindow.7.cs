@@ -4,15 +4,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GlacialListView;
 using ProsysPlus.AccessoriesRegularExpression;
-using ProsysPlus.Controls.Indicators;
-using ProsysPlus.Controls.TextBoxes;
 using ProsysPlus.Properties;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controls;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.GruopControls;
 using TeldaNix.Configuration.Services;
 
 namespace ProsysPlus

@@ -5,29 +5,18 @@ using System.Reflection;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialListView;
-using GlacialTreeList;
-using TeldaNix.Configuration.Basic;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Attributes;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.SWConstraint;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.EngineWrapper;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.GlacialList;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.GlacialHelpers;
-using TeldaNix.Configuration.Forms.GlacialHelpers.GlacialListView.Adapters;
-using TeldaNix.Configuration.Forms.GLHelpers;
-using TeldaNix.Configuration.Measurements;
 using TeldaNix.Configuration.Services;
 using ProsysPlus.AccessoriesRegularExpression;
 using ProsysPlus.Properties;
-using ProsysPlus.Wrappers;
-using TeldaNix.Integration.MeasurementsCalculator.Begin.Enums;
 using AccessoriesRegularExpressionProsys = ProsysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression;
+using Resources = ProsysPlus.Properties.Resources;
 
 
 namespace ProsysPlus

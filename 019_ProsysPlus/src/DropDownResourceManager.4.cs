@@ -9,7 +9,7 @@ namespace ProsysPlus {
     /// Each getter builds a fresh list on every call. A caller can sort, filter or bind its copy
     /// without changing what the next caller receives.
     /// </summary>
-    class DropDownResourceManager {
+    partial class DropDownResourceManager {
 
         /// <summary>
         /// Values are deliberately out of display order: zone is 3 and macro is 0. Select and store

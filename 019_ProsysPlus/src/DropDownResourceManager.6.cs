@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Communication;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Managers;
-using TeldaNix.Configuration.Security;
-using TeldaNix.Configuration.Tasks;
 
 using ProsysPlus.Globals;
 

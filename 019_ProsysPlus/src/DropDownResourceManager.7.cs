@@ -3,22 +3,9 @@ using GlacialComponents.Controls;
 
 using ProsysPlus.Globals;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controller.Explorer.Main;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.Device.Receiver;
-using TeldaNix.Configuration.ExtensionMethods;
-using TeldaNix.Configuration.Factories;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Gui.CommonComponents;
-using TeldaNix.Configuration.Helpers;
-using TeldaNix.Configuration.Logger;
-using TeldaNix.Configuration.Services.Common.Commands;
-using TeldaNix.Configuration.Services.Factories;
-using TeldaNix.Configuration.Services.Settings;
-using TeldaNix.Security.Cdi;
-using TeldaNix.Security.Common.Constants;
-using TeldaNix.Security.Common.Database;
-using TeldaNix.Security.Common.Helpers;
+using Device = TeldaNix.Configuration.Data.Device;
 
 namespace ProsysPlus
 {

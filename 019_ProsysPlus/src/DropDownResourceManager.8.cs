@@ -8,7 +8,7 @@ namespace ProsysPlus
 	/// Builds the fixed drop-down lists. The integer of each item is the stored setting value, so
 	/// each list's order and numbering must match what the panel expects.
 	/// </summary>
-	internal class DropDownResourceManager
+	internal partial class DropDownResourceManager
 	{
     public static List<DropDownItem> GetWifiSecurityType()
     {

@@ -28,6 +28,7 @@ using TeldaNix.Configuration.Reports.Data;
 using TeldaNix.Configuration.Services;
 using Screen=TeldaNix.Configuration.Data.Authorization.Screen;
 using Device=TeldaNix.Configuration.Data.Device.Device;
+using Panel = System.Windows.Forms.Panel;
 
 namespace ProsysPlus
 {

@@ -22,6 +22,7 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Services;
 using ProsysPlus.Globals;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus
 {

@@ -19,7 +19,6 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
-using TeldaNix.Configuration.Forms.QuestionBar;
 using TeldaNix.Configuration.Services;
 using System.Reflection;
 using Device = TeldaNix.Configuration.Data.Device.Device;

@@ -6,16 +6,10 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using ProsysPlus.ConfigurationWindow;
 
-using ProsysPlus.Resource.Agility.Configuration;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Common;
-using ProsysPlus.Agility.Unit;
-using ProsysPlus.Extension;
-using ProsysPlus.Resource.ConfigurationForm.Communication;
 
-using OverviewHelpers;
 
 
 namespace ProsysPlus

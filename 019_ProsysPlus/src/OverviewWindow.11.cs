@@ -1,27 +1,9 @@
 using System.Windows.Forms;
 
 using GlacialComponents.Controls.GLUITree;
-using TeldaNix.Configuration.ActiveEditing;
-using TeldaNix.Configuration.Collections;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controls;
-using TeldaNix.Configuration.Controls.Tree;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.General;
-using TeldaNix.Configuration.Helpers;
-using TeldaNix.Configuration.Local;
 using TeldaNix.Configuration.Reports;
-using TeldaNix.Configuration.Requests;
-using TeldaNix.DB;
-using TeldaNix.Reports;
-using TeldaNix.Security;
-using TeldaNix.Security.Common;
-using TeldaNix.Security.SystemSecurity;
-using TeldaNix.Security.UserSecurity;
-using TeldaNix.Security.RolesSecurity;
-using TeldaNix.Security.DBObjectSecurity;
-using TeldaNix.Security.ReportsSecurity;
-using ProsysPlus.Mobile;
 
 namespace ProsysPlus
 {

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using CDICommonLib;
 
 using static TeldaNix.Configuration.Common.ExceptionManager;
-using TeldaNix.ComplexSeries.InternalImplementation;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.NotifyingObjects;
-using TeldaNix.Configuration.Resources.Language;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
@@ -703,7 +700,6 @@ namespace ProsysPlus
         }
 
 
-        private bool _editable;
         /// <summary>
         /// Indicates (if true) that current window is not Lock nor Read Only.
         /// The property is abstracting the RO and Lock consept for an advanced consept 

@@ -8,8 +8,6 @@ namespace ProsysPlus
     using TeldaNix.Configuration.Data.CDI;
     using TeldaNix.Configuration.Data.Connectivity;
     using TeldaNix.Configuration.Data.Device;
-    using TeldaNix.Configuration.Data.Hardware;
-    using TeldaNix.Configuration.Data.Memory;
     using TeldaNix.Configuration.Forms;
     using TeldaNix.Configuration.Forms.Article;
     using TeldaNix.Configuration.Forms.Controls;
@@ -17,13 +15,13 @@ namespace ProsysPlus
     using TeldaNix.Configuration.Network;
     using TeldaNix.Configuration.Services;
     using TeldaNix.Configuration.Services.Parsers;
-    using TeldaNix.Security.SecureClient;
-    using TeldaNix.Security.SecureClient.Data;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Resources;
     using System.Windows.Forms;
+    using Manager = TeldaNix.Configuration.Data.CDI.Manager;
+    using Resources = ProsysPlus.Properties.Resources;
 
     public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier
     {

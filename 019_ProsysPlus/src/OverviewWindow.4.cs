@@ -19,6 +19,8 @@ using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using Resources = ProsysPlus.Properties.Resources;
+using Panel = System.Windows.Forms.Panel;
 namespace ProsysPlus
 {
     public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier

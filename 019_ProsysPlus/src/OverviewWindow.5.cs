@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.ConfigurationBaseClass;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Common;
 

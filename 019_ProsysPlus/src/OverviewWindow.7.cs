@@ -3,27 +3,13 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Text;
-using Configuration.Common;
-using TeldaNix.CDI.DatabaseInterface;
 using CDIGlobal = TeldaNix.CDI.Common.Globals;
-using TeldaNix.CDI.Common;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using SBox = TeldaNix.Configuration.Forms.Controls.SquareBoard;
-using TeldaNix.Configuration.Forms.Collections;
-using ProsysCDIInterface;
-using TeldaNix.Configuration.Forms.Controls.DataTypeControls;
-using TeldaNix.Configuration.Forms.Controls.DataTypeControls.DataTypeFunc;
-using TeldaNix.UpdateEngineStrategy;
-using TeldaNix.UpdateEngineStrategy.Updater;
-using TeldaNix.CDI.Structure;
 using Microsoft.Win32;
 using TeldaNix;
-using SecurityCDILib;
-using TeldaNix.SSHClient;
 using System.Windows.Forms.VisualStyles;
-using Wireless;
-using TeldaNix.Configuration.Checksum;
 
 namespace ProsysPlus
 {

@@ -1,6 +1,5 @@
 using System.Text;
 using System.Windows.Forms;
-using Configuration.Common;
 using System.Drawing;
 using ProsysPlus.Properties;
 using TeldaNix.Configuration.Common;
@@ -8,9 +7,6 @@ using TeldaNix.Configuration.Forms.Controls;
 using System.ComponentModel;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GlacialTreeList;
-using CSDIClasses.Gui.Forms.Common;
-using CSDIServerGuiClasses.Forms.Common;
-using CSDISecurityClasses.Services;
 using System.Runtime.CompilerServices;
 
 namespace ProsysPlus

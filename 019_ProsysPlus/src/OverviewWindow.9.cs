@@ -14,11 +14,6 @@ namespace ProsysPlus
 	using TeldaNix.Configuration.Forms.Controls;
 	using TeldaNix.Configuration.Common;
 	using GlacialComponents.Controls;
-	using TeldaNix.Configuration.DBHandler;
-	using CDIDBLib;
-	using GetConfigInputs;
-	using GetConfigOutputs;
-	using InstallationDialer;
 	
 
 	public partial class OverviewWindow :FormEx, IScreen, IWindowIdentifier

@@ -9,11 +9,8 @@ using CDICommonLib;
 using GlacialComponents.Controls;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Digital;
-using TeldaNix.Configuration.Exception;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Framework;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 

@@ -2,23 +2,18 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.Module;
 using System;
 using System.Collections.Generic;
 using System.Reflection.Emit;
 using System.Windows.Forms;
 using System.Collections;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.ExtendedControls;
 using TeldaNix.Configuration.Forms.Controls;
 using ProsysPlus.Properties;
-using TeldaNix.Configuration.Data.Device.Actions;
-using TeldaNix.Configuration.Data.Device.Command;
-using TeldaNix.Configuration.Data.Device.Dependencies.Logic;
 using System.Reflection;
-using static RalnotixLib.Documents.DocConstaints;
 using System.Diagnostics.CodeAnalysis;
 using static TeldaNix.Configuration.Data.Device.BusDevices;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {

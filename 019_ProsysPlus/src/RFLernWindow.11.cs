@@ -1,15 +1,6 @@
 using System.Windows.Forms;
-using Log4Tech;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.DevicesProgramming.Interfaces;
-using TeldaNix.Configuration.Forms.Controls.Base;
-using TeldaNix.Enums;
-using TeldaNix.Configuration.UsersRights;
-using TeldaNix.Configuration.WorkingEnvironment;
-using TeldaNix.Configuration.Common.Panel;
-using TeldaNix.Configuration.UsersRights.Common;
-using TeldaNix.Configuration.Devices.Logic;
 
 namespace ProsysPlus
 {

@@ -1,15 +1,8 @@
-using CdiCommon;
-using CdiCommon.CdiControls;
-using CdiCommon.CdiData;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.AppLog;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Configuration.Services.ResourceServices;
-using TeldaNix.Configuration.Services.WebServices;
-using TeldaNix.Configuration.Services.WebServices.Server;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,6 +16,7 @@ using Timer = System.Timers.Timer;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
+using Device = TeldaNix.Configuration.Data.Device;
 
 namespace ProsysPlus
 {

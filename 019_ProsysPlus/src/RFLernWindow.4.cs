@@ -5,7 +5,6 @@ using System.Resources;
 using System.Windows.Forms;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controls;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
@@ -14,7 +13,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using ProsysPlus.Globals;
-using TeldaNix.Configuration.Services.License;
+using Device = ProsysPlus.Globals.Device;
 
 namespace ProsysPlus
 {

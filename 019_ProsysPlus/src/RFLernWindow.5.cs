@@ -5,9 +5,7 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.DeviceControl;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Xml;
 
 namespace ProsysPlus
 {

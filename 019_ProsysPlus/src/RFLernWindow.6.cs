@@ -10,14 +10,9 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.MDL;
-using TeldaNix.Configuration.Misc;
-using TeldaNix.Configuration.TypedMotherboardViewControl;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Forms.MenuEngine;
-using TeldaNix.Configuration.Ini;
 using System.Windows.Forms.VisualStyles;
 namespace ProsysPlus
 {

@@ -2,22 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using CDI.CommonLib.Collections;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Event;
-using TeldaNix.Configuration.Data.Event.Desc;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using System.Text.RegularExpressions;
-using TeldaNix.Configuration.Common.SystemConfiguration;
-using TeldaNix.Configuration.Common.SystemConfiguration.Code;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Common.Protocols.CommandSet;
-using CDI.CommonLib.Utils;
 
 namespace ProsysPlus
 {

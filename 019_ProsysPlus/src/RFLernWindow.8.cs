@@ -17,16 +17,12 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using ProsysPlus.Globals;
 using ProsysPlus.Properties;
-using Ralnotix.CDI;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {
     public partial class RFLernWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
     {
-        #region Dlegats
-        private delegate void SetStatusAtGlacialListViewScanEventHandler(object o);
-        private delegate void PopulateReceiverComboBoxEventHandler();
-        #endregion Dlegats
 
         #region Populate Scan Device List
         private void PopulateScanDeviceList(IEnumerable<VariantItem> variantItemList)

@@ -12,7 +12,7 @@ using ProsysPlus.Properties;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Data.Device.CDI;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {

@@ -2,36 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using Configurator.Resources;
 using TeldaNix.Configuration;
-using TeldaNix.Configuration.AceTree.Node;
-using TeldaNix.Configuration.AceTree.Nodes;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.AccessoryModule;
-using TeldaNix.Configuration.Data.Device.Flags;
-using TeldaNix.Configuration.Data.Device.RfCommands;
-using TeldaNix.Configuration.Data.Device.Sections;
-using TeldaNix.Configuration.Data.ManualDevice;
-using TeldaNix.Configuration.Data.WholeSale;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Dialog;
-using TeldaNix.Configuration.Forms.Controls.GroupBoxes;
-using TeldaNix.Configuration.Forms.Controls.Items;
-using TeldaNix.Configuration.Forms.Item;
-using TeldaNix.Configuration.Forms.Controls.NodeItems;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.UtilityClasses;
-using TeldaNix.Configuration.UtilityClasses.ExceptionHandler;
-using TeldaNix.Configuration.UtilityClasses.Log;
-using TeldaNix.GL.UI.Controls.Native;
-using TeldaNix.GL.UI.Controls.Native.Items;
-using Security;
 
 namespace ProsysPlus
 {

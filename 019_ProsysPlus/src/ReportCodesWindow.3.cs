@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using ProsysPlus.ProcedureSupport;
-using CDILib;
 using TeldaNix.Configuration.Forms;
-using SecurityCDILib;
-using static SecurityCDILib.Configuration.SystemReport;
 using GlacialComponents.Controls;
 
 //#issue 136029 :  #start Technical change: Report codes updates required

@@ -25,6 +25,7 @@ using System.Windows.Forms;
 using Authorization = TeldaNix.Configuration.Data.Authorization;
 using Data = TeldaNix.Configuration.Data;
 using Screen = TeldaNix.Configuration.Forms.Article.Screen;
+using Header = TeldaNix.Configuration.Forms.Controls.Header;
 
 namespace ProsysPlus
 {

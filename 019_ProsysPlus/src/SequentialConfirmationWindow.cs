@@ -24,6 +24,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {

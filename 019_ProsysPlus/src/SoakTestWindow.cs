@@ -15,6 +15,8 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.BaseClass;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus
 {

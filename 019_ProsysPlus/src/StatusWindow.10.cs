@@ -1,19 +1,11 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CDILib;
-using ProsysPlus.Views.Settings;
-using StringTable;
 using GlacialComponents.Controls;
 using Microsoft.Win32;
-using NetworkLib;
-using ProductTypes;
-using ProsysPlus.Common;
-using ProsysPlus.Model;
 using ProsysPlus.Properties;
 using TeldaNix;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.DealerParametersDLL;
 using TeldaNix.Configuration.Forms.Controls;
 using LabelEx = TeldaNix.Configuration.Forms.Controls.LabelEx;
 

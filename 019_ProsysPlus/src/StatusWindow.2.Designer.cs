@@ -6,12 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Managers;
-using TeldaNix.Configuration.Forms.Managers;
-using TeldaNix.Configuration.Forms.Events;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.GlacialListHandlers;
-using TeldaNix.Configuration.Events;
 
 namespace ProsysPlus
 {

@@ -16,16 +16,9 @@ namespace ProsysPlus
 	using TeldaNix.Configuration.Forms;
 	using TeldaNix.Configuration.Forms.Controls;
 	using TeldaNix.Configuration.Forms.Controls.Security;
-	using TeldaNix.Configuration.Forms.Controls.Security.PartitionControlPanelFormat;
-	using TeldaNix.Configuration.Forms.Controls.Security.Popups;
-	using TeldaNix.Configuration.Security;
-	using TeldaNix.Configuration.Security.Grants;
-	using TeldaNix.Configuration.Security.Operations;
 	using TeldaNix.Configuration.Services;
-	using TeldaNix.Configuration.Utilities;
-	using TeldaNix.Windows.Security.Popups;
-	using SecurityCDILib;
 	using Properties;
+	using Resources = ProsysPlus.Properties.Resources;
 
 	public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier
 	{

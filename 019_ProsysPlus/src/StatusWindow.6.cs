@@ -13,7 +13,6 @@ using GlacialComponents.Controls.GlacialTreeList;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Kernel;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Authorization;
@@ -28,6 +27,9 @@ using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.CDI; 
+using Group = TeldaNix.Configuration.Forms.Article.Group;
+using Zone = TeldaNix.Configuration.Data.Audit.Additional.Zone;
+using Partition = TeldaNix.Configuration.Data.Audit.Additional.Partition;
 #endregion
 
 namespace ProsysPlus

@@ -19,8 +19,8 @@ using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Audit.Additional;
-using ProsysPlus.Audit.Additional;
 using ProsysPlus.Properties;
+using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus
 {

@@ -2,16 +2,8 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TeldaNix.Configuration.DataAbstractionLayer.Bll;
-using TeldaNix.Configuration.DataAbstractionLayer.DataAccess;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.LogManager;
-using TeldaNix.Configuration.Controls;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.DataAbstractionLayer.WorkBench;
-using TeldaNix.Configuration.WorkBenchProject.Messages;
-using TeldaNix.Configuration.WorkBenchProject;
-using RU.Ralnotix.Panel.Model.AlarmLibraryObjects;
 #endregion
 
 namespace ProsysPlus

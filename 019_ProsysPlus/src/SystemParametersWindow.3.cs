@@ -12,11 +12,12 @@ namespace ProsysPlus {
     using TeldaNix.Configuration.Data.Audio;
     using TeldaNix.Configuration.Data.CDI;
     using TeldaNix.Configuration.Data.Device;
-    using TeldaNix.Configuration.Data.Screens;
     using TeldaNix.Configuration.Forms;
     using TeldaNix.Configuration.Forms.Article;
     using TeldaNix.Configuration.Forms.Controls;
     using TeldaNix.Configuration.Services;
+    using Manager = TeldaNix.Configuration.Data.CDI.Manager;
+    using Screen = TeldaNix.Configuration.Forms.Article.Screen;
     using static ProsysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression;
     using static TeldaNix.Configuration.Forms.Controls.RangedTextBox;
 

@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.DAL.DataLayerObjects.SourceCode;
-using TeldaNix.ProsysPlus.Forms.Classes.Attributes.SourceCode;
-using TeldaNix.ProsysPlus.Forms.Classes.ProductParams;
-using TeldaNix.ProsysPlus.Forms.Classes.ProductParams.Trouble;
-using TeldaNix.ProsysPlus.Forms.Controls.SystemParam;
 
 namespace ProsysPlus
 {

@@ -8,13 +8,12 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
-using TeldaNix.Configuration.Data.CDIAuthorization;
-using TeldaNix.Configuration.Data.CDIDevice;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.IntegrationTypes;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 namespace ProsysPlus
 {

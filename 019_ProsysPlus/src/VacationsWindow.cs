@@ -19,6 +19,8 @@ using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Services;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus
 {

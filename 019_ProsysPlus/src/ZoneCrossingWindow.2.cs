@@ -16,6 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Panel = System.Windows.Forms.Panel;
 
 namespace ProsysPlus
 {

@@ -20,6 +20,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus
 {

@@ -1,4 +1,3 @@
-using ProsysPlus.Tags.TreeLib;
 using System;
 
 namespace ProsysPlus.VariantNames

@@ -1,6 +1,5 @@
 namespace ProsysPlus.VariantNames
 {
-    using System;
 
     public class Keypad
     {

@@ -1,6 +1,5 @@
 using System;
 using TeldaNix.Configuration.Services;
-using StandardCommunications.Enumerators;
 
 namespace ProsysPlus.VariantNames
 {
