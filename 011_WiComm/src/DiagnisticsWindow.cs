@@ -3,14 +3,10 @@
  **************************** USING ******************************* 
  ******************************************************************/
 using System.Windows.Forms;
-using TeldaNix.CDI.NetDevice;
-using TeldaNix.CDI.Protocol;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.ListView;
-using TeldaNix.Configuration.Logging;
 #endregion
 
 namespace WiComm

@@ -1,16 +1,8 @@
-using ConfigurationCoreLib;
-using ConfigurationCoreLib.Xml;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialTreeList;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using System;
 using System.Windows.Forms;
-using Watchdog;
-using WiComm.Controls;
-using WiComm.h3gsm.Inmarsat;
-using WiComm.HTTP;
-using WiComm.Xml;
 
 namespace WiComm {
     public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier {

@@ -18,7 +18,6 @@ using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Data.Audio;
-using TeldaNix.Configuration.Forms.Far;
 
 namespace WiComm
 {
@@ -167,7 +166,7 @@ namespace WiComm
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle _bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Default);
+                Bundle _bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(_bundle);
             }
         }
@@ -301,20 +300,20 @@ namespace WiComm
         }
 
         /// <summary>
-        /// A NoNeed direction returns null, not an empty list, so callers must allow for null.
+        /// A Print direction returns null, not an empty list, so callers must allow for null.
         /// Result is not changed on either path.
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (Direction == tagOperationDirection.NoNeed)
+            if (Direction == tagOperationDirection.Print)
                 return null;
 
-            return _assistant.GetItems(TagItemFilter.ByAll, false);
+            return _assistant.GetItems(TagItemFilter.All, false);
         }
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.Normal);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -437,7 +436,7 @@ namespace WiComm
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Unknown; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
@@ -470,7 +469,7 @@ namespace WiComm
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.default_none; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -609,7 +608,7 @@ namespace WiComm
         {
             get
             {
-                return tagWindowIdentifier.normal;
+                return tagWindowIdentifier.DeviceDataWindow;
 
             }
         }

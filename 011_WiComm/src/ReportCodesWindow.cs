@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Models;
-using TeldaNix.Configuration.Forms.Controls.NET;
 using TeldaNix.Configuration.Forms.Dialogs;
 
 namespace WiComm

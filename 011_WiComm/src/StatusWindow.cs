@@ -1,13 +1,8 @@
 using System.Windows.Forms;
 
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Converters;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Framework;
-using TeldaNix.Configuration.ObjectModel;
-using TeldaNix.Configuration.SystemData.SystemEnums;
-using TeldaNix.Configuration.Translations;
 
 namespace WiComm
 {

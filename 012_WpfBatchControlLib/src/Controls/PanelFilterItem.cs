@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using ConfigurationCoreLib;
 
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
-using ConfigurationCoreLib;
 
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
@@ -204,7 +203,7 @@ namespace WpfBatchControlLib.Controls
                     case "CUSTOMER_ID":
                         uiFilterName = "CustomerID";
                         break;
-                    case "PANEL_VERSION":
+                    case "FIRMWARE_VERSION":
                         uiFilterName = "Panel Version";
                         break;
                 }
@@ -223,7 +222,7 @@ namespace WpfBatchControlLib.Controls
                         logicFilterName = "CUSTOMER_ID";
                         break;
                     case "Panel Version":
-                        logicFilterName = "PANEL_VERSION";
+                        logicFilterName = "FIRMWARE_VERSION";
                         break;
                 }
             }

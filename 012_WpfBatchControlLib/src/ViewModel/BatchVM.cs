@@ -284,7 +284,7 @@ namespace WpfBatchControlLib.ViewModel
         /// Asking for the view already shown does nothing, so editScenarioItem is ignored while the
         /// scenario tab is open. An unknown key also does nothing.
         /// </summary>
-        public void SwitchViewModelTo(string strViewKey, ScenarioItem editScenarioItem)
+        public void SwitchViewModelTo(string strViewKey, ScenarioItem editScenarioItem = null)
         {
             switch (strViewKey)
             {

@@ -7,7 +7,6 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 
 using BatchOperationsCommon;
-using ConfigurationCoreLib;
 using WpfBatchControlLib.Converter;
 
 namespace WpfBatchControlLib.ViewModel

@@ -199,7 +199,7 @@ namespace WpfBatchControlLib.ViewModel
                     string[] _checkValues = _filter.Value.Split(',');
                     switch (_filter.filterType)
                     {
-                        case PanelFilterType.CONNECTION:
+                        case PanelFilterType.COMMUNICATION_TYPE:
                             foreach (string item in _checkValues)
                             {
                                 switch (item)
@@ -230,21 +230,21 @@ namespace WpfBatchControlLib.ViewModel
                                 if (_setItemProp) break;
                             }
                             break;
-                        case PanelFilterType.CUSTOMERS:
+                        case PanelFilterType.CUSTOMER_ID:
                             foreach (string item in _checkValues)
                             {
                                 _setItemProp = (item == "Any" || item == panel.CustomerId) ? true : false;
                                 if (_setItemProp) break;
                             }
                             break;
-                        case PanelFilterType.PANELTYPE:
+                        case PanelFilterType.PANEL_TYPE:
                             foreach (string item in _checkValues)
                             {
                                 _setItemProp = (item == "Any" || item == panel.PanelType.ToString()) ? true : false;
                                 if (_setItemProp) break;
                             }
                             break;
-                        case PanelFilterType.VERSION:
+                        case PanelFilterType.FIRMWARE_VERSION:
                             foreach (string item in _checkValues)
                             {
                                 _setItemProp = (item == "Any" || item == panel.PanelVersion.ToString()) ? true : false;
