@@ -18,7 +18,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
         bool _blinked;
         /// <summary>
-        /// Picks which device picture OnPaint draws. It starts as Multi, which no case in OnPaint
+        /// Picks which device picture OnPaint draws. It starts as None, which no case in OnPaint
         /// names, so the default branch draws the combined picture.
         /// </summary>
         private TagMultiDetectorType _multiDetectorType;
@@ -183,7 +183,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                     e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
                     e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Universal2wayDetector, this.ClientRectangle);                    
                     break;
-                // Multi and any value not listed above land here.
+                // None and any value not listed above land here.
                 default:
                     rect_LED = oldView ?
                         new Rectangle(10, 10, 12, 18) :
