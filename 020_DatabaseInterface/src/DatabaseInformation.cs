@@ -18,10 +18,12 @@ namespace DatabaseInterface
     {
         public bool Result { get; set; }
         public string ErrorMessage { get; set; }
+        public Exception Ex { get; set; }
 
         public void SetError(Exception exception)
         {
             Result = false;
+            Ex = exception;
             ErrorMessage = exception.Message;
         }
     }
