@@ -222,7 +222,7 @@ namespace TeldaNix.Configuration.Engine
         /// </summary>
         public string ToDeviceTimeFormatAgility()
         {
-            string formatStr = Settings.Default.DeviceDateTimeFormat;
+            string formatStr = Properties.Settings.Default.DeviceDateTimeFormat;
             DateTime dt = new DateTime(m_yy, m_mm, m_dd, m_hh, m_Min, m_Sec, m_MSec);
             string retString = dt.ToString(formatStr, DateTimeFormatInfo.InvariantInfo);
 

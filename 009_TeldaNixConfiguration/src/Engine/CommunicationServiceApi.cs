@@ -71,6 +71,10 @@ namespace TeldaNix.Configuration.Engine
         /// Which set of handlers DelegateConnectDisconnect hooks up or takes off.
         /// </summary>
         enum tagDelegateNameConDiscon { ConnectionType, LogicDelegate }
+        /// <summary>
+        /// Which transaction or test envelope DataTransfer has open around the bundles it sends.
+        /// </summary>
+        enum AddBundleTransaction { None, StartProg, EndTrunsaction, EndTest }
         tagStatus EngineStatus;
         #endregion
 
@@ -1569,9 +1573,9 @@ namespace TeldaNix.Configuration.Engine
                 if (InputArgs != null && InputArgs.Count > 0 && Device.Protocol == tagProtocol.Agility)
                 {
                     object varObj = InputArgs[0];
-                    if (varObj != null && varObj.GetType() == typeof(TeldaNix.Configuration.BL.DeviceControl.ActionKeypadExEnBeepArgs))
+                    if (varObj != null && varObj.GetType() == typeof(ActionKeypadExEnBeepArgs))
                     {
-                        TeldaNix.Configuration.BL.DeviceControl.ActionKeypadExEnBeepArgs args = (TeldaNix.Configuration.BL.DeviceControl.ActionKeypadExEnBeepArgs)varObj;
+                        ActionKeypadExEnBeepArgs args = (ActionKeypadExEnBeepArgs)varObj;
                         if (args.WriteToDvice == tagOperationDirection.Receive)
                         {
                             LogicAgility.KeypadExitEntryBeep(ScreenID, InputArgs);
@@ -1595,9 +1599,9 @@ namespace TeldaNix.Configuration.Engine
                                 BundleVerControl.Header.ScreenId = ScreenID;
                                 foreach (object o in InputArgs)
                                 {
-                                    if (o.GetType() == typeof(TeldaNix.Configuration.BL.DeviceControl.ActionKeypadExEnBeepArgs))
+                                    if (o.GetType() == typeof(ActionKeypadExEnBeepArgs))
                                     {
-                                        TeldaNix.Configuration.BL.DeviceControl.ActionKeypadExEnBeepArgs temp = (TeldaNix.Configuration.BL.DeviceControl.ActionKeypadExEnBeepArgs)o;
+                                        ActionKeypadExEnBeepArgs temp = (ActionKeypadExEnBeepArgs)o;
                                         if (temp.Index > 0)
                                         {
                                             VariantItem item = new VariantItem();
@@ -1632,7 +1636,7 @@ namespace TeldaNix.Configuration.Engine
                 if (InputArgs != null && InputArgs.Count > 0)
                 {
                     object varObj = InputArgs[0];
-                    if (varObj != null && varObj.GetType() == typeof(TeldaNix.Configuration.BL.DeviceControl.TestingSirenTestArgs))
+                    if (varObj != null && varObj.GetType() == typeof(TestingSirenTestArgs))
                     {
                         LogicAgility.SirenSoundTest(ScreenID, InputArgs);
                     }
@@ -1651,7 +1655,7 @@ namespace TeldaNix.Configuration.Engine
                 if (inputArgs != null && inputArgs.Count > 0)
                 {
                     object varObj = inputArgs[0];
-                    if (varObj != null && varObj.GetType() == typeof(TeldaNix.Configuration.BL.DeviceControl.TestingSirenCalibrationArgs))
+                    if (varObj != null && varObj.GetType() == typeof(TestingSirenCalibrationArgs))
                     {
                         LogicAgility.SirenCalibrate(screenId, inputArgs);
                     }
@@ -1670,7 +1674,7 @@ namespace TeldaNix.Configuration.Engine
                 if (inputArgs != null && inputArgs.Count > 0)
                 {
                     object varObj = inputArgs[0];
-                    if (varObj != null && varObj.GetType() == typeof(TeldaNix.Configuration.BL.DeviceControl.TestingWirelessReceiverCalibrationArgs))
+                    if (varObj != null && varObj.GetType() == typeof(TestingWirelessReceiverCalibrationArgs))
                     {
                         LogicAgility.WirelessReceiverCalibrate(screenId, inputArgs);
                     }

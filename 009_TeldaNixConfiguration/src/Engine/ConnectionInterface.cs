@@ -51,6 +51,27 @@ namespace TeldaNix.Configuration.Engine
         Closed,//The connection is at closed mode
         Opened,//The connection is good and listening
         Disconnecting,//The connection is in disconnectiong process
+        // Modem steps and line events, as ConnectionTypeModem and ConnectionTypeSMS report them
+        RedirectToDrv,
+        CommandMode,
+        InitModem,
+        Dial,
+        WaitForCall,
+        Ringing,
+        PickUp,
+        HangUp,
+        DisconnectMode,
+        RedirectToApllication,
+        NoAnswer,
+        NoCarrier,
+        NoDialToneDial,
+        Busy,
+        Error,
+        ErrorDisconnect,
+        DeviceNoResponse,
+        CallBack,
+        SMSSent,
+        SMSSentAccepted,
     }
     /// <summary>
     /// Network Events
@@ -64,6 +85,10 @@ namespace TeldaNix.Configuration.Engine
         IPConfigured,//IP address configured
         IPRetrieve,//IP address ready
         NIClost,//Network card disconnected
+        // Socket client events (SocketClient)
+        NotValidIPAddress,
+        Connected,
+        ConnectionClosed,
     }
 
     /// <summary>

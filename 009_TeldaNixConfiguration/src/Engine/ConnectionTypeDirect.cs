@@ -229,7 +229,7 @@ namespace TeldaNix.Configuration.Engine
                     SerialConnPort.nDataLen = nDataLen;
                     SerialConnPort._device = _device;
                     Funcret = SerialConnPort.Open();
-                    if (Funcret != GeneralErrorObj.tagAgilityError.OK)
+                    if (Funcret != GeneralErrorObj.tagAgilityError.Ok)
                     {
                         Close();//if we cant open we close the connection
                         Console.Beep();

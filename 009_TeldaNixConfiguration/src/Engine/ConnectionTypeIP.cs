@@ -715,10 +715,10 @@ namespace TeldaNix.Configuration.Engine
                         Write(cmd.ToArray(), cmd.Count, true);
                     }
                 }
-                // A timeout gives CloudNotRasponse; otherwise the code set by Serial_OnRcv is
+                // A timeout gives TimeOut; otherwise the code set by Serial_OnRcv is
                 // returned.
                 bool bSuccess = _handshakeReplyEvent.WaitOne(20000);
-                connectiontype = (GeneralErrorObj.tagAgilityError)(bSuccess ? _globGeneralErr : GeneralErrorObj.tagAgilityError.CloudNotRasponse);
+                connectiontype = (GeneralErrorObj.tagAgilityError)(bSuccess ? _globGeneralErr : GeneralErrorObj.tagAgilityError.TimeOut);
             }
             return connectiontype;
         }

@@ -218,6 +218,10 @@ namespace TeldaNix.Configuration.Engine
         /// The modem step waiting for its result.
         /// </summary>
         private enum eModemStage { None, OnConnect, OnDisconnect, OnCallback }
+        /// <summary>
+        /// Positions in ConnectThreadWaitHandles; WaitAny serves the lowest set one first.
+        /// </summary>
+        private enum eConnectWaitHandles { InterruptMainLoop, Connect, Disconnect, Call }
         private eModemStage ModemStage = eModemStage.None;
         public bool isHalfDuplex = true;
         private bool AutoAnswerMachine = false;

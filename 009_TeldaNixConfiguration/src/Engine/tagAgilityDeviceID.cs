@@ -20,6 +20,14 @@ namespace TeldaNix.Configuration.Engine
         DetectorTwoWayZoneGroupA = 0xA0,
         DetectorTwoWayZoneGroupB = 0xB0,
         /// <summary>
+        /// Serial-number prefixes whose 8-digit number is the whole id (SerialCode): a detector,
+        /// a one-way keyfob, a keypad and a siren.
+        /// </summary>
+        DetecterType = 0x90,
+        KeyfobType = 0xC0,
+        KeypadType = 0xD0,
+        SirenType = 0xE0,
+        /// <summary>
         /// The type a panel reports for a cleared slot.
         /// </summary>
         AGILITY_DEVICE_ID_DUMMY = 0xFF,

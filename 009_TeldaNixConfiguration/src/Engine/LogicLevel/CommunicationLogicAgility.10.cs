@@ -175,7 +175,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                 {
                                     dest = (inBundle.Destination).ToString();
 
-                                    string FunctionInfo = string.Format("No Items left in bundle {0} destination {1}", inBundle.ItemsCount(), dest);
+                                    FunctionInfo = string.Format("No Items left in bundle {0} destination {1}", inBundle.ItemsCount(), dest);
                                     ErrorSendBundle(inBundle, FunctionNameLocal, FunctionInfo, tagErrorId.Device_NotSupportedInVersion);
 
                                     CheckandAndReleaseBundleIfNeeded(versionRemoved);

@@ -238,7 +238,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             // Panels at firmware 5.30 or later take the extended sequence instead
                             // of the five-step one below. The comparison is on decimal, so 5.3 and
                             // 5.30 are equal and 5.29 stays on the older path.
-                            if (base.PanelVersion >= (decimal)(5.30))
+                            if (this.PanelVersion >= (decimal)(5.30))
                             { 
                                 // Any exception inside is logged there, so this path also ends in
                                 // the return of 0 below.

@@ -606,9 +606,9 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         {
             bool ret = false;
 
-            // True only when the text maps to a real error number, that is neither None nor
+            // True only when the text maps to a real error number, that is neither Ok nor
             // Unknown.
-            if ((GetError(Text).ErrorNum != GeneralErrorObj.tagAgilityError.None) &&
+            if ((GetError(Text).ErrorNum != GeneralErrorObj.tagAgilityError.Ok) &&
                 (GetError(Text).ErrorNum != GeneralErrorObj.tagAgilityError.Unknown))
                 ret = true;
             return ret;

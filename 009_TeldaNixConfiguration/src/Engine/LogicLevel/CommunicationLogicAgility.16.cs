@@ -18,6 +18,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         /// </summary>
         private enum tagPanelProgMode { NoProgMode, WeSet, SomeOneElse }
         private enum tagFinishTaskStatus { NoTaskInProgress, TaskInProgress, WattingForFinish }
+        private enum RETURN_STATUS { SUCCESS = 0 }
 
         public enum tagCommandType
         {

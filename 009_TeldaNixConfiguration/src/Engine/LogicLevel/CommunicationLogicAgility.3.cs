@@ -298,9 +298,9 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         DeviceInUse.Signature == TagSignature.RW332.ToString())
                     {
                         VariantItem vi = new VariantItem(varCmdText, varValue, false);
-                        // The status comes from which prefix matched: the done prefix gives Done,
+                        // The status comes from which prefix matched: the done prefix gives Success,
                         // and anything else reaching this branch is the error prefix.
-                        vi.Status = (varCmdText.StartsWith(CommandsText.CommandAllocationDone)) ? tagVariantStatus.Done : tagVariantStatus.Error;
+                        vi.Status = (varCmdText.StartsWith(CommandsText.CommandAllocationDone)) ? tagVariantStatus.Success : tagVariantStatus.Error;
 
                         List<Object> myList = new List<Object>() { vi };
                         CommunicationPanelNotificationEventHandlerArgs myArgs = new CommunicationPanelNotificationEventHandlerArgs(Guid.Empty, tagOperationType.RFAutomaticLearn, tagPanelStatus.Done, myList);
@@ -486,7 +486,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 // The direction is reversed relative to the queued object. A pending
                 // SendTransaction means this reply is reported as Receive, and anything else is
                 // reported as Send. Nothing is notified when no matching object is queued.
-                if (sobj.SendRecieve == tagOperationDirection.SendTransaction)
+                if (sobj.SendRecieve == SendObj.tagUplinkDownlink.Send)
                 {
                     Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Receive, VarValue);
                 }
@@ -505,7 +505,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             if (so != null)
             {
                 tagOperationDirection td = tagOperationDirection.Send;
-                if (so.SendRecieve == tagOperationDirection.SendTransaction)
+                if (so.SendRecieve == SendObj.tagUplinkDownlink.Send)
                 {
                     td = tagOperationDirection.Receive;
                 }

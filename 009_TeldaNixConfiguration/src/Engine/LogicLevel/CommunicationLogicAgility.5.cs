@@ -225,7 +225,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         }
                         else
                         {
-                            ErrorHandler(generalErrorObj.ErrorNum);
+                            ErrorHandler(generalErrorObj.ErrorNum, null);
                             remoteUpgradeResault = tagRemoteUpgradeResault.GeneralError;
                         }
                     }

@@ -86,7 +86,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                     {
                         // Enum.Parse is case-sensitive and throws if the device signature is not a
                         // TagSignature name. That sends every '=' reply to the catch block with a
-                        // false result. eTag is used only by the STD1/RW232 battery check and the
+                        // false result. eTag is used only by the RW132/RW232 battery check and the
                         // RP432MP licence branch.
                         TagSignature eTag = (TagSignature)Enum.Parse(typeof(TagSignature), DeviceInUse.Signature);
 
@@ -115,13 +115,13 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             GetCustomerType(VarValue); //תוכנה לפקודות PHS ששולפות אותה
 
                         // ConvertTextCommand2Variants may rewrite both the name and the value in
-                        // place. On success only the STD1/RW232 status check runs. The allocation
+                        // place. On success only the RW132/RW232 status check runs. The allocation
                         // start, siren diagnostic and DevSpec handling below run only when the
                         // conversion fails.
                         if (ConvertTextCommand2Variants(ref VarCmdText, ref VarValue, CmdIDInput))
                         {
                             //פתרון כללי של SUPER תיקון שנכנס זמנית  עבור פקודה מיוחדת בלבד ל מערכת PHS
-                            if (eTag == TagSignature.STD1 || eTag == TeldaNix.Configuration.Data.Device.TagSignature.RW232)
+                            if (eTag == TagSignature.RW132 || eTag == TeldaNix.Configuration.Data.Device.TagSignature.RW232)
                             {
 
                                 // The lookup uses the converted name, so it must stay after the

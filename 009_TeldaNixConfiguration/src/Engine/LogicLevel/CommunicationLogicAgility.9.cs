@@ -436,7 +436,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                 SendObj newObj = cmdForSend.GetbyBundleID(bundle.Id, 0, ref index);
                                 while (newObj != null)
                                 {
-                                    if (newObj.Owner == SendObj.tagOwner.External)
+                                    if (newObj.Owner == SendObj.tagOwner.Application)
                                     {
                                         cmdForSend.Remove(newObj, CommandPacketID);
                                     }

@@ -2034,7 +2034,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 									if(ID != SendObj._DEFAULT_EMPTY_COMMAND_ID)
 									{
 							
-										if( InUseSendObj.SendRecieve == SendObj.tagUplinkDownlink.Receive){
+										if( InUseSendObj.SendRecieve == SendObj.tagUplinkDownlink.Recieve){
 											Command objReadCommand = this.GetDevice().GetCommand(InUseSendObj.VarName);
 											if(objReadCommand != null){
 												// For example, min 1, max 40 and 16 elements per
@@ -2113,7 +2113,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 										
 										
 										Text2Device tdv = new Text2Device();
-										if( InUseSendObj.SendRecieve == SendObj.tagUplinkDownlink.Receive){
+										if( InUseSendObj.SendRecieve == SendObj.tagUplinkDownlink.Recieve){
 										    tdv = this.FreeText2Command(sWrite,string.Empty, false,ID);
 										    }
 										else if( InUseSendObj.SendRecieve == SendObj.tagUplinkDownlink.Send)

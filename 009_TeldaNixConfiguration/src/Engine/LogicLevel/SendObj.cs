@@ -65,6 +65,14 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 			Send = 1
 		}
 
+		/// <summary>
+		/// CMD_CNT is the number of tries a command gets: RetrySend marks it Error past 2.
+		/// </summary>
+		public enum tagCommunicationCounter
+		{
+			CMD_CNT = 3
+		}
+
 		public enum tagOperationMode
 		{
 			ContinueOnSuccessOnly=0,
