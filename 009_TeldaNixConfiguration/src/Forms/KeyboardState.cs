@@ -1,10 +1,10 @@
-using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 namespace TeldaNix.Configuration.Forms
 {
     /// <summary>
-    /// Reads the toggle state of lock keys through the Win32 GetKeyState call. The result reflects
-    /// the keyboard state as seen by the calling thread's message queue.
+    /// Reads the toggle state of lock keys through Control.IsKeyLocked, which the Windows Forms of
+    /// both .NET and Mono provide (the Win32 GetKeyState call is not there under Mono).
     /// </summary>
     public class KeyboardState
     {
@@ -15,9 +15,6 @@ namespace TeldaNix.Configuration.Forms
         private const int VK_INSERT = 0x2D;
         private const int VK_NUMLOCK = 0x90;
         private const int VK_SCROLL = 0x91;
-
-        [DllImport("user32.dll", EntryPoint = "GetKeyState", ExactSpelling = true, CharSet = CharSet.Auto)]
-        private static extern short GetKeyState(int keyCode);
 
         public static bool CapsLockState()
         {
@@ -47,24 +44,8 @@ namespace TeldaNix.Configuration.Forms
         /// <param name="vk">Virtual Key Code</param>
         private static bool KeyState(int vk)
         {
-            // 1 and -127 are the values with the toggle bit set; 0 and -128 are the values without
-            // it. Any other value yields false.
-            int KeyVal = GetKeyState(vk);
-            bool retval = false;
-
-            switch (KeyVal)
-            {
-                case -128:
-                case 0:
-                    retval = false;
-                    break;
-                case 1:
-                case -127:
-                    retval = true;
-                    break;
-            }
-
-            return retval;
+            // The Keys values are the virtual key codes, and IsKeyLocked reads the toggle bit.
+            return Control.IsKeyLocked((Keys)vk);
         }
     }
 }
