@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.Data.Linq;
 using System.Linq;
 using DatabaseInterface;
+using DatabaseObjectValue = DatabaseInterface.DatabaseObjectValue;
 
 namespace SqlExpressEdition
 {
@@ -41,7 +42,7 @@ namespace SqlExpressEdition
             _dataContext     = new DatabaseDataContext(connectionString);
 
             // This engine always reports MsSqlServer.
-            DatabaseEngaineType = TagDatabaseEngaineType.MsSqlServer;
+            DatabaseEngaineType = TagDatabaseEngaineType.SqlExpressEdition;
         }
         
         #endregion
@@ -715,8 +716,8 @@ namespace SqlExpressEdition
                 // the command is executed. Both values are placed into the text as they are,
                 // inside N'...' and [...].
                 return string.Format(@"USE [master] IF NOT EXISTS (SELECT * FROM sys.server_principals WHERE name = N'{0}') CREATE LOGIN [{0}] WITH PASSWORD=N'{1}', CHECK_EXPIRATION=OFF, CHECK_POLICY=ON EXEC master..sp_addsrvrolemember @loginame = N'{0}', @rolename = N'sysadmin'", 
-                                            DatabaseInterface.DatabaseObjectValue.DefauleSqlExpressEditionUserId, 
-                                            DatabaseInterface.DatabaseObjectValue.DefauleSqlExpressEditionPassword);
+                                            DatabaseInterface.DatabaseObjectValue.SqlExpressEditionDefault.DefauleSqlExpressEditionUserId, 
+                                            DatabaseInterface.DatabaseObjectValue.SqlExpressEditionDefault.DefauleSqlExpressEditionPassword);
             }
         }
  
@@ -876,8 +877,8 @@ namespace SqlExpressEdition
             
             // Read the credentials before anything changes them; the finally block puts these
             // values back.
-            userIdOld   = GetConnectionProperty(ConnectionProperty.UserID);
-            passwordOld = GetConnectionProperty(ConnectionProperty.Password);
+            userIdOld   = GetConnectionProperty(ConnectionProperty.ConnectionPropertyUserName);
+            passwordOld = GetConnectionProperty(ConnectionProperty.ConnectionPropertyPassword);
 
             databaseWasStoreAndExists = false;
 
@@ -894,8 +895,8 @@ namespace SqlExpressEdition
                 {
                     /// Because If you enter into this IF to creating database, Your connection has removed user permission.
                     /// And because than, we need change this information to engine create with sa username and password.
-                    SetConnectionProperty(ConnectionProperty.UserID, "sa");
-                    SetConnectionProperty(ConnectionProperty.Password, "<SA_PASSWORD>"); 
+                    SetConnectionProperty(ConnectionProperty.ConnectionPropertyUserName, "sa");
+                    SetConnectionProperty(ConnectionProperty.ConnectionPropertyPassword, "<SA_PASSWORD>"); 
                 }
 
                 // SetConnectionProperty edits only this builder's string, so the data context has
@@ -914,8 +915,8 @@ namespace SqlExpressEdition
                     // If the original string had no User ID or Password, the saved value is null.
                     // Setting a builder key to null removes it, so the temporary credentials don't
                     // survive.
-                    SetConnectionProperty(ConnectionProperty.UserID, userIdOld);
-                    SetConnectionProperty(ConnectionProperty.Password, passwordOld);
+                    SetConnectionProperty(ConnectionProperty.ConnectionPropertyUserName, userIdOld);
+                    SetConnectionProperty(ConnectionProperty.ConnectionPropertyPassword, passwordOld);
                 }
 
                 // Runs even when deleting or creating throws, so the data context always ends up
@@ -939,42 +940,42 @@ namespace SqlExpressEdition
 
             switch (keyword)
             {
-                case ConnectionProperty.Server:
+                case ConnectionProperty.ConnectionPropertyServerName:
                     // ContainsKey guards the indexer, which throws ArgumentException for a missing
                     // key. This is the plain DbConnectionStringBuilder, so synonyms are not
                     // merged. A string written with "Data Source" yields null for Server; keys
                     // match without regard to case.
                     functionRetval = ContainsKey(ServerKeyword) ? this[ServerKeyword] : null;
                     break;
-                case ConnectionProperty.Database:
+                case ConnectionProperty.ConnectionPropertyDatabaseName:
                     functionRetval = ContainsKey(DatabaseKeyword) ? this[DatabaseKeyword] : null;
                     break;
-                case ConnectionProperty.UserID:
+                case ConnectionProperty.ConnectionPropertyUserName:
                     functionRetval = ContainsKey(UserIdKeyword) ? this[UserIdKeyword] : null;
                     break;
-                case ConnectionProperty.Password:
+                case ConnectionProperty.ConnectionPropertyPassword:
                     functionRetval = ContainsKey(PasswordKeyword) ? this[PasswordKeyword] : null;
                     break;
-                case ConnectionProperty.TrustedConnection:
+                case ConnectionProperty.ConnectionPropertyTrustedConnection:
                     functionRetval = ContainsKey(TrustedConnectionKeyword) ? this[TrustedConnectionKeyword] : null;
                     break;
-                case ConnectionProperty.ConnectTimeout:
+                case ConnectionProperty.ConnectionPropertyTimeOutSec:
                     functionRetval = ContainsKey(ConnectTimeoutKeyword) ? this[ConnectTimeoutKeyword] : null;
                     break;
                 // These properties have no keyword for this engine and always read as null.
-                case ConnectionProperty.Network:
+                case ConnectionProperty.ConnectionPropertyNetwork:
                     functionRetval = null;
                     break;
-                case ConnectionProperty.PassPhrase:
+                case ConnectionProperty.ConnectionPropertyPassPhrase:
                     functionRetval = null;
                     break;
-                case ConnectionProperty.PersistSecurityInfo:
+                case ConnectionProperty.ConnectionPropertyPersistSecurityInfo:
                     functionRetval = null;
                     break;
-                case ConnectionProperty.EncryptPassword:
+                case ConnectionProperty.ConnectionPropertyEncryptDatabase:
                     functionRetval = null;
                     break;
-                case ConnectionProperty.ExceptionConnection:
+                case ConnectionProperty.ConnectionPropertyExceptionConnection:
                     functionRetval = null;
                     break;
                 default:
@@ -990,37 +991,37 @@ namespace SqlExpressEdition
 
             switch (keyword)
             {
-                case ConnectionProperty.Server:
+                case ConnectionProperty.ConnectionPropertyServerName:
                     item = ServerKeyword;
                     break;
-                case ConnectionProperty.Database:
+                case ConnectionProperty.ConnectionPropertyDatabaseName:
                     item = DatabaseKeyword;
                     break;
-                case ConnectionProperty.UserID:
+                case ConnectionProperty.ConnectionPropertyUserName:
                     item = UserIdKeyword;
                     break;
-                case ConnectionProperty.Password:
+                case ConnectionProperty.ConnectionPropertyPassword:
                     item = PasswordKeyword;
                     break;
-                case ConnectionProperty.TrustedConnection:
+                case ConnectionProperty.ConnectionPropertyTrustedConnection:
                     item = TrustedConnectionKeyword;
                     break;
-                case ConnectionProperty.ConnectTimeout:
+                case ConnectionProperty.ConnectionPropertyTimeOutSec:
                     item = ConnectTimeoutKeyword;
                     break;
-                case ConnectionProperty.Network:
+                case ConnectionProperty.ConnectionPropertyNetwork:
                     item = string.Empty;
                     break;
-                case ConnectionProperty.PassPhrase:
+                case ConnectionProperty.ConnectionPropertyPassPhrase:
                     item = string.Empty;
                     break;
-                case ConnectionProperty.PersistSecurityInfo:
+                case ConnectionProperty.ConnectionPropertyPersistSecurityInfo:
                     item = string.Empty;
                     break;
-                case ConnectionProperty.EncryptPassword:
+                case ConnectionProperty.ConnectionPropertyEncryptDatabase:
                     item = string.Empty;
                     break;
-                case ConnectionProperty.ExceptionConnection:
+                case ConnectionProperty.ConnectionPropertyExceptionConnection:
                     item = string.Empty;
                     break;
                 default:
@@ -1075,7 +1076,7 @@ namespace SqlExpressEdition
                 ConnectionDatabseConfiguration connectionTemp;
                 // A fresh configuration object tagged MsSqlServer is built on every set. Only the
                 // SQL Express connection string is assigned before Save.
-                connectionTemp = new ConnectionDatabseConfiguration(TagDatabaseEngaineType.MsSqlServer.ToString());
+                connectionTemp = new ConnectionDatabseConfiguration(TagDatabaseEngaineType.SqlExpressEdition.ToString());
 
                 connectionTemp.SqlExpressEditionConnectionString = value;
                 connectionTemp.Save();
