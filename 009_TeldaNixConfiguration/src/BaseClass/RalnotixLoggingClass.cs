@@ -24,6 +24,14 @@ namespace TeldaNix.Configuration.BaseClass
         private string LoggerMainFileName = DEFAULT_MAIN_LOGGER_FILE_NAME;
         private string LoggerModuleName   = MAIN_LOGGER_NODULE_NAME;
 
+        /// <summary>
+        /// Codes of the informational messages written through DrvLog.
+        /// </summary>
+        public enum Message
+        {
+            WatchDogThreadOut = 1
+        }
+
         public Services.Lognet ApplLog { get; private set; }
     	public Services.Lognet DrvLog { get; private set; }
 

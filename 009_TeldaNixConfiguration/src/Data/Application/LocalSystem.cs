@@ -250,7 +250,7 @@ namespace TeldaNix.Configuration.Data.Application
             information.Result = true;
             try
             {
-                var databasePath = (string)_databaseEngine.GetConnectionProperty(ConnectionProperty.DataSource);
+                var databasePath = (string)_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyDataSource);
                 var databaseDirectory = Directory.GetParent(databasePath);
                 // Directory.GetParent returns null when the data source is a root path, which is
                 // reported as a directory failure.
