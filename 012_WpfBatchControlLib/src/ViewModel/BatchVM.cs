@@ -199,7 +199,7 @@ namespace WpfBatchControlLib.ViewModel
         }
 
         /// <summary>
-        /// Agility3, WiSE and Agility4 use PNLVER with the Agility converter, Lightsys uses FSVER,
+        /// The Agility-family signatures RW132, RW232 and RW332 use PNLVER with the Agility converter, RP432 (Lightsys) uses FSVER,
         /// and every other signature returns 0. Enum.Parse throws if the signature is not a
         /// TagSignature name.
         /// </summary>
@@ -211,12 +211,12 @@ namespace WpfBatchControlLib.ViewModel
             TagSignature panelSign = (TagSignature)System.Enum.Parse(typeof(TagSignature), sign);
             switch (panelSign)
             {
-                case TagSignature.Agility3:
-                case TagSignature.WiSE:
-                case TagSignature.Agility4:
+                case TagSignature.RW132:
+                case TagSignature.RW232:
+                case TagSignature.RW332:
                     Ver = panelVerValidation.ConvertAgilityVersionText2decimal(listParam.Find(p => p.Key == "PNLVER").Value);
                     break;
-                case TagSignature.Lightsys:
+                case TagSignature.RP432:
                     Ver = panelVerValidation.ConvertLighsysVersionText2decimal(listParam.Find(p => p.Key == "FSVER").Value);
                     break;
             }
@@ -224,7 +224,7 @@ namespace WpfBatchControlLib.ViewModel
         }
 
         /// <summary>
-        /// WiSE is reported as Agility4. Any other signature falls back to Lightsys.
+        /// RW132 is reported as Agility3, RW232 and RW332 as Agility4. Any other signature falls back to Lightsys.
         /// </summary>
         DevicePanelType ConvertSignatureToPanelType(string sign)
         {
@@ -232,14 +232,14 @@ namespace WpfBatchControlLib.ViewModel
             TagSignature panelSign = (TagSignature)System.Enum.Parse(typeof(TagSignature), sign);
             switch (panelSign)
             {
-                case TagSignature.Agility3:
+                case TagSignature.RW132:
                     panelType = DevicePanelType.Agility3;
                     break;
-                case TagSignature.Lightsys:
+                case TagSignature.RP432:
                     panelType = DevicePanelType.Lightsys;
                     break;
-                case TagSignature.WiSE:
-                case TagSignature.Agility4:
+                case TagSignature.RW232:
+                case TagSignature.RW332:
                     panelType = DevicePanelType.Agility4;
                     break;
             }
