@@ -99,7 +99,6 @@ namespace GlacialComponents.Controls.GlacialListView
         public bool DisableCheckbox { get; set; }
         /// <summary>The check box of this cell is not drawn.</summary>
         public bool HideCheckbox { get; set; }
-        public object Tag { get; set; }
         /// <summary>True keeps the column's editor from opening on this cell.</summary>
         public bool DisableEmbeddedControl { get; set; }
         /// <summary>An editor control type for this cell alone, in place of the column's.</summary>
@@ -174,12 +173,6 @@ namespace GlacialComponents.Controls.GlacialListView
                     Add(new GLVSubItem());
                 return (GLVSubItem)List[index];
             }
-            set
-            {
-                while (index >= List.Count)
-                    Add(new GLVSubItem());
-                List[index] = value;
-            }
         }
 
         public int Add(GLVSubItem subItem)
@@ -213,13 +206,6 @@ namespace GlacialComponents.Controls.GlacialListView
         protected override void OnInsertComplete(int index, object value)
         {
             ((GLVSubItem)value).Item = _owner;
-            if (_owner.ListView != null)
-                _owner.ListView.OnItemsChanged();
-        }
-
-        protected override void OnSetComplete(int index, object oldValue, object newValue)
-        {
-            ((GLVSubItem)newValue).Item = _owner;
             if (_owner.ListView != null)
                 _owner.ListView.OnItemsChanged();
         }
@@ -363,7 +349,7 @@ namespace GlacialComponents.Controls.GlacialListView
         }
     }
 
-    /// <summary>Handed to BeforeCellEdit and EmbeddedControlShow: the editor about to show in a cell; Cancel keeps it closed.</summary>
+    /// <summary>Handed to BeforeCellEdit and EmbeddedControlShow: the editor control about to show in a cell.</summary>
     public class GLVBeforeEditEventArgs : EventArgs
     {
         public GLVBeforeEditEventArgs(Control control, GLVItem item, int column)
@@ -376,7 +362,6 @@ namespace GlacialComponents.Controls.GlacialListView
         public Control Control { get; }
         public GLVItem Item { get; }
         public int Column { get; }
-        public bool Cancel { get; set; }
     }
 
     public delegate void GLVBeforeEditEventHandlerDelegate(object source, GLVBeforeEditEventArgs e);
@@ -428,13 +413,11 @@ namespace GlacialComponents.Controls.GlacialListView
     /// <summary>A cell was clicked.</summary>
     public class GLVClickedEventArgs : EventArgs
     {
-        public GLVClickedEventArgs(GLVItem item, int column)
+        public GLVClickedEventArgs(int column)
         {
-            Item = item;
             Column = column;
         }
 
-        public GLVItem Item { get; }
         public int Column { get; }
     }
 

@@ -270,7 +270,7 @@ namespace GlacialComponents.Controls.GlacialListView
         {
             Control control;
             if (_cellControls.TryGetValue(subItem, out control) && control is IGEmbeddedControl)
-                ((IGEmbeddedControl)control).Load(subItem.Text, subItem.Tag, this);
+                ((IGEmbeddedControl)control).Load(subItem.Text, null, this);
             Invalidate();
         }
 
@@ -800,7 +800,7 @@ namespace GlacialComponents.Controls.GlacialListView
                 Select(item);
             Invalidate();
             if (ItemClicked != null)
-                ItemClicked(this, new GLVClickedEventArgs(item, column));
+                ItemClicked(this, new GLVClickedEventArgs(column));
             if (column >= 0)
                 OpenEditor(item, column, false);
         }
@@ -864,7 +864,7 @@ namespace GlacialComponents.Controls.GlacialListView
         {
             IGEmbeddedControl embedded = editor as IGEmbeddedControl;
             if (embedded != null)
-                embedded.Load(sub.Text, sub.Tag, this);
+                embedded.Load(sub.Text, null, this);
             else
                 editor.Text = sub.Text;
         }
@@ -884,13 +884,8 @@ namespace GlacialComponents.Controls.GlacialListView
             GLVBeforeEditEventArgs args = new GLVBeforeEditEventArgs(editor, item, column);
             if (BeforeCellEdit != null)
                 BeforeCellEdit(this, args);
-            if (!args.Cancel && EmbeddedControlShow != null)
+            if (EmbeddedControlShow != null)
                 EmbeddedControlShow(this, args);
-            if (args.Cancel)
-            {
-                editor.Dispose();
-                return;
-            }
             // A combo filled by the handlers shows the cell's entry.
             ComboBox combo = editor as ComboBox;
             if (combo != null && combo.SelectedIndex < 0 && combo.FindStringExact(sub.Text) >= 0)

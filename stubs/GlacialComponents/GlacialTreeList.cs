@@ -130,16 +130,6 @@ namespace GlacialComponents.Controls.GlacialTreeList
             return subItem;
         }
 
-        public void AddRange(GTLSubItem[] subItems)
-        {
-            foreach (GTLSubItem subItem in subItems)
-                Add(subItem);
-        }
-
-        public int IndexOf(GTLSubItem subItem)
-        {
-            return List.IndexOf(subItem);
-        }
     }
 
     /// <summary>A node: SubItems are its cells by column, the first one carrying its Text.</summary>
@@ -162,12 +152,10 @@ namespace GlacialComponents.Controls.GlacialTreeList
         public string Text { get { return _subItems[0].Text; } set { _subItems[0].Text = value; } }
         public object Tag { get; set; }
         public Color ForeColor { get; set; } = Color.Empty;
-        public Color BackColor { get; set; } = Color.Empty;
         public Font Font { get; set; }
         public int ImageIndex { get; set; } = -1;
         /// <summary>The image shown while the node is selected; -1 keeps ImageIndex.</summary>
         public int SelectedImageIndex { get; set; } = -1;
-        public bool Checked { get; set; }
         public GTLTreeNodeCollection Nodes { get { return _nodes; } }
         public GTLSubItemCollection SubItems { get { return _subItems; } }
         public GTLTreeNode ParentNode { get; internal set; }
@@ -191,19 +179,19 @@ namespace GlacialComponents.Controls.GlacialTreeList
 
         internal GlacialTreeList _tree;
 
-        public bool IsExpanded
+        internal bool IsExpanded
         {
             get { return _expanded; }
         }
 
-        public void Expand()
+        internal void Expand()
         {
             _expanded = true;
             if (TreeList != null)
                 TreeList.Changed();
         }
 
-        public void Collapse()
+        internal void Collapse()
         {
             _expanded = false;
             if (TreeList != null)
@@ -279,19 +267,6 @@ namespace GlacialComponents.Controls.GlacialTreeList
         public int Add(GTLTreeNode node)
         {
             return List.Add(node);
-        }
-
-        public GTLTreeNode Add(string text)
-        {
-            GTLTreeNode node = new GTLTreeNode(text);
-            Add(node);
-            return node;
-        }
-
-        public void AddRange(GTLTreeNode[] nodes)
-        {
-            foreach (GTLTreeNode node in nodes)
-                Add(node);
         }
 
         public void Insert(int index, GTLTreeNode node)
@@ -724,7 +699,7 @@ namespace GlacialComponents.Controls.GlacialTreeList
         {
             GTLTreeNode node = _rows[r];
             bool selected = _selected.Contains(node);
-            Color back = node.BackColor != Color.Empty ? node.BackColor : BackColor;
+            Color back = BackColor;
             Color fore = node.ForeColor != Color.Empty ? node.ForeColor : ForeColor;
             if (selected)
             {
