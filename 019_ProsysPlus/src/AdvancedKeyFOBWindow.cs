@@ -266,7 +266,7 @@ namespace ProsysPlus
 			for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
 			{
 				VariantItem item = Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1),
-												TagItemBehavior.ForceCreate);
+												TagItemBehavior.Stored);
 				DropDownItem outputItem = new DropDownItem(i,
 															(string)item.Value);
 				outputItemList.Add(outputItem);
@@ -284,7 +284,7 @@ namespace ProsysPlus
 			for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
 			{
 				VariantItem item = Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1),
-												TagItemBehavior.ForceCreate);
+												TagItemBehavior.Stored);
 				DropDownItem outputItem = new DropDownItem(i,
 															(string)item.Value);
 				outputItemList.Add(outputItem);

@@ -131,7 +131,7 @@ namespace ProsysPlus
             Control control = GetControlBased();
             if (control is not null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Restore_defaults);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }
         }
@@ -227,7 +227,7 @@ namespace ProsysPlus
                 // outputs 1 to 4.
                 for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
                 {
-                    VariantItem item = bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.ReadOnly);
+                    VariantItem item = bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.Stored);
                     DropDownItem d = new DropDownItem(i, (string)item.Value);
                     lists.Add(d);
                 }

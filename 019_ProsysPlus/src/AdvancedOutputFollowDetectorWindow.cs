@@ -174,7 +174,7 @@ namespace ProsysPlus
             {
                 // The Default direction asks the parent to restore this one setting. It does not
                 // need a connection, matching how the menu item is enabled.
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Default);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
 
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }

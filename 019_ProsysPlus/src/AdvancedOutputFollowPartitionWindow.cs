@@ -177,7 +177,7 @@ namespace ProsysPlus
         return;
       }
 
-      Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Default);
+      Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
       ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
     }
 

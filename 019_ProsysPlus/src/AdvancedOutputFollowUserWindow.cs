@@ -152,7 +152,7 @@ namespace ProsysPlus
             VariantItem item = GetExpandUsersVariantItem();
             array.Add(item);
 
-            Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.RestoreToFactroyValue, tagBundleDestination.BankOnly);
+            Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.RestoreDefaults, tagBundleDestination.BankOnly);
             ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
             ((GLListView)gridBasedControl).ClearCellSelection();

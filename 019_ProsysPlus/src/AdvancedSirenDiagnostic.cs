@@ -698,10 +698,10 @@ namespace ProsysPlus
                 {
                     TestingSirenTestArgs item = new TestingSirenTestArgs(this.ChoosenSiren);
                     // The test is flagged both Read and Write toward the device.
-                    item.WriteToDvice = tagOperationDirection.Read | tagOperationDirection.Write;
+                    item.WriteToDvice = tagOperationDirection.Receive | tagOperationDirection.Send;
                     arguments.Add(item);
                     this.SetSiren(this.ChoosenSiren, SirenColorStatus.InUse, true);
-                    this.FireRequestExecuteEvent(tagOperationType.SirensTest, arguments);
+                    this.FireRequestExecuteEvent(tagOperationType.SirenTest, arguments);
                     this.labelActionsStatus.Text = ProsysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT;
                     string str = string.Format("{0},{1} {2}", this.Text, this.buttonTest.Text, this.ChoosenSiren.ToString());
                     this.FireRequestAuditEvent(TagAuditAction.SirenTest, new PlaneExtraText(str));
@@ -826,7 +826,7 @@ namespace ProsysPlus
             {
                 switch (operation)
                 {
-                    case tagOperationType.SirensTest:
+                    case tagOperationType.SirenTest:
                         this.SirenTestDone(status, arguments);
                         this.WaitState(false);
                         break;
@@ -841,11 +841,11 @@ namespace ProsysPlus
                     // Watchdog expiry: the selected siren is marked failed, the bar is reset, and
                     // a StopSirenTimer request is sent. This call does not reach SirenTestDone, so
                     // the null arguments are never enumerated.
-                    case tagOperationType.WatchDog:
+                    case tagOperationType.None:
                         this.WaitState(false, true);
                         this.rssiSiren.WaitStateFunction(false);
                         this.labelActionsStatus.Text = ProsysPlus.Properties.Resources.ITEM_STATUS_ERROR_TEXT;
-                        this.FireRequestExecuteEvent(tagOperationType.StopSirenTimer, null);
+                        this.FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         break;
                 }
             }
@@ -915,7 +915,7 @@ namespace ProsysPlus
         {
             try
             {
-                this.ExecuteComplied(tagOperationType.WatchDog, tagPanelStatus.Wait, null);
+                this.ExecuteComplied(tagOperationType.None, tagPanelStatus.Wait, null);
             }
             catch (Exception exception)
             {

@@ -231,7 +231,7 @@ namespace ProsysPlus
             if (container == null)
                 return;
 
-            var bundle = _assistant.GenerateBandle(_parentUi, container, tagOperationDirection.Get);
+            var bundle = _assistant.GenerateBandle(_parentUi, container, tagOperationDirection.Receive);
 
             ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
         }
@@ -260,7 +260,7 @@ namespace ProsysPlus
             // gets a message and nothing is sent.
             if (_assistant.ValidateChildren(container))
             {
-                var bundle = _assistant.GenerateBandle(_parentUi, container, tagOperationDirection.Set);
+                var bundle = _assistant.GenerateBandle(_parentUi, container, tagOperationDirection.Send);
 
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }

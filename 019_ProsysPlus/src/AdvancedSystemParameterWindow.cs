@@ -303,7 +303,7 @@ namespace ProsysPlus
             // The panel version item is added to the assistant's bank with ImmediateSend even when
             // no device is set. The context menu operations look it up when they build a bundle,
             // so it must be present after every populate.
-            _assistant.Bank.Add(bank.GetItem(ProsysPlus.VariantNames.Diagnostics.PanelVersion), TagItemBehavior.ImmediateSend);  // used during context menus
+            _assistant.Bank.Add(bank.GetItem(ProsysPlus.VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Normal);  // used during context menus
 
             _assistant.ResumeLayout(this);
         }

@@ -89,7 +89,7 @@ namespace ProsysPlus
 			// requested.
 			if (_assistant.ValidateChildren(control))
 			{
-				Bundle bundleStart = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Upload);
+				Bundle bundleStart = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Send);
 				((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundleStart);
 			}
 			else
@@ -105,7 +105,7 @@ namespace ProsysPlus
 			if (null == control)
 				return;
 
-			Bundle bundleStart = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Download);
+			Bundle bundleStart = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Receive);
 			((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundleStart);
 		}
 
@@ -115,7 +115,7 @@ namespace ProsysPlus
 			if (null == control)
 				return;
 
-			Bundle bundleStart = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefault);
+			Bundle bundleStart = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
 			((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundleStart);
 		}
 

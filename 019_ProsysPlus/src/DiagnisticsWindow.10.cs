@@ -118,7 +118,7 @@ namespace ProsysPlus
                 if (busDeviceAllocAndDetect.Contains("|"))
                 {
                     string[] tempArr = busDeviceAllocAndDetect.Split('|');
-                    if (operation == tagOperationType.Serial)
+                    if (operation == tagOperationType.BusScanDiagnostic)
                     {
                         // Trimming first means the ':' position is counted on the same trimmed
                         // text that Remove works on.
@@ -132,7 +132,7 @@ namespace ProsysPlus
                             retTypeName = tempArr[1].Trim();
                         }
                     }
-                    else if (operation == tagOperationType.Detect)
+                    else if (operation == tagOperationType.BusTestDiagnostic)
                     {
                         retTypeName = tempArr[0].Trim();
                     }
@@ -155,7 +155,7 @@ namespace ProsysPlus
             // Value, stops the remaining sections and the request is never sent.
             try
             {
-                Bundle busTest = Bundle.Generate(this, Groups.Zone, tagProtocol.MOD, tagOperationDirection.Read);
+                Bundle busTest = Bundle.Generate(this, Groups.Zone, tagProtocol.MOD, tagOperationDirection.Receive);
                 // Sorting is turned off on this bundle.
                 busTest.Sorting = false;
 
@@ -320,7 +320,7 @@ namespace ProsysPlus
                     FireRequestBundleEvent(busTest);
                 }
                 // This runs whether or not a request was sent.
-                this.ExitFromInstallation(tagOperationType.Detect);
+                this.ExitFromInstallation(tagOperationType.BusTestDiagnostic);
             }
             catch (Exception ex)
             {
@@ -530,7 +530,7 @@ namespace ProsysPlus
                 // The stored value has the form "detected|allocated". Only the detected part
                 // decides whether a row is shown.
                 string busDeviceAllocInDecimal = _screenBankStorage.GetItem(busDeviceAllocDetectVariantItem.VariantName).Value.ToString().Trim();
-                string busDone = GetDetectedOrAllocBusDevice(busDeviceAllocInDecimal, tagOperationType.Detect);
+                string busDone = GetDetectedOrAllocBusDevice(busDeviceAllocInDecimal, tagOperationType.BusTestDiagnostic);
                 if (busDone.Trim() != string.Empty && busDone.Trim() != BUS_DEVICE_NOT_EXIST)
                 {
                     GLVSubItem glvSubItemIndex = new GLVSubItem(serializeType.ToString(busTestRowCount + 1));

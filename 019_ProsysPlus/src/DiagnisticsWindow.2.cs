@@ -303,7 +303,7 @@ namespace ProsysPlus
                         case 2:
                             // Scan rows resolve the device name through the GET operation. Test
                             // rows below use the TEST operation.
-                            subItem.Text = convert.ToString(this.GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.OPERATION_TYPE_GET_BUS_DEVICE));
+                            subItem.Text = convert.ToString(this.GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.BusScanDiagnostic));
                             break;
                     }
                 }
@@ -312,7 +312,7 @@ namespace ProsysPlus
                     switch (column)
                     {
                         case 2:
-                            subItem.Text = convert.ToString(this.GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.OPERATION_TYPE_TEST_BUS_DEVICE));
+                            subItem.Text = convert.ToString(this.GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.BusTestDiagnostic));
                             break;
                         case 4:
                             subItem.Text = convert.ToString(item.Value);
@@ -467,7 +467,7 @@ namespace ProsysPlus
         {
             // Nothing is returned once a receive has completed. Callers get null, not an empty
             // list.
-            if (direction == tagOperationDirection.OPERATION_DIRECTION_RX_COMPLETE)
+            if (direction == tagOperationDirection.Receive)
             {
                 return default;
             }
@@ -476,7 +476,7 @@ namespace ProsysPlus
 
             // Transmit takes the values edited on this screen. Every other direction reads from
             // the first-receive assistant.
-            if (direction == tagOperationDirection.OPERATION_DIRECTION_TX)
+            if (direction == tagOperationDirection.Send)
             {
                 items = this._screenAssistant.GetItems(TagItemFilter.TAG_ITEM_FILTER_TEXTBOX);
             }

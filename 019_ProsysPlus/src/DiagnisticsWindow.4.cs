@@ -198,29 +198,29 @@ namespace ProsysPlus
                 // handler, because they all carry a BusAccessoriesDiagnosticArgs.
                 switch (operation)
                 {
-                    case tagOperationType.WLSCalibration:
+                    case tagOperationType.CalibrateWirelessReceiver:
                         CalibrationWirelessReceiverHandler(status, arguments);
                         break;
 
-                    case tagOperationType.HeaterMonitoring:
-                    case tagOperationType.BusDiagnostics:
-                    case tagOperationType.BusScanTest:
-                    case tagOperationType.BusStressTest:
-                    case tagOperationType.SirenSyncDiagnosticsByAddress:
-                    case tagOperationType.BusDiagnostics_PA2:
+                    case tagOperationType.ZoneExpanderDiagnostic:
+                    case tagOperationType.BusDetectorDiagnostic:
+                    case tagOperationType.BusScanDiagnostic:
+                    case tagOperationType.BusTestDiagnostic:
+                    case tagOperationType.SirenDiagnostic:
+                    case tagOperationType.PowerSupplyDiagnostic:
                         BusAccessoriesHandler(status, arguments);
                         break;
 
                     // SelfTest and SoundersMonitoring results go only to the siren diagnostic
                     // screen. When that screen is not open they are dropped without a log entry.
-                    case tagOperationType.SelfTest:
+                    case tagOperationType.SirenTest:
                           if (_sirenDiagnosticScreen != null)
                             {
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
                             }
                         break;
 
-                    case tagOperationType.SoundersMonitoring:
+                    case tagOperationType.SirenCalibrate:
                         if (_sirenDiagnosticScreen != null)
                         {
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
@@ -323,7 +323,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                    tagProtocol.Chilli, tagOperationDirection.Out);
+                    tagProtocol.Chilli, tagOperationDirection.Send);
 
                 // The siren type item is sent along with the diagnostic readings in the same
                 // request.
@@ -355,7 +355,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                    tagProtocol.Chilli, tagOperationDirection.Out);
+                    tagProtocol.Chilli, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyOutputVoltage(powerSupplyNumber)));
@@ -389,7 +389,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                   tagProtocol.Chilli, tagOperationDirection.Out);
+                   tagProtocol.Chilli, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderVersion(zoneExpanderNumber)));
@@ -427,7 +427,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                    tagProtocol.Chilli, tagOperationDirection.Out);
+                    tagProtocol.Chilli, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));

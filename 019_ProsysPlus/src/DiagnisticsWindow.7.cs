@@ -136,7 +136,7 @@ namespace ProsysPlus
         {
             try
             {
-                var downloadBundle = Bundle.Generate((IScreen)this, Direction.Input, tagProtocol.CPAPI,tagOperationDirection.InProgress);
+                var downloadBundle = Bundle.Generate((IScreen)this, Direction.Input, tagProtocol.CPAPI,tagOperationDirection.Receive);
 
                 string downloadSelectedGsmType = _screenAssistant.GetBusDeviceType(_screenBankStorage.GetItem(VariantNames.GSM.GetType));
 
@@ -177,7 +177,7 @@ namespace ProsysPlus
         {
             try
             {
-                var bundle = Bundle.Generate((IScreen)this,Direction.Input,tagProtocol.CPAPI,tagOperationDirection.InProgress);
+                var bundle = Bundle.Generate((IScreen)this,Direction.Input,tagProtocol.CPAPI,tagOperationDirection.Receive);
                 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.IP.MACAddress));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.RealIPAddress));

@@ -618,7 +618,7 @@ namespace ProsysPlus
 
                     BusAccessoriesDiagnosticArgs busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(sirenAddress, VariantNames.Diagnostics.SirenStartDiagnostic);
                     diagnosticOperationArguments.Add(busAccessoriesDiagnosticArgs);
-                    FireRequestExecuteEvent(tagOperationType.RequestTestSiren, diagnosticOperationArguments);
+                    FireRequestExecuteEvent(tagOperationType.SirenDiagnostic, diagnosticOperationArguments);
                     // ShowDialog blocks until the progress window closes, so the flag check below
                     // runs only after the operation ends or is cancelled.
                     ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, string.Empty);
@@ -663,7 +663,7 @@ namespace ProsysPlus
                 // The address is taken as selected, with no check for a positive value.
                 BusAccessoriesDiagnosticArgs busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(powerSupplyAddress, VariantNames.Diagnostics.PowerSupplyStartDiagnostic);
                 diagnosticOperationArguments.Add(busAccessoriesDiagnosticArgs); 
-                FireRequestExecuteEvent(tagOperationType.RequestTestPowerSupply, diagnosticOperationArguments);
+                FireRequestExecuteEvent(tagOperationType.PowerSupplyDiagnostic, diagnosticOperationArguments);
                 ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, string.Empty);
                 DialogResult result = executingOperationsWindow.ShowDialog();
                 executingOperationsWindow.Dispose();
@@ -704,7 +704,7 @@ namespace ProsysPlus
                 busAccessoriesDiagnosticArgs.list.Add(_screenBankStorage.GetItem(VariantNames.ZoneExpander.GetZoneExpanderType(zoneExpanderAddress)));
                 
                 diagnosticOperationArguments.Add(busAccessoriesDiagnosticArgs);
-                FireRequestExecuteEvent(tagOperationType.RequestTestZoneExpander, diagnosticOperationArguments);
+                FireRequestExecuteEvent(tagOperationType.ZoneExpanderDiagnostic, diagnosticOperationArguments);
                 ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, string.Empty);
                 DialogResult result = executingOperationsWindow.ShowDialog();
                 executingOperationsWindow.Dispose();
@@ -741,7 +741,7 @@ namespace ProsysPlus
                 int busDetectorAddress = (int) ((DropDownItem) comboBoxBusDeviceBusDetectorId.SelectedItem).Value;
                 BusAccessoriesDiagnosticArgs busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(busDetectorAddress, VariantNames.Diagnostics.BusDetectorStartDiagnostic);
                 diagnosticOperationArguments.Add(busAccessoriesDiagnosticArgs);
-                FireRequestExecuteEvent(tagOperationType.RequestTestBusAccessory, diagnosticOperationArguments);
+                FireRequestExecuteEvent(tagOperationType.BusDetectorDiagnostic, diagnosticOperationArguments);
                 ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, string.Empty);
                 DialogResult result = executingOperationsWindow.ShowDialog();
                 executingOperationsWindow.Dispose();

@@ -45,7 +45,7 @@ namespace ProsysPlus
 
         		// Only queues the request; the progress window opened next is what the user waits
         		// on while the operation runs.
-        		FireRequestExecuteEvent(tagOperationType.PeripheralDiagnostic, argsList);
+        		FireRequestExecuteEvent(tagOperationType.BusTestDiagnostic, argsList);
 
         		ExecutingOperationsWindow executingOperationWindow = new ExecutingOperationsWindow(this, string.Empty);
 
@@ -57,12 +57,12 @@ namespace ProsysPlus
         		// programming mode is left.
         		if (dialogResult == DialogResult.Cancel)
         		{
-        			FireRequestExecuteEvent(tagOperationType.CANCEL_OPERATION, null);
+        			FireRequestExecuteEvent(tagOperationType.Cancel, null);
         			ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT, 
         			                  Properties.Resources.APP_TITLE, 
         			                  MessageBoxButtons.OK,
         			                  MessageBoxIcon.Warning);
-        			ExitFromInstallation(tagOperationType.PeripheralDiagnostic);
+        			ExitFromInstallation(tagOperationType.BusTestDiagnostic);
         		}
         		// The finished flag is checked even after a cancel, so the cancel branch does not
         		// return early.
@@ -75,7 +75,7 @@ namespace ProsysPlus
 				}
         		else
         		{
-					ExitFromInstallation(tagOperationType.PeripheralDiagnostic);
+					ExitFromInstallation(tagOperationType.BusTestDiagnostic);
 				}
         		
         	}

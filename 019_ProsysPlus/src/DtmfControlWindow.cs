@@ -149,7 +149,7 @@ namespace ProsysPlus
 						if (contextMenuSourceControl == null) return;
 						// The request goes to the parent first; the cell selection is cleared only
 						// after that.
-						Bundle bundle = _assistant.GenerateBandle(_parentUi, contextMenuSourceControl, tagOperationDirection.RestoreDefault);
+						Bundle bundle = _assistant.GenerateBandle(_parentUi, contextMenuSourceControl, tagOperationDirection.RestoreDefaults);
 						((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 						((GLListView)contextMenuSourceControl).ClearCellSelection();
 				}

@@ -251,7 +251,7 @@ namespace ProsysPlus
         {
             // Custom transmissions have nothing to send from this screen, so null is returned
             // instead of a list.
-            if (Direction == tagOperationDirection.TransmitCustom)
+            if (Direction == tagOperationDirection.SendTransaction)
             {
                 return null;
             }
@@ -422,7 +422,7 @@ namespace ProsysPlus
         {
             // Only event-log reads with at least one argument are handled; the first argument must
             // be an EventLogArgs or the cast below throws.
-            if (Operation == tagOperationType.ReadEventLog && Arguments.Count > 0)
+            if (Operation == tagOperationType.EventLog && Arguments.Count > 0)
             {
                 // Results can arrive on a communication thread, and list rows may only be touched
                 // on the UI thread, so the call is marshalled with a blocking Invoke that keeps
@@ -717,7 +717,7 @@ namespace ProsysPlus
                 // Clearing the list restarts the running numbers in SyncGuiEventLogHandler at 1.
                 glacialListViewEvens.Items.Clear();
 
-                FireRequestExecuteEvent(tagOperationType.ReadEventLog, args);
+                FireRequestExecuteEvent(tagOperationType.EventLog, args);
             }
         }
 

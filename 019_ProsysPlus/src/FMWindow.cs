@@ -739,7 +739,7 @@ namespace ProsysPlus
             if (control != null)
             {
                 int lead = this.GetLeadByGlacialListView((GLListView)control);
-                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.tagOperationLoad);
+                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.RestoreDefaults);
                 this.FireRequestTransferEvent(bundle);
                 ((GLListView) control).ClearCellSelection();
             }
@@ -751,7 +751,7 @@ namespace ProsysPlus
             if (control != null)
             {
                 int lead = this.GetLeadByGlacialListView((GLListView)control);
-                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.tagOperationReceive);
+                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.Receive);
                 this.FireRequestTransferEvent(bundle);
                 ((GLListView) control).ClearCellSelection();
             }
@@ -792,7 +792,7 @@ namespace ProsysPlus
                 int lead = this.GetLeadByGlacialListView((GLListView)control);
                 if (_assistant.ValidateChildren(lead, (GLListView)control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.tagOperationSave);
+                    Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.Send);
                     this.FireRequestTransferEvent(bundle);
                     ((GLListView)control).ClearCellSelection();
 
@@ -809,7 +809,7 @@ namespace ProsysPlus
             Control control = this.GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.tagOperationLoad);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 this.FireRequestTransferEvent(bundle);
             }
         }
@@ -819,7 +819,7 @@ namespace ProsysPlus
             Control control = this.GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.tagOperationReceive);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 this.FireRequestTransferEvent(bundle);
             }
         }
@@ -847,7 +847,7 @@ namespace ProsysPlus
             {
                 if (_assistant.ValidateChildren( control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.tagOperationSave);
+                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     this.FireRequestTransferEvent(bundle);
                 }
                 else
@@ -1398,7 +1398,7 @@ namespace ProsysPlus
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
-            if (direction == tagOperationDirection.tagOperationVerify)
+            if (direction == tagOperationDirection.Verify)
             {
                 return null;
             }

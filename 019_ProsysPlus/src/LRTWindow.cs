@@ -157,7 +157,7 @@ namespace ProsysPlus
 
     public List<TeldaNix.Configuration.Data.Device.VariantItem> GetItems(TeldaNix.Configuration.Data.Device.tagOperationDirection Direction, ref TeldaNix.Configuration.Data.Device.tagOperationResult result)
     {
-      if (Direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.CAPTURE)
+      if (Direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.Capture)
       {
         List<TeldaNix.Configuration.Data.Device.VariantItem> items = new List<TeldaNix.Configuration.Data.Device.VariantItem>();
         // On capture, only the LRT type item is requested, and only when the bus device type it
@@ -514,7 +514,7 @@ namespace ProsysPlus
       Control source_control = GetControlBased();
       if (source_control != null)
       {
-        TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(this, source_control, TeldaNix.Configuration.Data.Device.tagOperationDirection.DEFAULT);
+        TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(this, source_control, TeldaNix.Configuration.Data.Device.tagOperationDirection.RestoreDefaults);
         FireRequestTransferEvent(bundle);
       }
     }
@@ -528,7 +528,7 @@ namespace ProsysPlus
       Control source_control = GetControlBased();
       if (source_control != null)
       {
-        TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(this, source_control, TeldaNix.Configuration.Data.Device.tagOperationDirection.CAPTURE);
+        TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(this, source_control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Capture);
         FireRequestTransferEvent(bundle);
       }
     }
@@ -554,7 +554,7 @@ namespace ProsysPlus
         // shown and no bundle is raised.
         if (_assistant.ValidateChildren(source_control) == true)
         {
-          TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(this, source_control, TeldaNix.Configuration.Data.Device.tagOperationDirection.POST);
+          TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(this, source_control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Send);
           FireRequestTransferEvent(bundle);
         }
         else

@@ -240,7 +240,7 @@ namespace ProsysPlus {
             Control control = this.GetGridBased();
             if (control != null) {
 
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ToDefaults);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 this.FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -252,7 +252,7 @@ namespace ProsysPlus {
             Control control = this.GetGridBased();
             if (control != null) {
                 
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ToMe);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 this.FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -290,7 +290,7 @@ namespace ProsysPlus {
                 bool isValid = _assistant.ValidateChildren((GLListView)control);
                 if (isValid) {
                     
-                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.FromMe);
+                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     this.FireRequestTransferEvent(bundle);
                     ((GLListView)control).ClearCellSelection();
                 
@@ -307,7 +307,7 @@ namespace ProsysPlus {
             Control control = this.GetControlBased();
             if (control != null) {
 
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ToDefaults);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 this.FireRequestTransferEvent(bundle);
             }
 
@@ -318,7 +318,7 @@ namespace ProsysPlus {
             Control control = this.GetControlBased();
             if (control != null) {
                 
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ToMe);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 this.FireRequestTransferEvent(bundle);
             }
 
@@ -347,7 +347,7 @@ namespace ProsysPlus {
                 bool isValid = _assistant.ValidateChildren(control);
                 if (isValid) {
                     
-                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.FromMe);
+                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     this.FireRequestTransferEvent(bundle);
                 
                 } else {
@@ -547,7 +547,7 @@ namespace ProsysPlus {
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result) {
             // OnlyFromScreen returns null rather than an empty list, so callers must check for
             // null.
-            if (direction == tagOperationDirection.OnlyFromScreen) {
+            if (direction == tagOperationDirection.ScreenLocalItems) {
                 return null;
             }
 
@@ -555,7 +555,7 @@ namespace ProsysPlus {
 
             // This direction returns only the format item, with its value overwritten by the
             // format currently selected on screen. It does not use the bank copy.
-            if (direction == tagOperationDirection.ReportCodesCommunicationFormat) {
+            if (direction == tagOperationDirection.SendTransaction) {
 
                 VariantItem item = _assistant.GetItem(VariantNames.MS.CommunicationFormat);
                 if (null != item) {
@@ -875,16 +875,16 @@ namespace ProsysPlus {
                     // The names added here carry IgnoreOperationScope, unlike the report codes
                     // above.
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++) {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.IgnoreOperationScope);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
                     }
                     for (int i = 0; i < _device.Panel.Quantities.Users; i++) {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.IgnoreOperationScope);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
                     }
                     for (int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++) {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.IgnoreOperationScope);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
                     }
                     for (int i = 0; i < _device.Panel.Quantities.Partitions; i++) {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.IgnoreOperationScope);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Stored);
                     }
                     // The loop fetches Partitions + 6 account numbers, indexed from 1. For
                     // example, 8 partitions fetch accounts 1 to 14.
@@ -927,7 +927,7 @@ namespace ProsysPlus {
 
                     // The attribute set here is the one the Populate(Bundle) overload tests to
                     // recognise the reply.
-                    Bundle receiveBundle = Bundle.Generate(this, BundleAttributeGetRcCrc, tagProtocol.ToEncoder, tagOperationDirection.ToMe);
+                    Bundle receiveBundle = Bundle.Generate(this, BundleAttributeGetRcCrc, tagProtocol.ToEncoder, tagOperationDirection.Receive);
                     receiveBundle.Add(bank.GetItem(CommandsText.GetRcCrc));
 
                     this.FireRequestTransferEvent(receiveBundle);
@@ -1158,7 +1158,7 @@ namespace ProsysPlus {
                                 tagOperationResult result = 0;
                                 // ToMe is not OnlyFromScreen, so this returns the full capture
                                 // list rather than null. An empty list sends nothing.
-                                List<VariantItem> items = GetItems(tagOperationDirection.ToMe, ref result);
+                                List<VariantItem> items = GetItems(tagOperationDirection.Receive, ref result);
                                 if (items.Count > 0) {
 
                                     _ralnotixLoggingClass.ApplLog.Information("Receive MS screen - selected by user - beacaue RCCRC values are NOT equals");
@@ -1166,7 +1166,7 @@ namespace ProsysPlus {
                                     // The destination is the panel and the direction is ToMe, so
                                     // the screen's current values are replaced by what the panel
                                     // returns.
-                                    Bundle receiveBundle = Bundle.Generate(_device, this, items, tagOperationDirection.ToMe, tagBundleDestination.Panel);
+                                    Bundle receiveBundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Panel);
                                     this.FireRequestTransferEvent(receiveBundle);
                                 }
                             }
@@ -1768,7 +1768,7 @@ namespace ProsysPlus {
 
             // The defaults are sent to the screen, not the panel, so the user still has to send
             // them.
-            Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.ToDefaults, tagBundleDestination.Screen);
+            Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
             this.FireRequestTransferEvent(bundle);
         }
         #endregion Restore Defaults

@@ -715,8 +715,8 @@ namespace ProsysPlus
 
 			for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
 			{
-				bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.ReferenceStorage);
-				bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(i + 1)), TagItemBehavior.ReferenceStorage);
+				bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
+				bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(i + 1)), TagItemBehavior.Stored);
 			}
 
 			for (int i = 0; i < MAX_DTMF; i++)
@@ -1253,7 +1253,7 @@ namespace ProsysPlus
 			// AddDevice returns only the rewritten channel commands for allocated expanders and
 			// outputs, not the normal output list. AllocationAccessory is indexed from zero, while
 			// variant names are numbered from one.
-			if (direction == tagOperationDirection.AddDevice)
+			if (direction == tagOperationDirection.SendTransactionWithSN)
 			{
 				var changed = new List<VariantItem>();
 
@@ -1697,7 +1697,7 @@ namespace ProsysPlus
 
 					for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
 					{
-						var variantItem = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.ReferenceStorage);
+						var variantItem = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored);
 						var ddItem = new DropDownItem(i + 1, (string)variantItem.Value);
 						followZone.Add(ddItem);
 					}

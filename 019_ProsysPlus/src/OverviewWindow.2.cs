@@ -301,18 +301,18 @@ namespace ProsysPlus
                     // zones 1 to 32.
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetTermination(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetGroup(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSoundAtArm(i + 1)), TagItemBehavior.TriggerPathWay);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetTermination(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetGroup(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSoundAtArm(i + 1)), TagItemBehavior.Stored);
                         // Detector type and channel are added without TriggerPathWay, unlike the
                         // other zone items.
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)));
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(i + 1)), TagItemBehavior.TriggerPathWay);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                         // The control is found through the serial-code item, and that same item is
                         // then bound to it.
@@ -338,18 +338,18 @@ namespace ProsysPlus
                     GUI.WaitProcess();
                     // The default serial item is a single item for all detectors, so it is added
                     // once, outside the loop.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDefSnDetector), TagItemBehavior.TriggerPathWay);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDefSnDetector), TagItemBehavior.Stored);
 
                     for (int i = 0; i < _device.Panel.Quantities.Sirens; i++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSirenVersion(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetAudible(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwak(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwakStrobe(i + 1)), TagItemBehavior.TriggerPathWay);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSirenVersion(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetAudible(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwak(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwakStrobe(i + 1)), TagItemBehavior.Stored);
 
                         Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1)), i + 1, tagAccessoryType.Siren);
                         DisplayDeviceStatus(valueExist, tagAccessoryType.Siren, i + 1);
@@ -368,17 +368,17 @@ namespace ProsysPlus
 
                     // Like the detector default, the siren default serial item is added once after
                     // the per-siren items.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetDefSnSiren), TagItemBehavior.TriggerPathWay);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetDefSnSiren), TagItemBehavior.Stored);
                     GUI.WaitProcess();
 
                     for (Int32 i = 0; i < _device.Panel.Quantities.KeyFOBs; i++)
                     {
                         // Key fob partition and name come from the Codes names with the same
                         // number, so fob n is tied to code n.
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(i + 1)), TagItemBehavior.TriggerPathWay);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                         // The control is looked up with the Id-and-serial item, but it is bound to
                         // the serial-code item below.
@@ -397,9 +397,9 @@ namespace ProsysPlus
 
                     for (Int32 i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.TriggerPathWay);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(i + 1)), TagItemBehavior.TriggerPathWay);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                         Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), i + 1, tagAccessoryType.KeyPad);
                         DisplayDeviceStatus(valueExist, tagAccessoryType.KeyPad, i + 1);

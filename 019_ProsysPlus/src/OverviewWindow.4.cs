@@ -538,7 +538,7 @@ namespace ProsysPlus
                 for (int i = 0; i < sourceParameters.Count; i++)
                 {
                     VariantItem variantItem_source = _assistant.GetItem(sourceParameters.ElementAt(i).Key);
-                    _assistant.Bank.SetValue(destinationParameters.ElementAt(i).Key, TagItemBehavior.Modified, variantItem_source.Value);
+                    _assistant.Bank.SetValue(destinationParameters.ElementAt(i).Key, TagItemBehavior.Normal, variantItem_source.Value);
                 }
 
                 // The source slot is reset only after its values have been copied, because

@@ -32,7 +32,7 @@ namespace ProsysPlus
 					// only keys linked to sourceIndex are reset.
 					if (kvp.Value == sourceIndex)
 					{
-						_assistant.Bank.SetValue(kvp.Key, TagItemBehavior.ACTIVE, _assistant.GetDefaultVariantItem(kvp.Key).Value);
+						_assistant.Bank.SetValue(kvp.Key, TagItemBehavior.Normal, _assistant.GetDefaultVariantItem(kvp.Key).Value);
 					}
 				}
 			}

@@ -344,14 +344,14 @@ namespace ProsysPlus
             // Each DropDownItem carries its tag value, and the display text is only the label
             // shown to the user. Selection logic should read the tag rather than the text or the
             // index.
-            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.AllocateByRf, Globals.DropDownText.AllocationWirelessByRF));
-            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.AllocateBySerial, Globals.DropDownText.AllocationWirelessBySerial));
+            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.WirelessAllocationByRf, Globals.DropDownText.AllocationWirelessByRF));
+            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.RFSerialNumberLearn, Globals.DropDownText.AllocationWirelessBySerial));
             // Setting SelectedIndex after the items are added raises SelectedIndexChanged if a
             // handler is already attached.
             comboBoxWirelessAllocateBy.SelectedIndex = 0;
 
-            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.AllocateByRf, Globals.DropDownText.AllocationWirelessByRF));
-            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.AllocateBySerial, Globals.DropDownText.AllocationWirelessBySerial));
+            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.WirelessAllocationByRf, Globals.DropDownText.AllocationWirelessByRF));
+            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.RFSerialNumberLearn, Globals.DropDownText.AllocationWirelessBySerial));
             comboBoxIdentificationBy.SelectedIndex = 0;
 
             // The third DropDownItem argument is the description shown for the chosen scan option.
@@ -399,7 +399,7 @@ namespace ProsysPlus
         {
             // Realtime requests return null rather than an empty list, so callers must check for
             // null before using the result.
-            if (direction == tagOperationDirection.RealTime)
+            if (direction == tagOperationDirection.SendTest)
             {
                 return null;
             }

@@ -409,7 +409,7 @@ namespace ProsysPlus
                 var autodetectArguments = new BusAccessoriesDiagnosticArgs(device: 0, inList: ProgStopCommand, inWhat: "2");
                 arguments.Add(autodetectArguments);
 
-                FireRequestExecuteEvent(tagOperationType.BusAccessoriesDiagnostic, arguments);
+                FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);
                 var resultValue = Convert.ToInt32(((DropDownItem)comboBoxWirelessReceiver.SelectedItem).Value);
             }
             else if (operationAttribute == 1)
@@ -742,31 +742,31 @@ namespace ProsysPlus
         {
             switch (operation)
             {
-                case tagOperationType.BroadcastLearnStop:
+                case tagOperationType.RFAutomaticLearn:
                     {
                         // Both learn-stop and identify-stop return at once. The learn operations
                         // share the automatic learn handler with learn-stop.
                         RfAutomaticLearnHandler(arguments);
                         return;
                     }
-                case tagOperationType.RFStopIdentifyDevice:
+                case tagOperationType.RFIdentification:
                     {
                         RfIdentificationHandler(status, arguments);
                         return;
                     }
 
-                case tagOperationType.BroadcastLearnOperation:
-                case tagOperationType.BusZeLearnOperation:
+                case tagOperationType.WirelessAllocationByRf:
+                case tagOperationType.RFSerialNumberLearn:
                     {
                         RfAutomaticLearnHandler(arguments);
                         break;
                     }
-                case tagOperationType.BusAccessoriesDiagnostic:
+                case tagOperationType.BusScanDiagnostic:
                     {
                         BusScanHandler(status, arguments);
                         break;
                     }
-                case tagOperationType.Command:
+                case tagOperationType.Cancel:
                     {
 
                         // A Command operation is expected to carry at least one argument. Only

@@ -623,7 +623,7 @@ namespace ProsysPlus
 
             object params_ = null;
 
-            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.CDI, tagOperationDirection.Write);
+            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.CDI, tagOperationDirection.Send);
 
             string varName = String.Empty;
 

@@ -75,7 +75,7 @@ namespace ProsysPlus
 
             parameters.Add(diagnosticCommand);
 
-            FireRequestExecuteEvent(tagOperationType.AccessoriesDiagnostic, parameters);
+            FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, parameters);
 
             ExecutingOperationsWindow opDlg = new ExecutingOperationsWindow(this, "");
             // A form shown with ShowDialog is not disposed when it closes, so it is disposed here
@@ -84,10 +84,10 @@ namespace ProsysPlus
             opDlg.Dispose();
             if (opResult == DialogResult.Cancel)
             {
-                FireRequestExecuteEvent(tagOperationType.OPSTOP, null);
+                FireRequestExecuteEvent(tagOperationType.Cancel, null);
                 ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                     Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ExitFromInstallation(tagOperationType.AccessoriesDiagnostic);
+                ExitFromInstallation(tagOperationType.BusScanDiagnostic);
             }
             if (_busScanFinished)
             {
@@ -99,7 +99,7 @@ namespace ProsysPlus
             else
             {
                 //Bus scan failed!
-                ExitFromInstallation(tagOperationType.AccessoriesDiagnostic);
+                ExitFromInstallation(tagOperationType.BusScanDiagnostic);
             }
         }
 

@@ -27,7 +27,7 @@ namespace ProsysPlus
 		/// </summary>
 		private void buttonSendAllocate_Click(object sender, EventArgs e)
 		{
-			Bundle bundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.CDI, tagOperationDirection.ReadAndWrite);
+			Bundle bundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.CDI, tagOperationDirection.Receive | tagOperationDirection.Send);
 			List<BusDeviceConnectedAllocated> devices = new List<BusDeviceConnectedAllocated>();
 			string deleteCommandVariantName = string.Empty;
 			string deviceType = string.Empty;
@@ -586,7 +586,7 @@ namespace ProsysPlus
 			buttonSendAllocate.Enabled = false;
 			// The bundle was created as ReadAndWrite and is switched to write-only here, just
 			// before sending.
-			bundle.Direction = tagOperationDirection.Write;
+			bundle.Direction = tagOperationDirection.Send;
 			// Sorting is turned off so the clear commands are sent before the assign commands, in
 			// the order they were added.
 			bundle.Sorting = false;

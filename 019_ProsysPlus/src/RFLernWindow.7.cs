@@ -26,7 +26,7 @@ namespace ProsysPlus
             try
             {
                 var bundle = Bundle.Generate(this, CommandTraits.BusScan,
-                    tagProtocol.cdiProtocol, tagOperationDirection.RecvRequest);
+                    tagProtocol.cdiProtocol, tagOperationDirection.Receive);
                 // i runs from 0 to 3, and bus numbers in the variant names run from 1 to 4.
                 for (var i = 0; i < 4; i++)
                 {
@@ -86,7 +86,7 @@ namespace ProsysPlus
             try
             {
                 var bundle = Bundle.Generate(this, CommandTraits.BusScanTest,
-                    tagProtocol.cdiProtocol, tagOperationDirection.RecvRequest);
+                    tagProtocol.cdiProtocol, tagOperationDirection.Receive);
                 var allocationAccessory = new AllocationAccessory();
                 // Removing every digit from the bus-1 name gives a stem shared by all bus numbers.
                 // Contains() then picks up the mapping items of every bus in one query, e.g. all
@@ -440,7 +440,7 @@ namespace ProsysPlus
             var arguments = new List<object>();
             var args = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, mode.ToString());
             arguments.Add(args);
-            FireRequestExecuteEvent(tagOperationType.BusScanTestMode, arguments);
+            FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);
         }
 
         /// <summary>

@@ -368,7 +368,7 @@ namespace ProsysPlus
                 case TagScanAction.Allocate:
                     var allcoteby = (tagOperationType)((DropDownItem)comboBoxWirelessAllocateBy.SelectedItem).Value;
                     // Discovery needs no serial code, so only a receiver is required.
-                    if (allcoteby == tagOperationType.Automatic_Descovery)
+                    if (allcoteby == tagOperationType.WirelessAllocationByRf)
                     {
                         buttonWirelessExecute.Enabled = comboBoxWirelessReceiver.Items.Count > 0;
                         return;
@@ -446,9 +446,9 @@ namespace ProsysPlus
         private void comboBoxAllocateBy_SelectedIndexChanged(object sender, EventArgs e)
         {
             var allocateByValue = (tagOperationType)((DropDownItem)comboBoxWirelessAllocateBy.SelectedItem).Value;
-            textBoxAllocateSerialCode.Enabled = allocateByValue == tagOperationType.Serial_Code;
+            textBoxAllocateSerialCode.Enabled = allocateByValue == tagOperationType.RFSerialNumberLearn;
             textBoxAllocateSerialCode.Focus();
-            if (allocateByValue == tagOperationType.Automatic_Descovery)
+            if (allocateByValue == tagOperationType.WirelessAllocationByRf)
             {
                 buttonWirelessExecute.Enabled = comboBoxWirelessReceiver.Items.Count > 0;
                 return;
@@ -510,7 +510,7 @@ namespace ProsysPlus
 
             var allocateByValue = (tagOperationType)allocateBy.Value;
             // Allocate by serial code
-            if (allocateByValue == tagOperationType.Serial_Code)
+            if (allocateByValue == tagOperationType.RFSerialNumberLearn)
             {
                 // Only a code made entirely of digits is passed on, and an empty text fails this
                 // check.
@@ -560,8 +560,8 @@ namespace ProsysPlus
 
                     // The request is raised before the modal progress dialog opens, and the
                     // dialog's result decides whether a cancel is sent.
-                    this.FireRequestExecuteEvent(tagOperationType.Serial_Code, rfOperationsList);
-                    var dlg = new RFOperationsWindow(this, tagOperationType.Serial_Code);
+                    this.FireRequestExecuteEvent(tagOperationType.RFSerialNumberLearn, rfOperationsList);
+                    var dlg = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
                     var result = dlg.ShowDialog();
                     // ShowDialog does not dispose the form when it closes, so it is disposed here.
                     dlg.Dispose();
@@ -569,7 +569,7 @@ namespace ProsysPlus
                     {
                         // On Cancel, a cancel request goes out for the operation still in
                         // progress, and the user is warned.
-                        base.FireRequestExecuteEvent(tagOperationType.Cancel_Current_Operation, null);
+                        base.FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT,
                             Resources.APP_TITLE,
                             MessageBoxButtons.OK,
@@ -593,8 +593,8 @@ namespace ProsysPlus
                 rfOperation.AlocCmd = accessoryNameFromComboBox.ParametersList[this.comboBoxWirelessAllocateBy.SelectedIndex];
                 List<Object> rfOperationsList = new List<object>() { (Object)rfOperation };
 
-                this.FireRequestExecuteEvent(tagOperationType.Wireless_Auto_Allocation, rfOperationsList);
-                var dlg = new RFOperationsWindow(this, tagOperationType.Wireless_Auto_Allocation);
+                this.FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, rfOperationsList);
+                var dlg = new RFOperationsWindow(this, tagOperationType.WirelessAllocationByRf);
                 var result = dlg.ShowDialog();
                 dlg.Dispose();
                 // Only a successful discovery schedules screens for upload after leaving this
@@ -608,7 +608,7 @@ namespace ProsysPlus
                 }
                 else
                 {
-                        base.FireRequestExecuteEvent(tagOperationType.Cancel_Current_Operation, null);
+                        base.FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT,
                             Resources.APP_TITLE,
                             MessageBoxButtons.OK,

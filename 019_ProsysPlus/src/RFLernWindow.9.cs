@@ -62,10 +62,10 @@ namespace ProsysPlus
 
                     // The removal is requested first. The modal dialog opened next waits for its
                     // outcome.
-                    FireRequestExecuteEvent(tagOperationType.RfRemoveAccessory, parametersList);
+                    FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, parametersList);
 
                     // Open operations dialog:
-                    RFOperationsWindow operationsWindow = new RFOperationsWindow(this, tagOperationType.RfRemoveAccessory);
+                    RFOperationsWindow operationsWindow = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);
 
                     //Display the form as a modal dialog box.
                     DialogResult dlgResult = operationsWindow.ShowDialog();
@@ -76,7 +76,7 @@ namespace ProsysPlus
                     {
                         // A cancelled dialog tells the engine to abandon the pending RF operation
                         // before the user is told.
-                        FireRequestExecuteEvent(tagOperationType.RfCancelAllocation, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         // Report error:
                         ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
@@ -241,10 +241,10 @@ namespace ProsysPlus
                 // Records that the coming reply belongs to identification, so it is shown in the
                 // identification controls.
                 _postBack = TagAutoLernPostBack.Identification;
-                FireRequestExecuteEvent(tagOperationType.RfIdentification, null);
+                FireRequestExecuteEvent(tagOperationType.RFIdentification, null);
 
                 // Open operations dialog:
-                RFOperationsWindow operationsWindow = new RFOperationsWindow(this, tagOperationType.RfIdentification);
+                RFOperationsWindow operationsWindow = new RFOperationsWindow(this, tagOperationType.RFIdentification);
 
                 //Display the form as a modal dialog box.
                 DialogResult dlgResult = operationsWindow.ShowDialog();
@@ -255,7 +255,7 @@ namespace ProsysPlus
 
                 if (dlgResult == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.RfCancelAllocation, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     // Report error:
                     ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -279,7 +279,7 @@ namespace ProsysPlus
                     return;
                 }
 
-                Bundle bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.Wireless, tagOperationDirection.Write);
+                Bundle bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.Wireless, tagOperationDirection.Send);
                 // Runs alongside the foreach to give each item's position for GetItemChecked,
                 // because Items enumerates in display order.
                 int index = 0;
@@ -310,7 +310,7 @@ namespace ProsysPlus
             tagOperationType operation = (tagOperationType)(int)((DropDownItem)comboBoxIdentificationBy.SelectedItem).Value;
             // The serial box accepts input only when identifying by serial. Focus is still moved
             // to it either way.
-            textBoxIdentificationSerialCode.Enabled = operation == tagOperationType.RfIdentificationBySerial;
+            textBoxIdentificationSerialCode.Enabled = operation == tagOperationType.RFSerialNumberLearn;
             textBoxIdentificationSerialCode.Focus();
         }
 

@@ -233,7 +233,7 @@ namespace ProsysPlus
             var gridBased = GetGridBased();
             if (gridBased == null) return;
             var lead = GetLeadByGlacialListView((GLListView) gridBased);
-            var transferBundle = _assistant.GenerateBandle(_parentUi, lead, gridBased, tagOperationDirection.Default);
+            var transferBundle = _assistant.GenerateBandle(_parentUi, lead, gridBased, tagOperationDirection.RestoreDefaults);
             ((ITransferEventFireProvider) _parentUi).FireRequestTransferEvent(transferBundle);
             ((GLListView) gridBased).ClearCellSelection();
         }

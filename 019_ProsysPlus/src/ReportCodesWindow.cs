@@ -25,6 +25,179 @@ namespace ProsysPlus
     /// </summary>
     public partial class ReportCodesWindow : FormEx, IPopup
     {
+        #region Constants
+
+        private const string ClassName = "ReportCodesWindow";
+
+        /// <summary>
+        /// The lead of an accessory category is 10 plus the category number.
+        /// </summary>
+        private const int LeadOutputExpenderCategory = 13;
+        private const int LeadSounderCategory = 14;
+        private const int LeadReceiverCategory = 15;
+        private const int LeadRemoteControlCategory = 16;
+        private const int LeadPowerSupplyCategory = 17;
+        private const int LeadVoiceModuleCategory = 18;
+        private const int LeadBusExpanderCategory = 19;
+        private const int LeadProximityKeyReaderCategory = 20;
+        private const int LeadCobCategory = 21;
+
+        /// <summary>
+        /// Columns and rows of the accessories grid, counted from 1 as PopulateAccessoriesListView passes them.
+        /// </summary>
+        private enum SecondLabelCol { Report = 1, Restore = 2 }
+        private enum KeypadRow { Keypad = 1 }
+        private enum ExpanderRow { Tamper = 1 }
+        private enum SirenRow { Tamper = 1, LowBattery, BellTrouble, AuxTrouble, LostTrouble }
+        private enum ReceiverRow { Tamper = 1, Jamming }
+        private enum RemoteControlRow { ArmDisarm = 1, LowBattery }
+        private enum PowerSupplyRow { Tamper = 1, LowBattery, BellTrouble, AcLoss, AuxFail, Overload }
+        private enum VoiceModuleRow { Tamper = 1 }
+        private enum ProximityReaderRow { Tamper = 1 }
+        private enum CobRow { Tamper = 1, AcTrouble, LowBattery }
+
+        #endregion
+
+        #region Fields
+
+        private static RalnotixLoggingClass _ralnotixLoggingClass;
+        private readonly TagReportCodesCommunicationFormat _format;
+        private readonly IScreen _parentUi;
+        private Assistant _assistant;
+        private readonly List<AccessoryItem> _headerTable;
+        private Screen _authorizeScreen;
+        private Device _device;
+        private TeldaNix.Configuration.Data.BankStorage _bank;
+        private bool _editable;
+        private bool _online;
+        private decimal _deviceVer;
+
+        #endregion
+
+        /// <summary>
+        /// The constructor of the report codes window.
+        /// </summary>
+        /// <param name="parentUi">The parent window, whose populate and post events refresh this one.</param>
+        /// <param name="format">The monitoring station format the codes are shown for.</param>
+        public ReportCodesWindow(IScreen parentUi, TagReportCodesCommunicationFormat format)
+        {
+            _parentUi = parentUi;
+            _assistant = new Assistant();
+            _format = format;
+            _editable = true;
+            _deviceVer = 0;
+            if (_ralnotixLoggingClass == null)
+                _ralnotixLoggingClass = (RalnotixLoggingClass)AppDomain.CurrentDomain.GetData("LOG4NET");
+
+            InitializeComponent();
+            InitializeGui();
+            InitializeContextMenus();
+
+            _headerTable = new List<AccessoryItem>();
+            PopulateHeaderTable();
+
+            _parentUi.PopulateFinished += OnParentPopulateFinished;
+            _parentUi.PostFinished += OnParentPostFinished;
+        }
+
+        /// <summary>
+        /// Fills the grids from the bank: the designer rows of the fixed lists get their event and
+        /// restore cells, the users and detectors lists get one row per panel user and zone.
+        /// </summary>
+        /// <param name="bank">The bank holding the report codes.</param>
+        public void Populate(TeldaNix.Configuration.Data.BankStorage bank)
+        {
+            _assistant.SuspendLayout(this);
+            if (_device != null)
+            {
+                _bank = bank;
+                var conv = new SerializeTypeConvert();
+
+                PopulateFixedRows(1, glacialListViewEmergency, bank);
+                PopulateFixedRows(2, glacialListViewMainTroubles, bank);
+
+                glacialListViewArmDisarmUsers.Items.Clear();
+                for (var i = 0; i < _device.Panel.Quantities.Users; i++)
+                {
+                    var item = new GLVItem();
+                    item.SubItems.Add(new GLVSubItem(conv.ToString(i + 1)));
+                    item.SubItems.Add(Linkage(3, i, 1, bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.Stored)));
+                    item.SubItems.Add(Linkage(3, i, 2, bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1))));
+                    item.SubItems.Add(Linkage(3, i, 3, bank.GetItem(VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1))));
+                    glacialListViewArmDisarmUsers.Items.Add(item);
+                }
+
+                PopulateFixedRows(4, glacialListViewArmDisarmOther, bank);
+
+                glacialListViewDetectors.Items.Clear();
+                for (var i = 0; i < _device.Panel.Quantities.Zones; i++)
+                {
+                    var zone = i + 1;
+                    var item = new GLVItem();
+                    item.SubItems.Add(new GLVSubItem(conv.ToString(zone)));
+                    item.SubItems.Add(Linkage(5, i, 1, bank.GetItem(VariantNames.Zone.GetLabel(zone), TeldaNix.Configuration.Data.TagItemBehavior.Stored)));
+                    item.SubItems.Add(Linkage(5, i, 2, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(zone))));
+                    item.SubItems.Add(Linkage(5, i, 3, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(zone))));
+                    item.SubItems.Add(Linkage(5, i, 4, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(zone))));
+                    item.SubItems.Add(Linkage(5, i, 5, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(zone))));
+                    item.SubItems.Add(Linkage(5, i, 6, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(zone))));
+                    item.SubItems.Add(Linkage(5, i, 7, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(zone))));
+                    item.SubItems.Add(Linkage(5, i, 8, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(zone))));
+                    item.SubItems.Add(Linkage(5, i, 9, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(zone))));
+                    item.SubItems.Add(Linkage(5, i, 10, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(zone))));
+                    glacialListViewDetectors.Items.Add(item);
+                }
+
+                PopulateFixedRows(6, glacialListViewDetectorsOther, bank);
+                PopulateFixedRows(7, glacialListViewMiscellanaeous, bank);
+
+                var datasource = new List<DropDownItem>
+                {
+                    new DropDownItem(1, Properties.Resources.ACCESSORY_KEYPAD_CATEGORY),
+                    new DropDownItem(2, Properties.Resources.ACCESSORY_ZONEEXPENDER_CATEGORY),
+                    new DropDownItem(3, Properties.Resources.ACCESSORY_OUTPUTEXPENDER_CATEGORY),
+                    new DropDownItem(4, Properties.Resources.ACCESSORY_SOUNDER_CATEGORY),
+                    new DropDownItem(5, Properties.Resources.ACCESSORY_RECEIVER_CATEGORY),
+                    new DropDownItem(6, Properties.Resources.ACCESSORY_REMOTECONTROL_CATEGORY),
+                    new DropDownItem(7, Properties.Resources.ACCESSORY_POWERSUPPLY_CATEGORY),
+                    new DropDownItem(8, Properties.Resources.ACCESSORY_VOICEMODULE_CATEGORY),
+                    new DropDownItem(9, Properties.Resources.ACCESSORY_BUS_EXPANDER_CATEGORY)
+                };
+                if (_deviceVer >= SupportCobVersion)
+                {
+                    datasource.Add(new DropDownItem(11, Properties.Resources.ACCESSORY_COB_CATEGORY));
+                }
+                comboBoxAccessoriesCategory.Items.Clear();
+                Collector.Populate(comboBoxAccessoriesCategory, datasource, true);
+            }
+
+            _assistant.ResumeLayout(this);
+        }
+
+        /// <summary>
+        /// Inserts the event (column 1) and restore (column 2) cells into each designer row of a
+        /// fixed list, where the lead maps the row and column to a setting for this version.
+        /// </summary>
+        private void PopulateFixedRows(int lead, GLListView listView, TeldaNix.Configuration.Data.BankStorage bank)
+        {
+            foreach (GLVItem item in listView.Items)
+            {
+                var idx = listView.Items.IndexOf(item);
+                for (var column = 1; column <= 2; column++)
+                {
+                    var name = GetVariantNameWithVersionValidation(lead, idx, column);
+                    if (name.Length > 0)
+                    {
+                        var subItem = Linkage(lead, idx, column, bank.GetItem(name));
+                        if (subItem != null)
+                        {
+                            item.SubItems.Insert(column, subItem);
+                        }
+                    }
+                }
+            }
+        }
+
         #region Methods
 
         /// <summary>
@@ -702,7 +875,7 @@ namespace ProsysPlus
             colIndex = 1;
             PopulateAccessoriesListView(6);
 
-            Group groupRemoteControls = new Group(startGroupIndex++, assistant.TrimLabelText(string.Format("{0} {1}", Properties.Resources.ACCESSORY_RECEIVER_CATEGORY, txtFormat)));
+            Group groupRemoteControls = new Group(startGroupIndex++, assistant.TrimLabelText(string.Format("{0} {1}", Properties.Resources.ACCESSORY_REMOTECONTROL_CATEGORY, txtFormat)));
             groupRemoteControls.Add(
                 colIndex, new Grid(colIndex, glacialListViewAccessories, _assistant.GetVariantNames(LeadRemoteControlCategory, glacialListViewAccessories)));
 

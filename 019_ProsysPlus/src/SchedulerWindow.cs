@@ -270,7 +270,7 @@ namespace ProsysPlus
                 // bundle.
                 int lead = GetLeadByGlacialListView((GLListView)control);
 
-                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.DEFAULTS);
+                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
 
                 ((GLListView)control).ClearCellSelection();
@@ -284,7 +284,7 @@ namespace ProsysPlus
             {
                 int lead = GetLeadByGlacialListView((GLListView)control);
 
-                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.READ);
+                Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
 
                 ((GLListView)control).ClearCellSelection();
@@ -325,7 +325,7 @@ namespace ProsysPlus
                 // Otherwise only a warning is shown and nothing is sent.
                 if (_assistant.ValidateChildren(lead, (GLListView)control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.WRITE);
+                    Bundle bundle = _assistant.GenerateBandle(this, lead, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
 
                     ((GLListView)control).ClearCellSelection();
@@ -342,7 +342,7 @@ namespace ProsysPlus
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.DEFAULTS);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -352,7 +352,7 @@ namespace ProsysPlus
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.READ);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -378,7 +378,7 @@ namespace ProsysPlus
                 // The control must pass its own validation before a write bundle is built.
                 if (_assistant.ValidateChildren(control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.WRITE);
+                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                 }
                 else
@@ -591,7 +591,7 @@ namespace ProsysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
             // A restore-all request returns null instead of a list. Callers must handle null.
-            if (direction == tagOperationDirection.RESTORE_ALL)
+            if (direction == tagOperationDirection.Print)
                 return null;
             // Every other direction returns the same list, regardless of direction.
             return _assistant.GetItems(TagItemFilter.LIST, false);
@@ -744,14 +744,14 @@ namespace ProsysPlus
                 {
                     // Partition labels are added read-only, so linked controls can show them but
                     // edits are not stored for them.
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partition + 1)), TagItemBehavior.ReadOnly);
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partition + 1)), TagItemBehavior.Stored);
                 }
 
                 for (int output = 0; output < _device.Panel.Quantities.Outputs; output++)
                 {
                     // Output labels are added read-only for the same reason. The output combos
                     // display them.
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(output + 1)), TagItemBehavior.ReadOnly);
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(output + 1)), TagItemBehavior.Stored);
                 }
 
                 // On the first populate there is no remembered row, so the top scheduler is

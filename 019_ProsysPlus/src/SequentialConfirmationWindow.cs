@@ -256,7 +256,7 @@ namespace ProsysPlus
 			Control gridBased = this.GetGridBased();
 			if (gridBased != null)
 			{
-				Bundle bundle = this._assistant.GenerateBandle(this._parent_ui, gridBased, tagOperationDirection.Restore);
+				Bundle bundle = this._assistant.GenerateBandle(this._parent_ui, gridBased, tagOperationDirection.RestoreDefaults);
 				((ITransferEventFireProvider)this._parent_ui).FireRequestTransferEvent(bundle);
 				((GLListView)gridBased).ClearCellSelection();
 			}
@@ -628,7 +628,7 @@ namespace ProsysPlus
 			Control controlBased = this.GetControlBased();
 			if (controlBased != null)
 			{
-				Bundle bundle = this._assistant.GenerateBandle(this._parent_ui, controlBased, tagOperationDirection.Restore);
+				Bundle bundle = this._assistant.GenerateBandle(this._parent_ui, controlBased, tagOperationDirection.RestoreDefaults);
 				((ITransferEventFireProvider)this._parent_ui).FireRequestTransferEvent(bundle);
 			}
 		}

@@ -165,7 +165,7 @@ namespace ProsysPlus
             {
                 // Restore defaults does not check online state, unlike send and receive in the
                 // Opening handler.
-                Bundle BundleData = _assistant.GenerateBandle(_parent_ui, grid, tagOperationDirection.tagOperationDirection_SetDefaults);
+                Bundle BundleData = _assistant.GenerateBandle(_parent_ui, grid, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(BundleData);
                 ((GLListView)grid).ClearCellSelection();
             }
@@ -175,7 +175,7 @@ namespace ProsysPlus
             Control grid = GetGridBased();
             if (grid != null)
             {
-                Bundle BundleData = _assistant.GenerateBandle(_parent_ui, grid, tagOperationDirection.tagOperationDirection_Receive);
+                Bundle BundleData = _assistant.GenerateBandle(_parent_ui, grid, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(BundleData);
                 ((GLListView)grid).ClearCellSelection();
             }
@@ -209,7 +209,7 @@ namespace ProsysPlus
                 // warning instead.
                 if (_assistant.ValidateChildren((GLListView)grid))
                 {
-                    Bundle BundleData = _assistant.GenerateBandle(_parent_ui, grid, tagOperationDirection.tagOperationDirection_Send);
+                    Bundle BundleData = _assistant.GenerateBandle(_parent_ui, grid, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(BundleData);
                     ((GLListView)grid).ClearCellSelection();
                 }

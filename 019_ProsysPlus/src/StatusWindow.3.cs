@@ -241,7 +241,7 @@ namespace ProsysPlus
                         // trouble.
                         if (gtl_subitems.Count > 0)
                         {
-                            VariantItem label = _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1),TagItemBehavior.RetrieveBankKeyValueIfNotExists);
+                            VariantItem label = _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1),TagItemBehavior.Stored);
                             GTLTreeNode gtl_node = GenerateTroubleNode($"{i + 1}. {(string)label.Value}", gtl_subitems);
                             gtl_nodes.Add(gtl_node);
                         }
@@ -313,7 +313,7 @@ namespace ProsysPlus
                         // The siren label is read only when there is at least one trouble to show.
                         if (gtl_subitems.Count > 0)
                         {
-                            VariantItem labelVariantItem = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1), TagItemBehavior.RetrieveBankKeyValueIfNotExists);
+                            VariantItem labelVariantItem = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1), TagItemBehavior.Stored);
 
                             GTLTreeNode gtl_node = GenerateTroubleNode($"{i + 1}. {(string)labelVariantItem.Value}", gtl_subitems);
                             gtl_nodes.Add(gtl_node);
@@ -355,7 +355,7 @@ namespace ProsysPlus
                         if (gtl_subitems.Count > 0)
                         {
 
-                            VariantItem labelVariantItem = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1), TagItemBehavior.RetrieveBankKeyValueIfNotExists);
+                            VariantItem labelVariantItem = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1), TagItemBehavior.Stored);
                             GTLTreeNode gtl_node = GenerateTroubleNode($"{i + 1}. {(string)labelVariantItem.Value}", gtl_subitems);
                             gtl_nodes.Add(gtl_node);
                         }
@@ -393,7 +393,7 @@ namespace ProsysPlus
 
                             // This lookup fetches the bank default when the item does not exist,
                             // so the node still gets a name.
-                            VariantItem full_nameVariantItem = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.RetrieveBankKeyValueIfNotExists);
+                            VariantItem full_nameVariantItem = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored);
                             GTLTreeNode gtl_node = GenerateTroubleNode($"{i + 1}. {(string)full_nameVariantItem.Value}", gtl_subitems);
                             gtl_nodes.Add(gtl_node);
                         }
@@ -438,7 +438,7 @@ namespace ProsysPlus
                         {
                             // The label is read only when the zone has at least one trouble, which
                             // keeps bank lookups to the zones that are shown.
-                            VariantItem labelVarItem = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.RetrieveBankKeyValueIfNotExists);
+                            VariantItem labelVarItem = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored);
                             GTLTreeNode gtl_node = GenerateTroubleNode($"{i + 1}. {(string)labelVarItem.Value}", gtl_subitems);
                             gtl_nodes.Add(gtl_node);
                         }

@@ -473,12 +473,12 @@ namespace ProsysPlus
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (Direction == tagOperationDirection.DeviceBrowse)
+            if (Direction == tagOperationDirection.Print)
                 return null;
 
             List<VariantItem> _result = null;
 
-            if (Direction == tagOperationDirection.Acceleration)
+            if (Direction == tagOperationDirection.Capture)
             {
                 _result = _assistant.GetItems(TagItemFilter.Any, false);
             }
@@ -697,7 +697,7 @@ namespace ProsysPlus
                 }
                 
                 // The label is added for every index, allocated or not, with Self behaviour.
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -726,7 +726,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -755,7 +755,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Self);
+                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -784,7 +784,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -900,7 +900,7 @@ namespace ProsysPlus
             }
 
             // The voice module label is added whatever the module type is.
-            _assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TagItemBehavior.Self);
+            _assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TagItemBehavior.Stored);
 
             #endregion
 
@@ -928,7 +928,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -957,7 +957,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.ZoneExpander.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.ZoneExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -986,7 +986,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.BusExpander.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.BusExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -1015,7 +1015,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.OutputExpender.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.OutputExpender.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -1044,7 +1044,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.PowerSupply.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.PowerSupply.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -1073,7 +1073,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion
@@ -1102,7 +1102,7 @@ namespace ProsysPlus
                     _member.Value = "----------";
                 }
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.ProximityReader.GetLabel(i + 1)), TagItemBehavior.Self);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.ProximityReader.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             #endregion

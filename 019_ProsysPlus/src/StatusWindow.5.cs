@@ -31,13 +31,13 @@ namespace ProsysPlus
                 {
                     // All loops count from 0 for list positions and from 1 for variant names.
                     // Partition 1 is therefore row 0.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.SimpleText));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
 
                     GLVItem listViewItem = new GLVItem();
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
                     // The label is bound to column Label of list 1, which holds partitions. List 3
                     // holds outputs.
-                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.SimpleText));
+                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Status, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                     listViewItem.SubItems.Add(NumberItem);
                     listViewItem.SubItems.Add(LabelItem);
@@ -52,9 +52,9 @@ namespace ProsysPlus
                 // Managing zones.
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.SimpleText);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.SimpleText);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                 }
 
                 //Получение массива значений о наличии расширителей
@@ -63,12 +63,12 @@ namespace ProsysPlus
                 // The cast succeeds only for a string value or null. Any other value type throws
                 // InvalidCastException.
                 allocatedValue.Value = (string)Bank.GetItem(VariantNames.Zone.Allocated).Value;
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.SimpleText);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
                     VariantItem serialNumber = null;
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1)));
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
                     // The channel is looked up in the assistant, not in the bank. It must
                     // therefore be added two lines above first, and moving that Add below this
@@ -134,12 +134,12 @@ namespace ProsysPlus
                 }
                 Linkage(labelDeviceClock, Bank.GetItem(VariantNames.Status.Clock));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.SimpleText);
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.SimpleText);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.SimpleText);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                 }
                 // Managing outputs.
                 glacialListViewOutputsStatus.Items.Clear();
@@ -153,7 +153,7 @@ namespace ProsysPlus
                     // Rows are added for every output so that row positions match output numbers.
                     // An unallocated output keeps an empty status cell and gets no status linkage.
                     bool existed = allocatedValue.IsExists(i);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 
                     GLVItem listViewItem = new GLVItem();
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
@@ -200,10 +200,10 @@ namespace ProsysPlus
                 {
                     // The default path keeps labels from the current bank but takes partition
                     // status and clock from the bank defaults.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.SimpleText));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVItem listViewItem = new GLVItem();
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
-                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.SimpleText));
+                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Status, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                     listViewItem.SubItems.Add(NumberItem);
                     listViewItem.SubItems.Add(LabelItem);
@@ -216,21 +216,21 @@ namespace ProsysPlus
                 // Managing zones.
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.SimpleText);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.SimpleText);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                 }
                 //Получение массива значений о наличии расширителей
                 var allocatedValue = new AllocationAccessory();
 
                 allocatedValue.Value = (string)Bank.GetItem(VariantNames.Zone.Allocated).Value;
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.SimpleText);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
                     VariantItem serialNumber = null;
 
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1)));
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
                     // This path takes the channel straight from the bank, so it does not depend on
                     // the order of the Add calls above.
@@ -283,12 +283,12 @@ namespace ProsysPlus
                 // The clock shows the default value rather than the value read from the panel.
                 Linkage(labelDeviceClock, Bank.GetDefault(VariantNames.Status.Clock));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.SimpleText);
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.SimpleText);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.SimpleText);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                 }
                 // Managing outputs.
                 glacialListViewOutputsStatus.Items.Clear();
@@ -299,7 +299,7 @@ namespace ProsysPlus
                 {
                     allocatedValue.IsExists(i);
                     bool existed = true;
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 
                     GLVItem listViewItem = new GLVItem();
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
@@ -354,7 +354,7 @@ namespace ProsysPlus
                     for (int i = 0; i < _device.Panel.Quantities.Partitions; i++)
                     {
                         /*-- Assistant - Add --*/
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.SimpleText);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Stored);
 
                         /*-- Assistant - Add First Item --*/
                         _assistantFirstItems.Add(Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
@@ -391,9 +391,9 @@ namespace ProsysPlus
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                     {
                         /*-- Assistant - Add --*/
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.SimpleText);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.SimpleText);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.SimpleText);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                         // Serial code and detector type go into the first-item list only for zones
                         // whose allocation index is set. Unallocated zones stay in the assistant
                         // bank only.
@@ -404,13 +404,13 @@ namespace ProsysPlus
                             _assistantFirstItems.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
                         }
                     }
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.SimpleText);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                     {
                         VariantItem serialNumber = null;
 
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1)));
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.SimpleText);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
                         // As in the other paths, the channel has to be added to the assistant
                         // before it is read back from it here.
@@ -502,9 +502,9 @@ namespace ProsysPlus
                     allocatedValue.Value = (string)Value.Value;
                     for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.SimpleText);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.SimpleText);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.SimpleText);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.Stored);
                         // Keypad serial and type are queued first only for allocated keypads.
                         // Labels, serials and types of all keypads go into the assistant bank
                         // regardless.
@@ -525,7 +525,7 @@ namespace ProsysPlus
                     for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
                     {
                         bool existed = allocatedValue.IsExists(i);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.SimpleText);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 
                         GLVItem listViewItem = new GLVItem();
                         GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));

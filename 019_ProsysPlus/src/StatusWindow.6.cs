@@ -246,7 +246,7 @@ namespace ProsysPlus
 			{
 				switch (Operation)
 				{
-					case tagOperationType.ExecuteOnNonResetZoneEvent:
+					case tagOperationType.Arm:
 						// status display
 						{
 							ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
@@ -256,7 +256,7 @@ namespace ProsysPlus
 							SetStatusText(1, status);
 						}
 						break;
-					case tagOperationType.ExecuteOffNonResetZoneEvent:
+					case tagOperationType.Disarm:
 						// status display
 						{
 							ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
@@ -399,13 +399,13 @@ namespace ProsysPlus
 			int number = _assistant.GetCommand(item).Offset - 1;
 			if (number < _device.Panel.Quantities.Zones)
 			{
-				VariantItem item_label = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(number + 1), TagItemBehavior.Original);
-				VariantItem item_partition = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(number + 1), TagItemBehavior.Original);
+				VariantItem item_label = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(number + 1), TagItemBehavior.Stored);
+				VariantItem item_partition = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(number + 1), TagItemBehavior.Stored);
 				VariantItem item_status = _assistant.GetItem(VariantNames.Status.GetZone(number + 1));
-				VariantItem item_serial = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(number + 1), TagItemBehavior.Original);
+				VariantItem item_serial = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(number + 1), TagItemBehavior.Stored);
 
 				AllocationAccessory aa = new AllocationAccessory();
-				VariantItem item_wireless_allocation = _assistant.Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation, TagItemBehavior.Original);
+				VariantItem item_wireless_allocation = _assistant.Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation, TagItemBehavior.Stored);
 				// The wireless allocation string decides whether this zone has a wireless serial
 				// number. Only allocated zones add the serial line to the tooltip.
 				aa.Value = item_wireless_allocation.Value.ToString().Trim();
@@ -702,7 +702,7 @@ namespace ProsysPlus
 			{
 				List<object> args = new List<object>();
 				args.Add(number + 1);
-				FireRequestExecuteEvent(tagOperationType.UOControl, args);
+				FireRequestExecuteEvent(tagOperationType.Bypass, args);
 
 				string name = String.Empty;
 				VariantItem itemName = _assistant.GetItem(VariantNames.Zone.GetLabel(number + 1));
@@ -727,7 +727,7 @@ namespace ProsysPlus
 			arguments.Add(args);
 			if (string.IsNullOrEmpty(status))
 			{
-				opp = tagOperationType.ExecuteOnNonResetZoneEvent;
+				opp = tagOperationType.Arm;
 				action = TagAuditAction.ArmPartition;
 			}
 			else
@@ -735,12 +735,12 @@ namespace ProsysPlus
 				StatusPartitionArgs state = new StatusPartitionArgs(status);
 				if (state.Armed || state.HomeStay)
 				{
-					opp = tagOperationType.ExecuteOffNonResetZoneEvent;
+					opp = tagOperationType.Disarm;
 					action = TagAuditAction.DisarmPartition;
 				}
 				else
 				{
-					opp = tagOperationType.ExecuteOnNonResetZoneEvent;
+					opp = tagOperationType.Arm;
 					action = TagAuditAction.ArmPartition;
 				}
 			}
@@ -782,7 +782,7 @@ namespace ProsysPlus
 				}
 			}
 			// The command is sent even when no partition exists, in which case the list is empty.
-			FireRequestExecuteEvent(tagOperationType.ExecuteOnNonResetZoneEvent, arguments);
+			FireRequestExecuteEvent(tagOperationType.Arm, arguments);
 			SetStatusText(1, ProsysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 
 		}
@@ -806,7 +806,7 @@ namespace ProsysPlus
 					FireRequestAuditEvent(TagAuditAction.DisarmPartition, new Partition(tag, name));
 				}
 			}
-			FireRequestExecuteEvent(tagOperationType.ExecuteOffNonResetZoneEvent, arguments);
+			FireRequestExecuteEvent(tagOperationType.Disarm, arguments);
 			SetStatusText(1, ProsysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 		}
 		private void buttonSetClock_MouseDown(object sender, MouseEventArgs e)
@@ -835,7 +835,7 @@ namespace ProsysPlus
 				List<object> arguments = new List<object>();
 				arguments.Add(now);
 
-				FireRequestExecuteEvent(tagOperationType.DeviceClock, arguments);
+				FireRequestExecuteEvent(tagOperationType.Clock, arguments);
 				// The clock audit entry carries no additional data.
 				FireRequestAuditEvent(TagAuditAction.SetClockPanel, null);
 			}

@@ -54,7 +54,7 @@ namespace ProsysPlus
                 // The output number sent to the panel is 1-based, so row 0 is output 1.
                 var actionArgs = new ActiveDeactiveUOArgs(rowIndex + 1, isKP4EUOExp, null);
                 Objs.Add(actionArgs);
-                this.FireRequestExecuteEvent(tagOperationType.ActiveUO, Objs);
+                this.FireRequestExecuteEvent(tagOperationType.ActivateUO, Objs);
             }
         }
 
@@ -84,7 +84,7 @@ namespace ProsysPlus
 
                 var actionArgs = new ActiveDeactiveUOArgs(rowIndex + 1, isKP4EUOExp, null);
                 Objs.Add(actionArgs);
-                this.FireRequestExecuteEvent(tagOperationType.DeactiveUO, Objs);
+                this.FireRequestExecuteEvent(tagOperationType.DeactivateUO, Objs);
             }
         }
 
@@ -165,7 +165,7 @@ namespace ProsysPlus
                 List<object> lstObjects = new List<object>();
                 int resetTypeInt = (int) tagResetType.Normal;
                 lstObjects.Add(resetTypeInt);
-                this.FireRequestExecuteEvent(tagOperationType.GeneralReset, lstObjects);
+                this.FireRequestExecuteEvent(tagOperationType.RemoteReset, lstObjects);
             }
         }
 
@@ -245,7 +245,7 @@ namespace ProsysPlus
                     Objs.Add(true);
                     _buttonMainBoxBypassTamperWaitFor = buttonStatusWaitChange.WaitForOn;
                 }
-                this.FireRequestExecuteEvent(tagOperationType.BoxBypassTamperOnOff, Objs);
+                this.FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, Objs);
                 SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 // The audit text is read from the button after the request is fired. Only
@@ -318,7 +318,7 @@ namespace ProsysPlus
                 this._buttonSirenMuteWaitFor = buttonStatusWaitChange.WaitForOn;
                 List<object> Objs = new List<object>();
                 Objs.Add("A");
-                this.FireRequestExecuteEvent(tagOperationType.MuteSiren, Objs);
+                this.FireRequestExecuteEvent(tagOperationType.SirenMute, Objs);
                 SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 FireRequestAuditEvent(TagAuditAction.ExecuteOperation, new PlaneExtraText(this.ButtonSirenMute.Text));

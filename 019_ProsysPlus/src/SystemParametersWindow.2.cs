@@ -154,7 +154,7 @@ namespace ProsysPlus
         {
             // Report direction returns null rather than an empty list, so callers must check for
             // null.
-            if (direction == tagOperationDirection.Report)
+            if (direction == tagOperationDirection.Print)
             {
                 return null;
             }
@@ -214,7 +214,7 @@ namespace ProsysPlus
 
                 // The panel version is kept in the assistant bank without a control, so it travels
                 // with the screen's items.
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Default);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Normal);
 
                 #endregion
 

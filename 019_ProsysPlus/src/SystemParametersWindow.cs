@@ -505,7 +505,7 @@ namespace ProsysPlus
 		{
 			System.Windows.Forms.Control source_control = GetGridBased();
 			if (source_control == null) return;
-			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.RestoreSender);
+			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.RestoreDefaults);
 			FireRequestTransferEvent(bundle);
 			(( GLListView )source_control).ClearCellSelection();
 		}
@@ -515,7 +515,7 @@ namespace ProsysPlus
 			System.Windows.Forms.Control source_control = GetGridBased();
 			if (source_control == null) return;
 
-			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.PullSender);
+			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.Receive);
 			FireRequestTransferEvent(bundle);
 			(( GLListView )source_control).ClearCellSelection();
 		}
@@ -552,7 +552,7 @@ namespace ProsysPlus
 			// user can see what was rejected.
 			if (_assistant.ValidateChildren(( GLListView )source_control))
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.PushSender);
+				Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.Send);
 				FireRequestTransferEvent(bundle);
 				(( GLListView )source_control).ClearCellSelection();
 			}
@@ -565,7 +565,7 @@ namespace ProsysPlus
 		{
 			System.Windows.Forms.Control source_control = GetControlBased();
 			if (source_control == null) return;
-			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.RestoreSender);
+			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.RestoreDefaults);
 			FireRequestTransferEvent(bundle);
 		}
 
@@ -574,7 +574,7 @@ namespace ProsysPlus
 			System.Windows.Forms.Control source_control = GetControlBased();
 			if (source_control == null) return;
 
-			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.PullSender);
+			Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.Receive);
 			FireRequestTransferEvent(bundle);
 		}
 
@@ -593,7 +593,7 @@ namespace ProsysPlus
 			if (source_control == null) return;
 			if (_assistant.ValidateChildren(source_control))
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.PushSender);
+				Bundle bundle = _assistant.GenerateBandle(this, source_control, tagOperationDirection.Send);
 				FireRequestTransferEvent(bundle);
 			}
 			else

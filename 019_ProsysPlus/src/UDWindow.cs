@@ -225,7 +225,7 @@ namespace ProsysPlus
             {
                 // The selection is cleared after the request is raised, so the bundle is built
                 // from the cells the user picked.
-                Bundle bundle = this._assistant.GenerateBandle(this, grid, tagOperationDirection.DefaultTo);
+                Bundle bundle = this._assistant.GenerateBandle(this, grid, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
 
                 ((GLListView)grid).ClearCellSelection();
@@ -240,7 +240,7 @@ namespace ProsysPlus
             Control grid = this.GetGridBased();
             if (grid != null)
             {
-                Bundle bundle = this._assistant.GenerateBandle(this, grid, tagOperationDirection.ReceiveTo);
+                Bundle bundle = this._assistant.GenerateBandle(this, grid, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
 
                 ((GLListView)grid).ClearCellSelection();
@@ -284,7 +284,7 @@ namespace ProsysPlus
                 var validate = this._assistant.ValidateChildren((GLListView)grid);
                 if (validate)
                 {
-                    Bundle bundle = this._assistant.GenerateBandle(this, grid, tagOperationDirection.SendTo);
+                    Bundle bundle = this._assistant.GenerateBandle(this, grid, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
 
                     ((GLListView)grid).ClearCellSelection();
@@ -304,7 +304,7 @@ namespace ProsysPlus
             Control control = this.GetControlBased();
             if (control != null)
             {
-                Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.DefaultTo);
+                Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -317,7 +317,7 @@ namespace ProsysPlus
             Control control = this.GetControlBased();
             if (control != null)
             {
-                Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.ReceiveTo);
+                Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -349,7 +349,7 @@ namespace ProsysPlus
                 var validate = this._assistant.ValidateChildren(control);
                 if (validate)
                 {
-                    Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.SendTo);
+                    Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                 }
                 else

@@ -209,7 +209,7 @@ namespace ProsysPlus
             {
                 // The bundle covers the grid's selected cells. The selection is cleared after the
                 // request is fired.
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, gridView, tagOperationDirection.Restore);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, gridView, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
                 ((GLListView)gridView).ClearCellSelection();
@@ -221,7 +221,7 @@ namespace ProsysPlus
             Control gridView = GetGridBased();
             if (gridView != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, gridView, tagOperationDirection.Read);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, gridView, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
                 ((GLListView)gridView).ClearCellSelection();
@@ -260,7 +260,7 @@ namespace ProsysPlus
                 // failure nothing is transferred and only a message is shown.
                 if (_assistant.ValidateChildren((GLListView)gridView))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parentUi, gridView, tagOperationDirection.Write);
+                    Bundle bundle = _assistant.GenerateBandle(_parentUi, gridView, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
                     ((GLListView)gridView).ClearCellSelection();
@@ -278,7 +278,7 @@ namespace ProsysPlus
             Control controlBased = GetControlBased();
             if (controlBased != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, controlBased, tagOperationDirection.Restore);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, controlBased, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }
         }
@@ -288,7 +288,7 @@ namespace ProsysPlus
             Control controlBased = GetControlBased();
             if (controlBased != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, controlBased, tagOperationDirection.Read);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, controlBased, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }
         }
@@ -313,7 +313,7 @@ namespace ProsysPlus
             {
                 if (_assistant.ValidateChildren(controlBased))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parentUi, controlBased, tagOperationDirection.Write);
+                    Bundle bundle = _assistant.GenerateBandle(_parentUi, controlBased, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                 }
                 else

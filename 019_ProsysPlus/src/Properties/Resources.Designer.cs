@@ -2026,5 +2026,11 @@ namespace ProsysPlus.Properties {
                 return ResourceManager.GetString("ZONE_STATUS_TROUBLE_TEXT", resourceCulture);
             }
         }
+        
+        internal static string ACCESSORY_REMOTECONTROL_CATEGORY {
+            get {
+                return ResourceManager.GetString("ACCESSORY_REMOTECONTROL_CATEGORY", resourceCulture);
+            }
+        }
     }
 }
