@@ -42,6 +42,14 @@ namespace TeldaNix.Configuration.Data.Application
             }
 		}
 
+		/// <summary>
+		/// The engine this client store works on, so a caller can tell which database it is.
+		/// </summary>
+		public IDatabaseEngine GetIDatabaseEngine
+		{
+			get { return _databaseEngine; }
+		}
+
 		#region Public Functions
 
 		public int Add(
