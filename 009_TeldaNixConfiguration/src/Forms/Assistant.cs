@@ -1120,6 +1120,20 @@ namespace TeldaNix.Configuration.Forms
         {
             return GetItems(TagItemFilter.All);
         }
+
+        /// <summary>
+        /// The screens pass true when they receive: the bank's CRC commands of the items' groups
+        /// that are out of sync with the device are then added, so they are read again with them.
+        /// </summary>
+        public List<VariantItem> GetItems(TagItemFilter filter, bool crcCommands)
+        {
+            List<VariantItem> items = GetItems(filter);
+            if (crcCommands)
+            {
+                items.AddRange(FindCrcCmdThatShouldBeRetrieved(items, _bank).Where(crc => !items.Contains(crc)).ToList());
+            }
+            return items;
+        }
         /// <summary>
         /// Keeps only items that have a group signature whose bank entry exists and either reads
         /// "-" or reads blank while out of sync with the device. "-" is the marker written by
