@@ -310,7 +310,7 @@ namespace ProsysPlus
 				SerializeTypeConvert _serializeTypeConvert = new SerializeTypeConvert();
 				VariantItem serialCode = Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(_index + 1));
 				SerialCode _serialCodeParser = new SerialCode(_serializeTypeConvert.ToString((string)serialCode.Value),
-															tagSerialLogic.Generic);
+															tagSerialLogic.Accessories);
 				// Kept in a field so the button-type handlers can pick the category-2 visibility
 				// rules after Populate has run.
 				this._serialCodeParser = _serialCodeParser;
@@ -924,39 +924,39 @@ namespace ProsysPlus
 			try
 			{
 				this.boxSelectionButton1Group.BoxCount = _device.Panel.Quantities.Groups;
-				this.boxSelectionButton1Group.TextOnSelectinBox = TagTextOnSelectinBox.FromIndex;
-				this.boxSelectionButton1Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton1Group.TextOnSelectinBox = TagTextOnSelectinBox.Character;
+				this.boxSelectionButton1Group.NumberStyle = TagNumberStyle.HexNumber;
 				this.boxSelectionButton1Group.Minimum = 0;
 
 				this.boxSelectionButton1Partition.BoxCount = _device.Panel.Quantities.Partitions;
-				this.boxSelectionButton1Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton1Partition.NumberStyle = TagNumberStyle.HexNumber;
 
 				this.boxSelectionButton2Group.BoxCount = _device.Panel.Quantities.Groups;
-				this.boxSelectionButton2Group.TextOnSelectinBox = TagTextOnSelectinBox.FromIndex;
-				this.boxSelectionButton2Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton2Group.TextOnSelectinBox = TagTextOnSelectinBox.Character;
+				this.boxSelectionButton2Group.NumberStyle = TagNumberStyle.HexNumber;
 				this.boxSelectionButton2Group.Minimum = 0;
 
 				this.boxSelectionButton2Partition.BoxCount = _device.Panel.Quantities.Partitions;
-				this.boxSelectionButton2Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton2Partition.NumberStyle = TagNumberStyle.HexNumber;
 
 				this.boxSelectionButton3Group.BoxCount = _device.Panel.Quantities.Groups;
-				this.boxSelectionButton3Group.TextOnSelectinBox = TagTextOnSelectinBox.FromIndex;
-				this.boxSelectionButton3Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton3Group.TextOnSelectinBox = TagTextOnSelectinBox.Character;
+				this.boxSelectionButton3Group.NumberStyle = TagNumberStyle.HexNumber;
 				this.boxSelectionButton3Group.Minimum = 0;
 
 				this.boxSelectionButton3Partition.BoxCount = _device.Panel.Quantities.Partitions;
-				this.boxSelectionButton3Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton3Partition.NumberStyle = TagNumberStyle.HexNumber;
 
 				this.boxSelectionButton4Group.BoxCount = _device.Panel.Quantities.Groups;
-				this.boxSelectionButton4Group.TextOnSelectinBox = TagTextOnSelectinBox.FromIndex;
-				this.boxSelectionButton4Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton4Group.TextOnSelectinBox = TagTextOnSelectinBox.Character;
+				this.boxSelectionButton4Group.NumberStyle = TagNumberStyle.HexNumber;
 				this.boxSelectionButton4Group.Minimum = 0;
 
 				this.boxSelectionButton4Partition.BoxCount = _device.Panel.Quantities.Partitions;
-				this.boxSelectionButton4Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelectionButton4Partition.NumberStyle = TagNumberStyle.HexNumber;
 
 				this.boxSelection2WayPartition.BoxCount = _device.Panel.Quantities.Partitions;
-				this.boxSelection2WayPartition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+				this.boxSelection2WayPartition.NumberStyle = TagNumberStyle.HexNumber;
 			}
 			catch (Exception err)
 			{
@@ -1336,11 +1336,11 @@ namespace ProsysPlus
 			this.boxSelectionButton4Group.GridMode = false;
 			this.boxSelectionButton4Group.Minimum = 1;
 			this.boxSelectionButton4Group.Name = "boxSelectionButton4Group";
-			this.boxSelectionButton4Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton4Group.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton4Group.ReadOnly = false;
 			this.boxSelectionButton4Group.Selection = "1";
-			this.boxSelectionButton4Group.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton4Group.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton4Group.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton4Group.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton4Group.ViewBoxSelectionRowCount = 1;
 			// 
 			// boxSelectionButton4Partition
@@ -1355,11 +1355,11 @@ namespace ProsysPlus
 			this.boxSelectionButton4Partition.GridMode = false;
 			this.boxSelectionButton4Partition.Minimum = 1;
 			this.boxSelectionButton4Partition.Name = "boxSelectionButton4Partition";
-			this.boxSelectionButton4Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton4Partition.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton4Partition.ReadOnly = false;
 			this.boxSelectionButton4Partition.Selection = "1";
-			this.boxSelectionButton4Partition.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton4Partition.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton4Partition.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton4Partition.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton4Partition.ViewBoxSelectionRowCount = 1;
 			// 
 			// labelButton4Partition
@@ -1437,11 +1437,11 @@ namespace ProsysPlus
 			this.boxSelectionButton3Group.GridMode = false;
 			this.boxSelectionButton3Group.Minimum = 1;
 			this.boxSelectionButton3Group.Name = "boxSelectionButton3Group";
-			this.boxSelectionButton3Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton3Group.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton3Group.ReadOnly = false;
 			this.boxSelectionButton3Group.Selection = "1";
-			this.boxSelectionButton3Group.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton3Group.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton3Group.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton3Group.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton3Group.ViewBoxSelectionRowCount = 1;
 			// 
 			// boxSelectionButton3Partition
@@ -1456,11 +1456,11 @@ namespace ProsysPlus
 			this.boxSelectionButton3Partition.GridMode = false;
 			this.boxSelectionButton3Partition.Minimum = 1;
 			this.boxSelectionButton3Partition.Name = "boxSelectionButton3Partition";
-			this.boxSelectionButton3Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton3Partition.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton3Partition.ReadOnly = false;
 			this.boxSelectionButton3Partition.Selection = "1";
-			this.boxSelectionButton3Partition.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton3Partition.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton3Partition.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton3Partition.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton3Partition.ViewBoxSelectionRowCount = 1;
 			// 
 			// labelButton3Partition
@@ -1538,11 +1538,11 @@ namespace ProsysPlus
 			this.boxSelectionButton2Group.GridMode = false;
 			this.boxSelectionButton2Group.Minimum = 1;
 			this.boxSelectionButton2Group.Name = "boxSelectionButton2Group";
-			this.boxSelectionButton2Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton2Group.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton2Group.ReadOnly = false;
 			this.boxSelectionButton2Group.Selection = "1";
-			this.boxSelectionButton2Group.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton2Group.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton2Group.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton2Group.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton2Group.ViewBoxSelectionRowCount = 1;
 			// 
 			// boxSelectionButton2Partition
@@ -1557,11 +1557,11 @@ namespace ProsysPlus
 			this.boxSelectionButton2Partition.GridMode = false;
 			this.boxSelectionButton2Partition.Minimum = 1;
 			this.boxSelectionButton2Partition.Name = "boxSelectionButton2Partition";
-			this.boxSelectionButton2Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton2Partition.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton2Partition.ReadOnly = false;
 			this.boxSelectionButton2Partition.Selection = "1";
-			this.boxSelectionButton2Partition.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton2Partition.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton2Partition.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton2Partition.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton2Partition.ViewBoxSelectionRowCount = 1;
 			// 
 			// labelButton2Partition
@@ -1639,11 +1639,11 @@ namespace ProsysPlus
 			this.boxSelectionButton1Group.GridMode = false;
 			this.boxSelectionButton1Group.Minimum = 1;
 			this.boxSelectionButton1Group.Name = "boxSelectionButton1Group";
-			this.boxSelectionButton1Group.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton1Group.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton1Group.ReadOnly = false;
 			this.boxSelectionButton1Group.Selection = "1";
-			this.boxSelectionButton1Group.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton1Group.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton1Group.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton1Group.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton1Group.ViewBoxSelectionRowCount = 1;
 			// 
 			// boxSelectionButton1Partition
@@ -1658,11 +1658,11 @@ namespace ProsysPlus
 			this.boxSelectionButton1Partition.GridMode = false;
 			this.boxSelectionButton1Partition.Minimum = 1;
 			this.boxSelectionButton1Partition.Name = "boxSelectionButton1Partition";
-			this.boxSelectionButton1Partition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelectionButton1Partition.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionButton1Partition.ReadOnly = false;
 			this.boxSelectionButton1Partition.Selection = "1";
-			this.boxSelectionButton1Partition.SelectionType = TagSelectionType.Multi;
-			this.boxSelectionButton1Partition.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelectionButton1Partition.SelectionType = TagSelectionType.Multiple;
+			this.boxSelectionButton1Partition.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionButton1Partition.ViewBoxSelectionRowCount = 1;
 			// 
 			// labelButton1Partition
@@ -1727,11 +1727,11 @@ namespace ProsysPlus
 			this.boxSelection2WayPartition.GridMode = false;
 			this.boxSelection2WayPartition.Minimum = 1;
 			this.boxSelection2WayPartition.Name = "boxSelection2WayPartition";
-			this.boxSelection2WayPartition.NumberStyle = TagNumberStyle.FromIndexNotNoneIndexes;
+			this.boxSelection2WayPartition.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelection2WayPartition.ReadOnly = false;
 			this.boxSelection2WayPartition.Selection = "1";
-			this.boxSelection2WayPartition.SelectionType = TagSelectionType.Multi;
-			this.boxSelection2WayPartition.TextOnSelectinBox = TagTextOnSelectinBox.None;
+			this.boxSelection2WayPartition.SelectionType = TagSelectionType.Multiple;
+			this.boxSelection2WayPartition.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelection2WayPartition.ViewBoxSelectionRowCount = 1;
 			// 
 			// label2WayKeyfobPartition

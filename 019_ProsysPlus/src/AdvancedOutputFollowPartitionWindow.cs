@@ -91,7 +91,7 @@ namespace ProsysPlus
       Collector.SetControlEnabled(comboBoxDeactivation, enableDeactivation);
       // Overrides the designer's From0 so partition boxes are numbered from 1, matching the
       // 1-based output numbering used in Populate.
-      boxSelectionPartitions.NumberStyle = TagNumberStyle.From1;
+      boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber;
     }
 
     public string FunctionName(string funcName)
@@ -578,7 +578,7 @@ namespace ProsysPlus
       // 
       resources.ApplyResources(boxSelectionPartitions, "boxSelectionPartitions");
       boxSelectionPartitions.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-      boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.LightBlue;
+      boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Blue;
       boxSelectionPartitions.BoxCount = 32;
       boxSelectionPartitions.ContextMenuStrip = contextMenuStripControlBased;
       boxSelectionPartitions.convertSelection = ((long)(1));
@@ -586,11 +586,11 @@ namespace ProsysPlus
       boxSelectionPartitions.GridMode = false;
       boxSelectionPartitions.Minimum = 1;
       boxSelectionPartitions.Name = "boxSelectionPartitions";
-      boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.From0;
+      boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
       boxSelectionPartitions.ReadOnly = false;
       boxSelectionPartitions.Selection = ((object)(1L));
-      boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Range;
-      boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.ElementIndex;
+      boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
+      boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
       boxSelectionPartitions.ViewBoxSelectionRowCount = 1;
       boxSelectionPartitions.SelectionChange += boxSelectionPartitions_SelectionChange;
       // 

@@ -152,7 +152,7 @@ namespace ProsysPlus
             VariantItem item = GetExpandUsersVariantItem();
             array.Add(item);
 
-            Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.RestoreDefaults, tagBundleDestination.BankOnly);
+            Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
             ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
             ((GLListView)gridBasedControl).ClearCellSelection();
@@ -170,7 +170,7 @@ namespace ProsysPlus
             VariantItem item = GetExpandUsersVariantItem();
             array.Add(item);
 
-            Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.Receive, tagBundleDestination.BankOnly);
+            Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.Receive, tagBundleDestination.Screen);
             ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
             ((GLListView)gridBasedControl).ClearCellSelection();
@@ -214,7 +214,7 @@ namespace ProsysPlus
                 VariantItem item = GetExpandUsersVariantItem();
                 array.Add(item);
 
-                Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.Send, tagBundleDestination.BankOnly);
+                Bundle bundle = Bundle.Generate(_device, _parentUi, array, tagOperationDirection.Send, tagBundleDestination.Screen);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
                 gridBasedControl.ClearCellSelection();

@@ -215,7 +215,7 @@ namespace ProsysPlus
             string text = string.Empty;
             if (viSerialCode != null)
             {
-                if (new SerialCode(viSerialCode.Value.ToString(), tagSerialLogic.Legality).Validate())
+                if (new SerialCode(viSerialCode.Value.ToString(), tagSerialLogic.Accessories).Validate())
                 {
                     text = this.Assistant.GetItem(ProsysPlus.VariantNames.Sounders.GetLabel(index)).Value.ToString();
                     this.Containers_sounders[index - 1].Cursor = Cursors.Hand;
@@ -443,7 +443,7 @@ namespace ProsysPlus
         {
             CDICommonLib.ICDI icdi = null;
             // The repeated Cdi_manager null test is redundant, but it does not change the result.
-            if (((SerialCode.Legality(sn) && (this.Cdi_manager != null)) && new SerialCode(sn, tagSerialLogic.Legality).Validate()) && (this.Cdi_manager != null))
+            if (((SerialCode.Legality(sn) && (this.Cdi_manager != null)) && new SerialCode(sn, tagSerialLogic.Accessories).Validate()) && (this.Cdi_manager != null))
             {
                 Control control = this.Cdi_manager.GetControl(sn, false);
                 if (control != null)
@@ -704,7 +704,7 @@ namespace ProsysPlus
                     this.FireRequestExecuteEvent(tagOperationType.SirenTest, arguments);
                     this.labelActionsStatus.Text = ProsysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT;
                     string str = string.Format("{0},{1} {2}", this.Text, this.buttonTest.Text, this.ChoosenSiren.ToString());
-                    this.FireRequestAuditEvent(TagAuditAction.SirenTest, new PlaneExtraText(str));
+                    this.FireRequestAuditEvent(TagAuditAction.DeviceTestingActions, new PlaneExtraText(str));
                     this.WaitState(true);
                 }
             }
@@ -796,7 +796,7 @@ namespace ProsysPlus
 
                     // Wait is treated as failure: the error text is shown and the siren is painted
                     // red.
-                    case tagPanelStatus.Wait:
+                    case tagPanelStatus.Error:
                         this.labelActionsStatus.Text = ProsysPlus.Properties.Resources.ITEM_STATUS_ERROR_TEXT;
                         this.SetSiren(0, SirenColorStatus.NotInUse);
                         if (args != null)
@@ -896,7 +896,7 @@ namespace ProsysPlus
                     // This audit uses the test button's caption and the SirenTest action, so
                     // calibrations are logged the same way as tests.
                     string str = string.Format("{0},{1} {2}", this.Text, this.buttonTest.Text, this.ChoosenSiren.ToString());
-                    this.FireRequestAuditEvent(TagAuditAction.SirenTest, new PlaneExtraText(str));
+                    this.FireRequestAuditEvent(TagAuditAction.DeviceTestingActions, new PlaneExtraText(str));
                     this.WaitState(true);
                     this.rssiSiren.WaitStateFunction(true);
                 }
@@ -915,7 +915,7 @@ namespace ProsysPlus
         {
             try
             {
-                this.ExecuteComplied(tagOperationType.None, tagPanelStatus.Wait, null);
+                this.ExecuteComplied(tagOperationType.None, tagPanelStatus.Error, null);
             }
             catch (Exception exception)
             {

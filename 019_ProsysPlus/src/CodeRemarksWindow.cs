@@ -64,11 +64,11 @@ namespace ProsysPlus
 				VariantItem item = _assistant.GetItem(control);
 				Command command = _assistant.GetCommand(item);
 				// Receive (download) is allowed for download-only or two-way commands.
-				rangeReceiveAllow = (tagTraffic.DoubleDirection == command.Traffic) ||
-									(tagTraffic.DownloadCommand == command.Traffic);
+				rangeReceiveAllow = (tagTraffic.All == command.Traffic) ||
+									(tagTraffic.Receive == command.Traffic);
 				// Send (upload) is allowed for upload-only or two-way commands.
-				rangeSendAllow = (tagTraffic.UploadCommand == command.Traffic) ||
-								 (tagTraffic.DoubleDirection == command.Traffic);
+				rangeSendAllow = (tagTraffic.Send == command.Traffic) ||
+								 (tagTraffic.All == command.Traffic);
 			}
 
 			// Sending requires being online, send permission and a command direction that permits

@@ -155,7 +155,7 @@ namespace ProsysPlus
             // Value, stops the remaining sections and the request is never sent.
             try
             {
-                Bundle busTest = Bundle.Generate(this, Groups.Zone, tagProtocol.MOD, tagOperationDirection.Receive);
+                Bundle busTest = Bundle.Generate(this, Groups.Zone, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 // Sorting is turned off on this bundle.
                 busTest.Sorting = false;
 

@@ -198,7 +198,7 @@ namespace ProsysPlus
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.SIA, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtProtocol));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtVersion));
                 FireRequestBundleEvent(bundle);
@@ -233,7 +233,7 @@ namespace ProsysPlus
                 {
                     if (_screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value != null)
                     {
-                        Bundle bundle = Bundle.Generate(this, 6, tagProtocol.SIA, tagOperationDirection.Receive);
+                        Bundle bundle = Bundle.Generate(this, 6, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                         string accssoriesAllocation = _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value.ToString().Trim();
                         AllocationAccessory sirensAllocation = new AllocationAccessory();
                         sirensAllocation.Value = accssoriesAllocation;
@@ -406,14 +406,14 @@ namespace ProsysPlus
                 {
                     // For these connection types the voltage test is not requested, and only the
                     // message is shown. A null _clientItem skips this check.
-                    if (_clientItem.Connectivity == tagConnectionType.NetworkGpr || _clientItem.Connectivity == tagConnectionType.IpAndGpr || _clientItem.Connectivity == tagConnectionType.GSMAndCloudServer)
+                    if (_clientItem.Connectivity == tagConnectionType.GPRS || _clientItem.Connectivity == tagConnectionType.TCPIP || _clientItem.Connectivity == tagConnectionType.CloudTCPIP)
                     {
                         ExMessageBox.Show(Properties.Resources.CELLULAR_ON_BUS_TX_VOLTAGE_TEST_TEXT, Properties.Resources.APP_TITLE, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                         return;
                     }
                 }
 
-                Bundle bundle = Bundle.Generate(this, 7, tagProtocol.SIA, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, 7, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.CobVwTestVoltage));
                 FireRequestBundleEvent(bundle);
             }

@@ -459,7 +459,7 @@ namespace ProsysPlus
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.OPERATION_RESULT_NONE;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
 
@@ -478,11 +478,11 @@ namespace ProsysPlus
             // the first-receive assistant.
             if (direction == tagOperationDirection.Send)
             {
-                items = this._screenAssistant.GetItems(TagItemFilter.TAG_ITEM_FILTER_TEXTBOX);
+                items = this._screenAssistant.GetItems(TagItemFilter.NormalOnly);
             }
             else
             {
-                items = this._firstOnceReceiveAssistant.GetItems(TagItemFilter.TAG_ITEM_FILTER_TEXTBOX);
+                items = this._firstOnceReceiveAssistant.GetItems(TagItemFilter.NormalOnly);
             }
 
             return items;
@@ -494,7 +494,7 @@ namespace ProsysPlus
         /// </summary>
         public Registration Populate(BankStorage bank)
         {
-            return this.Populate(bank, false, tagPopulationDispatch.POPULATION_DISPATCH_INIT_VALUE);
+            return this.Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         #endregion

@@ -67,9 +67,9 @@ namespace ProsysPlus
       string detectorSource = _screenAssistant.GetDetectorSource(zoneItem);
       // For Simple, Busy and BusyLift sources the row is greyed. Resistance and voltage are not
       // linked, but empty cells are still added so every row keeps four columns.
-      if ((detectorSource == tagDetectorSourceType.Simple.ToString())
-          || (detectorSource == tagDetectorSourceType.Busy.ToString())
-          || (detectorSource == tagDetectorSourceType.BusyLift.ToString()))
+      if ((detectorSource == tagDetectorSourceType.W.ToString())
+          || (detectorSource == tagDetectorSourceType.B.ToString())
+          || (detectorSource == tagDetectorSourceType.E.ToString()))
       {
        isc.BackColor = Color.LightGray;
        isc1.BackColor = Color.LightGray;
@@ -292,13 +292,13 @@ namespace ProsysPlus
         {
          // If Enum.Parse throws, this default remains. The list entry then shows the
          // AnyMask_Beyond_Curtain name instead of skipping the zone.
-         var busDetectorTypeEnum = (Enum)tagDetectorTypeSerialNumber.AnyMask_Beyond_Curtain;
+         var busDetectorTypeEnum = (Enum)tagDetectorTypeSerialNumber.OPR12;
          try
          {
           busDetectorTypeEnum = (tagDetectorTypeSerialNumber)Enum.Parse(typeof(tagDetectorTypeSerialNumber), busDetectorType);
           // Ampy_Vision detectors are not added to the test list. Their diagnostic items were
           // already added above, so they stay registered.
-          if (busDetectorTypeEnum.ToString() == tagDetectorTypeSerialNumber.Ampy_Vision.ToString()) /*Ampy-VISION */
+          if (busDetectorTypeEnum.ToString() == tagDetectorTypeSerialNumber.BZ1.ToString()) /*Ampy-VISION */
           {
            continue;
           }

@@ -181,7 +181,7 @@ namespace ProsysPlus
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.All; }
+            get { return tagWindowStatus.Operational; }
         }
 
         /// <summary>
@@ -248,10 +248,10 @@ namespace ProsysPlus
             bool isFinish = false;
             switch (Status)
             {
-                case tagPanelStatus.DataReceivedOk:
+                case tagPanelStatus.Done:
                     isFinish = true;
                     break;
-                case tagPanelStatus.DataReceivedFail:
+                case tagPanelStatus.Error:
                     break;
             }
             // Only DataReceivedOk counts as success. DataReceivedFail and every other status
@@ -282,10 +282,10 @@ namespace ProsysPlus
                    
             switch (Status)
             {
-                case tagPanelStatus.DataReceivedOk:
+                case tagPanelStatus.Done:
                     isFinish = true;
                     break;
-                case tagPanelStatus.DataReceivedFail:
+                case tagPanelStatus.Error:
                     break;
             }
 
@@ -323,7 +323,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                    tagProtocol.Chilli, tagOperationDirection.Send);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 // The siren type item is sent along with the diagnostic readings in the same
                 // request.
@@ -355,7 +355,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                    tagProtocol.Chilli, tagOperationDirection.Send);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyOutputVoltage(powerSupplyNumber)));
@@ -389,7 +389,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                   tagProtocol.Chilli, tagOperationDirection.Send);
+                   tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderVersion(zoneExpanderNumber)));
@@ -427,7 +427,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
-                    tagProtocol.Chilli, tagOperationDirection.Send);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));
@@ -581,7 +581,7 @@ namespace ProsysPlus
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.Off; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -665,7 +665,7 @@ namespace ProsysPlus
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.IncorrectScreen; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         /// <summary>
@@ -713,9 +713,9 @@ namespace ProsysPlus
                     // Zones sourced from the virtual box, IP unit or voice unit get grey cells.
                     // Their resistance and voltage cells stay empty instead of being bound to
                     // bundle values.
-                    if (detSource == tagDetectorSourceType.VirtualBox.ToString() ||
-                         detSource == tagDetectorSourceType.IpUnit.ToString() ||
-                             detSource == tagDetectorSourceType.VoiceUnit.ToString())
+                    if (detSource == tagDetectorSourceType.E.ToString() ||
+                         detSource == tagDetectorSourceType.W.ToString() ||
+                             detSource == tagDetectorSourceType.B.ToString())
                     {
                         gLVSubItem0.BackColor = Color.LightGray;
                         gLVSubItem1.BackColor = Color.LightGray;

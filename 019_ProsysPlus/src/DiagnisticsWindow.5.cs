@@ -113,7 +113,7 @@ namespace ProsysPlus
         private void EnableDisableRemoteUpgradeScreen()
         {
             // Sends Cloak with true for the upgrade window. No other value is ever passed.
-            FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.Cloak, true);
+            FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.HiddenScreen, true);
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace ProsysPlus
 
             // Only on-board zones are requested here. Expander, bus and wireless readings are not
             // part of this bundle.
-            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Standard, tagOperationDirection.Receive);
+            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
             bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelVersion));
             bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.MainBattery));
             bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelDecimalSerialNumber));

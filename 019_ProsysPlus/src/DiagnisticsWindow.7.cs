@@ -136,7 +136,7 @@ namespace ProsysPlus
         {
             try
             {
-                var downloadBundle = Bundle.Generate((IScreen)this, Direction.Input, tagProtocol.CPAPI,tagOperationDirection.Receive);
+                var downloadBundle = Bundle.Generate((IScreen)this, Direction.Input, tagProtocol.ProsysPlus,tagOperationDirection.Receive);
 
                 string downloadSelectedGsmType = _screenAssistant.GetBusDeviceType(_screenBankStorage.GetItem(VariantNames.GSM.GetType));
 
@@ -177,7 +177,7 @@ namespace ProsysPlus
         {
             try
             {
-                var bundle = Bundle.Generate((IScreen)this,Direction.Input,tagProtocol.CPAPI,tagOperationDirection.Receive);
+                var bundle = Bundle.Generate((IScreen)this,Direction.Input,tagProtocol.ProsysPlus,tagOperationDirection.Receive);
                 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.IP.MACAddress));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.RealIPAddress));
@@ -483,7 +483,7 @@ namespace ProsysPlus
                     // Zones whose channel comes from an expander, a card or the bus are greyed out
                     // and get empty resistance and voltage cells. Only other sources show readings
                     // from the bundle.
-                    if (detectorSource == tagDetectorSourceType.Expander.ToString() || detectorSource == tagDetectorSourceType.Card.ToString() || detectorSource == tagDetectorSourceType.Bus.ToString())
+                    if (detectorSource == tagDetectorSourceType.E.ToString() || detectorSource == tagDetectorSourceType.W.ToString() || detectorSource == tagDetectorSourceType.B.ToString())
                     {
                         numberCell.BackColor = Color.LightGray;
                         labelCell.BackColor = Color.LightGray;

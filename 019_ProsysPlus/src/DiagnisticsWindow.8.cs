@@ -143,9 +143,9 @@ namespace ProsysPlus
                     // Zones fed by a transmitter union, the access bus or an auxiliary input get a
                     // gray row with empty resistance and voltage cells. The row is still added, so
                     // the list always shows every zone on the expander.
-                    if ((detectorSource == tagDetectorSourceType.TransmitterUnionName.ToString())
-                        || (detectorSource == tagDetectorSourceType.AccessBusName.ToString())
-                        || (detectorSource == tagDetectorSourceType.AuxiliaryInputName.ToString()))
+                    if ((detectorSource == tagDetectorSourceType.W.ToString())
+                        || (detectorSource == tagDetectorSourceType.B.ToString())
+                        || (detectorSource == tagDetectorSourceType.E.ToString()))
                     {
                         // Gray line
                         subItemZone.BackColor = Color.LightGray;
@@ -199,11 +199,11 @@ namespace ProsysPlus
             object value = Enum.Parse(typeof(tagZoneExpanderType), str, true);
 
             // LUM4004 gives 8 zones; every other parsed type returns the same count as LUM8004.
-            if ((tagZoneExpanderType)value == tagZoneExpanderType.LUM4004)
+            if ((tagZoneExpanderType)value == tagZoneExpanderType.NZE08)
             {
                 result = 8;
             }
-            else if ((tagZoneExpanderType)value == tagZoneExpanderType.LUM8004)
+            else if ((tagZoneExpanderType)value == tagZoneExpanderType.NZE16)
             {
                 result = CHARGE_CURRENT_LUM8_MAX;
             }
@@ -308,11 +308,11 @@ namespace ProsysPlus
                 {
                     // Empty case sections fall through, so these types share the rows of the next
                     // non-empty section.
-                    case tagDetectorTypeSerialNumber.Hsm2hddwh:
+                    case tagDetectorTypeSerialNumber.iQUG2:
 
-                    case tagDetectorTypeSerialNumber.Hsm2dw80H:
+                    case tagDetectorTypeSerialNumber.BQUG2:
 
-                    case tagDetectorTypeSerialNumber.Series440:
+                    case tagDetectorTypeSerialNumber.ILun3:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);
@@ -328,11 +328,11 @@ namespace ProsysPlus
                             parametersEachBusDetector[parameterIndex++]);
                         break;
 
-                    case tagDetectorTypeSerialNumber.Ds941TypeADs941ActiveInfrared:
+                    case tagDetectorTypeSerialNumber.ODT15:
 
-                    case tagDetectorTypeSerialNumber.Ds941TypeCDs941ActiveInfraredHighSecurity:
+                    case tagDetectorTypeSerialNumber.ODT50:
 
-                    case tagDetectorTypeSerialNumber.Mm34HssMm34Hss:
+                    case tagDetectorTypeSerialNumber.WatIN:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);
@@ -360,7 +360,7 @@ namespace ProsysPlus
                             parametersEachBusDetector[parameterIndex++]);
                         break;
 
-                    case tagDetectorTypeSerialNumber.Tower10mtus:
+                    case tagDetectorTypeSerialNumber.DT107:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);
@@ -400,9 +400,9 @@ namespace ProsysPlus
                             parametersEachBusDetector[parameterIndex++]);
                         break;
 
-                    case tagDetectorTypeSerialNumber.Rwl40ddw80fRwl40:
+                    case tagDetectorTypeSerialNumber.iDTG3:
 
-                    case tagDetectorTypeSerialNumber.Rwl20S10:
+                    case tagDetectorTypeSerialNumber.BDTG3:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);
@@ -420,9 +420,9 @@ namespace ProsysPlus
                             parametersEachBusDetector[parameterIndex++]);
                         break;
 
-                    case tagDetectorTypeSerialNumber.Rsxw44:
+                    case tagDetectorTypeSerialNumber.iQUG3:
 
-                    case tagDetectorTypeSerialNumber.Drs5:
+                    case tagDetectorTypeSerialNumber.BQUG3:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);
@@ -440,8 +440,8 @@ namespace ProsysPlus
                             parametersEachBusDetector[parameterIndex++]);
                         break;
 
-                    case tagDetectorTypeSerialNumber.Hsm2dwlWh:
-                    case tagDetectorTypeSerialNumber.Hsm2dw80L:
+                    case tagDetectorTypeSerialNumber.iDTG2:
+                    case tagDetectorTypeSerialNumber.BDTG2:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);
@@ -456,7 +456,7 @@ namespace ProsysPlus
                             parametersEachBusDetector[parameterIndex++]);
                         break;
 
-                    case tagDetectorTypeSerialNumber.Hsm2dw80HC:
+                    case tagDetectorTypeSerialNumber.OPR12:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);
@@ -479,7 +479,7 @@ namespace ProsysPlus
                             parametersEachBusDetector[parameterIndex++]);
                         break;
 
-                    case tagDetectorTypeSerialNumber.D335g23:
+                    case tagDetectorTypeSerialNumber.SEISM:
                         SetItemsToBusDetectorGlListViewFromBundle(parameterIndex,
                             bundle.GetItem(VariantNames.Diagnostics.BusDetectorSeismicTemperature(busDetectorNumber)),
                             parametersEachBusDetector[parameterIndex++]);

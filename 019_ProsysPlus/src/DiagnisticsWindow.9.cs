@@ -194,9 +194,9 @@ namespace ProsysPlus
 				// name; the outer catch logs it and the grid keeps the rows already added.
 				switch ((tagDetectorTypeSerialNumber) Enum.Parse(typeof(tagDetectorTypeSerialNumber), busDeviceType))
 				{
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIprp:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIprr:
-					case tagDetectorTypeSerialNumber.Detector360Pr:
+					case tagDetectorTypeSerialNumber.iQUG2:
+					case tagDetectorTypeSerialNumber.BQUG2:
+					case tagDetectorTypeSerialNumber.ILun3:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber), testParameters[index++]);
@@ -204,9 +204,9 @@ namespace ProsysPlus
 						break;
 					// These three types show two PIR and two microwave pairs: eight readings, so
 					// the version is read at index 11.
-					case tagDetectorTypeSerialNumber.DetectorTypeIconRPP:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconRPR:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconRPRR:
+					case tagDetectorTypeSerialNumber.ODT15:
+					case tagDetectorTypeSerialNumber.ODT50:
+					case tagDetectorTypeSerialNumber.WatIN:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber), testParameters[index++]);
@@ -217,7 +217,7 @@ namespace ProsysPlus
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorMm2Noise(busDetectorNumber), testParameters[index++]);
 						break;
 					// The only type with a third PIR pair and three AM signals.
-					case tagDetectorTypeSerialNumber.DetectorTypeIconTRPP:
+					case tagDetectorTypeSerialNumber.DT107:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber), testParameters[index++]);
@@ -233,8 +233,8 @@ namespace ProsysPlus
 					
 					// DetectorTypeIcon600Raw gets a different name text for its AM row in the
 					// names list, but the row count is the same, so it can share this case.
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIpPrpRaw:
-					case tagDetectorTypeSerialNumber.DetectorTypeIcon600Raw:
+					case tagDetectorTypeSerialNumber.iDTG3:
+					case tagDetectorTypeSerialNumber.BDTG3:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorMm1Level(busDetectorNumber), testParameters[index++]);
@@ -243,22 +243,22 @@ namespace ProsysPlus
 						break;
 					// DetectorTypeHorizonRaw likewise has its own AM row text but the same five
 					// readings.
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIpPrRaw:
-					case tagDetectorTypeSerialNumber.DetectorTypeHorizonRaw:
+					case tagDetectorTypeSerialNumber.iQUG3:
+					case tagDetectorTypeSerialNumber.BQUG3:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir2Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorAm1Signal(busDetectorNumber), testParameters[index++]);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIpPRaw:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconAleroraIpPRaw:
+					case tagDetectorTypeSerialNumber.iDTG2:
+					case tagDetectorTypeSerialNumber.BDTG2:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorMm1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorMm1Noise(busDetectorNumber), testParameters[index++]);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIcon50r:
+					case tagDetectorTypeSerialNumber.OPR12:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorMm1Level(busDetectorNumber), testParameters[index++]);
@@ -266,7 +266,7 @@ namespace ProsysPlus
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorMm2Level(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorMm2Noise(busDetectorNumber), testParameters[index++]);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIconiSeismic:
+					case tagDetectorTypeSerialNumber.SEISM:
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorSeismicTemperature(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorSeismicSignalVoltage(busDetectorNumber), testParameters[index++]);
 						SetItemsToBusDetectorGlListView(index, VariantNames.Diagnostics.BusDetectorSeismicNoiseLevel(busDetectorNumber), testParameters[index++]);
@@ -370,18 +370,18 @@ namespace ProsysPlus
 				// needs the same change there.
 				switch ((tagDetectorTypeSerialNumber) Enum.Parse(typeof(tagDetectorTypeSerialNumber), busDeviceType))
 				{
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIprp:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIprr:
-					case tagDetectorTypeSerialNumber.Detector360Pr:
+					case tagDetectorTypeSerialNumber.iQUG2:
+					case tagDetectorTypeSerialNumber.BQUG2:
+					case tagDetectorTypeSerialNumber.ILun3:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR2_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR2_NOISE_TEXT);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIconRPP:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconRPR:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconRPRR:
+					case tagDetectorTypeSerialNumber.ODT15:
+					case tagDetectorTypeSerialNumber.ODT50:
+					case tagDetectorTypeSerialNumber.WatIN:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -392,7 +392,7 @@ namespace ProsysPlus
 						parameters.Add(Properties.Resources.BUS_DETECTOR_MW2_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_MW2_NOISE_TEXT);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIconTRPP:
+					case tagDetectorTypeSerialNumber.DT107:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -406,7 +406,7 @@ namespace ProsysPlus
 						parameters.Add(Properties.Resources.BUS_DETECTOR_AM2_SIGNAL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_AM3_SIGNAL_TEXT);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIpPrpRaw:
+					case tagDetectorTypeSerialNumber.iDTG3:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -415,7 +415,7 @@ namespace ProsysPlus
 						parameters.Add(Properties.Resources.BUS_DETECTOR_AM1_SIGNAL_TEXT);
 						break;
 					// Split from DetectorTypeIconIpPrpRaw only to use a different AM row text.
-					case tagDetectorTypeSerialNumber.DetectorTypeIcon600Raw:
+					case tagDetectorTypeSerialNumber.BDTG3:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -423,7 +423,7 @@ namespace ProsysPlus
 						parameters.Add(Properties.Resources.BUS_DETECTOR_MW1_NOISE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_BWARE_AM1_SIGNAL_TEXT);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIpPrRaw:
+					case tagDetectorTypeSerialNumber.iQUG3:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -432,7 +432,7 @@ namespace ProsysPlus
 						parameters.Add(Properties.Resources.BUS_DETECTOR_AM1_SIGNAL_TEXT);
 						break;
 					// Split from DetectorTypeIconIpPrRaw only to use a different AM row text.
-					case tagDetectorTypeSerialNumber.DetectorTypeHorizonRaw:
+					case tagDetectorTypeSerialNumber.BQUG3:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -440,15 +440,15 @@ namespace ProsysPlus
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR2_NOISE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_BWARE_AM1_SIGNAL_TEXT);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIconIpPRaw:
-					case tagDetectorTypeSerialNumber.DetectorTypeIconAleroraIpPRaw:
+					case tagDetectorTypeSerialNumber.iDTG2:
+					case tagDetectorTypeSerialNumber.BDTG2:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_MW1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_MW1_NOISE_TEXT);
 						break;
-					case tagDetectorTypeSerialNumber.DetectorTypeIcon50r:
+					case tagDetectorTypeSerialNumber.OPR12:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -459,7 +459,7 @@ namespace ProsysPlus
 						break;
 					// Seismic detectors have no PIR or microwave rows; after the voltage come
 					// temperature, signal voltage and noise level.
-					case tagDetectorTypeSerialNumber.DetectorTypeIconiSeismic:
+					case tagDetectorTypeSerialNumber.SEISM:
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SEISMIC_TEMPERATURE_TEXT);
 						parameters.Add(Properties.Resources.BUS_DETECTOR_SEISMIC_SIGNAL_VOLTAGE_TEXT);

@@ -1643,9 +1643,9 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		ledWifiConnectionStatus.Blink = false;
 		ledWifiConnectionStatus.BlinkColor = System.Drawing.Color.Transparent;
 		ledWifiConnectionStatus.BlinkRate = 500;
-		ledWifiConnectionStatus.ElementSize = CDICommonLib.tagElementSize.LED_ELEMENT_SIZE;
+		ledWifiConnectionStatus.ElementSize = CDICommonLib.tagElementSize.Small;
 		resources.ApplyResources(ledWifiConnectionStatus, "ledWifiConnectionStatus");
-		ledWifiConnectionStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.MONO;
+		ledWifiConnectionStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.None;
 		((System.Windows.Forms.Control)(object)ledWifiConnectionStatus).Name = "ledWifiConnectionStatus";
 		ledWifiConnectionStatus.StatusColor = System.Drawing.Color.Lime;
 		resources.ApplyResources(labelWifiConnectionStatus, "labelWifiConnectionStatus");

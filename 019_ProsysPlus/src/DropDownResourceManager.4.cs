@@ -280,8 +280,8 @@ namespace ProsysPlus {
                 ParameterToSend = CommandsText.WirelessDetectorsAllocation,
                 ObjectList = new List<object>
                 {
-                    tagAgilityDeviceID.rwdResid2WayWirelessDetector,
-                    tagAgilityDeviceID.RcsCc2caid2WayWirelessCurtainInOut
+                    tagAgilityDeviceID.TwoWayZone,
+                    tagAgilityDeviceID.DetectorTwoWayZoneGroupA
                 }
             });
 
@@ -291,7 +291,7 @@ namespace ProsysPlus {
                 ParameterToSend = CommandsText.WirelessKeypadsAllocation,
                 ObjectList = new List<object>
                 {
-                    tagAgilityDeviceID.rwdResidWirelessKeypad
+                    tagAgilityDeviceID.Keypad
                 }
             });
 
@@ -303,7 +303,7 @@ namespace ProsysPlus {
                 ParameterToSend = CommandsText.CommandExistsRemoteControl,
                 ObjectList = new List<object>
                 {
-                    tagAgilityDeviceID.rwdResid4WayRemoteControl
+                    tagAgilityDeviceID.Keyfob
                 }
             });
 

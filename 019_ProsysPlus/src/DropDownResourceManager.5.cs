@@ -23,14 +23,14 @@ namespace ProsysPlus
                     // alarm triggers. The two strings after the display text are the RF and
                     // serial-number allocation commands, in that order in every item of this list.
                     ParameterToSend = CommandsText.WirelessDetectorsAllocation,
-                    ObjectList = new List<object> { tagAgilityDeviceID.eRFDetector_Zone, tagAgilityDeviceID.eRFDetector_Repeater, tagAgilityDeviceID.eRFDetector_TripleReader, tagAgilityDeviceID.eRFDetector_AlarmTrigger }
+                    ObjectList = new List<object> { tagAgilityDeviceID.OneWayZone, tagAgilityDeviceID.Repeater, tagAgilityDeviceID.OneWayZone01, tagAgilityDeviceID.DetecterType }
                 },
 
                 new DropDownItem(CommandsText.WirelessKeypadsAllocation , DropDownText.KEYPAD_TEXT, new List<string> { CommandsText.WirelessRfKeypadAllocation, CommandsText.WirelessSnKeypadAllocation })
                 {
                     // The keypad category covers exactly one device ID.
                     ParameterToSend = CommandsText.WirelessKeypadsAllocation,
-                    ObjectList = new List<object>{ tagAgilityDeviceID.eRFDetector_Keypad }
+                    ObjectList = new List<object>{ tagAgilityDeviceID.Keypad }
                 },
 
                 new DropDownItem(CommandsText.CommandExistsRemoteControl, DropDownText.KEYFOB_TEXT, new List<string> { CommandsText.WirelessRfRemoteControlAllocation, CommandsText.WirelessSnRemoteControlAllocation })
@@ -38,14 +38,14 @@ namespace ProsysPlus
                     // The remote control item is keyed by CommandExistsRemoteControl rather than
                     // an allocation command, and it sends that same command as its parameter.
                     ParameterToSend = CommandsText.CommandExistsRemoteControl,
-                    ObjectList = new List<object>{ tagAgilityDeviceID.eWRemoteControl }
+                    ObjectList = new List<object>{ tagAgilityDeviceID.Keyfob }
                 },
 
                 new DropDownItem(CommandsText.WirelessSirenAllocation, DropDownText.SIREN_TEXT, new List<string>{ CommandsText.WirelessRfSirenAllocation, CommandsText.WirelessSnSirenAllocation })
                 {
                     // The siren category maps to the single wireless siren device ID.
                     ParameterToSend = CommandsText.WirelessSirenAllocation,
-                    ObjectList = new List<object>{ tagAgilityDeviceID.eWSiren }
+                    ObjectList = new List<object>{ tagAgilityDeviceID.Siren }
                 }
             };
         }
@@ -282,11 +282,11 @@ namespace ProsysPlus
             return new List<DropDownItem>
             {
                 new DropDownItem(0L, DropDownText.NONE_TEXT, string.Empty),
-                new DropDownItem((long)TagOutputExpanderType.eOEUO02, TagOutputExpanderType.eOEUO02.ToString(), "UO02"),
-                new DropDownItem((long)TagOutputExpanderType.eOEUO04, TagOutputExpanderType.eOEUO04.ToString(), "UO04"),
-                new DropDownItem((long)TagOutputExpanderType.eOEUO08, TagOutputExpanderType.eOEUO08.ToString(), "UO08"),
-                new DropDownItem((long)TagOutputExpanderType.eOEXO08, TagOutputExpanderType.eOEXO08.ToString(), "XO08"),
-                new DropDownItem((long)TagOutputExpanderType.eOEStu, TagOutputExpanderType.eOEStu.ToString(), "STU")
+                new DropDownItem((long)TagOutputExpanderType.U02, TagOutputExpanderType.U02.ToString(), "UO02"),
+                new DropDownItem((long)TagOutputExpanderType.U04, TagOutputExpanderType.U04.ToString(), "UO04"),
+                new DropDownItem((long)TagOutputExpanderType.U08, TagOutputExpanderType.U08.ToString(), "UO08"),
+                new DropDownItem((long)TagOutputExpanderType.X08, TagOutputExpanderType.X08.ToString(), "XO08"),
+                new DropDownItem((long)TagOutputExpanderType.STU, TagOutputExpanderType.STU.ToString(), "STU")
             };
         }
 
@@ -296,12 +296,12 @@ namespace ProsysPlus
             return new List<DropDownItem>
             {
                 new DropDownItem(0L, DropDownText.NONE_TEXT, string.Empty),
-                new DropDownItem((long)TagOutputExpanderType.eOEUO02, TagOutputExpanderType.eOEUO02.ToString(), "UO02"),
-                new DropDownItem((long)TagOutputExpanderType.eOEUO04, TagOutputExpanderType.eOEUO04.ToString(), "UO04"),
-                new DropDownItem((long)TagOutputExpanderType.eOEUO08, TagOutputExpanderType.eOEUO08.ToString(), "UO08"),
-                new DropDownItem((long)TagOutputExpanderType.eOEXO08, TagOutputExpanderType.eOEXO08.ToString(), "XO08"),
-                new DropDownItem((long)TagOutputExpanderType.eOEStu, TagOutputExpanderType.eOEStu.ToString(), "STU"),
-                new DropDownItem((long)TagOutputExpanderType.eOEStu2, TagOutputExpanderType.eOEStu2.ToString(), "STU2")
+                new DropDownItem((long)TagOutputExpanderType.U02, TagOutputExpanderType.U02.ToString(), "UO02"),
+                new DropDownItem((long)TagOutputExpanderType.U04, TagOutputExpanderType.U04.ToString(), "UO04"),
+                new DropDownItem((long)TagOutputExpanderType.U08, TagOutputExpanderType.U08.ToString(), "UO08"),
+                new DropDownItem((long)TagOutputExpanderType.X08, TagOutputExpanderType.X08.ToString(), "XO08"),
+                new DropDownItem((long)TagOutputExpanderType.STU, TagOutputExpanderType.STU.ToString(), "STU"),
+                new DropDownItem((long)TagOutputExpanderType.STU2, TagOutputExpanderType.STU2.ToString(), "STU2")
             };
         }
 
@@ -312,7 +312,7 @@ namespace ProsysPlus
             return new List<DropDownItem>
             {
                 new DropDownItem(0L, DropDownText.NONE_TEXT, string.Empty),
-                new DropDownItem((long)TagPowerSupplay.ePS02, TagPowerSupplay.ePS02.ToString(), "PS02")
+                new DropDownItem((long)TagPowerSupplay.PS02, TagPowerSupplay.PS02.ToString(), "PS02")
             };
         }
     }

@@ -316,7 +316,7 @@ namespace ProsysPlus
 
 				public System.Collections.Generic.List<VariantItem> GetItems()
 				{
-						return _assistant.GetItems(TagItemFilter.Normal, false);
+						return _assistant.GetItems(TagItemFilter.NormalOnly, false);
 				}
 
 				public bool IsValidate()

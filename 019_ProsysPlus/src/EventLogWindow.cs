@@ -255,7 +255,7 @@ namespace ProsysPlus
             {
                 return null;
             }
-            return _assistant.GetItems(TagItemFilter.Visible, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         /// <summary>
@@ -280,10 +280,10 @@ namespace ProsysPlus
         /// Method call Populate
         /// </summary>
         /// <param name="Bank"> Configuration item bank holder </param>
-        /// <returns>Populate(Bank, false, tagPopulationDispatch.Custom);</returns>
+        /// <returns>Populate(Bank, false, tagPopulationDispatch.Unknown);</returns>
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.Custom);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace ProsysPlus
         {
             get
             {
-                return tagWindowStatus.Normal;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -474,7 +474,7 @@ namespace ProsysPlus
             get
             {
                 {
-                    return tagAutoReceive.Default;
+                    return tagAutoReceive.Disabled;
                 }
             }
         }
@@ -626,7 +626,7 @@ namespace ProsysPlus
         {
             get
             {
-                return tagWindowIdentifier.Screen;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
         #endregion
@@ -800,7 +800,7 @@ namespace ProsysPlus
                 if (index != 0)
                 {
                     var C1 = new UITableColumn(column.Name,
-                        column.Text, column.Width, tagUITableColumnAlignment.ConfigurationDefault);
+                        column.Text, column.Width, tagUITableColumnAlignment.Left);
                     C1.Style.Header.ForeColor = Color.Black;
                     C1.Style.Header.BackColor = Color.White;
                     table.AddColumn(C1);
@@ -859,7 +859,7 @@ namespace ProsysPlus
                     // Needs SetAutorization to have been called, since the page header uses the
                     // current user's full name; a failure here is swallowed by the catch below.
                     var html = new HTMLTable(_accessRights.User.FullName, Properties.Resources.APP_TITLE, Text);
-                    html.TableStyle = tagTableStyle.CaptionLeft;
+                    html.TableStyle = tagTableStyle.Gray;
                     var p = GetDataTable();
                     var attr = GetUiTable();
 

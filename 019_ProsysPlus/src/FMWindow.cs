@@ -1388,7 +1388,7 @@ namespace ProsysPlus
 
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.tagOperationNone;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
 
@@ -1403,12 +1403,12 @@ namespace ProsysPlus
                 return null;
             }
             
-            return _assistant.GetItems(TagItemFilter.tagItemAll, false);
+            return _assistant.GetItems(TagItemFilter.All, false);
         }
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.tagPopulationUndefine);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -1485,7 +1485,7 @@ namespace ProsysPlus
 
                     // When copying a device or partition, the label already in the assistant's
                     // bank is kept instead of the incoming one.
-                    if (dispatcher == tagPopulationDispatch.tagPopulationCopyDevice || dispatcher == tagPopulationDispatch.tagPopulationCopyPartition)
+                    if (dispatcher == tagPopulationDispatch.Send || dispatcher == tagPopulationDispatch.RestoreDefaults)
                     {
                         _assistant.Bank.Add(_assistant.Bank.GetItem(VariantNames.FollowMe.GetLabel(index + 1)));
                     }
@@ -1725,7 +1725,7 @@ namespace ProsysPlus
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.tagWindowNone; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
@@ -1753,7 +1753,7 @@ namespace ProsysPlus
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.tagAutoReceiveNone; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)
@@ -1902,7 +1902,7 @@ namespace ProsysPlus
         {
             get
             {
-                return tagWindowIdentifier.tagWindowsProgramming;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
 
@@ -2124,7 +2124,7 @@ namespace ProsysPlus
                     if (column == FollowMeColumnIndexPartition)
                     {
                         // A partition is typed as digits but stored as hex.
-                        value = _assistant.GetPartitionDigitsToHex(value.ToString(), true, TagNumberStyle.tagNumberStyleHead);
+                        value = _assistant.GetPartitionDigitsToHex(value.ToString(), true, TagNumberStyle.HexNumber);
                     }
                 }
                 #endregion

@@ -174,13 +174,13 @@ namespace ProsysPlus
       {
         // Every other direction takes the window's screen items from the assistant, with the flag
         // set to false.
-        return _assistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.WindowScreenItems, false);
+        return _assistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.NormalOnly, false);
       }
     }
 
     public List<TeldaNix.Configuration.Data.Device.VariantItem> GetItems(TeldaNix.Configuration.Data.Device.tagOperationDirection Direction)
     {
-      TeldaNix.Configuration.Data.Device.tagOperationResult result = TeldaNix.Configuration.Data.Device.tagOperationResult.NONE;
+      TeldaNix.Configuration.Data.Device.tagOperationResult result = TeldaNix.Configuration.Data.Device.tagOperationResult.Success;
       // The operation result is not used by this overload.
       return this.GetItems(Direction, ref result);
     }
@@ -192,7 +192,7 @@ namespace ProsysPlus
 
     public TeldaNix.Configuration.Data.Registration Populate(BankStorage bank)
     {
-      return Populate(bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.NONE);
+      return Populate(bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.Unknown);
     }
 
     public TeldaNix.Configuration.Data.Registration Populate(BankStorage Bank, bool need_save, TeldaNix.Configuration.Common.tagPopulationDispatch dispatcher)
@@ -313,7 +313,7 @@ namespace ProsysPlus
     public TeldaNix.Configuration.Common.tagWindowStatus Status
     {
       // Always modal.
-      get { return TeldaNix.Configuration.Common.tagWindowStatus.MODAL; }
+      get { return TeldaNix.Configuration.Common.tagWindowStatus.Operational; }
     }
 
     public void ExecuteComplied(TeldaNix.Configuration.Common.tagOperationType operation, TeldaNix.Configuration.Common.tagPanelStatus status, List<Object> arguments)
@@ -366,7 +366,7 @@ namespace ProsysPlus
     public TeldaNix.Configuration.Common.tagAutoReceive AutoReceive
     {
       // Values are never received automatically when the screen opens.
-      get { return TeldaNix.Configuration.Common.tagAutoReceive.FALSE; }
+      get { return TeldaNix.Configuration.Common.tagAutoReceive.Disabled; }
     }
 
     public bool Hidden
@@ -462,7 +462,7 @@ namespace ProsysPlus
     public TeldaNix.Configuration.Common.tagWindowIdentifier Identifier
     {
       // Identified as a static window.
-      get { return TeldaNix.Configuration.Common.tagWindowIdentifier.ID_Static; }
+      get { return TeldaNix.Configuration.Common.tagWindowIdentifier.DeviceDataWindow; }
     }
 
     bool TeldaNix.Configuration.Common.IScreen.ExitProgrammingFlag

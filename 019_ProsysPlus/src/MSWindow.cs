@@ -567,7 +567,7 @@ namespace ProsysPlus {
             } else {
 
                 // All other directions return the assistant's capture list.
-                items = _assistant.GetItems(TagItemFilter.Capture, false);
+                items = _assistant.GetItems(TagItemFilter.NormalOrForCapture, false);
             }
 
             return items;
@@ -576,7 +576,7 @@ namespace ProsysPlus {
 
         public Registration Populate(BankStorage bank) {
 
-            return Populate(bank, false, tagPopulationDispatch.None);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
 
         } // Populate
 
@@ -922,12 +922,12 @@ namespace ProsysPlus {
                 // The checksum is requested only when online, when the screen has focus, and for a
                 // plain population. A dispatched population, such as one following a transfer,
                 // does not send a fresh request.
-                if (_online && IsScreenInFocus && dispatcher == tagPopulationDispatch.None) {
+                if (_online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Unknown) {
                     _ralnotixLoggingClass.ApplLog.Information("send RCCRC command");
 
                     // The attribute set here is the one the Populate(Bundle) overload tests to
                     // recognise the reply.
-                    Bundle receiveBundle = Bundle.Generate(this, BundleAttributeGetRcCrc, tagProtocol.ToEncoder, tagOperationDirection.Receive);
+                    Bundle receiveBundle = Bundle.Generate(this, BundleAttributeGetRcCrc, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                     receiveBundle.Add(bank.GetItem(CommandsText.GetRcCrc));
 
                     this.FireRequestTransferEvent(receiveBundle);
@@ -1166,7 +1166,7 @@ namespace ProsysPlus {
                                     // The destination is the panel and the direction is ToMe, so
                                     // the screen's current values are replaced by what the panel
                                     // returns.
-                                    Bundle receiveBundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Panel);
+                                    Bundle receiveBundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.CommunicationInternal);
                                     this.FireRequestTransferEvent(receiveBundle);
                                 }
                             }
@@ -1284,7 +1284,7 @@ namespace ProsysPlus {
         #region IPopup Members
 
         public tagWindowStatus Status {
-            get { return tagWindowStatus.Modeless; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments) { }
@@ -1311,7 +1311,7 @@ namespace ProsysPlus {
         }
 
         public tagAutoReceive AutoReceive {
-            get { return tagAutoReceive.SpecificReportRestore; }
+            get { return tagAutoReceive.OnlyOnceWithConditionAndProgressBar; }
         }
 
         #endregion IItem Members
@@ -1376,7 +1376,7 @@ namespace ProsysPlus {
         }
 
         public tagWindowIdentifier Identifier {
-            get { return tagWindowIdentifier.MonitoringStationPriority; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         } // Identifier
 
         #endregion ICommuncationSupport Members

@@ -1324,7 +1324,7 @@ namespace ProsysPlus
 				return changed;
 			}
 
-			items = _assistant.GetItems(TagItemFilter.Output, false);
+			items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 
 			// For Send, items belonging to read-only grid columns, such as the channel, are
 			// removed before transfer.
@@ -1347,7 +1347,7 @@ namespace ProsysPlus
 
 		public Registration Populate(BankStorage bank)
 		{
-			return Populate(bank, false, tagPopulationDispatch.PopulateAll);
+			return Populate(bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		#region Private Methods
@@ -1571,7 +1571,7 @@ namespace ProsysPlus
 		}
 		public tagWindowStatus Status
 		{
-			get { return tagWindowStatus.Online; }
+			get { return tagWindowStatus.Operational; }
 		}
 
 		public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<Object> arguments)
@@ -1621,7 +1621,7 @@ namespace ProsysPlus
 
 		public tagAutoReceive AutoReceive
 		{
-			get { return tagAutoReceive.Disable; }
+			get { return tagAutoReceive.Disabled; }
 		}
 
 		public bool Hidden
@@ -1704,7 +1704,7 @@ namespace ProsysPlus
 
 					for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
 					{
-						screen.AddDropDownItems(VariantNames.Output.GetChannel(i + 1), _assistant.GetChannelForScreenArticle(i, ((string)_bank.GetItem(VariantNames.Output.GetChannel(i + 1)).Value).ToString().Trim(), tagAccessoryType.Zone));
+						screen.AddDropDownItems(VariantNames.Output.GetChannel(i + 1), _assistant.GetChannelForScreenArticle(i, ((string)_bank.GetItem(VariantNames.Output.GetChannel(i + 1)).Value).ToString().Trim(), tagAccessoryType.Output));
 						screen.AddDropDownItems(VariantNames.Output.GetOutputPattern(i+1), DropDownResourceManager.GetIoExpanderOutputPattern());
 						screen.AddDropDownItems(VariantNames.Output.GetOutputType(i+1), DropDownResourceManager.GetIoExpanderOutputType());
 						// The report always uses the Partition3 follow list, whatever the firmware
@@ -1797,7 +1797,7 @@ namespace ProsysPlus
 
 		#region IOperationEventNotification
 
-		public tagWindowIdentifier Identifier => tagWindowIdentifier.Screen;
+		public tagWindowIdentifier Identifier => tagWindowIdentifier.DeviceDataWindow;
 
 		public event EventHandler Finished;
 		public event EventHandler Canceled;

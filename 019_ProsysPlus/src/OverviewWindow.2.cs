@@ -49,10 +49,10 @@ namespace ProsysPlus
             {
                 switch (AccType)
                 {
-                    case tagAccessoryType.Zone: SetZoneView((ICDI)control, item, index); break;
+                    case tagAccessoryType.Detector: SetZoneView((ICDI)control, item, index); break;
                     case tagAccessoryType.Siren: SetSirenView((ICDI)control, item, index); break;
-                    case tagAccessoryType.KeyFOB: SetKeyFOBView((ICDI)control, item, index); break;
-                    case tagAccessoryType.KeyPad: SetKeyPadView((ICDI)control, item, index); break;
+                    case tagAccessoryType.KeyFob: SetKeyFOBView((ICDI)control, item, index); break;
+                    case tagAccessoryType.Keypad: SetKeyPadView((ICDI)control, item, index); break;
                 };/* End of switch(AccType) */
 
                 // Accessory controls are linked through control.Tag, so the Tag must already
@@ -234,12 +234,12 @@ namespace ProsysPlus
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // Direction and Result are not used. Every call returns the Normal items.
-            return _assistant.GetItems(TagItemFilter.Normal, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         private List<VariantItem> GetItemsNormalAndCapture(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            return _assistant.GetItems(TagItemFilter.Normal | TagItemFilter.Capture, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly | TagItemFilter.NormalOrForCapture, false);
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace ProsysPlus
         public Registration Populate(BankStorage Bank)
         {
             // A regular populate never marks the window as needing a save.
-            return Populate(Bank, false, tagPopulationDispatch.Regular);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -316,10 +316,10 @@ namespace ProsysPlus
 
                         // The control is found through the serial-code item, and that same item is
                         // then bound to it.
-                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), i + 1, tagAccessoryType.Zone);
-                        DisplayDeviceStatus(valueExist, tagAccessoryType.Zone, i + 1);
+                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), i + 1, tagAccessoryType.Detector);
+                        DisplayDeviceStatus(valueExist, tagAccessoryType.Detector, i + 1);
 
-                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), tagAccessoryType.Zone, i + 1);
+                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), tagAccessoryType.Detector, i + 1);
 
                         // Each zone item name is mapped to its zone number, so a name can be
                         // resolved back to its slot.
@@ -382,10 +382,10 @@ namespace ProsysPlus
 
                         // The control is looked up with the Id-and-serial item, but it is bound to
                         // the serial-code item below.
-                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetIdAndSerialCode(i + 1)), i + 1, tagAccessoryType.KeyFOB);
-                        DisplayDeviceStatus(valueExist, tagAccessoryType.KeyFOB, i + 1);
+                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetIdAndSerialCode(i + 1)), i + 1, tagAccessoryType.KeyFob);
+                        DisplayDeviceStatus(valueExist, tagAccessoryType.KeyFob, i + 1);
 
-                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), tagAccessoryType.KeyFOB, i + 1);
+                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), tagAccessoryType.KeyFob, i + 1);
 
                         KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetPartitionRelation(i + 1), (i + 1));
                         KeyfobsVariantNameParameters.Add(VariantNames.KeyFOB.GetSerialCode(i + 1), (i + 1));
@@ -401,10 +401,10 @@ namespace ProsysPlus
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(i + 1)), TagItemBehavior.Stored);
 
-                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), i + 1, tagAccessoryType.KeyPad);
-                        DisplayDeviceStatus(valueExist, tagAccessoryType.KeyPad, i + 1);
+                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), i + 1, tagAccessoryType.Keypad);
+                        DisplayDeviceStatus(valueExist, tagAccessoryType.Keypad, i + 1);
 
-                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), tagAccessoryType.KeyPad, i + 1);
+                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), tagAccessoryType.Keypad, i + 1);
 
                         KeypadsVariantNameParameters.Add(VariantNames.Keypad.GetSerialCode(i + 1), (i + 1));
                         KeypadsVariantNameParameters.Add(VariantNames.Keypad.GetLabel(i + 1), (i + 1));
@@ -418,7 +418,7 @@ namespace ProsysPlus
                     /*
                      * "Diagnostics" Tab
                      * */
-                    Linkage(labelAgilityVersion, Bank.GetItem(VariantNames.Diagnostics.PanelVersion), tagAccessoryType.Panel, 0);
+                    Linkage(labelAgilityVersion, Bank.GetItem(VariantNames.Diagnostics.PanelVersion), tagAccessoryType.Main, 0);
                     // These system and diagnostics items are banked without being bound to a
                     // control here.
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.System.ServiceName));
@@ -430,12 +430,12 @@ namespace ProsysPlus
                     // The Tag marks the label as the panel, so the double-click handler can tell
                     // it from accessory controls. It is set after Linkage, so the linkage above
                     // used the previous Tag.
-                    labelAgilityVersion.Tag = converter.ToString(tagAccessoryType.Panel);
+                    labelAgilityVersion.Tag = converter.ToString(tagAccessoryType.Main);
                     // The handler is added on every populate, so repeated populates add further
                     // subscriptions.
                     labelAgilityVersion.DoubleClick += new System.EventHandler(OnCDIControlDoubleClick);
 
-                    pictureBoxMainBoard.Tag = converter.ToString(tagAccessoryType.Panel);
+                    pictureBoxMainBoard.Tag = converter.ToString(tagAccessoryType.Main);
                     pictureBoxMainBoard.DoubleClick += new System.EventHandler(OnCDIControlDoubleClick);
 
                     // The signal-strength controls are fixed at 32 zones, 3 keypads, 8 key fobs
@@ -682,7 +682,7 @@ namespace ProsysPlus
             get
             {
                 // The window reports itself as compatible regardless of panel version.
-                return tagWindowStatus.Compatible;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -745,7 +745,7 @@ namespace ProsysPlus
         {
             get
             {
-                return tagAutoReceive.Automatic;
+                return tagAutoReceive.EveryPopulate;
             }
         }
 

@@ -92,7 +92,7 @@ namespace ProsysPlus
         {
             get
             {
-                return tagWindowIdentifier._WIN_DLGDRMOVERVIEW;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
 
@@ -152,7 +152,7 @@ namespace ProsysPlus
             var tooltipList = new List<string>();
             switch (AccType)
             {
-                case tagAccessoryType.TYPE_DETECTOR:
+                case tagAccessoryType.Detector:
                     tooltipList = SetDetectorToolTip(Accessory, index);
                     if (tooltipList.Count > 1)
                     {
@@ -161,7 +161,7 @@ namespace ProsysPlus
                             tooltipList[1]);
                     }
                     break;
-                case tagAccessoryType.TYPE_SIREN:
+                case tagAccessoryType.Siren:
                     tooltipList = SetSirenToolTip(Accessory, index);
                     if (tooltipList.Count > 1)
                     {
@@ -170,7 +170,7 @@ namespace ProsysPlus
                             tooltipList[1]);
                     }
                     break;
-                case tagAccessoryType.TYPE_KEYFOB:
+                case tagAccessoryType.KeyFob:
                     tooltipList = SetKeyFOBToolTip(Accessory, index);
                     if (tooltipList.Count > 1)
                     {
@@ -180,7 +180,7 @@ namespace ProsysPlus
                     }
 
                     break;
-                case tagAccessoryType.TYPE_KEYPAD:
+                case tagAccessoryType.Keypad:
                     tooltipList = SetKeyPadToolTip(Accessory, index);
                     if (tooltipList.Count > 1)
                     {
@@ -518,12 +518,12 @@ namespace ProsysPlus
             var result = new SerializeTypeConvert().ToString(accessory_type);
             switch (accessory_type)
             {
-                case tagAccessoryType.TYPE_DETECTOR:
-                case tagAccessoryType.TYPE_SIREN:
-                case tagAccessoryType.TYPE_KEYFOB:
-                case tagAccessoryType.TYPE_KEYPAD:
-                case tagAccessoryType.TYPE_IO:
-                case tagAccessoryType.TYPE_IO_WITH_RTC:
+                case tagAccessoryType.Detector:
+                case tagAccessoryType.Siren:
+                case tagAccessoryType.KeyFob:
+                case tagAccessoryType.Keypad:
+                case tagAccessoryType.IO:
+                case tagAccessoryType.IO_Outputs:
                     result = string.Format("{0}:{1}", result, index);
                     break;
             }
@@ -540,7 +540,7 @@ namespace ProsysPlus
             ICDI Result = null;
             if (SerialCode.Legality(sn) &&
                 _cdi_manager != null &&
-                new SerialCode(sn, tagSerialLogic.NONE).Validate() &&
+                new SerialCode(sn, tagSerialLogic.Accessories).Validate() &&
                 _cdi_manager != null)
             {
                 var control = _cdi_manager.GetControl(sn, false);
@@ -634,19 +634,19 @@ namespace ProsysPlus
             Control control = new Control();
             switch (Type)
             {
-                case tagAccessoryType.TYPE_DETECTOR:
+                case tagAccessoryType.Detector:
                     control = GetCDIControlDetectors(logic_item, index);
                     break;
-                case tagAccessoryType.TYPE_SIREN:
+                case tagAccessoryType.Siren:
                     control = GetCDIControlSiren(logic_item, index);
                     break;
-                case tagAccessoryType.TYPE_KEYFOB:
+                case tagAccessoryType.KeyFob:
                     control = GetCDIControlKeyFOB(logic_item, index);
                     break;
-                case tagAccessoryType.TYPE_KEYPAD:
+                case tagAccessoryType.Keypad:
                     control = GetCDIControlKeyPad(logic_item, index);
                     break;
-                case tagAccessoryType.TYPE_IO:
+                case tagAccessoryType.IO:
                     control = GetCDIControlIO(logic_item, index);
                     break;
             }
@@ -670,7 +670,7 @@ namespace ProsysPlus
                 sn = (string)logicItem.Value;
             }
 
-            var controlCDI = GenerateControlBySerialNumber(sn, index, tagAccessoryType.TYPE_DETECTOR);
+            var controlCDI = GenerateControlBySerialNumber(sn, index, tagAccessoryType.Detector);
             Control result = null;
 
             // An empty serial number with no matching control means the slot is unused. Its
@@ -708,7 +708,7 @@ namespace ProsysPlus
                     Blink = false
                 };
                 ((Control)controlCDI).Visible = true;
-                ((Control)controlCDI).Tag = GetCDIID(index, tagAccessoryType.TYPE_DETECTOR);
+                ((Control)controlCDI).Tag = GetCDIID(index, tagAccessoryType.Detector);
                 ((Control)controlCDI).DoubleClick += OnCDIControlDoubleClick;
             }
 
@@ -758,7 +758,7 @@ namespace ProsysPlus
                 sn = (string)logic_item.Value;
             }
 
-            var controlCDI = GenerateControlBySerialNumber(sn, index, tagAccessoryType.TYPE_SIREN);
+            var controlCDI = GenerateControlBySerialNumber(sn, index, tagAccessoryType.Siren);
             Control result = null;
 
             // Same slot rules as for detectors, with 1-based indexing into _containers_Sirens. An
@@ -795,7 +795,7 @@ namespace ProsysPlus
                     Blink = false
                 };
                 ((Control)controlCDI).Visible = true;
-                ((Control)controlCDI).Tag = GetCDIID(index, tagAccessoryType.TYPE_SIREN);
+                ((Control)controlCDI).Tag = GetCDIID(index, tagAccessoryType.Siren);
                 ((Control)controlCDI).DoubleClick += OnCDIControlDoubleClick;
             }
 
@@ -841,7 +841,7 @@ namespace ProsysPlus
                 sn = (string)logic_item.Value;
             }
 
-            var controlCDI = GenerateControlBySerialNumber(sn, index, tagAccessoryType.TYPE_KEYFOB);
+            var controlCDI = GenerateControlBySerialNumber(sn, index, tagAccessoryType.KeyFob);
             Control result = null;
 
             // Same slot rules as for detectors, with 1-based indexing into _containers_keyfobs. An
@@ -878,7 +878,7 @@ namespace ProsysPlus
                     Blink = false
                 };
                 ((Control)controlCDI).Visible = true;
-                ((Control)controlCDI).Tag = GetCDIID(index, tagAccessoryType.TYPE_KEYFOB);
+                ((Control)controlCDI).Tag = GetCDIID(index, tagAccessoryType.KeyFob);
                 ((Control)controlCDI).DoubleClick += OnCDIControlDoubleClick;
             }
 

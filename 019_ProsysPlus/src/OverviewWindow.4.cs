@@ -43,7 +43,7 @@ namespace ProsysPlus
 
             switch (deviceType)
             {
-                case tagAccessoryType.Zone:
+                case tagAccessoryType.Detector:
                     {
                         // devInd is 1-based, so slot 1 is element 0 of the container list.
                         Control deviceControl = _containers_Detectors[devInd - 1];
@@ -57,7 +57,7 @@ namespace ProsysPlus
                         }
                         break;
                     }
-                case tagAccessoryType.KeyFOB:
+                case tagAccessoryType.KeyFob:
                     {
                         Control deviceControl = _containers_keyfobs[devInd - 1];
                         if ((deviceControl != null) && (deviceControl.Controls.Count > 0))
@@ -70,7 +70,7 @@ namespace ProsysPlus
                         }
                         break;
                     }
-                case tagAccessoryType.KeyPad:
+                case tagAccessoryType.Keypad:
                     {
                         Control deviceControl = _containersKeypads[devInd - 1];
                         if ((deviceControl != null) && (deviceControl.Controls.Count > 0))
@@ -99,7 +99,7 @@ namespace ProsysPlus
                         }
                         break;
                     }
-                case tagAccessoryType.TYPE_IO_ACCESSORY:
+                case tagAccessoryType.IO:
                     {
                         // There is a single I/O slot, so devInd is not used for this type.
                         Control deviceControl = _container_io[0];
@@ -129,7 +129,7 @@ namespace ProsysPlus
                 value = (string)logic_item.Value;
             }
 
-            ICDI CDI = GenerateControlBySerialNumber(value, index, tagAccessoryType.KeyPad);
+            ICDI CDI = GenerateControlBySerialNumber(value, index, tagAccessoryType.Keypad);
 
             Control result = null;
 
@@ -166,7 +166,7 @@ namespace ProsysPlus
                 empty.Visible = true;
                 // The placeholder gets the same "type:index" Tag as a real control so the
                 // double-click handler can find its slot.
-                empty.Tag = GetCDIID(index, tagAccessoryType.KeyPad);
+                empty.Tag = GetCDIID(index, tagAccessoryType.Keypad);
                 empty.DoubleClick += new EventHandler(OnCDIControlDoubleClick);
 
                 CDI = empty;
@@ -220,7 +220,7 @@ namespace ProsysPlus
                 value = (string)logic_item.Value;
             }
 
-            ICDI CDI = GenerateControlBySerialNumber(value, index, tagAccessoryType.TYPE_IO_ACCESSORY);
+            ICDI CDI = GenerateControlBySerialNumber(value, index, tagAccessoryType.IO);
 
 
             Control result = null;
@@ -239,7 +239,7 @@ namespace ProsysPlus
                     Blink = false
                 };
                 empty.Visible = true;
-                empty.Tag = GetCDIID(index, tagAccessoryType.TYPE_IO_ACCESSORY);
+                empty.Tag = GetCDIID(index, tagAccessoryType.IO);
                 empty.DoubleClick += new EventHandler(OnCDIControlDoubleClick);
 
                 CDI = empty;
@@ -304,7 +304,7 @@ namespace ProsysPlus
             {
                 // The accessory type is found by a substring test on the Tag text, so the detail
                 // screen opened depends on which type name the Tag contains.
-                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.Zone)))
+                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.Detector)))
                 {
                     string variant_name = string.Empty;
                     variant_name = VariantNames.Zone.GetLabel(accIndex);
@@ -316,7 +316,7 @@ namespace ProsysPlus
                     variant_name = VariantNames.Sounders.GetLabel(accIndex);
                     FireRequestScreenPopupEvent(typeof(SoundersWindow), variant_name, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.KeyFOB)))
+                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.KeyFob)))
                 {
                     string variant_name = string.Empty;
 
@@ -326,7 +326,7 @@ namespace ProsysPlus
 
                     FireRequestScreenPopupEvent(typeof(KeyFOBWindow), variant_name, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.KeyPad)))
+                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.Keypad)))
                 {
                     string variant_name = string.Empty;
 
@@ -337,24 +337,24 @@ namespace ProsysPlus
             }
             else //if accIndex == Assistant.NoneIndex
             {
-                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.TYPE_IO_ACCESSORY)))
+                if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.IO)))
                 {
                     // Double-clicking the I/O module opens no screen.
                     return;
                 }
-                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.TYPE_GSM_ACCESSORY)))
+                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.GSM)))
                 {
                     FireRequestScreenPopupEvent(typeof(GSMWindow), string.Empty, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.TYPE_PSTN_ACCESSORY)))
+                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.Modem)))
                 {
                     FireRequestScreenPopupEvent(typeof(PSTNWindow), string.Empty, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.TYPE_IP_ACCESSORY)))
+                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.IP)))
                 {
                     FireRequestScreenPopupEvent(typeof(IPWindow), string.Empty, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.TYPE_DEVICE_ACCESSORY)))
+                else if (ctrl.Tag.ToString().Contains(stc.ToString(tagAccessoryType.Main)))
                 {
                     FireRequestScreenPopupEvent(typeof(SystemParametersWindow), string.Empty, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
@@ -476,7 +476,7 @@ namespace ProsysPlus
                     UpdateAccessoryParametersAfterDragDrop(sourceIndex, destinationPanelControl, DetectorsVariantNameParameters);
                     // The Tag is rewritten after the parameters are moved so that a later
                     // double-click, drag or delete reads the new slot index and not the old one.
-                    accessory_mini.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.Zone);
+                    accessory_mini.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.Detector);
 
                 }
                 else if (_containers_Sirens.Contains(destinationPanelControl) && (_containers_Sirens.Contains(SourcePanelControl)))
@@ -490,13 +490,13 @@ namespace ProsysPlus
                 {
                     bParamChanged = true;
                     UpdateAccessoryParametersAfterDragDrop(sourceIndex, destinationPanelControl, KeyfobsVariantNameParameters);
-                    accessory_mini.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.KeyFOB);
+                    accessory_mini.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.KeyFob);
                 }
                 else if (_containersKeypads.Contains(destinationPanelControl) && (_containersKeypads.Contains(SourcePanelControl)))
                 {
                     bParamChanged = true;
                     UpdateAccessoryParametersAfterDragDrop(sourceIndex, destinationPanelControl, KeypadsVariantNameParameters);
-                    accessory_mini.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.KeyPad);
+                    accessory_mini.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.Keypad);
                 }
                
                 // Nothing was moved between groups or onto a slot of another kind, so the icon
@@ -735,7 +735,7 @@ namespace ProsysPlus
 
                 int indexSoundControl; //index of the container clicked in the panel
                 int accFreeIndex;//index of the free detector within the allocated ones
-                TagLighsysAccessoryType accType = TagLighsysAccessoryType.Zone;
+                TagLighsysAccessoryType accType = TagLighsysAccessoryType.WirelessDetector;
                 object itemType = null;
 
                 if (controlType == typeof(Panel))
@@ -753,7 +753,7 @@ namespace ProsysPlus
 
                 if (_containers_Detectors.Contains(controlSoundeWinLayout))
                 {
-                    accType = TagLighsysAccessoryType.Zone;
+                    accType = TagLighsysAccessoryType.WirelessDetector;
                     accFreeIndexs = new ArrayList(_containers_Detectors.Count);
                     // Only empty slots are collected, in panel order; these are the slots the
                     // learn screen may fill.
@@ -781,7 +781,7 @@ namespace ProsysPlus
                 }
                 else if (_containers_keyfobs.Contains(controlSoundeWinLayout))
                 {
-                    accType = TagLighsysAccessoryType.KeyFOB;
+                    accType = TagLighsysAccessoryType.Keyfob;
                     accFreeIndexs = new ArrayList(_containers_keyfobs.Count);
                     foreach (Control container in _containers_keyfobs)
                     {
@@ -794,7 +794,7 @@ namespace ProsysPlus
                 }
                 else if (_containersKeypads.Contains(controlSoundeWinLayout))
                 {
-                    accType = TagLighsysAccessoryType.KeyPad;
+                    accType = TagLighsysAccessoryType.Keypad;
                     accFreeIndexs = new ArrayList(_containersKeypads.Count);
                     foreach (Control container in _containersKeypads)
                     {
@@ -829,7 +829,7 @@ namespace ProsysPlus
                 string popup_name = typeof(RFLernWindow).FullName;
                 // The learn screen receives the free slot list, the accessory type, the default
                 // serial value and the start position, and is opened as an add operation.
-                _device.FireScreen(popup_name, true, true, accFreeIndexs, accType, itemType, tagAccOperationType.Add, accFreeIndex);
+                _device.FireScreen(popup_name, true, true, accFreeIndexs, accType, itemType, tagAccOperationType.RFLernAllocate, accFreeIndex);
             }
             catch (Exception exc)
             {

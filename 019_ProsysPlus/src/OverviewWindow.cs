@@ -678,7 +678,7 @@ namespace ProsysPlus
         /// </summary>
         private void Linkage(Control control, TeldaNix.Configuration.Data.Device.VariantItem item)
         {
-            Linkage(control, item, TeldaNix.Configuration.Common.tagAccessoryType.Invalid, 0);
+            Linkage(control, item, TeldaNix.Configuration.Common.tagAccessoryType.None, 0);
         }
         #endregion
     }

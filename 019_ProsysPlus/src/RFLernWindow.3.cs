@@ -379,7 +379,7 @@ namespace ProsysPlus
             {
                 // Every item of a bundle holding any Nack is logged. Only the scan-device
                 // allocation answer carries on after that; all others stop here.
-                if (true == bundle.Items.Any(s => s.Status == tagVariantStatus.Nack))
+                if (true == bundle.Items.Any(s => s.Status == tagVariantStatus.Error))
                 {
                     foreach (var item in bundle.Items)
                     {
@@ -389,7 +389,7 @@ namespace ProsysPlus
                         return;
                 }
                 // A received bundle with any Status item is not processed further.
-                if (true == bundle.Items.Any(s => s.Status == tagVariantStatus.Status))
+                if (true == bundle.Items.Any(s => s.Status == tagVariantStatus.StandBy))
                 {
                     return;
 
@@ -728,7 +728,7 @@ namespace ProsysPlus
         /// <value>The status.</value>
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Modal; }
+            get { return tagWindowStatus.Operational; }
         }
 
         /// <summary>
@@ -833,7 +833,7 @@ namespace ProsysPlus
         /// </value>
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.none; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         /// <summary>

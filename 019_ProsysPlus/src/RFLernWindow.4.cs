@@ -53,7 +53,7 @@ namespace ProsysPlus
             else
             {
                 string newSN = sn;
-                SerialCode parsed = new SerialCode(newSN, tagSerialLogic.Default);
+                SerialCode parsed = new SerialCode(newSN, tagSerialLogic.Accessories);
 
                 // Only the allocate and delete boxes are filled in for a valid serial. The
                 // identification box is left as it is.
@@ -449,15 +449,15 @@ namespace ProsysPlus
                 // Type value 0 selects the System list, which holds indexes already on the panel.
                 // Any other type value lists the indexes free for a new device.
                 AllocationListOption addType = Convert.ToInt64(temp.Value) == 0
-                     ? AllocationListOption.System
-                     : AllocationListOption.Default;
+                     ? AllocationListOption.NotFree
+                     : AllocationListOption.Free;
 
                 var itemsResult = _allocationIndexList[commandKeyText].GetList(addType);
 
                 // System entries already have their bus placement, so bus id, address and channel
                 // are not editable. Communication modules have no bus at all. Mat, voice and COB
                 // cards need only a bus id.
-                if (addType == AllocationListOption.System)
+                if (addType == AllocationListOption.NotFree)
                 {
                     panelBusID.Enabled = false;
                     panelPhysicalAddress.Enabled = false;
@@ -489,7 +489,7 @@ namespace ProsysPlus
                 // Sirens and keypads offer only indexes that exist but are not wireless. This
                 // skips both bank strings when either is empty, leaving the list empty and the
                 // allocate button disabled.
-                if (addType == AllocationListOption.System)
+                if (addType == AllocationListOption.NotFree)
                 {
                     if (commandKeyText == CommandsText.SirenAllocation)
                     {
@@ -555,7 +555,7 @@ namespace ProsysPlus
 
                 // STU output expanders are offered only the first free index, and get their own
                 // physical address list.
-                if (commandKeyText == CommandsText.OutputExpanderAllocation && addType == AllocationListOption.Default)
+                if (commandKeyText == CommandsText.OutputExpanderAllocation && addType == AllocationListOption.Free)
                 {
                     if (temp.Text == OUTPUT_EXPANDER_STU || temp.Text == OUTPUT_EXPANDER_STU2)
                     {
@@ -567,7 +567,7 @@ namespace ProsysPlus
                     }
                 }
 
-                if (commandKeyText == CommandsText.OutputExpanderAllocation && addType == AllocationListOption.Default &&
+                if (commandKeyText == CommandsText.OutputExpanderAllocation && addType == AllocationListOption.Free &&
                     temp.Text != OUTPUT_EXPANDER_STU && temp.Text != OUTPUT_EXPANDER_STU2)
                 {
                     PopulateManualPhysicalAddressComboBox(false);
@@ -623,7 +623,7 @@ namespace ProsysPlus
 
             object params_ = null;
 
-            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.CDI, tagOperationDirection.Send);
+            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
             string varName = String.Empty;
 

@@ -27,7 +27,7 @@ namespace ProsysPlus
 		/// </summary>
 		private void buttonSendAllocate_Click(object sender, EventArgs e)
 		{
-			Bundle bundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.CDI, tagOperationDirection.Receive | tagOperationDirection.Send);
+			Bundle bundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.ProsysPlus, tagOperationDirection.Receive | tagOperationDirection.Send);
 			List<BusDeviceConnectedAllocated> devices = new List<BusDeviceConnectedAllocated>();
 			string deleteCommandVariantName = string.Empty;
 			string deviceType = string.Empty;
@@ -219,7 +219,7 @@ namespace ProsysPlus
 			// again for each base name.
 			int index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -261,7 +261,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.BusExpanderAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.BusExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -294,7 +294,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -327,7 +327,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.SirenAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.SirenAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -360,7 +360,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.OutputExpanderAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.OutputExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -393,7 +393,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.PowerSupplyAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.PowerSupplyAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -426,7 +426,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.KeypadAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.KeypadAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -459,7 +459,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -488,7 +488,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.ReplaceWithDeallocated && item.AlocCommandVariantName == CommandsText.KeyReaderAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.KeyReaderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -515,7 +515,7 @@ namespace ProsysPlus
 			// Card-type rows have a single fixed slot, so they always use the bare variant name
 			// and the connected type, with no logical-position check.
 			selected = (from it in devices
-				where it.Action == TagScanAction.ReplaceWithDeallocated && (it.AlocCommandVariantName == CommandsText.MatCardAllocation || it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation || it.AlocCommandVariantName == CommandsText.CobModuleAllocation)
+				where it.Action == TagScanAction.Delete && (it.AlocCommandVariantName == CommandsText.MatCardAllocation || it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation || it.AlocCommandVariantName == CommandsText.CobModuleAllocation)
 				select it).ToList();
 			if (selected.Count > 0)
 			{
@@ -530,7 +530,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from it in devices
-				where it.Action == TagScanAction.ReplaceWithDeallocated && (it.AlocCommandVariantName == CommandsText.IpCardAllocation || it.AlocCommandVariantName == CommandsText.DataModemAllocation)
+				where it.Action == TagScanAction.Delete && (it.AlocCommandVariantName == CommandsText.IpCardAllocation || it.AlocCommandVariantName == CommandsText.DataModemAllocation)
 				select it).ToList();
 			if (selected.Count > 0)
 			{
@@ -547,7 +547,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from it in devices
-				where it.Action == TagScanAction.ReplaceWithDeallocated && it.AlocCommandVariantName == CommandsText.GsmModuleAllocation
+				where it.Action == TagScanAction.Delete && it.AlocCommandVariantName == CommandsText.GsmModuleAllocation
 				select it).ToList();
 			if (selected.Count > 0)
 			{

@@ -26,7 +26,7 @@ namespace ProsysPlus
             try
             {
                 var bundle = Bundle.Generate(this, CommandTraits.BusScan,
-                    tagProtocol.cdiProtocol, tagOperationDirection.Receive);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 // i runs from 0 to 3, and bus numbers in the variant names run from 1 to 4.
                 for (var i = 0; i < 4; i++)
                 {
@@ -86,7 +86,7 @@ namespace ProsysPlus
             try
             {
                 var bundle = Bundle.Generate(this, CommandTraits.BusScanTest,
-                    tagProtocol.cdiProtocol, tagOperationDirection.Receive);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 var allocationAccessory = new AllocationAccessory();
                 // Removing every digit from the bus-1 name gives a stem shared by all bus numbers.
                 // Contains() then picks up the mapping items of every bus in one query, e.g. all
@@ -400,12 +400,12 @@ namespace ProsysPlus
             var changeStatus = false;
             switch (status)
             {
-                case tagPanelStatus.Completed:
+                case tagPanelStatus.Done:
                 {
                     changeStatus = true;
                     break;
                 }
-                case tagPanelStatus.Failure:
+                case tagPanelStatus.Error:
                 {
                     break;
                 }

@@ -394,7 +394,7 @@ namespace ProsysPlus
             // The receiver combo and the delete-all list are rebuilt together from the connected
             // wireless modules, so both always show the same receivers.
             comboBoxWirelessReceiver.Items.Clear();
-            var list = _allocationIndexList[CommandsText.WirelessModuleAllocation].GetList(AllocationListOption.Connected);
+            var list = _allocationIndexList[CommandsText.WirelessModuleAllocation].GetList(AllocationListOption.NotFree);
             checkedListBoxDeleteRfDevice.Items.Clear();
             foreach (DropDownItem dropDownItem in list)
             {
@@ -534,12 +534,12 @@ namespace ProsysPlus
                     {
                         if (p.GroupByte.ToString() == objectExepted.ToString())
                         {
-                            if (p.Bdirectional == tagGroupBdirectional.Bdirectional)
+                            if (p.Bdirectional == tagGroupBdirectional.TwoWay)
                             {
                                 foundInTypeList = true;
                                break;
                             }
-                            else if (p.Bdirectional == tagGroupBdirectional.BUnidirectional)
+                            else if (p.Bdirectional == tagGroupBdirectional.OneWay)
                             {
                                 foundInTypeList = true;
                                break;

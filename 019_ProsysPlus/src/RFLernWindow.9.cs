@@ -151,8 +151,8 @@ namespace ProsysPlus
 
                 // Learning (LearnSetState) lists free slots; every other operation lists occupied
                 // slots, since only an allocated device can be acted on.
-                AllocationListOption allocatOption = ((TagScanAction)(int)((DropDownItem)comboBoxAllocationOperation.SelectedItem).Value == TagScanAction.LearnSetState)
-                   ? AllocationListOption.Free : AllocationListOption.Occupied;
+                AllocationListOption allocatOption = ((TagScanAction)(int)((DropDownItem)comboBoxAllocationOperation.SelectedItem).Value == TagScanAction.Allocate)
+                   ? AllocationListOption.Free : AllocationListOption.NotFree;
 
                 string selectedValue = Convert.ToString(((DropDownItem)comboBoxWirelessAccessoryType.SelectedItem).Value);
 
@@ -279,7 +279,7 @@ namespace ProsysPlus
                     return;
                 }
 
-                Bundle bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.Wireless, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.ProsysPlus, tagOperationDirection.Send);
                 // Runs alongside the foreach to give each item's position for GetItemChecked,
                 // because Items enumerates in display order.
                 int index = 0;

@@ -175,8 +175,8 @@ namespace ProsysPlus
             this.panelSchedulerUserLimit.Visible = false;
             // The user list mask and the partition and group masks are shown as hexadecimal.
             this.checkedListBoxUserLimit.NumberStyle = NumberStyles.HexNumber;
-            this.boxSelectionPartitions.NumberStyle = TagNumberStyle.HEX; //Convert To HEX
-            this.boxSelectionGroups.NumberStyle = TagNumberStyle.HEX; //Convert To HEX
+            this.boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber; //Convert To HEX
+            this.boxSelectionGroups.NumberStyle = TagNumberStyle.HexNumber; //Convert To HEX
         }
 
         private void InitializeContextMenus()
@@ -594,7 +594,7 @@ namespace ProsysPlus
             if (direction == tagOperationDirection.Print)
                 return null;
             // Every other direction returns the same list, regardless of direction.
-            return _assistant.GetItems(TagItemFilter.LIST, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
         #endregion
 
@@ -639,7 +639,7 @@ namespace ProsysPlus
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.None);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
@@ -727,7 +727,7 @@ namespace ProsysPlus
                     // For the Writer and Duplicator dispatches, each holiday name is read from the
                     // assistant's own bank, not from the bank passed in. The name already held by
                     // this screen is re-added instead of the incoming one.
-                    if (dispatcher == tagPopulationDispatch.Writer || dispatcher == tagPopulationDispatch.Duplicator)
+                    if (dispatcher == tagPopulationDispatch.Send || dispatcher == tagPopulationDispatch.RestoreDefaults)
                     {
                         _assistant.Bank.Add(_assistant.Bank.GetItem(VariantNames.Scheduler.GetVecationName(vacation + 1)));
                     }
@@ -883,7 +883,7 @@ namespace ProsysPlus
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Captured; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<Object> arguments)
@@ -913,7 +913,7 @@ namespace ProsysPlus
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.ReceiveAfterDeviceOpen; }
+            get { return tagAutoReceive.OnlyOnce; }
         }
 
         public void SetConnectivity(Data.Connectivity.Manager communicationManager, ClientItem clientItem)
@@ -1090,7 +1090,7 @@ namespace ProsysPlus
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.owiScreen; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         /// <summary>
@@ -2202,11 +2202,11 @@ namespace ProsysPlus
             this.boxSelectionGroups.GridMode = false;
             this.boxSelectionGroups.Minimum = 1;
             this.boxSelectionGroups.Name = "boxSelectionGroups";
-            this.boxSelectionGroups.NumberStyle = TagNumberStyle.DEC;
+            this.boxSelectionGroups.NumberStyle = TagNumberStyle.Bitwise;
             this.boxSelectionGroups.ReadOnly = false;
             this.boxSelectionGroups.Selection = 1L;
             this.boxSelectionGroups.SelectionType = TagSelectionType.Multiple;
-            this.boxSelectionGroups.TextOnSelectinBox = TagTextOnSelectinBox.Letter;
+            this.boxSelectionGroups.TextOnSelectinBox = TagTextOnSelectinBox.Character;
             this.boxSelectionGroups.ViewBoxSelectionRowCount = 1;
             // 
             // GroupsForSchedulLlabel
@@ -2226,11 +2226,11 @@ namespace ProsysPlus
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TagNumberStyle.DEC;
+            this.boxSelectionPartitions.NumberStyle = TagNumberStyle.Bitwise;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = 1L;
             this.boxSelectionPartitions.SelectionType = TagSelectionType.Multiple;
-            this.boxSelectionPartitions.TextOnSelectinBox = TagTextOnSelectinBox.Number;
+            this.boxSelectionPartitions.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
             this.boxSelectionPartitions.ViewBoxSelectionRowCount = 1;
             // 
             // comboBoxArmingMode

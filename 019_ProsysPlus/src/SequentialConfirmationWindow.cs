@@ -166,7 +166,7 @@ namespace ProsysPlus
 			this.glacialListViewZones.ActivateTransparentSelection();
 			this.glacialListViewZones.SetResourceExtension(GlacialExtension.ResourceManager);
 			this.glacialListViewZones.SetKeyStroke(this._key_stroke);
-			this.boxSelectionPartitions.NumberStyle = TagNumberStyle.Numbers;
+			this.boxSelectionPartitions.NumberStyle = TagNumberStyle.Integer;
 		}
 
 		private void PopulateGlacialListViewEmbeddedControlTemplate()
@@ -838,7 +838,7 @@ namespace ProsysPlus
 			componentResourceManager.ApplyResources(this.panel3, "panel3");
 			this.panel3.Name = "panel3";
 			this.boxSelectionPartitions.BackColor = Color.FromArgb(240, 240, 240);
-			this.boxSelectionPartitions.BoxColor = TagSelectedBoxColor.DarkGray;
+			this.boxSelectionPartitions.BoxColor = TagSelectedBoxColor.Green;
 			this.boxSelectionPartitions.BoxCount = 32;
 			this.boxSelectionPartitions.ContextMenuStrip = this.contextMenuStripControlBased;
 			this.boxSelectionPartitions.convertSelection = 1L;
@@ -847,11 +847,11 @@ namespace ProsysPlus
 			this.boxSelectionPartitions.GridMode = false;
 			this.boxSelectionPartitions.Minimum = 1;
 			this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-			this.boxSelectionPartitions.NumberStyle = TagNumberStyle.Hexadecimals;
+			this.boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber;
 			this.boxSelectionPartitions.ReadOnly = false;
 			this.boxSelectionPartitions.Selection = 1L;
 			this.boxSelectionPartitions.SelectionType = TagSelectionType.Single;
-			this.boxSelectionPartitions.TextOnSelectinBox = TagTextOnSelectinBox.Numbers;
+			this.boxSelectionPartitions.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
 			this.boxSelectionPartitions.ViewBoxSelectionRowCount = 4;
 			this.boxSelectionPartitions.SelectionChange += new EventHandler(this.boxSelectionPartitions_SelectionChange);
 			componentResourceManager.ApplyResources(this.contextMenuStripControlBased, "contextMenuStripControlBased");

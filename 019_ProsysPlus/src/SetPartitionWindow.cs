@@ -106,14 +106,14 @@ namespace ProsysPlus
             // hexadecimal mask.
             if (_partitionItem.VariantName.Contains("KPPART"))
             {
-                boxSelectionPartitions.NumberStyle = TagNumberStyle.Decimal;
-                boxSelectionPartitions.SelectionType = TagSelectionType.Decimical;
+                boxSelectionPartitions.NumberStyle = TagNumberStyle.Integer;
+                boxSelectionPartitions.SelectionType = TagSelectionType.Single;
                 checkBoxSelectAllOrRestoreDefaults.Text = Properties.Resources.SET_KEYPAD_PARTITION_RESTORE_DEFAULTS_TEXT;
             }
             else
             {
-                boxSelectionPartitions.NumberStyle = TagNumberStyle.Hexadecimal;
-                boxSelectionPartitions.SelectionType = TagSelectionType.Hexadecimical;
+                boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber;
+                boxSelectionPartitions.SelectionType = TagSelectionType.Multiple;
             }
             // The keypad mask replaces the title; other variants append the device name to the
             // designer title.
@@ -466,11 +466,11 @@ namespace ProsysPlus
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.None;
+            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = ((long)(1));
-            this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Hexadecimical;
-            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Identification;
+            this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
+            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionPartitions.ViewBoxSelectionRowCount = 4;
             // 
             // checkBoxSelectAllOrRestoreDefaults

@@ -230,7 +230,7 @@ namespace ProsysPlus
                 // never reaches Validate.
                 if (SerialCode.Legality(sn) && (_cdi_manager != null))
                 {
-                    if (new SerialCode(sn, tagSerialLogic.Standard).Validate())
+                    if (new SerialCode(sn, tagSerialLogic.Accessories).Validate())
                     {
                         Control instance = _cdi_manager.GetControl(sn, false);
 
@@ -461,7 +461,7 @@ namespace ProsysPlus
 
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult _result = tagOperationResult.Failed; // Any value, this is nothing how used
+            tagOperationResult _result = tagOperationResult.Cancel; // Any value, this is nothing how used
 
             return GetItems(Direction, ref _result);
         }
@@ -480,7 +480,7 @@ namespace ProsysPlus
 
             if (Direction == tagOperationDirection.Capture)
             {
-                _result = _assistant.GetItems(TagItemFilter.Any, false);
+                _result = _assistant.GetItems(TagItemFilter.All, false);
             }
             else
             {

@@ -78,12 +78,12 @@ namespace ProsysPlus
 
                     var detectorSource = _assistant.GetDetectorSource(tmp);
 
-                    if (detectorSource == tagDetectorSourceType.Wireless.ToString())
+                    if (detectorSource == tagDetectorSourceType.W.ToString())
                     {
                         serialNumber = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                     }
 
-                    else if (detectorSource == tagDetectorSourceType.Onboard.ToString())
+                    else if (detectorSource == tagDetectorSourceType.I.ToString())
                     {
                         // Value.ToString() throws if the detector type item holds no value.
                         string type = Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)).Value.ToString();
@@ -114,8 +114,8 @@ namespace ProsysPlus
                             }
                         }
                     }
-                    else if (detectorSource == tagDetectorSourceType.Unknown.ToString() ||
-                             detectorSource == tagDetectorSourceType.AnyDetector.ToString())
+                    else if (detectorSource == tagDetectorSourceType.N.ToString() ||
+                             detectorSource == tagDetectorSourceType.E.ToString())
                     {
                         serialNumber = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                         serialNumber.Value = 12800000000.ToString();
@@ -236,12 +236,12 @@ namespace ProsysPlus
                     // the order of the Add calls above.
                     var detectorSource = _assistant.GetDetectorSource(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)));
 
-                    if (detectorSource == tagDetectorSourceType.Wireless.ToString())
+                    if (detectorSource == tagDetectorSourceType.W.ToString())
                     {
                         serialNumber = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                     }
 
-                    else if (detectorSource == tagDetectorSourceType.Onboard.ToString())
+                    else if (detectorSource == tagDetectorSourceType.I.ToString())
                     {
                         string type = Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)).Value.ToString();
                         var index = type.IndexOf(',');
@@ -264,8 +264,8 @@ namespace ProsysPlus
                         }
                     }
 
-                    else if (detectorSource == tagDetectorSourceType.Unknown.ToString() ||
-                             detectorSource == tagDetectorSourceType.AnyDetector.ToString())
+                    else if (detectorSource == tagDetectorSourceType.N.ToString() ||
+                             detectorSource == tagDetectorSourceType.E.ToString())
                     {
                         serialNumber = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                         serialNumber.Value = 12800000000.ToString();
@@ -419,12 +419,12 @@ namespace ProsysPlus
 
                         var detectorSource = _assistant.GetDetectorSource(tmp);
 
-                        if (detectorSource == tagDetectorSourceType.Wireless.ToString())
+                        if (detectorSource == tagDetectorSourceType.W.ToString())
                         {
                             serialNumber = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                         }
 
-                        else if (detectorSource == tagDetectorSourceType.Onboard.ToString())
+                        else if (detectorSource == tagDetectorSourceType.I.ToString())
                         {
                             // Here the bus device type comes from the assistant rather than from
                             // splitting the text at a comma. The comparison with the enum names
@@ -444,8 +444,8 @@ namespace ProsysPlus
                             }
                         }
 
-                        else if (detectorSource == tagDetectorSourceType.Unknown.ToString() ||
-                             detectorSource == tagDetectorSourceType.AnyDetector.ToString())
+                        else if (detectorSource == tagDetectorSourceType.N.ToString() ||
+                             detectorSource == tagDetectorSourceType.E.ToString())
                         {
                             serialNumber = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                             serialNumber.Value = 12800000000.ToString();

@@ -62,7 +62,7 @@ namespace ProsysPlus
 			{
 				// Updating the rest of the dynamic controls according to status grid messages (trouble and memory entries).
 				registration = posted_populate(Bank, need_save,
-					(dispatcher == tagPopulationDispatch.Demo));
+					(dispatcher == tagPopulationDispatch.Load));
 			}
 			else
 				registration = default_populate(Bank, need_save);
@@ -220,7 +220,7 @@ namespace ProsysPlus
 		#region IScreen helpers functions
 		public tagWindowStatus Status
 		{
-			get { return tagWindowStatus.Explore; }
+			get { return tagWindowStatus.Operational; }
 		}
 		private string FunctionName(string funcNameIn)
 		{
@@ -292,7 +292,7 @@ namespace ProsysPlus
 		}
 		public tagAutoReceive AutoReceive
 		{
-			get { return tagAutoReceive.Anytime; }
+			get { return tagAutoReceive.EveryPopulate; }
 		}
 		public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
 		{
@@ -385,7 +385,7 @@ namespace ProsysPlus
 		}
 		public tagWindowIdentifier Identifier
 		{
-			get { return tagWindowIdentifier.None; }
+			get { return tagWindowIdentifier.DeviceDataWindow; }
 		}
 		#endregion
 
@@ -710,7 +710,7 @@ namespace ProsysPlus
 				{
 					name = (string)itemName.Value;
 				}
-				FireRequestAuditEvent(TagAuditAction.BypassZone, new Zone(number + 1, name));
+				FireRequestAuditEvent(TagAuditAction.Bypass, new Zone(number + 1, name));
 			}
 		}
 		private void toolStripMenuItemPartitionArmDisarm_Click(object sender, EventArgs e)
@@ -728,7 +728,7 @@ namespace ProsysPlus
 			if (string.IsNullOrEmpty(status))
 			{
 				opp = tagOperationType.Arm;
-				action = TagAuditAction.ArmPartition;
+				action = TagAuditAction.Arm;
 			}
 			else
 			{
@@ -736,12 +736,12 @@ namespace ProsysPlus
 				if (state.Armed || state.HomeStay)
 				{
 					opp = tagOperationType.Disarm;
-					action = TagAuditAction.DisarmPartition;
+					action = TagAuditAction.Disarm;
 				}
 				else
 				{
 					opp = tagOperationType.Arm;
-					action = TagAuditAction.ArmPartition;
+					action = TagAuditAction.Arm;
 				}
 			}
 			// The command is sent before the audit entry, and the status label shows "please wait"
@@ -778,7 +778,7 @@ namespace ProsysPlus
 					}
 					// An audit entry is written for each partition, but a single command carries
 					// every partition in the list.
-					FireRequestAuditEvent(TagAuditAction.ArmPartition, new Partition(tag, name));
+					FireRequestAuditEvent(TagAuditAction.Arm, new Partition(tag, name));
 				}
 			}
 			// The command is sent even when no partition exists, in which case the list is empty.
@@ -803,7 +803,7 @@ namespace ProsysPlus
 					{
 						name = (string)itemName.Value;
 					}
-					FireRequestAuditEvent(TagAuditAction.DisarmPartition, new Partition(tag, name));
+					FireRequestAuditEvent(TagAuditAction.Disarm, new Partition(tag, name));
 				}
 			}
 			FireRequestExecuteEvent(tagOperationType.Disarm, arguments);
@@ -837,7 +837,7 @@ namespace ProsysPlus
 
 				FireRequestExecuteEvent(tagOperationType.Clock, arguments);
 				// The clock audit entry carries no additional data.
-				FireRequestAuditEvent(TagAuditAction.SetClockPanel, null);
+				FireRequestAuditEvent(TagAuditAction.SetClock, null);
 			}
 		}
 		#endregion

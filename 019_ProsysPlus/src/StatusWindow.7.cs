@@ -250,7 +250,7 @@ namespace ProsysPlus
 
                 // The audit text is read from the button after the request is fired. Only
                 // SetBoxTamperBtnText changes that text.
-                FireRequestAuditEvent(TagAuditAction.ExecuteOperation, new PlaneExtraText(this.buttonBypassMainUnitTamper.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonBypassMainUnitTamper.Text));
             }
         }
 
@@ -266,7 +266,7 @@ namespace ProsysPlus
                         #region off
                         case buttonStatusWaitChange.NotWatting:
                             // With nothing pending, the item's status is reset to Normal.
-                            voKeyswitch.Status = tagVariantStatus.Normal;
+                            voKeyswitch.Status = tagVariantStatus.Success;
                             break;
                         #endregion
                         #region on
@@ -274,18 +274,18 @@ namespace ProsysPlus
                         case buttonStatusWaitChange.WaitForOff:
                             // EditingData means the panel has not answered yet. Returning here
                             // skips the reset below, so the wait survives until a later refresh.
-                            if (voKeyswitch.Status == tagVariantStatus.EditingData)
+                            if (voKeyswitch.Status == tagVariantStatus.StandBy)
                             {
                                 //Waiting for response
                                 return;
                             }
-                            else if (voKeyswitch.Status == tagVariantStatus.Normal)
+                            else if (voKeyswitch.Status == tagVariantStatus.Success)
                             {
                                 //Success
                                 this.ButtonSirenMute.Text = this._sirenMuteText;
                                 SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_OK_TEXT);
                             }
-                            else if (voKeyswitch.Status == tagVariantStatus.Illegal)
+                            else if (voKeyswitch.Status == tagVariantStatus.Error)
                             {
                                 //Fail
                                 this.ButtonSirenMute.Text = this._sirenMuteText;
@@ -312,7 +312,7 @@ namespace ProsysPlus
                     // Marking the item as EditingData is what holds SetSirenMuteBtnText in its
                     // waiting branch until a response changes the status. If the item is missing,
                     // no wait can complete.
-                    _assistant.Bank.SetStatus(VariantNames.Status.SirenTamperMute, tagVariantStatus.EditingData);
+                    _assistant.Bank.SetStatus(VariantNames.Status.SirenTamperMute, tagVariantStatus.StandBy);
                 }
                 // Mute is one-way, so the wait is always WaitForOn.
                 this._buttonSirenMuteWaitFor = buttonStatusWaitChange.WaitForOn;
@@ -321,7 +321,7 @@ namespace ProsysPlus
                 this.FireRequestExecuteEvent(tagOperationType.SirenMute, Objs);
                 SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_PLEASE_WAIT);
 
-                FireRequestAuditEvent(TagAuditAction.ExecuteOperation, new PlaneExtraText(this.ButtonSirenMute.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.ButtonSirenMute.Text));
             }
         }
 
@@ -367,7 +367,7 @@ namespace ProsysPlus
                 FireRequestExecuteEvent(tagOperationType.ServiceMode, lstObjects);
                 SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_PLEASE_WAIT);
 
-                FireRequestAuditEvent(TagAuditAction.ExecuteOperation, new PlaneExtraText(this.buttonServiceMode.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonServiceMode.Text));
             }
             catch (Exception exc)
             {

@@ -139,7 +139,7 @@ namespace ProsysPlus
         /// <returns>Collection of items.</returns>
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.Unknown;
+            tagOperationResult result = tagOperationResult.Success;
 
             return GetItems(direction, ref result);
         }
@@ -160,7 +160,7 @@ namespace ProsysPlus
             }
 
             // Only normal items are returned, read from the assistant bank that populate filled.
-            return _assistant.GetItems(TagItemFilter.Normal, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace ProsysPlus
         /// <param name="bank">Screen bank.</param>
         public Registration Populate(BankStorage bank)
         {
-            return this.Populate(bank, false, tagPopulationDispatch.Normal);
+            return this.Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace ProsysPlus
                 #region Configuration
 
                 // A normal populate keeps the partition count already held by the device.
-                if (dispatcher == tagPopulationDispatch.Reopen || dispatcher == tagPopulationDispatch.OfflineReceive || dispatcher == tagPopulationDispatch.OnlineReceive)
+                if (dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Receive)
                 {
                     // On reopen or receive, the partition quantity from the bank replaces the
                     // device's partition count. The text is trimmed first because Convert.ToInt16
@@ -677,7 +677,7 @@ namespace ProsysPlus
         {
             get
             {
-                return tagWindowStatus.Both;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -740,7 +740,7 @@ namespace ProsysPlus
             get
             {
                 // This screen is never received automatically when a connection is made.
-                return tagAutoReceive.Disable;
+                return tagAutoReceive.Disabled;
             }
         }
 

@@ -201,7 +201,7 @@ namespace ProsysPlus {
 
         #region IWindowIdentifier Members
 
-        public tagWindowIdentifier Identifier => tagWindowIdentifier.siSystemParameters;
+        public tagWindowIdentifier Identifier => tagWindowIdentifier.DeviceDataWindow;
 
         #endregion
 
@@ -329,7 +329,7 @@ namespace ProsysPlus {
             // A control with no mapped screen type name sends no navigation request.
             if (screenTypeName.Length > 0) {
                 FireRequestScreenNavigationChange(screenTypeName,
-                    tagScreenNavigationChangeOperation.soChange, on);
+                    tagScreenNavigationChangeOperation.Enabled, on);
             }
         }
 

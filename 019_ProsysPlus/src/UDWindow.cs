@@ -491,7 +491,7 @@ namespace ProsysPlus
         /// <returns></returns>
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.OK;
+            tagOperationResult result = tagOperationResult.Success;
             return this.GetItems(direction, ref result);
 
         }
@@ -508,7 +508,7 @@ namespace ProsysPlus
             if (direction == tagOperationDirection.Print)
                 return null;
 
-            return this._assistant.GetItems(TagItemFilter.Scope, false);
+            return this._assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace ProsysPlus
         /// <returns></returns>
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.NONE);
+            return Populate(bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage bank, Boolean needSave, tagPopulationDispatch dispatcher)
@@ -732,7 +732,7 @@ namespace ProsysPlus
         /// </summary>
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.OBSERVE; }
+            get { return tagWindowStatus.Operational; }
         }
         /// <summary>
         /// this function implement IWindow interface
@@ -771,7 +771,7 @@ namespace ProsysPlus
         /// </summary>
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.DISABLED; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         /// <summary>
@@ -928,7 +928,7 @@ namespace ProsysPlus
         /// </summary>
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.IGNORE; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         bool IScreen.ExitProgrammingFlag
@@ -1038,7 +1038,7 @@ namespace ProsysPlus
                     {
                         // These casts assume the manager returns Modem and GSM objects for these
                         // connection types.
-                        TeldaNix.Configuration.Data.Connectivity.Modem modem = (TeldaNix.Configuration.Data.Connectivity.Modem)(this._communicationManager.GetConnection(tagConnectionType.MODEM));
+                        TeldaNix.Configuration.Data.Connectivity.Modem modem = (TeldaNix.Configuration.Data.Connectivity.Modem)(this._communicationManager.GetConnection(tagConnectionType.Modem));
                         TeldaNix.Configuration.Data.Connectivity.GSM gsm = (TeldaNix.Configuration.Data.Connectivity.GSM)(this._communicationManager.GetConnection(tagConnectionType.GSM));
                         if (modem != null && gsm != null && modem.CallbackPhone.Length < 1 && gsm.CallbackPhone.Length < 1)
                         {

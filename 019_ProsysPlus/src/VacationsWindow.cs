@@ -104,7 +104,7 @@ namespace ProsysPlus
             // InitializeGui runs after InitializeComponent, so the settings here override the
             // designer values. For example, the partition boxes are numbered one-based here
             // although the designer sets ZeroBased.
-            boxSelectionPartitions.NumberStyle = TagNumberStyle.OneBased;
+            boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber;
         }
 
         private void InitializeContextMenus()
@@ -1083,11 +1083,11 @@ namespace ProsysPlus
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 0;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.ZeroBased;
+            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = ((object)(1L));
             this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
-            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.RowNumber;
+            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionPartitions.ViewBoxSelectionRowCount = 1;
             this.boxSelectionPartitions.SelectionChange += new System.EventHandler(this.boxSelectionPartitions_SelectionChange);
             // 
