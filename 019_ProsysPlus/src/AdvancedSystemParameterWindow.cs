@@ -15,6 +15,7 @@ namespace ProsysPlus
     using System.Drawing;
     using System.Reflection;
     using System.Windows.Forms;
+    using Authorization = TeldaNix.Configuration.Data.Authorization;
     
     public class AdvancedSystemParameterWindow : FormEx, IPopup
     {

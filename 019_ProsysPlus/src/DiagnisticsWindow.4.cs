@@ -16,7 +16,6 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
 using GlacialComponents.Controls.GlacialTreeList;
-using Image = GlacialComponents.Controls.GlacialTreeList.Image;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Manager = TeldaNix.Configuration.Data.CDI.Manager;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;

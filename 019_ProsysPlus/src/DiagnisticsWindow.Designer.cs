@@ -227,7 +227,7 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		textBoxWifiMacAddress = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();
 		labelWifiMacAddress = new System.Windows.Forms.Label();
 		textBoxWifiRssi = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();
-		ledWifiConnectionStatus = new TeldaNix.Configuration.Forms.Controls.Security.Default.Led();
+		ledWifiConnectionStatus = new TeldaNix.Configuration.Forms.Controls.Security.Led();
 		labelWifiConnectionStatus = new System.Windows.Forms.Label();
 		labelWifiRssi = new System.Windows.Forms.Label();
 		textBoxSsid = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();

@@ -669,7 +669,7 @@ namespace ProsysPlus
         private TeldaNix.Configuration.Forms.Controls.RangedTextBox textBoxWifiMacAddress;
         private System.Windows.Forms.Label labelWifiMacAddress;
         private TeldaNix.Configuration.Forms.Controls.RangedTextBox textBoxWifiRssi;
-        private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledWifiConnectionStatus;
+        private TeldaNix.Configuration.Forms.Controls.Security.Led ledWifiConnectionStatus;
         private System.Windows.Forms.Label labelWifiConnectionStatus;
         private System.Windows.Forms.Label labelWifiRssi;
         private TeldaNix.Configuration.Forms.Controls.RangedTextBox textBoxSsid;

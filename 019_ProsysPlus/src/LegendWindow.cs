@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CDICommonLib;
-using TeldaNix.Configuration.Forms.Controls.Security.Default;
+using TeldaNix.Configuration.Forms.Controls.Security;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus

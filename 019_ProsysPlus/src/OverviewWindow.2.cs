@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using CDICommonLib;
 
-using static TeldaNix.Configuration.Common.ExceptionManager;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Connectivity;

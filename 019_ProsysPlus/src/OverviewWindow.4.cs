@@ -21,6 +21,13 @@ using System.Resources;
 using System.Windows.Forms;
 using Resources = ProsysPlus.Properties.Resources;
 using Panel = System.Windows.Forms.Panel;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
+using SoundersWindow = WiCommPro.SoundersWindow;
+using KeyFOBWindow = Agility.KeyFOBWindow;
+using KeyPadsWindow = Agility.KeyPadsWindow;
+using GSMWindow = Agility.GSMWindow;
+using PSTNWindow = WiComm.PSTNWindow;
+using IPWindow = WiCommPro.IPWindow;
 namespace ProsysPlus
 {
     public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier

@@ -12,7 +12,6 @@ using TeldaNix.Configuration.Forms.Controls;
 using ProsysPlus.Properties;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
-using static TeldaNix.Configuration.Data.Device.BusDevices;
 using Resources = ProsysPlus.Properties.Resources;
 
 namespace ProsysPlus

@@ -18,6 +18,7 @@ using TeldaNix.Configuration.Services.Parsers;
 using ProsysPlus.Globals;
 using ProsysPlus.Properties;
 using Resources = ProsysPlus.Properties.Resources;
+using RFOperationsWindow = WiCommPro.RFOperationsWindow;
 
 namespace ProsysPlus
 {

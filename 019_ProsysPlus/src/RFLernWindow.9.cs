@@ -13,6 +13,7 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using Resources = ProsysPlus.Properties.Resources;
+using RFOperationsWindow = WiCommPro.RFOperationsWindow;
 
 namespace ProsysPlus
 {

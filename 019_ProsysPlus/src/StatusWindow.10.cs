@@ -7,7 +7,6 @@ using ProsysPlus.Properties;
 using TeldaNix;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using LabelEx = TeldaNix.Configuration.Forms.Controls.LabelEx;
 
 namespace ProsysPlus
 {

@@ -9,7 +9,6 @@ using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GlacialListView;
 using CDICommonLib;
-using BankCmdLib = CDICommonLib.BusinessEntities.Bank.BankConnectionStringComponent;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms;

@@ -20,6 +20,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
 
 namespace ProsysPlus
 {

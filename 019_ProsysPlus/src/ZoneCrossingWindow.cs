@@ -21,6 +21,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
 
 namespace ProsysPlus
 {
