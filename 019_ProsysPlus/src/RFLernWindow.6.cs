@@ -37,7 +37,7 @@ namespace ProsysPlus
 				devices.Add(busDeviceConnectedAllocated);
 			}
 			glacialListViewScan.Invalidate();
-			base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} items", devices.Count), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+			_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} items", devices.Count), FunctionName(MethodBase.GetCurrentMethod().Name));
 			string value = string.Empty;
 			List<BusDeviceConnectedAllocated> selected = (from it in devices
 				where it.Action == TagScanAction.Allocate && (it.AlocCommandVariantName == CommandsText.MatCardAllocation || it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation || it.AlocCommandVariantName == CommandsText.CobModuleAllocation)
@@ -53,7 +53,7 @@ namespace ProsysPlus
 						// FormatException if BusId is not numeric, which would abort the whole
 						// send.
 						value = $"{NoneString},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						// GroupSignature ties each command back to its list row, so the reply can
 						// be shown against the right line in the scan list.
 						bundle.Add(new VariantItem(device.DeleteCommandVariantName, value, true)
@@ -75,7 +75,7 @@ namespace ProsysPlus
 						// IP card and data modem rows send BusId unchanged, without the minus one
 						// used for other bus devices. Keep this difference when merging branches.
 						value = $"{NoneString},{device.BusId},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						bundle.Add(new VariantItem(device.DeleteCommandVariantName, value, true)
 						{
 							GroupSignature = device.RowInTable
@@ -105,7 +105,7 @@ namespace ProsysPlus
 							busIndex = (Convert.ToInt16(device.BusId) - 1).ToString();
 						}
 						value = $"{NoneString},{busIndex},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						bundle.Add(new VariantItem(device.DeleteCommandVariantName, value, true)
 						{
 							GroupSignature = device.RowInTable
@@ -126,7 +126,7 @@ namespace ProsysPlus
 						// switch values. For example, bus 3, dip 5, expander 0 gives
 						// "<NoneString>,2,5,0,B".
 						value = $"{NoneString},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch},{'B'}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						// For these per-slot device kinds the variant name is the base name with
 						// the logical position appended, so position 4 addresses slot 4. The
 						// card-type rows above use the bare name, since each has only one slot.
@@ -147,7 +147,7 @@ namespace ProsysPlus
 					if (device.LogicPositionBusDevice != 0)
 					{
 						value = $"{NoneString},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						bundle.Add(new VariantItem(device.DeleteCommandVariantName + device.LogicPositionBusDevice, value, true)
 						{
 							GroupSignature = device.RowInTable
@@ -168,7 +168,7 @@ namespace ProsysPlus
 						// use the same trailing values 0,1000,1000,1000,0, so the record length
 						// stays the same in both passes.
 						value = $"{NoneString},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch},{0},{1000},{1000},{1000},{0}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						bundle.Add(new VariantItem(device.DeleteCommandVariantName + device.LogicPositionBusDevice, value, true)
 						{
 							GroupSignature = device.RowInTable
@@ -188,7 +188,7 @@ namespace ProsysPlus
 						// Wireless module records carry two extra zero fields after the dip switch
 						// values.
 						value = $"{NoneString},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch},{0},{0}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						bundle.Add(new VariantItem(device.DeleteCommandVariantName + device.LogicPositionBusDevice, value, true)
 						{
 							GroupSignature = device.RowInTable
@@ -206,7 +206,7 @@ namespace ProsysPlus
 					if (device.LogicPositionBusDevice != 0)
 					{
 						value = $"{NoneString},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-						base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+						_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.DeleteCommandVariantName + device.LogicPositionBusDevice, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 						bundle.Add(new VariantItem(device.DeleteCommandVariantName + device.LogicPositionBusDevice, value, true)
 						{
 							GroupSignature = device.RowInTable
@@ -252,7 +252,7 @@ namespace ProsysPlus
 					// This line has the same layout as the zone expander clear record, but the
 					// first field is the device type instead of NoneString.
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch},{0},{1000},{1000},{1000},{0}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -285,7 +285,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -318,7 +318,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch},{'B'}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -351,7 +351,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -384,7 +384,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -417,7 +417,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -450,7 +450,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -479,7 +479,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch},{0},{0}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -505,7 +505,7 @@ namespace ProsysPlus
 						deviceType = device.ConnectedBusDeviceType;
 					}
 					value = $"{deviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", deleteCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(deleteCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -522,7 +522,7 @@ namespace ProsysPlus
 				foreach (BusDeviceConnectedAllocated device in selected)
 				{
 					value = $"{device.ConnectedBusDeviceType},{Convert.ToInt16(device.BusId) - 1},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.AlocCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.AlocCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(device.AlocCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -539,7 +539,7 @@ namespace ProsysPlus
 					// As in the clear pass, IP card and data modem rows send BusId without
 					// subtracting one.
 					value = $"{device.ConnectedBusDeviceType},{device.BusId},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.AlocCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.AlocCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(device.AlocCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable
@@ -563,7 +563,7 @@ namespace ProsysPlus
 						busIndex = (Convert.ToInt16(device.BusId) - 1).ToString();
 					}
 					value = $"{device.ConnectedBusDeviceType},{busIndex},{device.DeviceDipSwitch},{device.ExpanderDipSwitch}";
-					base._ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.AlocCommandVariantName, value), base.FunctionName(MethodBase.GetCurrentMethod().Name));
+					_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} = {1}", device.AlocCommandVariantName, value), FunctionName(MethodBase.GetCurrentMethod().Name));
 					bundle.Add(new VariantItem(device.AlocCommandVariantName, value, true)
 					{
 						GroupSignature = device.RowInTable

@@ -570,7 +570,7 @@ namespace ProsysPlus
                     {
                         // On Cancel, a cancel request goes out for the operation still in
                         // progress, and the user is warned.
-                        base.FireRequestExecuteEvent(tagOperationType.Cancel, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT,
                             Resources.APP_TITLE,
                             MessageBoxButtons.OK,
@@ -609,7 +609,7 @@ namespace ProsysPlus
                 }
                 else
                 {
-                        base.FireRequestExecuteEvent(tagOperationType.Cancel, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT,
                             Resources.APP_TITLE,
                             MessageBoxButtons.OK,

@@ -181,7 +181,7 @@ namespace ProsysPlus
                     // non-boolean value leaves the error shown.
                     if (_buttonMainBoxBypassTamperWaitFor != buttonStatusWaitChange.NotWatting)
                     {
-                        SetStatusText((int)FormEx.ControlStatus.CS_CMD,Resources.ITEM_STATUS_ERROR_TEXT);
+                        SetStatusText(LEAD_ACTIONS,Resources.ITEM_STATUS_ERROR_TEXT);
                     }
 
                     if (voKeyswitch.Value.GetType() == typeof(Boolean))
@@ -192,7 +192,7 @@ namespace ProsysPlus
 
                             if (_buttonMainBoxBypassTamperWaitFor == buttonStatusWaitChange.WaitForOn)
                             {
-                                SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                             }
                         }
                         else
@@ -201,7 +201,7 @@ namespace ProsysPlus
 
                             if (_buttonMainBoxBypassTamperWaitFor == buttonStatusWaitChange.WaitForOff)
                             {
-                                SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                             }
                         }
                     }
@@ -246,7 +246,7 @@ namespace ProsysPlus
                     _buttonMainBoxBypassTamperWaitFor = buttonStatusWaitChange.WaitForOn;
                 }
                 this.FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, Objs);
-                SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 // The audit text is read from the button after the request is fired. Only
                 // SetBoxTamperBtnText changes that text.
@@ -283,13 +283,13 @@ namespace ProsysPlus
                             {
                                 //Success
                                 this.ButtonSirenMute.Text = this._sirenMuteText;
-                                SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                             }
                             else if (voKeyswitch.Status == tagVariantStatus.Error)
                             {
                                 //Fail
                                 this.ButtonSirenMute.Text = this._sirenMuteText;
-                                SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_ERROR_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
                             }
                             # endregion
                             // Any status other than EditingData, Normal or Illegal ends the wait
@@ -319,7 +319,7 @@ namespace ProsysPlus
                 List<object> Objs = new List<object>();
                 Objs.Add("A");
                 this.FireRequestExecuteEvent(tagOperationType.SirenMute, Objs);
-                SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.ButtonSirenMute.Text));
             }
@@ -365,7 +365,7 @@ namespace ProsysPlus
                 }
 
                 FireRequestExecuteEvent(tagOperationType.ServiceMode, lstObjects);
-                SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonServiceMode.Text));
             }
@@ -397,7 +397,7 @@ namespace ProsysPlus
                 // service mode matches the request.
                 if (_buttonServiceModeWaitFor != buttonStatusWaitChange.NotWatting)
                 {
-                    SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_ERROR_TEXT);
+                    SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
                 }
 
                 StatusSystemArgs statusSystem = new StatusSystemArgs((String)_assistant.Bank.GetItem(VariantNames.Status.System).Value);
@@ -410,7 +410,7 @@ namespace ProsysPlus
 
                     if (_buttonServiceModeWaitFor == buttonStatusWaitChange.WaitForOn)
                     {
-                        SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_OK_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                     }
                 }
                 else
@@ -419,7 +419,7 @@ namespace ProsysPlus
 
                     if (_buttonServiceModeWaitFor == buttonStatusWaitChange.WaitForOff)
                     {
-                        SetStatusText((int)FormEx.ControlStatus.CS_CMD, Resources.ITEM_STATUS_OK_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                     }
                 }
 
