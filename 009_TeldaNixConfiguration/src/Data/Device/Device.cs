@@ -204,6 +204,11 @@ namespace TeldaNix.Configuration.Data.Device
 
         public bool IsUtf8AgilityWicomm;
 
+        /// <summary>
+        /// Whether bus device serial codes are shown in hexadecimal (true) or decimal.
+        /// </summary>
+        public bool IsBusDevicesSnHexPresentation;
+
         private void Load(Object InObj)
         {
             var funcName = FunctionName(MethodBase.GetCurrentMethod().Name);

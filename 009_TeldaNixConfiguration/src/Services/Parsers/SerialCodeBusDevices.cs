@@ -11,6 +11,7 @@ namespace TeldaNix.Configuration.Services.Parsers
     {
         //12 hex digits
         private const int ValidSerialCodeLength = 12;
+        private const int ValidSerialCodeDecimalLength = 15;
         public const string EmptySerialNumber = "000000000000";
         private const int BusTypeSerialNumber = 3;
 
@@ -49,6 +50,22 @@ namespace TeldaNix.Configuration.Services.Parsers
         public bool ValidSerialCode
         {
             get { return _validSerialCode; }
+        }
+
+        /// <summary>
+        /// The serial code as its 12 hexadecimal digits.
+        /// </summary>
+        public string SerialCodeHex
+        {
+            get { return _serialID.Trim(); }
+        }
+
+        /// <summary>
+        /// The same number in decimal, padded to 15 digits.
+        /// </summary>
+        public string SerialCodeDecimal
+        {
+            get { return Convert.ToInt64(_serialID.Trim(), 16).ToString().PadLeft(ValidSerialCodeDecimalLength, '0'); }
         }
 
         public static bool Legality(string serial)
