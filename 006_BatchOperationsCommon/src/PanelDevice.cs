@@ -161,14 +161,14 @@ namespace BatchOperationsCommon
                 xmlnodeConnectivity = xmlnodeConnectivities.SelectSingleNode("CloudIP");
                 if (xmlnodeConnectivity != null)
                 {
-                    this.Connections.IPConnection = new IP(xmlnodeConnectivity);
+                    this.Connections.CloudIPConnection = new IP(xmlnodeConnectivity);
                 }
                 xmlnodeConnectivity = xmlnodeConnectivities.SelectSingleNode("GSM");
                 if (xmlnodeConnectivity != null)
                 {
                     this.Connections.GSMConnection = new GSM(xmlnodeConnectivity);
                 }
-                xmlnodeConnectivity = xmlnodeConnectivities.SelectSingleNode("MODEM");
+                xmlnodeConnectivity = xmlnodeConnectivities.SelectSingleNode("Modem");
                 if (xmlnodeConnectivity != null)
                 {
                     this.Connections.ModemConnection = new Modem(xmlnodeConnectivity);
@@ -228,7 +228,8 @@ namespace BatchOperationsCommon
             // reader looks each child up by name.
             if (this.Connections.CloudIPConnection != null)
             {
-                xmlnodeConnection = this.Connections.CloudIPConnection.ToXML(xmldocument);
+                xmlnodeConnection = xmldocument.CreateNode(XmlNodeType.Element, "CloudIP", string.Empty);
+                xmlnodeConnection.InnerXml = this.Connections.CloudIPConnection.ToXML(xmldocument).InnerXml;
                 xmlnodeConnectivities.AppendChild(xmlnodeConnection);
             }
             if (this.Connections.GPRSConnection != null)
