@@ -155,7 +155,7 @@ namespace ProsysPlus
             // Value, stops the remaining sections and the request is never sent.
             try
             {
-                Bundle busTest = Bundle.Generate(this, Groups.Zone, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
+                Bundle busTest = Bundle.Generate(this, BundleAttributeBusTest, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 // Sorting is turned off on this bundle.
                 busTest.Sorting = false;
 
@@ -536,11 +536,11 @@ namespace ProsysPlus
                     GLVSubItem glvSubItemIndex = new GLVSubItem(serializeType.ToString(busTestRowCount + 1));
                     GLVSubItem glvSubItemDescription = new GLVSubItem();
                     // Type and result cells come from Linkage with the same row number but
-                    // different IndexRow values, one for the allocated type and one for the
+                    // different column indexes, one for the allocated type and one for the
                     // status.
-                    GLVSubItem glvSubItemType = Linkage((int)IndexColumn.DeviceType, busTestRowCount, (int)IndexRow.UnitAlloc,
+                    GLVSubItem glvSubItemType = Linkage(LeadBusTest, busTestRowCount, BusTestColumnIndexType,
                         _screenBankStorage.GetItem(busDeviceAllocDetectVariantItem.VariantName));//send the bus device allocated
-                    GLVSubItem glvSubItemIsOk = Linkage((int)IndexColumn.DeviceType, busTestRowCount, (int)IndexRow.Status,
+                    GLVSubItem glvSubItemIsOk = Linkage(LeadBusTest, busTestRowCount, BusTestColumnIndexResult,
                         _screenBankStorage.GetItem(variantItemResult.VariantName));//send the bus device reult
 
                     // An unknown code still produces a row. Its description cell is left empty and

@@ -87,33 +87,33 @@ namespace ProsysPlus
 
             // The bundle header attribute selects the test view. Attributes not listed here are
             // ignored.
-            switch ((TestingType) Bundle.Header.Attribute)
+            switch ((int)Bundle.Header.Attribute)
             {
-                case TestingType.MainTest:
+                case BundleAttributeMainTest:
                     PopulateTestMain(Bundle);
                     break;
 
-                case TestingType.ZoneTest:
+                case BundleAttributeWirelessReceiverTest:
                     PopulateTestZonePopulateTestZonesKeyfobsKeypadOnWirelessReceiver(Bundle);
                     break;
 
-                case TestingType.CommunicationTest:
+                case BundleAttributeCommunicationTest:
                     PopulateTestCommunication(Bundle);
                     break;
 
-                case TestingType.BusDeviceTest:
+                case BundleAttributeBusDeviceTest:
                     PopulateTestBusDevice(Bundle);
                     break;
 
-                case TestingType.BusTest:
+                case BundleAttributeBusTest:
                     PopulateTestBusTest(Bundle);
                     break;
 
-                case TestingType.WirelessSirenTest:
+                case BundleWirelessSirenTest:
                     PopulateTestWirelessSirenTest(Bundle);
                     break;
 
-                case TestingType.CwTest:
+                case BundleAttributeCobCwTest:
                     PopulateTestCwTest(Bundle);
                     break;
             }
@@ -321,7 +321,7 @@ namespace ProsysPlus
         {
             try
             {
-                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
+                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
                     tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 // The siren type item is sent along with the diagnostic readings in the same
@@ -353,7 +353,7 @@ namespace ProsysPlus
         {
             try
             {
-                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
+                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
                     tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
@@ -387,7 +387,7 @@ namespace ProsysPlus
         {
             try
             {
-                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
+                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
                    tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));
@@ -425,7 +425,7 @@ namespace ProsysPlus
         {
             try
             {
-                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,TestingType.BusDeviceTest,
+                Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
                     tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));

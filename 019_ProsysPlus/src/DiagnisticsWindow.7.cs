@@ -136,7 +136,7 @@ namespace ProsysPlus
         {
             try
             {
-                var downloadBundle = Bundle.Generate((IScreen)this, Direction.Input, tagProtocol.ProsysPlus,tagOperationDirection.Receive);
+                var downloadBundle = Bundle.Generate((IScreen)this, BundleAttributeCommunicationTest, tagProtocol.ProsysPlus,tagOperationDirection.Receive);
 
                 string downloadSelectedGsmType = _screenAssistant.GetBusDeviceType(_screenBankStorage.GetItem(VariantNames.GSM.GetType));
 
@@ -177,7 +177,7 @@ namespace ProsysPlus
         {
             try
             {
-                var bundle = Bundle.Generate((IScreen)this,Direction.Input,tagProtocol.ProsysPlus,tagOperationDirection.Receive);
+                var bundle = Bundle.Generate((IScreen)this,BundleAttributeCommunicationTest,tagProtocol.ProsysPlus,tagOperationDirection.Receive);
                 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.IP.MACAddress));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.RealIPAddress));

@@ -18,5 +18,13 @@ namespace ProsysPlus
             WaitWrite = 3,
             WaitRead = 4
         }
+
+        /// <summary>
+        /// Reset kind sent, as its integer, with the remote reset request.
+        /// </summary>
+        enum tagResetType
+        {
+            Normal
+        }
     }
 }

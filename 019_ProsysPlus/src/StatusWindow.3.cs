@@ -608,7 +608,7 @@ namespace ProsysPlus
         private void SetTroubleStatus(int lead, int row, VariantItem item)
         {
             //Get the Lead Item
-            if (lead == (int)LeadNumeric.Partitions)
+            if (lead == LEAD_PARTITION)
             {
                 // Get the listview cotnains this item
                 GLListView gLV = (GLListView)GetGlacialViewByLead(lead);
@@ -657,7 +657,7 @@ namespace ProsysPlus
                 // Set Icon / System Status Trouble        
                 UpdateStatusTroubleLedIcon();
             }
-            else if (lead == (int)(LeadNumeric.Outputs))
+            else if (lead == LEAD_UO)
             {
                 GLListView gLV = (GLListView)GetGlacialViewByLead(lead);
                 // Generate the status argument 

@@ -37,8 +37,8 @@ namespace ProsysPlus
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
                     // The label is bound to column Label of list 1, which holds partitions. List 3
                     // holds outputs.
-                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
-                    GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Status, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, PARTITION_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
+                    GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, PARTITION_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                     listViewItem.SubItems.Add(NumberItem);
                     listViewItem.SubItems.Add(LabelItem);
                     listViewItem.SubItems.Add(StatusItem);
@@ -157,11 +157,11 @@ namespace ProsysPlus
 
                     GLVItem listViewItem = new GLVItem();
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
-                    GLVSubItem LabelItem = (GLVSubItem)Linkage(3, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
+                    GLVSubItem LabelItem = (GLVSubItem)Linkage(3, i, UO_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                     GLVSubItem StatusItem = new GLVSubItem();
                     if (existed)
                     {
-                        StatusItem = (GLVSubItem)Linkage(3, i, (int)tagParams.Status, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
+                        StatusItem = (GLVSubItem)Linkage(3, i, UO_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                     }
 
                     listViewItem.SubItems.Add(NumberItem);
@@ -203,8 +203,8 @@ namespace ProsysPlus
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVItem listViewItem = new GLVItem();
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
-                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
-                    GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Status, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
+                    GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, PARTITION_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
+                    GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, PARTITION_COLUMN_INDEX_STATUS, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                     listViewItem.SubItems.Add(NumberItem);
                     listViewItem.SubItems.Add(LabelItem);
                     listViewItem.SubItems.Add(StatusItem);
@@ -303,11 +303,11 @@ namespace ProsysPlus
 
                     GLVItem listViewItem = new GLVItem();
                     GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
-                    GLVSubItem LabelItem = (GLVSubItem)Linkage(3, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
+                    GLVSubItem LabelItem = (GLVSubItem)Linkage(3, i, UO_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                     GLVSubItem StatusItem = new GLVSubItem();
                     if (existed)
                     {
-                        StatusItem = (GLVSubItem)Linkage(3, i, (int)tagParams.Status, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
+                        StatusItem = (GLVSubItem)Linkage(3, i, UO_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                     }
                     listViewItem.SubItems.Add(NumberItem);
                     listViewItem.SubItems.Add(LabelItem);
@@ -361,8 +361,8 @@ namespace ProsysPlus
 
                         GLVItem listViewItem = new GLVItem();
                         GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
-                        GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)));
-                        GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, (int)tagParams.Status, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                        GLVSubItem LabelItem = (GLVSubItem)Linkage(1, i, PARTITION_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)));
+                        GLVSubItem StatusItem = (GLVSubItem)Linkage(1, i, PARTITION_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                         listViewItem.SubItems.Add(NumberItem);
                         listViewItem.SubItems.Add(LabelItem);
                         listViewItem.SubItems.Add(StatusItem);
@@ -529,11 +529,11 @@ namespace ProsysPlus
 
                         GLVItem listViewItem = new GLVItem();
                         GLVSubItem NumberItem = new GLVSubItem(stc.ToString(i + 1));
-                        GLVSubItem LabelItem = (GLVSubItem)Linkage(3, i, (int)tagParams.Label, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
+                        GLVSubItem LabelItem = (GLVSubItem)Linkage(3, i, UO_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                         GLVSubItem StatusItem = new GLVSubItem();
                         if (existed)
                         {
-                            StatusItem = (GLVSubItem)Linkage(3, i, (int)tagParams.Status, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
+                            StatusItem = (GLVSubItem)Linkage(3, i, UO_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                         }
                         listViewItem.SubItems.Add(NumberItem);
                         listViewItem.SubItems.Add(LabelItem);
