@@ -1,0 +1,56 @@
+using System;
+using System.Xml;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Data.Device;
+using Xunit;
+
+namespace Tests.TeldaNixConfigurationTests
+{
+    /// <summary>
+    /// A device definition loaded from its XML: information, commands that inherit from a command
+    /// group, and the version range a command is valid for.
+    /// </summary>
+    public class DeviceLoadTests
+    {
+        private const string DeviceXml =
+            "<Device>" +
+            "<Information><Name>Test panel</Name><Signature>RW132</Signature></Information>" +
+            "<CommandGroups>" +
+            "<Command><VariantName>ZoneGroup</VariantName><Timeout>0000000000000000000700000</Timeout>" +
+            "<CommandVersionValidation><Minimum>2.11</Minimum><Maximum>0</Maximum></CommandVersionValidation></Command>" +
+            "</CommandGroups>" +
+            "<Commands>" +
+            "<Command><VariantName>ZoneName</VariantName><InherentFrom>ZoneGroup</InherentFrom></Command>" +
+            "<Command><VariantName>Clock</VariantName></Command>" +
+            "</Commands>" +
+            "</Device>";
+
+        public DeviceLoadTests()
+        {
+            if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+            {
+                AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+            }
+        }
+
+        [Fact]
+        public void LoadsInformationAndInheritedCommands()
+        {
+            var document = new XmlDocument();
+            document.LoadXml(DeviceXml);
+
+            var device = new Device(document.DocumentElement);
+
+            Assert.True(device.IsLoaddingDone);
+            Assert.Equal("Test panel", device.Name);
+            Assert.Equal("RW132", device.Signature);
+            Command zone = device.GetCommand("ZoneName");
+            Assert.Equal("ZoneGroup", zone.GroupName);
+            Assert.Equal(TimeSpan.FromSeconds(7), zone.Timeout);
+            Assert.False(zone.VersionValidation.IsValid(2.10m));
+            Assert.True(zone.VersionValidation.IsValid(2.11m));
+            Assert.True(device.GetCommand("Clock").VersionValidation.IsValid(0m));
+            Assert.Null(device.GetCommand("ZoneGroup"));
+        }
+    }
+}
