@@ -26,6 +26,7 @@ using GlacialComponents.Controls.GlacialListView;
 
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms.Dialogs;
+using System.Linq;
 
 #endregion
 
@@ -2743,7 +2744,7 @@ namespace ProsysPlus
 
                         _assistant.NeedSave();
 
-                        int[] arry = frm.SetPartitionToFollowingDevices;
+                        int[] arry = frm.SetPartitionToFollowingDevices.ToArray();
 
                         // Contact numbers from the dialog are 1-based.
                         foreach (int deviceNumber in arry)

@@ -150,6 +150,8 @@ namespace ProsysPlus
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel13 = new System.Windows.Forms.Panel();
             this.InerBoxDetectors = new System.Windows.Forms.Panel();
+            this.panelTabDetectors = new System.Windows.Forms.Panel();
+            this.scrollVertical = new System.Windows.Forms.VScrollBar();
             this.alarmDetectorRssi01 = new TeldaNix.Configuration.Forms.Controls.RSSI_SystemView();
             this.alarmDetectorRssi32 = new TeldaNix.Configuration.Forms.Controls.RSSI_SystemView();
             this.alarmDetectorRssi31 = new TeldaNix.Configuration.Forms.Controls.RSSI_SystemView();

@@ -279,6 +279,8 @@ namespace ProsysPlus
         private RSSI_SystemView alarmDetectorRssi31;
         private RSSI_SystemView alarmDetectorRssi32;
         private Panel InerBoxDetectors;
+        private Panel panelTabDetectors;
+        private VScrollBar scrollVertical;
         private Panel HeaderSiren;
         private Label labelSiren;
         private Panel HeaderIO;

@@ -543,7 +543,7 @@ namespace ProsysPlus
             // A posted item first looks for a plain control. If none is found, it looks for a
             // partition list cell. If neither matches, nothing is linked or marked for saving, but
             // PostFinished is still raised.
-            if (_assistant.SearchElement(item, out element))
+            if (_assistant.SearchElement(item, ref element))
             {
                 Linkage(element, item);
 
@@ -558,7 +558,7 @@ namespace ProsysPlus
                     _device.Panel.Quantities.Partitions = _minPartitionQuantity;
                 }
             }
-            else if (_assistant.SearchElement(item, out row, out column, out tabIndex))
+            else if (_assistant.SearchElement(item, ref row, ref column, ref tabIndex))
             {
                 // The located position is passed on to build the replacement cell, which then
                 // overwrites the existing cell in the partition list.
