@@ -34,7 +34,7 @@ namespace TeldaNix.Configuration.Forms.Controls
             textBox.Validated += new EventHandler(textBox_Validated);
             buttonDropDown = new Button();
             buttonDropDown.Dock = DockStyle.Right;
-            buttonDropDown.Width = 18;
+            buttonDropDown.Width = 22;
             buttonDropDown.Text = "...";
             buttonDropDown.FlatStyle = FlatStyle.Flat;
             buttonDropDown.Click += new EventHandler(buttonDropDown_Click);
