@@ -211,7 +211,7 @@ namespace ProsysPlus
 
                 // This runs even without a device. The CDI panel is rebuilt only for a non-empty
                 // serial code that passes validation.
-                if (textBoxAllocateSerialCode.Text.Length != 0 && new SerialCode(textBoxAllocateSerialCode.Text).Validate())
+                if (textBoxAllocateSerialCode.Text.Length != 0 && new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Accessories).Validate())
                 {
                     PopulateCdiControl(panelCDIAllocation, textBoxAllocateSerialCode.Text);
                 }
@@ -406,7 +406,7 @@ namespace ProsysPlus
                 bundle.Header.Attribute = 8;
 
                 List<object> arguments = new List<object>();
-                var autodetectArguments = new BusAccessoriesDiagnosticArgs(device: 0, inList: ProgStopCommand, inWhat: "2");
+                var autodetectArguments = new BusAccessoriesDiagnosticArgs(id: 0, commandName: ProgStopCommand, value: "2");
                 arguments.Add(autodetectArguments);
 
                 FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);

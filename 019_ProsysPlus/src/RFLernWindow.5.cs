@@ -65,13 +65,13 @@ namespace ProsysPlus
 
             List<object> parameters = new List<object>();
             BusAccessoriesDiagnosticArgs diagnosticCommand =
-                    new BusAccessoriesDiagnosticArgs(PanelRevisionID.DONT_CARE, ProgStartCommand, "1");
+                    new BusAccessoriesDiagnosticArgs(0, ProgStartCommand, "1");
 
             // The program start command is queued ahead of the scan start command.
             parameters.Add(diagnosticCommand);
 
             diagnosticCommand = new BusAccessoriesDiagnosticArgs(
-                     PanelRevisionID.DONT_CARE, VariantNames.Diagnostics.BusScanStartDiagnostic);
+                     0, VariantNames.Diagnostics.BusScanStartDiagnostic);
 
             parameters.Add(diagnosticCommand);
 

@@ -25,7 +25,7 @@ namespace ProsysPlus
         {
             try
             {
-                var bundle = Bundle.Generate(this, CommandTraits.BusScan,
+                var bundle = Bundle.Generate(this, BundleAttributeBusScanGetMapping,
                     tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 // i runs from 0 to 3, and bus numbers in the variant names run from 1 to 4.
                 for (var i = 0; i < 4; i++)
@@ -85,7 +85,7 @@ namespace ProsysPlus
         {
             try
             {
-                var bundle = Bundle.Generate(this, CommandTraits.BusScanTest,
+                var bundle = Bundle.Generate(this, BundleAttributeBusScanGetAlocOrConnected,
                     tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 var allocationAccessory = new AllocationAccessory();
                 // Removing every digit from the bus-1 name gives a stem shared by all bus numbers.

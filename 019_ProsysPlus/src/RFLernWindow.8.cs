@@ -521,7 +521,7 @@ namespace ProsysPlus
                     // Validate by CDI
                     PopulateCdiControl(panelCDIAllocation, textBoxAllocateSerialCode.Text);
 
-                    var p = new SerialCode(textBoxAllocateSerialCode.Text);
+                    var p = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Accessories);
                     int accessoryType = 0;
                     int groupNumber = 0;
                     p.GetAccessoryBySerialNumber(textBoxAllocateSerialCode.Text, ref accessoryType, ref groupNumber);

@@ -12,6 +12,7 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
+using TeldaNix.Configuration.Services.Parsers;
 
 namespace ProsysPlus
 {
@@ -340,5 +341,234 @@ namespace ProsysPlus
         }
 
         #endregion
+
+        #region IScreen
+
+        public bool CanCapture
+        {
+            get { return false; }
+        }
+
+        public void SetResourceProvider(System.Resources.ResourceManager resourceProvider)
+        {
+        }
+
+        public TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle()
+        {
+            return null;
+        }
+
+        public void SetAudio(List<TeldaNix.Configuration.Data.Audio.Glossary> audioGlossaries)
+        {
+        }
+
+        public void SetCdi(Manager cdiManager)
+        {
+            _cdiManager = cdiManager;
+        }
+
+        public void SetDeviceVersion(decimal deviceVersion)
+        {
+            _deviceVer = deviceVersion;
+        }
+
+        /// <summary>
+        /// The screen is always bound to live panel data (OnlineBinding), so the state is not kept.
+        /// </summary>
+        public void SetOnline(bool online)
+        {
+        }
+
+        public tagWindowIdentifier Identifier
+        {
+            get { return tagWindowIdentifier.DeviceDataWindow; }
+        }
+
+        #endregion
+
+        #region Events
+
+        public string FunctionName(string funcName)
+        {
+            return string.Format("{0}.{1}", _className, funcName);
+        }
+
+        private void FireRequestExecuteEvent(tagOperationType opp, List<object> args)
+        {
+            if (RequestExecute != null)
+                RequestExecute(this, new RequestExecuteArgs(ScreenId, opp, args));
+        }
+
+        public void FireRequestTransferEvent(Bundle bundle)
+        {
+            if (bundle != null && RequestTransfer != null)
+                RequestTransfer(this, new RequestTransferArgs(bundle));
+        }
+
+        /// <summary>
+        /// Finished and Canceled close the RF operations dialog opened for the running request.
+        /// </summary>
+        private void FireFinishedEvent()
+        {
+            if (Finished != null)
+                Finished(this, EventArgs.Empty);
+        }
+
+        private void FireCanceledEvent()
+        {
+            if (Canceled != null)
+                Canceled(this, EventArgs.Empty);
+        }
+
+        #endregion
+
+        #region RF operations
+
+        /// <summary>
+        /// Reply of a learn or allocation request: the panel answers with the allocation done or
+        /// error command after the RF operation, or with "RF_Cancel". Installation mode is left
+        /// with 2 after a success and 0 otherwise, and the operations dialog is closed.
+        /// </summary>
+        private void RfAutomaticLearnHandler(List<object> arguments)
+        {
+            bool succeeded = false;
+            if (arguments != null && arguments.Count > 0 && arguments[0] is RFOperation)
+            {
+                succeeded = arguments.Count > 2 && (arguments[2] as string) == CommandsText.CommandAllocationDone;
+            }
+
+            InstalltionMode(succeeded ? 2 : 0);
+            if (succeeded)
+                FireFinishedEvent();
+            else
+                FireCanceledEvent();
+        }
+
+        /// <summary>
+        /// Reply of an identification request: the identified device is shown in the
+        /// identification controls; any other reply closes the dialog as cancelled.
+        /// </summary>
+        private void RfIdentificationHandler(tagPanelStatus status, List<object> arguments)
+        {
+            _currentLernRf = (status == tagPanelStatus.Done && arguments != null && arguments.Count > 0) ? arguments[0] as LernRFArgs : null;
+            if (_currentLernRf == null || _postBack != TagAutoLernPostBack.Identification)
+            {
+                FireCanceledEvent();
+                return;
+            }
+
+            textBoxIdentificationSerialCode.Text = _currentLernRf.SN;
+            labelAccessoryType.Text = GetDeviceText(_currentLernRf.Type);
+            PopulateCdiControl(panelCDIIdentification, _currentLernRf.SN);
+            FireFinishedEvent();
+        }
+
+        /// <summary>
+        /// Sends the bundle under RequestMap with the allocation map commands of every accessory
+        /// kind, so the answer refreshes the wireless index lists.
+        /// </summary>
+        private void RequestAllocationMap(Bundle bundle)
+        {
+            bundle.Header.Attribute = RequestMap;
+            HashSet<string> commands = new HashSet<string>();
+            foreach (AllocationAccessory allocation in _allocationIndexList.Values)
+            {
+                if (allocation.RequestMapCommandsList == null)
+                    continue;
+                foreach (string command in allocation.RequestMapCommandsList)
+                {
+                    if (commands.Add(command))
+                        bundle.Add(new VariantItem(command, null, false));
+                }
+            }
+            FireRequestTransferEvent(bundle);
+        }
+
+        /// <summary>
+        /// Shows the accessory picture of a serial code in the container; false when the code is
+        /// not legal or no picture exists for it.
+        /// </summary>
+        private bool PopulateCdiControl(Control container, string serialCode)
+        {
+            ClearCdiControl(container);
+            if (_cdiManager == null || !SerialCode.Legality(serialCode) || !new SerialCode(serialCode, tagSerialLogic.Accessories).Validate())
+                return false;
+
+            Control control = _cdiManager.GetControl(serialCode, false);
+            if (control == null)
+                return false;
+
+            control.BackColor = System.Drawing.Color.Transparent;
+            control.Dock = DockStyle.Fill;
+            control.Visible = true;
+            container.Controls.Add(control);
+            return true;
+        }
+
+        private static void ClearCdiControl(Control container)
+        {
+            foreach (Control control in container.Controls)
+                control.Dispose();
+            container.Controls.Clear();
+        }
+
+        private static string GetDeviceText(tagAgilityDeviceID deviceType)
+        {
+            switch (deviceType)
+            {
+                case tagAgilityDeviceID.IOcard:
+                    return Properties.Resources.ACCESSORY_TYPE_IO_CARD_TEXT;
+                case tagAgilityDeviceID.Keyfob:
+                case tagAgilityDeviceID.KeyfobType:
+                    return Properties.Resources.ACCESSORY_TYPE_KEYFOB_TEXT;
+                case tagAgilityDeviceID.Keypad:
+                case tagAgilityDeviceID.KeypadType:
+                    return Properties.Resources.ACCESSORY_TYPE_KEYPAD_TEXT;
+                case tagAgilityDeviceID.Siren:
+                case tagAgilityDeviceID.SirenType:
+                    return Properties.Resources.ACCESSORY_TYPE_SIREN_TEXT;
+                case tagAgilityDeviceID.OneWayZone:
+                case tagAgilityDeviceID.DetecterType:
+                    return Properties.Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_TEXT;
+                case tagAgilityDeviceID.OneWayZone01:
+                    return Properties.Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_01_TEXT;
+                case tagAgilityDeviceID.TwoWayZone:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupA:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupB:
+                    return Properties.Resources.ACCESSORY_TYPE_TWO_WAY_ZONE_TEXT;
+                case tagAgilityDeviceID.Repeater:
+                    return Properties.Resources.ACCESSORY_TYPE_REPEATER_TEXT;
+                default:
+                    return Properties.Resources.ACCESSORY_TYPE_UNKNOWN_TEXT;
+            }
+        }
+
+        /// <summary>
+        /// Slot of an enrolled serial code: the bank item holding the code is found and the
+        /// number at the end of its name is the slot. -1 when the code is not legal or not held.
+        /// </summary>
+        private int GetIndexbyCommand(string serialCode)
+        {
+            if (_bank == null || !new SerialCode(serialCode, tagSerialLogic.Accessories).Validate())
+                return -1;
+
+            SerializeTypeConvert convert = new SerializeTypeConvert();
+            foreach (VariantItem item in _bank.Items)
+            {
+                if (!convert.ToString(item.Value).Equals(serialCode))
+                    continue;
+                string name = item.VariantName;
+                int digits = name.Length;
+                while (digits > 0 && char.IsDigit(name[digits - 1]))
+                    digits--;
+                int index;
+                if (digits < name.Length && int.TryParse(name.Substring(digits), out index))
+                    return index;
+            }
+            return -1;
+        }
+
+        #endregion
+
     }
 }

@@ -2032,5 +2032,59 @@ namespace ProsysPlus.Properties {
                 return ResourceManager.GetString("ACCESSORY_REMOTECONTROL_CATEGORY", resourceCulture);
             }
         }
+        
+        internal static string ACCESSORY_TYPE_IO_CARD_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_IO_CARD_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_KEYFOB_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_KEYFOB_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_KEYPAD_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_KEYPAD_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_ONE_WAY_ZONE_01_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_ONE_WAY_ZONE_01_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_ONE_WAY_ZONE_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_ONE_WAY_ZONE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_REPEATER_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_REPEATER_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_SIREN_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_SIREN_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_TWO_WAY_ZONE_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_TWO_WAY_ZONE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_TYPE_UNKNOWN_TEXT {
+            get {
+                return ResourceManager.GetString("ACCESSORY_TYPE_UNKNOWN_TEXT", resourceCulture);
+            }
+        }
     }
 }
