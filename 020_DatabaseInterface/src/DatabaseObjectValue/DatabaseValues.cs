@@ -25,7 +25,7 @@ namespace DatabaseInterface.DatabaseObjectValue
         public string Phone1 { get; set; }
         public string Phone2 { get; set; }
         public short Connectivity { get; set; }
-        public string Parameters { get; set; }
+        public object Parameters { get; set; }
         public short Used { get; set; }
         public long TimeStamp { get; set; }
         public long LastExported { get; set; }
