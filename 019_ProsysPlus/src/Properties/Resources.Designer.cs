@@ -2086,5 +2086,173 @@ namespace ProsysPlus.Properties {
                 return ResourceManager.GetString("ACCESSORY_TYPE_UNKNOWN_TEXT", resourceCulture);
             }
         }
+        
+        internal static string TROUBLE_AC_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_AC_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_ACCOUNT_OUT_OF_RANGE_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_ACCOUNT_OUT_OF_RANGE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_BELL_TAMPER_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_BELL_TAMPER_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_BELL_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_BELL_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_BOX_TAMPER_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_BOX_TAMPER_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_BUS_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_BUS_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_CLOCK_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_CLOCK_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_DHCP_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_DHCP_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_DUAL_PATH_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_DUAL_PATH_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_FREQUENCY_LOCK_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_FREQUENCY_LOCK_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_GPRS_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_GPRS_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_JAMMING_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_JAMMING_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_MS1_REPORT_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_MS1_REPORT_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_MS2_REPORT_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_MS2_REPORT_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_MS3_REPORT_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_MS3_REPORT_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_MULTIPLE_GSM_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_MULTIPLE_GSM_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_NETWORK_AVAILABILITY_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NETWORK_AVAILABILITY_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_NETWORK_QUALITY_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NETWORK_QUALITY_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_NETWORK_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NETWORK_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_NO_BATTERY_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NO_BATTERY_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_NTP_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NTP_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_PAYMENT_EXPIRED_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_PAYMENT_EXPIRED_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_PHONE_LINE_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_PHONE_LINE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_PIN_CODE_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_PIN_CODE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_PUK_CODE_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_PUK_CODE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_SERVICE_EXPIRED_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_SERVICE_EXPIRED_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_SIM_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_SIM_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string TROUBLE_WIFI_RSSI_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_WIFI_RSSI_TEXT", resourceCulture);
+            }
+        }
     }
 }
