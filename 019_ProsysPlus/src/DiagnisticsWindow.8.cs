@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;

@@ -566,8 +566,8 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		gLVColumn2.ImageIndex = -1;
 		gLVColumn2.Name = "ColumnZoneLabel";
 		gLVColumn2.Width = 73;
-		gLVColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TrackBar;
-		gLVColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Selected;
+		gLVColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+		gLVColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 		gLVColumn3.ImageIndex = -1;
 		gLVColumn3.Name = "ColumnZoneResistance";
 		gLVColumn3.Width = 142;
@@ -581,7 +581,7 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 			gLVColumn3,
 			gLVColumn4
 		});
-		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnBoard).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellBorders;
+		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnBoard).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
 		resources.ApplyResources(glListViewZonesOnBoard, "glListViewZonesOnBoard");
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnBoard).DrawSortArrows = false;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnBoard).DrawToEnd = true;
@@ -758,8 +758,8 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		gLVColumn6.ImageIndex = -1;
 		gLVColumn6.Name = "ColumnBusScanGroup";
 		gLVColumn6.Width = 180;
-		gLVColumn7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TrackBar;
-		gLVColumn7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Selected;
+		gLVColumn7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+		gLVColumn7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 		gLVColumn7.ImageIndex = -1;
 		gLVColumn7.Name = "ColumnBusScanType";
 		gLVColumn7.Width = 73;
@@ -773,7 +773,7 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 			gLVColumn7,
 			gLVColumn8
 		});
-		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusScan).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellBorders;
+		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusScan).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
 		resources.ApplyResources(glListViewBusScan, "glListViewBusScan");
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusScan).DrawSortArrows = false;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusScan).DrawToEnd = true;
@@ -866,8 +866,8 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		gLVColumn10.ImageIndex = -1;
 		gLVColumn10.Name = "ColumnZoneLabel";
 		gLVColumn10.Width = 73;
-		gLVColumn11.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TrackBar;
-		gLVColumn11.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Selected;
+		gLVColumn11.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+		gLVColumn11.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 		gLVColumn11.ImageIndex = -1;
 		gLVColumn11.Name = "ColumnZoneResistance";
 		gLVColumn11.Width = 142;
@@ -881,7 +881,7 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 			gLVColumn11,
 			gLVColumn12
 		});
-		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnZoneExpander).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellBorders;
+		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnZoneExpander).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
 		resources.ApplyResources(glListViewZonesOnZoneExpander, "glListViewZonesOnZoneExpander");
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnZoneExpander).DrawSortArrows = false;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewZonesOnZoneExpander).DrawToEnd = true;
@@ -1015,13 +1015,13 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		gLVColumn13.ImageIndex = -1;
 		gLVColumn13.Name = "ColumnBusDetectorTestLabel";
 		gLVColumn13.Width = 220;
-		gLVColumn14.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TrackBar;
-		gLVColumn14.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Selected;
+		gLVColumn14.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+		gLVColumn14.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 		gLVColumn14.ImageIndex = -1;
 		gLVColumn14.Name = "ColumnBusDetectorTestResult";
 		gLVColumn14.Width = 271;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusDetector).Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[2] { gLVColumn13, gLVColumn14 });
-		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusDetector).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellBorders;
+		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusDetector).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
 		resources.ApplyResources(glListViewBusDetector, "glListViewBusDetector");
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusDetector).DrawSortArrows = false;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusDetector).DrawToEnd = true;
@@ -1937,8 +1937,8 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		gLVColumn16.ImageIndex = -1;
 		gLVColumn16.Name = "ColumnLabel";
 		gLVColumn16.Width = 73;
-		gLVColumn17.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TrackBar;
-		gLVColumn17.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Selected;
+		gLVColumn17.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+		gLVColumn17.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 		gLVColumn17.ImageIndex = -1;
 		gLVColumn17.Name = "ColumnCommunicationLevel";
 		gLVColumn17.Width = 128;
@@ -1957,7 +1957,7 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 			gLVColumn19
 		});
 		((System.Windows.Forms.Control)(object)glListViewWirelessSiren).ContextMenuStrip = contextMenuStripGridSiren;
-		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWirelessSiren).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellBorders;
+		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWirelessSiren).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
 		resources.ApplyResources(glListViewWirelessSiren, "glListViewWirelessSiren");
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWirelessSiren).DrawSortArrows = false;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWirelessSiren).DrawToEnd = true;
@@ -2104,8 +2104,8 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		gLVColumn21.ImageIndex = -1;
 		gLVColumn21.Name = "ColumnLabel";
 		gLVColumn21.Width = 73;
-		gLVColumn22.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TrackBar;
-		gLVColumn22.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Selected;
+		gLVColumn22.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+		gLVColumn22.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 		gLVColumn22.ImageIndex = -1;
 		gLVColumn22.Name = "ColumnCommunicationLevel";
 		gLVColumn22.Width = 128;
@@ -2119,7 +2119,7 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 			gLVColumn22,
 			gLVColumn23
 		});
-		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWireless).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellBorders;
+		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWireless).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
 		resources.ApplyResources(glListViewWireless, "glListViewWireless");
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWireless).DrawSortArrows = false;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewWireless).DrawToEnd = true;
@@ -2225,8 +2225,8 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		gLVColumn25.ImageIndex = -1;
 		gLVColumn25.Name = "ColumnBusTestGroup";
 		gLVColumn25.Width = 170;
-		gLVColumn26.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TrackBar;
-		gLVColumn26.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Selected;
+		gLVColumn26.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+		gLVColumn26.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 		gLVColumn26.ImageIndex = -1;
 		gLVColumn26.Name = "ColumnBusTestType";
 		gLVColumn26.Width = 85;
@@ -2244,7 +2244,7 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 			gLVColumn27,
 			gLVColumn28
 		});
-		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusTest).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellBorders;
+		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusTest).ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
 		resources.ApplyResources(glListViewBusTest, "glListViewBusTest");
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusTest).DrawSortArrows = false;
 		((GlacialComponents.Controls.GlacialListView.GlacialListView)(object)glListViewBusTest).DrawToEnd = true;

@@ -505,8 +505,8 @@ namespace ProsysPlus
 						glacialListViewColumnNo.ImageIndex = -1;
 						glacialListViewColumnNo.Name = "ColumnNo";
 						glacialListViewColumnNo.Width = 150;
-						glacialListViewColumnAssign.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ThreeStateCheckBox;
-						glacialListViewColumnAssign.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CurrentLine;
+						glacialListViewColumnAssign.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+						glacialListViewColumnAssign.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 						glacialListViewColumnAssign.ImageIndex = -1;
 						glacialListViewColumnAssign.Name = "ColumnAssignUO";
 						glacialListViewColumnAssign.Width = 228;

@@ -1022,8 +1022,8 @@ namespace ProsysPlus
             var sortType = (string) ((DropDownItem) comboBoxOrderBy.SelectedItem).Value;
             // The number column is sorted numerically here although it is set up as text; as text,
             // 10 would sort before 9.
-            glacialListViewEvens.Columns[ColumnIndexNumber].SortType = SortTypes.Numeric;
-            glacialListViewEvens.Columns[ColumnIndexNumber].ItemComparerType = ItemComparerTypes.SValue;
+            glacialListViewEvens.Columns[ColumnIndexNumber].SortType = SortTypes.MergeSort;
+            glacialListViewEvens.Columns[ColumnIndexNumber].ItemComparerType = ItemComparerTypes.Numeric;
 
             // Blocks incoming rows until the sort below has finished.
             _manualEventSorting.Reset();
@@ -1291,19 +1291,19 @@ namespace ProsysPlus
             glacialListViewEvens.BackgroundImage = null;
             glacialListViewEvens.BorderStyle = BorderStyle.FixedSingle;
             glvColumn1.ImageIndex = -1;
-            glvColumn1.ItemComparerType = ItemComparerTypes.SValue;
+            glvColumn1.ItemComparerType = ItemComparerTypes.Numeric;
             glvColumn1.Name = "ColumnNumber";
-            glvColumn1.SortType = SortTypes.Text;
+            glvColumn1.SortType = SortTypes.InsertionSort;
             resources.ApplyResources(glvColumn1, "glvColumn1");
             glvColumn1.Width = 40;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnTimeStamp";
-            glvColumn2.SortType = SortTypes.Text;
+            glvColumn2.SortType = SortTypes.InsertionSort;
             resources.ApplyResources(glvColumn2, "glvColumn2");
             glvColumn2.Width = 134;
             glvColumn3.ImageIndex = -1;
             glvColumn3.Name = "ColumnDescription";
-            glvColumn3.SortType = SortTypes.Text;
+            glvColumn3.SortType = SortTypes.InsertionSort;
             resources.ApplyResources(glvColumn3, "glvColumn3");
             glvColumn3.Width = 401;
             glacialListViewEvens.Columns.AddRange(new[] {

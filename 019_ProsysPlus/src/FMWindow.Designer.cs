@@ -595,27 +595,27 @@ namespace ProsysPlus
             glvColumn1.ImageIndex = -1;
             glvColumn1.Name = "ColumnNo";
             glvColumn1.Width = 45;
-            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.EmbeddedTextBox;
-            glvColumn2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.OnDoubleClick;
+            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
+            glvColumn2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnLabel";
             glvColumn2.Width = 120;
-            glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.EmbeddedComboBox;
-            glvColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.OnDoubleClick;
+            glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
+            glvColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn3.ImageIndex = -1;
             glvColumn3.Name = "ColumnType";
             glvColumn3.Width = 90;
             glvColumn4.CheckBoxAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            glvColumn4.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.EmbeddedComboBox;
-            glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.OnDoubleClick;
+            glvColumn4.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
+            glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn4.ImageIndex = -1;
             glvColumn4.Name = "ColumnChannel";
-            glvColumn5.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.EmbeddedTextBox;
-            glvColumn5.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.OnDoubleClick;
+            glvColumn5.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
+            glvColumn5.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn5.ImageIndex = -1;
             glvColumn5.Name = "ColumnPhone";
-            glvColumn6.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.EmbeddedTextBox;
-            glvColumn6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.OnDoubleClick;
+            glvColumn6.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
+            glvColumn6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn6.ImageIndex = -1;
             glvColumn6.Name = "ColumnEmail";
             glvColumn6.Width = 120;
@@ -629,8 +629,8 @@ namespace ProsysPlus
             glvColumn8.ImageIndex = -1;
             glvColumn8.Name = "ColumnRemoteProgram";
             glvColumn8.Width = 118;
-            glvColumn9.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.EmbeddedTextBox;
-            glvColumn9.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.OnDoubleClick;
+            glvColumn9.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
+            glvColumn9.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn9.ImageIndex = -1;
             glvColumn9.Name = "Column Partition";
             glvColumn9.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.None;
@@ -646,7 +646,7 @@ namespace ProsysPlus
             glvColumn8,
             glvColumn9});
             this.glacialListViewFollowMe.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewFollowMe.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.TextboxEmbedded;
+            this.glacialListViewFollowMe.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewFollowMe, "glacialListViewFollowMe");
             this.glacialListViewFollowMe.DrawSortArrows = false;
             this.glacialListViewFollowMe.DrawToEnd = true;
@@ -1033,7 +1033,7 @@ namespace ProsysPlus
             this.glacialListViewRestoreEvents.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] {
             glvColumn10});
             this.glacialListViewRestoreEvents.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewRestoreEvents.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.TextboxEmbedded;
+            this.glacialListViewRestoreEvents.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewRestoreEvents, "glacialListViewRestoreEvents");
             this.glacialListViewRestoreEvents.DrawSortArrows = false;
             this.glacialListViewRestoreEvents.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
@@ -1148,7 +1148,7 @@ namespace ProsysPlus
             this.glacialListViewEvents.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] {
             glvColumn11});
             this.glacialListViewEvents.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewEvents.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.TextboxEmbedded;
+            this.glacialListViewEvents.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewEvents, "glacialListViewEvents");
             this.glacialListViewEvents.DrawSortArrows = false;
             this.glacialListViewEvents.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

@@ -757,7 +757,7 @@ namespace ProsysPlus
             gLVColumn4.Name = "ColumnMsNumber";
             gLVColumn4.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             gLVColumn5.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            gLVColumn5.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Click;
+            gLVColumn5.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             gLVColumn5.ImageIndex = -1;
             gLVColumn5.Name = "ColumnMsAccount";
             gLVColumn5.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.None;
@@ -769,7 +769,7 @@ namespace ProsysPlus
             gLVColumn4,
             gLVColumn5});
             this.glacialListViewMSAccounts.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewMSAccounts.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.NotFixed;
+            this.glacialListViewMSAccounts.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewMSAccounts, "glacialListViewMSAccounts");
             this.glacialListViewMSAccounts.DrawSortArrows = false;
             this.glacialListViewMSAccounts.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

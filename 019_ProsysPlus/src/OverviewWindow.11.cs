@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using GlacialComponents.Controls.GLUITree;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Reports;

@@ -1,6 +1,4 @@
 using GlacialComponents.Controls;
-using GlacialComponents.Controls.GLTreeList;
-using GlacialComponents.Controls.GLTreeList.Events;
 using ProsysPlus.Properties;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.Common;

@@ -843,8 +843,8 @@ namespace ProsysPlus
             var c = 0;
             foreach (var header in headers)
             {
-                var controlType = c == 0 ? GEmbeddedControlTypes.Label : GEmbeddedControlTypes.Edit;
-                var conditions = c == 0 ? GEmbeddedDisplayConditions.None : GEmbeddedDisplayConditions.WhenEditing;
+                var controlType = c == 0 ? GEmbeddedControlTypes.Label : GEmbeddedControlTypes.TextBox;
+                var conditions = c == 0 ? GEmbeddedDisplayConditions.None : GEmbeddedDisplayConditions.DoubleClick;
                 var width = 200;
                 var column = new GLVColumn
                 {

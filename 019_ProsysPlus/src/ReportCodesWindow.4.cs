@@ -360,7 +360,7 @@ namespace ProsysPlus
             glacialListViewEmergency.BorderStyle = BorderStyle.FixedSingle;
             glacialListViewEmergency.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn25, glvColumn26, glvColumn27 });
             glacialListViewEmergency.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewEmergency.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewEmergency.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewEmergency, "glacialListViewEmergency");
             glacialListViewEmergency.DrawSortArrows = false;
             glacialListViewEmergency.ForeColor = Color.FromArgb(51, 51, 51);
@@ -497,7 +497,7 @@ namespace ProsysPlus
             glacialListViewMainTroubles.CheckBoxImageList = null;
             glacialListViewMainTroubles.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn28, glvColumn29, glvColumn30 });
             glacialListViewMainTroubles.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewMainTroubles.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewMainTroubles.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewMainTroubles, "glacialListViewMainTroubles");
             glacialListViewMainTroubles.DrawSortArrows = false;
             glacialListViewMainTroubles.ForeColor = Color.FromArgb(51, 51, 51);
@@ -614,7 +614,7 @@ namespace ProsysPlus
             glacialListViewArmDisarmOther.BorderStyle = BorderStyle.FixedSingle;
             glacialListViewArmDisarmOther.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn31, glvColumn32, glvColumn33 });
             glacialListViewArmDisarmOther.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewArmDisarmOther.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewArmDisarmOther.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewArmDisarmOther, "glacialListViewArmDisarmOther");
             glacialListViewArmDisarmOther.DrawSortArrows = false;
             glacialListViewArmDisarmOther.ForeColor = Color.FromArgb(51, 51, 51);
@@ -709,7 +709,7 @@ namespace ProsysPlus
             glacialListViewArmDisarmUsers.BorderStyle = BorderStyle.FixedSingle;
             glacialListViewArmDisarmUsers.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn34, glvColumn35, glvColumn36, glvColumn37 });
             glacialListViewArmDisarmUsers.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewArmDisarmUsers.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewArmDisarmUsers.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewArmDisarmUsers, "glacialListViewArmDisarmUsers");
             glacialListViewArmDisarmUsers.DrawSortArrows = false;
             glacialListViewArmDisarmUsers.ForeColor = Color.FromArgb(51, 51, 51);
@@ -811,7 +811,7 @@ namespace ProsysPlus
             glacialListViewDetectorsOther.CheckBoxImageList = null;
             glacialListViewDetectorsOther.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn38, glvColumn39, glvColumn40 });
             glacialListViewDetectorsOther.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewDetectorsOther.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewDetectorsOther.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewDetectorsOther, "glacialListViewDetectorsOther");
             glacialListViewDetectorsOther.DrawSortArrows = false;
             glacialListViewDetectorsOther.ForeColor = Color.FromArgb(51, 51, 51);
@@ -901,7 +901,7 @@ namespace ProsysPlus
             glacialListViewDetectors.CheckBoxImageList = null;
             glacialListViewDetectors.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn41, glvColumn42, glvColumn43, glvColumn44, glvColumn45, glvColumn46, glvColumn47, glvColumn48, glvColumn49, glvColumn50, glvColumn51 });
             glacialListViewDetectors.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewDetectors.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewDetectors.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewDetectors, "glacialListViewDetectors");
             glacialListViewDetectors.DrawSortArrows = false;
             glacialListViewDetectors.ForeColor = Color.FromArgb(51, 51, 51);
@@ -1028,7 +1028,7 @@ namespace ProsysPlus
             glacialListViewMiscellanaeous.CheckBoxImageList = null;
             glacialListViewMiscellanaeous.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn52, glvColumn53, glvColumn54 });
             glacialListViewMiscellanaeous.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewMiscellanaeous.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewMiscellanaeous.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewMiscellanaeous, "glacialListViewMiscellanaeous");
             glacialListViewMiscellanaeous.DrawSortArrows = false;
             glacialListViewMiscellanaeous.ForeColor = Color.FromArgb(51, 51, 51);
@@ -1139,7 +1139,7 @@ namespace ProsysPlus
             glvColumn55.Width = 50;
             glacialListViewAccessories.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { glvColumn55 });
             glacialListViewAccessories.ContextMenuStrip = this.contextMenuStripGridBased;
-            glacialListViewAccessories.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Borderless;
+            glacialListViewAccessories.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(glacialListViewAccessories, "glacialListViewAccessories");
             glacialListViewAccessories.DrawSortArrows = false;
             glacialListViewAccessories.ForeColor = Color.FromArgb(51, 51, 51);

@@ -758,7 +758,7 @@ namespace ProsysPlus
 				gLVColumn4
 			});
 			this.glacialListViewZones.ContextMenuStrip = this.contextMenuStripGridBased;
-			this.glacialListViewZones.ControlStyle = GLVControlStyles.TextBox;
+			this.glacialListViewZones.ControlStyle = GLVControlStyles.SuperFlat;
 			componentResourceManager.ApplyResources(this.glacialListViewZones, "glacialListViewZones");
 			this.glacialListViewZones.DrawSortArrows = false;
 			this.glacialListViewZones.ForeColor = Color.FromArgb(51, 51, 51);

@@ -538,7 +538,7 @@ namespace ProsysPlus
             glvColumn2,
             glvColumn3});
             this.glacialListViewZones.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewZones.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Win2000;
+            this.glacialListViewZones.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP;
             this.glacialListViewZones.DrawSortArrows = false;
             this.glacialListViewZones.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.glacialListViewZones.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(208)))), ((int)(((byte)(212)))));

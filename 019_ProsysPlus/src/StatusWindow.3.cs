@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GlacialListView;
 using CDICommonLib;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GlacialComponents.Controls.GLTreeControl.Properties;
 using GlacialComponents.Controls.GlacialTreeList;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.CDI;

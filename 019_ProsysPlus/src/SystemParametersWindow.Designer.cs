@@ -2499,8 +2499,8 @@ namespace ProsysPlus
             resources.ApplyResources(glvColumn1, "glvColumn1");
             glvColumn1.Width = 40;
             GLVColumn glvColumn2 = new GLVColumn();
-            glvColumn2.EmbeddedControlType = GEmbeddedControlTypes.ECT_CheckBox;
-            glvColumn2.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.EDC_Always;
+            glvColumn2.EmbeddedControlType = GEmbeddedControlTypes.Custom;
+            glvColumn2.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.Always;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnPartition";
             resources.ApplyResources(glvColumn2, "glvColumn2");
@@ -2517,7 +2517,7 @@ namespace ProsysPlus
             glvColumn2,
             glvColumn3});
             this.glacialListViewPartitions.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CS_Default;
+            this.glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewPartitions.DrawSortArrows = false;
             this.glacialListViewPartitions.ForeColor = Color.FromArgb(51, 51, 51);
             this.glacialListViewPartitions.GridColor = Color.FromArgb(203, 208, 212);

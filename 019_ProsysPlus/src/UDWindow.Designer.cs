@@ -148,7 +148,7 @@ namespace ProsysPlus
 			glvColumnNo.Name = "ColumnNo";
 			glvColumnNo.Width = 45;
 			glvColumnPHone.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-			glvColumnPHone.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.OneClick;
+			glvColumnPHone.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 			glvColumnPHone.ImageIndex = -1;
 			glvColumnPHone.Name = "ColumnPHone";
 			glvColumnPHone.Width = 259;
@@ -156,7 +156,7 @@ namespace ProsysPlus
             glvColumnNo,
             glvColumnPHone});
 			this.glacialListViewPhone.ContextMenuStrip = this.contextMenuStripGridBased;
-			this.glacialListViewPhone.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.RichText;
+			this.glacialListViewPhone.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
 			resources.ApplyResources(this.glacialListViewPhone, "glacialListViewPhone");
 			this.glacialListViewPhone.DrawSortArrows = false;
 			this.glacialListViewPhone.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

@@ -938,7 +938,7 @@ namespace ProsysPlus
             glvColumn1.ImageIndex = -1;
             glvColumn1.Name = "ColumnNo";
             glvColumn1.Width = 40;
-            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Timer;
+            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
             glvColumn2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnlName";
@@ -964,7 +964,7 @@ namespace ProsysPlus
             glvColumn4,
             glvColumn5});
             this.glacialListViewVacations.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewVacations.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.EditSubItemClick;
+            this.glacialListViewVacations.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewVacations, "glacialListViewVacations");
             this.glacialListViewVacations.DrawSortArrows = false;
             this.glacialListViewVacations.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

@@ -113,25 +113,25 @@ namespace ProsysPlus
             resources.ApplyResources(glvColumn1, "glvColumn1");
             glvColumn1.Width = 40;
             glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EditOnFocus;
+            glvColumn2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "Column1stZone";
             resources.ApplyResources(glvColumn2, "glvColumn2");
             glvColumn2.Width = 140;
             glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EditOnFocus;
+            glvColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             glvColumn3.ImageIndex = -1;
             glvColumn3.Name = "Column2ndZone";
             resources.ApplyResources(glvColumn3, "glvColumn3");
             glvColumn3.Width = 140;
             glvColumn4.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EditOnFocus;
+            glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             glvColumn4.ImageIndex = -1;
             glvColumn4.Name = "ColumnTime";
             resources.ApplyResources(glvColumn4, "glvColumn4");
             glvColumn4.Width = 70;
             glvColumn5.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn5.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EditOnFocus;
+            glvColumn5.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             glvColumn5.ImageIndex = -1;
             glvColumn5.Name = "ColumnCorrelationType";
             resources.ApplyResources(glvColumn5, "glvColumn5");
@@ -143,7 +143,7 @@ namespace ProsysPlus
             glvColumn4,
             glvColumn5});
             this.glacialListViewZones.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewZones.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellSelect;
+            this.glacialListViewZones.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
             this.glacialListViewZones.DrawSortArrows = false;
             this.glacialListViewZones.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.glacialListViewZones.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(208)))), ((int)(((byte)(212)))));
