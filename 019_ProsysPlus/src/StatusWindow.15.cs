@@ -6,24 +6,49 @@ using System.Linq;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GLTreeControl.Properties;
 using GlacialComponents.Controls.GlacialTreeList;
+using TeldaNix.Configuration.Forms.Controls.Listview;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
+using TeldaNix.Configuration.Data.Controller;
+using TeldaNix.Configuration.Data.Device.BaseDevice.BaseDeviceHelper;
 
 using TeldaNix.Configuration.Forms.Controls.Security;
 using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.Forms.Controls.Security.DataGridViewPassword;
 using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data.Device.BaseDevice.BaseDeviceHelper.RioDefinitions;
 using TeldaNix.Configuration.Data.Authorization;
+using TeldaNix.Configuration.Forms.Controls.User;
+using TeldaNix.Configuration.Data.Sections;
+using TeldaNix.Configuration.Forms.Icon;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
-using Panel = System.Windows.Forms.Panel;
-using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace ProsysPlus
 {
 	public partial class StatusWindow
 	{
+		public StatusWindow()
+		{
+			InitializeComponent();
+			_screen_id = Guid.NewGuid();
+			this._moduleName = "Status Window " + _screen_id.ToString();
+			this._className = typeof( StatusWindow).Name;
+			label42.Text = string.Empty;
+			glacialTreeTroubles.AutoScrollingMode = GLTreeControlAutoScrollingMode.Disabled;
+			label2.Text = Res.STR_ZONE_STATUS;
+			label25.Text = Res.STR_PARTITION_STATUS;
+			labelDeviceClock.Text = Res.STR_DEVICE + " " + Res.STR_CLOCK + ":";
+
+			label2.BackColor = Constants.HEADER_COLOR;
+			label25.BackColor = Constants.HEADER_COLOR;
+			label36.BackColor=Constants.HEADER_COLOR;
+
+			label37.BackColor = Constants.HEADER_COLOR;
+		}
+
 		public StatusWindow(Device updateDevice, Manager cdi_manager) : this()
 		{
 			_cdi_manager = cdi_manager;
@@ -33,6 +58,11 @@ namespace ProsysPlus
 			AttachDevice(updateDevice, true);
 
 			InitializeControllersDevice();
+		}
+
+		public Guid ScreenId()
+		{
+			return _screen_id;
 		}
 
 
@@ -2228,6 +2258,10 @@ namespace ProsysPlus
 					}));
 		}
 
+		private void StatusWindow_Load(object sender, EventArgs e)
+		{
+		}
+
 		private void checkBoxKeypadExEn_CheckedChanged(object sender, EventArgs e)
 		{
 		}
@@ -2258,6 +2292,11 @@ namespace ProsysPlus
 			{
 				buttonStatusSetText(buttonStatusWaitChange.StateOn, Res.STR_COMPARE_WAITING);
 			}			
+		}
+
+		private void buttonServiceMode_Click(object sender, EventArgs e)
+		{
+			buttonStatusSetText(buttonStatusWaitChange.StateOff, Res.STR_COMPARE_WAITING);
 		}
 
 		/// <summary>
@@ -2368,6 +2407,11 @@ namespace ProsysPlus
 
 		private void StatusWindow_FormClosed(object sender, FormClosedEventArgs e)
 		{
+		}
+
+		private void toolStripMenuItemPartitionArmDisarm_Click(object sender, EventArgs e)
+		{
+
 		}
 
 		private void PartitionStatusFromDesign(object o)
