@@ -8,7 +8,7 @@ using CDICommonLib;
 
 namespace TeldaNix.Configuration.Forms.Controls.Security
 {
-    public class Led : Panel, ICDI 
+    public class Led : Panel, ICDI, IResize
     {
         private IContainer components = null;
         private Color _draw_color = Color.Lime;
@@ -16,6 +16,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         private Color _blink_color = Color.Transparent;
         private System.Timers.Timer _timer;
         private Boolean _blinked = false;
+        private tagElementSize _element_size = tagElementSize.Large;
 
         public Led() : base()
         {
@@ -74,6 +75,31 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         }
         public TagMultiDetectorType MultiDetectorType { get; set; }
 
+        /// <summary>
+        /// Picks the LED picture: Large, Medium (24) or Small. The control takes that picture's size.
+        /// </summary>
+        public tagElementSize ElementSize
+        {
+            get { return _element_size; }
+            set { _element_size = value; OnResize(EventArgs.Empty); this.Invalidate(); }
+        }
+
+        private Bitmap Picture
+        {
+            get
+            {
+                switch (_element_size)
+                {
+                    case tagElementSize.Medium:
+                        return TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LED_indicator_24;
+                    case tagElementSize.Small:
+                        return TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LED_indicator_s_tr;
+                    default:
+                        return TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LED_indicator_2;
+                }
+            }
+        }
+
         public Color BlinkColor 
         {
             get { return _blink_color; }
@@ -84,7 +110,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // Any requested size snaps back to the bitmap's size. Assigning the size it already
             // has raises no further resize.
-            Size = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LED_indicator_2.Size;
+            Size = Picture.Size;
             base.OnResize(eventargs);
         }
 
@@ -94,12 +120,14 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Graphics g = e.Graphics;
 
             // Draw the LED:
-            Rectangle r = new Rectangle(6, 5, 25, 27);
-            // The ellipse spans x 6 to 30 and y 5 to 31. It is filled before the unscaled bitmap
-            // is drawn over it, so the colour shows only where the image lets it through.
+            Bitmap picture = Picture;
+            Rectangle r = new Rectangle(6 * picture.Width / 32, 5 * picture.Height / 32, 25 * picture.Width / 32, 27 * picture.Height / 32);
+            // On the 32-pixel picture the ellipse spans x 6 to 30 and y 5 to 31; the smaller
+            // pictures scale it. It is filled before the unscaled bitmap is drawn over it, so the
+            // colour shows only where the image lets it through.
             g.FillEllipse(new SolidBrush(_draw_color), r);
 
-            g.DrawImageUnscaled(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LED_indicator_2, 0, 0);
+            g.DrawImageUnscaled(picture, 0, 0);
         }
 
         protected override void Dispose(bool disposing)
