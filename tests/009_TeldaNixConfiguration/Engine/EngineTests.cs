@@ -1,0 +1,60 @@
+using System.Collections;
+using System.Text;
+using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Engine.LogicLevel;
+using TeldaNix.Configuration.Services;
+using Xunit;
+
+namespace Tests.TeldaNixConfigurationTests.Engine
+{
+    /// <summary>
+    /// The packet rules the communication engine rests on: the CRC a reply carries after 0x17,
+    /// the STX/ETX frame, and the time format sent to the panel.
+    /// </summary>
+    public class EngineTests
+    {
+        private static string WithCrc(CRC crc, string text)
+        {
+            byte[] calc = null;
+            crc.CalculateCRC(Encoding.Default.GetBytes(text), ref calc);
+            // High byte first, as Var2Command writes it.
+            return text + HexEncoding.ToString(new[] { calc[1], calc[0] });
+        }
+
+        [Fact]
+        public void AReplyIsAcceptedOnlyWhenItsCrcMatchesItsText()
+        {
+            CRC crc = new CRC(null);
+            string reply = WithCrc(crc, "05ZONE=1\u0017");
+            byte[] carried = crc.GetCRCFromCommand(reply, tagProtocol.Agility);
+
+            Assert.True(crc.CRCCompare(Encoding.Default.GetBytes(reply), carried, tagProtocol.Agility));
+            string corrupted = "05ZONE=2" + reply.Substring(7);
+            Assert.False(crc.CRCCompare(Encoding.Default.GetBytes(corrupted), carried, tagProtocol.Agility));
+        }
+
+        [Fact]
+        public void TheFrameAddedOnSendIsTakenOffOnReceive()
+        {
+            HeaderTrailer frame = new HeaderTrailer();
+            string framed = frame.AddHeaderTrailer("05ZONE=1");
+            Assert.Equal("\u000205ZONE=1\u0003", framed);
+            Assert.Equal("05ZONE=1", frame.RemoveHeaderTrailer(framed));
+
+            ArrayList coded = frame.AddHeaderTrailer(new ArrayList { (byte)0x11, (byte)0x41 });
+            byte[] bytes = (byte[])coded.ToArray(typeof(byte));
+            Assert.Equal(new byte[] { 0x02, 0x11, 0x41, 0x03 }, bytes);
+            Assert.Equal(new byte[] { 0x11, 0x41 }, frame.RemoveHeaderTrailer(bytes));
+        }
+
+        [Theory]
+        [InlineData("1:30 PM", "13:30")]
+        [InlineData("12:05 AM", "00:05")]
+        [InlineData("12:05 PM", "12:05")]
+        [InlineData("7:05:09", "07:05:09")]
+        public void ApplicationTimesGoToThePanelIn24HourForm(string application, string device)
+        {
+            Assert.Equal(device, new Convertion().ApplicationTimeToDeviceTime(application));
+        }
+    }
+}
