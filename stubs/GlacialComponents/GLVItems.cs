@@ -357,11 +357,14 @@ namespace GlacialComponents.Controls.GlacialListView
             Control = control;
             Item = item;
             Column = column;
+            Text = item.SubItems[column].Text;
         }
 
         public Control Control { get; }
         public GLVItem Item { get; }
         public int Column { get; }
+        /// <summary>The cell's text as the editor opens.</summary>
+        public string Text { get; }
     }
 
     public delegate void GLVBeforeEditEventHandlerDelegate(object source, GLVBeforeEditEventArgs e);
