@@ -2425,7 +2425,7 @@ namespace TeldaNix.Configuration.Forms
 
         /// <param name="enabled"></param>
         /// <param name="controls"></param>
-        public void LockControls(bool enabled, System.Windows.Forms.Control[] controls)
+        public void LockControls(bool enabled, params System.Windows.Forms.Control[] controls)
         {
             // Grids are locked by making them read-only and removing their context menu, and they
             // are not recorded in _locked_controls. Every other control gets a TransparentLayer of
