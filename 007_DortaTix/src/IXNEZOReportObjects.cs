@@ -173,7 +173,7 @@ namespace DortaTix
             // LighSYSorProcessPlus. WiCom and WiComPlus set Wicom. Any other signature leaves both
             // false and takes the generic branches below.
             _panelDeviceSignature = (TagSignature)Enum.Parse(typeof(TagSignature), DeviceItem.Device.Signature);
-            if (_panelDeviceSignature == TagSignature.RP432 || _panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
+            if (_panelDeviceSignature == TagSignature.RP432 || _panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
             {
                 LighSYSorProcessPlus = true;
             }
@@ -431,7 +431,7 @@ namespace DortaTix
             VariantItem item = null;
             try
             {
-                if (_panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
+                if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
                 {
                     char[] delimiterChars = { ',' };
                     item = null;
@@ -523,7 +523,7 @@ namespace DortaTix
                     {
                         //get channel
                         string pChannel = string.Empty;
-                        if (_panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
+                        if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
                         {
                             //should return BT (Bus Type - Mini Module/Expender), CHANNEL, ADDRESS Decimal, ADDRESS Hex,
                             string value = bundle.GetItemValue("DTYPZ" + i).ToString().Trim();
@@ -783,7 +783,7 @@ namespace DortaTix
             string lastMesuredTime = "ZRSSITIM";
             Dictionary<string, VariantItem> rows = null;
 
-            if (_panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
+            if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
             {
                 rows = bundle.Items.FindAll(x => x.VariantName == "ZLBL" + index || x.VariantName == CommandsText.CommandZoneStatus + index || x.VariantName == "ZRRI" + index ||
                     x.VariantName == "ZRSSI" + index || x.VariantName == "DTYPZ" + index || x.VariantName == "DSPLRS" + index || x.VariantName == "DSPLVL" + index ||
@@ -810,7 +810,7 @@ namespace DortaTix
 
             string BusType = string.Empty;
             int pBusId = 0;
-            if (_panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
+            if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
             {
                 string value = GetItem(rows, "DTYPZ", index);
                 char[] delimiterChars = { ',' };
@@ -1235,7 +1235,7 @@ namespace DortaTix
 
                     // ProcessPlus uses the IP enable flag. LightSys and LightSysPlus use the IP
                     // card allocation in the bank, whose item must exist, or Value throws.
-                    if (_panelDeviceSignature == TagSignature.RP432MP)
+                    if (_panelDeviceSignature == TagSignature.RP512)
                     {
                         ipIsNotDisabled = IpIsNotDisabled(bundle); 
                     }
@@ -1465,7 +1465,7 @@ namespace DortaTix
             {
                 string m_accountsVariantName = string.Empty;
                 // The station account is read from a different variant on the Plus panels.
-                if (_panelDeviceSignature == TagSignature.RP432MP || _panelDeviceSignature == TagSignature.RP512)
+                if (_panelDeviceSignature == TagSignature.RP512 || _panelDeviceSignature == TagSignature.RP432MP)
                 {
                     m_accountsVariantName = "MSPRTACC1";
                 }
