@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Forms.Dialogs;
+using Xunit;
+
+namespace Tests.TeldaNixConfiguration.Forms
+{
+	// These make windows: run under xvfb-run, as the README's test command does.
+	public class DialogTests
+	{
+		private static Control Find(Form form, string name)
+		{
+			return form.Controls.Find(name, true).Single();
+		}
+
+		[Fact]
+		public void LoginRefusesABlankUserNameBeforeAskingTheDatabase()
+		{
+			AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Ralnotix);
+			using (var window = new LoginWindow("Configuration", null))
+			{
+				window.Show();
+				var userName = Find(window, "textBoxUID");
+
+				userName.Text = "   ";
+				Assert.False(window.ValidateChildren());
+
+				userName.Text = " Admin ";
+				Assert.True(window.ValidateChildren());
+				Assert.Equal("Admin", window.UserName);
+			}
+		}
+
+		[Fact]
+		public void InputboxEnablesOkOnlyWhileTheTrimmedTextIsNotEmpty()
+		{
+			using (var window = new InputboxWindow("  Zone 1 "))
+			{
+				var ok = Find(window, "buttonOK");
+				Assert.Equal("Zone 1", window.InputText);
+				Assert.True(ok.Enabled);
+
+				Find(window, "textBoxInput").Text = "   ";
+				Assert.False(ok.Enabled);
+			}
+		}
+
+		[Fact]
+		public void MessageBoxClosesItselfWithThePresetAnswerWhenTheCountdownEnds()
+		{
+			var result = ExMessageBox.Show("Connecting", "Configuration", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, 0, DialogResult.Retry);
+
+			Assert.Equal(DialogResult.Retry, result);
+		}
+	}
+}
