@@ -155,16 +155,16 @@ namespace SystemOrganizer
 
                 // The fallback runs only when Compact is the configured engine and its local
                 // database failed validation.
-                if (!dbCompactExists && tagDatabaseEngaineType == TagDatabaseEngaineType.CompactEdition)
+                if (!dbCompactExists && tagDatabaseEngaineType == TagDatabaseEngaineType.SqlCompactEdition)
                 {
-                    IDatabaseEngine candidateDatabaseEngineExpress = CheckDatabaseExists(TagDatabaseEngaineType.SQLExpress, ref dbCompactExists);
-                    LoggingClass.ApplLog.Information(string.Format("database SQLExpress {0} exists {1}", TagDatabaseEngaineType.SQLExpress.ToString(), dbCompactExists.ToString()), FunctionName(MethodBase.GetCurrentMethod().Name));
+                    IDatabaseEngine candidateDatabaseEngineExpress = CheckDatabaseExists(TagDatabaseEngaineType.SqlExpressEdition, ref dbCompactExists);
+                    LoggingClass.ApplLog.Information(string.Format("database SQLExpress {0} exists {1}", TagDatabaseEngaineType.SqlExpressEdition.ToString(), dbCompactExists.ToString()), FunctionName(MethodBase.GetCurrentMethod().Name));
                     if (dbCompactExists)
                     {
                         // The Express engine replaces the Compact one. The configuration is saved
                         // with SQLExpress for every database before the container reload.
                         candidateDatabaseEngine = candidateDatabaseEngineExpress;
-                        tagDatabaseEngaineType = TagDatabaseEngaineType.SQLExpress;//In case SQL Express DB present
+                        tagDatabaseEngaineType = TagDatabaseEngaineType.SqlExpressEdition;//In case SQL Express DB present
                         SwitchToSQLExpressDB();//Make this db candidate DBE on next operation
                         DatabaseEngineProvider.ReloadUnityContainer();
                     }
@@ -180,7 +180,7 @@ namespace SystemOrganizer
 
             #region Dalvelor point
 
-            AppPointTag appPointTag = AppPointTag.Commercial;
+            AppPointTag appPointTag = AppPointTag.Ralnotix;
 
             // Only an IsDalvelor value of "1" selects Dalvelor. A missing key or any other value
             // keeps Commercial.
@@ -297,7 +297,7 @@ namespace SystemOrganizer
 
             try
             {
-                result = SwitchToDB(TagDatabaseEngaineType.SQLExpress.ToString());
+                result = SwitchToDB(TagDatabaseEngaineType.SqlExpressEdition.ToString());
             }
             catch (Exception ex)
             {
@@ -317,7 +317,7 @@ namespace SystemOrganizer
 
             try
             {
-                result = SwitchToDB(TagDatabaseEngaineType.CompactEdition.ToString());
+                result = SwitchToDB(TagDatabaseEngaineType.SqlCompactEdition.ToString());
             }
             catch (Exception ex)
             {

@@ -458,7 +458,7 @@ namespace SystemOrganizer
         {
             // The SqlExpress checks look only at the audit store's box. When the main engine is
             // SqlExpress, every store box holds the same text, so this also covers that case.
-            if (comboBoxAuditEngine.Text == TagDataBaseEngaineType.SqlExpress.ToString())
+            if (comboBoxAuditEngine.Text == TagDataBaseEngaineType.SqlExpressEdition.ToString())
             {
                 // A null result here is taken to mean the SqlExpress instance is not installed,
                 // and saving stops.
@@ -523,7 +523,7 @@ namespace SystemOrganizer
                     panelEngineExtension.Enabled = false;
                     SetEngineForAllInstance(selectedEngine);
                     break;
-                case TagDatabaseEngaineType.SqlExpress:
+                case TagDatabaseEngaineType.SqlExpressEdition:
                     panelEngineExtension.Enabled = false;
                     SetEngineForAllInstance(selectedEngine);
 

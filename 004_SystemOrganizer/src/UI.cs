@@ -1,3 +1,5 @@
+using TeldaNix.Configuration.Settings;
+
 namespace SystemOrganizer
 {
 	using System;
@@ -29,9 +31,7 @@ namespace SystemOrganizer
 	using TeldaNix.Configuration.Database;
 	using TeldaNix.Configuration.Database.Link;
 	using TeldaNix.Configuration.Forms;
-	using TeldaNix.Configuration.Forms.ASyncUI;
 	using TeldaNix.Configuration.Forms.Dialogs;
-	using TeldaNix.Configuration.Settings;
 
 	/// <summary>
 	/// System Organizer UI windows
@@ -292,9 +292,9 @@ namespace SystemOrganizer
 
             switch (appPointTag)
             {
-                case AppPointTag.SystemOrganizerWindw:
+                case AppPointTag.Ralnotix:
                     break;
-                case AppPointTag.SettingDbInSqlConfigToolkit:
+                case AppPointTag.Dalvelor:
                     label18.Text = SystemOrganizer.Properties.Resources.DALVELOR_INSTALL_SQL_2005_TEXT;
                     break;
             }
@@ -453,14 +453,14 @@ namespace SystemOrganizer
 						// The connection page shown depends on the engine type. With any other
 						// type, no connection panel is made visible.
 						switch (_databaseEngaineType) {
-							case TagDatabaseEngaineType.SqlCompact3:
+							case TagDatabaseEngaineType.SqlCompactEdition:
 								panelSqlExpressEditionConnection.Visible = false;
 								panelSqlCompactEditionConnection.Visible = true;
 
 								panelSqlCompactEditionConnection.Dock = DockStyle.Fill;
 								panelSqlCompactEditionConnection.BringToFront();
 								break;
-							case TagDatabaseEngaineType.SqlExpress2:
+							case TagDatabaseEngaineType.SqlExpressEdition:
 								panelSqlCompactEditionConnection.Visible = false;
 								panelSqlExpressEditionConnection.Visible = true;
 
@@ -531,7 +531,7 @@ namespace SystemOrganizer
 
 			try {
 				switch (_databaseEngaineType) {
-					case TagDatabaseEngaineType.SqlCompact3:
+					case TagDatabaseEngaineType.SqlCompactEdition:
 						// For SqlCompact the data source is a full file path, and only its parent
 						// folder is shown. The file name always comes from the label.
 						var dataSource = (string)_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyDataSource);
@@ -545,11 +545,11 @@ namespace SystemOrganizer
 						// The file mode is always reset to the second entry, whatever mode is
 						// stored.
 						comboBoxSqlCompactEditionFileMode.SelectedIndex = 1;
-						rangedNumericSqlCompactEditionMaxDatabaseSize.Value = Convert.ToDecimal(_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyMaxDatabseSize));
+						rangedNumericSqlCompactEditionMaxDatabaseSize.Value = Convert.ToDecimal(_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyMaxDatabaseSize));
 						rangedNumericSqlCompactEditionMaxBufferSize.Value = Convert.ToDecimal(_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyMaxBufferSize));
-						checkBoxSqlCompactEditionEncryptDatabase.Checked = Convert.ToBoolean(_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyEncrypt));
+						checkBoxSqlCompactEditionEncryptDatabase.Checked = Convert.ToBoolean(_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyEncryptDatabase));
 						break;
-					case TagDatabaseEngaineType.SqlExpress2:
+					case TagDatabaseEngaineType.SqlExpressEdition:
 						// For SqlExpress, the server name and database name are read from separate
 						// properties. The DataSource property holds the database name.
 						comboBoxSqlExpressEditionServerName.Text = (string)_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyServerName);
@@ -590,12 +590,12 @@ namespace SystemOrganizer
 
 			try {
 				switch (_databaseEngaineType) {
-					case TagDatabaseEngaineType.SqlExpress2:
+					case TagDatabaseEngaineType.SqlExpressEdition:
 						// The data source box shows the server for SqlExpress and the file path
 						// for SqlCompact.
 						textBoxDataSource.Text = (string)_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyServerName);
 						break;
-					case TagDatabaseEngaineType.SqlCompact3:
+					case TagDatabaseEngaineType.SqlCompactEdition:
 						textBoxDataSource.Text = (string)_databaseEngine.GetConnectionProperty(ConnectionProperty.ConnectionPropertyDataSource);
 						break;
 					// With no usable engine, database initialization is disabled.
@@ -603,7 +603,7 @@ namespace SystemOrganizer
 						textBoxDataSource.Text = TagDatabaseEngaineType.NoRelationshipFoundOrSetDefaultRelationshipName.ToString();
 						buttonInitializeDatabase.Enabled = false;
 						break;
-					case TagDatabaseEngaineType.None:
+					case TagDatabaseEngaineType.Unknown:
 						textBoxDataSource.Text = SystemOrganizer.Properties.Resources.DATABASE_NOT_CONFIGURED;
 						buttonInitializeDatabase.Enabled = false;
 						break;
@@ -769,10 +769,10 @@ namespace SystemOrganizer
 				SaveConnectionString();
 
 				switch (_databaseEngaineType) {
-					case TagDatabaseEngaineType.SqlCompact3:
+					case TagDatabaseEngaineType.SqlCompactEdition:
 						_connectionDatabseConfiguration.SqlCompactEditionConnectionString = _databaseEngine.ConnectionStringValue;
 						break;
-					case TagDatabaseEngaineType.SqlExpress2:
+					case TagDatabaseEngaineType.SqlExpressEdition:
 						_connectionDatabseConfiguration.SqlExpressEditionConnectionString = _databaseEngine.ConnectionStringValue;
 						break;
 				}
@@ -881,7 +881,7 @@ namespace SystemOrganizer
 					// display. Any other choice changes the stored type but keeps the previous
 					// engine. The engine is created first because the new LocalSystem is built on
 					// it.
-					if (_databaseEngaineType == TagDatabaseEngaineType.SqlCompact3 || _databaseEngaineType == TagDatabaseEngaineType.SqlExpress2) {
+					if (_databaseEngaineType == TagDatabaseEngaineType.SqlCompactEdition || _databaseEngaineType == TagDatabaseEngaineType.SqlExpressEdition) {
 						_RalnotixLoggingClass.ApplLog.Information("Selected DB type = " + _databaseEngaineType, FunctionName(MethodBase.GetCurrentMethod().Name));
 						// Refresh engine
 						_databaseEngine = DatabaseEngineProvider.GetDatabaseEngineInstance(_databaseEngaineType);
@@ -923,7 +923,7 @@ namespace SystemOrganizer
 
 			// The audit entry is written only after the language has been saved.
 			if (_languageInfo.Save()) {
-				JoinAudit(TagAuditAction.LanguageSelect, _languageInfo);
+				JoinAudit(TagAuditAction.LanguageChange, _languageInfo);
 
 				ExMessageBox.Show(SystemOrganizer.Properties.Resources.LANGUAGE_APPLY_CHANGES_TEXT, SystemOrganizer.Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			} else {
@@ -1097,7 +1097,7 @@ namespace SystemOrganizer
                 // calls. Only the engine's own string is restored at the end.
                 SaveConnectionString();
 
-                if (_databaseEngaineType == TagDatabaseEngaineType.SqlExpress2)
+                if (_databaseEngaineType == TagDatabaseEngaineType.SqlExpressEdition)
                 {
                     // The database name counts only when wrapped in square brackets, and the
                     // brackets are stripped. For example, "[MainDb]" has length 8 and Substring(1,
@@ -1214,15 +1214,15 @@ namespace SystemOrganizer
 
             switch (_databaseEngaineType)
             {
-                case TagDatabaseEngaineType.SqlCompact3:
+                case TagDatabaseEngaineType.SqlCompactEdition:
                     _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyDataSource, Path.Combine(textBoxSqlCompactEditionDatabaseLocation.Text, labelSqlCompactEditionDatabaseName.Text));
                     _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyPassword, textBoxSqlCompactEditionPassword.Text);
                     _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyFileMode, comboBoxSqlCompactEditionFileMode.Text);
-                    _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyMaxDatabseSize, rangedNumericSqlCompactEditionMaxDatabaseSize.Value);
+                    _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyMaxDatabaseSize, rangedNumericSqlCompactEditionMaxDatabaseSize.Value);
                     _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyMaxBufferSize, rangedNumericSqlCompactEditionMaxBufferSize.Value);
-                    _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyEncrypt, checkBoxSqlCompactEditionEncryptDatabase.Checked);
+                    _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyEncryptDatabase, checkBoxSqlCompactEditionEncryptDatabase.Checked);
                     break;
-                case TagDatabaseEngaineType.SqlExpress2:
+                case TagDatabaseEngaineType.SqlExpressEdition:
                     _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyServerName, comboBoxSqlExpressEditionServerName.Text);
                     _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyDataSource, textBoxSqlExpressEditionDatabaseName.Text);
                     _databaseEngine.SetConnectionProperty(ConnectionProperty.ConnectionPropertyPassword, textBoxSqlExpressEditionPassword.Text);
