@@ -39,7 +39,7 @@ namespace Tests.SystemOrganizerTests
 			var configuration = ConnectionDatabseConfiguration.Read();
 			configuration.SqlCompactEditionConnectionString = "Data Source=" + DatabaseFile + ";Max Database Size=4090;Max Buffer Size=1024";
 			configuration.Save();
-			_confirm.Tick += (sender, e) => Application.OpenForms.OfType<ExMessageBox>().ToList().ForEach(box => box.Close());
+			_confirm.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(box => box is ExMessageBox || box is UserChooseWindow).ToList().ForEach(box => box.Close());
 			_confirm.Start();
 		}
 
@@ -114,6 +114,22 @@ namespace Tests.SystemOrganizerTests
 			Assert.Equal("Administrators", engine.GroupEnumeration().Single().Name);
 			Assert.Single(engine.UserEnumeration());
 			Assert.Contains(DatabaseFile, ConnectionDatabseConfiguration.Read().SqlCompactEditionConnectionString);
+		}
+
+		[Fact]
+		public void ClosingTheExistingDatabaseChoiceLeavesTheDatabaseAsItIs()
+		{
+			Initialise();
+			DatabaseEngineProvider.UserInstance.Add(1, "installer", "secret", "Installer", string.Empty, false);
+
+			using (var ui = OpenMainWindow(TagDatabaseEngaineType.SqlCompactEdition))
+			{
+				// The choice window opens because the database exists; closed, it answers Cancel.
+				Call(ui, "buttonInitializeDatabase_Click", null, EventArgs.Empty);
+				Assert.Equal(string.Empty, Control<TextBox>(ui, "textBoxInitilazeMessage").Text);
+			}
+
+			Assert.Equal(2, new SqlCompactEdition.DatabaseEngine("Data Source=" + DatabaseFile).UserEnumeration().Count);
 		}
 
 		[Fact]
