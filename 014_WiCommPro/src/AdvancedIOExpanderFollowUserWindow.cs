@@ -18,6 +18,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using WiCommPro.Globals;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace WiCommPro
 {

@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.Control;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Send2Panel;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data;
@@ -16,7 +14,6 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using System.Reflection;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Forms.Article;
-using TeldaNix.Configuration.Common.Extentions;
 
 namespace WiCommPro
 {

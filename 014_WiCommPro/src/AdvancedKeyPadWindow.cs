@@ -17,6 +17,9 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using WiCommPro.Properties;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Panel = System.Windows.Forms.Panel;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 namespace WiCommPro
 {

@@ -10,10 +10,8 @@ using CDICommonLib;
 namespace WiCommPro
 {
     using TeldaNix.Configuration.BaseClass;
-    using TeldaNix.Configuration.Classes;
     using TeldaNix.Configuration.Common;
     using TeldaNix.Configuration.Forms;
-    using TeldaNix.Configuration.Forms.Controls.Security.CDI;
     using TeldaNix.Configuration.Forms.Controls.Security.Default;
     using TeldaNix.Configuration.Services;
     using TeldaNix.Configuration.Services.Parsers;
@@ -21,16 +19,11 @@ namespace WiCommPro
     using TeldaNix.Configuration.Data.Audit;
     using TeldaNix.Configuration.Data.Audit.Additional;
     using TeldaNix.Configuration.Data.Authorization;
-    using TeldaNix.Configuration.Data.Connections;
     using TeldaNix.Configuration.Data.CDI;
     using TeldaNix.Configuration.Data.Device;
-    using TeldaNix.Configuration.Data.Device.Definitions;
-    using TeldaNix.Configuration.Data.Device.History;
-    using TeldaNix.Configuration.Data.Event;
-    using TeldaNix.Configuration.Data.Settings;
-    using TeldaNix.Configuration.Data.Versions;
     using TeldaNix.Configuration.Engine;
     using TeldaNix.Configuration.Forms.Controls;
+    using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
     /// <remarks >
     /// הגדרות סירנות משודרג

@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Dialogs;
 using Authorization = TeldaNix.Configuration.Data.Authorization;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace WiCommPro
 {

@@ -9,12 +9,12 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.History;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace WiCommPro
 {

@@ -22,6 +22,9 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Panel = System.Windows.Forms.Panel;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 namespace WiCommPro
 {

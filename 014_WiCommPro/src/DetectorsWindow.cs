@@ -14,7 +14,6 @@ using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
-using TeldaNix.Configuration.Forms.Printing;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;

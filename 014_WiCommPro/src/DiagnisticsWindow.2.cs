@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using WiCommPro.Properties;
 using GlacialComponents.Controls;
-using GlacialComponents.Controls.GLColumn;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Common;
@@ -19,11 +18,10 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Configuration.Common.Interface;
-using TeldaNix.Configuration.Data.Reporting.Engine;
 
 using System.Net.NetworkInformation;
-using TeldaNix.Configuration.CommunicationModule;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 
 #endregion

@@ -6,7 +6,6 @@ using Common = TeldaNix.Configuration.Common;
 using Device = TeldaNix.Configuration.Data.Device;
 using Data = TeldaNix.Configuration.Data;
 using Communication  = TeldaNix.Configuration.Data.Connectivity;
-using Database = TeldaNix.Configuration.Data.DB;
 using TeldaNix.Configuration.Services;
 using Engine = TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms.Controls;

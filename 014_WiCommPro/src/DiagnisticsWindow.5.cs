@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
 
-using TeldaNix.Configuration.BusinessUI;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.CDI;

@@ -1,13 +1,7 @@
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.GuiManager;
-using TeldaNix.Configuration.Communication;
-using TeldaNix.Configuration.Tools;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Windows;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Command;
-using TeldaNix.Configuration.Monitor;
 
 namespace WiCommPro
 {

@@ -15,21 +15,14 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms.Controls.Security;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Data.Command;
-using TeldaNix.Configuration.Common.CommandModifier;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Security.Cryptography;
-using TeldaNix.CommLib;
 using WiCommPro.Globals;
-using WiCommPro.Controllers;
-using WiCommPro.Common;
 using TeldaNix.Configuration.Data.Authorization;
-using CdiCommonClasses;
-using static CdiCommonClasses.Common;
-using CdiCommonClasses.LogUtils;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace WiCommPro
 {

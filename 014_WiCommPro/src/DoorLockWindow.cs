@@ -21,12 +21,11 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.Collectors;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Configuration.Services.Validators;
 using TeldaNix.Configuration.Data.CDI;
 using System.Reflection;
 using System.Resources;
+using Panel = System.Windows.Forms.Panel;
 
 namespace WiCommPro
 {

@@ -14,7 +14,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Arguments;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audio;
@@ -30,7 +29,6 @@ using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Reports;
 using TeldaNix.Configuration.Reports.Data;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.CDI;
 
 using Glacial = GlacialComponents.Controls;
 

@@ -1830,7 +1830,7 @@ namespace WiCommPro
             get { return tagAutoReceive.All; }
         }
        
-        public void SetConnectivity(Manager communication_manager, ClientItem clientItem)
+        public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
         {
             
         }

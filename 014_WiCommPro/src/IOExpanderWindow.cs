@@ -542,11 +542,11 @@ namespace WiCommPro
 									case IOEXP_OUTPUT_TYPE_ZONE:
 										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputActivation(iDetectorIndex + 1)));
 										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputDeactivation(iDetectorIndex + 1)));
-										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.tagOutputZoneLocation.One)));
-										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.tagOutputZoneLocation.Two)));
-										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.tagOutputZoneLocation.Three)));
-										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.tagOutputZoneLocation.Four)));
-										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.tagOutputZoneLocation.Five)));
+										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.TagOutputZoneLocation.One)));
+										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.TagOutputZoneLocation.Two)));
+										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.TagOutputZoneLocation.Three)));
+										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.TagOutputZoneLocation.Four)));
+										bundle.Add(_assistant.Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(iDetectorIndex + 1, VariantNames.TagOutputZoneLocation.Five)));
 										break;
 									default:
 										break;
@@ -1318,11 +1318,11 @@ namespace WiCommPro
 				{
 					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandPartition(i + 1)));
 					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandUser(i + 1)));
-					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.One)));
-					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Two)));
-					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Three)));
-					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Four)));
-					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Five)));
+					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.One)));
+					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Two)));
+					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Three)));
+					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Four)));
+					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Five)));
 				}
 			}
 
@@ -1763,11 +1763,11 @@ namespace WiCommPro
 						// outputs.
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputPattern(wiredOutputs + i + 1), DropDownResourceManager.GetIoExpanderOutputPattern());
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputType(wiredOutputs + i + 1), DropDownResourceManager.GetIoExpanderOutputType());
-						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.One), complied_ddi_wired_zones);
-						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Two), complied_ddi_wired_zones);
-						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Three), complied_ddi_wired_zones);
-						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Four), complied_ddi_wired_zones);
-						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.tagOutputZoneLocation.Five), complied_ddi_wired_zones);
+						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.One), complied_ddi_wired_zones);
+						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Two), complied_ddi_wired_zones);
+						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Three), complied_ddi_wired_zones);
+						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Four), complied_ddi_wired_zones);
+						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Five), complied_ddi_wired_zones);
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputActivation(i + 1), DropDownResourceManager.GetFollowZoneOperation());
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputDeactivation(i + 1), DropDownResourceManager.GetFollowZoneOperation());
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputActivation(i + 1), DropDownResourceManager.GetFollowPartitionOperation());

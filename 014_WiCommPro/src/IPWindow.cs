@@ -24,6 +24,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using WiCommPro.Properties;
+using Header = TeldaNix.Configuration.Forms.Controls.Header;
 
 namespace WiCommPro
 {

@@ -11,6 +11,7 @@ using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Services.Parsers;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
 using System.Reflection;
 
 namespace WiCommPro

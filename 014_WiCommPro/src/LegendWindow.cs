@@ -4,8 +4,10 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using CDICommonLib;
 using TeldaNix.Configuration.Forms;
+using TeldaNix.Configuration.Forms.Controls.Security;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
 using TeldaNix.Configuration.Data.Device;
+using Panel = System.Windows.Forms.Panel;
 
 namespace WiCommPro
 {

@@ -27,6 +27,8 @@ using BaseClass = TeldaNix.Configuration.BaseClass;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Forms.Article.Screen;
 using Manager = TeldaNix.Configuration.Data.Connectivity.Manager;
+using Header = TeldaNix.Configuration.Forms.Controls.Header;
+using Panel = System.Windows.Forms.Panel;
 
 namespace WiCommPro
 {
@@ -75,7 +77,7 @@ namespace WiCommPro
 		private Guid _screen_id;
 		private Device _device;
 		private Assistant _assistant;
-		private tagReportCodesCommunicationFormat _format;
+		private TagReportCodesCommunicationFormat _format;
 		private bool Online;
 		private bool _editable;
 		private decimal DeviceVer;
@@ -92,7 +94,7 @@ namespace WiCommPro
 
 		public MSWindow()
 		{
-			_format = tagReportCodesCommunicationFormat.CID;
+			_format = TagReportCodesCommunicationFormat.CID;
 			_screen_id = Guid.NewGuid();
 			_device = null;
 			_assistant = new Assistant();
@@ -1721,10 +1723,10 @@ namespace WiCommPro
 			switch (RCFormat)
 			{
 				case MS_FORMAT_CID:
-					_format = tagReportCodesCommunicationFormat.CID;
+					_format = TagReportCodesCommunicationFormat.CID;
 					break;
 				case MS_FORMAT_SIA:
-					_format = tagReportCodesCommunicationFormat.SIA;
+					_format = TagReportCodesCommunicationFormat.SIA;
 					break;
 			}
 		}

@@ -1,3 +1,4 @@
+using TeldaNix.Configuration.Common;
 namespace WiCommPro
 {
     public partial class OverviewWindow : TeldaNix.Configuration.Forms.Controls.FormEx, TeldaNix.Configuration.Common.IScreen, TeldaNix.Configuration.Common.IWindowIdentifier

@@ -9,35 +9,17 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Loader;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
-using TeldaNix.Configuration.Forms.Controls.Security.WiComm;
-using TeldaNix.Configuration.Forms.Enums;
-using TeldaNix.Configuration.Forms.Mapper;
-using TeldaNix.Configuration.Forms.Modal;
 using TeldaNix.Configuration.Network;
-using TeldaNix.Configuration.Security.AccessoryItems;
-using TeldaNix.Configuration.Security.CommonGroup;
-using TeldaNix.Configuration.Security.ProGroup;
-using TeldaNix.Configuration.Security.WiComm;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.Formats;
 using TeldaNix.Configuration.Services.Parsers;
-using WiCommPro.Mappers;
 using WiCommPro.Properties;
-using WiCommPro.TabGroup;
 
 using CDICommonLib;
-using TeldaNix.Configuration.Forms.Modal.Security;
-using TeldaNix.Configuration.Forms.Modal.CommStr;
-using TeldaNix.Configuration.Forms.Controls.Security.CommStr;
-using TeldaNix.Configuration.Data.Properties;
-using TeldaNix.Configuration.Data.Converters;
-using TeldaNix.Configuration.Forms.Modal.Security.Enums;
 
 namespace WiCommPro
 { 
@@ -978,7 +960,7 @@ namespace WiCommPro
         /// This must be called before accessories are generated. Until it is,
         /// GenerateControlBySerialNumber returns null for every serial.
         /// </summary>
-        public void SetCdi(Manager cdi_manager)
+        public void SetCdi(TeldaNix.Configuration.Data.CDI.Manager cdi_manager)
         {
             _cdi_manager = cdi_manager;
         }

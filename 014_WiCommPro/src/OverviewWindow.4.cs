@@ -10,14 +10,10 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.Items;
-using TeldaNix.Configuration.Data.Device.Items.Pins;
-using TeldaNix.Configuration.Data.Device.Pins;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Main.Constants;
 using WiCommPro;
 using WiCommPro.Properties;
 using Control = System.Windows.Forms.Control;
@@ -26,23 +22,6 @@ namespace WiCommPro
 {
     public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier
     {
-        private Assistant _assistant;
-        private LegendWindow _legend_win;
-        /// <summary>
-        /// Firmware version of the connected panel, compared against each command's version rule in
-        /// VersionEnable.
-        /// </summary>
-        private decimal DeviceVer;
-        private static RalnotixLoggingClass _RalnotixLoggingClass;
-        private List<Control> _containers_Detectors;
-        private List<Control> _containers_Sirens;
-        private List<Control> _containers_keyfobs;
-        private List<Control> _containers_keypads;
-        private List<Control> _container_io;
-        private List<Control> _containers_Doors_Lock;
-        private List<Control> _containers_Repeaters;
-        private BankStorage _bank;
-        private IContainer components;
 
         /// <summary>
         /// Builds or reuses the icon for detector slot index (1-based) and places it as the only

@@ -1,14 +1,10 @@
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Common.Utilities;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using TeldaNix.Wicomm;
-using TeldaNix.Configuration.Forms.Controls.SmallKeypad;
 using System.Xml.Serialization;
 
 namespace WiCommPro

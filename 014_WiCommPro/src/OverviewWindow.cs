@@ -7,19 +7,12 @@ using System.Windows.Forms;
 
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Services.WiCommPro;
-using TeldaNix.Configuration.Services.Impact;
-using TeldaNix.Configuration.Addons;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.Connectivity;
 using CDICommonLib;
-using CDICommonLib.CDI;
-using CDICommonLib.Context;
-using CDICommonLib.Serilizer;
-using TeldaNix.Configuration.Tools;
 
 namespace WiCommPro
 {

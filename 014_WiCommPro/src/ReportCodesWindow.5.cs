@@ -8,17 +8,15 @@ using GlacialComponents.Controls.GLVCommon;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Structures;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Interface;
-using TeldaNix.Configuration.Protocols.ITv3;
 using TeldaNix.Configuration.Services;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 #endregion
 
@@ -568,10 +566,10 @@ namespace WiCommPro
             // so CID must stay at entry 0 and SIA at entry 1 of that list.
             switch (_format)
             {
-                case tagReportCodesCommunicationFormat.CID:
+                case TagReportCodesCommunicationFormat.CID:
                     ms_index = 0;
                     break;
-                case tagReportCodesCommunicationFormat.SIA:
+                case TagReportCodesCommunicationFormat.SIA:
                     ms_index = 1;
                     break;
                 default:

@@ -9,16 +9,11 @@ namespace WiCommPro
     using GlacialComponents.Controls.GlacialTreeList;
     using GlacialComponents.Controls.GLVCommon;
     using GlacialComponents.Controls.GlacialListView;
-    using GlacialComponents.Controls.GLVEmbededControls;
     using TeldaNix.Configuration.Common;
     using TeldaNix.Configuration.Forms;
     using TeldaNix.Configuration.Forms.Controls;
 
-    using TeldaNix.Serial;
-    using TeldaNix.Serial.Alarm.PROTO;
     using System.Collections.Generic;
-    using TeldaNix.Serial.Common;
-    using TeldaNix.Configuration.DataStructure;
 
     public partial class ReportCodesWindow : FormEx, IPopup
     {

@@ -1,11 +1,7 @@
-using CDIGeneral;
 using GlacialComponents.Controls;
-using GlacialComponents.Controls.GLControls;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controller;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Event_Filter_Settings;
 using TeldaNix.Configuration.Services;
 using System.Windows.Forms;
 

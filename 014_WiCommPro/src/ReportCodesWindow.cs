@@ -11,7 +11,6 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Helper.CDI;
 
 namespace WiCommPro
 {
@@ -268,7 +267,7 @@ namespace WiCommPro
         /// </summary>
         private static TeldaNix.Configuration.BaseClass.RalnotixLoggingClass _RalnotixLoggingClass;
         private Assistant _assistant;
-        private tagReportCodesCommunicationFormat _format;
+        private TagReportCodesCommunicationFormat _format;
         private IScreen _parent_ui;
         private bool _online;
         private bool _editable;
@@ -434,7 +433,7 @@ namespace WiCommPro
         #endregion
 
         #region constructors/initializers
-        public ReportCodesWindow(IScreen parent_ui, tagReportCodesCommunicationFormat format) : base()
+        public ReportCodesWindow(IScreen parent_ui, TagReportCodesCommunicationFormat format) : base()
         {
             _parent_ui = parent_ui;
             _assistant = new Assistant();
@@ -590,11 +589,11 @@ namespace WiCommPro
             int index = -1;
             switch (_format)
             {
-                case tagReportCodesCommunicationFormat.CID:
+                case TagReportCodesCommunicationFormat.CID:
                     index = MS_FORMAT_CID;
                     break;
 
-                case tagReportCodesCommunicationFormat.SIA:
+                case TagReportCodesCommunicationFormat.SIA:
                     index = MS_FORMAT_SIA;
                     break;
 

@@ -19,6 +19,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using WiCommPro.Globals;
 using WiCommPro.Properties;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Panel = System.Windows.Forms.Panel;
 
 namespace WiCommPro
 {

@@ -13,7 +13,6 @@ using TeldaNix.Configuration.Forms;
 using GlacialComponents.Controls.GlacialListView;
 using WiCommPro.Properties;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Services.Devices;
 using System.ComponentModel;
 using System.Drawing;
 

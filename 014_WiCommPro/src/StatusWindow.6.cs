@@ -13,18 +13,13 @@ namespace WiCommPro
     using TeldaNix.Configuration.Data.Authorization;
     using TeldaNix.Configuration.Data.CDI;
     using TeldaNix.Configuration.Data.Device;
-    using TeldaNix.Configuration.Drivers.Evolution.Lcd.Keypad;
     using TeldaNix.Configuration.Common;
-    using TeldaNix.Configuration.Drivers;
     using TeldaNix.Configuration.Forms;
     using TeldaNix.Configuration.Forms.Controls;
     using TeldaNix.Configuration.Forms.Dialogs;
-    using TeldaNix.Configuration.Data.Zones;
     using TeldaNix.Configuration.Engine;
     using TeldaNix.Configuration.Services;
     using TeldaNix.Configuration.Services.Parsers;
-    using TeldaNix.Configuration.Data.MapElements;
-    using WiCommPro.Controls;
 
     public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier
     {

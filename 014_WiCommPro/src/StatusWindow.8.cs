@@ -1,8 +1,4 @@
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Events;
-using TeldaNix.Configuration.Common.FaultPolling;
-using TeldaNix.Configuration.Common.Helpers;
-using TeldaNix.Configuration.Common.Version;
 using TeldaNix.Configuration.Forms.Controls;
 using System.Net.Sockets;
 using System.Windows.Forms;

@@ -17,6 +17,7 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using WiCommPro.Globals;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace WiCommPro
 {

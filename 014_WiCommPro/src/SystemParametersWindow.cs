@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
@@ -11,6 +10,8 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.BaseClass;
+using Panel = System.Windows.Forms.Panel;
+using TabControl = System.Windows.Forms.TabControl;
 
 namespace WiCommPro 
 {

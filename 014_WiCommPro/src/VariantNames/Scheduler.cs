@@ -1,5 +1,4 @@
 using System;
-using TeldaNix.Configuration.CrossCuttingConcerns.Resources;
 using TeldaNix.Configuration.Services;
 namespace WiCommPro.VariantNames
 {
@@ -14,7 +13,7 @@ namespace WiCommPro.VariantNames
         /// The key is laid out as "SC", then the day prefix, the status letter, the position digit
         /// and the index. For example, Start, First, index 3 gives "SC" + prefix + "S13".
         /// </summary>
-        public static string GetWeeklySchedule(int index, DayOfWeek day, tagSchedulerStatus status, tagSchedulerPosition position)
+        public static string GetWeeklySchedule(int index, DayOfWeek day, TagSchedulerStatus status, TagSchedulerPosition position)
         {
             string strIndex = index == Common.NoneIndex ? "(@INX@)" : index.ToString();
 
@@ -29,20 +28,20 @@ namespace WiCommPro.VariantNames
 
             switch (position)
             {
-                case tagSchedulerPosition.First:
+                case TagSchedulerPosition.First:
                     strPosition = "1";
                     break;
-                case tagSchedulerPosition.Second:
+                case TagSchedulerPosition.Second:
                     strPosition = "2";
                     break;
             }
 
             switch (status)
             {
-                case tagSchedulerStatus.Start:
+                case TagSchedulerStatus.Start:
                     strStatus = "S";
                     break;
-                case tagSchedulerStatus.End:
+                case TagSchedulerStatus.End:
                     strStatus = "E";
                     break;
             }
@@ -57,7 +56,7 @@ namespace WiCommPro.VariantNames
         /// Same layout as the weekly key, with "VAC" in place of the day. For example, End, Second,
         /// index 1 gives "SCVACE21".
         /// </summary>
-        public static string GetVactionSchedule(int index, tagSchedulerStatus status, tagSchedulerPosition position)
+        public static string GetVactionSchedule(int index, TagSchedulerStatus status, TagSchedulerPosition position)
         {
             string strIndex = index == Common.NoneIndex ? "(@INX@)" : index.ToString();
 
@@ -66,20 +65,20 @@ namespace WiCommPro.VariantNames
 
             switch (position)
             {
-                case tagSchedulerPosition.First:
+                case TagSchedulerPosition.First:
                     strPosition = "1";
                     break;
-                case tagSchedulerPosition.Second:
+                case TagSchedulerPosition.Second:
                     strPosition = "2";
                     break;
             }
 
             switch (status)
             {
-                case tagSchedulerStatus.Start:
+                case TagSchedulerStatus.Start:
                     strStatus = "S";
                     break;
-                case tagSchedulerStatus.End:
+                case TagSchedulerStatus.End:
                     strStatus = "E";
                     break;
             }
@@ -160,7 +159,7 @@ namespace WiCommPro.VariantNames
         /// Only status varies here: Start with index 4 gives "VACDATS4". Any other status gives
         /// "-".
         /// </summary>
-        public static string GetVactionData(int index, tagSchedulerStatus status)
+        public static string GetVactionData(int index, TagSchedulerStatus status)
         {
             string strIndex = index == Common.NoneIndex ? "(@INX@)" : index.ToString();
 
@@ -168,10 +167,10 @@ namespace WiCommPro.VariantNames
 
             switch (status)
             {
-                case tagSchedulerStatus.Start:
+                case TagSchedulerStatus.Start:
                     strStatus = "S";
                     break;
-                case tagSchedulerStatus.End:
+                case TagSchedulerStatus.End:
                     strStatus = "E";
                     break;
             }

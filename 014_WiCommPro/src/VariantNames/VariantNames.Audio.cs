@@ -1,6 +1,6 @@
 namespace WiCommPro.VariantNames
 {
-	using System;
+	using global::System;
 
 	/// <summary>
 	/// Key names for the panel's audio settings. Every member is static and returns a fixed string,

@@ -1,6 +1,6 @@
 namespace WiCommPro.VariantNames
 {
-	using System;
+	using global::System;
 
 	/// <summary>
 	/// Key names for the cloud connection settings. The Get members are properties despite their

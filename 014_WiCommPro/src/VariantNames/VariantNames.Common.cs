@@ -1,6 +1,6 @@
 namespace WiCommPro.VariantNames
 {
-	using System;
+	using global::System;
 
 	public class Common
 	{

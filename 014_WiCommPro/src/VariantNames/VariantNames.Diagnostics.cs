@@ -1,6 +1,6 @@
 namespace WiCommPro.VariantNames
 {
-	using System;
+	using global::System;
 
     /// <summary>
     /// Key names for diagnostic readings. The properties name single values, and the Get methods

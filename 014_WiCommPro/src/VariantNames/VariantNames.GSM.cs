@@ -1,6 +1,6 @@
 namespace WiCommPro.VariantNames
 {
-	using System;
+	using global::System;
 
 	/// <summary>
 	/// Key names for the GSM module settings. No member takes an index, and each returns one fixed

@@ -1,6 +1,6 @@
 namespace WiCommPro.VariantNames
 {
-	using System;
+	using global::System;
 
 	internal class IOExpander
 	{
@@ -98,7 +98,7 @@ namespace WiCommPro.VariantNames
 			return String.Format("ODACTV{0}", index);
 		}
 
-		public static String GetOutputExpandZone(Int32 index, tagOutputZoneLocation location)
+		public static String GetOutputExpandZone(Int32 index, TagOutputZoneLocation location)
 		{
 			if (index == WiCommPro.VariantNames.Common.NoneIndex)
 			{
