@@ -341,11 +341,11 @@ namespace Agility
                 //Linkage
                 this.Linkage(this.comboBoxActivation, Bank.GetItem(VariantNames.IOExpander.GetOutputActivation(_index + 1)));
                 this.Linkage(this.comboBoxDeactivation, Bank.GetItem(VariantNames.IOExpander.GetOutputDeactivation(_index + 1)));
-                this.Linkage(this.comboBox1Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, VariantNames.tagOutputZoneLocation.One)));
-                this.Linkage(this.comboBox2Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, VariantNames.tagOutputZoneLocation.Two)));
-                this.Linkage(this.comboBox3Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, VariantNames.tagOutputZoneLocation.Three)));
-                this.Linkage(this.comboBox4Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, VariantNames.tagOutputZoneLocation.Four)));
-                this.Linkage(this.comboBox5Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, VariantNames.tagOutputZoneLocation.Five)));
+                this.Linkage(this.comboBox1Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, WiCommPro.VariantNames.TagOutputZoneLocation.One)));
+                this.Linkage(this.comboBox2Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, WiCommPro.VariantNames.TagOutputZoneLocation.Two)));
+                this.Linkage(this.comboBox3Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, WiCommPro.VariantNames.TagOutputZoneLocation.Three)));
+                this.Linkage(this.comboBox4Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, WiCommPro.VariantNames.TagOutputZoneLocation.Four)));
+                this.Linkage(this.comboBox5Zone, Bank.GetItem(VariantNames.IOExpander.GetOutputExpandZone(_index + 1, WiCommPro.VariantNames.TagOutputZoneLocation.Five)));
 
             }
 
@@ -379,11 +379,11 @@ namespace Agility
 
             Group labels_group = new Group(StartGroupIndex++, this.Text);
 
-            labels_group.Add(start, new Filed(start++, this.label2, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.tagOutputZoneLocation.One)));
-            labels_group.Add(start, new Filed(start++, this.label3, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.tagOutputZoneLocation.Two)));
-            labels_group.Add(start, new Filed(start++, this.label4, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.tagOutputZoneLocation.Three)));
-            labels_group.Add(start, new Filed(start++, this.label5, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.tagOutputZoneLocation.Four)));
-            labels_group.Add(start, new Filed(start++, this.label6, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.tagOutputZoneLocation.Five)));
+            labels_group.Add(start, new Filed(start++, this.label2, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, WiCommPro.VariantNames.TagOutputZoneLocation.One)));
+            labels_group.Add(start, new Filed(start++, this.label3, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, WiCommPro.VariantNames.TagOutputZoneLocation.Two)));
+            labels_group.Add(start, new Filed(start++, this.label4, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, WiCommPro.VariantNames.TagOutputZoneLocation.Three)));
+            labels_group.Add(start, new Filed(start++, this.label5, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, WiCommPro.VariantNames.TagOutputZoneLocation.Four)));
+            labels_group.Add(start, new Filed(start++, this.label6, VariantNames.IOExpander.GetOutputExpandZone(VariantNames.Common.NoneIndex, WiCommPro.VariantNames.TagOutputZoneLocation.Five)));
 
 
             labels_group.Add(start, new Filed(start++, this.label1, VariantNames.IOExpander.GetOutputActivation(VariantNames.Common.NoneIndex)));
