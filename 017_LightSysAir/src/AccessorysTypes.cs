@@ -1,12 +1,7 @@
 using System;
-using CdiCommonLib.CommonUtils;
 using GlacialComponents.Controls.GlacialTreeList;
 using LightSysAir.AccessoriesRegularExpression;
-using LightSysAir.PublicVariables;
-using LightSysAir.Rs232;
-using TeldaNix.Configuration.Accessories;
 using TeldaNix.Configuration.Engine;
-using static GlacialComponents.Controls.GlacialTreeList.GLItem;
 
 namespace LightSysAir
 {

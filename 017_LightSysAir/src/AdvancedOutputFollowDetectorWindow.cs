@@ -1,3 +1,4 @@
+using Panel = System.Windows.Forms.Panel;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
@@ -16,10 +17,11 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
-using LightSysAir.Globals;
 using LightSysAir.Properties;
+using Resources = LightSysAir.Properties.Resources;
 
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 
 namespace LightSysAir
@@ -200,7 +202,7 @@ namespace LightSysAir
             //
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreFactory);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }
         }

@@ -1,3 +1,4 @@
+using Panel = System.Windows.Forms.Panel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -131,7 +132,7 @@ namespace LightSysAir
             if (control != null)
             {
                 // TransferArea
-                Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.M2Pc);
+                Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 this.FireRequestTransferEvent(bundle);
             }
         }
@@ -162,7 +163,7 @@ namespace LightSysAir
                 // and no bundle is requested.
                 if (this._assistant.ValidateChildren(control))
                 {
-                    Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.Pc2M);
+                    Bundle bundle = this._assistant.GenerateBandle(this, control, tagOperationDirection.Send);
 
                     // TransferArea
                     this.FireRequestTransferEvent(bundle);
@@ -195,9 +196,9 @@ namespace LightSysAir
                         // A WriteOnly field is offered for both receive and send. A
                         // MachineToPC_Readable field is offered for receive only, and a
                         // PcToMachine field for send only.
-                        canReceive = command.Traffic == tagTraffic.MachineToPC_Readable || command.Traffic == tagTraffic.WriteOnly;
+                        canReceive = command.Traffic == tagTraffic.Receive || command.Traffic == tagTraffic.All;
 
-                        canSend = command.Traffic == tagTraffic.PcToMachine || command.Traffic == tagTraffic.WriteOnly;
+                        canSend = command.Traffic == tagTraffic.Send || command.Traffic == tagTraffic.All;
 
                         // Any field that has a command behind it can be reset to defaults,
                         // whatever its traffic type.
@@ -244,14 +245,14 @@ namespace LightSysAir
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
             // Compare returns null rather than an empty list, so callers must check for null.
-            if (direction == tagOperationDirection.Compare) 
+            if (direction == tagOperationDirection.Verify) 
             { 
                 return null; 
             }
 
             List<VariantItem> collection = new List<VariantItem>();
 
-            if (direction == tagOperationDirection.M2Pc)
+            if (direction == tagOperationDirection.Receive)
             {
                 // When receiving, a voice module type of "NONE" means only the clock item is
                 // requested. Otherwise every item filtered for the Audio tab is read.
@@ -278,7 +279,7 @@ namespace LightSysAir
 
         public Registration Populate(BankStorage bank)
         {
-            return this.Populate(bank, false, tagPopulationDispatch.Initial);
+            return this.Populate(bank, false, tagPopulationDispatch.Load);
         }
 
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
@@ -457,7 +458,7 @@ namespace LightSysAir
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Screen; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus Status, List<object> Arguments)
@@ -484,7 +485,7 @@ namespace LightSysAir
         public tagAutoReceive AutoReceive
         {
             // Fields on this screen are never received automatically.
-            get { return tagAutoReceive.NoAuto; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -637,7 +638,7 @@ namespace LightSysAir
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Common; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         /// <summary>

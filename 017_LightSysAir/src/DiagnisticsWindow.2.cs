@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GlacialListView;
-using GlacialComponents.Controls.GLTree;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Connectivity;
@@ -14,7 +13,6 @@ using TeldaNix.Configuration.Forms.Article;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Data.Event;
 using TeldaNix.Configuration.Data;
 
 namespace LightSysAir
@@ -330,7 +328,7 @@ namespace LightSysAir
 
         public tagWindowStatus Status
         {
-            get { return (tagWindowStatus.Logical); }
+            get { return (tagWindowStatus.Operational); }
         }
 
         /// <summary>
@@ -343,28 +341,23 @@ namespace LightSysAir
             {
                 switch (operation)
                 {
-                    case tagOperationType.OnCalibrationWirelessReceiver:
+                    case tagOperationType.CalibrateWirelessReceiver:
                         CalibrationWirelessReceiverHandler(status, arguments);
                         break;
-                    case tagOperationType.panelSirenDiagnositc:
+                    case tagOperationType.SirenTest:
                         // Siren results are dropped silently when no siren diagnostic screen is
                         // open.
                         if (_sirenDiagnosticScreen != null)
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
                         break;
-                    case tagOperationType.panelSirenOSSRDiagnositc:
+                    case tagOperationType.SirenCalibrate:
                         if (_sirenDiagnosticScreen != null)
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
                         break;
-                    case tagOperationType.diagnosticRepeaterCalibration:
+                    case tagOperationType.CalibrateRepeater:
                         CalibrationRepeaterHandler(status, arguments);
                         break;
-                    // These five operations all share the bus accessories handler.
-                    case tagOperationType.DLRemote_MG_SMD:
-                    case tagOperationType.DLRemote_PIR:
-                    case tagOperationType.DLRemote_SD:
-                    case tagOperationType.TamperOnExpanders:
-                    case tagOperationType.BusAccessories:
+                    case tagOperationType.BusDetectorDiagnostic:
                         BusAccessoriesHandler(status, arguments);
                         break;
 
@@ -394,10 +387,10 @@ namespace LightSysAir
 
             switch (status)
             {
-                case tagPanelStatus.Finished:
+                case tagPanelStatus.Done:
                     _finished = true;
                     break;
-                case tagPanelStatus.Canceled:
+                case tagPanelStatus.Cancel:
                     _finished = false;
                     break;
             }
@@ -555,10 +548,10 @@ namespace LightSysAir
 
             switch (status)
             {
-                case tagPanelStatus.Finished:
+                case tagPanelStatus.Done:
                     _finished = true;
                     break;
-                case tagPanelStatus.Canceled:
+                case tagPanelStatus.Cancel:
                     _finished = false;
                     break;
             }
@@ -583,10 +576,10 @@ namespace LightSysAir
 
             switch (status)
             {
-                case tagPanelStatus.Finished:
+                case tagPanelStatus.Done:
                     _finished = true;
                     break;
-                case tagPanelStatus.Canceled:
+                case tagPanelStatus.Cancel:
                     _finished = false;
                     break;
             }
@@ -623,7 +616,7 @@ namespace LightSysAir
 
         public tagAutoReceive AutoReceive
         {
-            get { return (tagAutoReceive.Dialog); }
+            get { return (tagAutoReceive.OnlyOnceWithProgressBar); }
         }
 
         public void SetConnectivity(Manager communication_manager, ClientItem clientItem)
@@ -709,7 +702,7 @@ namespace LightSysAir
 
         public tagWindowIdentifier Identifier
         {
-            get { return (tagWindowIdentifier.None); }
+            get { return (tagWindowIdentifier.DeviceDataWindow); }
         }
         #endregion
 

@@ -8,20 +8,13 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Events;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
-using TeldaNix.Configuration.Helpers;
-using TeldaNix.Configuration.Parsers;
-using TeldaNix.Configuration.Parsers.Unified.Agility;
-using TeldaNix.Configuration.Parsers.Unified.Common;
 using TeldaNix.Configuration.Services;
-using LightSysAir.Controls;
 using LightSysAir.Properties;
-using SecurityCDILib;
-using DeviceType = TeldaNix.Configuration.Data.Device.DeviceType;
+using Resources = LightSysAir.Properties.Resources;
 
 namespace LightSysAir
 {
@@ -95,7 +88,7 @@ namespace LightSysAir
 				// so it is already set when the request's handlers run.
 				int pos = this.glListViewRepeater.Items.IndexOf(d);
 				this._repeaterNumber = pos;
-				var opp = tagOperationType.OP_TYPE_REPEATER_ONE_TEST_SEND_SAVE_RECEIVE_RESULT;
+				var opp = tagOperationType.CalibrateRepeater;
 				var arg = new List<object>();
 				arg.Add(pos);
 				FireRequestExecuteEvent(opp, arg);
@@ -108,7 +101,7 @@ namespace LightSysAir
 				// running.
 				if (result == DialogResult.Cancel)
 				{
-					FireRequestExecuteEvent(tagOperationType.OP_TYPE_STOP_OPERATION, null);
+					FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
@@ -176,7 +169,7 @@ namespace LightSysAir
 
 		void EnableDisableRemoteUpgradeScreen()
 		{
-			this.FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.ENABLE, true);
+			this.FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.Enabled, true);
 		}
 
 
@@ -187,7 +180,7 @@ namespace LightSysAir
 			{
 				// One upstream request to the central unit reads the five diagnostic items below
 				// together.
-				Bundle s = Bundle.Generate(this, (int)DeviceType.CENTRAL, (tagProtocol)DiagnosticsOperation.SINGLE_ITEM_DIRECTION_UPSTREAM, tagOperationDirection.UPSTREAM);
+				Bundle s = Bundle.Generate(this, (int)DeviceType.CENTRAL, (tagProtocol)DiagnosticsOperation.SINGLE_ITEM_DIRECTION_UPSTREAM, tagOperationDirection.Receive);
 				s.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelVersion));
 				s.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.MainBattery));
 				s.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelDecimalSerialNumber));

@@ -10,11 +10,9 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Systems;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.PanelComm;
 using TeldaNix.Configuration.Services;
 
 using LightSysAir.AccessoriesRegularExpression;
@@ -61,12 +59,12 @@ namespace LightSysAir
                             // The allocation is requested in its own bundle, fired before the
                             // states bundle. The states bundle is built from the allocation
                             // string, so that string has to be current first.
-                            Bundle requestBundle = Bundle.Generate(this, 6, tagProtocol.Local, tagOperationDirection.Upload);
+                            Bundle requestBundle = Bundle.Generate(this, 6, tagProtocol.LightSys, tagOperationDirection.Receive);
                             
                             requestBundle.Add(_screenBankStorage.GetItem(VariantNames.Zone.WirelessDetectorsAllocation));
                             FireRequestBundleEvent(requestBundle);
 
-                            Bundle statesBundle = Bundle.Generate(this, 2, tagProtocol.Local, tagOperationDirection.Upload);
+                            Bundle statesBundle = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                             // The stored allocation is trimmed before it is given to
                             // AllocationAccessory.
                             string aloc = _screenBankStorage.GetItem(VariantNames.Zone.WirelessDetectorsAllocation).Value.ToString().Trim() ;
@@ -114,14 +112,14 @@ namespace LightSysAir
                                 return;
                             }
                         }
-                        Bundle requestBundleKeyfobs = Bundle.Generate(this, 6, tagProtocol.Local, tagOperationDirection.Upload);
+                        Bundle requestBundleKeyfobs = Bundle.Generate(this, 6, tagProtocol.LightSys, tagOperationDirection.Receive);
                         // Here the allocation string is read before its request bundle is fired,
                         // so the slot filter below uses the value already in bank storage.
                         string alocKeyFobs = _screenBankStorage.GetItem(VariantNames.KeyFOB.Allocated).Value.ToString().Trim() ;
                         AllocationAccessory alocKeyFOBs = new AllocationAccessory();alocKeyFOBs.Value = alocKeyFobs ;
                         requestBundleKeyfobs.Add(_screenBankStorage.GetItem(VariantNames.KeyFOB.Allocated));
                         FireRequestBundleEvent(requestBundleKeyfobs);
-                        Bundle statesBundleKeyfobs = Bundle.Generate(this, 2, tagProtocol.Local, tagOperationDirection.Upload);
+                        Bundle statesBundleKeyfobs = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                         // The loop covers every keyfob slot the panel supports. Only allocated
                         // ones get signal level, RSSI and status requests.
                         for (int i = 0; i < _screenDevice.Panel.Quantities.KeyFOBs; i++)
@@ -156,10 +154,10 @@ namespace LightSysAir
                                     return;
                                 }
                             }
-                            Bundle requestBundleKeypad = Bundle.Generate(this, 6, tagProtocol.Local, tagOperationDirection.Upload);
+                            Bundle requestBundleKeypad = Bundle.Generate(this, 6, tagProtocol.LightSys, tagOperationDirection.Receive);
                             requestBundleKeypad.Add(_screenBankStorage.GetItem(VariantNames.Keypad.WirelessKeypadsAllocation));
                             FireRequestBundleEvent(requestBundleKeypad);
-                            Bundle statesBundleKeypad = Bundle.Generate(this, 2, tagProtocol.Local, tagOperationDirection.Upload);
+                            Bundle statesBundleKeypad = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                             string alocKeyPad = _screenBankStorage.GetItem(VariantNames.Keypad.WirelessKeypadsAllocation).Value.ToString().Trim() ;
                             AllocationAccessory alocKeypad = new AllocationAccessory();
                             alocKeypad.Value = alocKeyPad ;
@@ -415,7 +413,7 @@ namespace LightSysAir
         {
             try
             {
-                const tagOperationType OPERATION_TYPE = tagOperationType.TestingWirelessReceiverCalibration ;
+                const tagOperationType OPERATION_TYPE = tagOperationType.CalibrateWirelessReceiver ;
                 List<object> operationLogic = new List<object>();
                 // The constructor arguments are passed to the panel as given. The operation list
                 // holds only this one layer.
@@ -436,7 +434,7 @@ namespace LightSysAir
                 {
                     // Cancel sends an Abort so the panel stops calibrating, then tells the user.
                     // Every other dialog result ends here silently.
-                    this.FireRequestExecuteEvent(tagOperationType.Abort, null);
+                    this.FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                                       Properties.Resources.APP_TITLE,
                                       MessageBoxButtons.OK,
@@ -455,7 +453,7 @@ namespace LightSysAir
             {
                 // Only the receiver noise level, index 1, is requested. The result is shown
                 // through the Receiver case when the list is populated.
-                Bundle requestBudle = Bundle.Generate(this, 2, tagProtocol.Local, tagOperationDirection.Upload);
+                Bundle requestBudle = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                 requestBudle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GetWirelessReceiverNoiseLevel(1)));
                 FireRequestBundleEvent(requestBudle);
             }
@@ -550,7 +548,7 @@ namespace LightSysAir
             {
                 // The bundle is created and fired either way. When the GSM type does not match
                 // GSM2_TYPE_ALLOC, it is fired with no items.
-                Bundle requestBunle = Bundle.Generate(this, 3, tagProtocol.Local, tagOperationDirection.Upload);
+                Bundle requestBunle = Bundle.Generate(this, 3, tagProtocol.LightSys, tagOperationDirection.Receive);
                 // The stored GSM type is resolved through the assistant before it is compared, so
                 // a different GSM module type adds no diagnostic items.
                 if (_screenAssistant.GetBusDeviceType(_screenBankStorage.GetItem(VariantNames.GSM.GetType)) == GSM2_TYPE_ALLOC)
@@ -574,7 +572,7 @@ namespace LightSysAir
             {
                 // IP and Wi-Fi details are all requested together in one bundle. The response is
                 // spread out over the IP panel by the populate step.
-                Bundle requestBudle = Bundle.Generate(this, 3, tagProtocol.Local, tagOperationDirection.Upload);
+                Bundle requestBudle = Bundle.Generate(this, 3, tagProtocol.LightSys, tagOperationDirection.Receive);
                 requestBudle.Add(_screenAssistant.GetItem(VariantNames.IP.MACAddress));
                 requestBudle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.RealIPAddress));
                 requestBudle.Add(_screenAssistant.GetItem(VariantNames.IP.WifiSsid));

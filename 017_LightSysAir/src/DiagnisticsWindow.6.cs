@@ -11,10 +11,8 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Exceptions;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Wizard;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using LightSysAir.AccessoriesRegularExpression;
@@ -70,7 +68,7 @@ namespace LightSysAir
               }
             }
 
-            Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.sounder, (tagProtocol)tagProtocol.Cfg, (tagOperationDirection)tagOperationDirection.ReadFromPanel);
+            Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.sounder, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
 
             string validValues = _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value.ToString().Trim();
 
@@ -417,7 +415,7 @@ namespace LightSysAir
     {
       try
       {
-        Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.multieCom, (tagProtocol)tagProtocol.Cfg, (tagOperationDirection)tagOperationDirection.ReadFromPanel);
+        Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.multieCom, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
         Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PstnVersion));     
         FireRequestBundleEvent(Bundle);
       }
@@ -455,12 +453,12 @@ namespace LightSysAir
 
             // The allocation is requested through the diagnosticRepeater accessory before the
             // per-repeater bundle is built from that same allocation value.
-            Bundle refresh = Bundle.Generate(this, (int)tagAccessories.diagnosticRepeater, (tagProtocol)tagProtocol.Cfg, (tagOperationDirection)tagOperationDirection.ReadFromPanel);
+            Bundle refresh = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, (int)tagAccessories.diagnosticRepeater, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
             refresh.Add(_screenBankStorage.GetItem(VariantNames.Repeater.Allocated));
             FireRequestBundleEvent(refresh);
 
 
-            Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.repeater, (tagProtocol)tagProtocol.Cfg, (tagOperationDirection)tagOperationDirection.ReadFromPanel);
+            Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.repeater, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
 
             string validValues = _screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value.ToString().Trim();
 
@@ -629,23 +627,23 @@ namespace LightSysAir
         switch (wirelessDeviceType) { 
           case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeyfobs:
             busAccessoriesArgs = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.WirelessKeyfobStartDiagnostic);
-            tagOperationType = tagOperationType.DiagnosticWirelessKeyfobs;
+            tagOperationType = tagOperationType.BusDetectorDiagnostic;
             break;
           case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessZones:
             busAccessoriesArgs = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.WirelessZoneStartDiagnostic);
-            tagOperationType = tagOperationType.DiagnosticWirelessZones;
+            tagOperationType = tagOperationType.BusDetectorDiagnostic;
             break;
           case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeypad:
             busAccessoriesArgs = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.WirelessKeypadStartDiagnostic);
-            tagOperationType = tagOperationType.DiagnosticWirelessKeypad;
+            tagOperationType = tagOperationType.BusDetectorDiagnostic;
             break;
           case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessSiren:
             busAccessoriesArgs = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.WirelessSirenStartDiagnostic);
-            tagOperationType = tagOperationType.DiagnosticWirelessSiren;
+            tagOperationType = tagOperationType.BusDetectorDiagnostic;
             break;
           case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessRepeater:
             busAccessoriesArgs = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.WirelessRepeaterStartDiagnostic);
-            tagOperationType = tagOperationType.DiagnosticWirelessRepeater;
+            tagOperationType = tagOperationType.BusDetectorDiagnostic;
             break;
           default:
             break;
@@ -663,7 +661,7 @@ namespace LightSysAir
         // On Cancel, a CancelOperation request is sent before the user is warned.
         if (DialogResult.Cancel == dr)
         {
-          FireRequestExecuteEvent(tagOperationType.CancelOperation, null);
+          FireRequestExecuteEvent(tagOperationType.Cancel, null);
           ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
       }

@@ -1,17 +1,7 @@
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
-using TeldaNix.ConfigurationCore;
-using TeldaNix.ConfigurationCore.DataObjects;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Utils;
-using TeldaNix.Configuration.Forms.Exceptions;
-using TeldaNix.Configuration.Forms.EventModel;
-using TeldaNix.Configuration.Forms.Controls.TreeView.Constraints;
 using LightSysAir.Properties;
-using Utils = TeldaNix.ConfigurationCore.Utils;
-using TeldaNix.Configuration.Forms.Controls.TabControl;
-using TeldaNix.Configuration.Forms.Controls.Button;
-using TeldaNix.Configuration.Forms.Controls.Tree;
 
 namespace LightSysAir
 {

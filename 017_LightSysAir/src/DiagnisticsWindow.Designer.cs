@@ -64,7 +64,7 @@ namespace LightSysAir
             this.textBoxWifiMacAddress = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();
             this.labelWifiMacAddress = new System.Windows.Forms.Label();
             this.textBoxWifiRssi = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();
-            this.ledWifiConnectionStatus = new TeldaNix.Configuration.Forms.Controls.Security.Default.Led();
+            this.ledWifiConnectionStatus = new TeldaNix.Configuration.Forms.Controls.Security.Led();
             this.labelWifiConnectionStatus = new System.Windows.Forms.Label();
             this.labelWifiRssi = new System.Windows.Forms.Label();
             this.textBoxSsid = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();
@@ -588,9 +588,9 @@ namespace LightSysAir
             this.ledWifiConnectionStatus.Blink = false;
             this.ledWifiConnectionStatus.BlinkColor = System.Drawing.Color.Transparent;
             this.ledWifiConnectionStatus.BlinkRate = 500;
-            this.ledWifiConnectionStatus.ElementSize = CDICommonLib.tagElementSize.eSizeRegular;
+            this.ledWifiConnectionStatus.ElementSize = CDICommonLib.tagElementSize.Medium;
             resources.ApplyResources(this.ledWifiConnectionStatus, "ledWifiConnectionStatus");
-            this.ledWifiConnectionStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.eSingleDetector;
+            this.ledWifiConnectionStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.None;
             this.ledWifiConnectionStatus.Name = "ledWifiConnectionStatus";
             this.ledWifiConnectionStatus.StatusColor = System.Drawing.Color.Lime;
             // 
@@ -1053,7 +1053,7 @@ namespace LightSysAir
             glvColumn3.Name = "ColumnSignalLevel";
             glvColumn3.Width = 120;
             glvColumn4.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.MouseDown;
+            glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumn4.ImageIndex = -1;
             glvColumn4.Name = "ColumnCommunicationLevel";
             glvColumn4.Width = 200;
@@ -1062,12 +1062,12 @@ namespace LightSysAir
             glvColumn5.TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             glvColumn5.Width = 118;
             glvColumn6.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.MouseDown;
+            glvColumn6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumn6.ImageIndex = -1;
             glvColumn6.Name = "ColumnNoiseLevel";
             glvColumn6.Width = 200;
             glvColumn7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.MouseDown;
+            glvColumn7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumn7.ImageIndex = -1;
             glvColumn7.Name = "ColumnCalibrationButton";
             resources.ApplyResources(glvColumn7, "glvColumn7");
@@ -1084,7 +1084,7 @@ namespace LightSysAir
             glvColumn6,
             glvColumn7,
             glvColumn8});
-            this.glListViewRepeater.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.PopUp;
+            this.glListViewRepeater.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glListViewRepeater, "glListViewRepeater");
             this.glListViewRepeater.DrawSortArrows = false;
             this.glListViewRepeater.DrawToEnd = true;
@@ -1185,7 +1185,7 @@ namespace LightSysAir
             glvColumn11.Name = "ColumnSignalLevel";
             glvColumn11.Width = 120;
             glvColumn12.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn12.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.MouseDown;
+            glvColumn12.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumn12.ImageIndex = -1;
             glvColumn12.Name = "ColumnCommunicationLevel";
             glvColumn12.Width = 200;
@@ -1203,7 +1203,7 @@ namespace LightSysAir
             glvColumn13,
             glvColumn14});
             this.glListViewWirelessSiren.ContextMenuStrip = this.contextMenuStripGridSiren;
-            this.glListViewWirelessSiren.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.PopUp;
+            this.glListViewWirelessSiren.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glListViewWirelessSiren, "glListViewWirelessSiren");
             this.glListViewWirelessSiren.DrawSortArrows = false;
             this.glListViewWirelessSiren.DrawToEnd = true;
@@ -1414,7 +1414,7 @@ namespace LightSysAir
             glvColumn17.Name = "ColumnSignalLevel";
             glvColumn17.Width = 120;
             glvColumn18.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
-            glvColumn18.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.MouseDown;
+            glvColumn18.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumn18.ImageIndex = -1;
             glvColumn18.Name = "ColumnCommunicationLevel";
             glvColumn18.Width = 200;
@@ -1427,7 +1427,7 @@ namespace LightSysAir
             glvColumn17,
             glvColumn18,
             glvColumn19});
-            this.glListViewWireless.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.PopUp;
+            this.glListViewWireless.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glListViewWireless, "glListViewWireless");
             this.glListViewWireless.DrawSortArrows = false;
             this.glListViewWireless.DrawToEnd = true;

@@ -1,3 +1,4 @@
+using Panel = System.Windows.Forms.Panel;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -5,33 +6,18 @@ using GlacialComponents.Controls.GlacialListView;
 using System.ComponentModel;
 using Timer = System.Timers.Timer;
 using System.Diagnostics.CodeAnalysis;
-using GlacialComponents.Controls.GLTreeList;
 
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Constants;
-using TeldaNix.Configuration.Common.Enums;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.DynamicTask;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls.Security;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
-using TeldaNix.Configuration.Security;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Wrappers;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Utility;
-using TeldaNix.Configuration.GUI;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Forms.Controls.GLTreeListControl;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 
-using LightSysAir.Global;
-using LightSysAir.Globals;
-using LightSysAir.Globals.Commands;
-using LightSysAir.Globals.Popups;
-using LightSysAir.Globals.Popups.IpAccessTest;
-using LightSysAir.CommandDefinitions;
 
 using AccessoriesExpression = LightSysAir.AccessoriesRegularExpression.AccessoriesRegularExpression;
 namespace LightSysAir
@@ -807,7 +793,7 @@ namespace LightSysAir
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
             // Whatever ends up in result is dropped; use the ref overload to see it.
-            tagOperationResult result = tagOperationResult.success;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
         
@@ -815,7 +801,7 @@ namespace LightSysAir
         {
             // Transfer is not served here. Callers get null, not an empty list, and result keeps
             // its incoming value.
-            if (direction == tagOperationDirection.transfer)
+            if (direction == tagOperationDirection.SendTransaction)
             {
                 return null;
             }
@@ -824,13 +810,13 @@ namespace LightSysAir
 
             // Send reads from _screenAssistant, which Linkage fills. Every other non-transfer
             // direction reads from _firstOnceReceiveAssistant.
-            if (direction == tagOperationDirection.send)
+            if (direction == tagOperationDirection.Send)
             {
-                items = _screenAssistant.GetItems(TagItemFilter.attribute, false);
+                items = _screenAssistant.GetItems(TagItemFilter.All, false);
             }
             else
             {
-                items = _firstOnceReceiveAssistant.GetItems(TagItemFilter.attribute, false);
+                items = _firstOnceReceiveAssistant.GetItems(TagItemFilter.All, false);
             }
 
             return items;
@@ -853,7 +839,7 @@ namespace LightSysAir
         public Registration Populate(BankStorage bank)
         {
             // The short form passes false and dispatchNone to the full overload.
-            return Populate(bank, false, tagPopulationDispatch.dispatchNone);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
         #endregion
     }

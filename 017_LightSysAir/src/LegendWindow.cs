@@ -1,3 +1,4 @@
+using Panel = System.Windows.Forms.Panel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -24,17 +25,17 @@ namespace LightSysAir
 
 		private Panel panelZone;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledBypass;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledBypass;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledLowBattery;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledLowBattery;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledTrouble;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledTrouble;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledTamper;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledTamper;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledAlarm;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledAlarm;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledArm;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledArm;
 
 		private Label label52;
 
@@ -50,7 +51,7 @@ namespace LightSysAir
 
 		private Label label45;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledTrip;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledTrip;
 
 		private Panel panel81;
 
@@ -58,39 +59,39 @@ namespace LightSysAir
 
 		private Panel panel86;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledActive;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledActive;
 
 		private Label label1;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledLost;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledLost;
 
 		private Label label2;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledCommTrouble;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledCommTrouble;
 
 		private Label label3;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledSoakTest;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledSoakTest;
 
 		private Label label4;
 
 		private Panel panelPartition;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledPartitionResetRequired;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledPartitionResetRequired;
 
 		private Label label6;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledNotAvailable;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledNotAvailable;
 
 		private Label label7;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledPartitionNotReady;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledPartitionNotReady;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledPartitionReadyToArm;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledPartitionReadyToArm;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledPartitionHomeStay;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledPartitionHomeStay;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledPartitionAlarm;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledPartitionAlarm;
 
 		private Label label11;
 
@@ -102,13 +103,13 @@ namespace LightSysAir
 
 		private Label label15;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledPatitionArm;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledPatitionArm;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledNotUsed;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led ledNotUsed;
 
 		private Label labelNotUsed;
 
-		private TeldaNix.Configuration.Forms.Controls.Security.Default.Led led24Hours;
+		private TeldaNix.Configuration.Forms.Controls.Security.Led led24Hours;
 
 		private Label label24Hours;
 

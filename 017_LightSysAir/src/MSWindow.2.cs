@@ -3,10 +3,6 @@ namespace LightSysAir
     using System;
     using System.Reflection;
     using System.Windows.Forms;
-    using CDIConstants;
-    using CDILib;
-    using CommonResources;
-    using DataAccessLayer;
     using GlacialComponents.Controls.GlacialListView;
     using TeldaNix.Configuration.BaseClass;
     using TeldaNix.Configuration.Common;
@@ -15,7 +11,6 @@ namespace LightSysAir
     using TeldaNix.Configuration.Forms;
     using TeldaNix.Configuration.Forms.Controls;
     using TeldaNix.Configuration.Services;
-    using ConfigLib = CDIConstants.ConfigLib;
     using Device = TeldaNix.Configuration.Data.Device.Device;
     using FormEx = TeldaNix.Configuration.Forms.Controls.FormEx;
 
@@ -101,10 +96,10 @@ namespace LightSysAir
                 // and when the population is a regular one. Other dispatch kinds repopulate
                 // without asking the panel again. The request is a one-item configuration read
                 // built from the same bank item that _oldRcCrc was just read from.
-                if (_online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Regular)
+                if (_online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Load)
                 {
                     _ralnotixLoggingClass.ApplLog.Information("send RCCRC command");
-                    Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Configuration, tagOperationDirection.Read);
+                    Bundle bundle = Bundle.Generate(this, 1, tagProtocol.LightSys, tagOperationDirection.Receive);
                     bundle.Add(bank.GetItem(CommandsText.GetRcCrc));
                     FireRequestTransferEvent(bundle);
                 }
@@ -314,19 +309,19 @@ namespace LightSysAir
         {
             for (int zone = 1; zone <= _device.Panel.Quantities.Zones; zone++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(zone)), TagItemBehavior.ReadOnly);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(zone)), TagItemBehavior.Normal);
             }
             for (int user = 1; user <= _device.Panel.Quantities.Users; user++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(user)), TagItemBehavior.ReadOnly);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(user)), TagItemBehavior.Normal);
             }
             for (int keyFob = 1; keyFob <= _device.Panel.Quantities.KeyFOBs; keyFob++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(keyFob)), TagItemBehavior.ReadOnly);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(keyFob)), TagItemBehavior.Normal);
             }
             for (int partition = 1; partition <= _device.Panel.Quantities.Partitions; partition++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partition)), TagItemBehavior.ReadOnly);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partition)), TagItemBehavior.Normal);
             }
             // Account numbers run from 1 to the partition count plus 6. For example, 4 partitions
             // register accounts 1 through 10. Changing the partition quantity changes how many

@@ -22,6 +22,7 @@ using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GLVCommon;
 using System.Linq;
 using LightSysAir.Properties;
+using Resources = LightSysAir.Properties.Resources;
 
 namespace LightSysAir
 {
@@ -166,7 +167,7 @@ namespace LightSysAir
                 // Reacts only while the panel is in download mode and reports a report-code CRC.
                 // An unchanged CRC is ignored; a changed one asks the user before anything is
                 // requested.
-                if (Convert.ToInt16(bundle.Header.Attribute) == (short)tagPanelStatus.DownloadMode)
+                if (Convert.ToInt16(bundle.Header.Attribute) == (short)tagPanelStatus.InProgMode)
                 {
                     VariantItem rc_crc_item = bundle.GetItem(CommandsText.GetRcCrc);
                     if (rc_crc_item != null && rc_crc_item.Value != null)
@@ -195,11 +196,11 @@ namespace LightSysAir
                                 return;
                             }
                                 
-                            tagOperationResult result;
+                            tagOperationResult result = tagOperationResult.Success;
                             // Requests this screen's own items from the panel. An empty list means
                             // nothing to ask for, so no transfer is fired.
-                            List<VariantItem> request = GetItems(TeldaNix.Configuration.Data.Device.tagOperationDirection.Get,
-                                                                 out result);
+                            List<VariantItem> request = GetItems(TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive,
+                                                                 ref result);
                             if (request.Count <= 0)
                             {
                                 return;
@@ -209,8 +210,8 @@ namespace LightSysAir
 
                             // The reply comes back through the transfer pipeline, not through this
                             // method.
-                            Bundle current_bundle = Bundle.Generate(_device, this, request, TeldaNix.Configuration.Data.Device.tagOperationDirection.Get,
-                                                                    TeldaNix.Configuration.Data.Device.tagBundleDestination.Panel);
+                            Bundle current_bundle = Bundle.Generate(_device, this, request, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive,
+                                                                    TeldaNix.Configuration.Data.Device.tagBundleDestination.Screen);
                             FireRequestTransferEvent(current_bundle);
                         }
                     }
@@ -228,17 +229,17 @@ namespace LightSysAir
         {
             Control control = null;
             int rowIndex = 0;
-            int columnIndex;
-            int subItemIndex;
+            int columnIndex = 0;
+            int subItemIndex = 0;
             
             // A plain control match is tried before a grid cell. An item matching neither is only
             // stored in the bank and does not mark the screen as needing save.
-            if (_assistant.SearchElement(item, out control))
+            if (_assistant.SearchElement(item, ref control))
             {
                 Linkage(control, item);//type CheckBox or Label or else
                 _assistant.NeedSave();
             }
-            else if (_assistant.SearchElement(item, out rowIndex, out columnIndex, out subItemIndex))
+            else if (_assistant.SearchElement(item, ref rowIndex, ref columnIndex, ref subItemIndex))
             {
                 GlacialComponents.Controls.GlacialListView.GLVSubItem gs = Linkage(columnIndex, subItemIndex, item);
                 _assistant.UpdateGLVSubItem(glacialListViewMonitoringStation, columnIndex, subItemIndex, gs);
@@ -312,7 +313,7 @@ namespace LightSysAir
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Populated; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
@@ -340,7 +341,7 @@ namespace LightSysAir
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.MS; }
+            get { return tagAutoReceive.OnlyOnce; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, TeldaNix.Configuration.Common.ClientItem clientItem)
@@ -409,7 +410,7 @@ namespace LightSysAir
             _online = online;
         }
 
-        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.ReportCodes; } }
+        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.DeviceDataWindow; } }
 
         private void SetHelperTextTootTip(Control control, VariantItem item)
         {

@@ -9,6 +9,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using LightSysAir.Properties;
+using Resources = LightSysAir.Properties.Resources;
 using TeldaNix.Configuration.Data.Device;
 
 namespace LightSysAir
@@ -152,7 +153,7 @@ namespace LightSysAir
 			items.Add(new VariantItem(VariantNames.ReportCodes.GetRepeaterRestoreCodeBatteryChargeTrouble()));
 			// The bundle is generated with direction Send and destination Controller, so the items
 			// are written to the panel. They are not read back from it.
-			Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Send, tagBundleDestination.Controller);
+			Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Send, tagBundleDestination.Screen);
 			// The bundle is handed on through the transfer event, and this method does not wait
 			// for the result.
 			FireRequestTransferEvent(bundle);

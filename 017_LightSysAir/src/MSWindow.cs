@@ -1,3 +1,4 @@
+using Panel = System.Windows.Forms.Panel;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -6,7 +7,6 @@ using System.Resources;
 using System.ComponentModel;
 
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Exceptions;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
@@ -15,12 +15,12 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Authorization;
 
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Header = TeldaNix.Configuration.Forms.Controls.Header;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 
-using LightSysAir.Globals;
 
 namespace LightSysAir
 {
@@ -327,7 +327,7 @@ namespace LightSysAir
             Control control = GetGridBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreToDefaults);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -388,7 +388,7 @@ namespace LightSysAir
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreToDefaults);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -600,13 +600,13 @@ namespace LightSysAir
 		{
             // The result passed to the other overload starts as Failure, and this overload throws
             // it away.
-            tagOperationResult result = tagOperationResult.Failure;
+            tagOperationResult result = tagOperationResult.Cancel;
             return GetItems(direction, ref result);
 		}
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
             // An audit gets null, not an empty list, so callers must test for null.
-            if (direction == tagOperationDirection.Audit)
+            if (direction == tagOperationDirection.Capture)
             {
                 return null;
             }
@@ -614,7 +614,7 @@ namespace LightSysAir
 
 			// A channel paste carries only the communication format item, set to the screen's
 			// current format rather than the stored value.
-			if (direction == tagOperationDirection.PasteChannelRelatedData)
+			if (direction == tagOperationDirection.ScreenLocalItems)
 			{
 				VariantItem item = _assistant.GetItem(VariantNames.MS.CommunicationFormat);
 				if (item is object)
@@ -625,14 +625,14 @@ namespace LightSysAir
 			}
 			else
 			{
-                items = _assistant.GetItems(TagItemFilter.Supported, false);
+                items = _assistant.GetItems(TagItemFilter.All, false);
 			}			
 			return items;
 		}
 		public Registration Populate(BankStorage bank)
 		{
 			// The short overload always populates with the Init dispatch and false for the flag.
-			return Populate(bank, false, tagPopulationDispatch.Init);
+			return Populate(bank, false, tagPopulationDispatch.Load);
 		}
 		private static string Class_Function_Name(string name)
 		{

@@ -1,23 +1,6 @@
-using TeldaNix.Cdi.Common;
-using TeldaNix.Cdi.Common.Logging;
-using TeldaNix.Cdi.Common.Message;
-using TeldaNix.Cdi.Hardware;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.BoardInfo;
-using TeldaNix.Configuration.Common.Events;
-using TeldaNix.Configuration.Common.EventArguments;
-using TeldaNix.Configuration.Common.Helpers;
-using TeldaNix.Configuration.Common.Panel;
-using TeldaNix.Configuration.Common.Partitions;
-using TeldaNix.Configuration.Common.SmartConfiguration;
-using TeldaNix.Configuration.Common.Zones;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Lib.Helpers;
-using TeldaNix.Configuration.Lib.Logging;
-using TeldaNix.Configuration.Lib.Screen;
-using TeldaNix.Configuration.MVC;
-using TeldaNix.Configuration.Resources;
 using System.Windows.Forms;
 namespace LightSysAir
 {

@@ -2,20 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using TeldaNix.CDI.UI.Common;
-using TeldaNix.CDI.ProjectController;
-using TeldaNix.CDI.BaseCommunication.Protocols;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Devices.Base;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Common;
-using TeldaNix.Configuration.Tables;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Common;
-using SystemInfoDict = System.Collections.Generic.Dictionary<string, TeldaNix.Configuration.Tables.SYSTEM_INFO_RECORD>;
 namespace LightSysAir
 {
 	public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier
@@ -32,7 +24,7 @@ namespace LightSysAir
 				foreach (var item in accParameters)
 				{
 					if (item.Value == sourceIndex)
-						_assistant.Bank.SetValue(item.Key, TagItemBehavior.EditableAndValid, _assistant.GetDefaultVariantItem(item.Key).Value);
+						_assistant.Bank.SetValue(item.Key, TagItemBehavior.Normal, _assistant.GetDefaultVariantItem(item.Key).Value);
 				}
 			}
 			catch (Exception ex)
@@ -40,7 +32,7 @@ namespace LightSysAir
 
 				// Any exception stops the loop, so parameters already reset stay changed and the
 				// rest keep their old values; the error is only logged, not rethrown.
-				_RalnotixLoggingClass.ApplLog.Error(ex, MethodInfo.GetCurrentMethod().Name);
+				_ralnotixLoggingClass.ApplLog.Error(ex, MethodInfo.GetCurrentMethod().Name);
 			}
 		}
 		protected override void Dispose(bool disposing)

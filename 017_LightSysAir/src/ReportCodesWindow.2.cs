@@ -19,9 +19,9 @@ namespace LightSysAir
     using TeldaNix.Configuration.Data.Authorization;
     using TeldaNix.Configuration.Data.Connectivity;
 
-    using LightSysAir.Globals;
 
     using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+    using Device = TeldaNix.Configuration.Data.Device.Device;
 
     public partial class ReportCodesWindow
         : FormEx

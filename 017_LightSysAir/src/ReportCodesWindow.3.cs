@@ -7,23 +7,16 @@ using GlacialComponents.Controls.GLVCommon;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controller.Communication.CommDiagnostics;
-using TeldaNix.Configuration.Controller.Communication.Enums;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Helpers;
-using TeldaNix.Configuration.Forms.Menus;
 using TeldaNix.Configuration.Services;
-using LightSysAir.HostedServices;
-using LightSysAir.MVP.Presenters.ConfigurationScreens;
 using LightSysAir.Properties;
-using LightSysAir.Security;
+using Resources = LightSysAir.Properties.Resources;
 using LightSysAir.VariantNames;
-using LightSysAir.ExpanderPin;
 using System.Windows.Forms;
 namespace LightSysAir
 {
@@ -287,7 +280,7 @@ namespace LightSysAir
             {
                 int lead = GetLeadByGlacialListView((GLListView)ctrl);
                 Bundle bundle = _assistant.GenerateBandle(_parentUi, lead, ctrl,
-                    tagOperationDirection.tagOperationDirectionRestoreDefaults);
+                    tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                 ((GLListView)ctrl).ClearCellSelection();
             }
@@ -304,7 +297,7 @@ namespace LightSysAir
             {
                 int lead = GetLeadByGlacialListView((GLListView)ctrl);
                 Bundle bundle = _assistant.GenerateBandle(_parentUi, lead, ctrl,
-                    tagOperationDirection.tagOperationDirectionReceive);
+                    tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                 ((GLListView)ctrl).ClearCellSelection();
             }
@@ -351,7 +344,7 @@ namespace LightSysAir
                     // The bundle carries the lead, the grid and the direction. The transfer itself
                     // is started by the parent UI through the fired event, not here.
                     Bundle bundle = _assistant.GenerateBandle(_parentUi, lead, ctrl,
-                        tagOperationDirection.tagOperationDirectionSend);
+                        tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                     ((GLListView)ctrl).ClearCellSelection();
                 }
@@ -1071,7 +1064,7 @@ namespace LightSysAir
             {
                 // Column 0 is a blank, always-shown header. The event and restore columns show an
                 // 8-item drop-down only while their cell is selected.
-                var etc = colIdx == 0 ? GEmbeddedControlTypes.Blank : GEmbeddedControlTypes.DropDown8List;
+                var etc = colIdx == 0 ? GEmbeddedControlTypes.None : GEmbeddedControlTypes.ComboBox;
                 var edc = colIdx == 0
                     ? GEmbeddedDisplayConditions.Always
                     : GEmbeddedDisplayConditions.WhenSelected;

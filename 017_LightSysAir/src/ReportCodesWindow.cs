@@ -7,9 +7,10 @@ namespace LightSysAir
     using System.Resources;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using Panel = System.Windows.Forms.Panel;
+    using Device = TeldaNix.Configuration.Data.Device.Device;
     using TeldaNix.Configuration.BaseClass;
     using TeldaNix.Configuration.Common;
-    using TeldaNix.Configuration.Common.Constants;
     using TeldaNix.Configuration.Data;
     using TeldaNix.Configuration.Data.Authorization;
     using TeldaNix.Configuration.Data.Device;
@@ -17,6 +18,7 @@ namespace LightSysAir
     using TeldaNix.Configuration.Forms.Controls;
     using TeldaNix.Configuration.Services;
     using LightSysAir.Properties;
+    using Resources = LightSysAir.Properties.Resources;
 
     public partial class ReportCodesWindow : FormEx, IPopup
     {
@@ -459,7 +461,7 @@ namespace LightSysAir
                     // The column numbers passed here (1, 2, 3) match the users' label, event and
                     // restore column positions.
                     GlacialComponents.Controls.GlacialListView.GLVSubItem item9 = Linkage(LeadArmDisarmUsers, i, 1,
-                        bank.GetItem(LightSysAir.VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.FullName));
+                        bank.GetItem(LightSysAir.VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Normal));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem item10 = Linkage(LeadArmDisarmUsers, i, 2,
                         bank.GetItem(LightSysAir.VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem item11 = Linkage(LeadArmDisarmUsers, i, 3,

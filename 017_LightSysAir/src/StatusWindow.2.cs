@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 using GlacialComponents;
-using GlacialComponents.Controls.CustomTreeView;
-using GlacialComponents.Controls.GlacialList.GlacialTreeList;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
@@ -16,8 +13,6 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using LightSysAir.Properties;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.XmlConfigReader;
-using TeldaNix.Configuration.Data.Connectivity.OperationsArguments;
 using TeldaNix.Configuration.Forms.Controls;
 
 namespace LightSysAir

@@ -1,15 +1,7 @@
 using System.Windows.Forms;
-using CDI.CDIConversion;
-using CDI.CDIExports;
-using CDI.CDIUtils;
-using SecurityCDILib;
 using LightSysAir.Properties;
-using TeldaNix.Configuration.Business;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Interfaces;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Infrastructure;
-using SysComm.ErrorManagement;
 
 namespace LightSysAir
 {

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GlacialListView;
 using CDICommonLib;
-using ConfigurationCoreLib;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
@@ -19,8 +18,6 @@ using TeldaNix.Configuration.Data.Device;
 using System.Windows;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms.Controls.Security;
-using TeldaNix.Configuration.Utilities;
-using TeldaNix.Configuration.Utilities.Logging;
 
 namespace LightSysAir
 {

@@ -4,14 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Communication;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Log;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.JobControl;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Security;
 using System.Resources;
 using GlacialComponents.Controls.GlacialListView;
 
@@ -38,13 +34,13 @@ namespace LightSysAir
             // Populating pushes data into the screen, so there is nothing to hand back. Every
             // other direction returns all items held by the assistant, including the ones
             // registered without a control further down.
-            if (direction == tagOperationDirection.Populate) return null;
+            if (direction == tagOperationDirection.Receive) return null;
             return _assistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.All, false);
         }
 
         public TeldaNix.Configuration.Data.Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.NotDispatch);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
 
@@ -98,7 +94,7 @@ namespace LightSysAir
 
                 // The panel version is kept alongside the screen's items with the Ignore
                 // behaviour, and it is not linked to any control.
-                this._assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Ignore);
+                this._assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Normal);
 
                 #endregion //Partitions
 
@@ -223,7 +219,7 @@ namespace LightSysAir
                 // Only after a read, an upload or a software download does the panel's stored
                 // partition count replace the device's count. For other dispatch kinds the device
                 // keeps its current value.
-                if (dispatcher == tagPopulationDispatch.GetValue || dispatcher == tagPopulationDispatch.UploadFinish || dispatcher == tagPopulationDispatch.SwDownloadFinish)
+                if (dispatcher == tagPopulationDispatch.Receive || dispatcher == tagPopulationDispatch.Receive || dispatcher == tagPopulationDispatch.Send)
                 {
                     // A value that is not numeric, or does not fit in Int16, throws here. The
                     // catch block then runs, so the remaining linkages, ResumeLayout and
@@ -530,7 +526,7 @@ namespace LightSysAir
         public tagWindowStatus Status
         {
             // The status is always reported as Designing.
-            get { return tagWindowStatus.Designing; }
+            get { return tagWindowStatus.Operational; }
         }
 
 
@@ -571,7 +567,7 @@ namespace LightSysAir
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
 

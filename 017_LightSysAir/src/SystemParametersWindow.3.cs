@@ -15,7 +15,6 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.CustCntrls;
 using TeldaNix.Configuration.Services;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GlacialListView;
@@ -165,7 +164,7 @@ namespace LightSysAir
         }
 
         public void SetAudio(List<Glossary> audioGlossaries) { }
-        public void SetCdi(Manager cdiManager) { }
+        public void SetCdi(TeldaNix.Configuration.Data.CDI.Manager cdiManager) { }
 
         /// <summary>
         /// This version is passed on to the advanced dialog when it opens.
@@ -185,7 +184,7 @@ namespace LightSysAir
         }
         #endregion
         #region IWindowIdentifier implementation
-        public tagWindowIdentifier Identifier => tagWindowIdentifier.eWindowSystemParameters;
+        public tagWindowIdentifier Identifier => tagWindowIdentifier.DeviceDataWindow;
         #endregion
         #endregion
 
@@ -311,7 +310,7 @@ namespace LightSysAir
             string screenType = GetScreenTypeNameByControl(sender);
             bool checkState = ((CheckBox)sender).Checked;
             if (screenType.Length > 0)
-                FireRequestScreenNavigationChange(screenType, tagScreenNavigationChangeOperation.esnUpdateData, checkState);
+                FireRequestScreenNavigationChange(screenType, tagScreenNavigationChangeOperation.Enabled, checkState);
         }
         /// <summary>
         /// This always requests a receive, whatever the bank or online state.

@@ -1,13 +1,6 @@
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.ConfigurationParameters;
-using TeldaNix.Configuration.DataInterface;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Objects.Description;
-using TeldaNix.Configuration.Forms.Windows;
-using TeldaNix.Configuration.LibraryTypes;
-using TeldaNix.Configuration.ProtocolCommands;
-using TeldaNix.Configuration.Utilities;
 using System.Windows.Forms;
 
 namespace LightSysAir

@@ -1,3 +1,4 @@
+using Panel = System.Windows.Forms.Panel;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -11,7 +12,6 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.BaseClass;
 using VariantNames = LightSysAir.VariantNames;
-using LightSysAir.Globals;
 
 namespace LightSysAir
 {
@@ -305,7 +305,7 @@ namespace LightSysAir
 
             // Restore defaults is requested with the Write direction, which is separate from the
             // Send direction used for edited values.
-            Bundle b = _assistant.GenerateBandle(this, source, tagOperationDirection.Write);
+            Bundle b = _assistant.GenerateBandle(this, source, tagOperationDirection.Send);
             FireRequestTransferEvent(b);
             (source as GLListView).ClearCellSelection();
         }
@@ -393,7 +393,7 @@ namespace LightSysAir
                 return;
 
             // The Write direction is used here for restore defaults, the same as in the grid menu.
-            Bundle b = _assistant.GenerateBandle(this, source, tagOperationDirection.Write);
+            Bundle b = _assistant.GenerateBandle(this, source, tagOperationDirection.Send);
             FireRequestTransferEvent(b);
         }
 
