@@ -21,6 +21,7 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using DetectorsWindow = WiCommPro.DetectorsWindow;
+using TeldaNix.Configuration.Forms.Controls.Security;
 
 namespace ProsysPlus
 {
@@ -349,7 +350,7 @@ namespace ProsysPlus
             {
                 // The fallback mirrors the settings and handlers given to CDI controls in
                 // GenerateControlBySerialNumber, so both kinds behave the same on this screen.
-                Detector _detector = new Detector();
+                GenericDetector _detector = new GenericDetector();
 
                 _detector.BackColor = Color.Transparent;
                 _detector.Dock = DockStyle.Fill;
