@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.Dialogs;
 
 using Agility.Globals; 
+using Panel = System.Windows.Forms.Panel;
 
 namespace Agility
 {

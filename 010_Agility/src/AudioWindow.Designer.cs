@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GLVCommon;
 using GlacialComponents.Controls.GlacialListView;
-using GlacialComponents.Controls.Popup;
 
 namespace Agility
 {

@@ -11,20 +11,15 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Error;
-using TeldaNix.Configuration.Runtime;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Audio;
-using TeldaNix.Configuration.CDI;
 
-using TeldaNix.Configuration.Forms.CDI;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
-using TeldaNix.Configuration.Forms.SupportClasses.MacAddressAndPincodeClasses;
-using TeldaNix.Configuration.Services.Analyze;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.BaseClass;
+using Manager = TeldaNix.Configuration.Data.CDI.Manager;
 
 #endregion
 

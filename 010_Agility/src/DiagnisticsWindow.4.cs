@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.BaseClass;
+using AdvancedSirenDiagnostic = WiCommPro.AdvancedSirenDiagnostic;
 
 namespace Agility
 {

@@ -3,10 +3,8 @@ namespace Agility
     using System.Drawing.Imaging;
     using System.Resources;
     using System.Windows.Forms;
-    using TeldaNix.Common.Util;
     using TeldaNix.Configuration.Common;
     using TeldaNix.Configuration.Forms.Controls;
-    using Utils;
 
     public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
     {

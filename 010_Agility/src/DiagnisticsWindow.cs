@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.ProcScript;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Engine;
@@ -16,10 +15,10 @@ using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.BaseClass;
 using GlacialComponents.Controls.GlacialListView;
-using TeldaNix.Configuration.Forms.Security;
-using TeldaNix.Configuration.Forms.Security.Default;
 using Agility.Globals;
 using System.Diagnostics.CodeAnalysis;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using AdvancedSirenDiagnostic = WiCommPro.AdvancedSirenDiagnostic;
 
 namespace Agility
 {
@@ -262,7 +261,7 @@ namespace Agility
         private TeldaNix.Configuration.Forms.Controls.RangedTextBox textBoxWifiRssi;
         private TeldaNix.Configuration.Forms.Controls.RangedTextBox textBoxWifiMacAddress;
         private System.Windows.Forms.Label labelWifiMacAddress;
-        private TeldaNix.Configuration.Forms.Controls.Security.Default.Led ledWifiConnectionStatus;
+        private TeldaNix.Configuration.Forms.Controls.Security.Led ledWifiConnectionStatus;
         private TeldaNix.Configuration.Forms.Controls.RangedTextBox textBoxIpactive;
         private System.Windows.Forms.Label labelIpactive;
         private System.Windows.Forms.Label labelWifiConnectionStatus;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Resources;
-using TeldaNix.Configuration.Array;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;

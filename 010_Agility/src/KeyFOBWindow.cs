@@ -12,7 +12,6 @@ using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
-using TeldaNix.Configuration.Data.CDI.Definitions;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Services;

@@ -25,6 +25,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Panel = System.Windows.Forms.Panel;
 
 #nullable disable
 namespace Agility;

@@ -23,6 +23,8 @@ using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Services;
 using Agility.Properties;
 using TeldaNix.Configuration.BaseClass;
+using Header = TeldaNix.Configuration.Forms.Controls.Header;
+using Panel = System.Windows.Forms.Panel;
 
 namespace Agility
 {
@@ -58,7 +60,7 @@ namespace Agility
         private TeldaNix.Configuration.Data.Device.Device _device;
         private Assistant       _assistant;
 
-        private tagReportCodesCommunicationFormat _format;
+        private WiCommPro.TagReportCodesCommunicationFormat _format;
 
         private bool Online;
         private bool _editable;
@@ -201,7 +203,7 @@ namespace Agility
         #region C'Tors & D'Tors
         public MSWindow()
         {
-            _format             = tagReportCodesCommunicationFormat.CID;
+            _format             = WiCommPro.TagReportCodesCommunicationFormat.CID;
 			_screen_id			= Guid.NewGuid();
 			_device				= null;
             _assistant          = new Assistant();
@@ -1817,10 +1819,10 @@ namespace Agility
             switch (RCFormat)
             {
                 case MS_FORMAT_CID:
-                    _format = tagReportCodesCommunicationFormat.CID;
+                    _format = WiCommPro.TagReportCodesCommunicationFormat.CID;
                     break;
                 case MS_FORMAT_SIA:
-                    _format = tagReportCodesCommunicationFormat.SIA;
+                    _format = WiCommPro.TagReportCodesCommunicationFormat.SIA;
                     break;
             }
         }

@@ -8,8 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CDICommonLib;
-using TeldaNix.Common;
-using TeldaNix.Common.Exceptions;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
@@ -17,25 +15,12 @@ using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.SystemIntegrity;
-using TeldaNix.Configuration.Services.Log;
 using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
-using TeldaNix.Configuration.Exceptions;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Media;
 using Agility;
-using TeldaNix.Configuration.Controls;
-using TeldaNix.Configuration.Controls.Presentation;
-using TeldaNix.Configuration.Data.Comm;
-using TeldaNix.Configuration.Data.Comm.Automatic;
 using TeldaNix.Configuration.Forms.Article;
-using TeldaNix.Configuration.Forms.Controls.Image;
-using TeldaNix.Configuration.Services.Logger;
-using TeldaNix.Controls.Extended;
-using TeldaNix.Configuration.Services.Database;
-using TeldaNix.Configuration.Services.RalnotixDatabase;
 
 namespace Agility
 {

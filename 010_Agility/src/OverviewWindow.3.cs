@@ -1,5 +1,4 @@
 using CDICommonLib;
-using ConfigurationCoreLib;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;

@@ -1,12 +1,7 @@
 namespace Agility
 {
     using TeldaNix.Configuration.Common;
-    using TeldaNix.Configuration.Devices.Agility;
-    using TeldaNix.Configuration.Devices.Agility.Config.ConfigFile;
-    using TeldaNix.Configuration.Devices.Agility.GsmReport;
     using TeldaNix.Configuration.Forms.Controls;
-    using TeldaNix.Configuration.TreeList;
-    using TeldaNix.Upi;
     using System;
     using System.Drawing;
     using System.Timers;

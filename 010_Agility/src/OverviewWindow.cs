@@ -1,17 +1,13 @@
 using CDICommonLib;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Commands.CommandObjects;
-using TeldaNix.Configuration.Commands.Enums;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
-using TeldaNix.Configuration.Data.BackupRestore;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Print;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using System;

@@ -19,6 +19,8 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Article;
 using static TeldaNix.Configuration.Forms.GUI;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Panel = System.Windows.Forms.Panel;
 
 namespace Agility
 {

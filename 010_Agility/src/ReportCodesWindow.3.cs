@@ -4,15 +4,10 @@ using System.Reflection;
 using TeldaNix.Configuration.Services;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
-using csharp_dci_library;
-using ConfigurationCoreLib.Class;
-using ConfigurationCoreLib.Enum;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.DB;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using Services;
 using System.Windows.Forms;
 
 namespace Agility

@@ -143,10 +143,10 @@ namespace Agility
             // without one.
             switch (_format)
             {
-                case tagReportCodesCommunicationFormat.CID:
+                case WiCommPro.TagReportCodesCommunicationFormat.CID:
                     nFormat = 0;
                     break;
-                case tagReportCodesCommunicationFormat.SIA:
+                case WiCommPro.TagReportCodesCommunicationFormat.SIA:
                     nFormat = 1;
                     break;
             }

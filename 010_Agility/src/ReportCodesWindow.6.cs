@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Configuration;
-using TeldaNix.Configuration.Common.Log;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Forms.Controls;
 

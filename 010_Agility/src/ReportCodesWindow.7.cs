@@ -1,12 +1,8 @@
 using System.Windows.Forms;
-using TeldaNix.Common;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using DataTable = System.Data.DataTable;
-using InVar = TeldaNix.Configuration.Common.InputVariable;
 using Label = System.Windows.Forms.Label;
-using OpVar = TeldaNix.Configuration.Common.OperationVariable;
-using ProducibleVar = TeldaNix.Configuration.Common.ProducibleVariable;
 
 namespace Agility
 {

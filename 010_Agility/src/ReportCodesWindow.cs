@@ -8,6 +8,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.BaseClass;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace Agility
 {
@@ -273,7 +274,7 @@ namespace Agility
         private static RalnotixLoggingClass _RalnotixLoggingClass;
 
         private Assistant _assistant;
-        private tagReportCodesCommunicationFormat _format;
+        private WiCommPro.TagReportCodesCommunicationFormat _format;
         private IScreen _parent_ui;
         private bool _online;
         private bool _editable;
@@ -429,7 +430,7 @@ namespace Agility
         /// The format chosen here sets the title suffix. The parent screen supplies the populate
         /// and post events this window follows.
         /// </summary>
-        public ReportCodesWindow(IScreen parent_ui, tagReportCodesCommunicationFormat format)
+        public ReportCodesWindow(IScreen parent_ui, WiCommPro.TagReportCodesCommunicationFormat format)
         {
             _parent_ui = parent_ui;
             _assistant = new Assistant();
@@ -609,13 +610,13 @@ namespace Agility
 
             switch (_format)
             {
-                case tagReportCodesCommunicationFormat.CID:
+                case WiCommPro.TagReportCodesCommunicationFormat.CID:
                     {
                         index = MS_FORMAT_CID;
                     }
                     break;
 
-                case tagReportCodesCommunicationFormat.SIA:
+                case WiCommPro.TagReportCodesCommunicationFormat.SIA:
                     {
                         index = MS_FORMAT_SIA;
                     }

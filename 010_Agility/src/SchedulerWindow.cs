@@ -24,13 +24,10 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 
-using TeldaNix.Configuration.CDI.Errors;
 using Agility.Globals;
 using Agility.Properties;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data.Audio;
-using TeldaNix.Configuration.Forms.Controls.Calendars;
-using GlacialComponents.Controls.GLVCommon.Renderers;
 using System.Globalization;
 using System.Security.Cryptography;
 

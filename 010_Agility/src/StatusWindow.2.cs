@@ -7,31 +7,24 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Collections.Generic;
 
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
 
 using CDICommonLib;
-using CDICommonLib.Controls;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.Panel;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Setting;
-using TeldaNix.Configuration.Forms.Wizard;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Serial;
 
 using Agility;
 using Agility.Properties;
 
 using TeldaNix.Configuration.Data.Authorization;
-using TeldaNix.Configuration.Forms.Controls.Cells;
 
 #endregion
 

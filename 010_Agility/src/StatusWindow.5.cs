@@ -11,15 +11,10 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Engine;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
 using Agility.Properties;
 using TeldaNix.Configuration.Forms.UITypeEditors;
-using TeldaNix.Configuration.Forms.Controls.DataGridViewEx;
-using TeldaNix.Configuration.Data.Events;
-using TeldaNix.Configuration.Data.Events.Additional;
-using TeldaNix.Configuration.Common.Stamping;
 
 namespace Agility
 {
@@ -823,12 +818,5 @@ namespace Agility
             }
         }
         #endregion
-
-        private enum buttonStatusWaitChange : int
-        {
-            NotWatting,
-            WaitForOn,
-            WaitForOff
-        }
     }
 }

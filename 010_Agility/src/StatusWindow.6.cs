@@ -9,17 +9,13 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Audit.Additional;
 using TeldaNix.Configuration.Data.CDI;
-using TeldaNix.Configuration.Data.CDI.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.UserControls;
-using TeldaNix.Configuration.Parsers;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Configuration.Services.Serialization;
 
 namespace Agility
 {

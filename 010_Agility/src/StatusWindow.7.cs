@@ -10,12 +10,6 @@ using System.Xml.Serialization;
 using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.CommonObjects;
-using TeldaNix.Configuration.CommonObjects.Equipment;
-using TeldaNix.Configuration.CommonObjects.DeviceMemory;
-using TeldaNix.Configuration.CommonObjects.Events;
-using TeldaNix.Configuration.CommonObjects.SmartAlarmObjects;
-using TeldaNix.Configuration.CommonObjects.Diagnostics;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms;
 #endregion

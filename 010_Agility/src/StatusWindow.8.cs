@@ -1,15 +1,8 @@
 using TeldaNix.Configuration.Forms;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
-using Agility.Categories.Commands;
-using Agility.Common;
-using Agility.Forms.Controls;
 using Agility.Properties;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.MultipleLanguageDocker.Agility;
-using TeldaNix.XmlClasses.TemplateClass;
-using TeldaNix.Configuration.Common.Extensions;
-using TeldaNix.Configuration.Forms.Extensions;
 
 namespace Agility
 {

@@ -10,16 +10,11 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Navigate;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Engine.Exceptions;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Editors;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Device;
-using TeldaNix.Configuration.Device.Units;
 
 using Agility.Globals;
 using Agility.Properties;
@@ -28,6 +23,7 @@ using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
 
 using CDICommonLib;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace Agility
 {

@@ -13,7 +13,7 @@ namespace Agility.VariantNames
 
     public class GSM : WiCommPro.VariantNames.GSM { }
 
-    public class IOExpander : WiCommPro.VariantNames.IOExpander { }
+    internal class IOExpander : WiCommPro.VariantNames.IOExpander { }
 
     public class IP : WiCommPro.VariantNames.IP { }
 
@@ -55,7 +55,7 @@ namespace Agility.VariantNames
         public static string DisableIncomingCall => "GINCAL";
     }
 
-    public class UO : WiCommPro.VariantNames.UO { }
+    internal class UO : WiCommPro.VariantNames.UO { }
 
     public class Zone : WiCommPro.VariantNames.Zone { }
 }
