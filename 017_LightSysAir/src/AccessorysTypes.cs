@@ -19,6 +19,26 @@ namespace LightSysAir
         Identification = 1
     }
 
+    /// <summary>
+    /// Wi-Fi security type as the panel reports it on the diagnostics screen.
+    /// </summary>
+    internal enum tagWifiSecurityType : int
+    {
+        Open = 0,
+        WpaORWpa2 = 1
+    }
+
+    /// <summary>
+    /// Wi-Fi signal quality level as the panel reports it on the diagnostics screen.
+    /// </summary>
+    internal enum tagWifiRssi : int
+    {
+        Poor = 0,
+        Fair = 1,
+        Good = 2,
+        Perfect = 3
+    }
+
 
     #endregion
     /// <summary>

@@ -20,6 +20,7 @@ using System.Windows.Forms;
 using LightSysAir.Properties;
 using Resources = LightSysAir.Properties.Resources;
 
+using LightSysAir.Globals;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 

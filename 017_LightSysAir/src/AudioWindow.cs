@@ -262,13 +262,13 @@ namespace LightSysAir
                 }
                 else
                 {
-                    collection = this._assistant.GetItems((TagItemFilter)AppTab.Audio, false);
+                    collection = this._assistant.GetItems(TagItemFilter.All, false);
                 }
             }
             else
             {
                 // Every direction except M2Pc and Compare uses the full Audio tab item set.
-                collection = this._assistant.GetItems((TagItemFilter)AppTab.Audio, false);
+                collection = this._assistant.GetItems(TagItemFilter.All, false);
             }
 
             return collection;

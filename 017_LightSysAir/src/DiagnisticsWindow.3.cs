@@ -180,7 +180,7 @@ namespace LightSysAir
 			{
 				// One upstream request to the central unit reads the five diagnostic items below
 				// together.
-				Bundle s = Bundle.Generate(this, (int)DeviceType.CENTRAL, (tagProtocol)DiagnosticsOperation.SINGLE_ITEM_DIRECTION_UPSTREAM, tagOperationDirection.Receive);
+				Bundle s = Bundle.Generate(this, BundleAttributeMainTest, tagProtocol.LightSys, tagOperationDirection.Receive);
 				s.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelVersion));
 				s.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.MainBattery));
 				s.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelDecimalSerialNumber));

@@ -42,7 +42,7 @@ namespace LightSysAir
       try
       {
         // Nothing happens unless the sounder category is selected.
-        if ((int)((DropDownItem)this.comboBoxAccessoriesCategory.SelectedItem).Value == (int)tagAccessories.sounder)
+        if ((int)((DropDownItem)this.comboBoxAccessoriesCategory.SelectedItem).Value == (int)AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessSiren)
         {
           if (_screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value != null)
           {
@@ -68,7 +68,7 @@ namespace LightSysAir
               }
             }
 
-            Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.sounder, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
+            Bundle Bundle = Bundle.Generate(this, BundleWirelessSirenTest, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
 
             string validValues = _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value.ToString().Trim();
 
@@ -120,7 +120,7 @@ namespace LightSysAir
 
         // Rows are built only when the sounder category is selected. Otherwise the list is left
         // empty after the clear above.
-        if ((int)((DropDownItem)this.comboBoxAccessoriesCategory.SelectedItem).Value == (int)tagAccessories.sounder)
+        if ((int)((DropDownItem)this.comboBoxAccessoriesCategory.SelectedItem).Value == (int)AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessSiren)
         {
           if (_screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value != null)
           {
@@ -415,7 +415,7 @@ namespace LightSysAir
     {
       try
       {
-        Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.multieCom, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
+        Bundle Bundle = Bundle.Generate(this, BundleAttributeCommunicationTest, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
         Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PstnVersion));     
         FireRequestBundleEvent(Bundle);
       }
@@ -431,7 +431,7 @@ namespace LightSysAir
     {
       try
       {
-        if ((int)((DropDownItem)this.comboBoxAccessoriesCategory.SelectedItem).Value == (int)tagAccessories.repeater)
+        if ((int)((DropDownItem)this.comboBoxAccessoriesCategory.SelectedItem).Value == (int)AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessRepeater)
         {
           if (_screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value != null)
           {
@@ -453,12 +453,12 @@ namespace LightSysAir
 
             // The allocation is requested through the diagnosticRepeater accessory before the
             // per-repeater bundle is built from that same allocation value.
-            Bundle refresh = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, (int)tagAccessories.diagnosticRepeater, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
+            Bundle refresh = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, BundleGetAllocationCommand, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
             refresh.Add(_screenBankStorage.GetItem(VariantNames.Repeater.Allocated));
             FireRequestBundleEvent(refresh);
 
 
-            Bundle Bundle = Bundle.Generate(this, (int)tagAccessories.repeater, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
+            Bundle Bundle = Bundle.Generate(this, BundleWirelessRepeaterTest, (tagProtocol)tagProtocol.LightSys, (tagOperationDirection)tagOperationDirection.Receive);
 
             string validValues = _screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value.ToString().Trim();
 

@@ -19,6 +19,8 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 
 
+using LightSysAir.Globals;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 using AccessoriesExpression = LightSysAir.AccessoriesRegularExpression.AccessoriesRegularExpression;
 namespace LightSysAir
 {

@@ -522,8 +522,8 @@ namespace LightSysAir
 
             switch (args.Column)
             {
-                case MonitoringStationHead.PhoneNumber:// 3:
-                case MonitoringStationHead.Password:// 4:
+                case ColumnIndexPhone:// 3:
+                case ColumnIndexIPAddress:// 4:
                     TextBox textBox = (TextBox)args.Control;
                     textBox.BackColor = ColorStylePicker.BackColor;
                     textBox.ForeColor = ColorStylePicker.ForeColor;
@@ -532,21 +532,21 @@ namespace LightSysAir
                     Command command = _assistant.GetColumnCommand(args.Column);
                     Collector.SetControlRange(textBox, command);
                     break;
-                case MonitoringStationHead.Backup:// 1:
+                case ColumnIndexBackup:// 1:
                     // Read back as current_tabe by OnComboBoxChannelSelectedIndexChanged; 0 makes
                     // the Channel column the one that follows the backup choice.
                     args.Item.Tag = (object)0;
-                    Collector.Populate((ComboBox)args.Control, _assistant.GetDropDownResources(RowTemplate.Zero, args.Column), true);
+                    Collector.Populate((ComboBox)args.Control, _assistant.GetDropDownResources(MainLead, args.Column), true);
                     // Hands the edit arguments to the SelectedIndexChanged handler so it can find
                     // the row being edited.
                     args.Control.Tag = args;
                     ((ComboBox)args.Control).SelectedIndexChanged += OnComboBoxChannelSelectedIndexChanged;
                     break;
-                case MonitoringStationHead.Channel:// 2:
+                case ColumnIndexChannel:// 2:
                     // Channel options depend on the Backup value already chosen in column 1 of the
                     // same row, so that column must hold a drop-down item whose Value is an int.
                     int backup_value = GetDropDownItemValue(rowInd, 1);//Backup channel == 1
-                    Collector.Populate((ComboBox)args.Control, _assistant.GetDropDownResources(RowTemplate.Zero, args.Column, backup_value), true);
+                    Collector.Populate((ComboBox)args.Control, _assistant.GetDropDownResources(MainLead, args.Column, backup_value), true);
                     break;
                 default:
                     break;
@@ -568,7 +568,7 @@ namespace LightSysAir
 
             if (current_tabe == 0)
             {
-                enabledEmbeddedControl = MonitoringStationHead.Channel;
+                enabledEmbeddedControl = ColumnIndexChannel;
             }
 
             if (enabledEmbeddedControl != -1)
@@ -594,7 +594,7 @@ namespace LightSysAir
 
                 // Stores the Channel option whose text matches the cell's current text. If the
                 // cell was blanked, or no option for this backup value matches, nothing is stored.
-                foreach (DropDownItem dd_item in _assistant.GetDropDownResources(RowTemplate.Zero, enabledEmbeddedControl, backup_value))
+                foreach (DropDownItem dd_item in _assistant.GetDropDownResources(MainLead, enabledEmbeddedControl, backup_value))
                 {
                     if (dd_item.Text == subItem.Text)
                     {

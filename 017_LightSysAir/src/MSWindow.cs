@@ -14,6 +14,7 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Authorization;
 
+using LightSysAir.Globals;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Header = TeldaNix.Configuration.Forms.Controls.Header;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;

@@ -20,6 +20,7 @@ namespace LightSysAir
     using TeldaNix.Configuration.Data.Connectivity;
 
 
+    using LightSysAir.Globals;
     using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
     using Device = TeldaNix.Configuration.Data.Device.Device;
 

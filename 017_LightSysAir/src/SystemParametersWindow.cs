@@ -12,6 +12,8 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.BaseClass;
 using VariantNames = LightSysAir.VariantNames;
+using LightSysAir.Globals;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSysAir
 {
