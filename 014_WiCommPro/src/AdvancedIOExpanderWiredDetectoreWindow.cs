@@ -143,7 +143,7 @@ namespace WiCommPro
 
             if (priora != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, priora, tagOperationDirection.Default);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, priora, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }

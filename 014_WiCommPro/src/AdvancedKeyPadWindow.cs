@@ -20,6 +20,7 @@ using WiCommPro.Properties;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Panel = System.Windows.Forms.Panel;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -230,7 +231,7 @@ namespace WiCommPro
 			Control controlBased = GetControlBased();
 			if (controlBased != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(_parent_ui, controlBased, tagOperationDirection.RESTORE_DFEAULTS);
+				Bundle bundle = _assistant.GenerateBandle(_parent_ui, controlBased, tagOperationDirection.RestoreDefaults);
 				((ITransferEventFireProvider)(object)_parent_ui).FireRequestTransferEvent(bundle);
 			}
 		}
@@ -240,7 +241,7 @@ namespace WiCommPro
 			Control controlBased = GetControlBased();
 			if (controlBased != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(_parent_ui, controlBased, tagOperationDirection.RECEIVE);
+				Bundle bundle = _assistant.GenerateBandle(_parent_ui, controlBased, tagOperationDirection.Receive);
 				((ITransferEventFireProvider)(object)_parent_ui).FireRequestTransferEvent(bundle);
 			}
 		}
@@ -270,7 +271,7 @@ namespace WiCommPro
 			// receives an out-of-range value from here.
 			if (_assistant.ValidateChildren(controlBased))
 			{
-				Bundle bundle = _assistant.GenerateBandle(_parent_ui, controlBased, tagOperationDirection.SEND);
+				Bundle bundle = _assistant.GenerateBandle(_parent_ui, controlBased, tagOperationDirection.Send);
 				((ITransferEventFireProvider)(object)_parent_ui).FireRequestTransferEvent(bundle);
 			}
 			else

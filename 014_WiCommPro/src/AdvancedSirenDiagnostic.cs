@@ -733,7 +733,7 @@ namespace WiCommPro
                 if (ChoosenSiren > 0)
                 {
                     TestingSirenTestArgs sta = new TestingSirenTestArgs(ChoosenSiren);
-                    sta.WriteToDvice = tagOperationDirection.WriteBulk;
+                    sta.WriteToDvice = tagOperationDirection.Send;
 
                     args.Add(sta);
 
@@ -743,7 +743,7 @@ namespace WiCommPro
 
                     // The request is sent before the wait state is entered. WaitState(true) then
                     // disables the buttons and starts the 40-second watchdog.
-                    FireRequestExecuteEvent(tagOperationType.TestSirens, args);
+                    FireRequestExecuteEvent(tagOperationType.SirenTest, args);
 
                     labelActionsStatus.Text = Properties.Resources.ITEM_STATUS_PLEASE_WAIT;
 
@@ -846,7 +846,7 @@ namespace WiCommPro
                         break;
                     // On Fail, the status text shows an error whatever the arguments hold, and
                     // only the reported siren is marked failed.
-                    case tagPanelStatus.Fail:
+                    case tagPanelStatus.Error:
                         {
                             labelActionsStatus.Text = Properties.Resources.ITEM_STATUS_ERROR_TEXT;
 
@@ -882,13 +882,13 @@ namespace WiCommPro
                 {
                     // Each completion first shows the result and then leaves the wait state. This
                     // re-enables the buttons and stops the watchdog.
-                    case tagOperationType.TestSirens:
+                    case tagOperationType.SirenTest:
                         {
                             SirenTestDone(status, arguments);
                             WaitState(false);
                             break;
                         }
-                    case tagOperationType.CalibrateSirens:
+                    case tagOperationType.SirenCalibrate:
                         {
                             // For calibration, the level bar's waiting display is stopped before
                             // the result is shown, so that SetCalibarateBar can set the reported
@@ -898,7 +898,7 @@ namespace WiCommPro
                             WaitState(false);
                             break;
                         }
-                    case tagOperationType.Unknown:
+                    case tagOperationType.None:
                         {
                             WaitState(false, true/*Error*/);
                             rssiSiren.WaitStateFunction(false);
@@ -969,7 +969,7 @@ namespace WiCommPro
                     args.Add(calarg);
 
                     SetSiren(ChoosenSiren, SirenColorStatus.InUse, true);
-                    FireRequestExecuteEvent(tagOperationType.CalibrateSirens, args);
+                    FireRequestExecuteEvent(tagOperationType.SirenCalibrate, args);
 
                     labelActionsStatus.Text = Properties.Resources.ITEM_STATUS_PLEASE_WAIT;
 
@@ -1001,7 +1001,7 @@ namespace WiCommPro
                 // A timeout is reported as an Unknown operation. That path stops the timer, marks
                 // the chosen siren as failed, clears the calibration wait display, shows the error
                 // text, and asks the parent window to cancel.
-                ExecuteComplied(tagOperationType.Unknown, tagPanelStatus.Fail, null);
+                ExecuteComplied(tagOperationType.None, tagPanelStatus.Error, null);
             }
             catch (Exception ex)
             {

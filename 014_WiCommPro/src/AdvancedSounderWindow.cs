@@ -115,7 +115,7 @@ namespace WiCommPro
       if (control != null)
       {
         Bundle bundle = _assistant.GenerateBandle(_parent_ui, control,
-          tagOperationDirection.odSendDefaults);
+          tagOperationDirection.RestoreDefaults);
 
         ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
       }
@@ -128,7 +128,7 @@ namespace WiCommPro
       if (control != null)
       {
         Bundle bundle = _assistant.GenerateBandle(_parent_ui, control,
-          tagOperationDirection.odReceiveDevice);
+          tagOperationDirection.Receive);
 
         ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
       }
@@ -159,7 +159,7 @@ namespace WiCommPro
         if (_assistant.ValidateChildren(control))
         {
           Bundle bundle = _assistant.GenerateBandle(_parent_ui, control,
-            tagOperationDirection.odSendDevice);
+            tagOperationDirection.Send);
 
           ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
         }

@@ -127,7 +127,7 @@ namespace WiCommPro
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.Default);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -137,7 +137,7 @@ namespace WiCommPro
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.bgToPre);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -165,7 +165,7 @@ namespace WiCommPro
                 // into a transfer bundle.
                 if (_assistant.ValidateChildren(control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.preToBg);
+                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 }
                 else
@@ -301,7 +301,7 @@ namespace WiCommPro
             }
             // The panel version goes into the bank as read-only data, so VersionEnable and
             // transfers can use it without it ever being edited here.
-            _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.readonlyData);
+            _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
 
             _assistant.ResumeLayout(this);
         }

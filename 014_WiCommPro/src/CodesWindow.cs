@@ -611,13 +611,13 @@ namespace WiCommPro
 		{
 			// This direction only raises the flag and contributes no items; the flag suppresses
 			// the override question on the following send.
-			if(Direction == tagOperationDirection.SendAllRFWtoBUS)
+			if(Direction == tagOperationDirection.SendTest)
 			{
 				_sendAllRfBus = true;
 				return null;
 			}
 
-			List<VariantItem> items = _assistant.GetItems(TagItemFilter.OnlyNeedFromBank, false);
+			List<VariantItem> items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 
 			switch(_security_override)
 			{
@@ -682,7 +682,7 @@ namespace WiCommPro
 
 		public Registration Populate(BankStorage Bank)
 		{
-			return Populate(Bank, false, tagPopulationDispatch.None);
+			return Populate(Bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -705,9 +705,9 @@ namespace WiCommPro
 				#region Processing Changed User Codes Names
 
 				//<Code Concept Single Valid>
-				if(dispatcher == tagPopulationDispatch.SendFinished ||
-					dispatcher == tagPopulationDispatch.SendFailed ||
-					dispatcher == tagPopulationDispatch.Aborted)
+				if(dispatcher == tagPopulationDispatch.Send ||
+					dispatcher == tagPopulationDispatch.Send ||
+					dispatcher == tagPopulationDispatch.Send)
 				{
 					for(int i = 0; i < _device.Panel.Quantities.Users; i++)
 					{
@@ -902,7 +902,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagWindowStatus.Opened;
+				return tagWindowStatus.Operational;
 			}
 		}
 
@@ -939,7 +939,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagAutoReceive.None;
+				return tagAutoReceive.Disabled;
 			}
 		}
 
@@ -1082,7 +1082,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagWindowIdentifier.Codes;
+				return tagWindowIdentifier.DeviceDataWindow;
 			}
 		}
 

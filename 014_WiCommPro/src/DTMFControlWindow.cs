@@ -154,7 +154,7 @@ namespace WiCommPro
             // the bank.
             for (int i = 0; i < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; i++)
             {
-                VariantItem outputItem = bank.GetItem(IOExpander.GetOutputLabel(i + 1), TagItemBehavior._variant);
+                VariantItem outputItem = bank.GetItem(IOExpander.GetOutputLabel(i + 1), TagItemBehavior.Stored);
                 items.Add(new DropDownItem(i + 1, (string)outputItem.Value));
             }
 
@@ -186,7 +186,7 @@ namespace WiCommPro
             Control currentControl = GetGridBased();
             if (currentControl != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, currentControl, tagOperationDirection.ReceiveFromPanel);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, currentControl, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView) currentControl).ClearCellSelection();
             }
@@ -224,7 +224,7 @@ namespace WiCommPro
             {
                 if (_assistant.ValidateChildren((GLListView)currentControl))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, currentControl, tagOperationDirection.SendToPanel);
+                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, currentControl, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                     ((GLListView)currentControl).ClearCellSelection();
                 }
@@ -366,7 +366,7 @@ namespace WiCommPro
 
         public List<VariantItem> GetItems()
         {
-            return (_assistant.GetItems(TagItemFilter._variant, false));
+            return (_assistant.GetItems(TagItemFilter.NormalOnly, false));
         }
 
         public bool IsValidate()

@@ -231,12 +231,12 @@ namespace WiCommPro
 
 			switch ((int)Status)
 			{
-				case (int)tagPanelStatus.RF_STATUS_FAILURE:
+				case (int)tagPanelStatus.Error:
 					FireCanceledEvent();
 					GUI.WaitProcess();
 					break;
 
-				case (int)tagPanelStatus.RF_STATUS_BUSY:
+				case (int)tagPanelStatus.Cancel:
 					FireCanceledEvent();
 					GUI.WaitProcess();
 					break;
@@ -468,7 +468,7 @@ namespace WiCommPro
 					int detectorNumber = glacialListView.Items.IndexOf(item) + 1;
 
 					// create list of calls that provide a progressive indication of the operation
-					tagOperationType operationType = tagOperationType.DeleteRF;
+					tagOperationType operationType = tagOperationType.RFDeleteAccessory;
 					RFOperation rfOperation = new RFOperation((string)_assistant.GetItem(VariantNames.Zone.GetSerialCode(detectorNumber)).Value, detectorNumber);
 					List<object> operationArgs = new List<object>();
 					operationArgs.Add(rfOperation);
@@ -593,7 +593,7 @@ namespace WiCommPro
 			Control control = this.GetGridBased();
 			if (control != null)
 			{
-				Bundle bundle = this.GenerateBundleAll(control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Transmit);
+				Bundle bundle = this.GenerateBundleAll(control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Send);
 				this.FireRequestTransferEvent(bundle);
 				((TeldaNix.Configuration.Forms.Controls.GLListView)control).ClearCellSelection();
 			}
@@ -996,7 +996,7 @@ namespace WiCommPro
 			List<VariantItem> items;
 			// For Erase the result is one serial-code item per detector to remove. It does not
 			// contain the screen's editable items.
-			if (Direction == tagOperationDirection.Erase)
+			if (Direction == tagOperationDirection.SendTransactionWithSN)
 			{
 				// Search all editable detector variants
 				List<VariantItem> detectorsItems = new List<VariantItem>();
@@ -1025,7 +1025,7 @@ namespace WiCommPro
 			}
 			else
 			{
-				items = this._assistant.GetItems(TagItemFilter.AllFiltered, false);
+				items = this._assistant.GetItems(TagItemFilter.NormalOnly, false);
 
 				// In send mode skip the label items since in the device the label items isn't exists
 				if (Direction == tagOperationDirection.Send)
@@ -1048,7 +1048,7 @@ namespace WiCommPro
 		/// <returns>Registration - Empty</returns>
 		public Registration Populate(BankStorage Bank)
 		{
-			return Populate(Bank, false, tagPopulationDispatch.dispatcher_none);
+			return Populate(Bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -1213,20 +1213,20 @@ namespace WiCommPro
 					}
 
 					// Report Codes
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(zone_number)), TagItemBehavior.GetOrCreate);
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(zone_number)), TagItemBehavior.GetOrCreate);
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(zone_number)), TagItemBehavior.GetOrCreate);
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(zone_number)), TagItemBehavior.GetOrCreate);
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(zone_number)), TagItemBehavior.GetOrCreate);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(zone_number)), TagItemBehavior.Stored);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(zone_number)), TagItemBehavior.Stored);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(zone_number)), TagItemBehavior.Stored);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(zone_number)), TagItemBehavior.Stored);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(zone_number)), TagItemBehavior.Stored);
 
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Confirmed_Alarm(zone_number)), TagItemBehavior.GetOrCreate);
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Conf_Alarm_Restore(zone_number)), TagItemBehavior.GetOrCreate);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Confirmed_Alarm(zone_number)), TagItemBehavior.Stored);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Conf_Alarm_Restore(zone_number)), TagItemBehavior.Stored);
 
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(zone_number)), TagItemBehavior.GetOrCreate);
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(zone_number)), TagItemBehavior.GetOrCreate);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(zone_number)), TagItemBehavior.Stored);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(zone_number)), TagItemBehavior.Stored);
 
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(zone_number)), TagItemBehavior.GetOrCreate);
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(zone_number)), TagItemBehavior.GetOrCreate);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(zone_number)), TagItemBehavior.Stored);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(zone_number)), TagItemBehavior.Stored);
 				}
 
 				// ZoneCrossings
@@ -1258,7 +1258,7 @@ namespace WiCommPro
 				
 				//Repeaters
 				for (int rep_ix = 1; rep_ix <= this._device.Panel.Quantities.Repeaters; rep_ix++)
-					this._assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(rep_ix)), TagItemBehavior.GetOrCreate);
+					this._assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(rep_ix)), TagItemBehavior.Stored);
 			}
 			// This runs whether or not a device was set.
 			this._assistant.ResumeLayout(this);
@@ -1395,7 +1395,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagWindowStatus.MainWindow;
+				return tagWindowStatus.Operational;
 			}
 		}
 
@@ -1410,7 +1410,7 @@ namespace WiCommPro
 			switch ((int)Operation)
 			{
 				// Wireless device operation LearnRF
-				case (int)tagOperationType.LearnRF: //4
+				case (int)tagOperationType.RFSerialNumberLearn: //4
 					if (Arguments != null && Arguments.Count > 0)
 					{
 						if (Arguments[0].GetType() == typeof(tagRFErrorCode))
@@ -1421,13 +1421,13 @@ namespace WiCommPro
 							{
 								//We cancel the oparation in problom of Memory Occupied
 								//At this funcktion we do the same code like "Cancel" return code.
-								RFDeleteAccessoryHandler(tagPanelStatus.RF_STATUS_BUSY, Arguments);
+								RFDeleteAccessoryHandler(tagPanelStatus.Cancel, Arguments);
 							}
 						}
 					}
 					break;
 				// Wireless device operation OperationDeleteRF
-				case (int)tagOperationType.DeleteRF: //7
+				case (int)tagOperationType.RFDeleteAccessory: //7
 					// The completion events are raised before _currentLernRf is set. The delete
 					// click handler reads the list only after its dialog has returned.
 					RFDeleteAccessoryHandler(Status, Arguments);
@@ -1474,7 +1474,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagAutoReceive.Off;
+				return tagAutoReceive.Disabled;
 			}
 		}
 
@@ -1734,7 +1734,7 @@ namespace WiCommPro
 		{
             get
             {
-                return tagWindowIdentifier.Detectors;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
 		}
 
@@ -2047,7 +2047,7 @@ namespace WiCommPro
 			for (int ix = 0; ix < this._device.Panel.Quantities.Expanders; ix++)
 			{
 				// Expander labels use GetOrCreate, so a missing label still yields an item.
-				VariantItem item = this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(offset + ix + 1), TagItemBehavior.GetOrCreate);
+				VariantItem item = this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(offset + ix + 1), TagItemBehavior.Stored);
 				DropDownItem dropItem = new DropDownItem(counter++, (string)item.Value);
 				zones.Add(dropItem);
 			}
@@ -2168,9 +2168,9 @@ namespace WiCommPro
 				return !IsDuplicateSerialCode;
 			if (IsDuplicateSerialCode == true) {
 				tagOperationResult temp = new tagOperationResult();
-				List<VariantItem> items = this.GetItems(tagOperationDirection.Transmit, ref temp);
+				List<VariantItem> items = this.GetItems(tagOperationDirection.Send, ref temp);
 				if (items.Count > 0) {
-					Bundle bundle = Bundle.Generate(this._device, this, items, tagOperationDirection.Transmit, tagBundleDestination.GUI);
+					Bundle bundle = Bundle.Generate(this._device, this, items, tagOperationDirection.Send, tagBundleDestination.GUI);
 					FireRequestTransferEvent(bundle);
 				}
 			}

@@ -42,12 +42,12 @@ namespace WiCommPro
         {
             // A local file gives no diagnostic values to send, so returning null keeps this screen
             // out of the incoming file stages.
-            if (Direction == tagOperationDirection.incomingLocalFile)
+            if (Direction == tagOperationDirection.Bank)
             {
                 return null;
             }
 
-            return IScreen_Assistant.GetItems(TagItemFilter.Diagnostic, false);
+            return IScreen_Assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace WiCommPro
         public Registration Populate(BankStorage bank)
         {
             // A plain populate never marks the screen as needing a save.
-            return Populate(bank, false, tagPopulationDispatch.TAG_POPULATION_ON_FUNCTION);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -591,18 +591,18 @@ namespace WiCommPro
                 return;
             }
 
-            switch (Bundle.Header.Attribute)
+            switch ((int)Bundle.Header.Attribute)
             {
-                case TagItemFilter.Diagnostic: PopulateTestMain(Bundle); EnableDisableRemoteUpgradeScreen(); break;
-                case TagItemFilter.Test_Zone: PopulateTestZone(Bundle); break;
-                case TagItemFilter.Test_KeyFOB: PopulateTestKeyFOB(Bundle); break;
-                case TagItemFilter.Test_KeyPad: PopulateTestKeyPad(Bundle); break;
-                case TagItemFilter.Test_Siren: PopulateTestSiren(Bundle); break;
-                case TagItemFilter.Test_GSM: PopulateTestGSM(Bundle); break;
-                case TagItemFilter.Test_IO : PopulateTestIO(Bundle); break;
-                case TagItemFilter.Test_IP : PopulateTestIP(Bundle); break;
-                case TagItemFilter.Test_DoorLock: PopulateTestDoorLock(Bundle); break;
-                case TagItemFilter.Test_Repeater: PopulateTestRepeater(Bundle); break;
+                case BUNDLE_ATTRIBUTE_MAIN_TEST: PopulateTestMain(Bundle); EnableDisableRemoteUpgradeScreen(); break;
+                case BUNDLE_ATTRIBUTE_ZONE_TEST: PopulateTestZone(Bundle); break;
+                case BUNDLE_ATTRIBUTE_KEYFOB_TEST: PopulateTestKeyFOB(Bundle); break;
+                case BUNDLE_ATTRIBUTE_KEYPAD_TEST: PopulateTestKeyPad(Bundle); break;
+                case BUNDLE_ATTRIBUTE_SIREN_TEST: PopulateTestSiren(Bundle); break;
+                case BUNDLE_ATTRIBUTE_GSM_TEST: PopulateTestGSM(Bundle); break;
+                case BUNDLE_ATTRIBUTE_IO_TEST: PopulateTestIO(Bundle); break;
+                case BUNDLE_ATTRIBUTE_IP_TEST: PopulateTestIP(Bundle); break;
+                case BUNDLE_ATTRIBUTE_DOOR_LOCK_TEST: PopulateTestDoorLock(Bundle); break;
+                case BUNDLE_ATTRIBUTE_REPEATER_TEST: PopulateTestRepeater(Bundle); break;
                 case TagItemFilter.All:
                     {
                         PopulateTestMain(Bundle);
@@ -753,7 +753,7 @@ namespace WiCommPro
             {
                 // Always reports Plundered, so this screen never signals that an operation is in
                 // progress.
-                return tagWindowStatus.Plundered;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -763,17 +763,17 @@ namespace WiCommPro
             {
                 switch (operation)
                 {
-                    case tagOperationType.AudioRequest:
+                    case tagOperationType.Calibrate:
                         {
                             CalibrationHandler(status, arguments);
                             break;
                         }
-                    case tagOperationType.CalibrationRepeaterRequest:
+                    case tagOperationType.CalibrateWirelessReceiver:
                         {
                             CalibrationRepeaterHandler(status, arguments);
                             break;
                         }
-                    case tagOperationType.SirenLearningStart:
+                    case tagOperationType.SirenTest:
                         {
                             // Siren learning results are forwarded only while the siren diagnostic
                             // screen exists; otherwise they are dropped without logging.
@@ -785,7 +785,7 @@ namespace WiCommPro
                             break;
                         }
 
-                    case tagOperationType.SirenLearningStop:
+                    case tagOperationType.SirenCalibrate:
                         {
                             if (SirenDiagnostic_Screen != null)
                             {

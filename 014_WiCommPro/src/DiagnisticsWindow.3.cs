@@ -57,7 +57,7 @@ namespace WiCommPro
         {
             get
             {
-                return TeldaNix.Configuration.Common.tagAutoReceive.None;
+                return TeldaNix.Configuration.Common.tagAutoReceive.Disabled;
             }
         }
 
@@ -164,7 +164,7 @@ namespace WiCommPro
         {
             get
             {
-                return TeldaNix.Configuration.Common.tagWindowIdentifier.Status;
+                return TeldaNix.Configuration.Common.tagWindowIdentifier.DeviceDataWindow;
             }
         }
 
@@ -647,8 +647,8 @@ namespace WiCommPro
             // and raise the canceled event.
             switch (Status)
             {
-                case TeldaNix.Configuration.Common.tagPanelStatus.Succeeded: finish = true; break;
-                case TeldaNix.Configuration.Common.tagPanelStatus.Failed: finish = false; break;
+                case TeldaNix.Configuration.Common.tagPanelStatus.Done: finish = true; break;
+                case TeldaNix.Configuration.Common.tagPanelStatus.Error: finish = false; break;
             }
 
             if (finish)
@@ -679,8 +679,8 @@ namespace WiCommPro
 
             switch (Status)
             {
-                case TeldaNix.Configuration.Common.tagPanelStatus.Succeeded: finish = true; break;
-                case TeldaNix.Configuration.Common.tagPanelStatus.Failed: finish = false; break;
+                case TeldaNix.Configuration.Common.tagPanelStatus.Done: finish = true; break;
+                case TeldaNix.Configuration.Common.tagPanelStatus.Error: finish = false; break;
             }
 
             if (finish)

@@ -12,6 +12,7 @@ using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using WiCommPro.Properties;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -244,7 +245,7 @@ namespace WiCommPro
       if (e.Button == MouseButtons.Left)
       {
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_MAIN_DIAGNOSTIC, tagProtocol.pspC002,
-                                                                                tagOperationDirection.odGET);
+                                                                                tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainRSSI));
@@ -265,7 +266,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.Zone.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_ZONE_NOISE_DIAGNOSTIC, tagProtocol.pspC002,
-                                                                                      tagOperationDirection.odGET);
+                                                                                      tagOperationDirection.Receive);
         // Each device slot adds three variants: RSSI, status and version. Numbering is 1-based, so
         // a panel with 32 zones sends 96 items, for zones 1 through 32.
         for (int i = 0; i < IScreen_Device.Panel.Quantities.Zones; i++)
@@ -285,7 +286,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.KeyFOB.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_KEY_FOB_NOISE_DIAGNOSTIC,
-                                                                                        tagProtocol.pspC002, tagOperationDirection.odGET);
+                                                                                        tagProtocol.pspC002, tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.KeyFOBs; i++)
         {
           bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
@@ -306,7 +307,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.Keypad.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_KEY_PAD_NOISE_DIAGNOSTIC,
-                                                                                        tagProtocol.pspC002, tagOperationDirection.odGET);
+                                                                                        tagProtocol.pspC002, tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.KeyPads; i++)
         {
           bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
@@ -324,7 +325,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.DoorLock.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_DOOR_LOCK_DIAGNOSTIC,
-                                                                                      tagProtocol.pspC002, tagOperationDirection.odGET);
+                                                                                      tagProtocol.pspC002, tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.DoorLock; i++)
         {
           bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(i + 1)));
@@ -342,7 +343,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.Sounders.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_SIREN_NOISE_DIAGNOSTIC, tagProtocol.pspC002,
-                                                                                      tagOperationDirection.odGET);
+                                                                                      tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.Sirens; i++)
         {
           bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
@@ -359,7 +360,7 @@ namespace WiCommPro
       if (e.Button == MouseButtons.Left)
       {
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_GSM_DIAGNOSTIC, tagProtocol.pspC002,
-                                                                              tagOperationDirection.odGET);
+                                                                              tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmRSSI));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmVersion));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmIMEI));
@@ -383,7 +384,7 @@ namespace WiCommPro
       if (e.Button == MouseButtons.Left)
       {
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_IO_DIAGNOSTIC, tagProtocol.pspC002,
-                                                                              tagOperationDirection.odGET);
+                                                                              tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IORSSI));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IOVersion));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Status.IO));
@@ -396,7 +397,7 @@ namespace WiCommPro
       if (e.Button == MouseButtons.Left)
       {
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_IP_DIAGNOSTIC, tagProtocol.pspC002,
-                                                                              tagOperationDirection.odGET);
+                                                                              tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.IP.MACAddress));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.RealIPAddress));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IPVersion));
@@ -421,7 +422,7 @@ namespace WiCommPro
       if (e.Button == MouseButtons.Left)
       {
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_REPEATER_TEST, tagProtocol.pspC002,
-                                        tagOperationDirection.odGET);
+                                        tagOperationDirection.Receive);
         // Each repeater adds four items: RSSI, battery voltage, noise level and version. Noise
         // level comes from the bank storage in this handler, but from the assistant in the
         // all-in-one run.
@@ -462,7 +463,7 @@ namespace WiCommPro
 
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_ALL_DIAGNOSTIC, tagProtocol.pspC002,
-                                                                               tagOperationDirection.odGET);
+                                                                               tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainRSSI));

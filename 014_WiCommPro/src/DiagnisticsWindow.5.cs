@@ -13,6 +13,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.BaseClass;
 using GlacialComponents.Controls.GlacialListView;
 using WiCommPro.Properties;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -158,7 +159,7 @@ namespace WiCommPro
                 // The bundle reads each named command from the panel once and is marked silent. An
                 // empty sequence still fires an empty bundle.
                 Bundle bundle = new Bundle();
-                bundle.Direction = tagOperationDirection.READ_FROM_PANEL_ONCE;
+                bundle.Direction = tagOperationDirection.Receive;
                 bundle.SilentBundle = true;
 
                 foreach (var variant in commands)
@@ -323,7 +324,7 @@ namespace WiCommPro
 
                 _repeaterNumber = index;
 
-                tagOperationType operationType = tagOperationType.REPEATER_CALIBRATION;
+                tagOperationType operationType = tagOperationType.CalibrateWirelessReceiver;
 
                 var args = new List<object>();
 

@@ -145,11 +145,11 @@ namespace WiCommPro
             GUI.WaitProcess();
             switch (status)
             {
-                case tagPanelStatus.Halted:
+                case tagPanelStatus.Cancel:
                     FireCanceledEvent();
                     GUI.WaitProcess();
                     break;
-                case tagPanelStatus.Failed:
+                case tagPanelStatus.Error:
                     FireCanceledEvent();
                     GUI.WaitProcess();
                     break;
@@ -202,7 +202,7 @@ namespace WiCommPro
         {
             VariantItem vi;
             Bundle bundle;
-            bundle = Bundle.Generate(_device, this, null, tagOperationDirection.Default, tagBundleDestination.Bank);
+            bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Bank);
 
             vi = _assistant.GetDefaultVariantItem(VariantNames.DoorLock.GetLabel(index));
             bundle.Add(vi);
@@ -258,7 +258,7 @@ namespace WiCommPro
                 RFOperation rf_operation;
                 List<Object> args;
 
-                operation = tagOperationType.DeleteAccessory;
+                operation = tagOperationType.RFDeleteAccessory;
                 rf_operation = new RFOperation(serial_code, index);
                 args = new List<Object>();
                 args.Add(rf_operation);
@@ -279,11 +279,11 @@ namespace WiCommPro
                 else if (result == DialogResult.Abort)
                 {
 
-                    FireRequestExecuteEvent(tagOperationType.RFUnblock, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                 }
                 else
                 {
-                    FireRequestExecuteEvent(tagOperationType.RFUnblock, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
 
                     ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                         Properties.Resources.APP_TITLE,
@@ -301,7 +301,7 @@ namespace WiCommPro
             if (target_control != null)
             {
                 Bundle bundle;
-                bundle = GenerateBundleAll(target_control, tagOperationDirection.Default);
+                bundle = GenerateBundleAll(target_control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)target_control).ClearCellSelection();
             }
@@ -579,7 +579,7 @@ namespace WiCommPro
         {
             // Synchronize returns only the serial code of each lock, in the same one-based order
             // as the grid rows.
-            if(Direction == tagOperationDirection.Synchronize)
+            if(Direction == tagOperationDirection.SendTransactionWithSN)
             {
                 List<VariantItem> items = new List<VariantItem>();
                 for (Int32 i = 0; i < _device.Panel.Quantities.DoorLock; i++)
@@ -589,7 +589,7 @@ namespace WiCommPro
                 }
                 return items;
             }
-            List<VariantItem> items_dl = _assistant.GetItems(TagItemFilter.Readonly, false);
+            List<VariantItem> items_dl = _assistant.GetItems(TagItemFilter.NormalOnly, false);
             if (Direction == tagOperationDirection.Send)
             {
                 // Items whose names begin with "DSN" are left out of a send.
@@ -605,7 +605,7 @@ namespace WiCommPro
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.Default);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage Bank, Boolean need_save, tagPopulationDispatch dispatcher)
@@ -735,14 +735,14 @@ namespace WiCommPro
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Normal; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus status, List<Object> Arguments)
         {
             switch (Operation)
             {
-                case tagOperationType.CommunicateTest:
+                case tagOperationType.RFSerialNumberLearn:
                     // A communicate test that times out during RF initialisation is treated as a
                     // failed delete so the open RF operations dialog is closed.
                     if (Arguments != null && Arguments.Count > 0 && Arguments[0].GetType() == typeof(tagRFErrorCode))
@@ -750,11 +750,11 @@ namespace WiCommPro
                         tagRFErrorCode code = (tagRFErrorCode)Arguments[0];
                         if (code == tagRFErrorCode.REASON_RF_INITIALIZE_TIMEOUT)
                         {
-                            RFDeleteAccessoryHandler(tagPanelStatus.Failed, Arguments);
+                            RFDeleteAccessoryHandler(tagPanelStatus.Error, Arguments);
                         }
                     }
                     break;
-                case tagOperationType.DeleteAccessory:
+                case tagOperationType.RFDeleteAccessory:
                     RFDeleteAccessoryHandler(status, Arguments);
                     break;
                 default:
@@ -785,7 +785,7 @@ namespace WiCommPro
         {
             get
             {
-                return tagAutoReceive.Default;
+                return tagAutoReceive.OnlyOnce;
             }
         }
 
@@ -950,7 +950,7 @@ namespace WiCommPro
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.PanelMode; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         Boolean IScreen.ExitProgrammingFlag

@@ -178,9 +178,9 @@ namespace WiCommPro
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // SmartTransfer supplies no items.
-            if (Direction == tagOperationDirection.SmartTransfer)
+            if (Direction == tagOperationDirection.Bank)
                 return null;
-            return _assistant.GetItems(TagItemFilter.This_Form_No_Panel_Id, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -195,7 +195,7 @@ namespace WiCommPro
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.AfterReceive);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         public void Populate(Bundle Bundle, bool need_save)
@@ -270,12 +270,12 @@ namespace WiCommPro
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Panel1; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
         {
-            if (Operation == tagOperationType.Log)
+            if (Operation == tagOperationType.EventLog)
             {
                 // A Log operation with no arguments changes nothing on screen.
                 if (Arguments.Count > 0)
@@ -317,7 +317,7 @@ namespace WiCommPro
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -404,7 +404,7 @@ namespace WiCommPro
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.None; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion
@@ -509,7 +509,7 @@ namespace WiCommPro
                 // The list is cleared before the request is fired so the running numbers of the
                 // new read start again at 1.
                 glacialListViewEvens.Items.Clear();
-                FireRequestExecuteEvent(tagOperationType.Log, args);
+                FireRequestExecuteEvent(tagOperationType.EventLog, args);
             }
         }
 

@@ -30,6 +30,7 @@ using GlacialComponents.Controls.GLVCommon;
 using WiCommPro.Properties;
 
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -1466,19 +1467,19 @@ namespace WiCommPro
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (tagOperationDirection.ImportPortable == Direction)
+            if (tagOperationDirection.Bank == Direction)
             {
                 return null;
             }
             TagItemFilter filter;
-            filter = TagItemFilter.True;
+            filter = TagItemFilter.NormalOnly;
             
             return _assistant.GetItems(filter, false);
         }
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.Wait);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -1796,7 +1797,7 @@ namespace WiCommPro
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Compliant; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
@@ -1827,7 +1828,7 @@ namespace WiCommPro
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.All; }
+            get { return tagAutoReceive.EveryPopulate; }
         }
        
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -1973,7 +1974,7 @@ namespace WiCommPro
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.None; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion Interface IScreen

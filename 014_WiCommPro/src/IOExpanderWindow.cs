@@ -1136,7 +1136,7 @@ namespace WiCommPro
 
 		public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
 		{
-			if (Direction == tagOperationDirection.SerializeOut)
+			if (Direction == tagOperationDirection.SendTransactionWithSN)
 			{
 				List<VariantItem> vit = new List<VariantItem>();
 				VariantItem vi = _bank.GetItem(WiCommPro.VariantNames.IOExpander.SerialCode);
@@ -1149,7 +1149,7 @@ namespace WiCommPro
 			}
 			else
 			{
-				List<VariantItem> items = _assistant.GetItems(TagItemFilter.Active, false);
+				List<VariantItem> items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 
 				if (Direction == tagOperationDirection.Send)
 					items.RemoveAll(delegate(VariantItem item)
@@ -1165,7 +1165,7 @@ namespace WiCommPro
 
 		public Registration Populate(BankStorage Bank)
 		{
-			return Populate(Bank, false, tagPopulationDispatch.Any);
+			return Populate(Bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -1307,10 +1307,10 @@ namespace WiCommPro
 				// Zone labels and user names are added as advanced dependencies. The follow popups
 				// read them to build their option lists.
 				for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
-					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.AdvancedDependency);
+					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
 
 				for (int i = 0; i < _device.Panel.Quantities.Users; i++)
-					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.AdvancedDependency);
+					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
 
 				// Expanded follow data exists for every output, whether wired or X10, under the
 				// shared numbering.
@@ -1543,7 +1543,7 @@ namespace WiCommPro
 		public void ResetSave() { _assistant.ResetSave(); }
 
 
-		public tagWindowStatus Status { get { return tagWindowStatus.Modal; } }
+		public tagWindowStatus Status { get { return tagWindowStatus.Operational; } }
 
 		public void ExecuteComplied(tagOperationType Operation, tagPanelStatus status, List<object> Arguments) { }
 
@@ -1572,7 +1572,7 @@ namespace WiCommPro
 
 		public string Signature { get { return this.GetType().FullName; } }
 
-		public tagAutoReceive AutoReceive { get { return tagAutoReceive.None; } }
+		public tagAutoReceive AutoReceive { get { return tagAutoReceive.Disabled; } }
 
 		public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
 		{
@@ -1739,7 +1739,7 @@ namespace WiCommPro
 					// The follow-zone choices cover panel zones and UOs. Item 0 means no zone.
 					for (int i = 0; i < _device.Panel.Quantities.Zones + _device.Panel.Quantities.UOs; i++)
 					{
-						VariantItem labelVi = _assistant.Bank.GetItem(WiCommPro.VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.AdvancedDependency);
+						VariantItem labelVi = _assistant.Bank.GetItem(WiCommPro.VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored);
 						DropDownItem ddi = new DropDownItem(i + 1, (string)labelVi.Value);
 						complied_ddi_wired_zones.Add(ddi);
 					}
@@ -1818,7 +1818,7 @@ namespace WiCommPro
 
 		public void SetOnline(bool Online) { _online = Online; }
 
-		public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.None; } }
+		public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.DeviceDataWindow; } }
 
 		private int GetLeadByGlacialListView(GLListView gl_listview)
 		{
@@ -2488,9 +2488,9 @@ namespace WiCommPro
 				for (int index = 0; index < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; index++)
 				{
 					bankStorage.Add
-						(_assistant.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputLabel(index + 1)), TagItemBehavior.AdvancedDependency);
+						(_assistant.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputLabel(index + 1)), TagItemBehavior.Stored);
 					bankStorage.Add
-						(_assistant.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputType(index + 1)), TagItemBehavior.AdvancedDependency);
+						(_assistant.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputType(index + 1)), TagItemBehavior.Stored);
 				}
 
 

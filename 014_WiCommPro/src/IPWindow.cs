@@ -25,6 +25,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using WiCommPro.Properties;
 using Header = TeldaNix.Configuration.Forms.Controls.Header;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -1425,7 +1426,7 @@ namespace WiCommPro
 			Control control_based = GetControlBased();
 			if (control_based != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, control_based, tagOperationDirection.RESTORE);
+				Bundle bundle = _assistant.GenerateBandle(this, control_based, tagOperationDirection.RestoreDefaults);
 				FireRequestTransferEvent(bundle);
 			}
 		}
@@ -1434,7 +1435,7 @@ namespace WiCommPro
 			Control control_based = GetControlBased();
 			if (control_based != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, control_based, tagOperationDirection.INPUT);
+				Bundle bundle = _assistant.GenerateBandle(this, control_based, tagOperationDirection.Receive);
 				FireRequestTransferEvent(bundle);
 			}
 
@@ -1458,7 +1459,7 @@ namespace WiCommPro
 			{
 				if (_assistant.ValidateChildren(control_based))
 				{
-					Bundle bundle = _assistant.GenerateBandle(this, control_based, tagOperationDirection.OUTPUT);
+					Bundle bundle = _assistant.GenerateBandle(this, control_based, tagOperationDirection.Send);
 					FireRequestTransferEvent(bundle);
 				}
 				else
@@ -1562,9 +1563,9 @@ namespace WiCommPro
 		public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
 		{
 			// Offline requests receive no items.
-			if (Direction == tagOperationDirection.OFFLINE_REQUEST)
+			if (Direction == tagOperationDirection.Bank)
 				return null;
-            return this._assistant.GetItems(TagItemFilter.FILTER_EXCEPT_USERS, false);
+            return this._assistant.GetItems(TagItemFilter.NormalOnly, false);
 		}
 		public Registration Populate(BankStorage Bank)
 		{
@@ -1690,7 +1691,7 @@ namespace WiCommPro
 		}
 		public tagWindowStatus Status
 		{
-            get { return tagWindowStatus.WORKING; }
+            get { return tagWindowStatus.Operational; }
 		}
         public event RequestExecuteEventHandler RequestExecute;
 		/// <summary>
@@ -1783,7 +1784,7 @@ namespace WiCommPro
 		}
 		public tagAutoReceive AutoReceive 
 		{
-			get { return tagAutoReceive.ALLOW; }
+			get { return tagAutoReceive.OnlyOnce; }
 		}
 		public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
 		{
@@ -1906,7 +1907,7 @@ namespace WiCommPro
 		}
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.EDITOR; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
 		}
 		#endregion
 		#region CheckBox events
@@ -2372,7 +2373,7 @@ namespace WiCommPro
             {
                 Bundle bundle = new Bundle()
                 {
-                    Direction = tagOperationDirection.INPUT,
+                    Direction = tagOperationDirection.Receive,
                     SilentBundle = true
                 };
                 foreach (String command in commands)

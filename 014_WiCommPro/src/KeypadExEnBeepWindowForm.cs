@@ -88,9 +88,9 @@ namespace WiCommPro
         {
             try
             {
-                labelKeypad01.Text = _Assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(1), TagItemBehavior.InitValue).Value.ToString();
-                labelKeypad02.Text = _Assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(2), TagItemBehavior.InitValue).Value.ToString();
-                labelKeypad03.Text = _Assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(3), TagItemBehavior.InitValue).Value.ToString();
+                labelKeypad01.Text = _Assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(1), TagItemBehavior.Stored).Value.ToString();
+                labelKeypad02.Text = _Assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(2), TagItemBehavior.Stored).Value.ToString();
+                labelKeypad03.Text = _Assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(3), TagItemBehavior.Stored).Value.ToString();
 
                 // Keypads are numbered from 1 on the bus, so bus_id + 1 is used for every item
                 // name and panel lookup.

@@ -216,7 +216,7 @@ namespace WiCommPro
 			Control se = GetGridBased();
 			if (se != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.Default);
+				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.RestoreDefaults);
 				FireRequestTransferEvent(bundle);
 				((GLListView)se).ClearCellSelection();
 			}
@@ -227,7 +227,7 @@ namespace WiCommPro
 			Control se = GetGridBased();
 			if (se != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.Recieve);
+				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.Receive);
 				FireRequestTransferEvent(bundle);
 				((GLListView)se).ClearCellSelection();
 			}
@@ -286,7 +286,7 @@ namespace WiCommPro
 			Control se = GetControlBased();
 			if (se != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.Default);
+				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.RestoreDefaults);
 				FireRequestTransferEvent(bundle);
 			}
 		}
@@ -296,7 +296,7 @@ namespace WiCommPro
 			Control se = GetControlBased();
 			if (se != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.Recieve);
+				Bundle bundle = _assistant.GenerateBandle(this, se, tagOperationDirection.Receive);
 				FireRequestTransferEvent(bundle);
 			}
 		}
@@ -558,7 +558,7 @@ namespace WiCommPro
 		public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
 		{
 			// Import is not handled by this screen and yields null, not an empty list.
-			if (Direction == tagOperationDirection.Import)
+			if (Direction == tagOperationDirection.Bank)
 			{
 				return null;
 			}
@@ -567,7 +567,7 @@ namespace WiCommPro
 
 			// Saving sends only the communication format, taken from _format rather than from the
 			// control.
-			if (Direction == tagOperationDirection.Save)
+			if (Direction == tagOperationDirection.Capture)
 			{
 				VariantItem item = _assistant.GetItem(VariantNames.MS.CommunicationFormat);
 				if (item != null)
@@ -579,14 +579,14 @@ namespace WiCommPro
 			else
 			{
 				// For every other direction, all value items the assistant tracks are returned.
-				list = _assistant.GetItems(TagItemFilter.OnlyValues, false);
+				list = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 			}
 			return list;
 		}
 
 		public Registration Populate(BankStorage Bank)
 		{
-			return Populate(Bank, false, tagPopulationDispatch.Independent);
+			return Populate(Bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -859,17 +859,17 @@ namespace WiCommPro
 					// sends.
 					for (int zone = 0; zone < _device.Panel.Quantities.Zones; zone++)
 					{
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(zone + 1)), TagItemBehavior.NoValue);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(zone + 1)), TagItemBehavior.Stored);
 					}
 
 					for (int code = 0; code < _device.Panel.Quantities.Users; code++)
 					{
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(code + 1)), TagItemBehavior.NoValue);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(code + 1)), TagItemBehavior.Stored);
 					}
 
 					for (int kf = 0; kf < _device.Panel.Quantities.KeyFOBs; kf++)
 					{
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(kf + 1)), TagItemBehavior.NoValue);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(kf + 1)), TagItemBehavior.Stored);
 					}
 					for (int lock_index = 0; lock_index < _device.Panel.Quantities.DoorLock; lock_index++ )
 					{
@@ -912,10 +912,10 @@ namespace WiCommPro
 				// focus and when the populate was not dispatched together with other screens. The
 				// reply comes back through Populate(Bundle) with attribute
 				// BundleAttributeGetRcCrc.
-				if (Online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Independent)
+				if (Online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Unknown)
 				{
 					_RalnotixLoggingClass.ApplLog.Information("send RCCRC command", func);
-					Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Struct, tagOperationDirection.Recieve);
+					Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Struct, tagOperationDirection.Receive);
 					bundle.Add(Bank.GetItem(Data.Device.CommandsText.GetRcCrc));
 					FireRequestTransferEvent(bundle);
 				}
@@ -969,11 +969,11 @@ namespace WiCommPro
 							if (exmsg.ShowDialog() == DialogResult.OK)
 							{
 								tagOperationResult result = 0;
-								List<VariantItem> items = GetItems(tagOperationDirection.Recieve, ref result);
+								List<VariantItem> items = GetItems(tagOperationDirection.Receive, ref result);
 								if (items.Count > 0)
 								{
 									_RalnotixLoggingClass.ApplLog.Information("Receive MS screen - selected by user - beacaue RCCRC values are NOT equals");
-									Bundle _bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Recieve, tagBundleDestination.OriginalSender);
+									Bundle _bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.OriginalSender);
 									FireRequestTransferEvent(_bundle);
 								}
 							}
@@ -1077,7 +1077,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagWindowStatus.ExitedNoErrors;
+				return tagWindowStatus.Operational;
 			}
 		}
 
@@ -1108,7 +1108,7 @@ namespace WiCommPro
 
 		public tagAutoReceive AutoReceive
 		{
-			get { return tagAutoReceive.OnFocus; }
+			get { return tagAutoReceive.EveryPopulate; }
 		}
 
 		public void SetConnectivity(Manager communication_manager, ClientItem clientItem)
@@ -1311,7 +1311,7 @@ namespace WiCommPro
 
 		public tagWindowIdentifier Identifier
 		{
-			get { return tagWindowIdentifier.MonitoringStationScreen; }
+			get { return tagWindowIdentifier.DeviceDataWindow; }
 		}
 		#endregion
 
@@ -1709,7 +1709,7 @@ namespace WiCommPro
 			resotre_items.Add(new VariantItem(VariantNames.ReportCodes.GetRepeaterRestoreCodeBatteryChargeTrouble()));
 			
 			// The restore bundle goes straight to the panel and does not change the local bank.
-			Bundle bundle = Bundle.Generate(_device, this, resotre_items, tagOperationDirection.Default, tagBundleDestination.Panel);
+			Bundle bundle = Bundle.Generate(_device, this, resotre_items, tagOperationDirection.RestoreDefaults, tagBundleDestination.Panel);
 			FireRequestTransferEvent(bundle);
 		}
 

@@ -311,7 +311,7 @@ namespace WiCommPro
                     return null;
                 default:
                     // Any other direction returns only the items marked for writing.
-                    return _assistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.Write, false);
+                    return _assistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.NormalOnly, false);
             }
         }
 
@@ -323,7 +323,7 @@ namespace WiCommPro
 
         public TeldaNix.Configuration.Data.Registration Populate(TeldaNix.Configuration.Data.BankStorage Bank)
         {
-            return Populate(Bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.None);
+            return Populate(Bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.Unknown);
         }
 
         public TeldaNix.Configuration.Data.Registration Populate(TeldaNix.Configuration.Data.BankStorage Bank, bool need_save, TeldaNix.Configuration.Common.tagPopulationDispatch dispatcher)
@@ -341,11 +341,11 @@ namespace WiCommPro
                 for (int zone = 0; zone < _device.Panel.Quantities.Zones; zone++)
                 {
                     //CDI
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(zone + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
 
                     // The serial code item drives the CDI control. Its legality decides whether
                     // the accessory is shown.
@@ -355,11 +355,11 @@ namespace WiCommPro
 
                 for (int index = 0; index < _device.Panel.Quantities.Sirens; index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
 
                     System.Windows.Forms.Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Sounders.GetSerialCode(index + 1)), index + 1, tagAccessoryType.Siren);
                     Linkage(ctrl, Bank.GetItem(VariantNames.Sounders.GetSerialCode(index + 1)), tagAccessoryType.Siren, index + 1);
@@ -367,10 +367,10 @@ namespace WiCommPro
 
                 for (int index = 0; index < _device.Panel.Quantities.KeyFOBs; index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetPartitionRelation(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetPartitionRelation(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
 
                     System.Windows.Forms.Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)), index + 1, tagAccessoryType.KeyFob);
                     Linkage(ctrl, Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)), tagAccessoryType.KeyFob, index + 1);
@@ -378,9 +378,9 @@ namespace WiCommPro
 
                 for (int index = 0; index < _device.Panel.Quantities.KeyPads; index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
 
                     System.Windows.Forms.Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)), index + 1, tagAccessoryType.Keypad);
                     Linkage(ctrl, Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)), tagAccessoryType.Keypad, index + 1);
@@ -388,10 +388,10 @@ namespace WiCommPro
 
                 for (int index = 0; index < _device.Panel.Quantities.DoorLock; index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetPartition(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetPartition(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
 
                     System.Windows.Forms.Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), index + 1, tagAccessoryType.DoorLock);
                     Linkage(ctrl, Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), tagAccessoryType.DoorLock, index + 1);
@@ -402,9 +402,9 @@ namespace WiCommPro
                 this.BoxBorderRepeater.Visible = VersionEnable(Bank.GetItem(VariantNames.Repeater.Allocated));
                 for (int index = 0; index < _device.Panel.Quantities.Repeaters; index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Change);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetSerialCode(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
 
                     System.Windows.Forms.Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.Repeater.GetSerialCode(index + 1)), index + 1, tagAccessoryType.Repeater);
                     Linkage(ctrl, Bank.GetItem(VariantNames.Repeater.GetSerialCode(index + 1)), tagAccessoryType.Repeater, index + 1);
@@ -653,7 +653,7 @@ namespace WiCommPro
         {
             get
             {
-                return TeldaNix.Configuration.Common.tagWindowStatus.Identify | TeldaNix.Configuration.Common.tagWindowStatus.Support;
+                return TeldaNix.Configuration.Common.tagWindowStatus.Operational | TeldaNix.Configuration.Common.tagWindowStatus.Operational;
             }
         }
 
@@ -706,7 +706,7 @@ namespace WiCommPro
         {
             get
             {
-                return TeldaNix.Configuration.Common.tagAutoReceive.Disable;
+                return TeldaNix.Configuration.Common.tagAutoReceive.Disabled;
             }
         }
         #endregion

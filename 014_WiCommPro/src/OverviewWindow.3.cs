@@ -20,6 +20,7 @@ using TeldaNix.Configuration.Services.Parsers;
 using WiCommPro.Properties;
 
 using CDICommonLib;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 { 
@@ -986,7 +987,7 @@ namespace WiCommPro
         {
             get
             {
-                return tagWindowIdentifier.None;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
         #endregion

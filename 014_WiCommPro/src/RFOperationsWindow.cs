@@ -104,19 +104,19 @@ namespace WiCommPro
 
             switch (_rf_opp)
             {
-                case tagOperationType.AUTO_LEARN:
+                case tagOperationType.RFAutomaticLearn:
                   text = Properties.Resources.RF_AUTO_LERN_TEXT;
                   break;
-                case tagOperationType.ALLOCATE_ACCESSORY:
+                case tagOperationType.RFSerialNumberLearn:
                   text = Properties.Resources.RF_ALLOCATE_ACCESSORY_TEXT;
                   break;
-                case tagOperationType.DELETE_ALL:
+                case tagOperationType.RFDeleteAll:
                   text = Properties.Resources.RF_DELETE_ALL_TEXT;
                   break;
-                case tagOperationType.DELETE_ACCESSORY:
+                case tagOperationType.RFDeleteAccessory:
                   text = Properties.Resources.RF_DELETE_ACCESSORY_TEXT;
                   break;
-                case tagOperationType.IDENTIFICATION:
+                case tagOperationType.RFIdentification:
                   text                = Properties.Resources.RF_IDENTIFICATION_TEXT;
                   // Only identification replaces the window title. Every other operation keeps the
                   // title from the designer resources.

@@ -29,6 +29,7 @@ using TeldaNix.Configuration.Services.Parsers;
 using WiCommPro.Globals;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Engine;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -169,12 +170,12 @@ namespace WiCommPro
 
       switch (status)
       {
-        case tagPanelStatus.Response_Failure:
+        case tagPanelStatus.Cancel:
           FireCanceledEvent();
           GUI.WaitProcess();
           break;
 
-        case tagPanelStatus.No_Response:
+        case tagPanelStatus.Error:
           FireCanceledEvent();
           GUI.WaitProcess();
           break;
@@ -232,7 +233,7 @@ namespace WiCommPro
     private void LoadAccessoryDefaults(int index, bool isDeleteAndMoveDevicesFromRepeaterToMainAction)
     {
       #region Retrieve Default Items From CDI
-      Bundle bundle = Bundle.Generate(_device, this, null, tagOperationDirection.Default, tagBundleDestination.MASTER);
+      Bundle bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.MASTER);
 
       bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Repeater.GetLabel(index)));
       bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Repeater.GetSerialCode(index)));
@@ -288,7 +289,7 @@ namespace WiCommPro
           // the slot after deletion.
           int index = control.Items.IndexOf(item) + 1;
           String serial_code = (String)_assistant.GetItem(VariantNames.Repeater.GetSerialCode(index)).Value;
-          var opt = tagOperationType.Device_Delete;
+          var opt = tagOperationType.RFDeleteAccessory;
           RFOperation operation = new RFOperation(serial_code,index);
           // The flag travels with the delete request so the panel side knows whether the
           // repeater's devices are to be reassigned. The local bundle built after OK applies the
@@ -315,11 +316,11 @@ namespace WiCommPro
           }
           else if(answer == DialogResult.Abort)
           {
-            FireRequestExecuteEvent(tagOperationType.Stop_RF_Operation, null);
+            FireRequestExecuteEvent(tagOperationType.Cancel, null);
           }
           else
           {
-            FireRequestExecuteEvent(tagOperationType.Stop_RF_Operation, null);
+            FireRequestExecuteEvent(tagOperationType.Cancel, null);
             ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
           }
         }
@@ -335,7 +336,7 @@ namespace WiCommPro
       var control = this.GetGridBased();
       if (control != null)
       {
-        var bundle = this.GenerateBundleAll(control, tagOperationDirection.Default);
+        var bundle = this.GenerateBundleAll(control, tagOperationDirection.RestoreDefaults);
         FireRequestTransferEvent(bundle);
         ((TeldaNix.Configuration.Forms.Controls.GLListView)control).ClearCellSelection();
       }
@@ -600,7 +601,7 @@ namespace WiCommPro
     {
       // For a delete, the list holds only the serial code of every repeater slot in bank order
       // (one-based names), not the editable items.
-      if (Direction == tagOperationDirection.Delete_Accessory)
+      if (Direction == tagOperationDirection.SendTransactionWithSN)
       {
         List<VariantItem> delete_list = new List<VariantItem>();
         for (int i = 0; i < _device.Panel.Quantities.Repeaters; i++)
@@ -612,7 +613,7 @@ namespace WiCommPro
       }
       else
       {
-        List<VariantItem> items = _assistant.GetItems(TagItemFilter.NamesOffOnly, false);
+        List<VariantItem> items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
         if (Direction == tagOperationDirection.Send)
         {
           items.RemoveAll(
@@ -636,7 +637,7 @@ namespace WiCommPro
 
     public Registration Populate(BankStorage Bank)
     {
-      return this.Populate(Bank, false, tagPopulationDispatch.General);
+      return this.Populate(Bank, false, tagPopulationDispatch.Unknown);
     }
 
     public Registration Populate(BankStorage Bank, Boolean need_save, tagPopulationDispatch dispatcher)
@@ -752,7 +753,7 @@ namespace WiCommPro
     }
     public tagWindowStatus Status
     {
-      get { return tagWindowStatus.Normal; }
+      get { return tagWindowStatus.Operational; }
     }
 
     public void ExecuteComplied(tagOperationType Operation, tagPanelStatus status, List<Object> Arguments)
@@ -760,16 +761,16 @@ namespace WiCommPro
       
       switch (Operation)
       {
-        case tagOperationType.Device_Add:
+        case tagOperationType.RFSerialNumberLearn:
           // An add that fails with RF error code 1002 is treated like a delete with no response,
           // which cancels the waiting dialog.
           if (Arguments != null && Arguments.Count > 0 && Arguments[0].GetType() == typeof(tagRFErrorCode) && (int)(tagRFErrorCode)Arguments[0] == 1002)
           {
-            RFDeleteAccessoryHandler(tagPanelStatus.No_Response, Arguments);
+            RFDeleteAccessoryHandler(tagPanelStatus.Error, Arguments);
           }
           break;
 
-        case tagOperationType.Device_Delete:
+        case tagOperationType.RFDeleteAccessory:
           RFDeleteAccessoryHandler(status, Arguments);
           break;
 
@@ -795,7 +796,7 @@ namespace WiCommPro
 
     public tagAutoReceive AutoReceive
     {
-      get { return tagAutoReceive.Normal; }
+      get { return tagAutoReceive.OnlyOnce; }
     }
 
     public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -961,7 +962,7 @@ namespace WiCommPro
 
     public tagWindowIdentifier Identifier
     {
-      get { return tagWindowIdentifier.Normal; }
+      get { return tagWindowIdentifier.DeviceDataWindow; }
     }
 
     #endregion

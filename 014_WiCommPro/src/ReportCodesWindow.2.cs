@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using WiCommPro.Properties;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {

@@ -159,7 +159,7 @@ namespace WiCommPro
                     GLVSubItem user = new GLVSubItem(intConverter.ToString(i + 1));
                     // The user's code group is shown read-only for reference. Only the event and
                     // restore codes are meant to be edited here.
-                    GLVSubItem inGroup = Linkage(5, i, 1, Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.ReadOnly));
+                    GLVSubItem inGroup = Linkage(5, i, 1, Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored));
                     GLVSubItem eventcode = Linkage(5, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
                     GLVSubItem restorecode = Linkage(5, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
                     item.SubItems.Add(user);
@@ -200,7 +200,7 @@ namespace WiCommPro
                     GLVSubItem zone = new GLVSubItem(intConverter.ToString(i + 1));
                     // The zone label is shown read-only. Columns 2 to 12 hold the editable event
                     // and restore codes, in the same order as they are added to the row below.
-                    GLVSubItem zonelabel = Linkage(7, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.ReadOnly));
+                    GLVSubItem zonelabel = Linkage(7, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVSubItem zonealarm = Linkage(7, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(i + 1)));
                     GLVSubItem zoneareveal = Linkage(7, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(i + 1)));
                     GLVSubItem zonetrobue = Linkage(7, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(i + 1)));
@@ -317,7 +317,7 @@ namespace WiCommPro
                     GLVItem item = new GLVItem();
                     GLVSubItem fobNum = new GLVSubItem(intConverter.ToString(i + 1));
                     // The key fob label is read-only, like the user and zone labels.
-                    GLVSubItem fobname = Linkage(9, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1), TagItemBehavior.ReadOnly));
+                    GLVSubItem fobname = Linkage(9, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVSubItem fobarm = Linkage(9, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Arm(i + 1)));
                     GLVSubItem fobdisarm = Linkage(9, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Disarm(i + 1)));
                     GLVSubItem fob_battery = Linkage(9, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_LowBattery(i + 1)));

@@ -21,6 +21,7 @@ using WiCommPro.Globals;
 using WiCommPro.Properties;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Panel = System.Windows.Forms.Panel;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -182,7 +183,7 @@ namespace WiCommPro
             {
                 if (_assistant.ValidateChildren(control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.SendBank);
+                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 }
                 else
@@ -196,7 +197,7 @@ namespace WiCommPro
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.ReceiveBank);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -205,7 +206,7 @@ namespace WiCommPro
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.RestoreDefaultBank);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -261,7 +262,7 @@ namespace WiCommPro
             Control control = GetGridBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.RestoreDefaultBank);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -271,7 +272,7 @@ namespace WiCommPro
             Control control = GetGridBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.ReceiveBank);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -302,7 +303,7 @@ namespace WiCommPro
                 // warning and the selection is kept.
                 if (_assistant.ValidateChildren((GLListView)control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.SendBank);
+                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                     ((GLListView)control).ClearCellSelection();
                 }

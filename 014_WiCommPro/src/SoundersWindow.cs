@@ -21,6 +21,7 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 
 using WiCommPro.Properties;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -162,12 +163,12 @@ namespace WiCommPro
             GUI.WaitProcess();
             switch (status)
             {
-                case tagPanelStatus.Canceled:
+                case tagPanelStatus.Cancel:
                     this.FireCanceledEvent();
                     GUI.WaitProcess();
                     break;
 
-                case tagPanelStatus.Failure:
+                case tagPanelStatus.Error:
                     this.FireCanceledEvent();
                     GUI.WaitProcess();
                     break;
@@ -277,7 +278,7 @@ namespace WiCommPro
                     // address the physical device.
                     string serial_code = (string)_assistant.GetItem(VariantNames.Sounders.GetSerialCode(system_index)).Value;
 
-                    tagOperationType opp = tagOperationType.DeleteRFDevice;
+                    tagOperationType opp = tagOperationType.RFDeleteAccessory;
                     RFOperation op = new RFOperation(serial_code, system_index);
                     List<Object> args = new List<object>();
                     args.Add(op);
@@ -300,11 +301,11 @@ namespace WiCommPro
                     {
                         // Abort and any other non-OK result both issue the same truncation
                         // request. Only the generic cancel path also shows a warning.
-                        this.FireRequestExecuteEvent(tagOperationType.UsbOCCO_Truncated, null);
+                        this.FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     }
                     else
                     {
-                        this.FireRequestExecuteEvent(tagOperationType.UsbOCCO_Truncated, null);
+                        this.FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(
                             Resources.OPERATION_CANCEL_TEXT,
                             Resources.APP_TITLE,
@@ -459,7 +460,7 @@ namespace WiCommPro
                 // column 0. A row-number click sends the whole row regardless of cell validity.
                 if (glListViewSounders.GetCurrentMouseCellColumn() == 0 | valid) // 0 - Label column may be mixed with system index
                 {
-                    Bundle bundle = GenerateBundleAll(control, tagOperationDirection.MainPanel);
+                    Bundle bundle = GenerateBundleAll(control, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                     (control as GLListView).ClearCellSelection();
                 }
@@ -705,7 +706,7 @@ namespace WiCommPro
         {
             // SystemIndex returns one serial-code item per siren slot, in slot order, for the
             // panel's system-index lookup.
-            if (Direction == tagOperationDirection.SystemIndex)    //Obtain panel's system index
+            if (Direction == tagOperationDirection.SendTransactionWithSN)    //Obtain panel's system index
             {
                 List<VariantItem> system_indices = new List<VariantItem>();
                 for (int index = 0; index < this._device.Panel.Quantities.Sirens; index++)
@@ -715,9 +716,9 @@ namespace WiCommPro
                 }
                 return system_indices;
             }
-            List<VariantItem> items = _assistant.GetItems(TagItemFilter.OnlyPartition, false);
+            List<VariantItem> items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 
-            if (Direction == tagOperationDirection.MainPanel)
+            if (Direction == tagOperationDirection.Send)
             {
                 // Items whose names start with "SSN" are stripped from main-panel sends.
                 items.RemoveAll(item => item.VariantName.StartsWith("SSN"));
@@ -733,7 +734,7 @@ namespace WiCommPro
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.Normal);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -795,17 +796,17 @@ namespace WiCommPro
 
                     // Report codes are linked to the original bank items, presumably so edits stay
                     // in step with the report-code screen.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_LowBattery(index + 1)), TagItemBehavior.LinkWithOriginal);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_LowBatteryResore(index + 1)), TagItemBehavior.LinkWithOriginal);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_Temper(index + 1)), TagItemBehavior.LinkWithOriginal);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_TamperRestore(index + 1)), TagItemBehavior.LinkWithOriginal);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_Loss(index + 1)), TagItemBehavior.LinkWithOriginal);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_LossRestore(index + 1)), TagItemBehavior.LinkWithOriginal);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_LowBattery(index + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_LowBatteryResore(index + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_Temper(index + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_TamperRestore(index + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_Loss(index + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_LossRestore(index + 1)), TagItemBehavior.Stored);
                 }
 
                 for (int index = 0; index < _device.Panel.Quantities.Repeaters; index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TagItemBehavior.LinkWithOriginal);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TagItemBehavior.Stored);
                 }
             }
             // Layout is resumed even when no device is set, so the grid never stays suspended.
@@ -917,21 +918,21 @@ namespace WiCommPro
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Normal; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus status, List<Object> Arguments)
         {
-            if (Operation == tagOperationType.ProgramPanelID)
+            if (Operation == tagOperationType.RFSerialNumberLearn)
             {
                 // For a panel-ID programming result, only an EMC/EMI interference code is turned
                 // into a delete failure. Other results are ignored here.
                 if (Arguments != null && Arguments.Count > 0 && Arguments[0].GetType() == typeof(tagRFErrorCode) && ((tagRFErrorCode)Arguments[0] == tagRFErrorCode.InterferenceEMC_EMI))
                 {
-                    this.RFDeleteAccessoryHandler(tagPanelStatus.Failure, Arguments);
+                    this.RFDeleteAccessoryHandler(tagPanelStatus.Error, Arguments);
                 }
             }
-            else if (Operation == tagOperationType.DeleteRFDevice)
+            else if (Operation == tagOperationType.RFDeleteAccessory)
             {
                 this.RFDeleteAccessoryHandler(status, Arguments);
             }
@@ -955,7 +956,7 @@ namespace WiCommPro
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.NotAllowed; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -1415,7 +1416,7 @@ namespace WiCommPro
         //IWindowIdentifier
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Sounders; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         public VariantItem GetItemByControl(Object obj)

@@ -14,6 +14,7 @@ using TeldaNix.Configuration.Common;
 using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GlacialListView;
 using WiCommPro.Properties;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -537,7 +538,7 @@ namespace WiCommPro
 					// after each device, so troubles from one device never carry over to the next.
 					if(gtl_subitems.Count>0)
 					{
-						VariantItem item=this._assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(sounder+1), TagItemBehavior.Updatable);
+						VariantItem item=this._assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(sounder+1), TagItemBehavior.Stored);
 						GTLTreeNode node=this.GenerateTroubleNode(string.Format("{0}. {1}", sounder+1, (string)item.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -571,7 +572,7 @@ namespace WiCommPro
 
 					if(gtl_subitems.Count>0)
 					{
-						VariantItem item=this._assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(keypad+1), TagItemBehavior.Updatable);
+						VariantItem item=this._assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(keypad+1), TagItemBehavior.Stored);
 						GTLTreeNode node=this.GenerateTroubleNode(string.Format("{0}. {1}", keypad+1, (string)item.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -599,7 +600,7 @@ namespace WiCommPro
 
 					if(gtl_subitems.Count>0)
 					{
-						VariantItem item=this._assistant.Bank.GetItem(VariantNames.DoorLock.GetLabel(door_lock+1), TagItemBehavior.Updatable);
+						VariantItem item=this._assistant.Bank.GetItem(VariantNames.DoorLock.GetLabel(door_lock+1), TagItemBehavior.Stored);
 						GTLTreeNode node=this.GenerateTroubleNode(string.Format("{0}. {1}", door_lock+1, (string)item.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -623,7 +624,7 @@ namespace WiCommPro
 
 					if(gtl_subitems.Count>0)
 					{
-						VariantItem item=this._assistant.Bank.GetItem(VariantNames.KeyFOB.GetLabel(keyfob+1), TagItemBehavior.Updatable);
+						VariantItem item=this._assistant.Bank.GetItem(VariantNames.KeyFOB.GetLabel(keyfob+1), TagItemBehavior.Stored);
 						GTLTreeNode node=this.GenerateTroubleNode(string.Format("{0}. {1}", keyfob+1, (string)item.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -666,7 +667,7 @@ namespace WiCommPro
 
 					if(gtl_subitems.Count>0)
 					{
-						VariantItem item=this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(zone+1), TagItemBehavior.Updatable);
+						VariantItem item=this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(zone+1), TagItemBehavior.Stored);
 						GTLTreeNode node=this.GenerateTroubleNode(string.Format("{0}. {1}", zone+1, (string)item.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}

@@ -15,6 +15,7 @@ using WiCommPro.Properties;
 using TeldaNix.Configuration.Engine;
 using System.ComponentModel;
 using System.Drawing;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -306,7 +307,7 @@ namespace WiCommPro
                     if (_device.Panel.Quantities.Zones > index + 1)
                     {
                         VariantItem zone_variant = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1),
-                            TagItemBehavior.Must);
+                            TagItemBehavior.Stored);
                         SerialCode serial_code = new SerialCode(zone_variant.Value.ToString(), tagSerialLogic.Fuzzy);
                         if (serial_code.Validate() || zone_variant.Value.ToString().Trim()=="00000000000")
                         {
@@ -559,20 +560,20 @@ namespace WiCommPro
         {
             // Filtering by detector does not apply to this screen, so null is returned instead of
             // a list.
-            if (Direction == tagOperationDirection.FilterByCDI)
+            if (Direction == tagOperationDirection.Bank)
             {
                 return null;
             }
             List<VariantItem> items = null;
             // Demand returns every item. Any other direction returns only the items edited since
             // the last transfer. Result is never changed.
-            if (Direction == tagOperationDirection.Demand)
+            if (Direction == tagOperationDirection.Receive)
             {
-                items = _assistant.GetItems(TagItemFilter.NotFilter, false);
+                items = _assistant.GetItems(TagItemFilter.All, false);
             }
             else
             {
-                items = _assistant.GetItems(TagItemFilter.Dirty, false);
+                items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
             }
             return items;
         }
@@ -628,27 +629,27 @@ namespace WiCommPro
             for (int index = 0; index < _device.Panel.Quantities.Zones; index++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetZone(index + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Must);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
             }
             for (int index = 0; index < _device.Panel.Quantities.KeyFOBs; index++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeyfob(index + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(index + 1)), TagItemBehavior.Must);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(index + 1)), TagItemBehavior.Stored);
             }
             for (int index = 0; index < _device.Panel.Quantities.KeyPads; index++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypad(index + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.Must);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.Stored);
             }
             for (int index = 0; index < _device.Panel.Quantities.Sirens; index++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetSiren(index + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(index + 1)), TagItemBehavior.Must);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(index + 1)), TagItemBehavior.Stored);
             }
             for (int index = 0; index < _device.Panel.Quantities.Repeaters; index++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetRepeater(index + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TagItemBehavior.Must);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TagItemBehavior.Stored);
             }
             _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.IO));
             _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GSM));
@@ -656,7 +657,7 @@ namespace WiCommPro
             for (int index = 0; index < _device.Panel.Quantities.DoorLock; index++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetDoorLock(index + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(index + 1)), TagItemBehavior.Must);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(index + 1)), TagItemBehavior.Stored);
             }
             // Runs only after every trouble status above is in the assistant bank.
             this.SetTroublesOnly();
@@ -676,12 +677,12 @@ namespace WiCommPro
                 {
                     // The label goes into the assistant bank before the Linkage below reads it
                     // back from there with Must.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Must));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_index = new GLVSubItem(converter.ToString(index + 1));
                     GLVSubItem sub_name = (GLVSubItem)this.Linkage(
                         1,
-                        index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Must));
+                        index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
                     GLVSubItem sub_status = (GLVSubItem)this.Linkage(
                         1,
                         index, 2, Bank.GetItem(VariantNames.Status.GetPartition(index + 1)));
@@ -699,8 +700,8 @@ namespace WiCommPro
                 // zone status
                 for (int index = 0; index < _device.Panel.Quantities.Zones; index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Must);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Must);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)));
                 }
                 // Expander zones are numbered after the panel's own zones. For example, 32 zones
@@ -708,8 +709,8 @@ namespace WiCommPro
                 int i = _device.Panel.Quantities.Zones;
                 for (int index = i; index < (i + _device.Panel.Quantities.Expanders); index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Must);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Must);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)));
                 }
                 // Panel-zone detectors are placed before the keypad and expander steps. Expander
@@ -724,13 +725,13 @@ namespace WiCommPro
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.Buzzer));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ChimeOff));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Must);
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Must);
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart), TagItemBehavior.Must);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart), TagItemBehavior.Stored);
                 for (int index = 0; index < _device.Panel.Quantities.KeyPads; index++)
                 {
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypadExEnBeep(index + 1)));
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.Must);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)));
                 }
                 // Exactly three keypad checkboxes are linked, whatever KeyPads reports. A null
@@ -754,12 +755,12 @@ namespace WiCommPro
                     index < (_device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs);
                     index++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index + 1)), TagItemBehavior.Must);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index + 1)), TagItemBehavior.Stored);
                     GLVItem item = new GLVItem();
                     GLVSubItem subindex = new GLVSubItem(converter.ToString(index + 1));
                     GLVSubItem subname = (GLVSubItem)this.Linkage(
                         3,
-                        index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Must));
+                        index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Stored));
                     GLVSubItem substatus = (GLVSubItem)this.Linkage(
                         3,
                      index, 2, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
@@ -776,9 +777,9 @@ namespace WiCommPro
                 for (int index = 0; index < _device.Panel.Quantities.DoorLock; index++)
                 {
                     int door = index + 1;
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(door)), TagItemBehavior.Must);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(door)), TagItemBehavior.Must);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetPartition(door)), TagItemBehavior.Must);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(door)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(door)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetPartition(door)), TagItemBehavior.Stored);
                 }
                 this.UpdateBtnText();
                 // Trouble items are added last, after every other status and label.

@@ -25,6 +25,7 @@ using System.Linq;
 using GlacialComponents.Controls.GlacialListView;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using Label = System.Windows.Forms.Label;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -44,11 +45,11 @@ namespace WiCommPro
                 int zones;
                 for (int index = 0; index < _device.Panel.Quantities.Partitions; index++)
 				{
-				    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Default));
+				    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(1, index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Default));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(1, index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
 					GLVSubItem subItemStatus = (GLVSubItem)Linkage(1, index, 2, Bank.GetDefault(VariantNames.Status.GetPartition(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
@@ -61,16 +62,16 @@ namespace WiCommPro
 
 				for (int index = 0; index < _device.Panel.Quantities.Zones; index++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Default);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Stored);
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)));
 				}
 
 				zones = _device.Panel.Quantities.Zones;
 				for (int index = zones; index < zones + _device.Panel.Quantities.Expanders; index++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Default);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Stored);
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)));
 				}
 
@@ -85,13 +86,13 @@ namespace WiCommPro
 				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.Buzzer));
 				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ChimeOff));
 				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper));
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion),TagItemBehavior.Default);
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode),TagItemBehavior.Default);
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart),TagItemBehavior.Default);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion),TagItemBehavior.Stored);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode),TagItemBehavior.Stored);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart),TagItemBehavior.Stored);
 				for (int index = 0; index < _device.Panel.Quantities.KeyPads; ++index)
 				{
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypadExEnBeep(index + 1)));
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)),TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)),TagItemBehavior.Stored);
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)));
 				}
 
@@ -114,11 +115,11 @@ namespace WiCommPro
 				for (int index = 0; index < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; index++)
 				{
 					
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index + 1)), TagItemBehavior.Stored);
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(3, index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Default));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(3, index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Stored));
 					GLVSubItem subItemStatus = (GLVSubItem)Linkage(3, index, 2, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
@@ -133,11 +134,11 @@ namespace WiCommPro
                 {
                     var currentIndex = i+1;
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(currentIndex)),
-                        TagItemBehavior.Default);
+                        TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(currentIndex)),
-                        TagItemBehavior.Default);
+                        TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetPartition(currentIndex)),
-                        TagItemBehavior.Default);
+                        TagItemBehavior.Stored);
                 }
 
                 // On the default path, button text and troubles are refreshed only while online.
@@ -167,11 +168,11 @@ namespace WiCommPro
                 VariantItem io_expander_assigned;
                 for (int index = 0; index < _device.Panel.Quantities.Partitions; index++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index + 1)), TagItemBehavior.Stored);
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(1, index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Default));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(1, index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
 					GLVSubItem subItemStatus = (GLVSubItem)Linkage(1, index, 2, _assistant.GetItem(VariantNames.Status.GetPartition(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
@@ -197,16 +198,16 @@ namespace WiCommPro
 
 				for (int index = 0; index < _device.Panel.Quantities.Zones; index++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Default);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Stored);
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)));
 				}
 
                 zones = _device.Panel.Quantities.Zones;
                 for (int index = zones; index < zones + _device.Panel.Quantities.Expanders; index++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Default);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Stored);
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)));
 				}
                 
@@ -230,11 +231,11 @@ namespace WiCommPro
                 {
                     var currentIndex = i + 1;
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(currentIndex)),
-                        TagItemBehavior.Default);
+                        TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(currentIndex)),
-                        TagItemBehavior.Default);
+                        TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetPartition(currentIndex)),
-                        TagItemBehavior.Default);
+                        TagItemBehavior.Stored);
                 }
 
                 // Live values are read through _assistant here, while the default path reads
@@ -250,7 +251,7 @@ namespace WiCommPro
 				for (int index = 0; index < _device.Panel.Quantities.KeyPads; ++index)
 				{
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypadExEnBeep(index + 1)));
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.Stored);
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)));
 				}
 
@@ -290,11 +291,11 @@ namespace WiCommPro
 				glacialListViewOutputsStatus.Items.Clear();
 				for (int index = 0; index < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; index++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index + 1)), TagItemBehavior.Default);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index + 1)), TagItemBehavior.Stored);
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(3, index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Default));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(3, index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Stored));
 					GLVSubItem subItemStatus = (GLVSubItem)Linkage(3, index, 2, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
@@ -314,7 +315,7 @@ namespace WiCommPro
 
 		public Registration Populate(BankStorage Bank)
 		{
-			return Populate(Bank, false, tagPopulationDispatch.PointingForm);
+			return Populate(Bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		public Registration Populate(BankStorage Bank, Boolean need_save, tagPopulationDispatch dispatcher)
@@ -519,7 +520,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagWindowStatus.Bind;
+				return tagWindowStatus.Operational;
 			}
 		}
 		
@@ -541,7 +542,7 @@ namespace WiCommPro
 			{
 				switch (Operation)
 				{
-					case tagOperationType.ExecuteAwayEx:
+					case tagOperationType.Arm:
 						{
 							// Away and stay share status slot 1. Any LastError counts as failure,
 							// whatever the panel status.
@@ -552,24 +553,15 @@ namespace WiCommPro
 							SetStatusText(1, textResult);
 						}
 						break;
-					case tagOperationType.ExecuteStayEx:
-						{
-							ArmDisarmArgs operationArgs = (ArmDisarmArgs)Arguments[0];
-							//get runtime value of partition
-							int part = operationArgs.Partition;
-							string textResult = (operationArgs.LastError == null) ? Resources.ITEM_STATUS_OK_TEXT : Resources.ITEM_STATUS_ERROR_TEXT;
-							SetStatusText(1, textResult);
-						}
-						break;
-					case tagOperationType.ResetAlarmMemory:
+					case tagOperationType.RemoteReset:
 						{
 							// Panel statuses other than Success, Failed and Violated leave the
 							// slot 4 text unchanged.
-							if (Status == tagPanelStatus.Success)
+							if (Status == tagPanelStatus.Done)
 							{
 								SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
 							}
-							else if( (Status == tagPanelStatus.Failed) || (Status == tagPanelStatus.Violated) )
+							else if( (Status == tagPanelStatus.Error) || (Status == tagPanelStatus.Error) )
 							{
 								SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
 							}
@@ -579,7 +571,7 @@ namespace WiCommPro
 						{
 							// A door-lock result is only logged on failure. No status text is set
 							// for it.
-							if ((Status == tagPanelStatus.Failed) || (Status == tagPanelStatus.Violated) )
+							if ((Status == tagPanelStatus.Error) || (Status == tagPanelStatus.Error) )
 							{
 								_ralnotixLoggingClass.ApplLog.Error($"Door lock failed - {Arguments[0]}", FunctionName(MethodBase.GetCurrentMethod().Name));
 							}
@@ -616,7 +608,7 @@ namespace WiCommPro
 		
 		public tagAutoReceive AutoReceive
 		{
-			get { return tagAutoReceive.All; }
+			get { return tagAutoReceive.EveryPopulate; }
 		}
 
 		public void SetConnectivity(Manager communication_manager, ClientItem clientItem)
@@ -738,7 +730,7 @@ namespace WiCommPro
 		{
 			get
 			{
-				return tagWindowIdentifier.WINDOW_STATUS;
+				return tagWindowIdentifier.DeviceDataWindow;
 			}
 		}
 		

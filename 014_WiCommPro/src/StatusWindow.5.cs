@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using WiCommPro.Properties;
+using Resources = WiCommPro.Properties.Resources;
 #endregion
 
 
@@ -37,8 +38,8 @@ namespace WiCommPro
             int relativeIndexDetector = _assistant.IndexOfLink(control.Tag);
             if (relativeIndexDetector != Assistant.NoneIndex)
             {
-                var varName = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(relativeIndexDetector + 1),TagItemBehavior.Transient);
-                var varPart = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(relativeIndexDetector + 1),TagItemBehavior.Transient);
+                var varName = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(relativeIndexDetector + 1),TagItemBehavior.Stored);
+                var varPart = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(relativeIndexDetector + 1),TagItemBehavior.Stored);
                 var varStatus = _assistant.GetItem(VariantNames.Status.GetZone(relativeIndexDetector + 1));
                 var varSerial = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(relativeIndexDetector + 1));
                 string msg_zone = String.Empty;
@@ -509,7 +510,7 @@ namespace WiCommPro
                 // ------commit device time
                 List<object> arguments = new List<object>();
                 arguments.Add(time);
-                FireRequestExecuteEvent(tagOperationType.SetClockTime, arguments);
+                FireRequestExecuteEvent(tagOperationType.Clock, arguments);
 
                 // The audit entry carries no detail, so the chosen time is not recorded in it.
                 FireRequestAuditEvent(TagAuditAction.DeviceTime, null);
@@ -561,7 +562,7 @@ namespace WiCommPro
                 // argument type and differ only in operation type.
                 ActiveDeactiveUOArgs arg = new ActiveDeactiveUOArgs(position + 1);
                 args.Add(arg);
-                FireRequestExecuteEvent(tagOperationType.ActiveDeactiveUO, args);
+                FireRequestExecuteEvent(tagOperationType.ActivateUO, args);
             }
         }
 
@@ -576,7 +577,7 @@ namespace WiCommPro
                 List<object> args = new List<object>();
                 ActiveDeactiveUOArgs arg = new ActiveDeactiveUOArgs(position + 1);
                 args.Add(arg);
-                FireRequestExecuteEvent(tagOperationType.DeactiveUO, args);
+                FireRequestExecuteEvent(tagOperationType.DeactivateUO, args);
             }
         }
 
@@ -667,7 +668,7 @@ namespace WiCommPro
                 List<object> arguments = new List<object>();
                 int tmp1 = 0x01;
                 arguments.Add(tmp1);
-                FireRequestExecuteEvent(tagOperationType.Reset, arguments);
+                FireRequestExecuteEvent(tagOperationType.RemoteReset, arguments);
             }
         }
         private void SetBuzzerBtnText()
@@ -734,7 +735,7 @@ namespace WiCommPro
                     arguamets.Add(true);
                     _buttonBuzzerWaitFor = buttonStatusWaitChange.WaitForOff;
                 }
-                FireRequestExecuteEvent(tagOperationType.ToggleBuzzer, arguamets);
+                FireRequestExecuteEvent(tagOperationType.Buzzer, arguamets);
 
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // Operation audit
@@ -764,7 +765,7 @@ namespace WiCommPro
                     arguamets.Add(true);
                     _buttonChimeWaitFor = buttonStatusWaitChange.WaitForOff;
                 }
-                FireRequestExecuteEvent(tagOperationType.ToggleDoorChime, arguamets);
+                FireRequestExecuteEvent(tagOperationType.DoorChime, arguamets);
 
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // Operation audit

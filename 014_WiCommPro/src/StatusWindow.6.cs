@@ -42,7 +42,7 @@ namespace WiCommPro
                     _buttonMainBoxBypassTamperWaitFor = buttonStatusWaitChange.WaitForOn;
                 }
 
-                this.FireRequestExecuteEvent(tagOperationType.BoxTamperByPassMasterCode, item);
+                this.FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, item);
                 this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
                 this.FireRequestAuditEvent(TagAuditAction.LogData, new PlaneExtraText(this.buttonBypassMainUnitTamper.Text));
             }
@@ -139,7 +139,7 @@ namespace WiCommPro
                 {
                     var arg = new ActionKeypadExEnBeepArgs(keypadId);
                     arg.On = offOn;
-                    arg.WriteToDvice = tagOperationDirection.Both;
+                    arg.WriteToDvice = tagOperationDirection.Send;
 
                     items.Add(arg);
                 }
@@ -155,7 +155,7 @@ namespace WiCommPro
                         {
                             var arg = new ActionKeypadExEnBeepArgs(kpId);
                             arg.On = offOn;
-                            arg.WriteToDvice = tagOperationDirection.Both;
+                            arg.WriteToDvice = tagOperationDirection.Send;
 
                             items.Add(arg);
                         }
@@ -164,7 +164,7 @@ namespace WiCommPro
 
                 // The request, the wait text and the audit are sent in this order. An exception
                 // earlier in the method skips all three.
-                FireRequestExecuteEvent(tagOperationType.ExEnBeepSetup, items);
+                FireRequestExecuteEvent(tagOperationType.KeypadExEnBeep, items);
                 SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
                 FireRequestAuditEvent(TagAuditAction.LogData, new PlaneExtraText(this.buttonOrangeKpExEnBeep.Text));
             }
@@ -319,7 +319,7 @@ namespace WiCommPro
 
                 if (items.Count > 0)
                 {
-                    this.FireRequestExecuteEvent(tagOperationType.ExEnBeepSetup, items);
+                    this.FireRequestExecuteEvent(tagOperationType.KeypadExEnBeep, items);
                 }
             }
             catch (Exception ex)

@@ -351,8 +351,8 @@ namespace WiCommPro
         {
             // Generate yields null rather than an empty list, so callers must handle null. Every
             // other direction returns the assistant's non-empty items.
-            if (Direction == tagOperationDirection.Generate) return null;
-            return _assistant.GetItems(TagItemFilter.NonEmpty, false);
+            if (Direction == tagOperationDirection.Bank) return null;
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace WiCommPro
         public Registration Populate(BankStorage Bank)
         {
             // Delegates to the full overload with false and anonymous dispatch.
-            return Populate(Bank, false, tagPopulationDispatch.Anonymous);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace WiCommPro
             {
                 // Restore defaults uses the Factory direction, receive uses Auto and send uses
                 // Setter. The single-control handlers below use the same mapping.
-                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Factory);
+                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)source).ClearCellSelection();
             }
@@ -478,7 +478,7 @@ namespace WiCommPro
             Control source = GetGridBased();
             if (source != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Auto);
+                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)source).ClearCellSelection();
             }
@@ -514,7 +514,7 @@ namespace WiCommPro
                 // correct it.
                 if (_assistant.ValidateChildren((GLListView)source))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Setter);
+                    Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Send);
                     // The selection is cleared only after the bundle has been handed to the
                     // subscribers.
                     FireRequestTransferEvent(bundle);
@@ -529,7 +529,7 @@ namespace WiCommPro
             Control source = GetControlBased();
             if (source != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Factory);
+                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -539,7 +539,7 @@ namespace WiCommPro
             Control source = GetControlBased();
             if (source != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Auto);
+                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -561,7 +561,7 @@ namespace WiCommPro
             {
                 if (_assistant.ValidateChildren(source))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Setter);
+                    Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                 }
                 else ExMessageBox.Show(Properties.Resources.INVALID_DATA_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);

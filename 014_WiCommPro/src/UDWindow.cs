@@ -19,6 +19,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 
 using WiCommPro.Properties;
+using Resources = WiCommPro.Properties.Resources;
 
 namespace WiCommPro
 {
@@ -192,7 +193,7 @@ namespace WiCommPro
       {
         // The selection is cleared after the request, so the next menu opening evaluates a fresh
         // selection.
-        Bundle bundle = _assistant.GenerateBandle(this, glv, tagOperationDirection.WRITE_DEFAULT);
+        Bundle bundle = _assistant.GenerateBandle(this, glv, tagOperationDirection.RestoreDefaults);
         FireRequestTransferEvent(bundle);
         ((GLListView)glv).ClearCellSelection();
       }
@@ -207,7 +208,7 @@ namespace WiCommPro
       var glv = GetGridBased();
       if (glv != null)
       {
-        Bundle bundle = _assistant.GenerateBandle(this, glv, tagOperationDirection.READ);
+        Bundle bundle = _assistant.GenerateBandle(this, glv, tagOperationDirection.Receive);
         FireRequestTransferEvent(bundle);
         ((GLListView)glv).ClearCellSelection();
       }
@@ -252,7 +253,7 @@ namespace WiCommPro
         // panel or the defaults, not from the screen.
         if (_assistant.ValidateChildren((GLListView)glv))
         {
-          Bundle bundle = _assistant.GenerateBandle(this, glv, tagOperationDirection.WRITE);
+          Bundle bundle = _assistant.GenerateBandle(this, glv, tagOperationDirection.Send);
           FireRequestTransferEvent(bundle);
           ((GLListView)glv).ClearCellSelection();
         }
@@ -273,7 +274,7 @@ namespace WiCommPro
       Control source = GetControlBased();
       if (source != null)
       {
-        Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.WRITE_DEFAULT);
+        Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.RestoreDefaults);
         FireRequestTransferEvent(bundle);
       }
     }
@@ -287,7 +288,7 @@ namespace WiCommPro
       var source = GetControlBased();
       if (source != null)
       {
-        Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.READ);
+        Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Receive);
         FireRequestTransferEvent(bundle);
       }
     }
@@ -319,7 +320,7 @@ namespace WiCommPro
       {
         if (_assistant.ValidateChildren(source))
         {
-          Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.WRITE);
+          Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Send);
           FireRequestTransferEvent(bundle);
         }
         else
@@ -512,12 +513,12 @@ namespace WiCommPro
     {
       // PANEL_TO_PC gives null, meaning this screen contributes no items in that direction. Every
       // other direction returns all items.
-      if (Direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.PANEL_TO_PC)
+      if (Direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.Bank)
       {
         return null;
       }
 
-      return _assistant.GetItems(TagItemFilter.ALL, false);
+      return _assistant.GetItems(TagItemFilter.All, false);
     }
     /// <summary>
     /// Actualiza todas las propiedades de los controles a partir 
@@ -526,7 +527,7 @@ namespace WiCommPro
     /// <param name="Bank">TeldaNix.Data.BankStorage</param>
     public TeldaNix.Configuration.Data.Registration Populate(TeldaNix.Configuration.Data.BankStorage Bank)
     {
-      return Populate(Bank, false, tagPopulationDispatch.NONE);
+      return Populate(Bank, false, tagPopulationDispatch.Unknown);
     }
     /// <summary>
     /// Actualiza todas las propiedades de los controles a partir 
@@ -734,7 +735,7 @@ namespace WiCommPro
     /// </summary>
     public tagWindowStatus Status
     {
-      get { return tagWindowStatus.READY; }
+      get { return tagWindowStatus.Operational; }
     }
     /// <summary>
     /// Este método se implementa en conjunto con la clase Command cuando habilita 
@@ -782,7 +783,7 @@ namespace WiCommPro
     /// </value>
     public tagAutoReceive AutoReceive
     {
-      get { return tagAutoReceive.NONE; }
+      get { return tagAutoReceive.Disabled; }
     }
     /// <summary>
     /// Establece el manejador de comunicaciones.
@@ -932,7 +933,7 @@ namespace WiCommPro
     }
     public TeldaNix.Configuration.Common.tagWindowIdentifier Identifier
     {
-      get { return TeldaNix.Configuration.Common.tagWindowIdentifier.UD; }
+      get { return TeldaNix.Configuration.Common.tagWindowIdentifier.DeviceDataWindow; }
     }
     #region << RxPower Special Event Handlers >>
     void OnGlacialListViewAfterCellEdit(object source, GLVEmbeddedControlEventArgs args)
