@@ -12,6 +12,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using LightSysAir.Properties;
+using Resources = LightSysAir.Properties.Resources;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms.Controls;
 
@@ -33,11 +34,11 @@ namespace LightSysAir
                 _assistant.Clear3dArrayDic();
                 for (int i = 0; i < _device.Panel.Quantities.Partitions; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Clone));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Normal));
                     GLVItem item = new GLVItem();
 
                     GLVSubItem subItemNumber = new GLVSubItem(xSerializeTypeConvert.ToString(i + 1));
-                    GLVSubItem subItemName = (GLVSubItem)this.Linkage(1, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Clone));
+                    GLVSubItem subItemName = (GLVSubItem)this.Linkage(1, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Normal));
                     // Status cells are linked to bank defaults, not live values, because nothing
                     // has been posted yet.
                     GLVSubItem subItemStatus = (GLVSubItem)this.Linkage(1, i, 2, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));    // empty label
@@ -56,9 +57,9 @@ namespace LightSysAir
 
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Clone);
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Clone);
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Clone);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Normal);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Normal);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Normal);
                 }
            
                 AllocationAccessory allocatedZones = new AllocationAccessory();
@@ -67,7 +68,7 @@ namespace LightSysAir
                 // posted path filters by allocation.
                 allocatedZones.Value = (string)zoneAalocatet.Value;
 
-                this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Clone);
+                this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Normal);
 
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
@@ -78,22 +79,22 @@ namespace LightSysAir
                     this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1)));
                     this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetMultiTechType(i + 1)));
 
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Clone);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Normal);
 
                     string TypeSens = _assistant.GetDetectorSource(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1))); // проверка на тип (проводной, беспроводной, многотехнологичный)            
                     
-                    if (TypeSens == tagDetectorSourceType.TypeWireless.ToString())
+                    if (TypeSens == tagDetectorSourceType.W.ToString())
                     {
                         variantLink = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                     }
-                    else if (TypeSens == tagDetectorSourceType.TypeWired.ToString())
+                    else if (TypeSens == tagDetectorSourceType.E.ToString())
                     {
                         variantLink = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                         // Same fixed serial value for wired zones as on the posted path;
                         // GetCDIControl chooses the zone control from this link.
                         variantLink.Value = 12800000000L.ToString();
                     }
-                    else if (TypeSens == tagDetectorSourceType.TypeMultitech.ToString())
+                    else if (TypeSens == tagDetectorSourceType.I.ToString())
                     {
                         variantLink = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                         variantLink.Value = "00000000000";
@@ -130,15 +131,15 @@ namespace LightSysAir
                         , FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
                 }
 
-                this._assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Clone);
+                this._assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Normal);
               
-                this._assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Clone);
+                this._assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Normal);
 
                 // KeyPad
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                 {
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Clone);
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Clone);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Normal);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Normal);
                 }
 
                 // outputs
@@ -152,7 +153,7 @@ namespace LightSysAir
                 {
                     bool bExist = true;
 
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Clone);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Normal);
                     GLVItem item = new GLVItem();
                     GLVSubItem subItemNumber = new GLVSubItem(xSerializeTypeConvert.ToString(i + 1));
                     GLVSubItem subItemName = (GLVSubItem)this.Linkage(3, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
@@ -203,7 +204,7 @@ namespace LightSysAir
 
                     for (int i = 0; i < _device.Panel.Quantities.Partitions; i++)
                     {
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Clone);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Normal);
                         // _assistantFirstItems collects the items shown first on this screen:
                         // partition status, allocated zone and keypad data, clock, panel version,
                         // service mode and partition allocation.
@@ -245,9 +246,9 @@ namespace LightSysAir
 
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                     {
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Clone);
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Clone);
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Clone);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Normal);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Normal);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Normal);
                         // Allocation bits are indexed from zero (i), while variant names use the
                         // one-based number i + 1.
                         if (allocatedZones.IsExists(i))
@@ -256,7 +257,7 @@ namespace LightSysAir
                         }
                     }
 
-                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Clone);
+                    this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Normal);
 
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                     {
@@ -267,18 +268,18 @@ namespace LightSysAir
                         this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1)));
                         this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetMultiTechType(i + 1)));
 
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Clone);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Normal);
 
                         // The channel is read back from _assistant after the clone was added, not
                         // from Bank, and its value also goes into the error log below.
                         VariantItem item = _assistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
 
                         string TypeSens = _assistant.GetDetectorSource(item); // проверка на тип (проводной, беспроводной, многотехнологичный)
-                        if (TypeSens == tagDetectorSourceType.TypeWireless.ToString())
+                        if (TypeSens == tagDetectorSourceType.W.ToString())
                         {
                             variantLink = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                         }
-                        else if (TypeSens == tagDetectorSourceType.TypeWired.ToString())
+                        else if (TypeSens == tagDetectorSourceType.E.ToString())
                         {
                             variantLink = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                             // A wired zone has no wireless serial, so its serial-code item is
@@ -286,7 +287,7 @@ namespace LightSysAir
                             // the zone control.
                             variantLink.Value = 12800000000L.ToString();
                         }
-                        else if (TypeSens == tagDetectorSourceType.TypeMultitech.ToString())
+                        else if (TypeSens == tagDetectorSourceType.I.ToString())
                         {
                             variantLink = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                             // Multitech zones and zones with an unknown source both get the
@@ -348,9 +349,9 @@ namespace LightSysAir
                     allocatedZones.Value = (string)keypadAlocatet.Value;
                     for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                     {
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Clone);
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Clone);
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.Clone);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Normal);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Normal);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.Normal);
                         if (allocatedZones.IsExists(i))
                         {
                             this._assistantFirstItems.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)));
@@ -368,7 +369,7 @@ namespace LightSysAir
                         // Outputs that are not allocated get a row with an empty status cell and
                         // no status link, so later posts cannot update them.
                         bool bExist = allocatedZones.IsExists(i);
-                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Clone);
+                        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Normal);
                         GLVItem item = new GLVItem();
                         GLVSubItem subItemNumber = new GLVSubItem(xSerializeTypeConvert.ToString(i + 1));
                         GLVSubItem subItemName = (GLVSubItem)this.Linkage(3, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
@@ -492,7 +493,7 @@ namespace LightSysAir
             }
             else if (_assistant.SearchElement(Item, ref dest))
             {
-                control = GetCDIControl(dest);
+                control = (Control)dest;
                 if (control != null)
                 {
                     this.Linkage(control, Item);
@@ -610,7 +611,7 @@ namespace LightSysAir
             get
             {
                 // This always reports Closed, whatever the window's real state.
-                return tagWindowStatus.Closed;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -629,7 +630,7 @@ namespace LightSysAir
             {
                 switch (Operation)
                 {
-                case tagOperationType.ArmAway:
+                case tagOperationType.Arm:
                 {
                     ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
                     // The partition number from the arguments is not used; the result always goes
@@ -640,25 +641,16 @@ namespace LightSysAir
                     SetStatusText(1, text);
                         break;
                 }
-                case tagOperationType.ArmStay:
-                {
-                    ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
-                    int iPartition = args.Partition;  // Don't use! 
-                    string text = (args.LastError) == null ? Resources.ITEM_STATUS_OK_TEXT : Resources.ITEM_STATUS_ERROR_TEXT;
-                    SetStatusText(1, text);
-
-                        break;
-                }
-                case tagOperationType.SpecialCommand:
+                case tagOperationType.HandleProgOperation:
 
                         // A special command counts as successful only if the panel is in Installer
                         // state; Normal or User state is shown as an error, and any other state
                         // leaves the text as it is.
-                        if (Status == tagPanelStatus.Installer)
+                        if (Status == tagPanelStatus.InProgMode)
                         {
                             this.SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
                         }
-                        else if (Status == tagPanelStatus.Normal || Status == tagPanelStatus.User)
+                        else if (Status == tagPanelStatus.Ready || Status == tagPanelStatus.Armed)
                         {
                             this.SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
                         }
@@ -695,7 +687,7 @@ namespace LightSysAir
 
         public TeldaNix.Configuration.Common.tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.Polling; }
+            get { return tagAutoReceive.EveryPopulate; }
         }
 
         public void SetConnectivity(Manager communication_manager, TeldaNix.Configuration.Common.ClientItem clientItem)
@@ -779,7 +771,7 @@ namespace LightSysAir
 
         public TeldaNix.Configuration.Common.tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Status; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion

@@ -1,30 +1,123 @@
-using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.Device;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GlacialComponents.Controls.GlacialListView;
+using TeldaNix.Configuration.Forms.Controls;
 
 namespace LightSysAir
 {
     partial class StatusWindow
     {
-        public bool IsScreenInFocus { get; set; }
+        private const int MaxZoneContainers = 64;
 
-        public VariantItem GetItemByControl(object obj)
+        private System.ComponentModel.IContainer components = null;
+        private GLListView glacialListViewPartitions;
+        private GLListView glacialListViewOutputsStatus;
+        private Label labelDeviceClock;
+        private Label labelActionStatus;
+        private Button buttonSetClock;
+        private Button buttonRemoteReset;
+        private FlowLayoutPanel flowLayoutPanelDetectors;
+        private readonly List<Control> _containers = new List<Control>();
+
+        protected override void Dispose(bool disposing)
         {
-            return null;
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            if (_legend_win != null)
+            {
+                _legend_win.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
-        public bool NeedReceive(BankStorage Bank, bool Online)
+        private void InitializeComponent()
         {
-            return true;
+            this.glacialListViewPartitions = new GLListView();
+            this.glacialListViewOutputsStatus = new GLListView();
+            this.labelDeviceClock = new Label();
+            this.labelActionStatus = new Label();
+            this.buttonSetClock = new Button();
+            this.buttonRemoteReset = new Button();
+            this.flowLayoutPanelDetectors = new FlowLayoutPanel();
+            this.SuspendLayout();
+            // 
+            // glacialListViewPartitions: number, label, status
+            // 
+            this.glacialListViewPartitions.Columns.AddRange(new GLVColumn[] {
+                new GLVColumn() { Name = "ColumnNo", Text = "No.", Width = 40 },
+                new GLVColumn() { Name = "ColumnLabel", Text = "Label", Width = 160 },
+                new GLVColumn() { Name = "ColumnStatus", Text = "Status", Width = 160 } });
+            this.glacialListViewPartitions.Location = new System.Drawing.Point(12, 12);
+            this.glacialListViewPartitions.Name = "glacialListViewPartitions";
+            this.glacialListViewPartitions.Size = new System.Drawing.Size(380, 160);
+            // 
+            // glacialListViewOutputsStatus: number, label, status
+            // 
+            this.glacialListViewOutputsStatus.Columns.AddRange(new GLVColumn[] {
+                new GLVColumn() { Name = "ColumnNo", Text = "No.", Width = 40 },
+                new GLVColumn() { Name = "ColumnLabel", Text = "Label", Width = 160 },
+                new GLVColumn() { Name = "ColumnStatus", Text = "Status", Width = 160 } });
+            this.glacialListViewOutputsStatus.Location = new System.Drawing.Point(12, 180);
+            this.glacialListViewOutputsStatus.Name = "glacialListViewOutputsStatus";
+            this.glacialListViewOutputsStatus.Size = new System.Drawing.Size(380, 160);
+            // 
+            // labelDeviceClock
+            // 
+            this.labelDeviceClock.Location = new System.Drawing.Point(410, 12);
+            this.labelDeviceClock.Name = "labelDeviceClock";
+            this.labelDeviceClock.Size = new System.Drawing.Size(180, 23);
+            // 
+            // buttonSetClock
+            // 
+            this.buttonSetClock.Location = new System.Drawing.Point(600, 12);
+            this.buttonSetClock.Name = "buttonSetClock";
+            this.buttonSetClock.Size = new System.Drawing.Size(100, 23);
+            this.buttonSetClock.Text = "Set Clock";
+            // 
+            // buttonRemoteReset
+            // 
+            this.buttonRemoteReset.Enabled = false;
+            this.buttonRemoteReset.Location = new System.Drawing.Point(600, 41);
+            this.buttonRemoteReset.Name = "buttonRemoteReset";
+            this.buttonRemoteReset.Size = new System.Drawing.Size(100, 23);
+            this.buttonRemoteReset.Text = "Remote Reset";
+            // 
+            // labelActionStatus
+            // 
+            this.labelActionStatus.Location = new System.Drawing.Point(410, 41);
+            this.labelActionStatus.Name = "labelActionStatus";
+            this.labelActionStatus.Size = new System.Drawing.Size(180, 23);
+            // 
+            // flowLayoutPanelDetectors: one container a zone, each holding that zone's detector control
+            // 
+            this.flowLayoutPanelDetectors.AutoScroll = true;
+            this.flowLayoutPanelDetectors.Location = new System.Drawing.Point(410, 80);
+            this.flowLayoutPanelDetectors.Name = "flowLayoutPanelDetectors";
+            this.flowLayoutPanelDetectors.Size = new System.Drawing.Size(380, 260);
+            for (int zone = 1; zone <= MaxZoneContainers; zone++)
+            {
+                Panel container = new Panel();
+                container.Name = "panelDetector" + zone;
+                container.Size = new System.Drawing.Size(40, 40);
+                this._containers.Add(container);
+                this.flowLayoutPanelDetectors.Controls.Add(container);
+            }
+            // 
+            // StatusWindow
+            // 
+            this.ClientSize = new System.Drawing.Size(800, 360);
+            this.Controls.Add(this.glacialListViewPartitions);
+            this.Controls.Add(this.glacialListViewOutputsStatus);
+            this.Controls.Add(this.labelDeviceClock);
+            this.Controls.Add(this.labelActionStatus);
+            this.Controls.Add(this.buttonSetClock);
+            this.Controls.Add(this.buttonRemoteReset);
+            this.Controls.Add(this.flowLayoutPanelDetectors);
+            this.Name = "StatusWindow";
+            this.Text = "Status";
+            this.ResumeLayout(false);
         }
-
-        public event RequestExecuteEventHandler RequestExecute;
-        public event RequestBankSaveEventHandler RequestBankSave;
-        public event RequestTransferEventHandler RequestTransfer;
-        public event ScreenPopulateFinishedEventHandler PopulateFinished;
-        public event ScreenPostFinishedEventHandler PostFinished;
-        public event RequestScreenPopupEventHandler RequestScreenPopup;
-        public event RequestAuditEventHandler RequestAudit;
-        public event RequestScreenNavigationChangeEventHandler RequestScreenNavigationChange;
     }
 }

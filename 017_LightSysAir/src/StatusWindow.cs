@@ -57,7 +57,7 @@ namespace LightSysAir
             // here because this instance is built locally.
             if (cdi == null)
             {
-                cdi = new TeldaNix.Configuration.Forms.Controls.Security.Default.Detector()
+                cdi = new TeldaNix.Configuration.Forms.Controls.Security.Default.Generic()
                 {
                     BackColor = Color.Transparent,
                     Dock = DockStyle.Fill,
@@ -73,8 +73,8 @@ namespace LightSysAir
                 ((Control)cdi).MouseDown += new MouseEventHandler(OnCDIControlMouseDown);
             }
 
-            TagMultiDetectorType mtd_type = _assistant.GetMutiTechDetectorType(_bank, index);
-            if (mtd_type != TagMultiDetectorType.eNone)
+            TagMultiDetectorType mtd_type = _assistant.GetMutiTechDetectorType(_bank, index, serial_no_s);
+            if (mtd_type != TagMultiDetectorType.None)
                 cdi.MultiDetectorType = mtd_type;
 
             Control ctrl = (Control)cdi;
@@ -176,13 +176,13 @@ namespace LightSysAir
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // The Out direction yields null rather than an empty list. Callers must check for it.
-            if (Direction == tagOperationDirection.Out)
+            if (Direction == tagOperationDirection.Send)
                 return null;
 
             List<VariantItem> ret = null;
             // In asks the assistant for its current items. Any other direction returns the trouble
             // items gathered by TroublesPopulate, which may be empty before population has run.
-            if (Direction == tagOperationDirection.In)
+            if (Direction == tagOperationDirection.Receive)
                 ret = _assistant.GetItems(0, false);
             else
                 ret = _assistantFirstItems;
@@ -207,13 +207,13 @@ namespace LightSysAir
 
                 for (int i = 0; i < _device.Panel.Quantities.Partitions; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.Normal));
 
                     GLVItem item = new GLVItem();
                     GLVSubItem sub = new GLVSubItem(conv.ToString(i + 1));
                     // Sub-item positions 1 and 2 are the label and status columns. Position -1
                     // links the status item without a column, for the row as a whole.
-                    GLVSubItem sub1 = (GLVSubItem)Linkage(StatusViewType.Partition, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly));
+                    GLVSubItem sub1 = (GLVSubItem)Linkage(StatusViewType.Partition, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.Normal));
                     GLVSubItem sub2 = (GLVSubItem)Linkage(StatusViewType.Partition, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                     item.SubItems.Add(sub);
                     item.SubItems.Add(sub1);
@@ -235,9 +235,9 @@ namespace LightSysAir
                     // This overload passes the behaviour as a second argument to Bank.Add, whereas
                     // the partition loop passes it to GetItem. Both forms appear throughout this
                     // file.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
                 }
 
                 AllocationAccessory allocation = new AllocationAccessory();
@@ -248,7 +248,7 @@ namespace LightSysAir
 
                 allocation.Value = (string)zone_alloc.Value;
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
 
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
@@ -256,18 +256,18 @@ namespace LightSysAir
 
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1)));
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetMultiTechType(i + 1)));
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
 
                     // The channel item is read back through _assistant after it is added on the
                     // line above. The detector source is derived from that registered copy.
                     VariantItem zone_wt = _assistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
                     string ds = _assistant.GetDetectorSource(zone_wt);
 
-                    if (ds == tagDetectorSourceType.eWireless.ToString())
+                    if (ds == tagDetectorSourceType.W.ToString())
                     {
                         it = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                     }
-                    else if (ds == tagDetectorSourceType.eWired.ToString())
+                    else if (ds == tagDetectorSourceType.E.ToString())
                     {
                         it = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                         // Wired zones get a fixed serial value in place of the stored one. This
@@ -275,7 +275,7 @@ namespace LightSysAir
                         // held before the screen was populated.
                         it.Value = ((long)12800000000).ToString();
                     }
-                    else if (ds == tagDetectorSourceType.eNotInstalled.ToString())
+                    else if (ds == tagDetectorSourceType.N.ToString())
                     {
                         it = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                         // Not-installed zones get the all-zero serial, which leads GetCDIControl
@@ -312,15 +312,15 @@ namespace LightSysAir
 
                 #endregion zones
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
 
                 #region keypad
 
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
                 }
 
                 #endregion keypad
@@ -340,7 +340,7 @@ namespace LightSysAir
                     // Unallocated outputs still get a row with number and label, but an empty
                     // status cell and no status link.
                     bool is_exists = allocation.IsExists(i);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
 
                     GLVItem item = new GLVItem();
                     GLVSubItem sub1 = new GLVSubItem(conv.ToString(i + 1));
@@ -572,7 +572,7 @@ namespace LightSysAir
                 else
                     trouble_item.Value = "----------";
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
             }
 
             #endregion
@@ -598,7 +598,7 @@ namespace LightSysAir
                     trouble_item.Value = "----------";
 
                 // Key fob captions come from the code full names, indexed the same as the fobs.
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
             }
             #endregion
 
@@ -622,7 +622,7 @@ namespace LightSysAir
                 else
                     trouble_item.Value = "----------";
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
             }
             #endregion
 
@@ -646,7 +646,7 @@ namespace LightSysAir
                 else
                     trouble_item.Value = "----------";
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
             }
 
             #endregion
@@ -697,7 +697,7 @@ namespace LightSysAir
                 {
                     trouble_item.Value = "----------";
                 }
-            _assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+            _assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
 
             #endregion expander
 
@@ -721,7 +721,7 @@ namespace LightSysAir
                 else
                     trouble_item.Value = "----------";
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
             }
 
             #endregion outputs
@@ -746,7 +746,7 @@ namespace LightSysAir
                 else
                     trouble_item.Value = "----------";
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
             }
 
             #endregion receiver
@@ -789,7 +789,7 @@ namespace LightSysAir
                 else
                     trouble_item.Value = "----------";
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.eReadOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
             }
 
             #endregion repeater
