@@ -947,7 +947,7 @@ namespace SqlExpressEdition
                     // match without regard to case.
                     functionRetval = ContainsKey(ServerKeyword) ? this[ServerKeyword] : null;
                     break;
-                case ConnectionProperty.ConnectionPropertyDatabaseName:
+                case ConnectionProperty.ConnectionPropertyDataSource:
                     functionRetval = ContainsKey(DatabaseKeyword) ? this[DatabaseKeyword] : null;
                     break;
                 case ConnectionProperty.ConnectionPropertyUserName:
@@ -994,7 +994,7 @@ namespace SqlExpressEdition
                 case ConnectionProperty.ConnectionPropertyServerName:
                     item = ServerKeyword;
                     break;
-                case ConnectionProperty.ConnectionPropertyDatabaseName:
+                case ConnectionProperty.ConnectionPropertyDataSource:
                     item = DatabaseKeyword;
                     break;
                 case ConnectionProperty.ConnectionPropertyUserName:

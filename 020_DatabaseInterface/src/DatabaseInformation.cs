@@ -9,12 +9,13 @@ namespace DatabaseInterface
     {
         public bool Exists { get; set; }
         public string Version { get; set; }
+        public string RelationshipFileName { get; set; }
     }
 
     /// <summary>
     /// The outcome of a database operation: Result is false after SetError, with the error's text.
     /// </summary>
-    public class DatabaseEngineException
+    public struct DatabaseEngineException
     {
         public bool Result { get; set; }
         public string ErrorMessage { get; set; }
@@ -25,6 +26,12 @@ namespace DatabaseInterface
             Result = false;
             Ex = exception;
             ErrorMessage = exception.Message;
+        }
+
+        public void SetError(string errorMessage)
+        {
+            Result = false;
+            ErrorMessage = errorMessage;
         }
     }
 

@@ -20,6 +20,8 @@ namespace Tests.SystemOrganizerTests
 	// The set-up program's jobs, on a database in a temporary folder: while a test runs, the stored
 	// configuration beside the program points there; it is put back afterwards. The windows are
 	// made but not shown (run under xvfb-run); each message box the program opens is confirmed.
+	// Tests that read the stored configuration run in the same collection, one after the other.
+	[Collection("Stored database configuration")]
 	public class SystemOrganizerJobTests : IDisposable
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
