@@ -5,6 +5,7 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using NUD.Globals;
+using NUD.Globals;
 
 namespace NUD
 {
@@ -254,13 +255,13 @@ namespace NUD
 
 				//Add device to the list according to the application point
 				AppPointTag app = (TeldaNix.Configuration.Common.AppPointTag)System.AppDomain.CurrentDomain.GetData("APPLICATION_POINT");
-				if (app == AppPointTag.Config) //if panel Config- show all devices
+				if (app == AppPointTag.Ralnotix) //if panel Config- show all devices
 					this.comboBoxDevices.Items.Add(item);
 				else
 				{
 					if (app == AppPointTag.Dalvelor) //if panel Dalvelor- show only 'DALVELOR PANEL'
 					{
-						if (di.Device.Signature == TagSignature.DALVELOR_PANEL_TEXT.ToString())
+						if (di.Device.Signature == TagSignature.NONE.ToString())
 						{
 							item.Text = NUD.Properties.Resources.DALVELOR_PANEL_NAME_TEXT;
 							this.comboBoxDevices.Items.Add(item);
@@ -1306,7 +1307,7 @@ namespace NUD
             glvColumnSend,
             glvColumnReceive,
             glvColumnRestoreDefaults});
-			this.glacialListViewScreens.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Flat;
+			this.glacialListViewScreens.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
 			resources.ApplyResources(this.glacialListViewScreens, "glacialListViewScreens");
 			this.glacialListViewScreens.DrawSortArrows = false;
 			this.glacialListViewScreens.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

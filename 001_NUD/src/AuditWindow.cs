@@ -23,6 +23,9 @@ namespace NUD
     using TeldaNix.Configuration.Reports;
     using TeldaNix.Configuration.Reports.Data;
     using TeldaNix.Configuration.Services;
+    using Client = TeldaNix.Configuration.Data.Audit.Additional.Client;
+    using Group = TeldaNix.Configuration.Data.Audit.Additional.Group;
+    using User = TeldaNix.Configuration.Data.Audit.Additional.User;
     using GLVItem = global::GlacialComponents.Controls.GlacialListView.GLVItem;
     using GLVSubItem = global::GlacialComponents.Controls.GlacialListView.GLVSubItem;
 
@@ -192,11 +195,11 @@ namespace NUD
             items = new List<DropDownItem>
             {
                 new DropDownItem(
-                    TagAuditAction.ActionUserLogon, // Value
-                    Entry.GetAuditText(TagAuditAction.ActionUserLogon)), // Text
+                    TagAuditAction.Login, // Value
+                    Entry.GetAuditText(TagAuditAction.Login)), // Text
                 new DropDownItem(
-                    TagAuditAction.ActionUserLogoff, // Value
-                    Entry.GetAuditText(TagAuditAction.ActionUserLogoff)) // Text
+                    TagAuditAction.Logout, // Value
+                    Entry.GetAuditText(TagAuditAction.Logout)) // Text
             };
             FilterDropDownBased filterActions = new FilterDropDownBased(items);
             GLVItem itemActions = new GLVItem { Tag = filterActions };
@@ -370,53 +373,53 @@ namespace NUD
                         // keeps an empty details column even when it has extra data.
                         switch (action)
                         {
-                            case TagAuditAction.ActionUserLogon:
-                            case TagAuditAction.ActionUserLogoff:
-                            case TagAuditAction.ActionUserLogonDuress:
-                            case TagAuditAction.ActionUserTimedOut:
+                            case TagAuditAction.Login:
+                            case TagAuditAction.Logout:
+                            case TagAuditAction.CreateUser:
+                            case TagAuditAction.RemoveUser:
                                 additional = new User(xml);
                                 break;
 
-                            case TagAuditAction.ActionGroupAdded:
-                            case TagAuditAction.ActionGroupUpdated:
+                            case TagAuditAction.CreateGroup:
+                            case TagAuditAction.GroupSettingsChanged:
                                 additional = new Group(xml);
                                 break;
 
-                            case TagAuditAction.ActionClientStarted:
-                            case TagAuditAction.ActionClientStopped:
-                            case TagAuditAction.ActionServerError:
-                            case TagAuditAction.ActionUpgradeDownload:
-                            case TagAuditAction.ActionUpgradeUpdate:
+                            case TagAuditAction.CreateClient:
+                            case TagAuditAction.LoadClient:
+                            case TagAuditAction.RemoveClient:
+                            case TagAuditAction.ImportClient:
+                            case TagAuditAction.ExportClient:
                                 additional = new Client(xml);
                                 break;
 
-                            case TagAuditAction.ActionScreenAdded:
-                            case TagAuditAction.ActionScreenUpdated:
-                            case TagAuditAction.ActionScreenPaged:
-                            case TagAuditAction.ActionViewStarted:
-                            case TagAuditAction.ActionViewStopped:
+                            case TagAuditAction.SaveScreen:
+                            case TagAuditAction.SendScreen:
+                            case TagAuditAction.ReceiveScreen:
+                            case TagAuditAction.RestoreDefaultScreen:
+                            case TagAuditAction.VerifyScreen:
                                 additional = new TeldaNix.Configuration.Data.Audit.Additional.Screen(xml);
                                 break;
 
-                            case TagAuditAction.OperateDisarm:
-                            case TagAuditAction.OperateArm:
+                            case TagAuditAction.Disarm:
+                            case TagAuditAction.Arm:
                                 additional = new Partition(xml);
                                 break;
 
-                            case TagAuditAction.OperateBypass:
+                            case TagAuditAction.Bypass:
                                 additional = new Zone(xml);
                                 break;
 
                             // Plane and image actions both decode their extra data as
                             // PlaneExtraText.
-                            case TagAuditAction.ActionPlaneActivated:
-                            case TagAuditAction.ActionPlaneClosed:
+                            case TagAuditAction.DeviceTestingActions:
+                            case TagAuditAction.PanelStatusActions:
                                 additional = new PlaneExtraText(xml);
                                 break;
 
-                            case TagAuditAction.ActionImageAdded:
-                            case TagAuditAction.ActionImageDeleted:
-                            case TagAuditAction.ActionImageUpdated:
+                            case TagAuditAction.IXNEZOGenerated:
+                            case TagAuditAction.DoorLockActions:
+                            case TagAuditAction.PanelRemoteUpgrade:
                                 additional = new PlaneExtraText(xml);
                                 break;
                         }
@@ -791,7 +794,7 @@ namespace NUD
                     glvColumn.Name,
                     glvColumn.Text,
                     glvColumn.Width,
-                    tagUITableColumnAlignment.tbTA_Left);
+                    tagUITableColumnAlignment.Left);
 
                 // Style
                 tableColumn.Style.Header.ForeColor = Color.Black;
@@ -870,7 +873,7 @@ namespace NUD
                         this._parentUi.GetUser().FullName,
                         Resources.APP_TITLE,
                         reportName);
-                    htmlTable.TableStyle = tagTableStyle.stFixedColumnWidth;
+                    htmlTable.TableStyle = tagTableStyle.Gray;
 
                     // Prepares
                     DataTable dataTable = this.GetDataTable();
@@ -1411,7 +1414,7 @@ namespace NUD
             columnExpresion.Name = "ColumnExpresion";
             resources.ApplyResources(columnExpresion, "glvColumn2");
             columnExpresion.Width = 506;
-            columnButton.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.UserType;
+            columnButton.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
             columnButton.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Always;
             columnButton.ImageIndex = -1;
             columnButton.Name = "ColumnButton";

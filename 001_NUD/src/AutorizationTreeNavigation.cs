@@ -49,7 +49,7 @@ namespace NUD
             // handler uses these to tell them apart from item nodes.
             _rootNode = new GTLTreeNode(Resources.APP_TITLE)
                 {
-                Tag = tagAuthorizationTreeNodeIdentifier.Application, 
+                Tag = tagAuthorizationTreeNodeIdentifier.ROOT, 
                 ImageIndex = ImageIndexRoot, 
                     SelectedImageIndex = ImageIndexRoot
                 };
@@ -317,16 +317,16 @@ namespace NUD
                 // list, and they are marked REMOVED so the save treats them as deletions.
                 switch (groupItem.Status)
                 {
-                    case tagDataItemStatus.Unmodified:
-                    case tagDataItemStatus.REMOVED:
-                    case tagDataItemStatus.MODIFIED:
+                    case tagDataItemStatus.NoChange:
+                    case tagDataItemStatus.Remove:
+                    case tagDataItemStatus.Update:
                         removePermanentItem = true;
                         break;
                 }
 
                 if (removePermanentItem)
                 {
-                    groupItem.Status = tagDataItemStatus.REMOVED;
+                    groupItem.Status = tagDataItemStatus.Remove;
                     _deletedGroups.Add(groupItem);
                 }
             }
@@ -346,26 +346,25 @@ namespace NUD
             // Any other status leaves newGroupItem.Status as it was built.
             switch (groupItem.Status)
             {
-                case tagDataItemStatus.Unmodified:
-                    newGroupItem.Status = tagDataItemStatus.MODIFIED;
+                case tagDataItemStatus.NoChange:
+                    newGroupItem.Status = tagDataItemStatus.Update;
                     break;
 
-                case tagDataItemStatus.LOCKED:
-                    newGroupItem.Status = tagDataItemStatus.LOCKED;
+                    newGroupItem.Status = tagDataItemStatus.NoChange;
                     break;
 
-                case tagDataItemStatus.MODIFIED:
-                    newGroupItem.Status = tagDataItemStatus.MODIFIED;
+                case tagDataItemStatus.Update:
+                    newGroupItem.Status = tagDataItemStatus.Update;
                     break;
 
-                case tagDataItemStatus.REMOVED:
-                    newGroupItem.Status = tagDataItemStatus.REMOVED;
+                case tagDataItemStatus.Remove:
+                    newGroupItem.Status = tagDataItemStatus.Remove;
                     break;
             }
 
             // Reset the old instance so that, if it is still held elsewhere, it no longer counts
             // as a pending change. The tree now refers only to newGroupItem.
-            groupItem.Status = tagDataItemStatus.Unmodified;
+            groupItem.Status = tagDataItemStatus.NoChange;
 
             groupNode.Text = newGroupItem.Name;
             groupNode.Tag = newGroupItem;
@@ -405,7 +404,7 @@ namespace NUD
             {
                 var chkGroupItem = (GroupItem) chkGroupNode.Tag;
 
-                if (chkGroupItem.Status != tagDataItemStatus.Unmodified)
+                if (chkGroupItem.Status != tagDataItemStatus.NoChange)
                 {
                     groupItemList.Add(chkGroupItem);
                 }
@@ -458,16 +457,16 @@ namespace NUD
                 // items) just drops out of the tree without being queued.
                 switch (userItem.Status)
                 {
-                    case tagDataItemStatus.Unmodified:
-                    case tagDataItemStatus.REMOVED:
-                    case tagDataItemStatus.MODIFIED:
+                    case tagDataItemStatus.NoChange:
+                    case tagDataItemStatus.Remove:
+                    case tagDataItemStatus.Update:
                         removePermanentItem = true;
                         break;
                 }
 
                 if (removePermanentItem)
                 {
-                    userItem.Status = tagDataItemStatus.REMOVED;
+                    userItem.Status = tagDataItemStatus.Remove;
                     _deletedUsers.Add(userItem);
                 }
             }
@@ -486,24 +485,23 @@ namespace NUD
             // listed status passes through to the replacement.
             switch (userItem.Status)
             {
-                case tagDataItemStatus.Unmodified:
-                    newUserItem.Status = tagDataItemStatus.MODIFIED;
+                case tagDataItemStatus.NoChange:
+                    newUserItem.Status = tagDataItemStatus.Update;
                     break;
 
-                case tagDataItemStatus.LOCKED:
-                    newUserItem.Status = tagDataItemStatus.LOCKED;
+                    newUserItem.Status = tagDataItemStatus.NoChange;
                     break;
 
-                case tagDataItemStatus.MODIFIED:
-                    newUserItem.Status = tagDataItemStatus.MODIFIED;
+                case tagDataItemStatus.Update:
+                    newUserItem.Status = tagDataItemStatus.Update;
                     break;
 
-                case tagDataItemStatus.REMOVED:
-                    newUserItem.Status = tagDataItemStatus.REMOVED;
+                case tagDataItemStatus.Remove:
+                    newUserItem.Status = tagDataItemStatus.Remove;
                     break;
             }
 
-            userItem.Status = tagDataItemStatus.Unmodified;
+            userItem.Status = tagDataItemStatus.NoChange;
 
             userNode.Text = newUserItem.Uid;
             userNode.Tag = newUserItem;
@@ -537,7 +535,7 @@ namespace NUD
             {
                 var chkUserItem = (UserItem) chkUserNode.Tag;
 
-                if (chkUserItem.Status != tagDataItemStatus.Unmodified)
+                if (chkUserItem.Status != tagDataItemStatus.NoChange)
                 {
                     userItemList.Add(chkUserItem);
                 }

@@ -153,8 +153,8 @@ namespace NUD
                                 StopBits = modemConnection.StopBits
                             };
                             break;
-                        case tagConnectionType.IP:
-                            IP ipConnection = (IP)manager.GetConnection(tagConnectionType.IP);
+                        case tagConnectionType.TCPIP:
+                            IP ipConnection = (IP)manager.GetConnection(tagConnectionType.TCPIP);
                             ipConnection.Host = ClientItem.Parameters.TCPIPHost;
                             ipConnection.TCPPort = ClientItem.Parameters.TCPIPPort;
                             // Plain IP always gets tmpTCPPort -1, no tunnelling and an empty CPID,
@@ -177,8 +177,8 @@ namespace NUD
                                 tmpTCPPort = ipConnection.tmpTCPPort
                             };
                             break;
-                        case tagConnectionType.CloudIP:
-                            IP cloudIPConnection = (IP)manager.GetConnection(tagConnectionType.CloudIP);
+                        case tagConnectionType.CloudTCPIP:
+                            IP cloudIPConnection = (IP)manager.GetConnection(tagConnectionType.CloudTCPIP);
                             if (cloudIPConnection == null)
                                 break;
 
@@ -213,7 +213,7 @@ namespace NUD
                             // keeps its own values.
                             if (smsConnection.bCSInboundConnByEthernet)
                             {
-                                IP connection = (IP)manager.GetConnection(tagConnectionType.IP);
+                                IP connection = (IP)manager.GetConnection(tagConnectionType.TCPIP);
                                 gprsConnection.LocalIP = connection.Host;
                                 gprsConnection.TCPPort = connection.TCPPort;
                             }
@@ -285,8 +285,8 @@ namespace NUD
                                 break;
                             connections.Add(modemConnection);
                             break;
-                        case tagConnectionType.IP:
-                            IP ipConnection = (IP)manager.GetConnection(tagConnectionType.IP);
+                        case tagConnectionType.TCPIP:
+                            IP ipConnection = (IP)manager.GetConnection(tagConnectionType.TCPIP);
                             ipConnection.Host = ClientItem.Parameters.TCPIPHost;
                             ipConnection.TCPPort = ClientItem.Parameters.TCPIPPort;
                             ipConnection.tmpTCPPort = -1;
@@ -296,8 +296,8 @@ namespace NUD
                                 break;
                             connections.Add(ipConnection);
                             break;
-                        case tagConnectionType.CloudIP:
-                            IP cloudIPConnection = (IP)manager.GetConnection(tagConnectionType.IP);
+                        case tagConnectionType.CloudTCPIP:
+                            IP cloudIPConnection = (IP)manager.GetConnection(tagConnectionType.TCPIP);
                             cloudIPConnection.tmpTCPPort = cloudIPConnection.TCPPort;
                             cloudIPConnection.Host = ClientItem.Parameters.CloudTCPIPHost;
                             cloudIPConnection.TCPPort = ClientItem.Parameters.CloudTCPIPPort;
@@ -312,7 +312,7 @@ namespace NUD
                             SMS smsConnection = (SMS)manager.GetConnection(tagConnectionType.SMS);
                             if (smsConnection.bCSInboundConnByEthernet)
                             {
-                                IP connection = (IP)manager.GetConnection(tagConnectionType.IP);
+                                IP connection = (IP)manager.GetConnection(tagConnectionType.TCPIP);
                                 gprsConnection.LocalIP = connection.Host;
                                 gprsConnection.TCPPort = connection.TCPPort;
                             }
@@ -361,14 +361,14 @@ namespace NUD
                         // the Direct connection.
                         switch ((TagSignature)Enum.Parse(typeof(TagSignature), ClientItem.DeviceSignature))
                         {
-                            case TagSignature.ATS:
-                            case TagSignature.CTCP:
-                            case TagSignature.Nemo:
+                            case TagSignature.RW132:
+                            case TagSignature.RP432:
+                            case TagSignature.RP512:
                                 // Signatures not named in this switch leave the Direct baud rate
                                 // as the manager had it.
                                 directConnection.BaudRate = 38400;
                                 break;
-                            case TagSignature.HW:
+                            case TagSignature.RW232:
                                 directConnection.BaudRate = 115200;
                                 break;
                         }
@@ -387,8 +387,8 @@ namespace NUD
                         modemConnection.PauseDialling = ClientItem.Parameters.PauseDialling;
                         device_connection_info = modemConnection;
                         break;
-                    case tagConnectionType.IP:
-                        IP ipConnection = (IP)communication_manager.GetConnection(tagConnectionType.IP);
+                    case tagConnectionType.TCPIP:
+                        IP ipConnection = (IP)communication_manager.GetConnection(tagConnectionType.TCPIP);
                         ipConnection.Host = ClientItem.Parameters.TCPIPHost;
                         ipConnection.TCPPort = ClientItem.Parameters.TCPIPPort;
                         ipConnection.tmpTCPPort = -1;
@@ -396,8 +396,8 @@ namespace NUD
                         ipConnection.CPID = "";
                         device_connection_info = ipConnection;
                         break;
-                    case tagConnectionType.CloudIP:
-                        IP cloudIPConnection = (IP)communication_manager.GetConnection(tagConnectionType.IP);
+                    case tagConnectionType.CloudTCPIP:
+                        IP cloudIPConnection = (IP)communication_manager.GetConnection(tagConnectionType.TCPIP);
                         cloudIPConnection.tmpTCPPort = cloudIPConnection.TCPPort;
                         cloudIPConnection.Host = ClientItem.Parameters.CloudTCPIPHost;
                         cloudIPConnection.TCPPort = ClientItem.Parameters.CloudTCPIPPort;
@@ -412,7 +412,7 @@ namespace NUD
                         SMS smsConnection = (SMS)communication_manager.GetConnection(tagConnectionType.SMS);
                         if (smsConnection.bCSInboundConnByEthernet)
                         {
-                            IP connection = (IP)communication_manager.GetConnection(tagConnectionType.IP);
+                            IP connection = (IP)communication_manager.GetConnection(tagConnectionType.TCPIP);
                             ((GPRS)device_connection_info).LocalIP = connection.Host;
                             ((GPRS)device_connection_info).TCPPort = connection.TCPPort;
                         }

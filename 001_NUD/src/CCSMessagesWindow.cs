@@ -7,6 +7,7 @@ using NUD.Properties;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.BaseClass;
 using System.Reflection;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -63,14 +64,14 @@ namespace NUD
 
 				checkBoxDontShowMeAgain.ForeColor = Color.White;
 
-				if (_deviceSignature == TagSignature.LIGHTSYS_PLUS.ToString())
+				if (_deviceSignature == TagSignature.RP432MP.ToString())
 				{
 					labelDescription.Text = Resources.LSP_MOVE_TO_CCS_TEXT;
 					panelMessage.BackgroundImage = Resources.LSP_CCS;
 					richTextBoxInstallingPanelType.Text = Resources.INSTALLING_LIGHTSYS_PLUS_TEXT;
 					driver = "LightSYS+";
 				}
-				else if (_deviceSignature == TagSignature.LIGHTSYS_AIR.ToString())
+				else if (_deviceSignature == TagSignature.LightSysAir.ToString())
 				{
 					labelDescription.Text = Resources.LSA_MOVE_TO_CCS_TEXT;
 					panelMessage.BackgroundImage = Resources.LSA_CCS;
@@ -107,11 +108,11 @@ namespace NUD
 				// re-enables a model that was turned off.
 				if (checkBoxDontShowMeAgain.Checked)
 				{
-					if (_deviceSignature == TagSignature.LIGHTSYS_PLUS.ToString())
+					if (_deviceSignature == TagSignature.RP432MP.ToString())
 					{
 						Settings.Default.EnabledLspCcsMessagesWindow = !checkBoxDontShowMeAgain.Checked;
 					}
-					else if (_deviceSignature == TagSignature.LIGHTSYS_AIR.ToString())
+					else if (_deviceSignature == TagSignature.LightSysAir.ToString())
 					{
 						Settings.Default.EnabledLsaCcsMessagesWindow = !checkBoxDontShowMeAgain.Checked;
 					}

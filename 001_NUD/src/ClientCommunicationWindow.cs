@@ -101,8 +101,8 @@ namespace NUD
             List<tagConnectionType> connectivities = device_item.Device.SupportedConnections;
             this.panelGSM.Visible = connectivities.Contains(tagConnectionType.GSM);
             this.panelModem.Visible = connectivities.Contains(tagConnectionType.Modem);
-            this.panelIP.Visible = connectivities.Contains(tagConnectionType.IP);
-            this.panelCloud.Visible = connectivities.Contains(tagConnectionType.Cloud);
+            this.panelIP.Visible = connectivities.Contains(tagConnectionType.TCPIP);
+            this.panelCloud.Visible = connectivities.Contains(tagConnectionType.CloudTCPIP);
 
             var version = _parent_ui.GetDevVersion();
             var matchedVersion = false;
@@ -110,27 +110,27 @@ namespace NUD
             // parse is repeated in the Entry/Flex16 check below.
             switch (((TagSignature)Enum.Parse(typeof(TagSignature), device_item.Device.Signature)))
             {
-                case TagSignature.Flex8:
-                case TagSignature.Entry:
+                case TagSignature.RP512:
+                case TagSignature.RP432:
                     if (version >= 3.51m)
                     {
                         matchedVersion = true;
                     }
 
                     break;
-                case TagSignature.Flex16:
+                case TagSignature.RW232:
                     matchedVersion = true;
                     break;
-                case TagSignature.Pro:
+                case TagSignature.RW332:
                     if (version >= 2.4m)
                     {
                         matchedVersion = true;
                     }
 
                     break;
-                case TagSignature.WisDom:
-                case TagSignature.Revo:
-                case TagSignature.Ace:
+                case TagSignature.LightSysAir:
+                case TagSignature.RP432MP:
+                case TagSignature.RW132:
                     matchedVersion = true;
                     break;
             }
@@ -141,8 +141,8 @@ namespace NUD
             // signature hides it.
             this.panelCloud.Visible = matchedVersion;
 
-            if ((TagSignature)Enum.Parse(typeof(TagSignature), device_item.Device.Signature) == TagSignature.Entry ||
-                (TagSignature)Enum.Parse(typeof(TagSignature), device_item.Device.Signature) == TagSignature.Flex16)
+            if ((TagSignature)Enum.Parse(typeof(TagSignature), device_item.Device.Signature) == TagSignature.RP432 ||
+                (TagSignature)Enum.Parse(typeof(TagSignature), device_item.Device.Signature) == TagSignature.RW232)
             {
                 // Entry and Flex16 never show the modem panel, even when the device lists Modem
                 // among its supported connections.
@@ -163,7 +163,7 @@ namespace NUD
                 connectivitiesTable.Rows.Add(connectivityRow);
             }
 
-            string defaultText = Translation.GetConnectivityText(tagConnectionType.None);
+            string defaultText = Translation.GetConnectivityText(tagConnectionType.Direct);
             string currentText = ClientInformation == null ? defaultText : Translation.GetConnectivityText(this.ClientInformation.Connectivity);
         }
 
@@ -179,7 +179,7 @@ namespace NUD
 
         private tagConnectionType GetDefaultConnection()
         {
-            return tagConnectionType.None;
+            return tagConnectionType.Direct;
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace NUD
         {
             switch (this.GetCurrentConnection())
             {
-                case tagConnectionType.GSM_SMS:
+                case tagConnectionType.SMS:
                     if (txtSMSPhone.Text.Trim().Length <= 0)
                     {
                         Validator.SetColor(this.txtSMSPhone, false);
@@ -224,7 +224,7 @@ namespace NUD
                         Validator.SetColor(this.textBoxModemPhone, true);
                     }
                     break;
-                case tagConnectionType.IP:
+                case tagConnectionType.TCPIP:
                     if (this.textBoxIPAddress.Text.Trim().Length <= 0)
                     {
                         /// Didn't fill IP information.
@@ -236,7 +236,7 @@ namespace NUD
                         Validator.SetColor(this.textBoxIPAddress, true);
                     }
                     break;
-                case tagConnectionType.Cloud:
+                case tagConnectionType.CloudTCPIP:
                     if (this.cloudIPAddress.Text.Trim().Length <= 0)
                     {
                         /// Didn't fill IP information.
@@ -248,7 +248,7 @@ namespace NUD
                         Validator.SetColor(this.cloudIPAddress, true);
                     }
                     break;
-                case tagConnectionType.None:
+                case tagConnectionType.Direct:
                     break;
             }
 
@@ -283,14 +283,14 @@ namespace NUD
             if (result && this.SaveSucceed != null) this.SaveSucceed(this, EventArgs.Empty);
 
             if (!result)
-                return tagSaveStatus.Error;
+                return tagSaveStatus.Failed;
 
-            return tagSaveStatus.Success;
+            return tagSaveStatus.success;
         }
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Client; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion Live Time Manipulation

@@ -7,7 +7,6 @@ using System.Threading;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Utility;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Forms;
 using Data = TeldaNix.Configuration.Data;
@@ -386,11 +385,11 @@ namespace NUD
 
             // The panel name is replaced only when the application point is LightSys and the
             // device signature is DalvelorLight.
-            if (apoint != AppPointTag.NOT_SET)
+            if (apoint != AppPointTag.Ralnotix)
             {
-                if (apoint == AppPointTag.LightSys)
+                if (apoint == AppPointTag.Ralnotix)
                 {
-                    if (device_item.Device.Signature == TagSignature.DalvelorLight.ToString())
+                    if (device_item.Device.Signature == TagSignature.RP432.ToString())
                         deviceName = Properties.Resources.DALVELOR_PANEL_NAME_TEXT;
                 }
             }
@@ -411,7 +410,7 @@ namespace NUD
                 case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.GSM:
                     information_text = string.Format("{0} [{1} - {2}]", deviceName, Translation.GetConnectivityText(client_item.Connectivity), client_item.Parameters.GSMDataPhoneNumber);
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.PSTN:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.Modem:
                     information_text = string.Format("{0} [{1} - {2}]", deviceName, Translation.GetConnectivityText(client_item.Connectivity), client_item.Parameters.ModemPhone);
                     break;
                 case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.TCPIP:
@@ -420,7 +419,7 @@ namespace NUD
                         information_text = string.Format("{0} [{1} - {2}]", deviceName, Translation.GetConnectivityText(client_item.Connectivity), ip);
                     }
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CloudTcpip:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CloudTCPIP:
                 {
                     string ip = string.Format("{0}:{1}", client_item.Parameters.CloudTCPIPHost, client_item.Parameters.CloudTCPIPPort);
                     information_text = string.Format("{0} [{1} - {2}]", deviceName, Translation.GetConnectivityText(client_item.Connectivity), ip);
@@ -429,7 +428,7 @@ namespace NUD
                 case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.SMS:
                     // SMS clients are shown with the inbound connection's listening IP and port.
                     // The caption uses the raw device name, not the substituted one.
-                    TeldaNix.Configuration.Data.Connectivity.SMS conSMS = (TeldaNix.Configuration.Data.Connectivity.SMS)_parent_ui.CommunicationManager.GetConnection(TeldaNix.Configuration.Data.Connectivity.tagConnectionType.SMSInbound);
+                    TeldaNix.Configuration.Data.Connectivity.SMS conSMS = (TeldaNix.Configuration.Data.Connectivity.SMS)_parent_ui.CommunicationManager.GetConnection(TeldaNix.Configuration.Data.Connectivity.tagConnectionType.SMS);
                     if (conSMS != null)
                     {
                         string by = conSMS.bCSInboundConnByEthernet ? Translation.GetConnectivityText(TeldaNix.Configuration.Data.Connectivity.tagConnectionType.TCPIP) : Translation.GetConnectivityText(TeldaNix.Configuration.Data.Connectivity.tagConnectionType.SMS);
@@ -462,7 +461,7 @@ namespace NUD
             {
                 switch (nav_node.NodeType)
                 {
-                    case tagNavigationNodeType.Group:
+                    case tagNavigationNodeType.Menu:
                         resource = (IResourceEmbedded)nav_node;
                         editable = false;
                         text = ((Data.Device.MenuNode)nav_node).DefaultText;
@@ -513,7 +512,7 @@ namespace NUD
             {
                 switch (nav_node.NodeType)
                 {
-                    case tagNavigationNodeType.Group:
+                    case tagNavigationNodeType.Menu:
                         imag_index = IMAGE_INDEX_NOT_SELECTED_NAV;
                         break;
                     case tagNavigationNodeType.Screen:
@@ -537,7 +536,7 @@ namespace NUD
             {
                 switch (nav_node.NodeType)
                 {
-                    case tagNavigationNodeType.Group:
+                    case tagNavigationNodeType.Menu:
                         tag = tagClientTreeNodeIdentifier.Navigation;
                         break;
                     case tagNavigationNodeType.Screen:
@@ -660,16 +659,11 @@ namespace NUD
                                     TagSignature device_signature = (TagSignature)Enum.Parse(typeof(TagSignature), device_item.Device.Signature);
                                     switch (device_signature)
                                     {
-                                        case TagSignature.Agility:
-                                        case TagSignature.VoiceGSMAgility:
-                                        case TagSignature.DalvelorAgility:
+                                        case TagSignature.RW132:
                                             variant_item_version = Bank.GetItem(device_item.Device.Predefine.Signature.VariantName);
                                             curVer = CmndVersionValidation.ConvertAgilityVersionText2decimal(variant_item_version.Value.ToString());
                                             break;
-                                        case TagSignature.LightAgility:
-                                        case TagSignature.LightSys:
-                                        case TagSignature.DalvelorLight:
-                                        case TagSignature.VoiceGSMLight:
+                                        case TagSignature.RP432:
                                             variant_item_version = Bank.GetItem(device_item.Device.Predefine.FileSystemVersion.VariantName);
 
                                             // Light-family panels read the version from the
@@ -699,7 +693,7 @@ namespace NUD
                                         screen.SetDeviceVersion(curVer);
                                     }
 
-                                    Data.Registration registration = screen.Populate(Bank, false, tagPopulationDispatch.SingleReceive);
+                                    Data.Registration registration = screen.Populate(Bank, false, tagPopulationDispatch.Receive);
 
                                     _parent_ui.AddRegistration(registration);
 
@@ -1023,7 +1017,7 @@ namespace NUD
             {
                 switch (nav_parent_node.NodeType)
                 {
-                    case tagNavigationNodeType.Group:
+                    case tagNavigationNodeType.Menu:
                         break;
                     case tagNavigationNodeType.Screen:
                         {
@@ -1292,10 +1286,10 @@ namespace NUD
         {
             switch (arg.Operation)
             {
-                case tagScreenNavigationChangeOperation.Enable:
+                case tagScreenNavigationChangeOperation.Enabled:
                     ScreenNavigationEnabled(arg.ScreenTypeName, (bool)arg.Value);
                     break;
-                case tagScreenNavigationChangeOperation.HideOrShow:
+                case tagScreenNavigationChangeOperation.HiddenScreen:
                     ScreenHiddeOrShowScreen(arg.ScreenTypeName, (bool)arg.Value);
                     break;
             }
@@ -1623,7 +1617,7 @@ namespace NUD
                         screens.Add(kp.Value);
                 }
             }
-            else if (traffic == tagScreenTraffic.ClientScreenList)
+            else if (traffic == tagScreenTraffic.SaveAsScreenList)
             {
                 foreach (KeyValuePair<TeldaNix.Configuration.Data.Device.Screen, IScreen> kp in _screens_table)
                 {

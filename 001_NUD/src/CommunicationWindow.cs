@@ -20,6 +20,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.BaseClass;
 using System.Text.RegularExpressions;
 using NUD.Properties;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -84,10 +85,10 @@ namespace NUD
         _supported_connections.Add( tagConnectionType.GSM );
 
       if( u.AccessRights.Connect.AllowPSTN )
-        _supported_connections.Add( tagConnectionType.PSTN );
+        _supported_connections.Add( tagConnectionType.Modem );
 
       if( u.AccessRights.Connect.AllowIP )
-        _supported_connections.Add( tagConnectionType.IP );
+        _supported_connections.Add( tagConnectionType.TCPIP );
 
       // GPRS rights also unlock SMS. There is no separate SMS right.
       if( u.AccessRights.Connect.AllowGPRS )
@@ -116,14 +117,14 @@ namespace NUD
               _gsm_conn = new GSM();
             }
             break;
-          case tagConnectionType.PSTN:
+          case tagConnectionType.Modem:
             _modem_conn = ( Modem )communication_manager.GetConnection( type );
             if (_modem_conn == null)
             {
               _modem_conn = new Modem();
             }
             break;
-          case tagConnectionType.IP:
+          case tagConnectionType.TCPIP:
             _ip_conn = ( IP )communication_manager.GetConnection( type );
             if (_ip_conn == null)
             {
@@ -267,17 +268,14 @@ namespace NUD
             TagSignature signature = (TagSignature)Enum.Parse(typeof(TagSignature), clientIten.DeviceSignature);
             switch (signature)
             {
-              case TagSignature.DGPLX544_64:
-              case TagSignature.DGPLXE544_128:
-              case TagSignature.Eclipse544_64:
+              case TagSignature.RP432:
+              case TagSignature.RP512:
+              case TagSignature.RP432MP:
                 _BaudRateSupportedList.Clear();
                 _BaudRateSupportedList.Add(2400);
                 _BaudRateSupportedList.Add(9600);
                 break;
-              case TagSignature.Agility552_240:
-              case TagSignature.AgilityPlus528_32:
-              case TagSignature.AgilityPlusCell:
-              case TagSignature.AgilityPlusCellSP:
+              case TagSignature.RW132:
                 _BaudRateSupportedList.Clear();
                 _BaudRateSupportedList.Add(300);
                 _BaudRateSupportedList.Add(2400);
@@ -851,7 +849,7 @@ namespace NUD
         DialogResult = DialogResult.OK;
         Close();
         break;
-	    case tagConnectionType.PSTN:
+	    case tagConnectionType.Modem:
 	      // The dial-up link is accepted only if the modem's 300 baud protocol matches the
 	      // panel's.
 	      if (!IsMatchingModemProtocolType())
@@ -862,7 +860,7 @@ namespace NUD
 	      DialogResult = DialogResult.OK;
 	      Close();
 	      break;
-	    case tagConnectionType.IP:
+	    case tagConnectionType.TCPIP:
 	      // The IP link needs at least one local IPv4 address in the list.
 	      if (comboBoxIPAddress.Items.Count <= 0)
 	      {
@@ -946,12 +944,12 @@ namespace NUD
             panelGSM.Dock = DockStyle.Fill;
             PopulateGSM();
             break;
-          case tagConnectionType.PSTN:
+          case tagConnectionType.Modem:
             panelModem.Visible = true;
             panelModem.Dock = DockStyle.Fill;
             PopulateModem();
             break;
-          case tagConnectionType.IP:
+          case tagConnectionType.TCPIP:
             panelIP.Visible = true;
             panelIP.Dock = DockStyle.Fill;
             PopulateTCPIP();
@@ -1000,10 +998,10 @@ namespace NUD
                 case tagConnectionType.GSM:
                   mgr.Add( type, _gsm_conn );
                   break;
-                case tagConnectionType.PSTN:
+                case tagConnectionType.Modem:
                   mgr.Add( type, _modem_conn );
                   break;
-                case tagConnectionType.IP:
+                case tagConnectionType.TCPIP:
                   mgr.Add( type, _ip_conn );
                   break;
                 case tagConnectionType.GPRS:

@@ -107,7 +107,7 @@ namespace NUD
             this.glTreeViewVerify.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             gtlColumn1.ImageIndex = -1;
             gtlColumn1.Name = "ColumnId";
-            gtlColumn1.SortType = GlacialComponents.Controls.GTLCommon.SortTypes.MergeSort;
+            gtlColumn1.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.MergeSort;
             resources.ApplyResources(gtlColumn1, "gtlColumn1");
             gtlColumn1.Width = 250;
             gtlColumn2.ImageIndex = -1;

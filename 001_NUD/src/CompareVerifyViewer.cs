@@ -25,7 +25,10 @@ using log4net;
 using NUD.Globals;
 using NUD.Properties;
 using TeldaNix.Configuration.Services.Parsers;
+using NUD.Globals;
 using Screen = TeldaNix.Configuration.Forms.Article.Screen;
+using DateTime = System.DateTime;
+using Resources = NUD.Properties.Resources;
 #endregion
 
 namespace NUD
@@ -199,7 +202,7 @@ namespace NUD
                         {
                             var variant_tree_node = new GTLTreeNode();
                             variant_tree_node.Tag = compare_item;
-                            String id_sub_item_text = article_screen.GetLabelText(variant_item_name, 0, 0, false);
+                            String id_sub_item_text = article_screen.GetLabelText(variant_item_name, 0, 0);
                             Group article_group = article_screen.GetGroup(variant_item_name);
                             if (article_group == null)
                             {
@@ -254,9 +257,9 @@ namespace NUD
                             // Hub, WiFi module and SIM card receiver devices keep bus allocations
                             // and serial numbers as comma lists or raw codes. These are rewritten
                             // below into readable text.
-                            if ((device.Signature == TagSignature.HubSignature.ToString())
-                                || (device.Signature == TagSignature.WIFIModuleSignature.ToString())
-                                || (device.Signature == TagSignature.SimcardRecieverModuleSignature.ToString()))
+                            if ((device.Signature == TagSignature.RW132.ToString())
+                                || (device.Signature == TagSignature.RW332.ToString())
+                                || (device.Signature == TagSignature.RW232.ToString()))
                             {
                                 #region Serial Number
                                 // Only trailing '#' characters are removed before comparing with
@@ -674,7 +677,7 @@ namespace NUD
                     GTLTreeNode root_tree_node = glTreeViewVerify.Nodes[0];
                     String report_name = String.Format("{0} '{1}'", Resources.REPORT_VERIFY_NAME_TEXT, root_tree_node.Text);
                     HTMLTable HTMLTable = new HTMLTable(_parent_ui.GetUser().FullName, Resources.APP_TITLE, report_name);
-                    HTMLTable.TableStyle = tagTableStyle.grid;
+                    HTMLTable.TableStyle = tagTableStyle.Gray;
                     DataTable dt = GetDataTable(true);
                     UITable UITable = GetUITable();
                     // Encoding.Unicode writes UTF-16 with a byte order mark. The same encoding is
@@ -1057,7 +1060,7 @@ namespace NUD
                             VariantItem variantItemZSN = _bank.GetItem("ZSN" + command.Offset.ToString());
                             if (null != variantItemZSN)
                             {
-                                SerialCode serial = new SerialCode(serializeConvert.ToString(variantItemZSN.Value));
+                                SerialCode serial = new SerialCode(serializeConvert.ToString(variantItemZSN.Value), tagSerialLogic.Accessories);
                                 if (serial.Category == 11)
                                 {
                                     retval = true;

@@ -76,7 +76,7 @@ namespace NUD
       {
         // Any exception is logged and reported as "not allocated" instead of propagating to the
         // caller.
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
         isAllocateedAnyBusDevicesOnBusId3Or4 = flag;
       }
       return isAllocateedAnyBusDevicesOnBusId3Or4;
@@ -109,14 +109,14 @@ namespace NUD
               return true;
           }
           else
-            ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) string.Format("incorrect {0}={1} command format on bus {2}, should be 4 parameters", (object) itemByName.VariantName, (object) itemByName.Value.ToString(), (object) busId), MethodBase.GetCurrentMethod().Name);
+            ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("incorrect {0}={1} command format on bus {2}, should be 4 parameters", (object) itemByName.VariantName, (object) itemByName.Value.ToString(), (object) busId), MethodBase.GetCurrentMethod().Name);
         }
         else
-          ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) string.Format("command = {0} deviceTypeItem == null or deviceTypeItem.Value == null on bus {1}", (object) alocCommand, (object) busId), MethodBase.GetCurrentMethod().Name);
+          ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("command = {0} deviceTypeItem == null or deviceTypeItem.Value == null on bus {1}", (object) alocCommand, (object) busId), MethodBase.GetCurrentMethod().Name);
       }
       catch (Exception ex)
       {
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
       // Every path that finds no match, hits a format error or throws ends here with false.
       return false;
@@ -157,12 +157,12 @@ namespace NUD
             // A missing entry for an allocated slot is logged and that slot is skipped. The scan
             // continues with the next slot.
             if (itemByName == null || itemByName.Value == null)
-              ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) string.Format("command = {0} deviceTypeItem == null or deviceTypeItem.Value == null on bus {1}", (object) name, (object) busId), MethodBase.GetCurrentMethod().Name);
+              ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("command = {0} deviceTypeItem == null or deviceTypeItem.Value == null on bus {1}", (object) name, (object) busId), MethodBase.GetCurrentMethod().Name);
             else if (this._assistant.GetBusDeviceType(itemByName) == "NONE")
             {
               // The slot is allocated but its device type is "NONE". This inconsistency is logged,
               // and the slot is not counted as being on any bus.
-              ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) string.Format("Bus {0}: Bus device is allocated {1}={2} but there is no device type {3}={4}", (object) busId, (object) alocCommand, (object) all.Value, (object) name, (object) itemByName.Value), MethodBase.GetCurrentMethod().Name);
+              ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("Bus {0}: Bus device is allocated {1}={2} but there is no device type {3}={4}", (object) busId, (object) alocCommand, (object) all.Value, (object) name, (object) itemByName.Value), MethodBase.GetCurrentMethod().Name);
             }
             else
             {
@@ -184,7 +184,7 @@ namespace NUD
               }
               // Reached only when the field count is wrong. The entry is logged and the loop
               // continues, so one bad entry does not hide a match in a later slot.
-              ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) string.Format("incorrect {0}={1} command format, should be 4 parameters on bus {2}", (object) itemByName.VariantName, (object) itemByName.Value.ToString(), (object) busId), MethodBase.GetCurrentMethod().Name);
+              ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("incorrect {0}={1} command format, should be 4 parameters on bus {2}", (object) itemByName.VariantName, (object) itemByName.Value.ToString(), (object) busId), MethodBase.GetCurrentMethod().Name);
             }
           }
         }
@@ -193,7 +193,7 @@ namespace NUD
       {
         // An exception ends the scan early. Slots not yet examined are not checked, and the result
         // is false.
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
       return false;
     }
@@ -228,7 +228,7 @@ namespace NUD
             string name = typeCommand + (index + 1).ToString();
             VariantItem itemByName = bank.GetItem(name);
             if (itemByName == null || itemByName.Value == null)
-              ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) string.Format("command = {0} deviceTypeItem == null or deviceTypeItem.Value == null on bus {1}", (object) name, (object) busId), MethodBase.GetCurrentMethod().Name);
+              ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("command = {0} deviceTypeItem == null or deviceTypeItem.Value == null on bus {1}", (object) name, (object) busId), MethodBase.GetCurrentMethod().Name);
             else
             {
               string[] strArray = itemByName.Value.ToString().Trim().Split(',');
@@ -240,7 +240,7 @@ namespace NUD
                 return true;
               }
               // A wrong field count is logged, and the scan goes on to later slots.
-              ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) string.Format("incorrect {0}={1} command format, should be 4 parameters on bus {2}", (object) itemByName.VariantName, (object) itemByName.Value.ToString(), (object) busId), MethodBase.GetCurrentMethod().Name);
+              ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("incorrect {0}={1} command format, should be 4 parameters on bus {2}", (object) itemByName.VariantName, (object) itemByName.Value.ToString(), (object) busId), MethodBase.GetCurrentMethod().Name);
             }
           }
         }
@@ -248,7 +248,7 @@ namespace NUD
       catch (Exception ex)
       {
         // A failure part-way through stops the scan and reports false.
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
       return false;
     }
@@ -291,7 +291,7 @@ namespace NUD
       }
       catch (Exception ex)
       {
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
     }
 
@@ -342,7 +342,7 @@ namespace NUD
       }
       catch (Exception ex)
       {
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
     }
 
@@ -369,7 +369,7 @@ namespace NUD
       }
       catch (Exception ex)
       {
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
     }
 
@@ -395,7 +395,7 @@ namespace NUD
       }
       catch (Exception ex)
       {
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
     }
 
@@ -502,7 +502,7 @@ namespace NUD
       }
       catch (Exception ex)
       {
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
     }
 
@@ -529,7 +529,7 @@ namespace NUD
       }
       catch (Exception ex)
       {
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
     }
 
@@ -563,7 +563,7 @@ namespace NUD
       {
         // Errors are logged and not rethrown, so the caller cannot tell a partial removal from a
         // complete one.
-        ConvertClientType._ralnotixLoggingClass.ApplLog.Error((object) ex, MethodBase.GetCurrentMethod().Name);
+        ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
       }
     }
   }

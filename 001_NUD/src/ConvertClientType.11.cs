@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.BankParms;
 
 
 namespace NUD

@@ -87,7 +87,7 @@ namespace NUD
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_KEYPAD_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.IR:
+                        case tagAccessoryType.Detector:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsRemoteControl,
                                                                          null,
@@ -95,14 +95,14 @@ namespace NUD
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_REMOTE_CONTROL_DELETE_FROM_BUS_TEXT, positionsText, currentBusId)
                                                                          ,false));
                             break;
-                        case tagAccessoryType.PS:
+                        case tagAccessoryType.PowerSupply:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsPowerSupply,
                                                                          null, null, null, null, null,
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_POWER_SUPPLY_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.KeyReaders:
+                        case tagAccessoryType.ProxReader:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsKeyReader,
                                                                          null, null, null, null, null,
@@ -116,42 +116,40 @@ namespace NUD
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_SIREN_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.BusZoneExpander:
+                        case tagAccessoryType.ZoneExpander:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsBusZoneExpanders,
                                                                          null, null, null, null, null,
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_BUS_ZONE_EXPANDER_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.ZoneExpander:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsZoneExpander,
                                                                          null, null, null, null, null,
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_ZONE_EXPANDER_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.WirelessModules:
+                        case tagAccessoryType.IO:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsWirelessModules,
                                                                          null, null, null, null, null,
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_WIRELESS_MODULE_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.OC:
+                        case tagAccessoryType.Output:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsOutputExpander,
                                                                          null, null, null, null, null,
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_OUTPUT_EXPANDER_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.UO:
+                        case tagAccessoryType.IO_Outputs:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsUO,
                                                                          null, null, null, null, null,
                                                                          string.Format(Properties.Resources.CONVERT_PANEL_LSP_OUTPUT_DELETE_FROM_BUS_TEXT, positionsText, currentBusId),
                                                                          false));
                             break;
-                        case tagAccessoryType.Detector:
                             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.DeletedDevicesFromBus3OrBus4,
                                                                          CommandsText.CommandExistsZones,
                                                                          null, null, null, null, null,
@@ -188,21 +186,21 @@ namespace NUD
                             // The limit in each resource name (24, 196, 32 or 48) is fixed in the
                             // resource text itself. The code does not compute it or check it
                             // against the positions listed.
-                            case tagAccessoryType.BusZoneExpander:
+                            case tagAccessoryType.ZoneExpander:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsBusZoneExpanders,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_BUS_ZONE_EXPANDER_TEXT, logicalPositionsText, 1),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.OC:
+                            case tagAccessoryType.Output:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsOutputExpander,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_OUTPUT_EXPANDER_TEXT, logicalPositionsText, 1),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.UO:
+                            case tagAccessoryType.IO_Outputs:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsUO,
                                                                                  null, null, null, null, null,
@@ -216,7 +214,7 @@ namespace NUD
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_32_KEYPAD_TEXT, logicalPositionsText, 1),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.KeyReaders:
+                            case tagAccessoryType.ProxReader:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsKeyReader,
                                                                                  null, null, null, null, null,
@@ -233,21 +231,21 @@ namespace NUD
                         var logicalPositionsText = string.Join(", ", logicalPositions);
                         switch (accessoryType)
                         {
-                            case tagAccessoryType.BusZoneExpander:
+                            case tagAccessoryType.ZoneExpander:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsBusZoneExpanders,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_BUS_ZONE_EXPANDER_TEXT, logicalPositionsText, 2),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.OC:
+                            case tagAccessoryType.Output:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsOutputExpander,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_OUTPUT_EXPANDER_TEXT, logicalPositionsText, 2),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.UO:
+                            case tagAccessoryType.IO_Outputs:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsUO,
                                                                                  null, null, null, null, null,
@@ -261,7 +259,7 @@ namespace NUD
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_32_KEYPAD_TEXT, logicalPositionsText, 2),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.KeyReaders:
+                            case tagAccessoryType.ProxReader:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsKeyReader,
                                                                                  null, null, null, null, null,
@@ -277,21 +275,21 @@ namespace NUD
                         var logicalPositionsText = string.Join(", ", logicalPositions);
                         switch (accessoryType)
                         {
-                            case tagAccessoryType.BusZoneExpander:
+                            case tagAccessoryType.ZoneExpander:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsBusZoneExpanders,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_BUS_ZONE_EXPANDER_TEXT, logicalPositionsText, 3),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.OC:
+                            case tagAccessoryType.Output:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsOutputExpander,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_OUTPUT_EXPANDER_TEXT, logicalPositionsText, 3),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.UO:
+                            case tagAccessoryType.IO_Outputs:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsUO,
                                                                                  null, null, null, null, null,
@@ -305,7 +303,7 @@ namespace NUD
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_32_KEYPAD_TEXT, logicalPositionsText, 3),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.KeyReaders:
+                            case tagAccessoryType.ProxReader:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsKeyReader,
                                                                                  null, null, null, null, null,
@@ -321,21 +319,21 @@ namespace NUD
                         var logicalPositionsText = string.Join(", ", logicalPositions);
                         switch (accessoryType)
                         {
-                            case tagAccessoryType.BusZoneExpander:
+                            case tagAccessoryType.ZoneExpander:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsBusZoneExpanders,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_BUS_ZONE_EXPANDER_TEXT, logicalPositionsText, 4),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.OC:
+                            case tagAccessoryType.Output:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsOutputExpander,
                                                                                  null, null, null, null, null,
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_24_OUTPUT_EXPANDER_TEXT, logicalPositionsText, 4),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.UO:
+                            case tagAccessoryType.IO_Outputs:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsUO,
                                                                                  null, null, null, null, null,
@@ -349,7 +347,7 @@ namespace NUD
                                                                                  string.Format(Properties.Resources.CONVERT_PANEL_LSP_SUPPORT_MAX_32_KEYPAD_TEXT, logicalPositionsText, 4),
                                                                                  false));
                                 break;
-                            case tagAccessoryType.KeyReaders:
+                            case tagAccessoryType.ProxReader:
                                 _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.UnsupportedDeviceLogicalPosition,
                                                                                  CommandsText.CommandExistsKeyReader,
                                                                                  null, null, null, null, null,
@@ -395,7 +393,7 @@ namespace NUD
             /// </summary>
             public ConvertPanelError(tagConvertPanelMessagesOrErrors tagMessagesOrErrors, string commandName, object commandValue, 
                                        int? busId, int? deviceDipSwitch, int? devicePositionInExpander, 
-                                       int? devicePositionLogic, string errorMessageText, bool userAction)
+                                       int? devicePositionLogic, string errorMessageText, bool userAction = false)
             {
                 // Each argument is copied to the property of the same name. The assignment order
                 // has no effect.

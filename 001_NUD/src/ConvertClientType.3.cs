@@ -5,6 +5,7 @@ using System;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
 using NUD.Properties;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -215,7 +216,7 @@ namespace NUD
                 // partitions and 125 for scheduler users, so the added partitions and users start
                 // unset. For example partition mask "1010" becomes "10100000". PadRight leaves a
                 // value that is already long enough unchanged.
-                if (_sourceClientSignature == TagSignature.ClientLightSys)
+                if (_sourceClientSignature == TagSignature.RP432)
                 {
                     // The loop counts come from the device passed in, and keys are numbered from
                     // 1. A missing item throws and stops all later updates in this method.
@@ -247,7 +248,7 @@ namespace NUD
 
                 // A file from a Lightsys Plus source only gets its PCONF value widened to 8
                 // characters.
-                if (_sourceClientSignature == TagSignature.ClientLightSysPlus)
+                if (_sourceClientSignature == TagSignature.RP432MP)
                 {
                     VariantItem progCode = bank.GetItem("PCONF");
                     progCode.Value = progCode.Value.ToString().PadRight(8, '0');

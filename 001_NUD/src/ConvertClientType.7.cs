@@ -344,17 +344,17 @@ namespace NUD
                                                 if (arraySecond.Count() == 5 && arraySecond[4] == "I")
                                                 {
                                                     bank.SetValue(deviceSecond.VariantName, $"{arraySecond[0].Trim()},{"2"},{arraySecond[2].Trim()},{arraySecond[3].Trim()},{arraySecond[4].Trim()}");
-                                                    VariantItem deviceBusDetectorChannelItem = bank.GetItem(CommandsText.DetectorGetChannel(i + 2));
-                                                    if (deviceBusDetectorChannelItem != null && deviceBusDetectorChannelItem.Value != null)
+                                                    VariantItem deviceNextBusDetectorChannelItem = bank.GetItem(CommandsText.DetectorGetChannel(i + 2));
+                                                    if (deviceNextBusDetectorChannelItem != null && deviceNextBusDetectorChannelItem.Value != null)
                                                     {
-                                                        string[] arrayDeviceBusDetector = deviceBusDetectorChannelItem.Value.ToString().Trim().Split(',');
-                                                        if (arrayDeviceBusDetector.Count() == 5)
+                                                        string[] arrayNextDeviceBusDetector = deviceNextBusDetectorChannelItem.Value.ToString().Trim().Split(',');
+                                                        if (arrayNextDeviceBusDetector.Count() == 5)
                                                         {
-                                                            bank.SetValue(deviceBusDetectorChannelItem.VariantName, $"{"2"},{arrayDeviceBusDetector[1].Trim()},{arrayDeviceBusDetector[2].Trim()},{arrayDeviceBusDetector[3].Trim()},{arrayDeviceBusDetector[4].Trim()}");
+                                                            bank.SetValue(deviceNextBusDetectorChannelItem.VariantName, $"{"2"},{arrayNextDeviceBusDetector[1].Trim()},{arrayNextDeviceBusDetector[2].Trim()},{arrayNextDeviceBusDetector[3].Trim()},{arrayNextDeviceBusDetector[4].Trim()}");
                                                         }
                                                         else
                                                         {
-                                                            _ralnotixLoggingClass.ApplLog.Error($"Command = {deviceBusDetectorChannelItem.VariantName}, value = {deviceBusDetectorChannelItem.Value} --> should be 5 parameters", MethodBase.GetCurrentMethod().Name);
+                                                            _ralnotixLoggingClass.ApplLog.Error($"Command = {deviceNextBusDetectorChannelItem.VariantName}, value = {deviceNextBusDetectorChannelItem.Value} --> should be 5 parameters", MethodBase.GetCurrentMethod().Name);
                                                         }
                                                     }
                                                 }

@@ -5,6 +5,7 @@ using NUD.Properties;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {

@@ -4,25 +4,10 @@ using System.Linq;
 using System.Collections.Generic;
 
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Presentation;
-using TeldaNix.Configuration.Presentation.Controls;
-using TeldaNix.Configuration.Presentation.Forms;
-using TeldaNix.Configuration.Presentation.Events;
-using TeldaNix.Configuration.Presentation.Communication;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.DataBase;
-using TeldaNix.Configuration.Foundation;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Security;
-using TeldaNix.Configuration.Clock;
-using TeldaNix.Configuration.Printing;
-using TeldaNix.Configuration.Data.Report.ConfiguredDevices;
-using TeldaNix.Configuration.Reporting;
-using TeldaNix.Configuration.Communication.Events;
-using TeldaNix.Configuration.Communication.Driver;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Data.Device.Converter;
 
 namespace NUD
 {

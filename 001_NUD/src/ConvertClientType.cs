@@ -12,6 +12,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using DatabaseObjectValue = DatabaseInterface.DatabaseObjectValue;
 
 namespace NUD
 {
@@ -118,12 +119,12 @@ namespace NUD
             // new client name. Its entries are cleared afterwards so later conversion messages
             // start from an empty list.
             _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.GeneralMessage, null, null, null, null, null, null, Properties.Resources.SELECT_BUS_ID_TEXT, true));
-            ConvertClientTypeMessagesWindow cctmw = new ConvertClientTypeMessagesWindow(TagSignature.signLightsysPlus, _convertPanelError, true, true, false, parentUi, this);
-            if (destinationClientSignature == TagSignature.signLightsys)
+            ConvertClientTypeMessagesWindow cctmw = new ConvertClientTypeMessagesWindow(TagSignature.RP432MP, _convertPanelError, true, true, false, parentUi, this);
+            if (destinationClientSignature == TagSignature.RP432)
             {
                 cctmw.Text = Properties.Resources.CONVERT_LIGHTSYS_TO_LIGHTSYS_PLUS_TEXT;
             }
-            else if (destinationClientSignature == TagSignature.signProsysPlus)
+            else if (destinationClientSignature == TagSignature.RP512)
             {
                 cctmw.Text = Properties.Resources.CONVERT_PROSYSPLUS_TO_LIGHTSYS_PLUS_TEXT;
             }
@@ -137,12 +138,12 @@ namespace NUD
             {
                 if (cctmw.convertPanelErrorUserActionSelected.Count > 0)
                 {
-                    if (sourceClientSignature == TagSignature.signLightsys)
+                    if (sourceClientSignature == TagSignature.RP432)
                     {
                         // For this source model a bus selection is read as always present.
                         _busId = cctmw.convertPanelErrorUserActionSelected[0].BusId.Value;
                     }
-                    else if (sourceClientSignature == TagSignature.signProsysPlus)
+                    else if (sourceClientSignature == TagSignature.RP512)
                     {
                         // For this source model the bus choice may be absent, and then _busId
                         // keeps -1.
@@ -248,11 +249,11 @@ namespace NUD
                     bool success = false;
                     // An unsupported source model leaves success false. The bank is still narrowed
                     // to the destination device and saved, but the converted client is not opened.
-                    if (_sourceClientSignature == TagSignature.signLightsys)
+                    if (_sourceClientSignature == TagSignature.RP432)
                     {
                         success = ConvertLightsysToLightsysPlusUpdateCommands(di.Device, newBank);
                     }
-                    else if (_sourceClientSignature == TagSignature.signProsysPlus)
+                    else if (_sourceClientSignature == TagSignature.RP512)
                     {
                         success = ConvertProsysPlusToLightsysPlusUpdateCommands(di.Device, newBank);
 
@@ -301,7 +302,7 @@ namespace NUD
                                 Address2 = newClient.Address2,
                                 Phone1 = newClient.Phone1,
                                 Phone2 = newClient.Phone2,
-                                DeviceSignature = TagSignature.signLightsysPlus.ToString(),
+                                DeviceSignature = TagSignature.RP432MP.ToString(),
                                 TimeStamp = TeldaNix.Configuration.Services.Parsers.DateTime.ToDateTime(newClient.TimeStamp),
                                 Connectivity = (tagConnectionType)newClient.Connectivity,
                                 Parameters = (Parameters)(object)newClient.Parameters,
@@ -410,7 +411,7 @@ namespace NUD
                 // whole bank has been converted.
                 if (_convertPanelError.Count > 0)
                 {
-                    ConvertClientTypeMessagesWindow cctmw = new ConvertClientTypeMessagesWindow(TagSignature.signLightsysPlus, _convertPanelError, false, false, false, _parentUi, null);
+                    ConvertClientTypeMessagesWindow cctmw = new ConvertClientTypeMessagesWindow(TagSignature.RP432MP, _convertPanelError, false, false, false, _parentUi, null);
                     cctmw.Text = Properties.Resources.CONVERT_LIGHTSYS_TO_LIGHTSYS_PLUS_TEXT;
                     cctmw.ShowDialog();
 
@@ -511,15 +512,15 @@ namespace NUD
                 // Messages are built after the update, once every mapping call has filled its
                 // lists. Passing null means that device type has no unsupported-position check.
                 UpdateConvertUserMessages(tagAccessoryType.Keypad, _removeKeypadFromBusMessageList, _unsupportedKeypadLogicalPositionMessageList);
-                UpdateConvertUserMessages(tagAccessoryType.Keyfob, _removeKeyfobFromBusMessageList, null);
-                UpdateConvertUserMessages(tagAccessoryType.RalnotixPlugin, _removePowerSupplyFromBusMessageList, null);
-                UpdateConvertUserMessages(tagAccessoryType.ProximityKeyReader, _removePkrFromBusMessageList, _unsupportedPkrLogicalPositionMessageList);
+                UpdateConvertUserMessages(tagAccessoryType.KeyFob, _removeKeyfobFromBusMessageList, null);
+                UpdateConvertUserMessages(tagAccessoryType.None, _removePowerSupplyFromBusMessageList, null);
+                UpdateConvertUserMessages(tagAccessoryType.ProxReader, _removePkrFromBusMessageList, _unsupportedPkrLogicalPositionMessageList);
                 UpdateConvertUserMessages(tagAccessoryType.Siren, _removeSirenFromBusMessageList, null);
-                UpdateConvertUserMessages(tagAccessoryType.AuxiliaryDevice, _removeBzeFromBusMessageList, _unsupportedBzeLogicalPositionMessageList);
+                UpdateConvertUserMessages(tagAccessoryType.IO, _removeBzeFromBusMessageList, _unsupportedBzeLogicalPositionMessageList);
                 UpdateConvertUserMessages(tagAccessoryType.ZoneExpander, _removeZoneExpanderFromBusMessageList, null);
                 UpdateConvertUserMessages(tagAccessoryType.Detector, _removeDetectorFromBusMessageList, null);
-                UpdateConvertUserMessages(tagAccessoryType.WirelessModule, _removeWirelessModuleFromBusMessageList, null);
-                UpdateConvertUserMessages(tagAccessoryType.OutputExpander, _removeOutputExpanderFromBusMessageList, _unsupportedOutputExpanderLogicalPositionMessageList);
+                UpdateConvertUserMessages(tagAccessoryType.IO, _removeWirelessModuleFromBusMessageList, null);
+                UpdateConvertUserMessages(tagAccessoryType.Output, _removeOutputExpanderFromBusMessageList, _unsupportedOutputExpanderLogicalPositionMessageList);
 
                 // This general note is added just before the output messages, so the window lists
                 // it next to them.
@@ -531,7 +532,7 @@ namespace NUD
                 // conversion finishes silently with success.
                 if (_convertPanelError.Count > 0)
                 {
-                    ConvertClientTypeMessagesWindow cctmw = new ConvertClientTypeMessagesWindow(TagSignature.signLightsysPlus, _convertPanelError, false, false, false, _parentUi, null);
+                    ConvertClientTypeMessagesWindow cctmw = new ConvertClientTypeMessagesWindow(TagSignature.RP432MP, _convertPanelError, false, false, false, _parentUi, null);
                     cctmw.Text = Properties.Resources.CONVERT_PROSYSPLUS_TO_LIGHTSYS_PLUS_TEXT;
                     cctmw.ShowDialog();
 

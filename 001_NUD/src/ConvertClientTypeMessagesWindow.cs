@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
-using ConvertClientType;
 using System.Reflection;
 using TeldaNix.Configuration.Data.Device;
 using System.Drawing;
 using TeldaNix.Configuration.Common;
+using static NUD.ConvertClientType;
 
 namespace NUD
 {
@@ -91,7 +91,7 @@ namespace NUD
 
                     // Model names are compared as strings against the TagSignature enum names. A
                     // client of any other model gets no bus choices and no notes.
-                    if (currentClient.DeviceSignature == TagSignature.Lightsys.ToString())
+                    if (currentClient.DeviceSignature == TagSignature.RP432.ToString())
                     {
                         panelLsToLspSelectBusIP.Visible = true;
                         panelPspToLspSelectBusId.Visible = false;
@@ -101,7 +101,7 @@ namespace NUD
                         comboBoxSelectBusId.Items.Add(3.ToString());
                         comboBoxSelectBusId.SelectedIndex = 0;
                     }
-                    else if (currentClient.DeviceSignature == TagSignature.Prosys.ToString())
+                    else if (currentClient.DeviceSignature == TagSignature.RP512.ToString())
                     {
                         panelLsToLspSelectBusIP.Visible = false;
                         panelPspToLspSelectBusId.Visible = true;
@@ -122,7 +122,7 @@ namespace NUD
                     panelSelectBusIdAndClientName.Visible = false;
                     panelReceiveAll.Visible = showRecAll;
 
-                    if (currentClient.DeviceSignature == TagSignature.Lightsys.ToString())
+                    if (currentClient.DeviceSignature == TagSignature.RP432.ToString())
                     {
                         panelLsToLspSelectBusIP.Visible = false;
 
@@ -134,7 +134,7 @@ namespace NUD
                             PspToLspListBox.Items.Add(string.Format("{0}. {1}", i + 1, _convertPanelError[i].ErrorMessageText));
                         }
                     }
-                    else if (currentClient.DeviceSignature == TagSignature.Prosys.ToString())
+                    else if (currentClient.DeviceSignature == TagSignature.RP512.ToString())
                     {
                         panelLsToLspSelectBusIP.Visible = true;
 
@@ -204,9 +204,9 @@ namespace NUD
                 if (_convertPanelError[0].TagMessagesOrErrors == tagConvertPanelMessagesOrErrors.SelectBusId)
                 {
                     ClientItem currentClient = _parentUi.GetClient();
-                    if (currentClient.DeviceSignature == TagSignature.Lightsys.ToString())
+                    if (currentClient.DeviceSignature == TagSignature.RP432.ToString())
                         _convertPanelError[0].BusId = Convert.ToInt32(comboBoxSelectBusId.Text) - 1;
-                    else if (currentClient.DeviceSignature == TagSignature.Prosys.ToString())
+                    else if (currentClient.DeviceSignature == TagSignature.RP512.ToString())
                     {
                         // Only the third Prosys combo feeds BusId; the first two each hold one
                         // fixed value, so they carry no choice. Picking "4" stores 3.
@@ -242,13 +242,13 @@ namespace NUD
                 // size.
                 if (_smallSizeForm == true)
                 {
-                    if (currentClient.DeviceSignature == TagSignature.Lightsys.ToString())
+                    if (currentClient.DeviceSignature == TagSignature.RP432.ToString())
                         this.Size = new Size(690, 160);
                 }
 
                 if (_smallSizeForm == true)
                 {
-                    if (currentClient.DeviceSignature == TagSignature.Prosys.ToString())
+                    if (currentClient.DeviceSignature == TagSignature.RP512.ToString())
                         this.Size = new Size(690, 250);
                 }
 

@@ -10,6 +10,7 @@ using NUD.Properties;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
+using NUD.Globals;
 
 namespace NUD
 {

@@ -7,14 +7,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Data.BankController;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.Data.Login;
-using TeldaNix.Configuration.Forms.Manager;
 using TeldaNix.Configuration.Forms;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GLVCommon;
@@ -22,15 +19,13 @@ using GlacialComponents.Controls.GlacialListView;
 using NUD.Globals;
 using NUD.Properties;
 using TeldaNix.Configuration.Services;
-using RWin;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.Splash;
-using TeldaNix.Configuration.Users;
-using TeldaNix.Configuration.Services.WebClient;
-using TeldaNix.Configuration.Forms.Design;
 using DatabaseInterface;
 using DatabaseInterface.DatabaseObjectValue;
+using NUD.Globals;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -321,7 +316,7 @@ namespace NUD
                 _ralnotixLoggingClass.ApplLog.SetClassName(_className);
             }
 
-            if (direction == tagOperationDirection.ToDevice_WithAccessories)
+            if (direction == tagOperationDirection.SendTransactionWithSN)
             {
                 AccessoriesScreen screen = new AccessoriesScreen();
                 // The accessories screen goes first, so InitializeEngine can read the real screens
@@ -402,7 +397,7 @@ namespace NUD
             foreach (IScreen screen in screens)
             {
                 List<VariantItem> items = null;
-                tagOperationResult operation_result = tagOperationResult.Succeeded;
+                tagOperationResult operation_result = tagOperationResult.Success;
 
                 // The accessories screen is found by type name, not by its ScreenId; it must stay
                 // named so that the name contains "AccessoriesScreen".
@@ -417,11 +412,10 @@ namespace NUD
                         // for these four signatures, and only when a bank is given.
                         switch (sPanel) //Only prepare for panels that can participate this special SIA/CID + Voices
                         {
-                            case TagSignature.Lightsys:
-                            case TagSignature.WTK_1:
-                            case TagSignature.LightSys2:
-                            case TagSignature.WTK_2:
-                                if (direction == tagOperationDirection.ToDevice_WithAccessories)
+                            case TagSignature.RP432:
+                            case TagSignature.RW132:
+                            case TagSignature.RW232:
+                                if (direction == tagOperationDirection.SendTransactionWithSN)
                                 {
                                     //Send to panel
                                     VariantItem item1 = bank.GetItem(CommandsText.CommandCustomerType);
@@ -440,10 +434,10 @@ namespace NUD
                     {
                         switch (sPanel)
                         {
-                            case TagSignature.Pro_Line:
-                            case TagSignature.Pro_Line_2:
-                            case TagSignature.ProSys:
-                                if (direction == tagOperationDirection.ToDevice_WithAccessories)
+                            case TagSignature.RP432MP:
+                            case TagSignature.LightSysAir:
+                            case TagSignature.RP512:
+                                if (direction == tagOperationDirection.SendTransactionWithSN)
                                 {
                                     //Send to panel
                                     VariantItem item3 = new VariantItem(CommandsText.CommandRFDelAll);
@@ -459,14 +453,14 @@ namespace NUD
                     {
                         // operation_result is shared across this loop, so only the outcome of the
                         // last screen's GetItems reaches the check below.
-                        List<VariantItem> lItem = screens[i].GetItems(tagOperationDirection.ToDevice_WithAccessories, ref operation_result);
+                        List<VariantItem> lItem = screens[i].GetItems(tagOperationDirection.SendTransactionWithSN, ref operation_result);
                         if ((lItem != null) && (lItem.Count > 0))
                             items.AddRange(lItem);
                     }
                 }
                 else if (_bSendWithAccessories == true)
                 {
-                    items = screen.GetItems(tagOperationDirection.FromDevice, ref operation_result);
+                    items = screen.GetItems(tagOperationDirection.Receive, ref operation_result);
 
                 }
                 else
@@ -474,19 +468,19 @@ namespace NUD
                     items = screen.GetItems(direction, ref operation_result);
                     // For Lightsys and WTK_1 only, commands whose names contain
                     // WirelessModuleBypassBoxTamper are dropped from a detector receive.
-                    if ((direction == tagOperationDirection.FromDevice) && screen.GetType().Name.Contains("DetectorsWindow") == true)
+                    if ((direction == tagOperationDirection.Receive) && screen.GetType().Name.Contains("DetectorsWindow") == true)
                     {
                         switch (sPanel)
                         {
-                            case TagSignature.Lightsys:
-                            case TagSignature.WTK_1:
+                            case TagSignature.RP432:
+                            case TagSignature.RW132:
                                 RemoveWirelessModuleBypassBoxTamperCommands(items);
                                 break;
                         }
                     }
                 }
 
-                if (operation_result != tagOperationResult.Succeeded)
+                if (operation_result != tagOperationResult.Success)
                 {
                     // A failed GetItems does not stop the transfer by itself; the user chooses.
                     // Answering No makes the method return false and the constructor then closes
@@ -498,7 +492,7 @@ namespace NUD
                     break;
                 }
 
-                Bundle bundle = Bundle.Generate(_device, screen, items, direction, tagBundleDestination.Controler);
+                Bundle bundle = Bundle.Generate(_device, screen, items, direction, tagBundleDestination.Screen);
                 // A null item list or an empty one adds no bundle, so that screen's row never gets
                 // progress from the engine.
                 if (items != null)
@@ -534,9 +528,9 @@ namespace NUD
         {
             switch (direction)
             {
-                case tagOperationDirection.FromDevice:
+                case tagOperationDirection.Receive:
                     break;
-                case tagOperationDirection.ToDevice:
+                case tagOperationDirection.Send:
                     break;
                 default:
                     break;

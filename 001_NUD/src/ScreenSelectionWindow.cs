@@ -10,12 +10,12 @@ using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.ScreenFields;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 
 using NUD.Properties;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -103,7 +103,7 @@ namespace NUD
             foreach (IScreen screen in screens)
             {
                 // Hidden screens are never offered, whatever the user's rights.
-                if (screen.Status == tagWindowStatus.Hidden)
+                if (screen.Status == tagWindowStatus.NoDescent)
                     continue;
 
                 // SelectedScreens and both menu handlers cast this Tag back to IScreen, so it must
@@ -121,24 +121,24 @@ namespace NUD
                     // it.
                     switch (Direction)
                     {
-                        case tagOperationDirection.DirSend:
-                        case tagOperationDirection.DirSendMustRestart:
+                        case tagOperationDirection.Send:
+                        case tagOperationDirection.SendTransaction:
                             if (screen.ScreenAutorization.AllowSend)
                                 addItem = true;
                             break;
-                        case tagOperationDirection.DirReceive:
+                        case tagOperationDirection.Receive:
                             if (screen.ScreenAutorization.AllowReceive)
                                 addItem = true;
                             break;
-                        case tagOperationDirection.DirReceiveSetting:
+                        case tagOperationDirection.Capture:
                             if (screen.ScreenAutorization.AllowReceive)
                                 addItem = true;
                             break;
-                        case tagOperationDirection.DirEraseDefaults:
+                        case tagOperationDirection.RestoreDefaults:
                             if (screen.ScreenAutorization.AllowRestoreDefaults)
                                 addItem = true;
                             break;
-                        case tagOperationDirection.DirSyncFlash:
+                        case tagOperationDirection.Bank:
                             addItem = true;
                             break;
                     }
@@ -447,13 +447,13 @@ namespace NUD
             glvColumn2.CheckBoxes = true;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnName";
-            glvColumn2.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.String;
+            glvColumn2.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.InsertionSort;
             resources.ApplyResources(glvColumn2, "glvColumn2");
             glvColumn2.Width = 360;
             this.glListViewScreens.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] {
             glvColumn2});
             this.glListViewScreens.ContextMenuStrip = this.contextMenuStripAllList;
-            this.glListViewScreens.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.OutlookExpress;
+            this.glListViewScreens.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP;
             this.glListViewScreens.DrawSortArrows = false;
             this.glListViewScreens.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.glListViewScreens.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(208)))), ((int)(((byte)(212)))));

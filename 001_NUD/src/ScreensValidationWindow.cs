@@ -6,10 +6,9 @@ using System.Windows.Forms;
 using log4net;
 using TeldaNix.Configuration.Common;
 using GlacialComponents.Controls.GlacialListView;
-using ICSharpCode.SharpZipLib.Zip;
 using NUD.Globals;
 using TeldaNix.Configuration.Forms;
-using CDICommonLib.Controls.WinForms.UserControls;
+using NUD.Globals;
 
 namespace NUD
 {
@@ -55,7 +54,7 @@ namespace NUD
             {
                 // Screens marked Delete are never listed, so they are neither validated nor
                 // returned by ValidatedScreens.
-                if (screen.Status != tagWindowStatus.Delete)
+                if (screen.Status != tagWindowStatus.StandAlone)
                 {
                     GLVItem item = new GLVItem();
                     item.Tag = screen;
@@ -296,7 +295,7 @@ namespace NUD
             this.glacialListViewScreens.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] {
             glvColumn1,
             glvColumn2});
-            this.glacialListViewScreens.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.OpenBook;
+            this.glacialListViewScreens.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
             this.glacialListViewScreens.DrawSortArrows = false;
             this.glacialListViewScreens.ForeColor = System.Drawing.Color.FromArgb(((byte)(51)), ((byte)(51)), ((byte)(51)));
             this.glacialListViewScreens.GridColor = System.Drawing.Color.FromArgb(((byte)(203)), ((byte)(208)), ((byte)(212)));

@@ -18,7 +18,7 @@ namespace NUD
     using TeldaNix.Configuration.Forms.Dialogs;
     using TeldaNix.Configuration.Services;
     using TeldaNix.Configuration.Services.Parsers;
-    using Properties;
+    using Resources = global::NUD.Properties.Resources;
 
     /// <summary>
     /// Dialog for selecting or removing clients.
@@ -287,11 +287,11 @@ namespace NUD
             // The panel name is replaced by the Dalvelor resource text only when the application
             // point is Dalvelor and the device signature is Dalvelor. Other cases keep the device
             // name, or an empty string when the signature has no device.
-            if (appPointTag != AppPointTag.Configuration)
+            if (appPointTag != AppPointTag.Ralnotix)
             {
                 if (appPointTag == AppPointTag.Dalvelor)
                 {
-                    if (deviceItem != null && deviceItem.Device.Signature == TagSignature.Dalvelor.ToString())
+                    if (deviceItem != null && deviceItem.Device.Signature == TagSignature.RP432.ToString())
                     {
                         temp_client_devicename = Resources.DALVELOR_PANEL_NAME_TEXT;
                     }
@@ -396,11 +396,11 @@ namespace NUD
         private tagConnectionType GetConnectionType(IXML connectivity)
         {
             // DIRECT is the result for any type not listed below.
-            tagConnectionType connection_type = tagConnectionType.DIRECT;
+            tagConnectionType connection_type = tagConnectionType.Direct;
 
             if (connectivity.GetType() == typeof(Direct))
             {
-                connection_type = tagConnectionType.DIRECT;
+                connection_type = tagConnectionType.Direct;
             }
             else if (connectivity.GetType() == typeof(GSM))
             {
@@ -408,11 +408,11 @@ namespace NUD
             }
             else if (connectivity.GetType() == typeof(Modem))
             {
-                connection_type = tagConnectionType.MODEM;
+                connection_type = tagConnectionType.Modem;
             }
             else if (connectivity.GetType() == typeof(IP))
             {
-                connection_type = tagConnectionType.IP;
+                connection_type = tagConnectionType.TCPIP;
             }
 
             return connection_type;
@@ -541,7 +541,7 @@ namespace NUD
 
                     var dbType = client_database_object.GetIDatabaseEngine.DatabaseEngaineType;
                     // escape single quotation marks in name, comments, Address1, Address2.
-                    if (dbType == DatabaseInterface.TagDatabaseEngaineType.SqlServer)
+                    if (dbType == DatabaseInterface.TagDatabaseEngaineType.SqlExpressEdition)
                     {
                         strContainsQuotationMarksName = client_item.Name.IndexOf("\'");
                         if (strContainsQuotationMarksName != -1)
@@ -594,7 +594,7 @@ namespace NUD
                     if (nFoundTest > 0)
                     {
                         // restore the original values with single quotation marks.
-                        if (dbType == DatabaseInterface.TagDatabaseEngaineType.SqlServer)
+                        if (dbType == DatabaseInterface.TagDatabaseEngaineType.SqlExpressEdition)
                         {
                             if (strContainsQuotationMarksName != -1)
                             {
@@ -1043,7 +1043,7 @@ namespace NUD
             glvColumnNum.CheckBoxAlign = System.Windows.Forms.HorizontalAlignment.Center;
             glvColumnNum.CheckBoxes = true;
             glvColumnNum.ImageIndex = -1;
-            glvColumnNum.ItemComparerType = GlacialComponents.Controls.GLVCommon.ItemComparerTypes.Default;
+            glvColumnNum.ItemComparerType = GlacialComponents.Controls.GLVCommon.ItemComparerTypes.String;
             glvColumnNum.Name = "ColumnNum";
             glvColumnNum.Width = 78;
             glvColumnName.ImageIndex = -1;
@@ -1077,7 +1077,7 @@ namespace NUD
             glvColumnTimeStamp,
             glvColumnOwnerMachine,
             glvColumnOwnerMachineExtra});
-            this.glacialListViewClients.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.MultiSelect;
+            this.glacialListViewClients.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
             resources.ApplyResources(this.glacialListViewClients, "glacialListViewClients");
             this.glacialListViewClients.DrawSortArrows = false;
             this.glacialListViewClients.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

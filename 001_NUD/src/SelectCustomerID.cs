@@ -13,6 +13,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Resources = NUD.Properties.Resources;
 
 
 namespace NUD
@@ -88,10 +89,10 @@ namespace NUD
                 // Panels in this group report their own language list. Only languages in that list
                 // are offered, and the customer code comes from the same table entry, except for
                 // the ABSOLUTA cases handled in the selection handler.
-                if ((_panelDeviceSignature == TagSignature.ABSOLUTA_PANEL_ZAP) ||
-                    (_panelDeviceSignature == TagSignature.EVOLUTION_PANEL_ZAP) ||
-                    (_panelDeviceSignature == TagSignature.ROCX_PANEL_ZAP) ||
-                    (_panelDeviceSignature == TagSignature.ACRIMO_PANEL_ZAP))
+                if ((_panelDeviceSignature == TagSignature.RP432) ||
+                    (_panelDeviceSignature == TagSignature.RW332) ||
+                    (_panelDeviceSignature == TagSignature.LightSysAir) ||
+                    (_panelDeviceSignature == TagSignature.RW232))
                 {
                     VariantItem panelLanguageList = _bank.GetItem(CommandsText.PanelLanguageList);
                     // If the panel list is missing, the combo stays empty and nothing is selected.
@@ -114,9 +115,9 @@ namespace NUD
                         }
                     }
                 }
-                else if ((_panelDeviceSignature == TagSignature.AGATE_UPGRADE) ||
-                         (_panelDeviceSignature == TagSignature.ABSOLUTA_PANEL_TWO_FIRMWARE) ||
-                         (_panelDeviceSignature == TagSignature.ROCX_PANEL_TABLET))
+                else if ((_panelDeviceSignature == TagSignature.RP512) ||
+                         (_panelDeviceSignature == TagSignature.RW132) ||
+                         (_panelDeviceSignature == TagSignature.RP432MP))
                 {
                     // The table has several rows per language, one for each customer code.
                     // Grouping on the text before the comma keeps only the first row of each
@@ -330,7 +331,7 @@ namespace NUD
 
                 _languageSelected = values[0];
 
-                if (_panelDeviceSignature == TagSignature.ABSOLUTA_PANEL_ZAP)
+                if (_panelDeviceSignature == TagSignature.RP432)
                 {
                     // For these three languages the code comes from the customer combo, which is
                     // filled from the codes the panel reports. Other languages use the code fixed
@@ -346,15 +347,15 @@ namespace NUD
                         _customerSelected = values[1];
                     }
                 }
-                else if ((_panelDeviceSignature == TagSignature.EVOLUTION_PANEL_ZAP) ||
-                         (_panelDeviceSignature == TagSignature.ROCX_PANEL_ZAP) || 
-                         (_panelDeviceSignature == TagSignature.ACRIMO_PANEL_ZAP))
+                else if ((_panelDeviceSignature == TagSignature.RW332) ||
+                         (_panelDeviceSignature == TagSignature.LightSysAir) || 
+                         (_panelDeviceSignature == TagSignature.RW232))
                 {
                     _customerSelected = values[1];
                 }
-                else if ((_panelDeviceSignature == TagSignature.AGATE_UPGRADE) || 
-                         (_panelDeviceSignature == TagSignature.ABSOLUTA_PANEL_TWO_FIRMWARE) ||
-                         (_panelDeviceSignature == TagSignature.ROCX_PANEL_TABLET))
+                else if ((_panelDeviceSignature == TagSignature.RP512) || 
+                         (_panelDeviceSignature == TagSignature.RW132) ||
+                         (_panelDeviceSignature == TagSignature.RP432MP))
                 {
                     // This list must match the case labels in the selection handler. A language
                     // listed here but not there would read Text from a hidden, empty combo.
@@ -428,7 +429,7 @@ namespace NUD
         {
             // Keeps the customer combo in step with the chosen language, so that the OK handler
             // finds the matching codes.
-            if (_panelDeviceSignature == TagSignature.ABSOLUTA_PANEL_ZAP)
+            if (_panelDeviceSignature == TagSignature.RP432)
             {
                 string languageSelected = ((DropDownItem)comboBoxPanelLanguagesSupport.SelectedItem).Value.ToString().Split(',')[0];
 
@@ -497,17 +498,17 @@ namespace NUD
                     comboBoxSelectCustomerID.SelectedIndex = 0;
                 }
             }
-            else if ((_panelDeviceSignature == TagSignature.EVOLUTION_PANEL_ZAP) ||
-                     (_panelDeviceSignature == TagSignature.ROCX_PANEL_ZAP) ||
-                     (_panelDeviceSignature == TagSignature.ACRIMO_PANEL_ZAP))
+            else if ((_panelDeviceSignature == TagSignature.RW332) ||
+                     (_panelDeviceSignature == TagSignature.LightSysAir) ||
+                     (_panelDeviceSignature == TagSignature.RW232))
             {
                 // These panels always take the code fixed in the table row, so no choice is shown.
                 comboBoxSelectCustomerID.Visible = false;
                 labelSelectCustomerId.Visible = false;
             }
-            else if ((_panelDeviceSignature == TagSignature.AGATE_UPGRADE) ||
-                     (_panelDeviceSignature == TagSignature.ABSOLUTA_PANEL_TWO_FIRMWARE) ||
-                     (_panelDeviceSignature == TagSignature.ROCX_PANEL_TABLET))
+            else if ((_panelDeviceSignature == TagSignature.RP512) ||
+                     (_panelDeviceSignature == TagSignature.RW132) ||
+                     (_panelDeviceSignature == TagSignature.RP432MP))
             {
                 string languageSelected = ((DropDownItem)comboBoxPanelLanguagesSupport.SelectedItem).Value.ToString().Split(',')[0];
 

@@ -20,6 +20,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -174,7 +175,7 @@ namespace NUD
                     subscreen.Font = new Font(glTreeViewPrint.Font.FontFamily, glTreeViewPrint.Font.Size + 3, FontStyle.Bold);
                     subscreen.Tag = screen_art;
                     screen_node.SubItems.Add(subscreen);
-                    List<VariantItem> items = screen_art.Sort(screen.GetItems(tagOperationDirection.ByOrder));
+                    List<VariantItem> items = screen_art.Sort(screen.GetItems(tagOperationDirection.Print));
                     int i = 0;
                     foreach (VariantItem item in items)
                     {
@@ -203,7 +204,7 @@ namespace NUD
                         // sorted list, so each copy gets its own text. All other items use
                         // position 0.
                         if (match && i != 0)
-                            text = screen_art.GetLabelText(variant_name, i, command.Offset,match1);
+                            text = screen_art.GetLabelText(variant_name, i, command.Offset);
                         else
                             text = screen_art.GetLabelText(variant_name, 0, command.Offset);
                         // i counts every sorted item that gets this far. Items skipped above as
@@ -433,7 +434,7 @@ namespace NUD
                     GTLTreeNode node = glTreeViewPrint.Nodes[0];
                     String client_name = String.Format("{0} '{1}'", Resources.REPORT_CLIENT_NAME_TEXT, node.Text);
                     HTMLTable table = new HTMLTable(_parent_ui.GetUser().FullName, Resources.APP_TITLE, client_name);
-                    table.TableStyle = tagTableStyle.Logo;
+                    table.TableStyle = tagTableStyle.Olive;
                     DataTable dt = GetDataTable(true);
                     UITable ui_table = GetUITable();
 
@@ -540,7 +541,7 @@ namespace NUD
                         }
 
                         String screenCaption = screen_art.Text;
-                        List<VariantItem> items = screen_art.Sort(screen.GetItems(tagOperationDirection.ByOrder));
+                        List<VariantItem> items = screen_art.Sort(screen.GetItems(tagOperationDirection.Print));
                         List<PrintTofileArgs> fileItems = new List<PrintTofileArgs>();
                         foreach (VariantItem item in items)
                         {

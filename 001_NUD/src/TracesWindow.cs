@@ -93,7 +93,7 @@ namespace NUD
         {
             try
             {
-                if (Bundle.Direction == tagOperationDirection.odSetReceive)
+                if (Bundle.Direction == tagOperationDirection.Receive)
                 {
                     return;
                 }
@@ -163,7 +163,7 @@ namespace NUD
                 _operation = BundleAttributeTraceOutput;
                 List<VariantItem> items = new List<VariantItem>(); 
                 items.Add(_assistant.GetItem(CommandsText.GetTraceOutput));
-                SendReceiveBundle(tagOperationDirection.odGetOnce, items);
+                SendReceiveBundle(tagOperationDirection.Capture, items);
             }
             catch (Exception ex)
             {
@@ -189,7 +189,7 @@ namespace NUD
             {
                 List<VariantItem> items = new List<VariantItem>();
                 items.Add(_assistant.GetItem(CommandsText.GetTraceOutput));
-                SendReceiveBundle(tagOperationDirection.odSetReceive, items);
+                SendReceiveBundle(tagOperationDirection.Receive, items);
             }
             catch (Exception ex)
             {
@@ -303,7 +303,7 @@ namespace NUD
         /// </summary>
         private bool CheckSuccess(Bundle bundle)
         {
-            return bundle.Items.Find(i => i.Status != tagVariantStatus.vsOK) == null;
+            return bundle.Items.Find(i => i.Status != tagVariantStatus.Success) == null;
         }
 
         /// <summary>
@@ -350,8 +350,8 @@ namespace NUD
                 if (!_parentUi._isReceiveOnceTraceWindow)
                 { // comminicate once
                     _operation = BundleAttributeTraceReceiveAll;
-                    List<VariantItem> items = assistant2.GetItems(TagItemFilter.tfGet, false);
-                    SendReceiveBundle(tagOperationDirection.odGetOnce, items);
+                    List<VariantItem> items = assistant2.GetItems(TagItemFilter.All, false);
+                    SendReceiveBundle(tagOperationDirection.Capture, items);
                     _parentUi._isReceiveOnceTraceWindow = true;
 
                     // after getting all bundle. save it.
@@ -415,7 +415,7 @@ namespace NUD
         {
             try
             {
-                if (operationDirection == tagOperationDirection.odSetReceive)
+                if (operationDirection == tagOperationDirection.Receive)
                 {
                     this.ValidateChildren();
                 }
@@ -426,7 +426,7 @@ namespace NUD
                 bundle.AddRange(items);
                 bundle.Direction = operationDirection;
                 // Transfers target the device's RAM.
-                bundle.Destination = tagBundleDestination.bdRAM;
+                bundle.Destination = tagBundleDestination.CommunicationInternal;
 
                 _parentUi.RequestBundleTransfer(bundle, false);
 
@@ -555,7 +555,7 @@ namespace NUD
                         items.Add(_assistant.GetItem(node.Tag.ToString()));
                     }
                 }
-                SendReceiveBundle(tagOperationDirection.odGetOnce, items);
+                SendReceiveBundle(tagOperationDirection.Capture, items);
 
             }
             catch (Exception ex)
@@ -585,7 +585,7 @@ namespace NUD
                     }
                 }
 
-                SendReceiveBundle(tagOperationDirection.odSetReceive, items);
+                SendReceiveBundle(tagOperationDirection.Receive, items);
             }
             catch (Exception ex)
             {

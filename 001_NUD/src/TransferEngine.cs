@@ -202,10 +202,10 @@ namespace NUD
                 // direction is dropped.
                 switch (bundle.Direction)
                 {
-                    case tagOperationDirection.READ_FROM_PANEL:
-                    case tagOperationDirection.WRITE_TO_PANEL:
-                    case tagOperationDirection.READ_FROM_PANEL_REMOTES:
-                    case tagOperationDirection.WRITE_TO_PANEL_REMOTES:
+                    case tagOperationDirection.Receive:
+                    case tagOperationDirection.Send:
+                    case tagOperationDirection.Capture:
+                    case tagOperationDirection.SendTransaction:
                         _parent_ui.JoinBundle(bundle);
                         _RalnotixLoggingClass.ApplLog.Debug("Bundle is related to transfer engine", FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
                         break;

@@ -17,25 +17,25 @@ namespace NUD
             string connectivity_text = String.Empty;
             switch (connectionType)
             {
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CONNECTION_TYPE_SERIAL:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.Direct:
                     connectivity_text = Properties.Resources.CONN_DIRECT_TEXT;
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CONNECTION_TYPE_GSM:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.GSM:
                     connectivity_text = Properties.Resources.CONN_GSM_TEXT;
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CONNECTION_TYPE_MODEM:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.Modem:
                     connectivity_text = Properties.Resources.CONN_MODEM_TEXT;
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CONNECTION_TYPE_NETWORK:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.TCPIP:
                     connectivity_text = Properties.Resources.CONN_TCPIP_TEXT;
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CONNECTION_TYPE_CLOUDNETWORK:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CloudTCPIP:
                     connectivity_text = Properties.Resources.CONN_CloudTCPIP_TEXT;
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CONNECTION_TYPE_GPRS:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.GPRS:
                     connectivity_text = Properties.Resources.CONN_GPRS_TEXT;
                     break;
-                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.CONNECTION_TYPE_SMS:
+                case TeldaNix.Configuration.Data.Connectivity.tagConnectionType.SMS:
                     connectivity_text = Properties.Resources.CONN_SMS_TEXT;
                     break;
                 // Unlisted connection types give an empty string, not an exception.

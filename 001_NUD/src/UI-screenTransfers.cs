@@ -5,11 +5,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.ServiceModel;
 
 using log4net;
 
-using GlacialTreeList;
 
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
@@ -17,41 +15,20 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Audit.Additional;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Login;
-using TeldaNix.Configuration.Data.Scheduler;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Helpers;
-using TeldaNix.Configuration.Forms.TreeNavigation;
-using TeldaNix.Configuration.Forms.Windows.BatchOperations.Node;
-using TeldaNix.Configuration.Forms.Windows.Device.Riso;
-using TeldaNix.Configuration.Linq;
-using TeldaNix.Configuration.Linq.Variant;
-using TeldaNix.Configuration.Linq.System;
-using TeldaNix.Configuration.Linq.Exception;
-using TeldaNix.Configuration.Threads.System;
-using TeldaNix.Configuration.Generic;
-using TeldaNix.Configuration.XML.Base;
-using TeldaNix.Configuration.XML.Device;
-using TeldaNix.Configuration.XML.System;
-using TeldaNix.Configuration.IO;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Linq.Configuration;
-using TeldaNix.Configuration.Common.Report;
-using TeldaNix.Configuration.Forms.Dialogs.DeviceReport;
 
 using NUD.Properties;
-using TeldaNix.Configuration.XML.System.Upload;
 using DatabaseInterface;
 using System.Windows.Forms.Integration;
 using WpfBatchControlLib;
 using System.Diagnostics.Contracts;
-using TeldaNix.Configuration.Data.CotrolTableForCommandList;
-using ICSharpCode.SharpZipLib.Zip;
 
 using AuditScreen = TeldaNix.Configuration.Data.Audit.Additional.Screen;
 using DeviceScreen = TeldaNix.Configuration.Data.Device.Screen;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -75,14 +52,13 @@ namespace NUD
                 {
                     switch (screen.Status)
                     {
-                        case tagWindowStatus.New:
-                        case tagWindowStatus.Old:
+                        case tagWindowStatus.Operational:
+                        case tagWindowStatus.NoDescent:
                             applyScreens.Add(screen);
                             break;
-                        case tagWindowStatus.NonUsed:
+                        case tagWindowStatus.NotReady:
                             //Ignore this screen
                             break;
-                        case tagWindowStatus.Invalid:
                             //Ignore this screen
                             break;
                     }
@@ -109,7 +85,7 @@ namespace NUD
                     if (deviceItem != null)
                     {
                         //Preparing the screens for defaulting the variants of the screen
-                        SetScreensSecurityOverride(applyScreens, tagSecurityOverride.RestoreDefault);
+                        SetScreensSecurityOverride(applyScreens, tagSecurityOverride.Disabled);
 
                         TeldaNix.Configuration.Data.Device.Device device = deviceItem.Device;
                         List<string> variant_name_list = _reg_populate_manager.GetVariantNamesByScreenId(screen.ScreenId);
@@ -129,9 +105,8 @@ namespace NUD
                             }
                             switch (tagPanelSignatur)
                             {
-                                case TagSignature.LightSysMultiDrop:
-                                case TagSignature.LightSysPro:
-                                case TagSignature.LightSysPlus:
+                                case TagSignature.RP432:
+                                case TagSignature.RP432MP:
                                     // On these models the serial-number groups are per-device
                                     // hardware identifiers and have no factory value to restore.
                                     if (c.GroupName == "ZSN" || c.GroupName == "FBSN" || c.GroupName == "KPSN" || c.GroupName == "SSN" || c.Format == "IOSN" || c.GroupName == "DSN")
@@ -141,7 +116,7 @@ namespace NUD
                                     break;
                             }
 
-                            if (tagPanelSignatur == TagSignature.ProsysPlusMultiDrop || tagPanelSignatur == TagSignature.LightSysPlusMultiDrop)
+                            if (tagPanelSignatur == TagSignature.RP512 || tagPanelSignatur == TagSignature.RP432MP)
                             {
                                 // The partition license is only kept when online, where its value
                                 // comes from the panel; offline it is defaulted like any other
@@ -153,14 +128,14 @@ namespace NUD
                                 }
                             }
 
-                            if (tagPanelSignatur == TagSignature.LightSysPlusMultiDrop)
+                            if (tagPanelSignatur == TagSignature.RP432MP)
                             {
                                 if (c.Format == "GETSND#")
                                 {
                                     continue;
                                 }
                             }
-                            if (tagPanelSignatur == TagSignature.LightSysAirMultiDrop)
+                            if (tagPanelSignatur == TagSignature.LightSysAir)
                             {
                                 if (item.StartsWith("OEFRSTO"))
                                 {
@@ -198,7 +173,7 @@ namespace NUD
                             try
                             {
                                 Monitor.Enter(_bank);
-                                Registration registration = screen.Populate(_bank, true, tagPopulationDispatch.Default);
+                                Registration registration = screen.Populate(_bank, true, tagPopulationDispatch.Unknown);
                                 AddRegistration(registration);
                             }
                             finally
@@ -223,7 +198,7 @@ namespace NUD
                                         try
                                         {
                                             Monitor.Enter(_bank);
-                                            Registration registration = i_screen.Populate(_bank, true, tagPopulationDispatch.Default);
+                                            Registration registration = i_screen.Populate(_bank, true, tagPopulationDispatch.Unknown);
                                             AddRegistration(registration);
                                         }
                                         finally
@@ -239,7 +214,7 @@ namespace NUD
                         JoinAudit(TagAuditAction.RestoreDefaultScreen, new AuditScreen(screen));
 
                         //Resume old screens security mode
-                        SetScreensSecurityOverride(applyScreens, tagSecurityOverride.NoOverride);
+                        SetScreensSecurityOverride(applyScreens, tagSecurityOverride.Disabled);
                     }//End of 'if (device != null)'
                     else
                     {
@@ -299,7 +274,7 @@ namespace NUD
                         {
                             continue;
                         }
-                        if (tagPanelSignatur == TagSignature.LightSys)
+                        if (tagPanelSignatur == TagSignature.RP432)
                         {
                             // Stripping "#" lets an indexed format such as "ZLBL#" compare equal
                             // to "ZLBL".
@@ -319,8 +294,8 @@ namespace NUD
                                 continue;
                             }
                         }//if (tagPanelSignatur == TagSignature.LightSys)
-                        else if (tagPanelSignatur == TagSignature.ProsysPlusMultiDrop ||
-                                tagPanelSignatur == TagSignature.LightSysPlusMultiDrop)
+                        else if (tagPanelSignatur == TagSignature.RP512 ||
+                                tagPanelSignatur == TagSignature.RP432MP)
                         {
                             string formatValue = current_command.Format.Replace("#", string.Empty);
                             // Multidrop models match screens with Contains, so any signature
@@ -340,7 +315,7 @@ namespace NUD
                             {
                                 continue;
                             }
-                            if (tagPanelSignatur == TagSignature.LightSysPlusMultiDrop)
+                            if (tagPanelSignatur == TagSignature.RP432MP)
                             {
                                 // LightSysPlus multidrop adds expander, power supply and reader
                                 // labels that follow the same owner-screen rule.
@@ -356,7 +331,7 @@ namespace NUD
                                 }
                             }//if (tagPanelSignatur == TagSignature.LightSysPlusMultiDrop)
                         }//else if (tagPanelSignatur == TagSignature.ProsysPlusMultiDrop || tagPanelSignatur == TagSignature.LightSysPlusMultiDrop)
-                        else if (tagPanelSignatur == TagSignature.LightSysAirMultiDrop)
+                        else if (tagPanelSignatur == TagSignature.LightSysAir)
                         {
                             string formatValue = current_command.Format.Replace("#", string.Empty);
                             // LightSysAir compares whole lower-cased signatures for most labels,
@@ -376,8 +351,8 @@ namespace NUD
                                 continue;
                             }
                         }//else if (tagPanelSignatur == TagSignature.LightSysAirMultiDrop)
-                        else if (tagPanelSignatur == TagSignature.LightSysMultiDrop || tagPanelSignatur == TagSignature.LightSysPro ||
-                                tagPanelSignatur == TagSignature.LightSysPlus)
+                        else if (tagPanelSignatur == TagSignature.RP432 || tagPanelSignatur == TagSignature.RP432 ||
+                                tagPanelSignatur == TagSignature.RP432MP)
                         {
                             // These models compare GroupName, not the stripped Format, for labels;
                             // only the IO serial check uses Format.
@@ -423,7 +398,7 @@ namespace NUD
                         try
                         {
                             Monitor.Enter(_bank);
-                            Registration registration = screen.Populate(_bank, true, tagPopulationDispatch.Default);
+                            Registration registration = screen.Populate(_bank, true, tagPopulationDispatch.Unknown);
                             AddRegistration(registration);
                         }
                         finally
@@ -446,7 +421,7 @@ namespace NUD
                                     try
                                     {
                                         Monitor.Enter(_bank);
-                                        Registration registration = i_screen.Populate(_bank, true, tagPopulationDispatch.Default);
+                                        Registration registration = i_screen.Populate(_bank, true, tagPopulationDispatch.Unknown);
                                         AddRegistration(registration);
                                     }
                                     finally
@@ -490,7 +465,7 @@ namespace NUD
                 try
                 {
                     Monitor.Enter(_bank);
-                    Registration registration = screen.Populate(_bank, true, tagPopulationDispatch.Default);
+                    Registration registration = screen.Populate(_bank, true, tagPopulationDispatch.Unknown);
                     AddRegistration(registration);
                 }
                 finally
@@ -535,14 +510,13 @@ namespace NUD
             {
                 switch (screen.Status)
                 {
-                    case tagWindowStatus.New:
-                    case tagWindowStatus.Old:
+                    case tagWindowStatus.Operational:
+                    case tagWindowStatus.NoDescent:
                         openWindow = true;
-                        JoinAudit(TagAuditAction.RalnotixReceive, new AuditScreen(screen));
+                        JoinAudit(TagAuditAction.ReceiveScreen, new AuditScreen(screen));
                         break;
-                    case tagWindowStatus.NonUsed:
+                    case tagWindowStatus.NotReady:
                         break;
-                    case tagWindowStatus.Invalid:
                         break;
                 }
                 mainWindowTile = Resources.RECEIVE_SCREEN_TEXT;
@@ -554,7 +528,7 @@ namespace NUD
                 bool ok = false;
                 // Writes to a MicroSD card skip validation, so invalid data may be bundled to the
                 // card but never sent to the panel.
-                if (destination == tagBundleDestination.MicroSD)
+                if (destination == tagBundleDestination.CommunicationInternal)
                 {
                     ok = true;
                 }
@@ -569,15 +543,14 @@ namespace NUD
                     // message.
                     switch (screen.Status)
                     {
-                        case tagWindowStatus.NonUsed:
+                        case tagWindowStatus.NotReady:
                             break;
-                        case tagWindowStatus.Old:
+                        case tagWindowStatus.NoDescent:
                             break;
-                        case tagWindowStatus.Invalid:
                             break;
-                        case tagWindowStatus.New:
+                        case tagWindowStatus.Operational:
                             openWindow = true;
-                            JoinAudit(TagAuditAction.RalnotixSend, new AuditScreen(screen));
+                            JoinAudit(TagAuditAction.SendScreen, new AuditScreen(screen));
                             break;
                         default:
                             break;
@@ -633,7 +606,7 @@ namespace NUD
                 // modified in place.
                 if (direction == tagOperationDirection.Send && screen.GetType().Name.Contains("DetectorsWindow"))
                 {
-                    if (tagPanelSignatur == TagSignature.LightSys || tagPanelSignatur == TagSignature.ProsysPlusMultiDrop)
+                    if (tagPanelSignatur == TagSignature.RP432 || tagPanelSignatur == TagSignature.RP512)
                     {
                         RemoveWirelessModuleBypassBoxTamperCommands(items);
                     }
@@ -645,7 +618,7 @@ namespace NUD
                 DialogResult dr = singleScreenTransferWindow.ShowDialog();
 
                 // The error is read before disposal because the window holds it.
-                Error.Interruption interruption = singleScreenTransferWindow.GetLastError();
+                TeldaNix.Configuration.Data.Error.Interruption interruption = singleScreenTransferWindow.GetLastError();
 
                 // The 200 ms wait lets pending UI messages drain before the engine and window are
                 // disposed.
@@ -692,7 +665,7 @@ namespace NUD
         /// <param name="direction">Direction of receive/send</param>
         /// <param name="destination">Destination of the panel</param>
         /// <returns>True if need to be set. Else false</returns>
-        private bool CheckSetPanelZoneStatusesOffOrOn(DeviceItem deviceItem, tagOperationDirection direction = tagOperationDirection.Receive, tagBundleDestination destination = tagBundleDestination.Panel)
+        private bool CheckSetPanelZoneStatusesOffOrOn(DeviceItem deviceItem, tagOperationDirection direction = tagOperationDirection.Receive, tagBundleDestination destination = tagBundleDestination.Screen)
         {
             bool result = false;
             
@@ -703,13 +676,13 @@ namespace NUD
                 // The version threshold is compared as a decimal; the double literal passes
                 // through Decimal's double constructor, which rounds it to about 15 significant
                 // digits.
-                if (destination == tagBundleDestination.Panel && deviceSignature == TagSignature.ProsysPlusMultiDrop && 
+                if (destination == tagBundleDestination.Screen && deviceSignature == TagSignature.RP512 && 
                     direction == tagOperationDirection.Receive && GetDevVersion() >= new Decimal(1.02000008))
                 {
                     result = true;
                 }
-                else if ((destination == tagBundleDestination.Panel && (deviceSignature == TagSignature.LightSysPlusMultiDrop)) ||
-                         (destination == tagBundleDestination.Panel && (deviceSignature == TagSignature.LightSysAirMultiDrop)))
+                else if ((destination == tagBundleDestination.Screen && (deviceSignature == TagSignature.RP432MP)) ||
+                         (destination == tagBundleDestination.Screen && (deviceSignature == TagSignature.LightSysAir)))
                 {
                     // LightSysPlus and LightSysAir multidrop need the off/on cycle for every panel
                     // receive, with no version threshold.
@@ -739,14 +712,13 @@ namespace NUD
 
             try
             {
-                if (direction == tagOperationDirection.Receive && destination == tagBundleDestination.Panel)
+                if (direction == tagOperationDirection.Receive && destination == tagBundleDestination.Screen)
                 {
                     TagSignature deviceSignature = (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature);
                     switch (deviceSignature)
                     {
-                        case TagSignature.LightSysMultiDrop:
-                        case TagSignature.LightSysPro:
-                        case TagSignature.LightSysPlus:
+                        case TagSignature.RP432:
+                        case TagSignature.RP432MP:
                             {
                                 foreach (IScreen screen in screens)
                                 {
@@ -770,7 +742,7 @@ namespace NUD
                                 }
                                 break;
                             }
-                        case TagSignature.ProsysPlusMultiDrop:
+                        case TagSignature.RP512:
                             {
                                 foreach (IScreen screen in screens)
                                 {
@@ -796,7 +768,6 @@ namespace NUD
                                 }
                                 break;
                             }
-                        case TagSignature.LightSysPlusMultiDrop:
                             {
                                 foreach (IScreen screen in screens)
                                 {
@@ -817,7 +788,7 @@ namespace NUD
                                 }
                                 break;
                             }
-                        case TagSignature.LightSysAirMultiDrop:
+                        case TagSignature.LightSysAir:
                             {
                                 foreach (IScreen screen in screens)
                                 {

@@ -10,27 +10,22 @@ using System.Reflection;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Engine.Error.Errors.GeneralErrorObj;
-using TeldaNix.Configuration.Engine.Error.Errors.CommunicationErrorObj;
-using TeldaNix.Configuration.Utility;
-using TeldaNix.Configuration.PanelTypeEntry;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Application;
-using TeldaNix.Configuration.Data.Reports;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 
 using NUD.Properties;
-using TeldaNix.Configuration.Data.ReportsNew;
 using Command = TeldaNix.Configuration.Data.Device.Command;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
 using System.Net.Configuration;
-using TeldaNix.Configuration.Data.Profile;
+using tagAgilityError = TeldaNix.Configuration.Engine.Error.Errors.GeneralErrorObj.tagAgilityError;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -50,46 +45,46 @@ namespace NUD
                 {
                     switch (e.OperationType)
                     {
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_PANEL_STATUS_FUN_MSG:
+                        case tagOperationType.PanelStatus:
                             PostItemScrStatusFuncPanelStatusMsg(e); //handle panel status
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_CLOCK_FUNCTION:
+                        case tagOperationType.Clock:
                             PostItemScrStatusFuncClock(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_BUZZER_STATUS_FUN:
+                        case tagOperationType.Buzzer:
                             PostItemScrStatusFuncBuzzer(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_CHIME_STATUS_FUN:
+                        case tagOperationType.DoorChime:
                             PostItemScrStatusFuncChime(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_INTERNAL_CHIME_FUNC:
+                        case tagOperationType.DoorChimeKeypad:
                             PostItemScrStatusFuncChime(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SERVICE_MODE_FUNC:
+                        case tagOperationType.ServiceMode:
                             PostItemScrStatusServiceMode(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_BOX_TAMPER_BYPASS_FUN:
+                        case tagOperationType.BoxTamperBypass:
                             PostItemScrStatusFuncBoxTamperBypass(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_SERIAL_NO_MUTE_FUN:
+                        case tagOperationType.SirenMute:
                             PostItemScrStatusFuncSirenMute(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_DETAIL_KPD_BEEP_FUNC:
+                        case tagOperationType.KeypadExEnBeep:
                             PostItemScrStatusFuncKeypadExEnBeep(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_TESTING_FREQ_FUNC:
+                        case tagOperationType.SirenTest:
                             PostItemScrTestingFuncSirenSound(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_TESTING_CALIBRATION_FUNC:
+                        case tagOperationType.SirenCalibrate:
                             PostItemScrTestingFuncSirenCalibrate(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_FW_UPDATE_SIGNATURE:
+                        case tagOperationType.BlockSignatureUpdate:
                             OnBlockSignatureUpdate(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_SCREEN_SYSTEM_CONFIGURATION_FUNC:
+                        case tagOperationType.LighsysConfiguration:
                             PostItemSystemConfigurationMsg(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_OP_MODE_CHANGED_FUNC:
+                        case tagOperationType.HandleProgOperation:
                             // After an operation-mode change, the panel-sent values are written to
                             // the bank first, so PostItemAllocation below reads the updated state.
                             foreach (DropDownItem item in e.Arguments)
@@ -113,24 +108,24 @@ namespace NUD
                             }
                             PostItemAllocation(e); //handle operation mode changed
                             break;
-                        case tagOperationType.OPER_POST_ITEM_ALLOCATION:
+                        case tagOperationType.WirelessAllocationByRf:
                             PostItemAllocation(e); //handle allocations
                             break;
-                        case tagOperationType.OPER_POST_ITEM_PANEL_SOFTWARE_CODE_VERSION:
+                        case tagOperationType.PanelVersion:
                             PostItemPanelVersion(e); //handle panel version
                             break;
-                        case tagOperationType.OPER_POST_ITEM_FLASH_FILE_SYSTEM_CODE_VERSION:
+                        case tagOperationType.FileSystemVersion:
                             PostItemFileSystemVersion(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_CUSTOMER_TYPE:
+                        case tagOperationType.CustomerType:
                             this.PostItemCustomerType(e);
                             break;
-                        case tagOperationType.OPER_POST_ITEM_EXIT_PROGRAMMING_RESULT:
+                        case tagOperationType.ExitProgramming:
                             // Clears the status window's exit-programming flag once the panel
                             // answers the exit request.
                             _tree_nav.GetScreen("Agility.StatusWindow").ExitProgrammingFlag = false;
                             break;
-                        case tagOperationType.OPER_POST_ITEM_VERIFY_RESULT:
+                        case tagOperationType.Device:
                             // Verification results update the bank only when no verify operation
                             // is running.
                             if (this.isVerifyOperationStarted == false)
@@ -144,10 +139,10 @@ namespace NUD
                                     }
                                 }
                             break;
-                        case tagOperationType.OPER_UPGRADETPROSYSPLUSPANELZONESLICENSE:
+                        case tagOperationType.UpgradeZoneLicense:
                             UpgradetProsysPlusPanelZonesLicense(e);
                             break;
-                        case tagOperationType.OPER_BUS_SPEED_CHANGED:
+                        case tagOperationType.BusSpeed:
                             BusSpeedMessage(e);
                             break;
                         default:
@@ -180,23 +175,23 @@ namespace NUD
                         {
                             // The two LightSYS hardware signatures use different resource texts
                             // for the same speed change (BUS4 vs BUS3).
-                            if (signature == TagSignature.LIGHTSYS_3_16_64_HW)
+                            if (signature == TagSignature.RP432)
                                 ExMessageBox.Show(Resources.BUS4_SPEED_CHANGE_TO_NORMAL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            else if (signature == TagSignature.LIGHTSYS_5_16_64_HW)
+                            else if (signature == TagSignature.RP432MP)
                                 ExMessageBox.Show(Resources.BUS3_SPEED_CHANGE_TO_NORMAL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         else if (index == 1)
                         {
-                            if (signature == TagSignature.LIGHTSYS_3_16_64_HW)
+                            if (signature == TagSignature.RP432)
                                 ExMessageBox.Show(Resources.BUS4_SPEED_CHANGE_TO_FAST_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            else if (signature == TagSignature.LIGHTSYS_5_16_64_HW)
+                            else if (signature == TagSignature.RP432MP)
                                 ExMessageBox.Show(Resources.BUS3_SPEED_CHANGE_TO_FAST_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         else if (index == 2)
                         {
-                            if (signature == TagSignature.LIGHTSYS_3_16_64_HW)
+                            if (signature == TagSignature.RP432)
                                 ExMessageBox.Show(Resources.BUS4_SPEED_CHANGE_TO_FAST_AND_MOVE_BUS_DEVICES_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            else if (signature == TagSignature.LIGHTSYS_5_16_64_HW)
+                            else if (signature == TagSignature.RP432MP)
                                 ExMessageBox.Show(Resources.BUS3_SPEED_CHANGE_TO_FAST_AND_MOVE_BUS_DEVICES_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         else
@@ -320,7 +315,7 @@ namespace NUD
             // Connect status is handled on its own. Notifications without a screen id (Guid.Empty)
             // go to the item handler, and all others to the screen handler. The PanelStatus switch
             // below runs for every notification regardless of this routing.
-            if (e.OperationType == tagOperationType.OPER_CONNECT_STATUS)
+            if (e.OperationType == tagOperationType.ConnectionStatus)
             {
                 // An empty argument list is logged rather than indexed, which avoids an
                 // out-of-range exception.
@@ -340,13 +335,11 @@ namespace NUD
             switch (e.PanelStatus)
             {
                 // These disconnect and timeout states need no action here.
-                case tagPanelStatus.DISCONNECTING_PROGRAMMING:
-                case tagPanelStatus.DISCONNECTING:
-                case tagPanelStatus.CONNECTING_TIMEOUT:
-                case tagPanelStatus.DISCONNECTING_VERIFY:
-                case tagPanelStatus.DISCONNECTING_LICENSE:
+                case tagPanelStatus.InProgMode:
+                case tagPanelStatus.Cancel:
+                case tagPanelStatus.Error:
+                case tagPanelStatus.Done:
                     break;
-                case tagPanelStatus.PANEL_IN_PROGRAMMING:
                     PanelInProgArgs args = e.Arguments[0] as PanelInProgArgs;
                     // GUISyncInProgramming touches controls, so it must run on the UI thread.
                     if (this.InvokeRequired)
@@ -397,7 +390,7 @@ namespace NUD
 
                 // On failure the toolbar returns to the disconnected icons, and the error id is
                 // queued for the error notifier as well as logged.
-                if (err != tagAgilityError.ERROR_NONE)
+                if (err != tagAgilityError.Ok)
                 {
                     pictureBoxOnline.Image = Resources.comm_error_24x24;
                     toolStripSplitButtonConnectToggle.Image = Resources.connect_2;
@@ -525,13 +518,13 @@ namespace NUD
                             List<IScreen> observeList = new List<IScreen>();
                             switch (item.Operation)
                             {
-                                case tagOperationType.COMMON_OPER_DEVICE_FW_UPGRADE:
-                                case tagOperationType.OPER_CANCEL_DEVICE_FW_UPGRADE:
+                                case tagOperationType.UpgradePanel:
+                                case tagOperationType.RemoteUpgradeRequest:
                                     IScreen screen = _tree_nav.GetScreen("Agility.StatusWindow");
                                     observeList.Add(screen);
                                     break;
 
-                                case tagOperationType.OPER_UPGRADE_LIGHTSYS_WITH_CMD_RESET:
+                                case tagOperationType.UpgradeResetFileName:
 			                        // The reset flag is set for every successful LightSYS
 			                        // upgrade-with-reset. UpgradeIP is changed only when the first
 			                        // argument is a bool and is otherwise kept.
@@ -664,13 +657,13 @@ namespace NUD
                         // refresh screens, and post bundles push their items to one screen.
                         switch (bundle.Destination)
                         {
-                            case tagBundleDestination.POPULATE_SCREEN:
-                            case tagBundleDestination.POPULATE_SCREEN_AND_POST_DATABASE:
+                            case tagBundleDestination.Screen:
+                            case tagBundleDestination.PopupWithProgressBar:
                                 switch (bundle.Direction)
                                 {
-                                    case tagOperationDirection.POPULATE:
-                                    case tagOperationDirection.COMMON_QUERY:
-                                    case tagOperationDirection.COMMON_LOAD:
+                                    case tagOperationDirection.ScreenLocalItems:
+                                    case tagOperationDirection.Receive:
+                                    case tagOperationDirection.Bank:
                                         // The bank is filled before any screen is populated, so
                                         // screens read the received values from it.
                                         this.AddVariantItemsToBank(bundle.Items);
@@ -711,7 +704,7 @@ namespace NUD
                                         else
                                             _ralnotixLoggingClass.ApplLog.Warning(string.Format("Screen id = '{0}' not found", bundle.Header.ScreenId));
                                         break;
-                                    case tagOperationDirection.VERIFY_DEVICE_SW_FW:
+                                    case tagOperationDirection.Verify:
                                         Object[] objArray2 = new Object[1] { bundle };
                                         // BeginInvoke does not wait, so this loop goes on while
                                         // the verify result is shown.
@@ -719,7 +712,7 @@ namespace NUD
                                         break;
                                 }
                                 break;
-                            case tagBundleDestination.POST_SCREEN:
+                            case tagBundleDestination.RightMenu:
                                 this.AddVariantItemsToBank(bundle.Items);
                                 screen = _tree_nav.GetScreen(bundle.Header.ScreenId);
                                 if (screen != null)

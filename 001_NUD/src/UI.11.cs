@@ -6,24 +6,13 @@ using System.Reflection;
 
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Control.EventParsing;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Device;
-using TeldaNix.Configuration.Devices.Connectors;
-using TeldaNix.Configuration.Devices.Log;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Internal.Log;
 using System.Data;
-using TeldaNix.Configuration.Tools.Input;
-using TeldaNix.Configuration.Repository;
-using TeldaNix.Configuration.Argus.V2;
-using TeldaNix.Configuration.Control.GUI.DeviceManipulation;
 using System.Runtime.InteropServices;
-using TeldaNix.Configuration.Control;
-using Microsoft.Reporting.WinForms;
 using NUD.Properties;
 
 namespace NUD
@@ -155,7 +144,7 @@ namespace NUD
                 }
                 
                 //LightSys additional commands
-                if (deviceItem.Device.Signature == TagSignature.R12.ToString())
+                if (deviceItem.Device.Signature == TagSignature.RP432MP.ToString())
                 {
                     // Power supply and door opener labels exist only on R12 panels, so they are
                     // updated only for that signature.
@@ -304,18 +293,18 @@ namespace NUD
                 //This function is called after refresh and write operations
                 //so that the user can get information about updates he can download from the server
                 //Currently we only have this messages in LSP and LSA devices
-                if (deviceSignature == TagSignature.R12.ToString() ||
-                    deviceSignature == TagSignature.R11.ToString())
+                if (deviceSignature == TagSignature.RP432MP.ToString() ||
+                    deviceSignature == TagSignature.RP432.ToString())
                 {
                     //Before displaying the message need to check if the user want to see this message
                     bool isEnabled = false;
                     // Each signature has its own user setting, so turning off the notices for one
                     // panel type leaves the other unchanged.
-                    if (deviceSignature == TagSignature.R12.ToString())
+                    if (deviceSignature == TagSignature.RP432MP.ToString())
                     {
                         isEnabled = Settings.Default.EnabledLspCcsMessagesWindow;
                     }
-                    else if (deviceSignature == TagSignature.R11.ToString())
+                    else if (deviceSignature == TagSignature.RP432.ToString())
                     {
                         isEnabled = Settings.Default.EnabledLsaCcsMessagesWindow;
                     }

@@ -12,60 +12,30 @@ using log4net;
 using log4net.Config;
 using log4net.Core;
 
-using ConfigurationCoreLib;
 using NUD.Properties;
 
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GlacialTreeList;
-using GlacialComponents.Controls.GlacialTreeList.ExceptionTypes;
-using NUD.Dialogs;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.Common.Ranges.Fields;
-using TeldaNix.Configuration.Forms.GUI;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Utility;
-using TeldaNix.Configuration.Control;
-using TeldaNix.Configuration.Communication;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Common.Utils;
-using TeldaNix.Configuration.CommandsDispatcher;
-using TeldaNix.Configuration.BankUtil;
 
-using TeldaNix.Configuration.Data.Device.ConfigFile;
 using TeldaNix.Configuration.Data.Device;
 
-using TeldaNix.Configuration.Data.ClientDB;
 using TeldaNix.Configuration.Data.Authorization;
-using TeldaNix.Configuration.Data.Authorization.Screen;
 using TeldaNix.Configuration.Data.Defaults;
 
-using TeldaNix.Configuration.SiteManagerClient;
-using TeldaNix.Configuration.Forms.FileSystem;
-using System.ServiceModel;
-using TeldaNix.Configuration.FileMonitor.ConfigurationFile;
-using TeldaNix.Configuration.VersionComparer;
 using System.Resources;
-using TeldaNix.Configuration.Common.Metadata;
-using TeldaNix.Configuration.Data.CameraSeq;
-using TeldaNix.Configuration.Panel.PanelMessage;
-using TeldaNix.Configuration.Forms.Controls.Wizard;
 using System.Drawing.Printing;
 using System.Collections.Concurrent;
-using TeldaNix.Configuration.Forms.MonitorStation;
 using CDICommonLib;
+using TeldaNix.Configuration.Forms;
+using Resources = NUD.Properties.Resources;
 
-using TeldaNix.Configuration.Applications;
-using TeldaNix.Configuration.SiteManagerClient.Report;
-using TeldaNix.Configuration.Panel.Pooling;
-using NUD.Dialogs.Utility;
-using TeldaNix.Configuration.Common.Predefine;
-using TeldaNix.Configuration.Panel.Auxiliary;
-using TeldaNix.Configuration.CommandsDispatcher.IEvents;
-using TeldaNix.Configuration.CommandsDispatcher.ISupportedInterfaces;
 
 namespace NUD
 {
@@ -79,14 +49,14 @@ namespace NUD
             // The user's name is shown in the title only when it is not blank.
             if (_logged_user.FullName.Trim().Length > 0)
             {
-                if (appPointType == AppPointTag.MonitorStation)
+                if (appPointType == AppPointTag.Ralnotix)
                     this.Text = string.Format("{0}  [{1}]", Resources.SEPTAM_MODULE_NAME_TEXT, _logged_user.FullName);
                 else
                     this.Text = string.Format("{0}  [{1}]", Resources.APP_TITLE, _logged_user.FullName);
             }
             else
             {
-                if (appPointType == AppPointTag.MonitorStation)
+                if (appPointType == AppPointTag.Ralnotix)
                     this.Text = Resources.SEPTAM_MODULE_NAME_TEXT;
                 else
                     this.Text = Resources.APP_TITLE;
@@ -225,13 +195,13 @@ namespace NUD
                 // Parent commands pick their default node by the MS format value. It is read from
                 // the demo items of the monitoring station screen when that screen exists,
                 // otherwise from the bank, and it stays 0 if neither provides it.
-                if (command.Hierarchy == tagHierarchy.Parent)
+                if (command.Hierarchy == tagHierarchy.Normal)
                 {
                     int sub_value = 0;
                     IScreen screen = _tree_nav.GetScreen(_STR_SCREEN_MONOTORING_STATION_WINDOW);
                     if (screen != null)
                     {
-                        List<VariantItem> screen_vracklist = screen.GetItems(tagOperationDirection.Demo);
+                        List<VariantItem> screen_vracklist = screen.GetItems(tagOperationDirection.SendTest);
                         if (screen_vracklist != null)
                         {
                             foreach (VariantItem item in screen_vracklist)
@@ -374,16 +344,16 @@ namespace NUD
                 // are all disabled. When no window is shown, only the transfer state is reset.
                 switch (((IWindowIdentifier)e.Window).Identifier)
                 {
-                    case tagWindowIdentifier.ClientScreen:
+                    case tagWindowIdentifier.DeviceDataWindow:
                         {
                             EnabledDataTransfer(((IScreen)e.Window).Status);
                             ChangeRestorScreenCapture(((IScreen)e.Window).CanCapture);
                             ChangeVerifyNavigation(((IScreen)e.Window).Verified);
                         }
                         break;
-                    case tagWindowIdentifier.Screen:
+                    case tagWindowIdentifier.FrameOwnerWindow:
                         {
-                            EnabledDataTransfer(tagWindowStatus.None);
+                            EnabledDataTransfer(tagWindowStatus.NotReady);
                             ChangeRestorScreenCapture(false);
                             ChangeVerifyNavigation(false);
                         }
@@ -392,7 +362,7 @@ namespace NUD
             }
             else
             {
-                EnabledDataTransfer(tagWindowStatus.None);
+                EnabledDataTransfer(tagWindowStatus.NotReady);
             }
         }
 
@@ -467,7 +437,7 @@ namespace NUD
                         }
                     }
                     // All listed screens go in one multi-screen upload.
-                    MultipleScreensTransfer(screens, tagOperationDirection.Upload);
+                    MultipleScreensTransfer(screens, tagOperationDirection.Receive);
                 }
             }
         }
@@ -518,9 +488,9 @@ namespace NUD
             // Saving is offered only for a client screen, and only while _isSaveScreen is set.
             if (window_identifier != null)
             {
-                toolStripButtonSaveScreen.Enabled = (window_identifier.Identifier == tagWindowIdentifier.ClientScreen && _isSaveScreen);
-                saveCurrentScreenToolStripMenuItem.Enabled = (window_identifier.Identifier == tagWindowIdentifier.ClientScreen && _isSaveScreen);
-                treeScreenSaveToolStripMenuItem.Enabled = (window_identifier.Identifier == tagWindowIdentifier.ClientScreen && _isSaveScreen);
+                toolStripButtonSaveScreen.Enabled = (window_identifier.Identifier == tagWindowIdentifier.DeviceDataWindow && _isSaveScreen);
+                saveCurrentScreenToolStripMenuItem.Enabled = (window_identifier.Identifier == tagWindowIdentifier.DeviceDataWindow && _isSaveScreen);
+                treeScreenSaveToolStripMenuItem.Enabled = (window_identifier.Identifier == tagWindowIdentifier.DeviceDataWindow && _isSaveScreen);
 
             }
         }
@@ -539,7 +509,7 @@ namespace NUD
                 {
                     switch (window_identifier.Identifier)
                     {
-                        case tagWindowIdentifier.ClientScreen:
+                        case tagWindowIdentifier.DeviceDataWindow:
                             {
                                 // Diagnostic, upgrade, log, status, learn and overview screens
                                 // never allow restore defaults. The names are matched as
@@ -568,7 +538,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case tagWindowIdentifier.Screen:
+                        case tagWindowIdentifier.FrameOwnerWindow:
                             restorDefaultsScreentoolStripMenuItem.Enabled = false;
                             treeScreenRestoreDefaultsToolStripMenuItem.Enabled = false;
                             toolStripButtonRestoreDefaultScreen.Enabled = false;
@@ -599,12 +569,12 @@ namespace NUD
             {
                 switch (window_identifier.Identifier)
                 {
-                    case tagWindowIdentifier.ClientScreen:
+                    case tagWindowIdentifier.DeviceDataWindow:
                         {
                             screen_information = _tree_nav.GetScreenInformation((IScreen)window_identifier);
                         }
                         break;
-                    case tagWindowIdentifier.Screen:
+                    case tagWindowIdentifier.FrameOwnerWindow:
                         {
                         }
                         break;
@@ -648,7 +618,7 @@ namespace NUD
                 {
                     switch (window_identifier.Identifier)
                     {
-                        case tagWindowIdentifier.ClientScreen:
+                        case tagWindowIdentifier.DeviceDataWindow:
                             {
                                 IScreen i_screen = (IScreen)window_identifier;
 
@@ -666,7 +636,7 @@ namespace NUD
                                 // otherwise Enum.Parse throws.
                                 TagSignature tag_signature = (TagSignature)Enum.Parse(typeof(TagSignature), clientItem.DeviceSignature);
 
-                                if (tag_signature == TagSignature.LightSYSPlus || tag_signature == TagSignature.LightSYSAir)
+                                if (tag_signature == TagSignature.RP432MP || tag_signature == TagSignature.LightSysAir)
                                 {
                                     // For these expander screens, sending is enabled only above
                                     // version 3.03. For example, 3.03 gives false, while 3.04
@@ -685,7 +655,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case tagWindowIdentifier.Screen:
+                        case tagWindowIdentifier.FrameOwnerWindow:
                             {
                                 toolStripButtonVerifyScreen.Enabled = false;
                                 verifyScreentoolStripMenuItem.Enabled = false;
@@ -744,7 +714,7 @@ namespace NUD
                 switch (window_status)
                 {
                     // A screen in Receive status can only be received, never sent.
-                    case tagWindowStatus.Receive:
+                    case tagWindowStatus.NoDescent:
                         {
                             receiveScreenToolStripMenuItem.Enabled = ((screen_authorization != null) ? allow_receive : true);
                             treeScreenReceiveToolStripMenuItem.Enabled = ((screen_authorization != null) ? allow_receive : true);
@@ -756,8 +726,7 @@ namespace NUD
                         }
                         break;
                     // Screens in None or Saved status offer no per-screen transfer at all.
-                    case tagWindowStatus.None:
-                    case tagWindowStatus.Saved:
+                    case tagWindowStatus.NotReady:
                         {
                             toolStripButtonDownloadScreen.Enabled = false;
                             toolStripButtonUploadScreen.Enabled = false;
@@ -769,7 +738,7 @@ namespace NUD
                             treeScreenReceiveToolStripMenuItem.Enabled = false;
                         }
                         break;
-                    case tagWindowStatus.Send:
+                    case tagWindowStatus.Operational:
                         {
                             toolStripButtonDownloadScreen.Enabled = ((screen_authorization != null) ? allow_send : true);
                             toolStripButtonUploadScreen.Enabled = ((screen_authorization != null) ? allow_receive : true);
@@ -898,34 +867,31 @@ namespace NUD
                     switch (e.CurrentScreen.AutoReceive)
                     {
                         // Screens marked HierarchyDemand are not received on selection.
-                        case tagAutoReceive.HierarchyDemand:
+                        case tagAutoReceive.EveryPopulate:
                             break;
-                        case tagAutoReceive.Visible:
-                        case tagAutoReceive.VisibleEditable:
+                        case tagAutoReceive.OnlyOnce:
                             // Visible and VisibleEditable screens are received once per screen
                             // instance. _auto_received_only_once_list records that they were
                             // already received, so reselecting them does not upload again.
                             if (!_auto_received_only_once_list.Contains(e.CurrentScreen))
                             {
                                 _auto_received_only_once_list.Add(e.CurrentScreen);
-                                SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Upload);
+                                SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                             }
                             break;
-                        case tagAutoReceive.Mandatory:
                             // Mandatory screens are received on every selection.
-                            SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Upload);
+                            SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                             break;
-                        case tagAutoReceive.AllocationScreen:
+                        case tagAutoReceive.OnlyOnceWithProgressBar:
                             // ExitProgrammingFlag is set before the transfer, so an allocation
                             // screen is received only on its first selection until something
                             // clears the flag.
                             if (!e.CurrentScreen.ExitProgrammingFlag)
                             {
                                 e.CurrentScreen.ExitProgrammingFlag = true;
-                                SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Upload);
+                                SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                             }
                             break;
-                        case tagAutoReceive.FirstEntrance:
                             // FirstEntrance screens are considered only once. If the screen is not
                             // saved, the user is asked first, and a Cancel is also final because
                             // the screen is already in the once-only list.
@@ -935,7 +901,7 @@ namespace NUD
 
                                 if (e.CurrentScreen.IsSaved())
                                 {
-                                    SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Upload);
+                                    SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                                 }
                                 else
                                 {
@@ -943,7 +909,7 @@ namespace NUD
                                     if (message_box.ShowDialog() == DialogResult.OK)
                                     {
                                         _ralnotixLoggingClass.ApplLog.Error("UI: First entrance:  Do you want receive MS screen", FunctionName(MethodBase.GetCurrentMethod().Name));
-                                        SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Upload);
+                                        SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                                     }
                                 }
                             }

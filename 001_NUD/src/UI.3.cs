@@ -5,8 +5,6 @@ using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Services.Default;
-using TeldaNix.Forms.Settings;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,14 +14,9 @@ using GlacialComponents.Controls.GlacialTreeList;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Services.Default.Operation;
-using TeldaNix.Configuration.Services.Default.Signal;
-using TeldaNix.Configuration.Services.Default.Operation.IO;
-using TeldaNix.Configuration.Data.DB;
 using System.Xml.Linq;
 using System.Linq;
-using RogerConverter;
-using TeldaNix.Configuration.Services.Default.Operation.HTTP;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -281,7 +274,6 @@ namespace NUD
                     switch (direction)
                     {
                         case tagOperationDirection.Send:
-                        case tagOperationDirection.Transfer:
                             {
                                 if (screen_right.AllowSend)
                                 {
@@ -290,7 +282,7 @@ namespace NUD
                                 break;
                             }
                         case tagOperationDirection.Receive:
-                        case tagOperationDirection.VerifyTransfer:
+                        case tagOperationDirection.Verify:
                             {
                                 if (screen_right.AllowReceive)
                                 {
@@ -380,7 +372,7 @@ namespace NUD
                     // wnd_id is used without a null check, so a window that does not implement
                     // IWindowIdentifier would throw and the catch below would skip all menu
                     // updates.
-                    if (wnd_id.Identifier == tagWindowIdentifier.TeldaNixScreen)
+                    if (wnd_id.Identifier == tagWindowIdentifier.DeviceDataWindow)
                     {
                         verified = (wnd as IScreen).Verified;
                     }
@@ -395,7 +387,7 @@ namespace NUD
                 {
                     case tagOPPMenu.Idle:
                         {
-                            ChangeSendReceiveNavigation(tagWindowStatus.Unknown, null);
+                            ChangeSendReceiveNavigation(tagWindowStatus.NotReady, null);
                             ChangeVerifyNavigation(verified);
                             ChangeRestorDefaultsNavigation(wnd_id);
                             ChangeClientNotification(wnd_id);
@@ -428,10 +420,10 @@ namespace NUD
                         break;
                     case tagOPPMenu.Connect:
                         {
-                            tagWindowStatus wndStatus = tagWindowStatus.Unknown;
+                            tagWindowStatus wndStatus = tagWindowStatus.NotReady;
                             if (wnd_id != null)
                             {
-                                if (wnd_id.Identifier == tagWindowIdentifier.TeldaNixScreen)
+                                if (wnd_id.Identifier == tagWindowIdentifier.DeviceDataWindow)
                                 {
                                     wndStatus = (wnd as IScreen).Status;
                                 }
@@ -462,7 +454,7 @@ namespace NUD
                         break;
                     case tagOPPMenu.Disconnect:
                         {
-                            ChangeSendReceiveNavigation(tagWindowStatus.Unknown, null);
+                            ChangeSendReceiveNavigation(tagWindowStatus.NotReady, null);
                             ChangeVerifyNavigation(verified);
                             ChangeRestorDefaultsNavigation(wnd_id);
                             ChangeClientNotification(wnd_id);
@@ -515,15 +507,13 @@ namespace NUD
 
             switch (sig)
             {
-                case TagSignature.Lightsys1:
-                case TagSignature.Lightsys1plus:
-                case TagSignature.LightsysAFplus:
+                case TagSignature.RP432:
                     {
                         allRFDevicesToolStripMenuItem.Visible = true;
                         allRFDevicesToolStripMenuItem.Text = Resources.SEND_ALL_AND_RF_DEVICES;
                     }
                     break;
-                case TagSignature.PremiumProPlus:
+                case TagSignature.LightSysAir:
                     {
                         if (ci.Connectivity == tagConnectionType.Direct)
                         {
@@ -537,8 +527,7 @@ namespace NUD
                         allRFDevicesToolStripMenuItem.Text = Resources.SEND_ALL_AND_RF_DEVICES;
                     }
                     break;
-                case TagSignature.LightsysPlus:
-                case TagSignature.Advance:
+                case TagSignature.RP432MP:
                     {
                         if (ci.Connectivity == tagConnectionType.Direct)
                         {
@@ -552,7 +541,7 @@ namespace NUD
                         allRFDevicesToolStripMenuItem.Text = Resources.SEND_ALL_AND_BUS_AND_RF_DEVICES;
                     }
                     break;
-                case TagSignature.ProSysPlus:
+                case TagSignature.RP512:
                     {
                         allRFDevicesToolStripMenuItem.Text = Resources.SEND_ALL_AND_BUS_AND_RF_DEVICES;
 
@@ -694,7 +683,7 @@ namespace NUD
 
         private void conn_GSMToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ReplaceClientCommunication(tagConnectionType.GSMTCPIP);
+            ReplaceClientCommunication(tagConnectionType.GPRS);
         }
 
         private void conn_modemToolStripMenuItem_Click(object sender, EventArgs e)
@@ -744,7 +733,7 @@ namespace NUD
                         _tree_nav.RefreshDeviceInformation(ci);
                     }
 
-                    JoinAudit(TagAuditAction.TreeStructure);
+                    JoinAudit(TagAuditAction.Configuration);
 
                 }
                 else
@@ -768,7 +757,7 @@ namespace NUD
             ClientItem client = GetClientCopy();
             TagSignature sig = (TagSignature)Enum.Parse(typeof(TagSignature), client.DeviceSignature);
 
-            if (sig == TagSignature.LightsysPlus || sig == TagSignature.PremiumProPlus)
+            if (sig == TagSignature.RP432MP || sig == TagSignature.LightSysAir)
             {
                 // Panels reporting version 3.03 or lower, including exactly 3.03, lose the
                 // expander screens before the send; 3.04 keeps them. The extra fraction makes 3.03
@@ -805,10 +794,10 @@ namespace NUD
                     return;
                 }
                 List<IScreen> screens = ScreenListAll();
-                List<IScreen> authorisedScreens = GetAuthorisedScreens(screens, tagOperationDirection.Transfer);
+                List<IScreen> authorisedScreens = GetAuthorisedScreens(screens, tagOperationDirection.Send);
 
                 // The allocation read-back runs only if the full transfer reports success.
-                if (!this.MultipleScreensTransfer(authorisedScreens, tagOperationDirection.Transfer))
+                if (!this.MultipleScreensTransfer(authorisedScreens, tagOperationDirection.Send))
                 {
                     return;
                 }
@@ -817,17 +806,16 @@ namespace NUD
 
                 switch (sig)
                 {
-                    case TagSignature.ProSysPlus:
-                    case TagSignature.Advance:
-                    case TagSignature.LightsysPlus:
-                    case TagSignature.PremiumProPlus:
+                    case TagSignature.RP512:
+                    case TagSignature.RP432MP:
+                    case TagSignature.LightSysAir:
                         {
                             // After a full transfer the allocation variables named by the engine's
                             // AlocCommand keys are read back from the device, one VariantItem per
                             // key.
                             Bundle allocBundle = new Bundle
                             {
-                                Destination = tagBundleDestination.Device,
+                                Destination = tagBundleDestination.Screen,
                                 Direction = tagOperationDirection.Receive
                             };
 
@@ -843,14 +831,14 @@ namespace NUD
 
                     // Lightsys1 needs no allocation read-back; other signatures not listed are
                     // skipped as well.
-                    case TagSignature.Lightsys1:
+                    case TagSignature.RP432:
                         {
                             break;
                         }
                 }
 
                 // LightsysPlus gets an extra check after any allocation read-back.
-                if (sig == TagSignature.LightsysPlus) CheckLightsysPlusSupportDevices(isAllRfClick: true);
+                if (sig == TagSignature.RP432MP) CheckLightsysPlusSupportDevices(isSendAllRfAndBus: true);
 
             }
             catch (Exception ex)

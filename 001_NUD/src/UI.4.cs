@@ -22,6 +22,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -244,7 +245,7 @@ namespace NUD
           // Only on SQL Server, single quotes are doubled before Add. The original text is kept
           // and restored after success, so the audit entry and the combo lookup use the unescaped
           // name. On failure the item keeps the doubled quotes.
-          if (clientInstance.GetIDatabaseEngine.DatabaseEngaineType == TagDatabaseEngaineType.SQLServer)
+          if (clientInstance.GetIDatabaseEngine.DatabaseEngaineType == TagDatabaseEngaineType.SqlExpressEdition)
           {
             num1 = clientInformation.Name.IndexOf("'");
             if (num1 != -1)
@@ -279,7 +280,7 @@ namespace NUD
           // Add returns the new client id, and a value of 0 or less means creation failed.
           if (num5 > 0)
           {
-            if (clientInstance.GetIDatabaseEngine.DatabaseEngaineType == TagDatabaseEngaineType.SQLServer)
+            if (clientInstance.GetIDatabaseEngine.DatabaseEngaineType == TagDatabaseEngaineType.SqlExpressEdition)
             {
               if (num1 != -1)
                 clientInformation.Name = str1;
@@ -290,7 +291,7 @@ namespace NUD
               if (num4 != -1)
                 clientInformation.Address2 = str4;
             }
-            this.JoinAudit(TagAuditAction.ClientCreate, (IXML) new TeldaNix.Configuration.Data.Audit.Additional.Client(num5, clientInformation.Name));
+            this.JoinAudit(TagAuditAction.CreateClient, (IXML) new TeldaNix.Configuration.Data.Audit.Additional.Client(num5, clientInformation.Name));
             this.PopulateClients();
             if (clientWindow.LoadAfterCreate)
             {
@@ -515,19 +516,19 @@ namespace NUD
         this._bank.BankCurrentProgressNotification += new BankProgressStatus(this.OnBankCurrentProgressNotification);
         this.LoadCopyBank();
         this.LoadScreenCopyBank();
-        if (deviceItem.Device.Signature == TagSignature.PROSYS.ToString())
+        if (deviceItem.Device.Signature == TagSignature.RP512.ToString())
           this.UpdateAccessoryQuantitiesOnLoadProsysPlusClientAccordingToClient(client_item);
-        if (deviceItem.Device.Signature == TagSignature.LIGHTSYSPLUS.ToString())
+        if (deviceItem.Device.Signature == TagSignature.RP432MP.ToString())
         {
           DeviceItem device1 = this.GetDevice(client_item.DeviceSignature);
           this.UpdateZoneExpanderQuantity(device1, null);
           this.UpdateOuputExpanderQuantity(device1, null);
         }
-        if (deviceItem.Device.Signature == TagSignature.LIGHTSYS.ToString())
+        if (deviceItem.Device.Signature == TagSignature.RP432.ToString())
           this.LoadLigthsysPanelType(client_item);
-        if (client_item.DeviceSignature == TagSignature.LIGHTSYS.ToString())
+        if (client_item.DeviceSignature == TagSignature.RP432.ToString())
           this.UpdateDefaultAndBankValuesAccordingToLightsysPanelType(true);
-        if (deviceItem.Device.Signature == TagSignature.LIGHTSYSPLUS.ToString() || deviceItem.Device.Signature == TagSignature.LIGHTSYSAIR.ToString())
+        if (deviceItem.Device.Signature == TagSignature.RP432MP.ToString() || deviceItem.Device.Signature == TagSignature.LightSysAir.ToString())
         {
           DeviceItem device1 = this.GetDevice(client_item.DeviceSignature);
           this.UpdateLabelsLength(device1, null, null);
@@ -542,7 +543,7 @@ namespace NUD
         if (screenTypeName.Length > 0)
           this._tree_nav.Popup(screenTypeName);
         this.buttonHiddenScreens.Enabled = this._tree_nav.HiddenScreensCount > 0;
-        this.JoinAudit(TagAuditAction.ClientOpen, (IXML) new TeldaNix.Configuration.Data.Audit.Additional.Client(client_item.Id, client_item.Name));
+        this.JoinAudit(TagAuditAction.LoadClient, (IXML) new TeldaNix.Configuration.Data.Audit.Additional.Client(client_item.Id, client_item.Name));
         this.ResizeSplitTreeContainer();
       }
       else
@@ -561,31 +562,31 @@ namespace NUD
         // each type must match an entry in dicClientData.
         switch ((TagSignature) Enum.Parse(typeof (TagSignature), device2.Device.Signature))
         {
-          case TagSignature.AGILITY:
+          case TagSignature.RW132:
             key = "Agility";
             variantItem = this._bank.GetItem(device2.Device.Predefine.Signature.VariantName);
             break;
-          case TagSignature.LIGHTSYS:
+          case TagSignature.RP432:
             key = "LightSys";
             variantItem = this._bank.GetItem(device2.Device.Predefine.FileSystemVersion.VariantName);
             break;
-          case TagSignature.PROSYS:
+          case TagSignature.RP512:
             key = "ProsysPlus";
             variantItem = this._bank.GetItem(device2.Device.Predefine.FileSystemVersion.VariantName);
             break;
-          case TagSignature.LIGHTSYSPLUS:
+          case TagSignature.RP432MP:
             key = "LightSysPlus";
             variantItem = this._bank.GetItem(device2.Device.Predefine.FileSystemVersion.VariantName);
             break;
-          case TagSignature.WICOMM:
+          case TagSignature.RW232:
             key = "WiComm";
             variantItem = this._bank.GetItem(device2.Device.Predefine.Signature.VariantName);
             break;
-          case TagSignature.WICOMMPRO:
+          case TagSignature.RW332:
             key = "WiCommPro";
             variantItem = this._bank.GetItem(device2.Device.Predefine.Signature.VariantName);
             break;
-          case TagSignature.LIGHTSYSAIR:
+          case TagSignature.LightSysAir:
             key = "LightSysAir";
             variantItem = this._bank.GetItem(device2.Device.Predefine.FileSystemVersion.VariantName);
             break;

@@ -1,25 +1,12 @@
-using InputSimulatorEx;
-using InputSimulatorEx.Native;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Controls;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.BatchOpeartions;
-using TeldaNix.Configuration.Data.BOEventArgs;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.LowLevelRalnotixLanguage;
-using TeldaNix.Configuration.Data.RalnotixLanguage;
-using TeldaNix.Configuration.DataObjects.Encoding;
 using TeldaNix.Configuration.Database;
-using TeldaNix.Configuration.Details;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.GUI;
-using TeldaNix.Configuration.Forms.GUI.Calculator;
-using TeldaNix.Configuration.Forms.Windows;
-using TeldaNix.Configuration.XSLT;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -42,16 +29,16 @@ namespace NUD
         {
             if (_communication_manager != null)
             { 
-                Direct conn_direct = (Direct)_communication_manager.GetConnection(tagConnectionType.CC_DIRECT);
+                Direct conn_direct = (Direct)_communication_manager.GetConnection(tagConnectionType.Direct);
                 if (conn_direct != null)
                 {
-                    if (clientItem.DeviceSignature == TagSignature.ESIM128.ToString() || clientItem.DeviceSignature == TagSignature.ELPROII.ToString() ||
-                        clientItem.DeviceSignature == TagSignature.MAG_BKM.ToString() || clientItem.DeviceSignature == TagSignature.MAG_BKW.ToString())
+                    if (clientItem.DeviceSignature == TagSignature.RP432.ToString() || clientItem.DeviceSignature == TagSignature.RP512.ToString() ||
+                        clientItem.DeviceSignature == TagSignature.RP432MP.ToString() || clientItem.DeviceSignature == TagSignature.LightSysAir.ToString())
                     {
                         conn_direct.BaudRate = 115200;
                     }
-                    else if (clientItem.DeviceSignature == TagSignature.AGILITY3.ToString() || clientItem.DeviceSignature == TagSignature.AGILITY3GR.ToString()
-                            || clientItem.DeviceSignature == TagSignature.AGILITY4GR.ToString())
+                    else if (clientItem.DeviceSignature == TagSignature.RW132.ToString() || clientItem.DeviceSignature == TagSignature.RW232.ToString()
+                            || clientItem.DeviceSignature == TagSignature.RW332.ToString())
                     {
                         // The Agility family switches rate by firmware version: 4.84 or later gets
                         // 115200, anything older gets 38400. GetDevVersion returns 0 when the
@@ -262,7 +249,7 @@ namespace NUD
                 string screen_type_name = e.ScreenTypeName;
                 _tree_nav.Popup(screen_type_name);
 
-                if (e.OperatioType == tagAccOperationType.TRANSFER)
+                if (e.OperatioType == tagAccOperationType.RFLernAllocate)
                     GetDevice().Device.TransferDataToScreen(e.ScreenTypeName, e.BackToPreviousScreen, e.AccTytpReadOnly,
                         e.FreeIndexs, e.AccType, e.DefAccType, e.OperatioType, e.SelectedIndexPosition);
             }
@@ -356,25 +343,25 @@ namespace NUD
             TagSignature deviceSignature = (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature);
             switch (deviceSignature)
             {
-                case TagSignature.AGILITY3:
-                case TagSignature.AGILITY3GR:
+                case TagSignature.RW132:
+                case TagSignature.RW232:
                     if (dev_version >= (decimal)3.51)
                     {
                         isSupportCol = true;
                     }
                     break;
-                case TagSignature.AGILITY4GR:
+                case TagSignature.RW332:
                     isSupportCol = true;
                     break;
-                case TagSignature.ESIM128:
+                case TagSignature.RP432:
                     if (dev_version >= (decimal)2.4)
                     {
                         isSupportCol = true;
                     }
                     break;
-                case TagSignature.ELPROII:
-                case TagSignature.MAG_BKM:
-                case TagSignature.MAG_BKW:
+                case TagSignature.RP512:
+                case TagSignature.RP432MP:
+                case TagSignature.LightSysAir:
                     isSupportCol = true;
                     break;
                 default:
@@ -382,39 +369,39 @@ namespace NUD
             }
             // MAG_BKM and MAG_BKW have the modem item hidden and unchecked in both branches.
             bool isIp = true;
-            if (deviceSignature == TagSignature.MAG_BKM || deviceSignature == TagSignature.MAG_BKW)
+            if (deviceSignature == TagSignature.RP432MP || deviceSignature == TagSignature.LightSysAir)
                 isIp = false;
 
 
             // The first branch runs when the engine status is CONNECTED. The else branch shows the
             // client's choice checked but disables every item.
-            if (statusConnectivity == tagStatus.CONNECTED)
+            if (statusConnectivity == tagStatus.Connected)
             {
-                GPRS gprs_conn = (GPRS)_communication_manager.GetConnection(tagConnectionType.CC_GPRS);
+                GPRS gprs_conn = (GPRS)_communication_manager.GetConnection(tagConnectionType.GPRS);
                 
-                conn_directToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_DIRECT);
+                conn_directToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.Direct);
                 conn_directToolStripMenuItem.Enabled = _logged_user.AccessRights.Connect.AllowDirect;
                 // An item that is disabled is never shown checked, even when it matches the
                 // client's connection type.
-                conn_directToolStripMenuItem.Checked = conn_directToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.CC_DIRECT : false;
+                conn_directToolStripMenuItem.Checked = conn_directToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.Direct : false;
 
-                conn_GSMToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_PHONE_DATA);
+                conn_GSMToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.GSM);
                 conn_GSMToolStripMenuItem.Enabled = client_item.Parameters.GSMDataPhoneNumber.Length > 0 && _logged_user.AccessRights.Connect.AllowGSM;
-                conn_GSMToolStripMenuItem.Checked = conn_GSMToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.CC_PHONE_DATA : false;
+                conn_GSMToolStripMenuItem.Checked = conn_GSMToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.GSM : false;
 
-                conn_modemToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_PSTN) && isIp;
+                conn_modemToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.Modem) && isIp;
                 conn_modemToolStripMenuItem.Enabled = client_item.Parameters.ModemPhone.Length > 0 && _logged_user.AccessRights.Connect.AllowPSTN && isIp;
-                conn_modemToolStripMenuItem.Checked = conn_modemToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.CC_PSTN : false;
+                conn_modemToolStripMenuItem.Checked = conn_modemToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.Modem : false;
 
-                conn_TCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_TCPIP);
+                conn_TCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.TCPIP);
                 conn_TCPIPToolStripMenuItem.Enabled = client_item.Parameters.TCPIPHost.Length > 0 && _logged_user.AccessRights.Connect.AllowIP;
-                conn_TCPIPToolStripMenuItem.Checked = conn_TCPIPToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.CC_TCPIP : false;
+                conn_TCPIPToolStripMenuItem.Checked = conn_TCPIPToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.TCPIP : false;
 
-                conn_CloudTCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_CLOUD_TCPIP) && isSupportCol;
+                conn_CloudTCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CloudTCPIP) && isSupportCol;
                 conn_CloudTCPIPToolStripMenuItem.Enabled = client_item.Parameters.CloudTCPIPHost.Length > 0 && _logged_user.AccessRights.Connect.AllowIP && isSupportCol;
-                conn_CloudTCPIPToolStripMenuItem.Checked = conn_CloudTCPIPToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.CC_CLOUD_TCPIP : false;
+                conn_CloudTCPIPToolStripMenuItem.Checked = conn_CloudTCPIPToolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.CloudTCPIP : false;
 
-                conn_GPRSoolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_GPRS);
+                conn_GPRSoolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.GPRS);
 
                 // GPRS can be selected only when the GPRS connection exists and has a non-empty
                 // local IP, as well as a GSM number and the GPRS right. Otherwise it stays
@@ -424,7 +411,7 @@ namespace NUD
                     // The single & evaluates both length checks. The LocalIP null test above keeps
                     // the second check from throwing.
                     conn_GPRSoolStripMenuItem.Enabled = client_item.Parameters.GSMDataPhoneNumber.Length > 0 & gprs_conn.LocalIP.Length > 0 && _logged_user.AccessRights.Connect.AllowGPRS;
-                    conn_GPRSoolStripMenuItem.Checked = conn_GPRSoolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.CC_GPRS : false;
+                    conn_GPRSoolStripMenuItem.Checked = conn_GPRSoolStripMenuItem.Enabled ? ClientConnectionType == tagConnectionType.GPRS : false;
                 }
                 else
                 {
@@ -434,34 +421,34 @@ namespace NUD
             }
             else
             {
-                conn_directToolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.CC_DIRECT;
+                conn_directToolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.Direct;
                 conn_directToolStripMenuItem.Enabled = false;
 
-                conn_GSMToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_PHONE_DATA);
-                conn_GSMToolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.CC_PHONE_DATA;
+                conn_GSMToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.GSM);
+                conn_GSMToolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.GSM;
                 conn_GSMToolStripMenuItem.Enabled = false;
 
-                conn_modemToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_PSTN) & isIp;
-                conn_modemToolStripMenuItem.Checked = (ClientConnectionType == tagConnectionType.CC_PSTN) & isIp;
+                conn_modemToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.Modem) & isIp;
+                conn_modemToolStripMenuItem.Checked = (ClientConnectionType == tagConnectionType.Modem) & isIp;
                 conn_modemToolStripMenuItem.Enabled = false;
 
-                conn_TCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_TCPIP);
-                conn_TCPIPToolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.CC_TCPIP;
+                conn_TCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.TCPIP);
+                conn_TCPIPToolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.TCPIP;
                 conn_TCPIPToolStripMenuItem.Enabled = false;
 
-                conn_GPRSoolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_GPRS);
-                conn_GPRSoolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.CC_GPRS;
+                conn_GPRSoolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.GPRS);
+                conn_GPRSoolStripMenuItem.Checked = ClientConnectionType == tagConnectionType.GPRS;
                 conn_GPRSoolStripMenuItem.Enabled = false;
 
-                conn_CloudTCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CC_CLOUD_TCPIP) & isSupportCol;
-                conn_CloudTCPIPToolStripMenuItem.Checked = (ClientConnectionType == tagConnectionType.CC_CLOUD_TCPIP) & isSupportCol;
+                conn_CloudTCPIPToolStripMenuItem.Visible = SupportedDeviceConnections.Contains(tagConnectionType.CloudTCPIP) & isSupportCol;
+                conn_CloudTCPIPToolStripMenuItem.Checked = (ClientConnectionType == tagConnectionType.CloudTCPIP) & isSupportCol;
                 conn_CloudTCPIPToolStripMenuItem.Enabled = false;
             }
 
             // Agility3GR and Agility4GR hide the modem item after both branches have run, whatever
             // SupportedConnections contains.
-            if ((TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature) == TagSignature.AGILITY3GR ||
-                (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature) == TagSignature.AGILITY4GR)
+            if ((TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature) == TagSignature.RW232 ||
+                (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature) == TagSignature.RW332)
             {
 
                 conn_modemToolStripMenuItem.Visible = false;
@@ -488,7 +475,7 @@ namespace NUD
                     TagSignature deviceSignature = (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature);
                     switch (deviceSignature)
                     {
-                        case TagSignature.AGILITY3:
+                        case TagSignature.RW132:
                             {
                                 varFileSystemVersion = _bank.GetItem(deviceItem.Device.Predefine.Signature.VariantName);
                                 if (varFileSystemVersion != null && varFileSystemVersion.Value != null)
@@ -497,7 +484,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case TagSignature.ESIM128:
+                        case TagSignature.RP432:
                             {
                                 varFileSystemVersion = _bank.GetItem(deviceItem.Device.Predefine.FileSystemVersion.VariantName);
                                 if (varFileSystemVersion != null && varFileSystemVersion.Value != null)
@@ -506,7 +493,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case TagSignature.AGILITY3GR:
+                        case TagSignature.RW232:
                             {
                                 varFileSystemVersion = _bank.GetItem(deviceItem.Device.Predefine.Signature.VariantName);
                                 if (varFileSystemVersion != null && varFileSystemVersion.Value != null)
@@ -515,7 +502,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case TagSignature.AGILITY4GR:
+                        case TagSignature.RW332:
                             {
                                 varFileSystemVersion = _bank.GetItem(deviceItem.Device.Predefine.Signature.VariantName);
                                 if (varFileSystemVersion != null && varFileSystemVersion.Value != null)
@@ -524,7 +511,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case TagSignature.ELPROII:
+                        case TagSignature.RP512:
                             {
                                 varFileSystemVersion = _bank.GetItem(deviceItem.Device.Predefine.FileSystemVersion.VariantName);
                                 if (varFileSystemVersion != null && varFileSystemVersion.Value != null)
@@ -533,7 +520,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case TagSignature.MAG_BKM:
+                        case TagSignature.RP432MP:
                             {
                                 varFileSystemVersion = _bank.GetItem(deviceItem.Device.Predefine.FileSystemVersion.VariantName);
                                 if (varFileSystemVersion != null && varFileSystemVersion.Value != null)
@@ -542,7 +529,7 @@ namespace NUD
                                 }
                             }
                             break;
-                        case TagSignature.MAG_BKW:
+                        case TagSignature.LightSysAir:
                             {
                                 varFileSystemVersion = _bank.GetItem(deviceItem.Device.Predefine.FileSystemVersion.VariantName);
                                 if (varFileSystemVersion != null && varFileSystemVersion.Value != null)
@@ -610,9 +597,9 @@ namespace NUD
 
                 switch (deviceSignature)
                 {
-                    case TagSignature.AGILITY3:
-                    case TagSignature.AGILITY3GR:
-                    case TagSignature.AGILITY4GR:
+                    case TagSignature.RW132:
+                    case TagSignature.RW232:
+                    case TagSignature.RW332:
                         if (connectivity.GetType() == typeof(Direct))
                         {
                             _ralnotixLoggingClass.ApplLog.Debug(string.Format("Direct connectivity: baud rate = {0}, DialogResult = {1}",
@@ -704,16 +691,16 @@ namespace NUD
                 if (IsIScreen(current_dispwindow))
                 {
                     IScreen iScreen = (IScreen)current_dispwindow;
-                    tagOperationResult Result = tagOperationResult.OP_SUCCESS;
-                    List<VariantItem> Items = iScreen.GetItems(tagOperationDirection.DOWNLOAD, out Result);
+                    tagOperationResult Result = tagOperationResult.Success;
+                    List<VariantItem> Items = iScreen.GetItems(tagOperationDirection.Send, ref Result);
                     // The screen's sorting flag is copied onto the device for this transfer only.
                     // InitDoSorting runs after a successful transfer, but is skipped when GetItems
                     // fails.
                     bool bSorting = iScreen.Specific.bDoSorting;
                     deviceItem.Device.bDoSorting = bSorting;
-                    if (Result == tagOperationResult.OP_SUCCESS)
+                    if (Result == tagOperationResult.Success)
                     {
-                        SingleScreenTransfer(iScreen, tagOperationDirection.DOWNLOAD, Items, deviceItem.Device.Protocol, tagBundleDestination.EXTERNAL_COMM_MANAGEMENT, true);
+                        SingleScreenTransfer(iScreen, tagOperationDirection.Send, Items, deviceItem.Device.Protocol, tagBundleDestination.CommunicationInternal, true);
                         deviceItem.Device.InitDoSorting();
                     }
                 }
@@ -735,13 +722,13 @@ namespace NUD
                 if (IsIScreen(current_dispwindow))
                 {
                     IScreen iScreen = (IScreen)current_dispwindow;
-                    tagOperationResult Result = tagOperationResult.OP_SUCCESS;
-                    List<VariantItem> Items = iScreen.GetItems(tagOperationDirection.UPLOAD, out Result);
+                    tagOperationResult Result = tagOperationResult.Success;
+                    List<VariantItem> Items = iScreen.GetItems(tagOperationDirection.Receive, ref Result);
                     // Upload also requires at least one item, while download does not check the
                     // count.
-                    if (Result == tagOperationResult.OP_SUCCESS && Items.Count > 0)
+                    if (Result == tagOperationResult.Success && Items.Count > 0)
                     {
-                        SingleScreenTransfer(iScreen, tagOperationDirection.UPLOAD, Items, deviceItem.Device.Protocol, tagBundleDestination.EXTERNAL_COMM_MANAGEMENT, true);
+                        SingleScreenTransfer(iScreen, tagOperationDirection.Receive, Items, deviceItem.Device.Protocol, tagBundleDestination.CommunicationInternal, true);
                         deviceItem.Device.InitDoSorting();
                     }
                 }
@@ -844,11 +831,11 @@ namespace NUD
                 tagWindowIdentifier dispwindow_id = disp_window.Identifier;
                 // Only FRAME windows are refreshed. Other identifiers and _NON fall straight
                 // through to the bank save.
-                if (dispwindow_id != tagWindowIdentifier._NON)
+                if (dispwindow_id != tagWindowIdentifier.FrameOwnerWindow)
                 {
                     switch (dispwindow_id)
                     {
-                        case tagWindowIdentifier.FRAME:
+                        case tagWindowIdentifier.FrameOwnerWindow:
 
                             RefreshFrameWindow((ISave)disp_window);
 

@@ -8,31 +8,22 @@ using System.Reflection;
 using System.Xml.Serialization;
 using NUD.Properties;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Data.Licence;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.Data.Trend.Collector;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Application;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Wizards;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Events;
-using TeldaNix.Configuration.Forms.ToolBox;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security;
-using TeldaNix.Configuration.Forms.Alarms;
-using TeldaNix.Configuration.Forms.ReportForms;
-using TeldaNix.Configuration.Forms.Reports.Functionalities;
-using TeldaNix.Configuration.Forms.Reports;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.CoreLib;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Mail;
 using TeldaNix.Configuration.ZipLib;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -71,7 +62,7 @@ namespace NUD
                     else
                         _access_rights = _user.AccessRights;
                 }
-                AccessRights _rights = XMLE.FromXMLS(_access_rights) as AccessRights;
+                System.Xml.XmlNode _rights = XMLE.FromXMLS(_access_rights);
                 // Empty or unreadable rights fall back to a new AccessRights object, so
                 // AccessRights is never left null on a user found in the database.
                 if (_rights != null)
@@ -101,9 +92,9 @@ namespace NUD
         /// </summary>
         void EnabledDataTransfer(tagWindowStatus window_status)
         {
-            if (_comm_engine.GetStatus() == TeldaNix.Configuration.Engine.tagStatus.Operating)
+            if (_comm_engine.GetStatus() == TeldaNix.Configuration.Engine.tagStatus.Connected)
             {
-                ChangeSendReceiveNavigation(tagWindowStatus.Ready, null);
+                ChangeSendReceiveNavigation(tagWindowStatus.Operational, null);
             }
             else
             {
@@ -180,10 +171,10 @@ namespace NUD
                 TagSignature _tag_sig = (TagSignature)Enum.Parse(typeof(TagSignature), _curr_dev.Device.Signature);
                 switch (_tag_sig)
                 {
-                    case TagSignature.Agility:
-                    case TagSignature.WiComm:
-                    case TagSignature.WiLog:
-                        if(!_tree_nav.Online & LastError.Id == 30011)
+                    case TagSignature.RW132:
+                    case TagSignature.RW232:
+                    case TagSignature.RW332:
+                        if(!_tree_nav.Online & (int)LastError.Id == 30011)
                         {
                             _error_notifier.Enqueue(LastError);
                         }
@@ -202,14 +193,14 @@ namespace NUD
                 switch (_window.GetType().Name)
                 {
                     case "DiagnisticsWindow":
-                        if (LastError.Id == 30019 || LastError.Id == 30505)
+                        if ((int)LastError.Id == 30019 || (int)LastError.Id == 30505)
                         {
                             IScreen screen = (IScreen)_window;
                             if (screen != null)
                             {
                                 CommunicationPanelNotificationEventHandlerArgs eventArgs = new CommunicationPanelNotificationEventHandlerArgs();
-                                eventArgs.OperationType = tagOperationType.Diagnostic;
-                                eventArgs.PanelStatus = tagPanelStatus.Generic;
+                                eventArgs.OperationType = tagOperationType.SirenDiagnostic;
+                                eventArgs.PanelStatus = tagPanelStatus.Error;
                                 object[] objs = { screen, eventArgs.OperationType, eventArgs.PanelStatus, (List<object>)eventArgs.Arguments };
                                 // Completion is marshalled to the window's UI thread when it is
                                 // called from another thread.
@@ -229,14 +220,14 @@ namespace NUD
                         }
                         break;
                     case "IPWindow":
-                        if (LastError.Id == 30031 || LastError.Id == 30032 || LastError.Id == 30033)
+                        if ((int)LastError.Id == 30031 || (int)LastError.Id == 30032 || (int)LastError.Id == 30033)
                         {
                             IScreen screen = (IScreen)_window;
                             if (screen != null)
                             {
                                 CommunicationPanelNotificationEventHandlerArgs eventArgs = new CommunicationPanelNotificationEventHandlerArgs();
-                                eventArgs.OperationType = tagOperationType.Register;
-                                eventArgs.PanelStatus = tagPanelStatus.Generic;
+                                eventArgs.OperationType = tagOperationType.RFSerialNumberLearn;
+                                eventArgs.PanelStatus = tagPanelStatus.Error;
                                 object[] objs = { screen, eventArgs.OperationType, eventArgs.PanelStatus, (List<object>)eventArgs.Arguments };
                                 if (_window.InvokeRequired)
                                 {
@@ -273,26 +264,25 @@ namespace NUD
         {
             if (bundle == null)
             {
-                Registration _reg = screen.Populate(bank, true, tagPopulationDispatch.None);
+                Registration _reg = screen.Populate(bank, true, tagPopulationDispatch.Unknown);
                 AddRegistration(_reg);
             }
             else
             {
-                tagPopulationDispatch _dispatch_type = tagPopulationDispatch.None;
+                tagPopulationDispatch _dispatch_type = tagPopulationDispatch.Unknown;
                 switch (bundle.Direction)
                 {
-                    case tagOperationDirection.PanelToPcData:
-                    case tagOperationDirection.FromPanel:
-                        _dispatch_type = tagPopulationDispatch.Population;
+                    case tagOperationDirection.Receive:
+                        _dispatch_type = tagPopulationDispatch.Load;
                         break;
-                    case tagOperationDirection.PcToPanelData:
-                        _dispatch_type = tagPopulationDispatch.Upload;
+                    case tagOperationDirection.Send:
+                        _dispatch_type = tagPopulationDispatch.Receive;
                         break;
-                    case tagOperationDirection.PanelToPcAction:
-                        _dispatch_type = tagPopulationDispatch.Download;
+                    case tagOperationDirection.Capture:
+                        _dispatch_type = tagPopulationDispatch.Send;
                         break;
-                    case tagOperationDirection.PcToPanelAction:
-                        _dispatch_type = tagPopulationDispatch.Execute;
+                    case tagOperationDirection.SendTransaction:
+                        _dispatch_type = tagPopulationDispatch.RestoreDefaults;
                         break;
                 }
 
@@ -349,7 +339,7 @@ namespace NUD
                 DeviceItem _curr_dev = GetDevice();
 
                 TagSignature _tag_sig = (TagSignature)Enum.Parse(typeof(TagSignature), _curr_dev.Device.Signature);
-                if (_tag_sig != TagSignature.LightSys)
+                if (_tag_sig != TagSignature.RP432)
                     return;
 
                 VariantItem _fsVersion = _bank.GetItem(_curr_dev.Device.Predefine.FileSystemVersion.VariantName);
@@ -357,14 +347,14 @@ namespace NUD
                 // path applies. The check below treats 2.20 through 2.68 as inclusive bounds.
                 decimal _firmware_version = new CommandVersionValidation().ConvertLighsysVersionText2decimal(((object)_fsVersion.Value).ToString());
 
-                if (operation_type == tagOperationType.RemoteUpgradeFirmware)
+                if (operation_type == tagOperationType.RemoteUpgradeResault)
                 {
                     // The upgrade result arrives as the first argument. An empty list, or a first
                     // argument of another type, leaves the timer and the form state as they were.
                     if (arguments.Count > 0 && arguments[0].GetType() == typeof(tagRemoteUpgradeResault))
                         if ((tagRemoteUpgradeResault)arguments[0] == tagRemoteUpgradeResault.Success)
                         {
-                            if (_tag_sig == TagSignature.LightSys)
+                            if (_tag_sig == TagSignature.RP432)
                             {
                                 // The reset wait is only set up while UpgradeLightsysWithCmdReset
                                 // is still set. The flag is cleared at once, so a second success
@@ -383,7 +373,7 @@ namespace NUD
 
                                     if (GetSelectedDeviceConnectivity().GetType() == typeof(TeldaNix.Configuration.Data.Connectivity.IP))
                                     {
-                                        TeldaNix.Configuration.Data.Connectivity.IP _ip = _communication_manager.GetConnection(tagConnectionType.IP) as TeldaNix.Configuration.Data.Connectivity.IP;
+                                        TeldaNix.Configuration.Data.Connectivity.IP _ip = _communication_manager.GetConnection(tagConnectionType.TCPIP) as TeldaNix.Configuration.Data.Connectivity.IP;
                                         // An IP connection in tunneling mode gets a longer wait of
                                         // 3 * 60 * 1000 = 180000 ms.
                                         if (_ip.IsTunnelingMode)  // tunneling mode
@@ -396,7 +386,7 @@ namespace NUD
 
                                     // The timer handler reads this status to know it is waiting
                                     // for the panel to finish the reset command.
-                                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.WaitingCmdReset;
+                                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.Start;
 
                                     _ralnotixLoggingClass.ApplLog.Debug(String.Format("Panel remote upgrade - file system = {0} - Enabled timer - wait 2 min (Modem - 4 min) until panel finished CmdReset command", _firmware_version), FunctionName(MethodInfo.GetCurrentMethod().Name));
                                     ExMessageBox _progress_msg_box = new ExMessageBox(Resources.LIGHTSYS_FIRMWARE_CMD_RESET_PROGRESS_TEXT, Resources.APP_TITLE, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, false);
@@ -428,7 +418,7 @@ namespace NUD
                                 String _upgradefilename = _bank.GetItem(CommandsText.GetUpgradeFileName).Value.ToString();
                                 _ralnotixLoggingClass.ApplLog.Debug(String.Format("Panel remote upgrade- send WUFILE = {0} command to pannel", _upgradefilename), FunctionName(MethodInfo.GetCurrentMethod().Name));
                                 _comm_engine.OperationPanelUpgradeResetFileName(Guid.Empty, _upgradefilename);
-                                PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.WaitingResetFileName;
+                                PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.Start;
                                 timerPanelRemoteUpgrade.Interval = 20 * 1000;
                                 timerPanelRemoteUpgrade.Enabled = true;
                             }
@@ -500,8 +490,8 @@ namespace NUD
             switch (status)
             {
                 case tagConnectStatus.Connected:
-                case tagConnectStatus.Disconnected:
-                case tagConnectStatus.Aborted:
+                case tagConnectStatus.Error:
+                case tagConnectStatus.NoResponse:
                     DisconnectComEngine();
                     break;
                 default:
@@ -526,7 +516,7 @@ namespace NUD
                     {
                         AddVariantItemsToVerifyDeviceBank(bundle.Items);
 
-                        List<VariantItem> _verify_items_panel = _screen.GetItems(tagOperationDirection.PcToPanelAction);
+                        List<VariantItem> _verify_items_panel = _screen.GetItems(tagOperationDirection.SendTransaction);
                         AddVariantItemsToVerifyScreenBank(_verify_items_panel);
 
                         List<String> differenceScreenVerification = GetDifferenceScreenVerification(id);
@@ -603,7 +593,7 @@ namespace NUD
                     // screen and is bound to online data.
                     IWindowIdentifier _iwid = (IWindowIdentifier)_window;
                     if (_iwid != null 
-                        && _iwid.Identifier == tagWindowIdentifier.SystemStatus
+                        && _iwid.Identifier == tagWindowIdentifier.FrameOwnerWindow
                         && _window != null
                         && ((IScreen)_window).OnlineBinding == true)
                     {
@@ -620,20 +610,18 @@ namespace NUD
                     DeviceItem _curr_dev = GetDevice();
                     switch ((TagSignature)Enum.Parse(typeof(TagSignature), _curr_dev.Device.Signature))
                     {
-                        case TagSignature.Agility:
-                        case TagSignature.WiComm:
-                        case TagSignature.WiLog:
+                        case TagSignature.RW132:
+                        case TagSignature.RW232:
+                        case TagSignature.RW332:
                             if (MatchedTOCurrenScreen(screen))
                             {
                                 RefreshCurrenScreen();
                             }
                             break;
-                        case TagSignature.LightSys:
+                        case TagSignature.RP432:
                             RefreshAllScreen(false, screen);
                             break;
-                        case TagSignature.Agility3:
-                        case TagSignature.LightSysPlus:
-                        case TagSignature.LightSys2:
+                        case TagSignature.RP432MP:
                             RefreshAllScreen(false, screen);
                             break;
                         default:
@@ -665,15 +653,13 @@ namespace NUD
                     TagSignature _tag_sig = (TagSignature)Enum.Parse(typeof(TagSignature), _curr_dev.Device.Signature);
                     switch (_tag_sig)
                     {
-                        case TagSignature.Agility:
-                        case TagSignature.WiComm:
-                        case TagSignature.WiLog:
+                        case TagSignature.RW132:
+                        case TagSignature.RW232:
+                        case TagSignature.RW332:
                             _verison = _cmd_version_validtion.ConvertAgilityVersionText2decimal(viVersion.Value.ToString());
                             break;
-                        case TagSignature.LightSys:
-                        case TagSignature.Agility3:
-                        case TagSignature.LightSysPlus:
-                        case TagSignature.LightSys2:
+                        case TagSignature.RP432:
+                        case TagSignature.RP432MP:
                             if (viVersion.Value != null)
                             {
                                 _verison = _cmd_version_validtion.ConvertLighsysVersionText2decimal(viVersion.Value.ToString());
@@ -713,7 +699,7 @@ namespace NUD
                 if (bundle.Exists(deviceItem.Device.Predefine.DeviceSerialNumber.VariantName))
                 {
                     VariantItem bundleItem = bundle.GetItem(deviceItem.Device.Predefine.DeviceSerialNumber.VariantName);
-                    if (bundleItem.Status == tagVariantStatus.CRCSucessful)
+                    if (bundleItem.Status == tagVariantStatus.Success)
                     {
                         String sn_from_panel = bundleItem.Value.ToString();
                         VariantItem _item = _bank.GetItem(deviceItem.Device.Predefine.DeviceSerialNumber.VariantName);
@@ -790,17 +776,15 @@ namespace NUD
                     TagSignature _tag_sig = (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature);
                     switch (_tag_sig)
                     {
-                        case TagSignature.Agility:
-                        case TagSignature.WiComm:
-                        case TagSignature.WiLog:
+                        case TagSignature.RW132:
+                        case TagSignature.RW232:
+                        case TagSignature.RW332:
                             // Agility, WiComm and WiLog panels carry their version in the
                             // signature item itself.
                             _fs_item = bundle.GetItem(deviceItem.Device.Predefine.Signature.VariantName);
                             break;
-                        case TagSignature.LightSys:
-                        case TagSignature.Agility3:
-                        case TagSignature.LightSysPlus:
-                        case TagSignature.LightSys2:
+                        case TagSignature.RP432:
+                        case TagSignature.RP432MP:
                             // LightSys-family panels report the file system version as a separate
                             // item. When it is absent, a placeholder with value 0 is used and a
                             // warning is logged.
@@ -822,7 +806,7 @@ namespace NUD
 
                     // The signature is compared only when the version item passed its CRC check.
                     // In every other case the result stays false.
-                    if (_fs_item != null && _fs_item.Value != null && _fs_item.Status == tagVariantStatus.CRCSucessful)
+                    if (_fs_item != null && _fs_item.Value != null && _fs_item.Status == tagVariantStatus.Success)
                     {
                         SetDeviceVersionInScreens(_fs_item);
                         VariantItem sig_item = bundle.GetItem(deviceItem.Device.Predefine.Signature.VariantName);

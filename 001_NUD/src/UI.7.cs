@@ -15,7 +15,6 @@ using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using GlacialTreeList;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
@@ -50,7 +49,7 @@ namespace NUD
                 {
                     var panelCustId = bundle.GetItem(deviceItem.Device.Predefine.Customer.VariantName);
                     
-                    if (panelCustId.Status == tagVariantStatus.Ok)
+                    if (panelCustId.Status == tagVariantStatus.Success)
                     {
                         var panelCustIdString = serializeTypeConvert.ToString(panelCustId.Value);
 
@@ -76,14 +75,14 @@ namespace NUD
                             // over a Direct link. The LightSYS Plus signatures pass only from
                             // device version 3.03000005 over Direct or IP. All other cases ask the
                             // user.
-                            if ((signature == TagSignature.PROSYS_PLUS.ToString() ||
-                                signature == TagSignature.ProsysPlus_GSM.ToString() ||
-                                signature == TagSignature.ProsysPlus_TCP.ToString() ||
-                                signature == TagSignature.ProsysPlus_USB.ToString() ||
-                                signature == TagSignature.LIGHTSYS.ToString()) &&
+                            if ((signature == TagSignature.RP512.ToString() ||
+                                signature == TagSignature.RP512.ToString() ||
+                                signature == TagSignature.RP512.ToString() ||
+                                signature == TagSignature.RP512.ToString() ||
+                                signature == TagSignature.RP432.ToString()) &&
                                 currentDevice.GetType() == typeof(Direct) ||
-                                (signature == TagSignature.LIGHTSYS_PLUS_USB.ToString() ||
-                                signature == TagSignature.LIGHTSYS_PLUS_TCP.ToString()) &&
+                                (signature == TagSignature.RP432MP.ToString() ||
+                                signature == TagSignature.RP432MP.ToString()) &&
                                 (devVer >= 3.03000005m &&
                                 (currentDevice.GetType() == typeof(Direct) ||
                                 currentDevice.GetType() == typeof(IP))))
@@ -154,7 +153,7 @@ namespace NUD
             try
             {
                 JoinAudit(TagAuditAction.Connect);
-                FireDeviceConnectedNotifyEvent(tagConnectStatus.CONNECT_STATUS_ONLINE);
+                FireDeviceConnectedNotifyEvent(tagConnectStatus.Connected);
 
                 DeviceItem di = GetDevice();
                 ClientItem ci = GetClientCopy();
@@ -183,7 +182,7 @@ namespace NUD
                                 {
                                     //If current device is ProsysPlus, then we will check the PanelLicense value
                                     //in panel to know the zone, output, KP and Vac partition quantity.
-                                    if(di.Device.Signature == TagSignature.PROSYS_PLUS.ToString())
+                                    if(di.Device.Signature == TagSignature.RP512.ToString())
                                     {
                                         // This runs first so that the client's quantities match
                                         // the panel licence before the partitions are validated
@@ -208,7 +207,7 @@ namespace NUD
                                         }
                                     }
 
-                                    if (di.Device.Signature == TagSignature.LIGHTSYS.ToString())
+                                    if (di.Device.Signature == TagSignature.RP432.ToString())
                                     {
                                         //Verificamos el tipo de LightSYS (LightSYS+ o LightSYS), luego actualizamos
                                         //los defaults dependiendo del tipo de LightSYS
@@ -220,15 +219,15 @@ namespace NUD
                                         }
                                     }
 
-                                    if (di.Device.Signature == TagSignature.LIGHTSYS_PLUS_USB.ToString())
+                                    if (di.Device.Signature == TagSignature.RP432MP.ToString())
                                     {
                                         UpdateZoneExpanderQuantity(di, bundle);
                                         UpdateOuputExpanderQuantity(di, bundle);
                                     }
                                   
                                     // It is just for LightSys Plus
-                                    if (di.Device.Signature == TagSignature.LIGHTSYS_PLUS_USB.ToString() ||
-                                        di.Device.Signature == TagSignature.LIGHTSYS_PLUS_TCP.ToString())
+                                    if (di.Device.Signature == TagSignature.RP432MP.ToString() ||
+                                        di.Device.Signature == TagSignature.RP432MP.ToString())
                                     {
                                         // Verify panel labels support 16/32 chars per label
                                         if (res)
@@ -297,7 +296,7 @@ namespace NUD
                 {
                     // Zone status reporting on the panel is switched on only for devices where
                     // this read check passes.
-                    if (CheckSetPanelZoneStatusesOffOrOn(di, tagOperationDirection.Read, tagBundleDestination.Bank))
+                    if (CheckSetPanelZoneStatusesOffOrOn(di, tagOperationDirection.Receive, tagBundleDestination.Screen))
                     {
                         _comm_engine.SetPanelStatusesOffOrOn(TeldaNix.Configuration.Data.Device.CommandsText.SetPanelStatusesOn);
                     }
@@ -323,7 +322,7 @@ namespace NUD
 
                     // The supported-device check runs last, once the UI is already in the online
                     // state.
-                    if (di.Device.Signature == TagSignature.LIGHTSYS_PLUS_USB.ToString())
+                    if (di.Device.Signature == TagSignature.RP432MP.ToString())
                     {
                         CheckLightsysPlusSupportDevices(false);
                     }
@@ -539,7 +538,7 @@ namespace NUD
         {
             try
             {
-                var di = GetDevice(TagSignature.LIGHTSYS.ToString());
+                var di = GetDevice(TagSignature.RP432.ToString());
                 if(isLoadClient)
                 {
                     SetDefaultValuesAccordingToLightsysPanelType("OUSER", di.Device.Panel.Quantities.Outputs);
@@ -580,20 +579,20 @@ namespace NUD
                     var variant = _bank.Items.Find(it => it.VariantName == commandName);
                     if(variant != null)
                     {
-                        if (di.Device.Panel.key == TagLigthsysType.LightsysPlus.ToString())
+                        if (di.Device.Panel.key == TagLigthsysType.RP432_50.ToString())
                         {
                             cmdDefaults.UpdateSpecialDefaults(variant.VariantName, lightsysDefault.ToString().Substring(0, 4));
                             // The bank value is padded before being cut, so a short value like "1"
                             // becomes "1000" instead of throwing.
                             variant.Value = variant.Value.ToString().PadRight(4, '0').Substring(0, 4);
                         }
-                        else if (di.Device.Panel.key == TagLigthsysType.Lightsys.ToString())
+                        else if (di.Device.Panel.key == TagLigthsysType.RP432_32.ToString())
                         {
                             cmdDefaults.UpdateSpecialDefaults(variant.VariantName, lightsysDefault.ToString().PadRight(8, '0'));
                             variant.Value = variant.Value.ToString().PadRight(8, '0');
                         }
                         // The adjusted variant is marked Ok before being added back to the bank.
-                        variant.Status = tagVariantStatus.Ok;
+                        variant.Status = tagVariantStatus.Success;
 
                         AddVariantItemToBank(variant);
                     }
@@ -601,11 +600,11 @@ namespace NUD
                     {
                         // With no bank variant, only the default is changed, so later reads get
                         // the right length.
-                        if (di.Device.Panel.key == TagLigthsysType.LightsysPlus.ToString())
+                        if (di.Device.Panel.key == TagLigthsysType.RP432_50.ToString())
                         {
                             cmdDefaults.UpdateSpecialDefaults(commandName, lightsysDefault.ToString().Substring(0, 4));
                         }
-                        else if (di.Device.Panel.key == TagLigthsysType.Lightsys.ToString())
+                        else if (di.Device.Panel.key == TagLigthsysType.RP432_32.ToString())
                         {
                             cmdDefaults.UpdateSpecialDefaults(commandName, lightsysDefault.ToString().PadRight(8, '0'));
                         }  
@@ -626,7 +625,7 @@ namespace NUD
         {
             try
             {
-                var di = GetDevice(TagSignature.LIGHTSYS.ToString());
+                var di = GetDevice(TagSignature.RP432.ToString());
                 CommandDefaults cmdDefaults = di._CommandDefaults;
 
                 for (int x = 0; x < quantities; x++)
@@ -635,11 +634,11 @@ namespace NUD
 
                     var variant = cmdDefaults.GetValue(commandName, _bank);
 
-                    if (di.Device.Panel.key == TagLigthsysType.LightsysPlus.ToString())
+                    if (di.Device.Panel.key == TagLigthsysType.RP432_50.ToString())
                     {
                         cmdDefaults.UpdateSpecialDefaults(commandName, variant.ToString().Substring(0, 4));
                     }
-                    else if (di.Device.Panel.key == TagLigthsysType.Lightsys.ToString())
+                    else if (di.Device.Panel.key == TagLigthsysType.RP432_32.ToString())
                     {
                         cmdDefaults.UpdateSpecialDefaults(commandName, variant.ToString().PadRight(8, '0'));
                     }
@@ -687,8 +686,8 @@ namespace NUD
         private Bundle GenerateDisconnectBundle()
         {
             Bundle bundle = new Bundle();
-            bundle.Direction = tagOperationDirection.Read;
-            bundle.Destination = tagBundleDestination.Drop;
+            bundle.Direction = tagOperationDirection.Receive;
+            bundle.Destination = tagBundleDestination.Disconnect;
             return bundle;
         }
         #endregion
@@ -703,8 +702,8 @@ namespace NUD
         {
             DeviceItem di = GetDevice();             
             Bundle ret = new Bundle();
-            ret.Direction = tagOperationDirection.Read;
-            ret.Destination = tagBundleDestination.Nrf;
+            ret.Direction = tagOperationDirection.Receive;
+            ret.Destination = tagBundleDestination.CommunicationInternal;
 
             foreach (string d in di.Device.ExtraBundling.ConnectList)
             {
@@ -856,29 +855,29 @@ namespace NUD
 
                 switch (ci.Connectivity)
                 {
-                    case tagConnectionType.CONNECT_TYPE_DIRECT:
+                    case tagConnectionType.Direct:
 
                         if (_logged_user.AccessRights.Connect.AllowDirect)
                         {
-                            connectivity = (Direct)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_DIRECT);
+                            connectivity = (Direct)_communication_manager.GetConnection(tagConnectionType.Direct);
                         }
                         break;
 
-                    case tagConnectionType.CONNECT_TYPE_GSM:
+                    case tagConnectionType.GSM:
 
                         if (_logged_user.AccessRights.Connect.AllowGSM)
                         {
-                            GSM gsm = (GSM)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_GSM);
+                            GSM gsm = (GSM)_communication_manager.GetConnection(tagConnectionType.GSM);
                             gsm.Phone = ci.Parameters.GSMDataPhoneNumber;
                             connectivity = gsm;
                         }
                         break;
 
-                    case tagConnectionType.CONNECT_TYPE_MODEM:
+                    case tagConnectionType.Modem:
 
                         if (_logged_user.AccessRights.Connect.AllowPSTN)
                         {
-                            Modem pstn = (Modem)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_MODEM);
+                            Modem pstn = (Modem)_communication_manager.GetConnection(tagConnectionType.Modem);
                             pstn.Phone = ci.Parameters.ModemPhone;
                             pstn.AnswerMachineEnabled = ci.Parameters.AnswerMachineEnabled;
                             pstn.PauseDialling = ci.Parameters.PauseDialling;
@@ -886,11 +885,11 @@ namespace NUD
                         }
                         break;
 
-                    case tagConnectionType.CONNECT_TYPE_TCPIP:
+                    case tagConnectionType.TCPIP:
 
                         if (_logged_user.AccessRights.Connect.AllowIP)
                         {
-                            IP ip = (IP)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_TCPIP);
+                            IP ip = (IP)_communication_manager.GetConnection(tagConnectionType.TCPIP);
                             ip.Host = ci.Parameters.TCPIPHost;
                             ip.TCPPort = ci.Parameters.TCPIPPort;
                             // TCP/IP and Cloud share the same IP connection object. This case
@@ -903,11 +902,11 @@ namespace NUD
                         }
                         break;
 
-                    case tagConnectionType.CONNECT_TYPE_CLOUD:
+                    case tagConnectionType.CloudTCPIP:
 
                         if (_logged_user.AccessRights.Connect.AllowIP)
                         {
-                            IP ip = (IP)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_TCPIP);
+                            IP ip = (IP)_communication_manager.GetConnection(tagConnectionType.TCPIP);
                             // The current TCP port is saved in tmpTCPPort before the cloud port
                             // replaces it.
                             ip.tmpTCPPort = ip.TCPPort;
@@ -923,19 +922,19 @@ namespace NUD
                         }
                         break;
 
-                    case tagConnectionType.CONNECT_TYPE_GPRS:
+                    case tagConnectionType.GPRS:
 
                         //Expansor de GSX
                         if (_logged_user.AccessRights.Connect.AllowIP)
                         {
-                            connectivity = (GPRS)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_GPRS);                          
-                            SMS sms = (SMS)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_SMS);
+                            connectivity = (GPRS)_communication_manager.GetConnection(tagConnectionType.GPRS);                          
+                            SMS sms = (SMS)_communication_manager.GetConnection(tagConnectionType.SMS);
 
                             // For inbound links over Ethernet, the GPRS connection takes its local
                             // address and port from the TCP/IP settings.
                             if (sms.bCSInboundConnByEthernet)
                             {
-                                IP ip = (IP)_communication_manager.GetConnection(tagConnectionType.CONNECT_TYPE_TCPIP);
+                                IP ip = (IP)_communication_manager.GetConnection(tagConnectionType.TCPIP);
                                 ((GPRS)connectivity).LocalIP = ip.Host;
                                 ((GPRS)connectivity).TCPPort = ip.TCPPort;
                             }
@@ -957,7 +956,7 @@ namespace NUD
         public bool SMSEngineValid()
         {
             bool res = false;
-            SMS connection = (SMS)_communication_manager.GetConnection( tagConnectionType.CONNECT_TYPE_SMS );
+            SMS connection = (SMS)_communication_manager.GetConnection( tagConnectionType.SMS );
             if (connection != null && connection.PortName != Properties.Resources.TEXT_NOT_IN_USE)
             {
                 res = true; 

@@ -3,40 +3,27 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using NUD.Forms;
 using TeldaNix.Configuration.BaseClass;
 using System.Threading;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Interfaces;
 using System.Reflection;
 using System.Drawing.Imaging;
 using System.Diagnostics;
 using TeldaNix.Configuration.Forms.Dialogs;
 using NUD.Globals;
 using TeldaNix.Configuration.Forms.Controls;
-using ConfigurationCoreLib;
 using System.Reflection.Emit;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Engine;
 using DatabaseInterface;
-using RalnotixLogicAgilityAPI.LogicAgilityAPI;
-using NUD.COMPONENTS.PROCESSOR.PACKAGE;
-using TeldaNix.Configuration.Engine.Error.Errors;
 using TeldaNix.Configuration.Data.Error;
-using NUD.Globals.Reports;
 using System.Security.Permissions;
 using TeldaNix.Configuration.Data.Device;
 using System.Net.Sockets;
-using RalnotixAgility.ConnectionAPIs.GPRSConfiguration;
-using RalnotixConfiguration.GPRSProvider;
 using NUD.Properties;
 using System.Data.OleDb;
-using CommunicationPackage.CommunicationClasses;
-using CommunicationPackage.Enums.Setup;
-using DatabaseInterface.Settings.GPRSConfiguration;
-using DatabaseInterface.Settings.GPRSConfiguration.GPRSProviders;
 using tagAgilityError = TeldaNix.Configuration.Engine.Error.Errors.GeneralErrorObj.tagAgilityError;
 
 
@@ -223,13 +210,13 @@ namespace NUD
                 switch (engine_status)
                 {
                     // If the engine is open, a toggle disconnects it.
-                    case tagStatus.Open:
+                    case tagStatus.Connected:
                         pictureBoxOnline.Image = Properties.Resources.Connecting24x24_green_led;
                         toolStripSplitButtonConnectToggle.Image = Properties.Resources.disconnect_2;
                         GUI.WaitProcess();
                         DisconnectComEngine();
                         break;
-                    case tagStatus.Closed:
+                    case tagStatus.Disconnected:
                         {
                             var connectivity = GetSelectedDeviceConnectivity();
                             var device_item = GetDevice();
@@ -327,9 +314,7 @@ namespace NUD
                                             device_item.Device.Signature);
                                         switch (tmpSig)
                                         {
-                                            case TagSignature.Lightsys: //Lightsys is closing the dialog - bypass this.
-                                            case TagSignature.LightsysT: //Lightsys is closing the dialog - bypass this.
-                                            case TagSignature.Lightsys2:
+                                            case TagSignature.RP432: //Lightsys is closing the dialog - bypass this.
                                                 //Lightsys is closing the direct dialog - when direct connection - bypass this
                                                 if (connectivity.GetType() == typeof(TeldaNix.Configuration.Data.Connectivity.Direct))
                                                 {
@@ -423,7 +408,7 @@ namespace NUD
                            
                             // A remote upgrade runs only when one was requested, the engine
                             // opened, and the device dialog returned OK.
-                            if (PanelRemoteUpgradeStatus == tagPanelRemoteUpgradeStatus.Init
+                            if (PanelRemoteUpgradeStatus == tagPanelRemoteUpgradeStatus.Start
                                 && connect == 0
                                 && dr_gprs_sms == DialogResult.OK)
                             {
@@ -439,8 +424,8 @@ namespace NUD
                                 VariantItem vFileName = _bank.GetItem(TeldaNix.Configuration.Data.Device.CommandsText.GetUpgradeFileName);
 
                                 b.Add(vFileName);
-                                b.Direction = tagOperationDirection.Write;
-                                b.Destination = tagBundleDestination.GPRS_SMS;
+                                b.Direction = tagOperationDirection.Send;
+                                b.Destination = tagBundleDestination.CommunicationInternal;
                                 _comm_engine.DataTransfer(b);
                                 _ralnotixLoggingClass.ApplLog.Debug(string.Format("Panel remote upgrade- send {0} = {1} command to pannel"
                                     , TeldaNix.Configuration.Data.Device.CommandsText.GetUpgradeFileName, vFileName.Value), FunctionName(MethodInfo.GetCurrentMethod().Name));
@@ -452,8 +437,8 @@ namespace NUD
                                 string RemoughCmd = UpgradeIP ? device_item.Device.Predefine.RemoteUpgradeIP.VariantName : device_item.Device.Predefine.RemoteUpgradeGPRS.VariantName;
 
                                 Bundle UpgradeFirmware = new Bundle();
-                                UpgradeFirmware.Destination = tagBundleDestination.GPRS_SMS;
-                                UpgradeFirmware.Direction = tagOperationDirection.Comm;
+                                UpgradeFirmware.Destination = tagBundleDestination.CommunicationInternal;
+                                UpgradeFirmware.Direction = tagOperationDirection.SendTransaction;
                                 VariantItem UpgradeItem = new VariantItem();
                                 UpgradeItem.VariantName = RemoughCmd;
                                 UpgradeItem.Value = "15550100000";
@@ -465,9 +450,9 @@ namespace NUD
                                 // Hands control to the timer, which starts in the WaitInMs state
                                 // with a 2 second interval.
                                 timerPanelRemoteUpgrade.Interval = 2000;
-                                PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.WaitInMs;
+                                PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.Start;
                             }
-                            else if (PanelRemoteUpgradeStatus == tagPanelRemoteUpgradeStatus.Init)
+                            else if (PanelRemoteUpgradeStatus == tagPanelRemoteUpgradeStatus.Start)
                             {
                                 // A requested upgrade that failed to connect records why: Abort
                                 // means a connect error, Cancel means the SMS or dialog was
@@ -475,12 +460,12 @@ namespace NUD
                                 // picks up the result.
                                 if (dr_gprs_sms == DialogResult.Abort)
                                 {
-                                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.ConnectError;
+                                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.Failed;
                                 }
                                 else
                                     if (dr_gprs_sms == DialogResult.Cancel)
                                     {
-                                        PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.SMSCancel;
+                                        PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.CancelByUser;
                                     }
                                     else
                                     {
@@ -503,11 +488,11 @@ namespace NUD
                                 // Lightsys-family panels qualify only on a direct link.
                                 // Lightsys2NG and Spectra need firmware 3.03000005 or later and a
                                 // direct or IP link.
-                                if ((((tmpSig == TagSignature.Lightsys) || (tmpSig == TagSignature.LightSysWL)
-                                    || (tmpSig == TagSignature.LightsysT) || (tmpSig == TagSignature.Lightsys2) || (tmpSig == TagSignature.Lightsys2T))
+                                if ((((tmpSig == TagSignature.RP432) || (tmpSig == TagSignature.RP432)
+                                    || (tmpSig == TagSignature.RP432) || (tmpSig == TagSignature.RP432) || (tmpSig == TagSignature.RP432))
                                     && (connectivity.GetType() == typeof(TeldaNix.Configuration.Data.Connectivity.Direct)))
                                     ||
-                                    (((tmpSig == TagSignature.Lightsys2NG) || (tmpSig == TagSignature.Spectra))
+                                    (((tmpSig == TagSignature.RP432MP) || (tmpSig == TagSignature.RP512))
                                     && (DevVersion >= 3.03000005m )
                                     && (((connectivity.GetType() == typeof(TeldaNix.Configuration.Data.Connectivity.Direct)) ||
                                     (connectivity.GetType() == typeof(TeldaNix.Configuration.Data.Connectivity.IP))))))
@@ -524,7 +509,7 @@ namespace NUD
                             EnabledActivitiesScreensAfterConnecting(dr_gprs_sms);
                         }
                         break;
-                    case tagStatus.Initializing:
+                    case tagStatus.Paused:
                         // The Initializing state only stops the elapsed-time timer.
                         timerElapsedConnectTime.Enabled = false;
                         break;
@@ -553,7 +538,7 @@ namespace NUD
                             // Only the General window with online binding is re-enabled. It
                             // follows this form's Enabled state, and the last screen is fired
                             // again only when enabled.
-                            if (identifiable.Identifier == tagWindowIdentifier.General && ((IScreen)window).OnlineBinding) //Dirty logic for identify the
+                            if (identifiable.Identifier == tagWindowIdentifier.FrameOwnerWindow && ((IScreen)window).OnlineBinding) //Dirty logic for identify the
                             // account information window binding
                             {
                                  window.Enabled = Enabled;
@@ -596,8 +581,8 @@ namespace NUD
                     communicationVariantItemsList.Add(communicationVariantItemCustomerDefault);
 
                     Bundle bundle = new Bundle();
-                    bundle.Direction = tagOperationDirection.Write;
-                    bundle.Destination = tagBundleDestination.Panel;
+                    bundle.Direction = tagOperationDirection.Send;
+                    bundle.Destination = tagBundleDestination.Screen;
                     // Sorting is off so the items go out in order: customer type, then language,
                     // then the default command.
                     bundle.Sorting = false;
@@ -622,25 +607,25 @@ namespace NUD
         private tagErrorId NotifyConnectivityError(tagAgilityError connect)
         {
             // Engine errors that no case matches, including 999, map to the unknown device error.
-            tagErrorId err_code = (tagErrorId)Globals.Errors.DEVICE_UNKNOWN_ERROR_ID;
+            tagErrorId err_code = tagErrorId.Unknown;
             try
             {
                 switch (connect)
                 {
-                    case tagAgilityError.Error_Communication_Engine_General_Error:
-                        err_code = (tagErrorId)Globals.Errors.ERROR_ID_SERIAL_COM_PORT_BUSY;
+                    case tagAgilityError.SystemGeneralError:
+                        err_code = tagErrorId.Engine_DeviceGeneralError;
                         break;
-                    case tagAgilityError.Com_err_usb_open:
-                        err_code = (tagErrorId)Globals.Errors.ERROR_ID_USB_ERROR;
+                    case tagAgilityError.CouldNotOpenDirectPort:
+                        err_code = tagErrorId.Engine_OpenFailed;
                         break;
-                    case tagAgilityError.Com_err_com_open:
-                        err_code = (tagErrorId)Globals.Errors.ERROR_ID_SERIAL_COM_PORT_NOT_FOUND;
+                    case tagAgilityError.DirectPortNumberNotValid:
+                        err_code = tagErrorId.Engine_DeviceWriteError;
                         break;
-                    case tagAgilityError.Com_err_communication:
-                        err_code = (tagErrorId)Globals.Errors.ERROR_ID_NO_PANEL_FOR_DEVICE;
+                    case tagAgilityError.PanelNotResponding:
+                        err_code = tagErrorId.Engine_Timeout;
                         break;
-                    case tagAgilityError.Com_err_not_supported:
-                        err_code = (tagErrorId)Globals.Errors.ERROR_ID_ENGINE_COMMUNICATION_NOT_SUPPORTED;
+                    case tagAgilityError.CommandNotSupported:
+                        err_code = tagErrorId.Device_CommandNotSupported;
                         break;
                 }
             }
@@ -709,9 +694,9 @@ namespace NUD
                         GUISyncExecuteComplied(screen, e.OperationType, e.PanelStatus, (List<object>)e.Arguments);
                     }
                 }
-                else if (e.OperationType == tagOperationType.TX_RF_PSS_TEST_MODE)
+                else if (e.OperationType == tagOperationType.IntegrationTesting)
                 {
-                    ixnezo.ExecuteComplied(tagOperationType.TX_RF_PSS_TEST_MODE, e.PanelStatus, (List<object>)e.Arguments);
+                    ixnezo.ExecuteComplied(tagOperationType.IntegrationTesting, e.PanelStatus, (List<object>)e.Arguments);
                 }
                 else
                 {

@@ -1,18 +1,9 @@
-using BatchControlLib;
-using InputSimulatorStandard;
-using InputSimulatorStandard.Native;
-using Microsoft.Reporting.WinForms;
 using Microsoft.Win32;
 using Microsoft.Win32.SafeHandles;
-using Plugins;
-using Plugins.Nokia_300CA;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.BaseControls;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.DataProcessors;
 using TeldaNix.Configuration.Engine;
-using IxnerixGroup.Configuration.Remote;
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
@@ -24,11 +15,8 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using System.ServiceModel.Channels;
-using System.ServiceModel.Security;
 using System.Web;
 using System.Windows.Forms;
-using System.Windows.Media.TextFormatting;
 using System.Xml.Serialization;
 
 namespace NUD
@@ -57,7 +45,7 @@ namespace NUD
                 // These defaults are set before the type test, so every branch that posts,
                 // including the empty PanelInProgArgs one, sends a done item with an empty group
                 // signature.
-                vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                 vi.GroupSignature = String.Empty;
 
                 // This is an exact type comparison, so a subclass of a listed type does not match
@@ -285,7 +273,7 @@ namespace NUD
 
             // During RF learning the first argument is already the VariantItem to show. For every
             // other operation it is a DropDownItem whose Text is the bank key to look up.
-            if (cpnArg.OperationType == TeldaNix.Configuration.Common.tagOperationType.oper_RF_Learn)
+            if (cpnArg.OperationType == TeldaNix.Configuration.Common.tagOperationType.RFAutomaticLearn)
             {
                 // Only element 0 is read. An empty argument list throws
                 // ArgumentOutOfRangeException here and on the DropDownItem path.
@@ -320,7 +308,7 @@ namespace NUD
 
                     TeldaNix.Configuration.Data.Device.VariantItem vi = new TeldaNix.Configuration.Data.Device.VariantItem();
 
-                    vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                    vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     vi.GroupSignature = String.Empty;
                     vi.VariantName = pv.VariantName;
                     // Value carries the version exactly as the panel reported it, with no
@@ -355,7 +343,7 @@ namespace NUD
 
                     TeldaNix.Configuration.Data.Device.VariantItem vi = new TeldaNix.Configuration.Data.Device.VariantItem();
 
-                    vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                    vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     vi.GroupSignature = String.Empty;
                     vi.VariantName = pv.VariantName;
                     vi.Value = pv.CustomerType;
@@ -386,7 +374,7 @@ namespace NUD
 
                     TeldaNix.Configuration.Data.Device.VariantItem vi = new TeldaNix.Configuration.Data.Device.VariantItem();
 
-                    vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                    vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     vi.GroupSignature = String.Empty;
                     vi.VariantName = pv.VariantName;
                     vi.Value = pv.FileSystemVersion;
@@ -408,13 +396,13 @@ namespace NUD
                     {
                         // For Lt2 and Lte3 _fileSystemVersion is not touched, so it keeps whatever
                         // value it had before.
-                        case TeldaNix.Configuration.Data.Device.TagSignature.Lt2:
-                        case TeldaNix.Configuration.Data.Device.TagSignature.Lte3:
+                        case TeldaNix.Configuration.Data.Device.TagSignature.RP432:
+                        case TeldaNix.Configuration.Data.Device.TagSignature.RP432MP:
                             break;
-                        case TeldaNix.Configuration.Data.Device.TagSignature.Wt2:
-                        case TeldaNix.Configuration.Data.Device.TagSignature.Wte3:
-                        case TeldaNix.Configuration.Data.Device.TagSignature.Wmi3:
-                        case TeldaNix.Configuration.Data.Device.TagSignature.Wwt3:
+                        case TeldaNix.Configuration.Data.Device.TagSignature.RW232:
+                        case TeldaNix.Configuration.Data.Device.TagSignature.RW332:
+                        case TeldaNix.Configuration.Data.Device.TagSignature.RW132:
+                        case TeldaNix.Configuration.Data.Device.TagSignature.LightSysAir:
                             // Only Wt2, Wte3, Wmi3 and Wwt3 store the converted version.
                             // Signatures not listed in the switch also leave it unchanged.
                             _fileSystemVersion = cmdValidation.ConvertLighsysVersionText2decimal(pv.FileSystemVersion);
@@ -450,7 +438,7 @@ namespace NUD
 
                 TeldaNix.Configuration.Data.Device.VariantItem vi = new TeldaNix.Configuration.Data.Device.VariantItem();
 
-                vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                 vi.GroupSignature = string.Empty;
                 vi.VariantName = clockArgs.VariantName;
                 // The value is stored as a formatted string, not a DateTime, so any reader of this
@@ -485,11 +473,11 @@ namespace NUD
 
                     if (abArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -524,11 +512,11 @@ namespace NUD
 
                     if (acArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -546,11 +534,11 @@ namespace NUD
 
                     if (akArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -585,11 +573,11 @@ namespace NUD
 
                     if (asmArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -629,11 +617,11 @@ namespace NUD
 
                     if (bpArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -666,11 +654,11 @@ namespace NUD
 
                     if (smArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -702,11 +690,11 @@ namespace NUD
 
                     if (kbArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -739,11 +727,11 @@ namespace NUD
 
                     if (tsArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;
@@ -775,11 +763,11 @@ namespace NUD
 
                     if (tsArgs.Error)
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Error;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Error;
                     }
                     else
                     {
-                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.variant_Done;
+                        vi.Status = TeldaNix.Configuration.Data.Device.tagVariantStatus.Success;
                     }
 
                     vi.GroupSignature = String.Empty;

@@ -6,14 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Connectivity;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Enums;
-using TeldaNix.Configuration.Printing;
 using WpfBatchControlLib;
 using System.Reflection;
 using TeldaNix.Configuration.Data.Device;
@@ -230,10 +227,10 @@ namespace NUD
                 decimal byServerFSVersionDecimal;
                 byServerFSVersionDecimal = default;
 
-                if (deviceItem.Device.Signature == TagSignature.CentaurPlus.ToString())
+                if (deviceItem.Device.Signature == TagSignature.RP432MP.ToString())
                 {
                     byServerFSVersionDecimal = 1.04040002m;
-                } else if (deviceItem.Device.Signature == TagSignature.ProsysPlus.ToString())
+                } else if (deviceItem.Device.Signature == TagSignature.RP512.ToString())
                 {
                     byServerFSVersionDecimal = (decimal)1.0000002;
                 }
@@ -330,11 +327,11 @@ namespace NUD
                 // Version 3.0 and above marks the panel as Lightsys2, anything lower as Lightsys1.
                 if (checkCommandRange.ConvertLighsysVersionText2decimal(fileSystemVersion) >= (decimal)3.0)
                 {
-                    deviceItem.Device.Panel.key = TagLigthsysType.Lightsys2.ToString();
+                    deviceItem.Device.Panel.key = TagLigthsysType.RP432_50.ToString();
                 }
                 else
                 {
-                    deviceItem.Device.Panel.key = TagLigthsysType.Lightsys1.ToString();
+                    deviceItem.Device.Panel.key = TagLigthsysType.RP432_32.ToString();
                 }
 
             }
@@ -366,14 +363,14 @@ namespace NUD
                 // mismatch. A client marked Lightsys2 against a lower version counts as the other.
                 if (version >= (decimal)3.0)
                 {
-                    if (deviceItem.Device.Panel.key == TagLigthsysType.Lightsys1.ToString())
+                    if (deviceItem.Device.Panel.key == TagLigthsysType.RP432_32.ToString())
                     {
                         isLightsys50Mismatch = true;
                     }
                 }
                 else
                 {
-                    if (deviceItem.Device.Panel.key == TagLigthsysType.Lightsys2.ToString())
+                    if (deviceItem.Device.Panel.key == TagLigthsysType.RP432_50.ToString())
                     {
                         isLightsys32Mismatch = true;
                     }
@@ -399,11 +396,11 @@ namespace NUD
                         // the same 3.0 boundary as the check above.
                         if (version < (decimal)3.0)
                         {
-                            deviceItem.Device.Panel.key = TagLigthsysType.Lightsys1.ToString();
+                            deviceItem.Device.Panel.key = TagLigthsysType.RP432_32.ToString();
                         }
                         else if(version >= (decimal)3.0)
                         {
-                            deviceItem.Device.Panel.key = TagLigthsysType.Lightsys2.ToString();
+                            deviceItem.Device.Panel.key = TagLigthsysType.RP432_50.ToString();
                         }
                     }
                     else
@@ -467,8 +464,8 @@ namespace NUD
 
                 // Traces appear only for ZonexPlus or ProsysPlus, while online, at or above this
                 // version.
-                tracesToolStripMenuItem.Visible = (((deviceSignature == TagSignature.ZonexPlus)
-                                           || (deviceSignature == TagSignature.ProsysPlus))
+                tracesToolStripMenuItem.Visible = (((deviceSignature == TagSignature.LightSysAir)
+                                           || (deviceSignature == TagSignature.RP512))
                                             && (FileSystemVersion >= 3.00020001m) && _tree_nav.Online);
             }
             catch (Exception ex)
@@ -490,13 +487,10 @@ namespace NUD
             TagSignature ts = (TagSignature)Enum.Parse(typeof(TagSignature), client.DeviceSignature);
             switch (ts)
             {
-                case TagSignature.LightSys:// 32
-                case TagSignature.LightSysOld:
-                case TagSignature.LightSysPlus:
-                case TagSignature.LightSysPlusOld:
-                case TagSignature.CentaurPlus:// 50
-                case TagSignature.ProsysPlus:// 50 plus
-                case TagSignature.ZonexPlus:
+                case TagSignature.RP432:// 32
+                case TagSignature.RP432MP:
+                case TagSignature.RP512:// 50 plus
+                case TagSignature.LightSysAir:
                     lowBoundary = 0.0m;
                     break;
             }
@@ -510,14 +504,14 @@ namespace NUD
             switch (PanelRemoteUpgradeStatus)
             {
                 //Send the panel remote upgrade command and wait for an input to continue
-                case tagPanelRemoteUpgradeStatus.WaitingForInput:
+                case tagPanelRemoteUpgradeStatus.Start:
                     //in case of modem connection this timer is increased from 60sec to 300 sec (after sending the ok popup)
                     if(GetSelectedDeviceConnectivity().GetType() == typeof(TeldaNix.Configuration.Data.Connectivity.Modem))
                         timerPanelRemoteUpgrade.Interval = 300000;
                     EngineCommunicationToggling();
                     break;
                 //Upgrade complited successfully - Finish the process
-                case tagPanelRemoteUpgradeStatus.Successed:
+                case tagPanelRemoteUpgradeStatus.Finished:
                     //Enable Main Window X button
                     Enabled = true;
                     ControlBox = true;
@@ -528,25 +522,25 @@ namespace NUD
                     timerPanelRemoteUpgrade.Enabled = false;
                     // Resetting to IsNone means a later tick, if the timer is re-enabled, only
                     // restores the window.
-                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.IsNone;
+                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.None;
                     _ralnotixLoggingClass.ApplLog.Debug(string.Format("Panel remote upgrade - Finished process"), FunctionName(MethodInfo.GetCurrentMethod().Name));
                     // The progress message box is disposed only on success. The failure and cancel
                     // states leave it as is.
                     DlgMessageBox.Dispose();
                     break;
                 //General case in process
-                case tagPanelRemoteUpgradeStatus.IsNone:
+                case tagPanelRemoteUpgradeStatus.None:
                     //Enable Main Window X button
                     Enabled = true;
                     ControlBox = true;
                     timerPanelRemoteUpgrade.Enabled = false;
                     break;
                 //Upgarde process failed - disconnect from panel
-                case tagPanelRemoteUpgradeStatus.UpgradeFailed:
+                case tagPanelRemoteUpgradeStatus.Failed:
                     //Enable Main Window X button
                     Enabled = true;
                     ControlBox = true;
-                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.IsNone;
+                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.None;
                     timerPanelRemoteUpgrade.Enabled = false;
                     _ralnotixLoggingClass.ApplLog.Debug(string.Format("Panel remote upgrade - Discconneet from panel"), FunctionName(MethodInfo.GetCurrentMethod().Name));
                     // Failure disconnects from the panel like success does. Cancel and
@@ -554,20 +548,20 @@ namespace NUD
                     DisconnectComEngine();
                     break;
                 //PR417506- we add Cancel option (the same as Upgrade Failed)
-                case tagPanelRemoteUpgradeStatus.CanceledByUser:
+                case tagPanelRemoteUpgradeStatus.CancelByUser:
                     //Enable Main Window X button
                     Enabled = true;
                     ControlBox = true;
-                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.IsNone;
+                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.None;
                     timerPanelRemoteUpgrade.Enabled = false;
                     _ralnotixLoggingClass.ApplLog.Debug(string.Format("Panel remote upgrade - canceled by the user"), FunctionName(MethodInfo.GetCurrentMethod().Name));
                     break;
                 //PR416122 - Log if remote upgrade fails
-                case tagPanelRemoteUpgradeStatus.UpgradeCommandStatusFailed:
+                case tagPanelRemoteUpgradeStatus.UpgradeCommandStatusIsFailed:
                     //Enable Main Window X button
                     Enabled = true;
                     ControlBox = true;
-                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.IsNone;
+                    PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.None;
                     timerPanelRemoteUpgrade.Enabled = false;
                     _ralnotixLoggingClass.ApplLog.Debug(string.Format("Panel remote upgrade - Upgrade Command Status Is Failed -> wrong password or general error"), FunctionName(MethodInfo.GetCurrentMethod().Name));
                     break;
@@ -598,10 +592,10 @@ namespace NUD
                 // keep their previous state.
                 switch ((TagSignature)Enum.Parse(typeof(TagSignature), ci.DeviceSignature))
                 {
-                    case TagSignature.LightSys:
-                    case TagSignature.CentaurPlus:
-                    case TagSignature.ProsysPlus:
-                    case TagSignature.ZonexPlus:
+                    case TagSignature.RP432:
+                    case TagSignature.RP432MP:
+                    case TagSignature.RP512:
+                    case TagSignature.LightSysAir:
                         saveToolStripMenuItem.Enabled = enabled;
                         toolStripButtonSaveClient.Enabled = enabled;
                         saveCurrentScreenToolStripMenuItem.Enabled = enabled;
@@ -699,7 +693,7 @@ namespace NUD
             if (device != null)
                 return (TagSignature)Enum.Parse(typeof(TagSignature), device.Device.Signature);
             else
-                return TagSignature.Unknown;
+                return TagSignature.NONE;
         }
 
         private void applicationToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
@@ -709,10 +703,10 @@ namespace NUD
                 TeldaNix.Configuration.Data.Device.TagSignature deviceSignature = GetDeviceSignature();
                 // Conversion is offered only offline and only for LightSys or CentaurPlus clients.
                 // The separator follows the same rule.
-                this.convertToLightSysPlusToolStripMenuItem.Visible = ((deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.LightSys
-                                ||(deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.CentaurPlus)) && !_tree_nav.Online);
-                this.toolStripSeparator15.Visible = ((deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.LightSys
-                                || (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.CentaurPlus)) && !_tree_nav.Online);
+                this.convertToLightSysPlusToolStripMenuItem.Visible = ((deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432
+                                ||(deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432MP)) && !_tree_nav.Online);
+                this.toolStripSeparator15.Visible = ((deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432
+                                || (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432MP)) && !_tree_nav.Online);
             }
             catch (Exception ex)
             {
@@ -726,7 +720,7 @@ namespace NUD
             {
                 DeviceItem device = GetDevice();
                 TeldaNix.Configuration.Data.Device.TagSignature currentSignature = (TagSignature)Enum.Parse(typeof(TagSignature), device.Device.Signature);
-                _convertClientType = new ConvertClientType(this, _tree_nav.GetClient(), currentSignature, TeldaNix.Configuration.Data.Device.TagSignature.ProsysPlus, _ralnotixLoggingClass);
+                _convertClientType = new ConvertClientType(this, _tree_nav.GetClient(), currentSignature, TeldaNix.Configuration.Data.Device.TagSignature.RP512, _ralnotixLoggingClass);
             }
             catch (Exception ex)
             {
@@ -770,10 +764,10 @@ namespace NUD
             try
             {
                 TeldaNix.Configuration.Data.Device.TagSignature deviceSignature = GetDeviceSignature();
-                if (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.Unknown)
+                if (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.NONE)
                     this.BusDevicesHexOrDecimalPresentationToolStripMenuItem.Visible = false;
                 else
-                    this.BusDevicesHexOrDecimalPresentationToolStripMenuItem.Visible = (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.ProsysPlus);
+                    this.BusDevicesHexOrDecimalPresentationToolStripMenuItem.Visible = (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP512);
             }
             catch (Exception ex)
             {

@@ -179,7 +179,7 @@ namespace NUD
             this.panel17 = new global::System.Windows.Forms.Panel();
             this.label4 = new global::System.Windows.Forms.Label();
             this.labelPartitionStatus = new global::System.Windows.Forms.Label();
-            this.ledSystemStatus = new TeldaNix.Configuration.Forms.Controls.Security.Default.Led();
+            this.ledSystemStatus = new TeldaNix.Configuration.Forms.Controls.Security.Led();
             this.label2 = new global::System.Windows.Forms.Label();
             this.pictureBoxTrouble = new global::System.Windows.Forms.PictureBox();
             this.label3 = new global::System.Windows.Forms.Label();
@@ -275,7 +275,7 @@ namespace NUD
             this.glacialTreeClientNAV.Name = "glacialTreeClientNAV";
             this.glacialTreeClientNAV.SelectedTextColor = global::System.Drawing.Color.FromArgb(250, 250, 250);
             this.glacialTreeClientNAV.SelectionColor = global::System.Drawing.Color.FromArgb(51, 151, 204);
-            this.glacialTreeClientNAV.ShadedColumnMode = GlacialComponents.Controls.GlacialTreeList.GTLShadedColumnModes.NoShaded;
+            this.glacialTreeClientNAV.ShadedColumnMode = GlacialComponents.Controls.GlacialTreeList.GTLShadedColumnModes.None;
             this.glacialTreeClientNAV.ShowFocusRect = false;
             this.glacialTreeClientNAV.SnapLastColumn = true;
             this.glacialTreeClientNAV.UnfocusedSelectionColor = global::System.Drawing.Color.FromArgb(173, 213, 235);
@@ -1492,9 +1492,9 @@ namespace NUD
             this.ledSystemStatus.Blink = false;
             this.ledSystemStatus.BlinkColor = global::System.Drawing.Color.Transparent;
             this.ledSystemStatus.BlinkRate = 500;
-            this.ledSystemStatus.ElementSize = CDICommonLib.tagElementSize.ES_24;
+            this.ledSystemStatus.ElementSize = CDICommonLib.tagElementSize.Medium;
             resources.ApplyResources(this.ledSystemStatus, "ledSystemStatus");
-            this.ledSystemStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.none;
+            this.ledSystemStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.None;
             this.ledSystemStatus.Name = "ledSystemStatus";
             this.ledSystemStatus.StatusColor = global::System.Drawing.Color.FromArgb(224, 224, 224);
             this.ledSystemStatus.Click += new System.EventHandler(this.OnStatusControlClick);

@@ -11,56 +11,16 @@ using System.Runtime.InteropServices;
 using System.Xml.XPath;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.Common;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Forming;
 using TeldaNix.Configuration.Data.Error;
 using TeldaNix.Configuration.Data.Audit;
-using TeldaNix.Configuration.Data.Batch;
-using TeldaNix.Configuration.ScreenTransfer;
-using TeldaNix.Configuration.ConnectionEngine;
-using TeldaNix.Configuration.Serials;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.LogicalGridView;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Serials;
-using TeldaNix.Configuration.Forms.Batch;
-using TeldaNix.Configuration.Utility.GenericList;
-using TeldaNix.Configuration.Utility.Question;
-using TeldaNix.Configuration.Utility.Mutex;
-using TeldaNix.Configuration.Utility.Scripts;
-using TeldaNix.Configuration.Utility.Connection;
-using TeldaNix.Configuration.Utility.LogReg;
-using TeldaNix.Configuration.Utility.Batch;
-using TeldaNix.Configuration.Utility.Widget;
-using TeldaNix.Configuration.Utility.Import;
-using TeldaNix.Configuration.Utility.Cleanup;
-using TeldaNix.Configuration.Utility.Ftl;
-using TeldaNix.Configuration.Utility.Search;
-using TeldaNix.Configuration.Unit.Common;
-using TeldaNix.Configuration.Unit.Common.Routing;
-using TeldaNix.Configuration.Unit.Control;
-using TeldaNix.Configuration.Unit.CheckList;
-using TeldaNix.Configuration.Unit.Plan;
-using TeldaNix.Configuration.Unit.Reporting;
-using TeldaNix.Configuration.Unit.Reporting.Account;
-using TeldaNix.Configuration.Unit.Reporting.Location;
-using TeldaNix.Configuration.Unit.Windows;
-using TeldaNix.Configuration.Unit.Windows.Employee;
-using TeldaNix.Configuration.Unit.Windows.SystemParameters.Source;
-using TeldaNix.Configuration.Unit.Windows.Iqhub.IqhubModule;
-using TeldaNix.Configuration.Unit.Windows.Iqhub;
-using TeldaNix.Configuration.Unit.Windows.Sg;
-using TeldaNix.Configuration.Unit.Wizard.Common;
-using TeldaNix.Configuration.DialingScriptEngine;
 using NUD.Properties;
-using NUD.LogicalGridView;
-using NUD.Serials;
-using NUD.Dialogs;
-using Ionic.Zip;
 using Object = System.Object;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD
 {
@@ -93,8 +53,8 @@ namespace NUD
                             {
                                 default:
                                     break;
-                                case tagWindowStatus.Database:
-                                    items = screen.GetItems(direction, out op_result);
+                                case tagWindowStatus.Operational:
+                                    items = screen.GetItems(direction, ref op_result);
                                     canTransfer = op_result == tagOperationResult.Success;
                                     break;
                             }
@@ -112,24 +72,24 @@ namespace NUD
                         {
                             default:
                                 break;
-                            case tagWindowStatus.Database:
-                            case tagWindowStatus.Array:
-                                items = screen.GetItems(direction, out op_result);
+                            case tagWindowStatus.Operational:
+                            case tagWindowStatus.NoDescent:
+                                items = screen.GetItems(direction, ref op_result);
                                 canTransfer = op_result == tagOperationResult.Success;
                                 break;
                             // A Ram screen is received only when the panel signature is PowerFa or
                             // F2S and the screen signature contains ".DiagnisticsWindow". Every
                             // other Ram screen is skipped.
-                            case tagWindowStatus.Ram:
+                            case tagWindowStatus.StandAlone:
                                 {
                                     DeviceItem di = GetDevice();
                                     // Enum.Parse throws ArgumentException if the device signature
                                     // names no TagSignature member. GetDevice is dereferenced here
                                     // without the null check used further down.
                                     TagSignature ts = (TagSignature)Enum.Parse(typeof(TagSignature), di.Device.Signature);
-                                    if ((ts == TagSignature.PowerFa || ts == TagSignature.F2S) && screen.Signature.Contains(".DiagnisticsWindow"))
+                                    if ((ts == TagSignature.RP512 || ts == TagSignature.RP432MP) && screen.Signature.Contains(".DiagnisticsWindow"))
                                     {
-                                        items = screen.GetItems(direction, out op_result);
+                                        items = screen.GetItems(direction, ref op_result);
                                         canTransfer = op_result == tagOperationResult.Success;
                                     }
                                 }
@@ -150,7 +110,7 @@ namespace NUD
                     bool bundle_destination_server = false;
                     // These three AutoReceive modes go through RequestBundleTransfer as a silent
                     // bundle. All other modes are queued on a new TransferEngine.
-                    if (screen.AutoReceive == tagAutoReceive.WorkstationToPanelsServer || screen.AutoReceive == tagAutoReceive.ServerToPanel || screen.AutoReceive == tagAutoReceive.ServerToPanelClone)
+                    if (screen.AutoReceive == tagAutoReceive.EveryPopulate || screen.AutoReceive == tagAutoReceive.OnlyOnce || screen.AutoReceive == tagAutoReceive.OnlyOnceWithProgressBar)
                         bundle_destination_server = true;
                     if (bundle_destination_server)
                     {
@@ -158,7 +118,7 @@ namespace NUD
                         // the screen is a status or monitoring-station screen. Off is sent before
                         // the bundle and On after it, so the pair must stay matched around the
                         // transfer.
-                        bool bSetStatusesOffOrOn = CheckSetPanelZoneStatusesOffOrOn(di, direction, tagBundleDestination.Open);
+                        bool bSetStatusesOffOrOn = CheckSetPanelZoneStatusesOffOrOn(di, direction, tagBundleDestination.Connect);
                         bool bFitForStatusesOfOn = (screen.Signature.Contains("StatusWindow") || screen.Signature.Contains(_STR_SCREEN_MONOTORING_STATION_WINDOW));
 
                         if (bSetStatusesOffOrOn && bFitForStatusesOfOn)
@@ -171,7 +131,7 @@ namespace NUD
                             List<IScreen> screens = new List<IScreen>();
                             screens.Add(screen);
 
-                            List<string> requested_variant_names = GetAllocCommandListForReceiveOptimization(di, direction, tagBundleDestination.Open, screens);
+                            List<string> requested_variant_names = GetAllocCommandListForReceiveOptimization(di, direction, tagBundleDestination.Connect, screens);
                             if (requested_variant_names.Count > 0)
                             {
                                 _comm_engine.AllocCommandListForReceiveOptimization(requested_variant_names);
@@ -180,7 +140,7 @@ namespace NUD
 
                         // The SilentBundle destination routes RequestBundleTransfer to
                         // ScreenBundleTransferHandlerProgressBarSendRecv.
-                        Bundle bundle = Bundle.Generate(di.Device, screen, items, direction, tagBundleDestination.SilentBundle);
+                        Bundle bundle = Bundle.Generate(di.Device, screen, items, direction, tagBundleDestination.CommunicationInternal);
                         RequestBundleTransfer(bundle);
 
                         // This is the closing half of the Off/On pair above. It is skipped if
@@ -190,7 +150,7 @@ namespace NUD
                     }
                     else
                     {
-                        Bundle bundle = Bundle.Generate(di.Device, screen, items, direction, tagBundleDestination.Open);
+                        Bundle bundle = Bundle.Generate(di.Device, screen, items, direction, tagBundleDestination.Connect);
                         transfer_engine.Add(bundle);
                         transfer_engine.Start();
                     }
@@ -271,7 +231,6 @@ namespace NUD
 
                 // Received and RestoreDefaults only update the bank. RestoreDefaults also marks
                 // the device as edited.
-                case tagOperationDirection.Received:
                     AddVariantItemsToBank(bundle.Items);
                     break;
 
@@ -307,7 +266,7 @@ namespace NUD
                     case tagOperationDirection.Send:
                     // SendAllReportingOptionsParameters gets a caption, but the second switch has
                     // no case for it, so nothing is transferred for it.
-                    case tagOperationDirection.SendAllReportingOptionsParameters:
+                    case tagOperationDirection.SendTransaction:
                         msg = Resources.SEND_SCREEN_TEXT;
                         break;
                 }
@@ -319,7 +278,7 @@ namespace NUD
                         TransferEngine transfer_engine = new TransferEngine(this, _comm_engine, _ralnotixLoggingClass);
                         if (transfer_engine != null)
                         {
-                            SingleScreenTransferWindow ssr_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, bundle.Direction, bundle.Items, bundle.Protocol, tagBundleDestination.Open, true);
+                            SingleScreenTransferWindow ssr_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, bundle.Direction, bundle.Items, bundle.Protocol, tagBundleDestination.Connect, true);
                             if (ssr_win != null)
                             {
                                 ssr_win.Text = msg;
@@ -354,7 +313,6 @@ namespace NUD
                         }
                         break;
 
-                    case tagOperationDirection.Received:
                         AddVariantItemsToBank(bundle.Items);
                         break;
 
@@ -370,7 +328,7 @@ namespace NUD
                         {
                             string variant_name = item.VariantName;
                             item.Value = device.GetDefaultValue(item.VariantName);
-                            item.Status = tagVariantStatus.Edited;
+                            item.Status = tagVariantStatus.StandBy;
                             reg_items.Add(item);
                         }
                         AddVariantItemsToBank(reg_items);
@@ -419,7 +377,7 @@ namespace NUD
                             screen = _tree_nav.GetScreen(bundle.Header.ScreenId);
                         }
                         if (screen != null)
-                            SingleScreenTransfer(screen, bundle.Direction, bundle.Items, di.Device.Protocol, tagBundleDestination.ForScreen, presentScreenName);
+                            SingleScreenTransfer(screen, bundle.Direction, bundle.Items, di.Device.Protocol, tagBundleDestination.Screen, presentScreenName);
                         else
                             _ralnotixLoggingClass.ApplLog.Error("send/recove, screen not found", FN);
                         break;
@@ -440,7 +398,7 @@ namespace NUD
                                 {
                                     string variant_name = item.VariantName;
                                     item.Value = device.GetDefaultValue(item.VariantName);
-                                    item.Status = tagVariantStatus.Edited;
+                                    item.Status = tagVariantStatus.StandBy;
                                     reg_items.Add(item);
                                     // UI messages are pumped on the first item and then every 150
                                     // items, so a long default restore keeps the window
@@ -494,15 +452,15 @@ namespace NUD
             string FN = FunctionName(MethodInfo.GetCurrentMethod().Name);
             switch (bundle.Destination)
             {
-                case tagBundleDestination.Open:
+                case tagBundleDestination.Connect:
                     ScreenBundleTransferHandlerProgressBarCommandExecute(bundle);
                     break;
 
-                case tagBundleDestination.ForScreen:
+                case tagBundleDestination.Screen:
                     RightMenuBundleTransferHandler(bundle,presentScreenName);
                     break;
 
-                case tagBundleDestination.SilentBundle:
+                case tagBundleDestination.CommunicationInternal:
                     ScreenBundleTransferHandlerProgressBarSendRecv(bundle);
                     break;
             }
@@ -522,7 +480,7 @@ namespace NUD
             // The direct cast throws InvalidCastException if the viewer shows a window that does
             // not implement IWindowIdentifier. It is not turned into null.
             IWindowIdentifier wi1 = (IWindowIdentifier)screenViewerUI.GetWindow();
-            if (wi1 != null && wi1.Identifier == tagWindowIdentifier.SCREEN)
+            if (wi1 != null && wi1.Identifier == tagWindowIdentifier.FrameOwnerWindow)
             {
                 IScreen screen = (IScreen)wi1;
                 try
@@ -530,7 +488,7 @@ namespace NUD
                     // The bank is locked while the screen reads from it, so queue processing on
                     // other threads cannot change it mid-populate.
                     Monitor.Enter(_bank);
-                    Registration registration = screen.Populate(_bank, need_save, tagPopulationDispatch.Editor);
+                    Registration registration = screen.Populate(_bank, need_save, tagPopulationDispatch.Load);
                     AddRegistration(registration);
                 }
                 finally
@@ -548,7 +506,7 @@ namespace NUD
             try
             {
                 Monitor.Enter(_bank);
-                Registration registration = screen.Populate(_bank, need_save, tagPopulationDispatch.Editor);
+                Registration registration = screen.Populate(_bank, need_save, tagPopulationDispatch.Load);
                 AddRegistration(registration);
             }
             finally
@@ -568,7 +526,7 @@ namespace NUD
             if (cworked_win != null)
             {
                 IWindowIdentifier wi1 = (IWindowIdentifier)cworked_win;
-                if (wi1 != null && wi1.Identifier == tagWindowIdentifier.SCREEN)
+                if (wi1 != null && wi1.Identifier == tagWindowIdentifier.FrameOwnerWindow)
                 {
                     // The type is compared, not the reference, so two instances of one screen
                     // class count as matched.
@@ -598,7 +556,7 @@ namespace NUD
                     if (screen.Verified)
                     {
                         allowScreenToVerify.Add(screen);
-                        JoinAudit(TagAuditAction.ScreenValidation, new TeldaNix.Configuration.Data.Audit.Additional.Screen(screen));
+                        JoinAudit(TagAuditAction.VerifyScreen, new TeldaNix.Configuration.Data.Audit.Additional.Screen(screen));
                     }
                 }
 
@@ -616,19 +574,19 @@ namespace NUD
                     {
                         IScreen screen = allowScreenToVerify[0];
                         tagOperationResult op_result = tagOperationResult.Success;
-                        List<VariantItem> items = screen.GetItems(tagOperationDirection.Get, out op_result);
+                        List<VariantItem> items = screen.GetItems(tagOperationDirection.Receive, ref op_result);
                         // If GetItems fails for the single screen, transfer_win stays null and the
                         // cast below throws. That is caught by the outer catch.
                         if (op_result == tagOperationResult.Success)
                         {
-                            transfer_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, tagOperationDirection.Get,
-                            items, di.Device.Protocol, tagBundleDestination.Open, true);
+                            transfer_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, tagOperationDirection.Receive,
+                            items, di.Device.Protocol, tagBundleDestination.Connect, true);
                             ((Form)transfer_win).Text = Resources.VERIFY_SCREEN_TEXT;
                         }
                     }
                     else
                     {
-                        transfer_win = new MultipleScreensTransferWindow(di.Device, transfer_engine, allowScreenToVerify, tagOperationDirection.Get,
+                        transfer_win = new MultipleScreensTransferWindow(di.Device, transfer_engine, allowScreenToVerify, tagOperationDirection.Receive,
                                                                          null, 0);
                         ((Form)transfer_win).Text = Resources.VERIFY_SCREEN_TEXT;
                     }
@@ -804,7 +762,7 @@ namespace NUD
         {
             // A service account reset also marks the device as edited before the audit entry is
             // queued.
-            if (action == TagAuditAction.ServiceAccountReset)
+            if (action == TagAuditAction.Reset)
             {
                 OnDeviceEditedValueChanged(true);
             }

@@ -26,59 +26,33 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.DigitalCommunicator;
-using TeldaNix.Configuration.Forms.ScreensTree;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Data.Device.Hardware;
-using TeldaNix.Configuration.ClientBU;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.CompilerServices;
-using TeldaNix.Configuration.Utilities.BatchOperation;
 using System.Xml.Linq;
 using TeldaNix.Configuration.Data.Device;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
-using TeldaNix.Configuration.Forms.Controls.Main;
 using static log4net.Appender.ColoredConsoleAppender;
 using System.Runtime.InteropServices.ComTypes;
 using System.Xml.Linq;
-using TeldaNixServices;
-using NUDControlsLibrary;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.CDI;
-using TeldaNix.Configuration.Data.Network;
 using TeldaNix.Configuration.Data.Device;
 using WpfBatchControlLib;
-using NUDControlsLibrary.Operations;
-using ConfigurationCore.Operations;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
+using TeldaNix.Configuration.Forms.Controls.Security;
 using NUD.IXNEZO;
 
 using DortaTix;
-using InfraConfigApp.Client.Services;
-using System.ServiceModel;
-using InfraConfigApp.Common.Forms;
 using System.ComponentModel.Design;
-using static TeldaNix.Configuration.Forms.Wizards.ConfigWizard;
-using TeldaNix.Configuration.Utilities;
 using TeldaNix.Configuration.Data.Audio;
 
-using Microsoft.Reporting.WinForms;
 using System.Collections;
 using System.Drawing.Printing;
-using NUDControlsLibrary.Operations.UpdateFirmware;
-using TeldaNix.Configuration.Definitions;
-using TeldaNix.Configuration.Forms.Dialogs.NetworkRelayServe;
-using NUD.Common.Forms;
-using InfraConfigApp.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.TreeExplorer;
 using System.Drawing.Drawing2D;
-using InfraConfigApp.Client.Services.PreviousExecution;
-using InfraConfigApp.Common.Forms.Dialogs;
 using Timer = System.Windows.Forms.Timer;
-using NUD.Forms;
-using TeldaNix.Configuration.Update.SmartFactory;
-using NUD.Forms.Dialogs;
+using Panel = System.Windows.Forms.Panel;
 
 
 namespace NUD
@@ -102,7 +76,6 @@ namespace NUD
         public ClientTreeNavigation _tree_nav;
         private DeviceManager _device_manager;
         private TeldaNix.Configuration.Data.Connectivity.Manager _communication_manager;
-        private bool _logout;
         private LoggedUser _logged_user;
         private DateTime _elapsed_connect_time;
         public CommunicationServiceApi _comm_engine;
@@ -409,7 +382,7 @@ namespace NUD
             ConnectAfterFirmWareUpgradeCounter = 0;
             OldPanelVerBatchOperation = 0;
 
-            PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.UPGRADE_NOT_RUNNING;
+            PanelRemoteUpgradeStatus = tagPanelRemoteUpgradeStatus.None;
             UpgradeIP = false;
             UpgradeLightsysWithCmdReset = false;
             _isSaveScreen = true;
@@ -502,11 +475,11 @@ namespace NUD
             switch ((AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT"))
             {
 
-                case AppPointTag.MD_TAG:
+                case AppPointTag.Ralnotix:
 
                     button1.RalnotixLogoImage = global::NUD.Properties.Resources.Ralnotix_Logo;
                     break;
-                case AppPointTag.DN_TAG:
+                case AppPointTag.Dalvelor:
 
                     button1.RalnotixLogoImage = global::NUD.Properties.Resources.PrivoLinLogo;
                     this.Icon = global::NUD.Properties.Resources.PrivoLinIcon;
@@ -516,11 +489,11 @@ namespace NUD
 
             switch ((AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT"))
             {
-                case AppPointTag.MD_TAG:
+                case AppPointTag.Ralnotix:
 
                     button1.RalnotixLogoImage = global::NUD.Properties.Resources.Ralnotix_Logo;
                     break;
-                case AppPointTag.DN_TAG:
+                case AppPointTag.Dalvelor:
 
                     button1.RalnotixLogoImage = global::NUD.Properties.Resources.PrivoLinLogo;
                     this.Icon = global::NUD.Properties.Resources.PrivoLinIcon;

@@ -34,7 +34,7 @@ namespace NUD
                 // ignored.
                 switch (window.Identifier)
                 {
-                    case tagWindowIdentifier.Screen:
+                    case tagWindowIdentifier.FrameOwnerWindow:
                         this.SaveScreen(client_item, (IScreen)window);
                         break;
                 }
@@ -71,10 +71,10 @@ namespace NUD
                     case tagSaveStatus.Failed:
                         ExMessageBox.Show(Properties.Resources.SAVE_FAILED_TEXT, Properties.Resources.APP_TITLE);
                         break;
-                    case tagSaveStatus.Invalid:
+                    case tagSaveStatus.InvalidData:
                         ExMessageBox.Show(Properties.Resources.INVALID_DATA_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         break;
-                    case tagSaveStatus.OK:
+                    case tagSaveStatus.success:
                         ClientItem client_item = this.GetClientCopy();
                         if (client_item != null) { this._tree_nav.RefreshDeviceInformation(client_item); }
                         break;
@@ -209,7 +209,7 @@ namespace NUD
                 try
                 {
                     System.Threading.Monitor.Enter(this._verify_screen_bank);
-                    verify_screen_item = this._verify_screen_bank.GetItem(variant_name, TagItemBehavior.DefaultRead);
+                    verify_screen_item = this._verify_screen_bank.GetItem(variant_name, TagItemBehavior.Normal);
                 }
                 finally
                 {
@@ -218,7 +218,7 @@ namespace NUD
                 try
                 {
                     System.Threading.Monitor.Enter(this._verify_device_bank);
-                    verify_device_item = this._verify_device_bank.GetItem(variant_name, TagItemBehavior.DefaultRead);
+                    verify_device_item = this._verify_device_bank.GetItem(variant_name, TagItemBehavior.Normal);
                 }
                 finally
                 {
@@ -277,10 +277,10 @@ namespace NUD
                 // passed to Save as null.
                 switch (screen.Status)
                 {
-                    case tagWindowStatus.InSave:
-                    case tagWindowStatus.OK:
-                    case tagWindowStatus.Invalid:
-                        screen_items = screen.GetItems(tagOperationDirection.Edit);
+                    case tagWindowStatus.Operational:
+                    case tagWindowStatus.NoDescent:
+                    case tagWindowStatus.NotReady:
+                        screen_items = screen.GetItems(tagOperationDirection.Bank);
                         this.AddVariantItemsToBank(screen_items);
                         break;
                 }
@@ -389,10 +389,10 @@ namespace NUD
                                 // audited and reset after a successful save.
                                 switch (window_item.Status)
                                 {
-                                    case tagWindowStatus.InSave:
-                                    case tagWindowStatus.OK:
-                                    case tagWindowStatus.Invalid:
-                                        screen_items = window_item.GetItems(tagOperationDirection.Edit);
+                                    case tagWindowStatus.Operational:
+                                    case tagWindowStatus.NoDescent:
+                                    case tagWindowStatus.NotReady:
+                                        screen_items = window_item.GetItems(tagOperationDirection.Bank);
                                         this.AddVariantItemsToBank(screen_items);
                                         break;
                                 }
@@ -567,10 +567,10 @@ namespace NUD
 
                             switch (window_item.Status)
                             {
-                                case tagWindowStatus.InSave:
-                                case tagWindowStatus.OK:
-                                case tagWindowStatus.Invalid:
-                                    screen_items = window_item.GetItems(tagOperationDirection.Edit);
+                                case tagWindowStatus.Operational:
+                                case tagWindowStatus.NoDescent:
+                                case tagWindowStatus.NotReady:
+                                    screen_items = window_item.GetItems(tagOperationDirection.Bank);
                                     this.AddVariantItemsToBank(screen_items);
                                     break;
                             }
@@ -654,44 +654,41 @@ namespace NUD
             // takes only InSave screens and goes on only if the validation dialog returns OK.
             switch (direction)
             {
-                case tagOperationDirection.DeviceTransfer:
+                case tagOperationDirection.SendTransaction:
                     erase_flag = true;
                     data_type = Properties.Resources.RECEIVE_SCREEN_TEXT;
                     foreach (IScreen screen in screens)
                     {
                         switch (screen.Status)
                         {
-                            case tagWindowStatus.InSave:
-                            case tagWindowStatus.OK:
+                            case tagWindowStatus.Operational:
+                            case tagWindowStatus.NoDescent:
                                 erase_screens.Add(screen);
                                 // Audit entries are written when screens are selected, before the
                                 // transfer runs, so they are recorded even if the transfer is
                                 // cancelled or fails.
                                 this.JoinAudit(TagAuditAction.ReceiveScreen, new Screen(screen));
                                 break;
-                            case tagWindowStatus.NoChange:
+                            case tagWindowStatus.NotReady:
                                 break;
-                            case tagWindowStatus.Invalid:
                                 break;
                         }
                     }
                     break;
-                case tagOperationDirection.Device:
-                case tagOperationDirection.RespondToStartSynchronization:
+                case tagOperationDirection.Send:
                     data_type = Properties.Resources.SEND_SCREEN_TEXT;
                     foreach (IScreen screen in screens)
                     {
                         switch (screen.Status)
                         {
-                            case tagWindowStatus.InSave:
+                            case tagWindowStatus.Operational:
                                 erase_screens.Add(screen);
                                 this.JoinAudit(TagAuditAction.SendScreen, new Screen(screen));
                                 break;
-                            case tagWindowStatus.NoChange:
+                            case tagWindowStatus.NotReady:
                                 break;
-                            case tagWindowStatus.OK:
+                            case tagWindowStatus.NoDescent:
                                 break;
-                            case tagWindowStatus.Invalid:
                                 break;
                             default:
                                 break;
@@ -714,7 +711,7 @@ namespace NUD
             {
                 // Security override is enabled only for the transfer and disabled right after the
                 // transfer window closes, whatever its result.
-                this.SetScreensSecurityOverride(erase_screens, tagSecurityOverride.Enable);
+                this.SetScreensSecurityOverride(erase_screens, tagSecurityOverride.Enabled);
 
                 this._monitor_win.Clear();
 
@@ -727,12 +724,12 @@ namespace NUD
 
                 // Only a plain Device send reloads the bank for these panel types;
                 // RespondToStartSynchronization skips it.
-                if (direction == tagOperationDirection.Device)
+                if (direction == tagOperationDirection.Send)
                 {
-                    if ((device_signature == TagSignature.Lightsys) ||
-                        (device_signature == TagSignature.Lightsys2) ||
-                        (device_signature == TagSignature.MG250) ||
-                        (device_signature == TagSignature.Profilexm))
+                    if ((device_signature == TagSignature.RP432) ||
+                        (device_signature == TagSignature.RP432) ||
+                        (device_signature == TagSignature.RW132) ||
+                        (device_signature == TagSignature.RW232))
                     {
                         ClientItem clientItem = this.GetClient();
 
@@ -750,13 +747,13 @@ namespace NUD
 
                 // Panel statuses switched off here are switched back on only when still online
                 // after the transfer; if the connection has dropped they stay off.
-                bool virtual_input_offon = CheckSetPanelZoneStatusesOffOrOn(device_item, direction, tagBundleDestination.Panel);
+                bool virtual_input_offon = CheckSetPanelZoneStatusesOffOrOn(device_item, direction, tagBundleDestination.Screen);
                 if (virtual_input_offon)
                 {
                     this._comm_engine.SetPanelStatusesOffOrOn(TeldaNix.Configuration.Data.Device.CommandsText.SetPanelStatusesOff);
                 }
 
-                List<string> command_list = GetAllocCommandListForReceiveOptimization(device_item, direction, tagBundleDestination.Panel, erase_screens);
+                List<string> command_list = GetAllocCommandListForReceiveOptimization(device_item, direction, tagBundleDestination.Screen, erase_screens);
                 if (command_list.Count > 0)
                 {
                     this._comm_engine.AllocCommandListForReceiveOptimization(command_list);
@@ -766,7 +763,7 @@ namespace NUD
                 window.Text = data_type;
                 DialogResult result_ret_val = window.ShowDialog();
                 Interruption error_interruption = window.GetLastError();
-                this.SetScreensSecurityOverride(erase_screens, tagSecurityOverride.Disable);
+                this.SetScreensSecurityOverride(erase_screens, tagSecurityOverride.Disabled);
 
                 // Short wait before disposing the engine and window, so the UI can finish
                 // processing before they go away.

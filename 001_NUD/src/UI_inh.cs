@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using ConvertClientType;
-using ImportConvertPanel;
 using NUD.Properties;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
@@ -12,11 +10,11 @@ using TeldaNix.Configuration.Data.Application;
 using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Export;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNixDevicesConfigurationApp;
+using SYVIVIO;
+using static NUD.ConvertClientType;
 
 namespace NUD
 {
@@ -129,7 +127,7 @@ namespace NUD
                     // member on the window object.
                     if (isSendAllRfAndBus & isShowMessageLcdOrLcdp)
                     {
-                        ConvertClientTypeMessagesWindow window = new ConvertClientTypeMessagesWindow(TagSignature.Lightsys, converterPanelErrorList, false, false, true, this);
+                        ConvertClientTypeMessagesWindow window = new ConvertClientTypeMessagesWindow(TagSignature.RP432, converterPanelErrorList, false, false, true, this);
                         window.Text = Properties.Resources.APP_TITLE;
                         window.ShowDialog();
                         window.Dispose();
@@ -191,7 +189,7 @@ namespace NUD
             // Enum.Parse throws if the client's signature text is not a TagSignature name. Nothing
             // here catches that exception.
             TagSignature deviceSignature = (TagSignature)Enum.Parse(typeof(TagSignature), client.DeviceSignature);
-            if (deviceSignature == TagSignature.Lightsys || deviceSignature == TagSignature.ProsysPlus)
+            if (deviceSignature == TagSignature.RP432 || deviceSignature == TagSignature.RP512)
             {
                 // On Lightsys and ProsysPlus below 3.03000001, the expander screens are removed
                 // from the send list. The signature match is case-insensitive and looks for a
@@ -211,18 +209,18 @@ namespace NUD
                 // screens are left out.
                 switch (item.Status)
                 {
-                    case tagWindowStatus.Editable:
+                    case tagWindowStatus.Operational:
                         filteredScreenList.Add(item);
                         break;
-                    case tagWindowStatus.NotAllocated:
+                    case tagWindowStatus.NotReady:
                         continue;
-                    case tagWindowStatus.System:
+                    case tagWindowStatus.StandAlone:
                         continue;
                     default:
                         continue;
                 }
             }
-            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Download), this, tagOperationDirection.Download);
+            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Send), this, tagOperationDirection.Send);
             if (window.ShowDialog() == DialogResult.OK)
             {
                 if (ExMessageBox.Show(Properties.Resources.YOU_ARE_ABOUT_TO_SEND_DATA_QUESTION_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -234,15 +232,15 @@ namespace NUD
                     {
                         IScreen screen = screens[0];
                         tagOperationResult result = tagOperationResult.Success;
-                        List<VariantItem> itemList = screen.GetItems(tagOperationDirection.Download, ref result);
+                        List<VariantItem> itemList = screen.GetItems(tagOperationDirection.Send, ref result);
                         if (itemList.Count > 0 && result == tagOperationResult.Success)
                         {
-                            SingleScreenTransfer(screen, tagOperationDirection.Download, itemList, deviceItem.Device.Protocol, tagBundleDestination.LiveTransfer, true);
+                            SingleScreenTransfer(screen, tagOperationDirection.Send, itemList, deviceItem.Device.Protocol, tagBundleDestination.PopupWithProgressBar, true);
                         }
                     }
                     else
                     {
-                        MultipleScreensTransfer(screens, tagOperationDirection.Download);
+                        MultipleScreensTransfer(screens, tagOperationDirection.Send);
                     }
                 }
             }
@@ -257,13 +255,13 @@ namespace NUD
                 // Receive-all skips the selection window and takes every listed screen the user is
                 // authorised to upload.
                 List<IScreen> filteredScreenList = ScreenListAll();
-                List<IScreen> screenList = GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Upload);
+                List<IScreen> screenList = GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Receive);
 
                 // isSendReceiveAll is set only while the batch runs, so the transfer code can tell
                 // a receive-all apart from a custom receive. If MultipleScreensTransfer throws,
                 // the flag stays true.
                 isSendReceiveAll = true;
-                MultipleScreensTransfer(screenList, tagOperationDirection.Upload);
+                MultipleScreensTransfer(screenList, tagOperationDirection.Receive);
                 isSendReceiveAll = false;
             }
         }
@@ -282,13 +280,13 @@ namespace NUD
                 {
                     // For receiving, Read screens also qualify, since data can be read from them
                     // even though they cannot be edited.
-                    case tagWindowStatus.Read:
-                    case tagWindowStatus.Editable:
+                    case tagWindowStatus.NoDescent:
+                    case tagWindowStatus.Operational:
                         filteredScreenList.Add(item);
                         break;
-                    case tagWindowStatus.NotAllocated:
+                    case tagWindowStatus.NotReady:
                         continue;
-                    case tagWindowStatus.System:
+                    case tagWindowStatus.StandAlone:
                         continue;
                     default:
                         continue;
@@ -297,7 +295,7 @@ namespace NUD
             TeldaNix.Configuration.Common.DeviceItem deviceItem = GetDevice();
 
 
-            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Upload), this, tagOperationDirection.Upload);
+            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Receive), this, tagOperationDirection.Receive);
             if (window.ShowDialog() == DialogResult.OK)
             {
                 if (ExMessageBox.Show(Properties.Resources.YOU_ARE_ABOUT_TO_RECEIVE_DATA_QUESTION_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -307,15 +305,15 @@ namespace NUD
                     {
                         IScreen screen = screens[0];
                         tagOperationResult result = tagOperationResult.Success;
-                        List<VariantItem> itemList = screen.GetItems(tagOperationDirection.Upload, ref result);
+                        List<VariantItem> itemList = screen.GetItems(tagOperationDirection.Receive, ref result);
                         if (itemList.Count > 0 && result == tagOperationResult.Success)
                         {
-                            SingleScreenTransfer(screen, tagOperationDirection.Upload, itemList, deviceItem.Device.Protocol, tagBundleDestination.LiveTransfer, true);
+                            SingleScreenTransfer(screen, tagOperationDirection.Receive, itemList, deviceItem.Device.Protocol, tagBundleDestination.PopupWithProgressBar, true);
                         }
                     }
                     else
                     {
-                        MultipleScreensTransfer(screens, tagOperationDirection.Upload);
+                        MultipleScreensTransfer(screens, tagOperationDirection.Receive);
                     }
                 }
             }
@@ -329,7 +327,7 @@ namespace NUD
         private void restorDefaultsAlltoolStripMenuItem_Click(object sender, EventArgs e)
         {
             List<IScreen> filteredScreenList = ScreenListAll();
-            List<IScreen> screenList = GetAuthorisedScreens(filteredScreenList, tagOperationDirection.MultipleRestoreDefaults);
+            List<IScreen> screenList = GetAuthorisedScreens(filteredScreenList, tagOperationDirection.RestoreDefaults);
             MultipleScreensRestoreDefaults(screenList);
         }
 
@@ -345,19 +343,19 @@ namespace NUD
             {
                 switch (item.Status)
                 {
-                    case tagWindowStatus.Read:
-                    case tagWindowStatus.Editable:
+                    case tagWindowStatus.NoDescent:
+                    case tagWindowStatus.Operational:
                         filteredScreenList.Add(item);
                         break;
-                    case tagWindowStatus.NotAllocated:
+                    case tagWindowStatus.NotReady:
                         continue;
-                    case tagWindowStatus.System:
+                    case tagWindowStatus.StandAlone:
                         continue;
                     default:
                         continue;
                 }
             }
-            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.MultipleRestoreDefaults), this, tagOperationDirection.MultipleRestoreDefaults);
+            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.RestoreDefaults), this, tagOperationDirection.RestoreDefaults);
             if (window.ShowDialog() == DialogResult.OK)
             {
                 List<IScreen> screens = window.SelectedScreens;
@@ -413,7 +411,7 @@ namespace NUD
             List<IScreen> filteredScreenList = ScreenListAll();
             // The authorised list returned here is discarded, so VerifyScreensTransfer receives
             // the full list from ScreenListAll.
-            GetAuthorisedScreens(filteredScreenList, tagOperationDirection.MultipleVerify);
+            GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Verify);
             isVerifyOperationStarted = true;
             VerifyScreensTransfer(filteredScreenList);
             isVerifyOperationStarted = false;
@@ -437,7 +435,7 @@ namespace NUD
                 }
             }
 
-            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.MultipleVerify), this, tagOperationDirection.MultipleVerify);
+            ScreenSelectionWindow window = new ScreenSelectionWindow(GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Verify), this, tagOperationDirection.Verify);
             if (window.ShowDialog() == DialogResult.OK)
             {
                 List<IScreen> screens = window.SelectedScreens;
@@ -592,7 +590,7 @@ namespace NUD
                     if (((Form)screen).ValidateChildren())
                     {
                         BankStorage bank = new BankStorage(0, deviceItem.Device, true);
-                        List<VariantItem> variantList = screen.GetItems(tagOperationDirection.Write);
+                        List<VariantItem> variantList = screen.GetItems(tagOperationDirection.Send);
                         List<Glossary> audio = _audio_manager.GetDeviceGlossaries(deviceItem.Device);
                         bank.AddRange(variantList);
 

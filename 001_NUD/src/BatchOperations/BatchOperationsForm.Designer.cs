@@ -576,7 +576,7 @@ namespace NUD.BatchOperations
             this.glListViewParameters.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.glListViewParameters.CheckBoxImageList = null;
             glvColumn12.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Label;
-            glvColumn12.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Never;
+            glvColumn12.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.None;
             glvColumn12.ImageIndex = -1;
             glvColumn12.Name = "ColumnName";
             resources.ApplyResources(glvColumn12, "glvColumn12");
@@ -625,7 +625,7 @@ namespace NUD.BatchOperations
             this.glListViewSenarioOperations.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.glListViewSenarioOperations.CheckBoxImageList = null;
             glvColumn14.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Label;
-            glvColumn14.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Never;
+            glvColumn14.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.None;
             glvColumn14.ImageIndex = -1;
             glvColumn14.Name = "ColumnName";
             resources.ApplyResources(glvColumn14, "glvColumn14");
@@ -674,7 +674,7 @@ namespace NUD.BatchOperations
             this.glListViewBasicOperations.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.glListViewBasicOperations.CheckBoxImageList = null;
             glvColumn15.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Label;
-            glvColumn15.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Never;
+            glvColumn15.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.None;
             glvColumn15.ImageIndex = -1;
             glvColumn15.Name = "ColumnName";
             resources.ApplyResources(glvColumn15, "glvColumn15");

@@ -1,11 +1,11 @@
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using System;
+using System.ServiceModel;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.ServiceModel;
 using System.Windows.Forms;
 using System.Xml;
 using BatchOperationsCommon;
@@ -17,6 +17,7 @@ using TeldaNix.Configuration.Services;
 using BatchOperationsCommon.BatchOperationsData;
 using System.Drawing;
 using NUD.Properties;
+using Resources = NUD.Properties.Resources;
 
 namespace NUD.BatchOperations {
     public partial class BatchOperationsForm : FormEx
@@ -86,12 +87,12 @@ namespace NUD.BatchOperations {
                     TagSignature panelType = (TagSignature)Enum.Parse(typeof(TagSignature), clientItem.DeviceSignature);
                     switch (panelType)
                     {
-                        case TagSignature.DEVICE_TYPE_AGILITY:
-                        case TagSignature.DEVICE_TYPE_AGILITY_PLUS:
-                        case TagSignature.DEVICE_TYPE_AGILITY3:
+                        case TagSignature.RW132:
+                        case TagSignature.RW332:
+                        case TagSignature.RW232:
                             sfVersion = commandVersionValidation.ConvertAgilityVersionText2decimal(ParameterList.Find(p => p.Key == "PNLVER").Value);
                             break;
-                        case TagSignature.DEVICE_TYPE_LIGHTSYS_PLUS:
+                        case TagSignature.RP432MP:
                             sfVersion = commandVersionValidation.ConvertLighsysVersionText2decimal(ParameterList.Find(p => p.Key == "FSVER").Value);
                             break;
                         default:
@@ -187,7 +188,7 @@ namespace NUD.BatchOperations {
                             break;
                         case PanelFilterType.COMMUNICATION_TYPE:
                             bf |= FILTER_EXIST;
-                            if (Enum.GetName(typeof(Connectivity.tagConnectionType), client.DefaultConnection).Equals(deviceFilter.Value))
+                            if (Enum.GetName(typeof(TeldaNix.Configuration.Data.Connectivity.tagConnectionType), client.DefaultConnection).Equals(deviceFilter.Value))
                             {
                                 bf |= FILTER_VALID;
                             }
@@ -232,9 +233,9 @@ namespace NUD.BatchOperations {
 
             AppPointTag appPoint = (AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT");
             // For this application point the Agility panel is shown under its resource name.
-            if (appPoint == AppPointTag.DALVELOR)
+            if (appPoint == AppPointTag.Dalvelor)
             {
-                if (device.Device.Signature == TagSignature.DEVICE_TYPE_AGILITY.ToString())
+                if (device.Device.Signature == TagSignature.RW132.ToString())
                 {
                     DeviceName = Properties.Resources.DALVELOR_PANEL_NAME_TEXT;
                 }
@@ -625,18 +626,18 @@ namespace NUD.BatchOperations {
         {
             // Any signature not matched below keeps the LightSys default. Enum.Parse throws for
             // text that is not a TagSignature name.
-            DevicePanelType panelType = DevicePanelType.LIGHTSYS_PANEL; // default to LightSys
+            DevicePanelType panelType = DevicePanelType.Lightsys; // default to LightSys
             switch ((TagSignature)Enum.Parse(typeof(TagSignature), listItem))
             {
-                case TagSignature.DEVICE_TYPE_AGILITY:
-                    panelType = DevicePanelType.AGILITY_PANEL;
+                case TagSignature.RW132:
+                    panelType = DevicePanelType.Agility4;
                     break;
-                case TagSignature.DEVICE_TYPE_AGILITY3:
-                case TagSignature.DEVICE_TYPE_AGILITY_PLUS:
-                    panelType = DevicePanelType.AGILITY_3_PANEL;
+                case TagSignature.RW232:
+                case TagSignature.RW332:
+                    panelType = DevicePanelType.Agility3;
                     break;
-                case TagSignature.DEVICE_TYPE_LIGHTSYS_PLUS:
-                    panelType = DevicePanelType.LIGHTSYS_PANEL;
+                case TagSignature.RP432MP:
+                    panelType = DevicePanelType.Lightsys;
                     break;
             }
             return panelType;

@@ -270,7 +270,7 @@ namespace SYVIVIO
             columnLastVisit,
             columnExportedAt,
             columnComments});
-            this.glacialListViewClients.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.ImageChecks;
+            this.glacialListViewClients.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP;
             this.glacialListViewClients.DrawSortArrows = false;
             this.glacialListViewClients.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.glacialListViewClients.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(208)))), ((int)(((byte)(212)))));

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DatabaseInterface.DatabaseObjectValue;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GlacialListView;
-using SYVIVIO.Backup;
 using SYVIVIO.Globals;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
@@ -18,6 +17,9 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services.Parsers;
+using NUD;
+using NUD.Backup;
+using Properties = NUD.Properties;
 using Data = TeldaNix.Configuration.Data;
 using DateTime = TeldaNix.Configuration.Services.Parsers.DateTime;
 
@@ -310,7 +312,7 @@ namespace SYVIVIO
             var appPointTag = (AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT");
             if (appPointTag != 0)
             {
-                if (appPointTag == AppPointTag.BO)
+                if (appPointTag == AppPointTag.Ralnotix)
                 {
                     if (deviceItem != null && deviceItem.Device.Signature == ((Data.Device.TagSignature)0).ToString())
                     {
@@ -575,7 +577,7 @@ namespace SYVIVIO
                     }
 
                     manager.FileBackupModeUserSelect =
-                        (checkBoxUseCompression.Checked ? StoreFileMode.Compress : StoreFileMode.NotCompress);
+                        (checkBoxUseCompression.Checked ? StoreFileMode.Compress : StoreFileMode.Spread);
 
                     // When appending, the existing file must use the same storage mode as the one
                     // chosen now. Its contents are loaded first so the Save below writes the old
@@ -609,7 +611,7 @@ namespace SYVIVIO
                             {
                                 // The audit entry is recorded only after the bank has loaded, so
                                 // skipped clients leave no export trace.
-                                _parentUi.JoinAudit(TagAuditAction.Export, new Data.Audit.Additional.Client(clientItemSelected.Id, clientItemSelected.Name));
+                                _parentUi.JoinAudit(TagAuditAction.ExportClient, new Data.Audit.Additional.Client(clientItemSelected.Id, clientItemSelected.Name));
 
                                 var backupClient = new BackupClient(clientItemSelected, bankStorage);
 
@@ -809,7 +811,7 @@ namespace SYVIVIO
                 }
                 // The audit entry is recorded before any device lookup, so clients that later fail
                 // are still audited.
-                _parentUi.JoinAudit(TagAuditAction.Import, new Data.Audit.Additional.Client(clientItemSelected.Id, clientItemSelected.Name));
+                _parentUi.JoinAudit(TagAuditAction.ImportClient, new Data.Audit.Additional.Client(clientItemSelected.Id, clientItemSelected.Name));
                 DeviceItem deviceItem;
 
                 var isDevicesSimilar = false;

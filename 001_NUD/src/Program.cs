@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+
+using DatabaseInterface;
+using DatabaseInterface.DatabaseObjectValue;
+
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data.Application;
+using TeldaNix.Configuration.Data.Culture;
+using TeldaNix.Configuration.Data.Defaults;
+using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Forms.Dialogs;
+using TeldaNix.Configuration.Services;
+using TeldaNix.Configuration.Services.Appenders;
+using TeldaNix.Configuration.Settings;
+using Microsoft.Win32;
+
+namespace NUD
+{
+    /// <summary>
+    /// Class that define the Program structure.
+    /// </summary>
+    internal static class Program
+    {
+        /// <summary>
+        /// The folder beside the program that holds the device definition files.
+        /// </summary>
+        internal const string DevicesFolder = "Devices";
+
+        private static string ClassName;
+        private static RalnotixLoggingClass _RalnotixLoggingClass;
+
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            ClassName = MethodBase.GetCurrentMethod().DeclaringType.Name;
+
+            _RalnotixLoggingClass = new RalnotixLoggingClass(Names.Main, "NUD.UI");
+            _RalnotixLoggingClass.ApplLog.SetClassName(ClassName);
+            _RalnotixLoggingClass.ApplLog.Information("-------------------------------------");
+            _RalnotixLoggingClass.ApplLog.Information(string.Format("START {0} {1}", Assembly.GetExecutingAssembly().GetName(false).Name, Application.ProductVersion));
+            _RalnotixLoggingClass.ApplLog.Information("-------------------------------------");
+
+            // Give the plugins an access to the ApplLog
+            AppDomain.CurrentDomain.SetData("LOG4NET", _RalnotixLoggingClass);
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // Load language config and change environment culture.
+            CultureInfo cultureInfo = LanguageInfo.Load().CurrentCulture;
+            if (cultureInfo.IsNeutralCulture)
+            {
+                cultureInfo = new CultureInfo(Culture.Default);
+            }
+            Properties.Resources.Culture = cultureInfo;
+            Application.CurrentCulture = cultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentCulture = cultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = cultureInfo;
+
+            AppPointTag appPointTag = AppPointTag.Ralnotix;
+            RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(@"Software\DIAPASON Next");
+            if (registryKey != null)
+            {
+                object pVal = registryKey.GetValue("IsDalvelor");
+                if (pVal != null && pVal.ToString() == ((int)1).ToString())
+                {
+                    appPointTag = AppPointTag.Dalvelor;
+                }
+            }
+            AppDomain.CurrentDomain.SetData("APPLICATION_POINT", appPointTag);
+
+            if (!DatabaseExists())
+            {
+                MessageBox.Show(Globals.Errors.ERROR_ID_DESC_DATABASE_CONNECTION_FAILED_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            MessageNotifier errorNotifier = new MessageNotifier(Properties.Resources.APP_TITLE);
+            DeviceManager deviceManager = LoadDevices(Path.Combine(Application.StartupPath, DevicesFolder));
+
+            // A log out closes the main window and asks for a login again.
+            bool logout = true;
+            while (logout)
+            {
+                int userId;
+                using (LoginWindow loginWindow = new LoginWindow(Properties.Resources.APP_TITLE, Names.Main))
+                {
+                    if (loginWindow.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    userId = loginWindow.UserId;
+                }
+
+                UI ui = new UI(userId, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(),
+                    deviceManager, LoadClients(), Names.Main, errorNotifier);
+                Application.Run(ui);
+                logout = ui.Logout;
+            }
+        }
+
+        /// <summary>
+        /// Whether the configured database engine is there and its database answers.
+        /// </summary>
+        private static bool DatabaseExists()
+        {
+            try
+            {
+                List<string> dbEngineTypes = DatabaseEngineProvider.GetDatabaseTypesFromUnityConfigFile();
+                if (dbEngineTypes == null || dbEngineTypes.Count != 1)
+                {
+                    return false;
+                }
+
+                TagDatabaseEngaineType engineType = (TagDatabaseEngaineType)Enum.Parse(typeof(TagDatabaseEngaineType), dbEngineTypes[0]);
+                IDatabaseEngine databaseEngine = DatabaseEngineProvider.GetDatabaseEngineInstance(engineType);
+                return databaseEngine != null && databaseEngine.LocalSystemValidateConnection().Result;
+            }
+            catch (Exception ex)
+            {
+                _RalnotixLoggingClass.ApplLog.Error(ex, "Program.DatabaseExists");
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Reads every device definition file in the folder, loading the plug-in assembly each one
+        /// names beside the program, with its resources and command defaults. A file that cannot
+        /// be loaded is logged and skipped.
+        /// </summary>
+        internal static DeviceManager LoadDevices(string folder)
+        {
+            DeviceManager deviceManager = new DeviceManager();
+            if (!Directory.Exists(folder))
+            {
+                return deviceManager;
+            }
+
+            foreach (string file in Directory.GetFiles(folder, "*.xml"))
+            {
+                try
+                {
+                    Device device = new Device(XMLE.ReadFromFile(file));
+                    Assembly assembly = Assembly.LoadFrom(Path.Combine(Application.StartupPath, device.Assembly.FileName));
+                    deviceManager.Add(new DeviceItem(device, assembly, device.GetResourceProvider(assembly), new CommandDefaults(device, _RalnotixLoggingClass)));
+                }
+                catch (Exception ex)
+                {
+                    _RalnotixLoggingClass.ApplLog.Error(ex, string.Format("Program.LoadDevices {0}", file));
+                }
+            }
+            return deviceManager;
+        }
+
+        /// <summary>
+        /// The clients stored in the database.
+        /// </summary>
+        private static List<ClientItem> LoadClients()
+        {
+            List<ClientItem> clients = new List<ClientItem>();
+            List<ClientDatabaseValue> values = DatabaseEngineProvider.ClientInstance.Enumeration();
+            if (values != null)
+            {
+                foreach (ClientDatabaseValue value in values)
+                {
+                    clients.Add(new ClientItem(value));
+                }
+            }
+            return clients;
+        }
+    }
+}

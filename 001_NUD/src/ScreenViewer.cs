@@ -1,0 +1,80 @@
+using System.Drawing;
+using System.Windows.Forms;
+using TeldaNix.Configuration.Common;
+
+namespace NUD
+{
+    /// <summary>
+    /// The main window's screen area: shows one screen form at a time inside itself, under a
+    /// header with the screen's tree path, and reports which window is shown.
+    /// </summary>
+    public class ScreenViewer : UserControl
+    {
+        private readonly Label _header = new Label();
+        private Form _window;
+
+        public event SelectedWindowChangedEventHandler SelectedWindowChanged;
+
+        public ScreenViewer()
+        {
+            _header.Dock = DockStyle.Top;
+            _header.Height = 24;
+            _header.Font = new Font(Font, FontStyle.Bold);
+            Controls.Add(_header);
+        }
+
+        public bool DisplayHeader
+        {
+            get { return _header.Visible; }
+            set { _header.Visible = value; }
+        }
+
+        /// <summary>
+        /// Shows the screen in place of the one shown before.
+        /// </summary>
+        public void AppendScreen(IWindowIdentifier window, string header)
+        {
+            Clear();
+            _window = (Form)window;
+            _window.TopLevel = false;
+            _window.FormBorderStyle = FormBorderStyle.None;
+            _window.Dock = DockStyle.Fill;
+            _header.Text = header;
+            Controls.Add(_window);
+            _window.BringToFront();
+            _window.Show();
+            OnSelectedWindowChanged(header);
+        }
+
+        public Form GetWindow()
+        {
+            return _window;
+        }
+
+        /// <summary>
+        /// Closes the shown screen.
+        /// </summary>
+        public void Clear()
+        {
+            if (_window == null)
+            {
+                return;
+            }
+            Form window = _window;
+            _window = null;
+            Controls.Remove(window);
+            _header.Text = string.Empty;
+            window.Close();
+            window.Dispose();
+            OnSelectedWindowChanged(string.Empty);
+        }
+
+        private void OnSelectedWindowChanged(string header)
+        {
+            if (SelectedWindowChanged != null)
+            {
+                SelectedWindowChanged(this, new SelectedWindowChangedArgs(_window, header));
+            }
+        }
+    }
+}
