@@ -147,7 +147,7 @@ namespace WiCommPro
                 children.Add(vi);
                 // All three transfer actions send a single item built from the current checkboxes,
                 // so the outcome on the panel does not depend on which cell was clicked.
-                Bundle bundle = Bundle.Generate(_device, _parent_ui, children, tagOperationDirection.Send, tagBundleDestination.Panel);
+                Bundle bundle = Bundle.Generate(_device, _parent_ui, children, tagOperationDirection.Send, tagBundleDestination.Screen);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)c).ClearCellSelection();
             }
@@ -161,7 +161,7 @@ namespace WiCommPro
                 List<VariantItem> children = new List<VariantItem>();
                 VariantItem vi = GetExpandUsersVariantItem();
                 children.Add(vi);
-                Bundle bundle = Bundle.Generate(_device, _parent_ui, children, tagOperationDirection.Receive, tagBundleDestination.Panel);
+                Bundle bundle = Bundle.Generate(_device, _parent_ui, children, tagOperationDirection.Receive, tagBundleDestination.Screen);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)c).ClearCellSelection();
             }
@@ -202,7 +202,7 @@ namespace WiCommPro
                     List<VariantItem> children = new List<VariantItem>();
                     VariantItem vi = GetExpandUsersVariantItem();
                     children.Add(vi);
-                    Bundle bundle = Bundle.Generate(_device, _parent_ui, children, tagOperationDirection.Send, tagBundleDestination.Panel);
+                    Bundle bundle = Bundle.Generate(_device, _parent_ui, children, tagOperationDirection.Send, tagBundleDestination.Screen);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                     ((GLListView)c).ClearCellSelection();
                 }

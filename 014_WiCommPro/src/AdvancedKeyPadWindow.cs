@@ -370,10 +370,10 @@ namespace WiCommPro
 				Collector.Populate(comboBoxOperationMode, DropDownResourceManager.GetSlimKeypadOperationMode(), fSort: true);
 				SerializeTypeConvert serializeTypeConvert = new SerializeTypeConvert();
 				VariantItem item3 = Bank.GetItem(VariantNames.Keypad.GetSerialCode(_index + 1));
-				SerialCode serialCode = new SerialCode(serializeTypeConvert.ToString(item3.Value), tagSerialLogic.DECIMAL);
+				SerialCode serialCode = new SerialCode(serializeTypeConvert.ToString(item3.Value), tagSerialLogic.Accessories);
 				// Key assignments are bound only for bidirectional keypads. For any other keypad
 				// the three key combo boxes stay unbound.
-				if (serialCode.Bdirectional == tagGroupBdirectional.BIDIRECTIONAL)
+				if (serialCode.Bdirectional == tagGroupBdirectional.TwoWay)
 				{
 					Linkage(comboBoxUO1, Bank.GetItem(VariantNames.Keypad.GetAssignKey1(_index + 1)));
 					Linkage(comboBoxUO2, Bank.GetItem(VariantNames.Keypad.GetAssignKey2(_index + 1)));

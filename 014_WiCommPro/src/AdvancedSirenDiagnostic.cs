@@ -751,7 +751,7 @@ namespace WiCommPro
                     // The audit text is "<dialog title>,<test button text> <siren number>". For
                     // example, siren 2 gives "Title,Test 2".
                     string resaultText = String.Format("{0},{1} {2}", this.Text, testText, ChoosenSiren.ToString());
-                    FireRequestAuditEvent(TagAuditAction.Test, new PlaneExtraText(resaultText));
+                    FireRequestAuditEvent(TagAuditAction.DeviceTestingActions, new PlaneExtraText(resaultText));
 
                     WaitState(true);
                 }
@@ -977,7 +977,7 @@ namespace WiCommPro
                     // action, so calibrations and tests are recorded alike.
                     string testText = buttonTest.Text;
                     string resaultText = String.Format("{0},{1} {2}", this.Text, testText, ChoosenSiren.ToString());
-                    FireRequestAuditEvent(TagAuditAction.Test, new PlaneExtraText(resaultText));
+                    FireRequestAuditEvent(TagAuditAction.DeviceTestingActions, new PlaneExtraText(resaultText));
 
                     WaitState(true);
                     // The level bar enters its waiting display only after the wait state has

@@ -245,7 +245,7 @@ namespace WiCommPro
         // Panel variant names use one-based slot numbers, so slot 0 reads the serial code of
         // sounder 1. The same +1 applies to every Bank lookup below.
         VariantItem item = Bank.GetItem(VariantNames.Sounders.GetSerialCode(_index + 1));
-        SerialCode serial = new SerialCode(type_convert.ToString(item.Value), tagSerialLogic.slPrime);
+        SerialCode serial = new SerialCode(type_convert.ToString(item.Value), tagSerialLogic.Accessories);
 
         // Both panels start hidden so a serial code outside group 0, or an unknown category,
         // leaves no stale settings from an earlier populate on screen.

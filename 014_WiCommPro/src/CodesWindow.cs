@@ -80,7 +80,7 @@ namespace WiCommPro
 
 		BankStorage _bank;
 
-		private tagSecurityOverride _security_override = tagSecurityOverride.None;
+		private tagSecurityOverride _security_override = tagSecurityOverride.Disabled;
 
 		private RalnotixLoggingClass _RalnotixLoggingClass;
 
@@ -268,11 +268,11 @@ namespace WiCommPro
 					Bundle bundle = _assistant.GenerateBandle(this, gridControl, tagOperationDirection.Send);
 
 					//<Code Concept Single Valid>
-					tagOperationResult outResult = tagOperationResult.Confirmed;
+					tagOperationResult outResult = tagOperationResult.Success;
 					// Unconfirmed user PIN codes are dropped from the bundle; if the confirmation
 					// dialog is cancelled nothing is sent at all.
 					List<VariantItem> userCodesVariantItems = UnConfirmedUserCodesVariantItems(bundle.Items, ref outResult);
-					if(outResult == tagOperationResult.Confirmed)
+					if(outResult == tagOperationResult.Success)
 					{
 						foreach(VariantItem item in userCodesVariantItems)
 						{
@@ -603,7 +603,7 @@ namespace WiCommPro
 
 		public System.Collections.Generic.List<VariantItem> GetItems(tagOperationDirection Direction)
 		{
-			tagOperationResult tmp = tagOperationResult.Confirmed;
+			tagOperationResult tmp = tagOperationResult.Success;
 			return GetItems(Direction, ref tmp);
 		}
 
@@ -621,7 +621,7 @@ namespace WiCommPro
 
 			switch(_security_override)
 			{
-			case tagSecurityOverride.None:
+			case tagSecurityOverride.Disabled:
 				if(Direction == tagOperationDirection.Send)
 				{
 					// With no security override every PIN code in a send must be confirmed
@@ -633,7 +633,7 @@ namespace WiCommPro
 					}
 				}
 				break;
-			case tagSecurityOverride.Override:
+			case tagSecurityOverride.Enabled:
 				// With the override a single yes/no question covers all PIN codes; it is skipped
 				// while the send-all-RF-to-bus flag is set.
 				if(Direction == tagOperationDirection.Send && !_sendAllRfBus)
@@ -716,7 +716,7 @@ namespace WiCommPro
 						// would throw here.
 						if(_changed_user_code_names.Contains(user_code_item.VariantName))
 						{
-							if(user_code_item.Status == tagVariantStatus.Default)
+							if(user_code_item.Status == tagVariantStatus.Success)
 							{
 								_changed_user_code_names.Remove(user_code_item.VariantName);
 							}
@@ -827,7 +827,7 @@ namespace WiCommPro
 				// A code posted back in Default status loses its changed marking and bold font.
 				if(_changed_user_code_names.Contains(Item.VariantName))
 				{
-					if(Item.Status == tagVariantStatus.Default)
+					if(Item.Status == tagVariantStatus.Success)
 					{
 						_changed_user_code_names.Remove(Item.VariantName);
 						subSubItem.Font = new Font(glacialListViewUsers.Font, FontStyle.Regular);
@@ -1159,11 +1159,11 @@ namespace WiCommPro
 							userCodeVarItems.Remove(item);
 						}
 
-						result = tagOperationResult.Confirmed;
+						result = tagOperationResult.Success;
 					}
 					else
 					{
-						result = tagOperationResult.Canceled;
+						result = tagOperationResult.Cancel;
 					}
 
 					GUI.WaitProcess();
@@ -1417,11 +1417,11 @@ namespace WiCommPro
 
 				switch(e.Status)
 				{
-				case TagSelectedStatus.Clear:
+				case TagSelectedStatus.ItemToggle:
 					listView.SingleCellMark(subItem);
 					break;
-				case TagSelectedStatus.Selected:
-				case TagSelectedStatus.Unselected:
+				case TagSelectedStatus.StartGrouping:
+				case TagSelectedStatus.EndGrouping:
 					listView.GroupCellMarked(subItem);
 					break;
 				}

@@ -303,7 +303,7 @@ namespace WiCommPro
 			else
 				deviceNumberList.Add(index);
 
-			Bundle bundle = Bundle.Generate(this._device, this, null, tagOperationDirection.Receive, tagBundleDestination.GUI);
+			Bundle bundle = Bundle.Generate(this._device, this, null, tagOperationDirection.Receive, tagBundleDestination.Screen);
 
 			foreach (int erase_index in deviceNumberList)
 			{
@@ -878,7 +878,7 @@ namespace WiCommPro
 						// least one repeater exists in the bank.
 						bool isRepeaterExist = this._assistant.IsRepeaterExist(this._bank);
 						string serialCode = this._assistant.GetItem(VariantNames.Zone.GetSerialCode(row + 1)).Value.ToString();
-						bool enable_combobox = (new SerialCode(serialCode).Bdirectional == tagGroupBdirectional.BiDirectional
+						bool enable_combobox = (new SerialCode(serialCode).Bdirectional == tagGroupBdirectional.TwoWay
 												&& DeviceVer >= PanelVersionSupportRepeater) && isRepeaterExist;
 						if (enable_combobox)
 						{
@@ -1417,7 +1417,7 @@ namespace WiCommPro
 						{
 							// A full memory during learn is handled as a busy panel: the operation
 							// is cancelled.
-							if ((int)((tagRFErrorCode)Arguments[0]) == (int)tagRFErrorCode.MemoryOccupied)
+							if ((int)((tagRFErrorCode)Arguments[0]) == (int)tagRFErrorCode.RF_Rejected)
 							{
 								//We cancel the oparation in problom of Memory Occupied
 								//At this funcktion we do the same code like "Cancel" return code.
@@ -1763,7 +1763,7 @@ namespace WiCommPro
 				GlacialTemplateBoxSelection selection = (GlacialTemplateBoxSelection)args.Control;
 				selection.Tag = args.Item;
 				//initialize the BoxSelection
-				selection.BoxColor = TagSelectedBoxColor.Gray;
+				selection.BoxColor = TagSelectedBoxColor.Green;
 				// The box count follows the panel's partition quantity. With 8 partitions, 8 boxes
 				// are shown.
 				selection.BoxCount = (int)this._device.Panel.Quantities.Partitions;
@@ -2060,11 +2060,11 @@ namespace WiCommPro
 				TeldaNix.Configuration.Forms.Controls.GLListView glv = this.glacialListViewZones;
 				GLVSubItem gl = ((GLVItem)((GlacialTemplateBoxSelection)sender).Tag).SubItems[COLUMN_INDEX_PARTITION];
 				switch (e.Status) {
-					case TagSelectedStatus.Single:
+					case TagSelectedStatus.ItemToggle:
 						glv.SingleCellMark(gl);
 						break;
-					case TagSelectedStatus.HeaderColumn:
-					case TagSelectedStatus.HeaderRow:
+					case TagSelectedStatus.StartGrouping:
+					case TagSelectedStatus.EndGrouping:
 						glv.GroupCellMarked(gl);
 						break;
 				}
@@ -2170,7 +2170,7 @@ namespace WiCommPro
 				tagOperationResult temp = new tagOperationResult();
 				List<VariantItem> items = this.GetItems(tagOperationDirection.Send, ref temp);
 				if (items.Count > 0) {
-					Bundle bundle = Bundle.Generate(this._device, this, items, tagOperationDirection.Send, tagBundleDestination.GUI);
+					Bundle bundle = Bundle.Generate(this._device, this, items, tagOperationDirection.Send, tagBundleDestination.Screen);
 					FireRequestTransferEvent(bundle);
 				}
 			}

@@ -233,7 +233,7 @@ namespace WiCommPro
 
     private void EnableDisableRemoteUpgradeScreen()
     {
-      FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.softVISIBLE, true);
+      FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.Enabled, true);
     }
 
     /// <summary>
@@ -244,7 +244,7 @@ namespace WiCommPro
     {
       if (e.Button == MouseButtons.Left)
       {
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_MAIN_DIAGNOSTIC, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_MAIN_DIAGNOSTIC, tagProtocol.Agility,
                                                                                 tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));
@@ -265,7 +265,7 @@ namespace WiCommPro
         // two requests matters.
         List<string> silent = new List<string>() { VariantNames.Zone.Allocated };
         FireSilentBundle(silent);
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_ZONE_NOISE_DIAGNOSTIC, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_ZONE_NOISE_DIAGNOSTIC, tagProtocol.Agility,
                                                                                       tagOperationDirection.Receive);
         // Each device slot adds three variants: RSSI, status and version. Numbering is 1-based, so
         // a panel with 32 zones sends 96 items, for zones 1 through 32.
@@ -286,7 +286,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.KeyFOB.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_KEY_FOB_NOISE_DIAGNOSTIC,
-                                                                                        tagProtocol.pspC002, tagOperationDirection.Receive);
+                                                                                        tagProtocol.Agility, tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.KeyFOBs; i++)
         {
           bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
@@ -307,7 +307,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.Keypad.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_KEY_PAD_NOISE_DIAGNOSTIC,
-                                                                                        tagProtocol.pspC002, tagOperationDirection.Receive);
+                                                                                        tagProtocol.Agility, tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.KeyPads; i++)
         {
           bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
@@ -325,7 +325,7 @@ namespace WiCommPro
         List<string> silent = new List<string>() { VariantNames.DoorLock.Allocated };
         FireSilentBundle(silent);
         Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_DOOR_LOCK_DIAGNOSTIC,
-                                                                                      tagProtocol.pspC002, tagOperationDirection.Receive);
+                                                                                      tagProtocol.Agility, tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.DoorLock; i++)
         {
           bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(i + 1)));
@@ -342,7 +342,7 @@ namespace WiCommPro
       {
         List<string> silent = new List<string>() { VariantNames.Sounders.Allocated };
         FireSilentBundle(silent);
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_SIREN_NOISE_DIAGNOSTIC, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_SIREN_NOISE_DIAGNOSTIC, tagProtocol.Agility,
                                                                                       tagOperationDirection.Receive);
         for (int i = 0; i < IScreen_Device.Panel.Quantities.Sirens; i++)
         {
@@ -359,7 +359,7 @@ namespace WiCommPro
     {
       if (e.Button == MouseButtons.Left)
       {
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_GSM_DIAGNOSTIC, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_GSM_DIAGNOSTIC, tagProtocol.Agility,
                                                                               tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmRSSI));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmVersion));
@@ -383,7 +383,7 @@ namespace WiCommPro
     {
       if (e.Button == MouseButtons.Left)
       {
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_IO_DIAGNOSTIC, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_IO_DIAGNOSTIC, tagProtocol.Agility,
                                                                               tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IORSSI));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IOVersion));
@@ -396,7 +396,7 @@ namespace WiCommPro
     {
       if (e.Button == MouseButtons.Left)
       {
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_IP_DIAGNOSTIC, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_IP_DIAGNOSTIC, tagProtocol.Agility,
                                                                               tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.IP.MACAddress));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.RealIPAddress));
@@ -421,7 +421,7 @@ namespace WiCommPro
     {
       if (e.Button == MouseButtons.Left)
       {
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_REPEATER_TEST, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_REPEATER_TEST, tagProtocol.Agility,
                                         tagOperationDirection.Receive);
         // Each repeater adds four items: RSSI, battery voltage, noise level and version. Noise
         // level comes from the bank storage in this handler, but from the assistant in the
@@ -462,7 +462,7 @@ namespace WiCommPro
         }
 
         FireSilentBundle(silent);
-        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_ALL_DIAGNOSTIC, tagProtocol.pspC002,
+        Bundle bundle = Bundle.Generate(this, BUNDLE_ATTRIBUTE_ALL_DIAGNOSTIC, tagProtocol.Agility,
                                                                                tagOperationDirection.Receive);
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
         bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));

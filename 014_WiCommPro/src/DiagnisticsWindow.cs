@@ -639,7 +639,7 @@ namespace WiCommPro
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult Result = tagOperationResult.SUCCESS_READ_WRITE;
+            tagOperationResult Result = tagOperationResult.Success;
             return GetItems(Direction, ref Result);
         }
         #endregion

@@ -202,7 +202,7 @@ namespace WiCommPro
         {
             VariantItem vi;
             Bundle bundle;
-            bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Bank);
+            bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
 
             vi = _assistant.GetDefaultVariantItem(VariantNames.DoorLock.GetLabel(index));
             bundle.Add(vi);
@@ -426,7 +426,7 @@ namespace WiCommPro
                     String serial_code;
                     serial_code = (String)_assistant.GetItem(VariantNames.DoorLock.GetSerialCode(index)).Value;
                     Boolean valid;
-                    valid = (new SerialCode(serial_code, tagSerialLogic.DoorLockRf)).Validate();
+                    valid = (new SerialCode(serial_code, tagSerialLogic.Accessories)).Validate();
                     // Delete is offered only while online and only when the selected row holds a
                     // serial code that passes DoorLockRf validation, so an empty slot cannot be
                     // deleted over radio.
@@ -572,7 +572,7 @@ namespace WiCommPro
 
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result = tagOperationResult.Pass;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(Direction, ref result);
         }
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
@@ -748,7 +748,7 @@ namespace WiCommPro
                     if (Arguments != null && Arguments.Count > 0 && Arguments[0].GetType() == typeof(tagRFErrorCode))
                     {
                         tagRFErrorCode code = (tagRFErrorCode)Arguments[0];
-                        if (code == tagRFErrorCode.REASON_RF_INITIALIZE_TIMEOUT)
+                        if (code == tagRFErrorCode.RF_Error)
                         {
                             RFDeleteAccessoryHandler(tagPanelStatus.Error, Arguments);
                         }
@@ -927,11 +927,11 @@ namespace WiCommPro
             // inclusive; 1.03 or 3.80 hides it.
             if (deviceVersion < DOOR_LOCK_SUPPORT_MIN_VERSION || deviceVersion > DOOR_LOCK_SUPPORT_MAX_VERSION)
             {
-                FireRequestScreenNavigationChange(type_name, tagScreenNavigationChangeOperation.Navigation, false);
+                FireRequestScreenNavigationChange(type_name, tagScreenNavigationChangeOperation.Enabled, false);
             }
             else
             {
-                FireRequestScreenNavigationChange(type_name, tagScreenNavigationChangeOperation.Navigation, true);
+                FireRequestScreenNavigationChange(type_name, tagScreenNavigationChangeOperation.Enabled, true);
             }
         }
 
@@ -1080,7 +1080,7 @@ namespace WiCommPro
                         GlacialTemplateBoxSelection control;
                         control = (GlacialTemplateBoxSelection)args.Control;
                         control.Tag = args.Item;
-                        control.BoxColor = TagSelectedBoxColor.Yellow;
+                        control.BoxColor = TagSelectedBoxColor.Green;
                         // The box selector shows one box per partition the panel reports.
                         control.BoxCount = _device.Panel.Quantities.Partitions;
                         control.AutoSize = false;
@@ -1124,13 +1124,13 @@ namespace WiCommPro
                 status = e.Status;
                 switch (status)
                 {
-                    case TagSelectedStatus.Normal:
+                    case TagSelectedStatus.ItemToggle:
                         // A plain click marks only this cell; starting or dragging a box selection
                         // extends a group mark across cells.
                         glv.SingleCellMark(sub_item);
                         break;
-                    case TagSelectedStatus.Starting:
-                    case TagSelectedStatus.Draging:
+                    case TagSelectedStatus.StartGrouping:
+                    case TagSelectedStatus.EndGrouping:
                         glv.GroupCellMarked(sub_item);
                         break;
                 }
@@ -1278,13 +1278,13 @@ namespace WiCommPro
 
             if (perform)
             {
-                tagOperationResult result = tagOperationResult.Pass;
+                tagOperationResult result = tagOperationResult.Success;
                 List<VariantItem> items = GetItems(tagOperationDirection.Receive, ref result);
 
                 if (items.Count > 0)
                 {
                     // Only raised when there is something to receive.
-                    Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Bank);
+                    Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
                     FireRequestTransferEvent(bundle);
                 }
             }

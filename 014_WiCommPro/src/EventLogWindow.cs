@@ -779,20 +779,20 @@ namespace WiCommPro
             string orderBy = (string)((DropDownItem)comboBoxOrderBy.SelectedItem).Value;
 
             // Initialize sort for Number column
-            this.glacialListViewEvens.Columns[0].SortType = Glacial.GLVCommon.SortTypes.SortAlpha;
-            this.glacialListViewEvens.Columns[0].ItemComparerType = Glacial.GLVCommon.ItemComparerTypes.ItemComparerAlpha;
+            this.glacialListViewEvens.Columns[0].SortType = Glacial.GLVCommon.SortTypes.InsertionSort;
+            this.glacialListViewEvens.Columns[0].ItemComparerType = Glacial.GLVCommon.ItemComparerTypes.String;
             // Holds back SyncGUIEventLogHandler from adding rows while the number column is
             // re-sorted.
             _manual_event_sorting.Reset();
             if (orderBy == "ASC")
             {
-                this.glacialListViewEvens.Columns[0].SortDirection = Glacial.GLVCommon.GSortDirectionTypes.SortAscending;
-                this.glacialListViewEvens.Columns[0].CurrentSortDirection = Glacial.GLVCommon.GSortDirectionTypes.SortAscending;
+                this.glacialListViewEvens.Columns[0].SortDirection = Glacial.GLVCommon.GSortDirectionTypes.Ascending;
+                this.glacialListViewEvens.Columns[0].CurrentSortDirection = Glacial.GLVCommon.GSortDirectionTypes.Ascending;
             }
             else if (orderBy == "DESC")
             {
-                this.glacialListViewEvens.Columns[0].SortDirection = Glacial.GLVCommon.GSortDirectionTypes.SortDescending;
-                this.glacialListViewEvens.Columns[0].CurrentSortDirection = Glacial.GLVCommon.GSortDirectionTypes.SortDescending;
+                this.glacialListViewEvens.Columns[0].SortDirection = Glacial.GLVCommon.GSortDirectionTypes.Descending;
+                this.glacialListViewEvens.Columns[0].CurrentSortDirection = Glacial.GLVCommon.GSortDirectionTypes.Descending;
             }
 
             // Re-sorts the rows already shown. Rows that arrive later are placed by
@@ -1008,7 +1008,7 @@ namespace WiCommPro
             this.glacialListViewEvens.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
             this.glacialListViewEvens.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             glvColumn4.ImageIndex = -1;
-            glvColumn4.ItemComparerType = GlacialComponents.Controls.GLVCommon.ItemComparerTypes.ItemComparerAlpha;
+            glvColumn4.ItemComparerType = GlacialComponents.Controls.GLVCommon.ItemComparerTypes.String;
             glvColumn4.Name = "ColumnNumber";
             glvColumn4.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.None;
             resources.ApplyResources(glvColumn4, "glvColumn4");

@@ -2698,7 +2698,7 @@ namespace WiCommPro
                     GlacialTemplateBoxSelection control = (GlacialTemplateBoxSelection)args.Control;
                    
                     control.Tag = args.Item;
-                    control.BoxColor = TagSelectedBoxColor.GrayPower;
+                    control.BoxColor = TagSelectedBoxColor.Green;
                     control.BoxCount = _device.Panel.Quantities.Partitions;
                     control.AutoSize = false;
                     control.GridMode = true;
@@ -2768,12 +2768,12 @@ namespace WiCommPro
 
                 switch (e.Status)
                 {
-                    case TagSelectedStatus.SingleCell:                   
+                    case TagSelectedStatus.ItemToggle:                   
                         listview.SingleCellMark(sub_item);                   
                         break;
 
-                    case TagSelectedStatus.CompleteRow:
-                    case TagSelectedStatus.CompleteControl:                   
+                    case TagSelectedStatus.StartGrouping:
+                    case TagSelectedStatus.EndGrouping:                   
                         listview.GroupCellMarked(sub_item);                   
                         break;
                 }

@@ -1129,7 +1129,7 @@ namespace WiCommPro
 
 		public List<VariantItem> GetItems(tagOperationDirection Direction)
 		{
-			tagOperationResult Result = tagOperationResult.OK;
+			tagOperationResult Result = tagOperationResult.Success;
 			return GetItems(Direction, ref Result);
 		}
 
@@ -2398,11 +2398,11 @@ namespace WiCommPro
 				TagSelectedStatus selected_strategy = e.Status;
 				switch (selected_strategy)
 				{
-					case TagSelectedStatus.NoSelection:
+					case TagSelectedStatus.ItemToggle:
 						glacial_list_view.SingleCellMark(item_sub_item);
 						break;
-					case TagSelectedStatus.MarkActive:
-					case TagSelectedStatus.MarkPassive:
+					case TagSelectedStatus.StartGrouping:
+					case TagSelectedStatus.EndGrouping:
 						glacial_list_view.GroupCellMarked(item_sub_item);
 						break;
 				}

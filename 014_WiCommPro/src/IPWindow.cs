@@ -2010,7 +2010,7 @@ namespace WiCommPro
                         return;
                     // WPS needs no credentials, so the first argument slot is left empty to keep
                     // the same argument layout as a network connect.
-                    List<object> args = new List<object>() { "", tagWifiConnection.WPS_PUSHBUTTON_CONNECT };
+                    List<object> args = new List<object>() { "", tagWifiConnection.WPS };
                     FireRequestExecuteEvent(tagOperationType.WIFI_WPS_PUSHBUTTON_CONNECT_OPP_TYPE, args);
                 }
                 else if (s.Tag.ToString() == "Network")
@@ -2018,7 +2018,7 @@ namespace WiCommPro
                     // The manual connect sends the security type as the combo's selected index,
                     // whereas a scan-row connect sends the drop-down Value. The two match only if
                     // the list order follows the values.
-                    List<object> args = new List<object>() { textBoxPassword.Text, textBoxSsid.Text, comboBoxSecurityType.SelectedIndex.ToString(), tagWifiConnection.SPECIFIC_NETWORK };
+                    List<object> args = new List<object>() { textBoxPassword.Text, textBoxSsid.Text, comboBoxSecurityType.SelectedIndex.ToString(), tagWifiConnection.Manually };
                     FireRequestExecuteEvent(tagOperationType.WIFI_CONNECti_OPP_TYPE, args);
                 }
                 else
@@ -2048,7 +2048,7 @@ namespace WiCommPro
             {
                 if (null != _bank && null != _clientItem && null != _communicationManager)
                 {
-                    if (_clientItem.Connectivity == tagConnectionType.TCP_IP_CONNECTION)
+                    if (_clientItem.Connectivity == tagConnectionType.TCPIP)
                     {
                         isCsConnectedByTcpIpOrCloud = true;
                     }
@@ -2065,7 +2065,7 @@ namespace WiCommPro
                                 isCsConnectedByTcpIpOrCloud = true;
                         }
                     }
-                    else if (_clientItem.Connectivity == tagConnectionType.SMS_CONNECTION)
+                    else if (_clientItem.Connectivity == tagConnectionType.SMS)
                     {
                         if (((SMS)_communicationManager.GetConnection(tagConnectionType.SMS)).bPanelOutboundConnByIP)
                         {
@@ -2262,7 +2262,7 @@ namespace WiCommPro
                             wifiPasswordBase64 = string.Empty;
                         }
 
-                        List<object> args = new List<object>() { wifiPasswordBase64, wifiSsid, wifiSecurityType, tagWifiConnection.NETWORK };
+                        List<object> args = new List<object>() { wifiPasswordBase64, wifiSsid, wifiSecurityType, tagWifiConnection.Scan };
                         FireRequestExecuteEvent(tagOperationType.WIFI_CONNECti_OPP_TYPE, args);
 
                         ExecutingOperationsWindow dlg = new ExecutingOperationsWindow(this, "");

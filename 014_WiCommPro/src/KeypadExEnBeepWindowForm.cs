@@ -289,7 +289,7 @@ namespace WiCommPro
 
             if ((SerialCode.Legality(sn) == true) && (_cdi_manager != null))
             {
-                SerialCode serial_code = new SerialCode(sn, tagSerialLogic.Calculation);
+                SerialCode serial_code = new SerialCode(sn, tagSerialLogic.Accessories);
                 bool valid = serial_code.Validate();
 
                 if ((valid == true) && (_cdi_manager != null))

@@ -915,7 +915,7 @@ namespace WiCommPro
 				if (Online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Unknown)
 				{
 					_RalnotixLoggingClass.ApplLog.Information("send RCCRC command", func);
-					Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Struct, tagOperationDirection.Receive);
+					Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Agility, tagOperationDirection.Receive);
 					bundle.Add(Bank.GetItem(Data.Device.CommandsText.GetRcCrc));
 					FireRequestTransferEvent(bundle);
 				}
@@ -973,7 +973,7 @@ namespace WiCommPro
 								if (items.Count > 0)
 								{
 									_RalnotixLoggingClass.ApplLog.Information("Receive MS screen - selected by user - beacaue RCCRC values are NOT equals");
-									Bundle _bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.OriginalSender);
+									Bundle _bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
 									FireRequestTransferEvent(_bundle);
 								}
 							}
@@ -1709,7 +1709,7 @@ namespace WiCommPro
 			resotre_items.Add(new VariantItem(VariantNames.ReportCodes.GetRepeaterRestoreCodeBatteryChargeTrouble()));
 			
 			// The restore bundle goes straight to the panel and does not change the local bank.
-			Bundle bundle = Bundle.Generate(_device, this, resotre_items, tagOperationDirection.RestoreDefaults, tagBundleDestination.Panel);
+			Bundle bundle = Bundle.Generate(_device, this, resotre_items, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
 			FireRequestTransferEvent(bundle);
 		}
 

@@ -289,7 +289,7 @@ namespace WiCommPro
         public System.Collections.Generic.List<TeldaNix.Configuration.Data.Device.VariantItem> GetItems(TeldaNix.Configuration.Data.Device.tagOperationDirection Direction)
         {
             // Result is passed by ref but never read afterwards here.
-            TeldaNix.Configuration.Data.Device.tagOperationResult Result = TeldaNix.Configuration.Data.Device.tagOperationResult.Successful;
+            TeldaNix.Configuration.Data.Device.tagOperationResult Result = TeldaNix.Configuration.Data.Device.tagOperationResult.Success;
             // Capture takes every item on the screen. All other directions go through the
             // direction switch.
             if (Direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.Capture)

@@ -92,7 +92,7 @@ namespace WiCommPro
                 // children to each container rather than replacing them.
                 foreach (Control container in _container_io_detectors)
                 {
-                    Detector detector = new Detector();
+                    Generic detector = new Generic();
 
                     detector.Visible = true;
                     detector.StatusColor = ACTIVE_CDI_COLOR;
@@ -490,11 +490,11 @@ namespace WiCommPro
                     // the layout. "Yes" shows name, partition and serial only. "Bdirectional" also
                     // adds the version. Any other group, or a code that fails validation, leaves
                     // only the header, so no tip is set.
-                    SerialCode serialcode = new SerialCode(item_serialcode.Value.ToString(), tagSerialLogic.Smart);
+                    SerialCode serialcode = new SerialCode(item_serialcode.Value.ToString(), tagSerialLogic.Accessories);
 
                     if (serialcode.Validate() == true)
                     {
-                        if (serialcode.Bdirectional == tagGroupBdirectional.Yes)
+                        if (serialcode.Bdirectional == tagGroupBdirectional.TwoWay)
                         {
                             string Property = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}",
                                 Resources.TOOL_TIP_NAME_TEXT, item_name.Value,
@@ -502,7 +502,7 @@ namespace WiCommPro
                                 Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(item_serialcode));
                             toolTip.Add(Property);
                         }
-                        else if (serialcode.Bdirectional == tagGroupBdirectional.Bdirectional)
+                        else if (serialcode.Bdirectional == tagGroupBdirectional.TwoWay)
                         {
                             string Property = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n",
                                                    Resources.TOOL_TIP_NAME_TEXT, item_name.Value,
@@ -739,7 +739,7 @@ namespace WiCommPro
 
             if ((SerialCode.Legality(sn) == true) && (_cdi_manager != null))
             {
-                SerialCode serialcode = new SerialCode(sn, tagSerialLogic.Smart);
+                SerialCode serialcode = new SerialCode(sn, tagSerialLogic.Accessories);
 
                 if (serialcode.Validate() == true)
                 {

@@ -233,7 +233,7 @@ namespace WiCommPro
     private void LoadAccessoryDefaults(int index, bool isDeleteAndMoveDevicesFromRepeaterToMainAction)
     {
       #region Retrieve Default Items From CDI
-      Bundle bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.MASTER);
+      Bundle bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
 
       bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Repeater.GetLabel(index)));
       bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Repeater.GetSerialCode(index)));
@@ -454,7 +454,7 @@ namespace WiCommPro
         if (i > -1)
         {
           int index = i + 1;
-          var serial_code = new SerialCode((String)_assistant.GetItem(VariantNames.Repeater.GetSerialCode(index)).Value, tagSerialLogic.Decimal);
+          var serial_code = new SerialCode((String)_assistant.GetItem(VariantNames.Repeater.GetSerialCode(index)).Value, tagSerialLogic.Accessories);
           // Delete is offered only online and only for a slot whose serial code passes decimal
           // validation, which excludes empty slots.
           deleteGridBasedtoolStripMenuItem.Enabled = this.Online & serial_code.Validate();
@@ -1120,7 +1120,7 @@ namespace WiCommPro
         var items = GetItems(tagOperationDirection.Receive, ref result);
         if (items.Count > 0)
         {
-          Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.MASTER);
+          Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
 
           FireRequestTransferEvent(bundle);
         }
@@ -1275,7 +1275,7 @@ namespace WiCommPro
       GLVColumn1.Name = "ColumnNo";
       GLVColumn1.Width = 45;
       GLVColumn2.EmbeddedControlType = GEmbeddedControlTypes.LineEdit;
-      GLVColumn2.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.VisibleOnCellSelected;
+      GLVColumn2.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected;
       GLVColumn2.ImageIndex = -1;
       GLVColumn2.Name = "ColumnLabel";
       GLVColumn2.Width = 120;
@@ -1289,7 +1289,7 @@ namespace WiCommPro
       GLVColumn4.Width = 142;
       glListViewRepeater.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] { GLVColumn1, GLVColumn2, GLVColumn3, GLVColumn4 });
       glListViewRepeater.ContextMenuStrip = contextMenuStripGridBased;
-      glListViewRepeater.ControlStyle = GLVControlStyles.NormalAccessible;
+      glListViewRepeater.ControlStyle = GLVControlStyles.SuperFlat;
       resources.ApplyResources(glListViewRepeater, "glListViewRepeater");
       glListViewRepeater.DrawSortArrows = false;
       glListViewRepeater.ForeColor = Color.FromArgb(51, 51, 51);

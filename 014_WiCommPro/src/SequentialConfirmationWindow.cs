@@ -652,7 +652,7 @@ namespace WiCommPro
                 {
                     GlacialTemplateBoxSelection slc = ((GlacialTemplateBoxSelection)args.Control);
                     slc.Tag = args.Item;
-                    slc.BoxColor = TagSelectedBoxColor.Multy;
+                    slc.BoxColor = TagSelectedBoxColor.Green;
                     // Box count follows the panel's partition quantity, as the standalone selector
                     // does.
                     slc.BoxCount = _device.Panel.Quantities.Partitions; ;
@@ -734,11 +734,11 @@ namespace WiCommPro
                 {
                     // Off marks only this cell. Append and complement extend the grid's group
                     // marking.
-                    case TagSelectedStatus.Off: // single (selected off)
+                    case TagSelectedStatus.ItemToggle: // single (selected off)
                         listView.SingleCellMark(subItem);
                         break;
-                    case TagSelectedStatus.OnGridAppend: // group
-                    case TagSelectedStatus.OnGridComplement:
+                    case TagSelectedStatus.StartGrouping: // group
+                    case TagSelectedStatus.EndGrouping:
                         listView.GroupCellMarked(subItem);
                         break;
                 }
@@ -905,7 +905,7 @@ namespace WiCommPro
             resources.ApplyResources(glvColumn2, "glvColumn2");
             glvColumn2.Width = 120;
             glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template;
-            glvColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Active;
+            glvColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             glvColumn3.ImageIndex = -1;
             glvColumn3.Name = "ColumnPartitions";
             glvColumn3.SortType = GlacialComponents.Controls.GLVCommon.SortTypes.None;
@@ -923,7 +923,7 @@ namespace WiCommPro
             glvColumn3,
             glvColumn4});
             this.glacialListViewZones.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewZones.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.ReadOnlyTextBox;
+            this.glacialListViewZones.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewZones.DrawSortArrows = false;
             this.glacialListViewZones.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.glacialListViewZones.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(208)))), ((int)(((byte)(212)))));
@@ -1053,7 +1053,7 @@ namespace WiCommPro
             // 
             resources.ApplyResources(this.boxSelectionPartitions, "boxSelectionPartitions");
             this.boxSelectionPartitions.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Multy;
+            this.boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionPartitions.BoxCount = 5;
             this.boxSelectionPartitions.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionPartitions.convertSelection = ((long)(1));
@@ -1061,11 +1061,11 @@ namespace WiCommPro
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Hexadecimal;
+            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = ((long)(1));
             this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
-            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Hex;
+            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionPartitions.ViewBoxSelectionRowCount = 1;
             this.boxSelectionPartitions.SelectionChange += new System.EventHandler(this.boxSelectionPartitions_SelectionChange);
             this.boxSelectionPartitions.MouseDown += new System.Windows.Forms.MouseEventHandler(this.boxSelectionPartitions_MouseDown);

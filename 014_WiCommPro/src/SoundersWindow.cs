@@ -215,7 +215,7 @@ namespace WiCommPro
         {
             // This builds a restore-defaults bundle for one siren slot (index is one-based)
             // covering every stored item of that siren.
-            Bundle bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Panel);
+            Bundle bundle = Bundle.Generate(_device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
             bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Sounders.GetLabel(index)));
             bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Sounders.GetSerialCode(index)));
             bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Sounders.GetPartition(index)));
@@ -509,7 +509,7 @@ namespace WiCommPro
                         // Despite the name, this is the one-based siren number used in variant
                         // names.
                         int column_index = index + 1;
-                        SerialCode serial = new SerialCode((string)_assistant.GetItem(VariantNames.Sounders.GetSerialCode(column_index)).Value, tagSerialLogic.None);
+                        SerialCode serial = new SerialCode((string)_assistant.GetItem(VariantNames.Sounders.GetSerialCode(column_index)).Value, tagSerialLogic.Accessories);
                         bool valid_serial = serial.Validate();
                         // Advanced settings and delete need a valid serial in the slot. Delete
                         // also requires being online because it runs over the air.
@@ -571,7 +571,7 @@ namespace WiCommPro
                             // The repeater drop-down is only active when this siren has a valid
                             // serial, the panel version supports repeaters, and at least one
                             // repeater exists. Otherwise the cell is blanked and locked.
-                            if (new SerialCode(_assistant.GetItem(VariantNames.Sounders.GetSerialCode(row + 1)).Value.ToString(), tagSerialLogic.None).Validate() && this.DeviceVer >= PanelVersionSupportRepeater && exists)
+                            if (new SerialCode(_assistant.GetItem(VariantNames.Sounders.GetSerialCode(row + 1)).Value.ToString(), tagSerialLogic.Accessories).Validate() && this.DeviceVer >= PanelVersionSupportRepeater && exists)
                             {
                                 _assistant.AssignSubItemText(current, column, (int)item.Value);
                                 // During Post the currently selected row's existing cell is also
@@ -698,7 +698,7 @@ namespace WiCommPro
 
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult Result = tagOperationResult.ResultNone;
+            tagOperationResult Result = tagOperationResult.Success;
             return this.GetItems(Direction, ref Result);
         }
 
@@ -927,7 +927,7 @@ namespace WiCommPro
             {
                 // For a panel-ID programming result, only an EMC/EMI interference code is turned
                 // into a delete failure. Other results are ignored here.
-                if (Arguments != null && Arguments.Count > 0 && Arguments[0].GetType() == typeof(tagRFErrorCode) && ((tagRFErrorCode)Arguments[0] == tagRFErrorCode.InterferenceEMC_EMI))
+                if (Arguments != null && Arguments.Count > 0 && Arguments[0].GetType() == typeof(tagRFErrorCode) && ((tagRFErrorCode)Arguments[0] == tagRFErrorCode.RF_Error))
                 {
                     this.RFDeleteAccessoryHandler(tagPanelStatus.Error, Arguments);
                 }
@@ -1010,11 +1010,11 @@ namespace WiCommPro
 
             if (result)
             {
-                tagOperationResult r = tagOperationResult.ResultNone;
+                tagOperationResult r = tagOperationResult.Success;
                 List<VariantItem> items = GetItems(tagOperationDirection.Receive, ref r);
                 if (items.Count > 0)
                 {
-                    Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Panel);
+                    Bundle bundle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
                     this.FireRequestTransferEvent(bundle);
                 }
             }
@@ -1288,7 +1288,7 @@ namespace WiCommPro
                         {
                             GlacialTemplateBoxSelection control = (GlacialTemplateBoxSelection)args.Control;
                             control.Tag = args.Item;
-                            control.BoxColor = TagSelectedBoxColor.BoxColor1;
+                            control.BoxColor = TagSelectedBoxColor.Green;
                             // One selection box is created per panel partition. The subitem row is
                             // kept in Tag so the handlers can find their row.
                             control.BoxCount = _device.Panel.Quantities.Partitions;
@@ -1324,11 +1324,11 @@ namespace WiCommPro
 
                 switch (e.Status)
                 {
-                    case TagSelectedStatus.SelectAuto:
+                    case TagSelectedStatus.ItemToggle:
                         grid.SingleCellMark(grid_subitem);
                         break;
-                    case TagSelectedStatus.SelectAll:
-                    case TagSelectedStatus.DeselectAll:
+                    case TagSelectedStatus.StartGrouping:
+                    case TagSelectedStatus.EndGrouping:
                         grid.GroupCellMarked(grid_subitem);
                         break;
                 }

@@ -308,7 +308,7 @@ namespace WiCommPro
                     {
                         VariantItem zone_variant = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1),
                             TagItemBehavior.Stored);
-                        SerialCode serial_code = new SerialCode(zone_variant.Value.ToString(), tagSerialLogic.Fuzzy);
+                        SerialCode serial_code = new SerialCode(zone_variant.Value.ToString(), tagSerialLogic.Accessories);
                         if (serial_code.Validate() || zone_variant.Value.ToString().Trim()=="00000000000")
                         {
                             if (serial_code.Category == PIR_CAMERA_CATEGORY && serial_code.Group == 2)
@@ -358,7 +358,7 @@ namespace WiCommPro
             {
                 if (SerialCode.Legality(sn) && (_cdi_manager != null))
                 {
-                    SerialCode serial_code = new SerialCode(sn, tagSerialLogic.Fuzzy);
+                    SerialCode serial_code = new SerialCode(sn, tagSerialLogic.Accessories);
                     if (serial_code.Validate())
                     {
                         Control control = _cdi_manager.GetControl(sn, false);
@@ -443,7 +443,7 @@ namespace WiCommPro
             if (cdi == null)
             {
                 // new
-                TeldaNix.Configuration.Forms.Controls.Security.Default.Detector detector = new TeldaNix.Configuration.Forms.Controls.Security.Default.Detector();
+                TeldaNix.Configuration.Forms.Controls.Security.Default.Generic detector = new TeldaNix.Configuration.Forms.Controls.Security.Default.Generic();
                 detector.BackColor = Color.Transparent;
                 detector.Dock = DockStyle.Fill;
                 detector.StatusColor = Color.FromArgb(224, 224, 224);
@@ -546,7 +546,7 @@ namespace WiCommPro
         /// <returns>items</returns>
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result = tagOperationResult.None;
+            tagOperationResult result = tagOperationResult.Success;
             return this.GetItems(Direction, ref result);
         }
 

@@ -369,7 +369,7 @@ namespace WiCommPro
                 }
                 // The audit entry follows the request, and a zone with no label is logged with an
                 // empty name.
-                FireRequestAuditEvent(TagAuditAction.ByPassZone, new TeldaNix.Configuration.Data.Audit.Additional.Zone(relativeIndexDetector + 1, name));
+                FireRequestAuditEvent(TagAuditAction.Bypass, new TeldaNix.Configuration.Data.Audit.Additional.Zone(relativeIndexDetector + 1, name));
             }
         }
 
@@ -387,13 +387,13 @@ namespace WiCommPro
                 int position = glacialListViewPartitions.Items.IndexOf(row) + 1;
                 ArmDisarmArgs arg = new ArmDisarmArgs(position);
                 List<object> args = new List<object>();
-                TagAuditAction action_audit = TagAuditAction.ArmPartition;
+                TagAuditAction action_audit = TagAuditAction.Arm;
                 args.Add(arg);
                 // A row without a tag is treated as disarmed and gets an arm request.
                 if (tag == null)
                 {
                     opp = tagOperationType.Arm;
-                    action_audit = TagAuditAction.ArmPartition;
+                    action_audit = TagAuditAction.Arm;
                 }
                 else
                 {
@@ -402,12 +402,12 @@ namespace WiCommPro
                     if (stat.Armed || stat.HomeStay)
                     {
                         opp = tagOperationType.Disarm;
-                        action_audit = TagAuditAction.Diarm;
+                        action_audit = TagAuditAction.Disarm;
                     }
                     else //if none of the mentioned before is not worked so make the operation as arm
                     {
                         opp = tagOperationType.Arm;
-                        action_audit = TagAuditAction.ArmPartition;
+                        action_audit = TagAuditAction.Arm;
                     }
                 }
                 FireRequestExecuteEvent(opp, args);
@@ -449,7 +449,7 @@ namespace WiCommPro
                     {
                         name = (string)vi_name.Value;
                     }
-                    FireRequestAuditEvent(TagAuditAction.ArmPartition, new TeldaNix.Configuration.Data.Audit.Additional.Partition(position, name));
+                    FireRequestAuditEvent(TagAuditAction.Arm, new TeldaNix.Configuration.Data.Audit.Additional.Partition(position, name));
                 }
             }
             FireRequestExecuteEvent(tagOperationType.Arm, args);
@@ -476,7 +476,7 @@ namespace WiCommPro
                     {
                         name = (string)vi_name.Value;
                     }
-                    FireRequestAuditEvent(TagAuditAction.Diarm, new TeldaNix.Configuration.Data.Audit.Additional.Partition(position, name));
+                    FireRequestAuditEvent(TagAuditAction.Disarm, new TeldaNix.Configuration.Data.Audit.Additional.Partition(position, name));
                 }
             }
             FireRequestExecuteEvent(tagOperationType.Disarm, args);
@@ -513,7 +513,7 @@ namespace WiCommPro
                 FireRequestExecuteEvent(tagOperationType.Clock, arguments);
 
                 // The audit entry carries no detail, so the chosen time is not recorded in it.
-                FireRequestAuditEvent(TagAuditAction.DeviceTime, null);
+                FireRequestAuditEvent(TagAuditAction.SetClock, null);
             }
         }
 
@@ -740,7 +740,7 @@ namespace WiCommPro
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // Operation audit
                 // ---------------
-                FireRequestAuditEvent(TagAuditAction.PlaneViewExtraChange, new TeldaNix.Configuration.Data.Audit.Additional.PlaneExtraText(buttonBuzzer.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new TeldaNix.Configuration.Data.Audit.Additional.PlaneExtraText(buttonBuzzer.Text));
             }
         }
 
@@ -770,7 +770,7 @@ namespace WiCommPro
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // Operation audit
                 // ---------------
-                FireRequestAuditEvent(TagAuditAction.PlaneViewExtraChange, new TeldaNix.Configuration.Data.Audit.Additional.PlaneExtraText(buttonDoorChime.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new TeldaNix.Configuration.Data.Audit.Additional.PlaneExtraText(buttonDoorChime.Text));
             }
         }
 

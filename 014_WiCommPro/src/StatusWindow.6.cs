@@ -44,7 +44,7 @@ namespace WiCommPro
 
                 this.FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, item);
                 this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
-                this.FireRequestAuditEvent(TagAuditAction.LogData, new PlaneExtraText(this.buttonBypassMainUnitTamper.Text));
+                this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonBypassMainUnitTamper.Text));
             }
         }
 
@@ -104,7 +104,7 @@ namespace WiCommPro
 
                 this.FireRequestExecuteEvent(tagOperationType.SetServiceMode, item);
                 this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
-                this.FireRequestAuditEvent(TagAuditAction.LogData, new PlaneExtraText(this.buttonServiceMode.Text));         
+                this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonServiceMode.Text));         
             }
         }
 
@@ -166,7 +166,7 @@ namespace WiCommPro
                 // earlier in the method skips all three.
                 FireRequestExecuteEvent(tagOperationType.KeypadExEnBeep, items);
                 SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
-                FireRequestAuditEvent(TagAuditAction.LogData, new PlaneExtraText(this.buttonOrangeKpExEnBeep.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangeKpExEnBeep.Text));
             }
             catch (Exception ex)
             {
@@ -230,7 +230,7 @@ namespace WiCommPro
                                 }
                             }
 
-                            if (item.Status == tagVariantStatus.WaitFromUnit)
+                            if (item.Status == tagVariantStatus.StandBy)
                             {
                                 isWait = true;
                             }
@@ -370,7 +370,7 @@ namespace WiCommPro
             {
                 this.FireRequestExecuteEvent(tagOperationType.PanelRestart, null);
                 this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
-                this.FireRequestAuditEvent(TagAuditAction.LogData, new PlaneExtraText(this.buttonOrangePanelRestart.Text));
+                this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangePanelRestart.Text));
             }
         }
 
@@ -447,7 +447,7 @@ namespace WiCommPro
                     timerEnDsDoorLockButtons.Enabled = true;
                     panel30.Enabled = false;
                     this.FireRequestExecuteEvent(tagOperationType.DoorLock, items);
-                    this.FireRequestAuditEvent(TagAuditAction.DoorLock, new PlaneExtraText(String.Format("{0} {1}", strDoor , btn.Text)));
+                    this.FireRequestAuditEvent(TagAuditAction.DoorLockActions, new PlaneExtraText(String.Format("{0} {1}", strDoor , btn.Text)));
 
                 }
 

@@ -677,7 +677,7 @@ public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier
         gLVColumn3.Name = "ColumnStatus";
         gLVColumn3.Width = 168;
         glacialListViewOutputsStatus.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[3] { gLVColumn, gLVColumn2, gLVColumn3 });
-        glacialListViewOutputsStatus.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Editable;
+        glacialListViewOutputsStatus.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
         componentResourceManager.ApplyResources(glacialListViewOutputsStatus, "glacialListViewOutputsStatus");
         glacialListViewOutputsStatus.DrawSortArrows = false;
         glacialListViewOutputsStatus.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
@@ -748,7 +748,7 @@ public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier
         gLVColumn6.Name = "ColumnPartitionStatus";
         gLVColumn6.Width = 118;
         glacialListViewPartitions.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[3] { gLVColumn4, gLVColumn5, gLVColumn6 });
-        glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Editable;
+        glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
         componentResourceManager.ApplyResources(glacialListViewPartitions, "glacialListViewPartitions");
         glacialListViewPartitions.DrawSortArrows = false;
         glacialListViewPartitions.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);

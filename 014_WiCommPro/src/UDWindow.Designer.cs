@@ -153,7 +153,7 @@ namespace WiCommPro
             glvColumn3,
             glvColumn4});
       this.glacialListViewPhone.ContextMenuStrip = this.contextMenuStripGridBased;
-      this.glacialListViewPhone.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.TextControls;
+      this.glacialListViewPhone.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
       this.glacialListViewPhone.DrawSortArrows = false;
       this.glacialListViewPhone.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
       this.glacialListViewPhone.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(208)))), ((int)(((byte)(212)))));
