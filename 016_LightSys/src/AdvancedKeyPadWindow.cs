@@ -1,5 +1,4 @@
 using LightSys;
-using LightSys.Options;
 using LightSys.Properties;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.Common;
@@ -15,8 +14,8 @@ using TeldaNix.Configuration.Services;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DropDownResourceManager = LightSys.Resources.DropDownResourceManager;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSys
 {

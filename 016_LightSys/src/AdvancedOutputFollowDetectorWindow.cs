@@ -22,6 +22,8 @@ using LightSys.Globals;
 using LightSys.Properties;
 
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSys
 {
@@ -257,11 +259,11 @@ namespace LightSys
 				Linkage(comboBoxActivation, bank.GetItem(VariantNames.Output.GetOutputActivation(_index + 1)));
 				Linkage(comboBoxDeactivation, bank.GetItem(VariantNames.Output.GetOutputDeactivation(_index + 1)));
 
-				Linkage(comboBox1Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.One)));
-				Linkage(comboBox2Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Two)));
-				Linkage(comboBox3Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Three)));
-				Linkage(comboBox4Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Four)));
-				Linkage(comboBox5Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Five)));
+				Linkage(comboBox1Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.One)));
+				Linkage(comboBox2Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Two)));
+				Linkage(comboBox3Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Three)));
+				Linkage(comboBox4Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Four)));
+				Linkage(comboBox5Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Five)));
 			}
 
 			_assistant.ResumeLayout(this);
@@ -285,11 +287,11 @@ namespace LightSys
 			Group articulation = new Group(startGroupIndex++, Text);
 			// Fields use the NoneIndex variant names rather than this output's index, so the
 			// article describes the fields independent of which output is open.
-			articulation.Add(controlOrder, new Filed(controlOrder++, label2, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.One)));
-			articulation.Add(controlOrder, new Filed(controlOrder++, label3, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Two)));
-			articulation.Add(controlOrder, new Filed(controlOrder++, label4, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Three)));
-			articulation.Add(controlOrder, new Filed(controlOrder++, label5, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Four)));
-			articulation.Add(controlOrder, new Filed(controlOrder++, label6, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Five)));
+			articulation.Add(controlOrder, new Filed(controlOrder++, label2, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.One)));
+			articulation.Add(controlOrder, new Filed(controlOrder++, label3, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Two)));
+			articulation.Add(controlOrder, new Filed(controlOrder++, label4, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Three)));
+			articulation.Add(controlOrder, new Filed(controlOrder++, label5, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Four)));
+			articulation.Add(controlOrder, new Filed(controlOrder++, label6, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Five)));
 			articulation.Add(controlOrder, new Filed(controlOrder++, label1, VariantNames.Output.GetOutputActivation(VariantNames.Common.NoneIndex)));
 			// The last field takes the current order without incrementing, giving orders 1 to 7.
 			articulation.Add(controlOrder, new Filed(controlOrder, label7, VariantNames.Output.GetOutputDeactivation(VariantNames.Common.NoneIndex)));

@@ -1,5 +1,3 @@
-using CDICommon.Constants;
-using CDICommon.Functions;
 using GlacialComponents.Controls.GLVCommon;
 using GlacialComponents.Controls.GlacialListView;
 using LightSys.Globals;
@@ -28,7 +26,7 @@ using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WMPLib;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSys
 {

@@ -4,20 +4,16 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Extended;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using System.Resources;
 using System.Reflection;
-using TeldaNix.Configuration.Services.EventTimeSpan;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Forms.Components;
-using TeldaNix.Configuration.Forms.Presenter;
-using TeldaNix.Configuration.Forms.Presenter.Style;
+using Panel = System.Windows.Forms.Panel;
 
 
 namespace LightSys

@@ -22,30 +22,6 @@ namespace LightSys
     /// </summary>
     public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
     {
-        /// <summary>
-        /// Alloc/detect value meaning that no device occupies the bus position. Such entries are
-        /// skipped, like blank ones.
-        /// </summary>
-        private const string BUS_DEVICE_NOT_EXIST = "NONE";
-
-        private Dictionary<string, string> _busScanAndTestDescription;
-
-        private Device _screenDevice;
-        private readonly Assistant _screenAssistant;
-        private decimal _screenDeviceVer;
-        private BankStorage _screenBankStorage;
-
-
-        private readonly RalnotixLoggingClass _ralnotixLoggingClass;
-        private ClientItem _clientItem;
-
-        /// <summary>
-        /// Upper bound for the charge current setting.
-        /// </summary>
-        private const int CHARGE_CURRENT_LUM8_MAX = 16;
-
-        public tagWindowStatus Status { get; }
-
         #region TEST BUS TAB
         /// <summary>
         /// Rebuilds the bus test grid from a received bundle. There is one row per allocated or

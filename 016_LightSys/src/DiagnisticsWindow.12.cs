@@ -3,23 +3,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Communication;
-using TeldaNix.Configuration.Common.Configuration.Controls;
-using TeldaNix.Configuration.Common.EventsArg;
-using TeldaNix.Configuration.Common.Language;
-using TeldaNix.Configuration.Common.Localization;
-using TeldaNix.Configuration.Common.Networking;
-using TeldaNix.Configuration.Common.Protocol;
-using TeldaNix.Configuration.Common.SupportedModels;
-using TeldaNix.Configuration.Common.Utility;
-using TeldaNix.Configuration.Common.Utility.ConfigFilesUtility;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.AppThemeColors;
-using TeldaNix.Processor;
-using TeldaNix.Processor.PartitionDispatcher;
-using TeldaNix.Processor.Protocol;
-using TeldaNix.Processor.Protocol.Lightsys;
-using TeldaNix.Processor.Protocol.Lightsys.IP150;
 
 namespace LightSys
 {

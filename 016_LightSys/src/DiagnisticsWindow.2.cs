@@ -7,8 +7,6 @@ using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
-using CDIGlobal=CDI.CommonLib.CDIGlobal;
-using IConfiguration=TeldaNix.Configuration.Common.IConfiguration;
 using SerializeTypeConvert=TeldaNix.Configuration.Services.SerializeTypeConvert;
 
 namespace LightSys

@@ -5,15 +5,10 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Services;
 
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Advanced.Operation;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Forms.Controls.Buttons;
 using TeldaNix.Configuration.Forms.Controls;
 using System.Drawing;
-using TeldaNix.Configuration.Services.LrtOperations;
 using GlacialComponents.Controls.GlacialListView;
-using Communications;
-using temp;
 
 namespace LightSys
 {

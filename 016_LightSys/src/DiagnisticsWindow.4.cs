@@ -13,11 +13,8 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Protocol;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Validate;
-using TeldaNix.Configuration.Data.Protocol.Command;
 
 namespace LightSys
 {

@@ -1,22 +1,19 @@
-using Common.DataClass;
 using GlacialComponents.Controls;
 using GlacialComponents.Controls.GlacialListView;
-using GlacialComponents.Controls.GlacialTreeList.GlacialTreeListData;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Projects;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Linkage;
 using LightSys.Properties;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -1,13 +1,11 @@
 using GlacialComponents.Controls.GlacialListView;
 using LightSys.AccessoriesRegularExpression;
-using LightSys.Communication;
 using LightSys.Properties;
 using LightSys.VariantNames;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.Treats.Contracts;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;

@@ -8,12 +8,9 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Data.Device;
 
-using TeldaNix.Configuration.Exceptions;
-using TeldaNix.Configuration.Forms.Windows;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms.Controls;
 using LightSys.Properties;
-using TeldaNix.Common.Utils.Extensions;
 using LightSys.AccessoriesRegularExpression;
 using DiagnosticCommunicationType = LightSys.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticCommunicationType;
 

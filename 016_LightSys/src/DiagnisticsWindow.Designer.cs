@@ -4,11 +4,6 @@ namespace LightSys
     partial class DiagnisticsWindow
     {
         /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -21,12 +16,5 @@ namespace LightSys
             base.Dispose(disposing);
         }
 
-        private ToolStripMenuItem additionalToolStripMenuItem;
-        private ComboBox comboBoxAccessoriesCategory;
-        private TeldaNix.Configuration.Forms.Controls.RangedTextBox rangedTextBoxBusDeviceLrtVersion;
-        private ComboBox comboBoxBusDeviceLrtProtocol;
-        private TeldaNix.Configuration.Forms.Controls.GLListView glListViewBusTest;
-        private TeldaNix.Configuration.Forms.Controls.GLListView glListViewWirelessSiren;
-        private TeldaNix.Configuration.Forms.Controls.RangedTextBox textBoxCobCwTest;
     }
 }

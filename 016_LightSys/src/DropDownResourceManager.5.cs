@@ -3,7 +3,7 @@ namespace LightSys
   /// <summary>
   /// Helper class to define the collection of elements to be used as the drop downs in the LightSys panel configuration.
   /// </summary>
-  internal class DropDownResourceManager
+  internal partial class DropDownResourceManager
   {
     #region attributes
     #endregion attributes

@@ -1395,7 +1395,7 @@ namespace LightSys
                     switch (row)
                     {
                         case GsmRowTroubleRestore:
-                            variantName = VariantNames.FollowMe.GetEventTroubleRestore(index);
+                            variantName = VariantNames.FollowMe.GetRestoreTroublesGsmTrouble(index);
                             break;
                     }
             }
@@ -1716,7 +1716,7 @@ namespace LightSys
                     _assistant.Bank.Add(bank.GetItem(VariantNames.FollowMe.GetEventGsmSimExpire(index)));
                     _assistant.Bank.Add(bank.GetItem(VariantNames.FollowMe.GetEventGsmSimCredit(index)));
                     _assistant.Bank.Add(bank.GetItem(VariantNames.FollowMe.GetEventGsmSimTrouble(index)));
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.FollowMe.GetEventTroubleRestore(index)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.FollowMe.GetRestoreTroublesGsmTrouble(index)));
                     _assistant.Bank.Add(bank.GetItem(VariantNames.FollowMe.GetEventEnvironmentGasAlert(index)));
                     _assistant.Bank.Add(
                         bank.GetItem(VariantNames.FollowMe.GetEventEnvironmentFloodAlert(index)));
@@ -2131,10 +2131,10 @@ namespace LightSys
         /// Gets screen articles (Print device view)
         /// </summary>
         /// <returns>Returns screen article /returns>
-        public Article.Screen GetScreenArticle()
+        public TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle()
         {
             var assistant = new Assistant();
-            var screen = new Article.Screen(ScreenId, assistant.TrimLabelText(Text));
+            var screen = new TeldaNix.Configuration.Forms.Article.Screen(ScreenId, assistant.TrimLabelText(Text));
             // Group indices run continuously across the fixed groups and then the event/restore
             // pair of each category.
             int gIndex = 1;

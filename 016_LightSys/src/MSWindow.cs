@@ -19,6 +19,7 @@ using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data.CDI;
+using ProsysPlus;
 
 namespace LightSys
 {
@@ -831,10 +832,10 @@ namespace LightSys
             return _assistant.GenerateRegistration(ScreenId, Hidden);
         }
 
-        public Article.Screen GetScreenArticle()
+        public TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle()
         {
             Assistant assistant = new Assistant();
-            Article.Screen screen = new Article.Screen(ScreenId, assistant.TrimLabelText(this.Text));
+            TeldaNix.Configuration.Forms.Article.Screen screen = new TeldaNix.Configuration.Forms.Article.Screen(ScreenId, assistant.TrimLabelText(this.Text));
 
             int screenIndex = 1;
             int inedxField = 1;

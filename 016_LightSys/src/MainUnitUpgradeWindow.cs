@@ -14,17 +14,14 @@ using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Audit.Additional;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Security;
 using TeldaNix.Configuration.Data.Authorization;
-using TeldaNix.Configuration.Data.Parts;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Renderer;
-using TeldaNix.Configuration.Forms.Utilities;
 using System.Reflection;
 using System.Resources;
 using LightSys.Properties;
+using Panel = System.Windows.Forms.Panel;
 
 namespace LightSys
 {

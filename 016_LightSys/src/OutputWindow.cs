@@ -550,15 +550,15 @@ namespace LightSys
                             bundle.Add(variantItem);
                             variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputDeactivation(row + 1));
                             bundle.Add(variantItem);
-                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, VariantNames.TagOutputZoneLocation.One));
+                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.One));
                             bundle.Add(variantItem);
-                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, VariantNames.TagOutputZoneLocation.Two));
+                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Two));
                             bundle.Add(variantItem);
-                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, VariantNames.TagOutputZoneLocation.Three));
+                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Three));
                             bundle.Add(variantItem);
-                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, VariantNames.TagOutputZoneLocation.Four));
+                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Four));
                             bundle.Add(variantItem);
-                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, VariantNames.TagOutputZoneLocation.Five));
+                            variantItem = _assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(row + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Five));
                             bundle.Add(variantItem);
                             break;
                     }
@@ -1253,7 +1253,7 @@ namespace LightSys
 
 		            string strExpType    = _bank.GetItem(VariantNames.Output.GetFirstUoNumberOnUoExp(row + 1)).Value.ToString().Trim();
                     
-                    VariantItem variantItem = _bank.GetItem(VariantNames.OutputExpender.SetKeypadType(row + 1));
+                    VariantItem variantItem = _bank.GetItem(VariantNames.OutputExpender.SetOutputExpanderype(row + 1));
 		            variantItem.Value = string.Format("{0},{1},{2},{3}", strExpId, 0, strExpType, tmpExpType);
 
 		            list2.Add(variantItem);
@@ -1390,11 +1390,11 @@ namespace LightSys
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputActivation(row)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputDeactivation(row)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandUser(row)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, VariantNames.TagOutputZoneLocation.One)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, VariantNames.TagOutputZoneLocation.Two)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, VariantNames.TagOutputZoneLocation.Three)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, VariantNames.TagOutputZoneLocation.Four)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, VariantNames.TagOutputZoneLocation.Five)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, ProsysPlus.VariantNames.TagOutputZoneLocation.One)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, ProsysPlus.VariantNames.TagOutputZoneLocation.Two)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, ProsysPlus.VariantNames.TagOutputZoneLocation.Three)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, ProsysPlus.VariantNames.TagOutputZoneLocation.Four)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(row, ProsysPlus.VariantNames.TagOutputZoneLocation.Five)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandPartition(row)));
                     }
 
@@ -1675,11 +1675,11 @@ namespace LightSys
 
                         screen.AddDropDownItems(VariantNames.Output.GetOutputPattern(i + 1), DropDownResourceManager.GetIoExpanderOutputPattern());
                         screen.AddDropDownItems(VariantNames.Output.GetOutputType(i + 1), DropDownResourceManager.GetIoExpanderOutputType());
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1,VariantNames.TagOutputZoneLocation.One), dropZoneListItems);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Two), dropZoneListItems);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Three), dropZoneListItems);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Four), dropZoneListItems);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, VariantNames.TagOutputZoneLocation.Five), dropZoneListItems);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1,ProsysPlus.VariantNames.TagOutputZoneLocation.One), dropZoneListItems);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Two), dropZoneListItems);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Three), dropZoneListItems);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Four), dropZoneListItems);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(i + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Five), dropZoneListItems);
 
                         screen.AddDropDownItems(VariantNames.Output.GetOutputActivation(i + 1), DropDownResourceManager.GetFollowZoneOperation());
                         screen.AddDropDownItems(VariantNames.Output.GetOutputDeactivation(i + 1), DropDownResourceManager.GetFollowZoneOperation());

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CDICommonLib;
-using Compliance;
-using TeldaNix.Configuration.Applications.SockValue;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
@@ -18,6 +16,7 @@ using TeldaNix.Configuration.Services;
 using Common = TeldaNix.Configuration.Common;
 using Data = TeldaNix.Configuration.Data;
 using Services = TeldaNix.Configuration.Services;
+using ProsysPlus;
 
 
 namespace LightSys

@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using TeldaNix.Configuration.Network;
 using CDICommonLib;
+using Manager = TeldaNix.Configuration.Data.CDI.Manager;
 
 namespace LightSys {
     public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier {

@@ -5,9 +5,6 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Common;
 using System.Net.NetworkInformation;
 using GlacialComponents.Controls;
-using TeldaNix.Configuration.Database.Models;
-using TeldaNix.Configuration.Forms.Windows;
-using TeldaNix.Configuration.AA1000;
 
 namespace LightSys
 {

@@ -9,24 +9,20 @@ using System.Windows.Forms;
 using CDICommonLib;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.DeviceIO;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.TZ;
-using TeldaNix.Configuration.Data.Zone;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using Timer = System.Timers.Timer;
-using TeldaNix.Configuration.Data.User;
-using TeldaNix.Configuration.Data.ECS;
-using TeldaNix.Configuration.Forms.Controls.TreeList;
 using TeldaNix.Configuration.Data.Authorization;
-using TeldaNix.Configuration.Data.Cellular;
-using TeldaNix.Configuration.Data.Transfer;
 using TeldaNix.Configuration.Data;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Manager = TeldaNix.Configuration.Data.CDI.Manager;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -1,20 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GlacialComponents.Controls.GLControls;
 using LightSys.Globals;
 using LightSys.Properties;
-using LightSys.Services;
-using GlacialListView_H;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Exceptions;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
-using TabControl = TeldaNix.Configuration.Forms.Controls.TabControlEx;
-using TabPage = TeldaNix.Configuration.Forms.Controls.TabPageEx;
+using ProsysPlus;
 
 namespace LightSys
 {

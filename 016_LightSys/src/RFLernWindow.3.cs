@@ -11,28 +11,16 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Data.Connectivity.Commands;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.Modules;
-using TeldaNix.Configuration.Data.Device.Modules.Bus;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
-using TeldaNix.Configuration.Forms.Collections;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Cultures;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.Model;
-using TeldaNix.Configuration.Forms.Model.Profile;
-using TeldaNix.Configuration.Localization;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.Diagnostics.Analysis;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Services;
 using TeldaNix.Configuration.Data.Audio;
-using TeldaNix.Configuration.Data.Trace;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Services.Diagnostics;
-using TeldaNix.Configuration.Forms.Model.Diagnostics;
+using ProsysPlus;
 
 namespace LightSys
 {
@@ -183,7 +171,7 @@ namespace LightSys
                 for (int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++)
                 {
                     _assistant.Bank.Add(bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)));
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.KeyFOB.GetKeyfobType(i + 1)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.KeyFOB.GetChannel(i + 1)));
                     _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)));
                 }
 

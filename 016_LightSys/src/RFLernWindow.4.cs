@@ -5,21 +5,18 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GlacialListView;
-using LightSys.Engine;
 using LightSys.Globals;
 using LightSys.Properties;
-using LightSys.PublicClasses;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.DataInterface;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Utilities;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -14,6 +14,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using LightSys.Properties;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -41,9 +41,7 @@ namespace LightSys
 
         public delegate bool InvokeDelegate();
 
-        private delegate void PopulateReceiverComboBoxEventHandler();
 
-        private delegate void SetStatusAtGlacialListViewScanEventHandler(object o);
 
         /// <summary>
         /// Explicit implementation: the flag is reachable only through an IScreen reference and

@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using LightSys.Properties;
 using LightSys.VariantNames;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -2,6 +2,7 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using System;
 using System.Windows.Forms;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.SimpleDialogs;
 
 namespace LightSys
 {

@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Common;
 using LightSys.Properties;
 using TeldaNix.Configuration.Services;
 using System;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -11,8 +11,10 @@ using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Popups;
 using TeldaNix.Configuration.Services;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -24,6 +24,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Services;
+using Header = TeldaNix.Configuration.Forms.Controls.Header;
 
 namespace LightSys
 {
@@ -1160,26 +1161,26 @@ namespace LightSys
                     LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                     schedulerIndex,
                     day,
-                    LightSys.VariantNames.TagSchedulerStatus.Start,
-                    LightSys.VariantNames.TagSchedulerPosition.First)));
+                    ProsysPlus.VariantNames.TagSchedulerStatus.Start,
+                    ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                 group.Add(filedIndex, new Filed(filedIndex++, GetFiledColumnText(TimeDefColumnIndexStopTime1, day),
                     LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                     schedulerIndex,
                     day,
-                    LightSys.VariantNames.TagSchedulerStatus.End,
-                    LightSys.VariantNames.TagSchedulerPosition.First)));
+                    ProsysPlus.VariantNames.TagSchedulerStatus.End,
+                    ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                 group.Add(filedIndex, new Filed(filedIndex++, GetFiledColumnText(TimeDefColumnIndexStartTime2, day),
                     LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                     schedulerIndex,
                     day,
-                    LightSys.VariantNames.TagSchedulerStatus.Start,
-                    LightSys.VariantNames.TagSchedulerPosition.Second)));
+                    ProsysPlus.VariantNames.TagSchedulerStatus.Start,
+                    ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                 group.Add(filedIndex, new Filed(filedIndex++, GetFiledColumnText(TimeDefColumnIndexStopTime2, day),
                     LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                     schedulerIndex,
                     day,
-                    LightSys.VariantNames.TagSchedulerStatus.End,
-                    LightSys.VariantNames.TagSchedulerPosition.Second)));
+                    ProsysPlus.VariantNames.TagSchedulerStatus.End,
+                    ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
             }
 
             group.Add(filedIndex, new Filed(filedIndex++, label5, LightSys.VariantNames.Scheduler.GetArmmingMode(schedulerIndex)));
@@ -1217,32 +1218,32 @@ namespace LightSys
                     _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                         index, 
                         day, 
-                        LightSys.VariantNames.TagSchedulerStatus.Start,
-                        LightSys.VariantNames.TagSchedulerPosition.First)));
+                        ProsysPlus.VariantNames.TagSchedulerStatus.Start,
+                        ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                 var subitemStopTime1 = Linkage(LeadTimeDef, 
                     weekCounter, 
                     TimeDefColumnIndexStopTime1, 
                     _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                         index, 
                         day, 
-                        LightSys.VariantNames.TagSchedulerStatus.End,
-                        LightSys.VariantNames.TagSchedulerPosition.First)));
+                        ProsysPlus.VariantNames.TagSchedulerStatus.End,
+                        ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                 var subitemStartTime2 = Linkage(LeadTimeDef, 
                     weekCounter,
                      TimeDefColumnIndexStartTime2, 
                     _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                         index, 
                         day, 
-                        LightSys.VariantNames.TagSchedulerStatus.Start,
-                        LightSys.VariantNames.TagSchedulerPosition.Second)));
+                        ProsysPlus.VariantNames.TagSchedulerStatus.Start,
+                        ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                 var subitemStopTime2 = Linkage(LeadTimeDef, 
                     weekCounter, 
                     TimeDefColumnIndexStopTime2, 
                     _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                         index, 
                         day, 
-                        LightSys.VariantNames.TagSchedulerStatus.End,
-                        LightSys.VariantNames.TagSchedulerPosition.Second)));
+                        ProsysPlus.VariantNames.TagSchedulerStatus.End,
+                        ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
 
                 // Subitem order must match the column constants. Day label at 0, then the two
                 // start/stop pairs at 1..4.
@@ -1330,10 +1331,10 @@ namespace LightSys
                     var subitemLabel = new GLVSubItem(Resources.SCHEDULE_HOLIDAY_TEXT);
                     // Holiday times use the scheduler's vacation schedule variants: first and
                     // second start/stop pairs, plus the vacation flag as the enabled checkbox.
-                    var subitemStartTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime1, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, LightSys.VariantNames.TagSchedulerStatus.Start, LightSys.VariantNames.TagSchedulerPosition.First)));
-                    var subitemStopTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime1, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, LightSys.VariantNames.TagSchedulerStatus.End, LightSys.VariantNames.TagSchedulerPosition.First)));
-                    var subitemStartTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime2, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, LightSys.VariantNames.TagSchedulerStatus.Start, LightSys.VariantNames.TagSchedulerPosition.Second)));
-                    var subitemStopTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime2, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, LightSys.VariantNames.TagSchedulerStatus.End, LightSys.VariantNames.TagSchedulerPosition.Second)));
+                    var subitemStartTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime1, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                    var subitemStopTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime1, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                    var subitemStartTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime2, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
+                    var subitemStopTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime2, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                     var subitemEnabled = Linkage(LeadHoliday, 0, HolidayColumnIndexEnabled, _assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionFlag(index)));
                     item.SubItems.Add(subitemLabel);
                     item.SubItems.Add(subitemStartTime1);
@@ -1625,23 +1626,23 @@ namespace LightSys
                         _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                             schedulerIndex + 1
                             , dayOfWeek
-                            , LightSys.VariantNames.TagSchedulerStatus.Start
-                            , LightSys.VariantNames.TagSchedulerPosition.First)));
+                            , ProsysPlus.VariantNames.TagSchedulerStatus.Start
+                            , ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                         _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                             schedulerIndex + 1
                             , dayOfWeek
-                            , LightSys.VariantNames.TagSchedulerStatus.Start
-                            , LightSys.VariantNames.TagSchedulerPosition.Second)));
+                            , ProsysPlus.VariantNames.TagSchedulerStatus.Start
+                            , ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                         _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                             schedulerIndex + 1
                             , dayOfWeek
-                            , LightSys.VariantNames.TagSchedulerStatus.End
-                            , LightSys.VariantNames.TagSchedulerPosition.First)));
+                            , ProsysPlus.VariantNames.TagSchedulerStatus.End
+                            , ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                         _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetWeeklySchedule(
                             schedulerIndex + 1
                             , dayOfWeek
-                            , LightSys.VariantNames.TagSchedulerStatus.End
-                            , LightSys.VariantNames.TagSchedulerPosition.Second)));
+                            , ProsysPlus.VariantNames.TagSchedulerStatus.End
+                            , ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                     }
 
                     // Adds UI values
@@ -1655,20 +1656,20 @@ namespace LightSys
                     // Vacations
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(
                         schedulerIndex + 1
-                        , LightSys.VariantNames.TagSchedulerStatus.Start
-                        , LightSys.VariantNames.TagSchedulerPosition.First)));
+                        , ProsysPlus.VariantNames.TagSchedulerStatus.Start
+                        , ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(
                         schedulerIndex + 1
-                        , LightSys.VariantNames.TagSchedulerStatus.Start
-                        , LightSys.VariantNames.TagSchedulerPosition.Second)));
+                        , ProsysPlus.VariantNames.TagSchedulerStatus.Start
+                        , ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(
                         schedulerIndex + 1
-                        , LightSys.VariantNames.TagSchedulerStatus.End
-                        , LightSys.VariantNames.TagSchedulerPosition.First)));
+                        , ProsysPlus.VariantNames.TagSchedulerStatus.End
+                        , ProsysPlus.VariantNames.TagSchedulerPosition.First)));
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionSchedule(
                         schedulerIndex + 1
-                        , LightSys.VariantNames.TagSchedulerStatus.End
-                        , LightSys.VariantNames.TagSchedulerPosition.Second)));
+                        , ProsysPlus.VariantNames.TagSchedulerStatus.End
+                        , ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetSchedulerGroupMask(schedulerIndex + 1)));
 
                     // Utilities
@@ -1702,10 +1703,10 @@ namespace LightSys
 
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionData(
                         vacationIndex + 1,
-                        LightSys.VariantNames.TagSchedulerStatus.Start)));
+                        ProsysPlus.VariantNames.TagSchedulerStatus.Start)));
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionData(
                         vacationIndex + 1,
-                        LightSys.VariantNames.TagSchedulerStatus.End)));
+                        ProsysPlus.VariantNames.TagSchedulerStatus.End)));
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Scheduler.GetVactionEnable(
                         vacationIndex + 1)));
                 }
@@ -2097,7 +2098,7 @@ namespace LightSys
         /// <summary>
         /// Maps the screen object to an article
         /// </summary>
-        /// <returns>Article.Screen that defines the article model</returns>
+        /// <returns>TeldaNix.Configuration.Forms.Article.Screen that defines the article model</returns>
         public TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle()
         {
             var assistant = new Assistant();

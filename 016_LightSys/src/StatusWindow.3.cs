@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Reflection;
 
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.Collections;
 
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
@@ -18,7 +17,6 @@ using TeldaNix.Configuration.Services.Parsers;
 
 using TeldaNix.Configuration.Engine;
 
-using TeldaNix.Configuration.Shared;
 
 using TeldaNix.Configuration.BaseClass;
 

@@ -22,10 +22,8 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Dialog;
-using TeldaNix.Configuration.Forms.Dialog;
-using TeldaNix.Configuration.Security;
 using TeldaNix.Configuration.Services;
+using ProsysPlus;
 
 namespace LightSys {
     public partial class StatusWindow : TeldaNix.Configuration.Forms.Controls.FormEx, IScreen, IWindowIdentifier {

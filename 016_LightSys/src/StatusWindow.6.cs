@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Timers;
 using System.Windows.Forms;
-using GlacialComponents.Controls.GlacialList.DrawingFramework;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
 using LightSys.Properties;
@@ -24,7 +23,6 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using AuditAdditional = TeldaNix.Configuration.Data.Audit.Additional;
-using static LightSys.VariantNames;
 
 #endregion
 

@@ -1,8 +1,5 @@
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using RalnotixLightSys.Entities;
-using RalnotixLightSys.Utilities;
-using SysTD;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

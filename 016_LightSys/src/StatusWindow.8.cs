@@ -1,16 +1,7 @@
 using System.Windows.Forms;
-using TeldaNix.Configuration.Check;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.EventArgs;
-using TeldaNix.Configuration.CommunicationProtocols;
-using TeldaNix.Configuration.CommunicationProtocols.Custom_Events.Arguments;
-using TeldaNix.Configuration.Devices;
-using TeldaNix.Configuration.ErrorManager;
-using TeldaNix.Configuration.Forms.Builders;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.CSP;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Devices.Common;
 
 
 

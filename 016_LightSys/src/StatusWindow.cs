@@ -14,16 +14,14 @@ using CDICommonLib;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Windows.ThirdParty.Mail;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.Easements;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Engine;
-using TeldaNix.Configuration.Security;
-using TeldaNix.Configuration.Reporting.Common;
 using TeldaNix.Configuration.BaseClass;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using ProsysPlus;
 
 namespace LightSys
 {

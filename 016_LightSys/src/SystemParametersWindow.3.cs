@@ -8,7 +8,6 @@ using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.CDI;
-using LightSys.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
@@ -17,7 +16,7 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audio;
 using LightSys.AccessoriesRegularExpression;
 using GlacialComponents.Controls;
-using static LightSys.AccessoriesRegularExpression.AccessoriesRegularExpression;
+using static ProsysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression;
 
 namespace LightSys
 {

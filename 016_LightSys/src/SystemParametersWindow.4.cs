@@ -1,21 +1,9 @@
 using System.Windows.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using GlacialComponents.Controls.GlacialTreeList.ColumnTypes;
-using Configuration.Common.Data;
-using GlacialComponents.Controls.GlacialList.Sorting.Attributes;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialTreeList;
-using GlacialComponents.Controls.GlacialList.Sorting.Comparers;
-using CD;
 using System.Windows.Forms.VisualStyles;
 using TeldaNix.Configuration.Common;
-using Configuration.Common;
-using CDI;
 using System.Security.Cryptography;
-using Communication.Serial;
-using GlacialComponents.Controls.GlacialList.SubItemTypes;
-using GlacialComponents.Controls.GlacialList.EventArguments;
-using TeldaNix.Configuration.Forms.Popups;
 
 namespace LightSys
 {

@@ -7,7 +7,6 @@ using LightSys.Globals;
 using LightSys.Properties;
 using GlacialComponents.Controls.GlacialTreeList;
 using GlacialComponents.Controls.GlacialListView;
-using RalnotixTransferProtocol.TransferMessages;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
@@ -16,8 +15,9 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.Validators;
 using TeldaNix.Configuration.BaseClass;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 namespace LightSys
 {
 	/// <summary>

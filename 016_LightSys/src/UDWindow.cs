@@ -23,6 +23,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Panel = System.Windows.Forms.Panel;
 
 namespace LightSys
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using LightSys.PanelData;
 
 namespace LightSys.VariantNames
 {    
