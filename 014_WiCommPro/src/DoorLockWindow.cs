@@ -1375,7 +1375,7 @@ namespace WiCommPro
             glvColumn1.Name = "ColumnNo";
             resources.ApplyResources(glvColumn1, "glvColumn1");
             glvColumn1.Width = 45;
-            glvColumn2.EmbeddedControlType = GEmbeddedControlTypes.Text;
+            glvColumn2.EmbeddedControlType = GEmbeddedControlTypes.TextBox;
             glvColumn2.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnLabel";

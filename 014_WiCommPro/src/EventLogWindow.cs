@@ -644,7 +644,7 @@ namespace WiCommPro
                     // This needs _access_rights, so SetAutorization must have run before an HTML
                     // export.
                     HTMLTable HTML = new HTMLTable(_access_rights.User.FullName, Properties.Resources.APP_TITLE, this.Text);
-                    HTML.TableStyle = tagTableStyle.Alert;
+                    HTML.TableStyle = tagTableStyle.Gray;
 
                     DataTable table = GetDataTable();
                     UITable uiTable = GetUITable();

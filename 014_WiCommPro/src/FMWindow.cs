@@ -1551,7 +1551,7 @@ namespace WiCommPro
 
                     // On diagnostic or receive population, the label is taken from the assistant's
                     // own bank instead of the incoming one.
-                    if (tagPopulationDispatch.Diagnostic == dispatcher || tagPopulationDispatch.Receive == dispatcher)
+                    if (tagPopulationDispatch.Unknown == dispatcher || tagPopulationDispatch.Receive == dispatcher)
                     {
                         _assistant.Bank.Add(_assistant.Bank.GetItem(VariantNames.FollowMe.GetLabel(fm_index + 1)));
                     }
@@ -1631,7 +1631,7 @@ namespace WiCommPro
                     GLVColumn column_no = new GLVColumn(strAll);
 
                     column_no.CheckBoxes = true;
-                    column_no.CheckBoxStyle = GLVCheckBoxTypes.GLVCheckBox;
+                    column_no.CheckBoxStyle = GLVCheckBoxTypes.SimpleCheckBox;
                     column_no.CheckBoxAlign = HorizontalAlignment.Center;
                     column_no.Width = EVENT_FN_INDEX_COLUMN_WIDTH;
                     glacialListViewEvents.Columns.Add(column_no);
@@ -1643,7 +1643,7 @@ namespace WiCommPro
                         GLVColumn column_fn_index = new GLVColumn(stc.ToString(index + 1));
 
                         column_fn_index.CheckBoxes = true;
-                        column_fn_index.CheckBoxStyle = GLVCheckBoxTypes.GLVCheckBox;
+                        column_fn_index.CheckBoxStyle = GLVCheckBoxTypes.SimpleCheckBox;
                         column_fn_index.CheckBoxAlign = HorizontalAlignment.Center;
                         column_fn_index.Width = EVENT_FN_INDEX_COLUMN_WIDTH;
 

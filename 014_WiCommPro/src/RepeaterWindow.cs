@@ -1274,7 +1274,7 @@ namespace WiCommPro
       GLVColumn1.ImageIndex = -1;
       GLVColumn1.Name = "ColumnNo";
       GLVColumn1.Width = 45;
-      GLVColumn2.EmbeddedControlType = GEmbeddedControlTypes.LineEdit;
+      GLVColumn2.EmbeddedControlType = GEmbeddedControlTypes.TextBox;
       GLVColumn2.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected;
       GLVColumn2.ImageIndex = -1;
       GLVColumn2.Name = "ColumnLabel";

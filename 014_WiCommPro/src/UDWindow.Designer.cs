@@ -143,7 +143,7 @@ namespace WiCommPro
       glvColumn3.Name = "ColumnNo";
       resources.ApplyResources(glvColumn3, "glvColumn3");
       glvColumn3.Width = 45;
-      glvColumn4.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Textbox;
+      glvColumn4.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
       glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Always;
       glvColumn4.ImageIndex = -1;
       glvColumn4.Name = "ColumnPHone";
