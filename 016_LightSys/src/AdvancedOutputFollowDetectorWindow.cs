@@ -24,6 +24,7 @@ using LightSys.Properties;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

@@ -27,6 +27,7 @@ using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

@@ -14,6 +14,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using ProsysPlus;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

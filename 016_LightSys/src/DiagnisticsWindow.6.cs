@@ -17,6 +17,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using Resources = LightSys.Properties.Resources;
+using Zone = LightSys.VariantNames.Zone;
 
 namespace LightSys
 {

@@ -13,6 +13,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using LightSys.Properties;
 using LightSys.AccessoriesRegularExpression;
 using DiagnosticCommunicationType = LightSys.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticCommunicationType;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

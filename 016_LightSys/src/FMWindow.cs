@@ -29,6 +29,7 @@ using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Article = TeldaNix.Configuration.Forms.Article;
 using GlacialTemplate = TeldaNix.Configuration.Forms.GlacialTemplate;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

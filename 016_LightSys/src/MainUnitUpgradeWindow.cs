@@ -22,6 +22,7 @@ using System.Reflection;
 using System.Resources;
 using LightSys.Properties;
 using Panel = System.Windows.Forms.Panel;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

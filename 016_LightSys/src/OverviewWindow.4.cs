@@ -18,6 +18,8 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using Resources = LightSys.Properties.Resources;
+using Panel = System.Windows.Forms.Panel;
 
 namespace LightSys
 {

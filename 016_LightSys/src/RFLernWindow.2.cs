@@ -10,6 +10,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
 using ProsysPlus;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

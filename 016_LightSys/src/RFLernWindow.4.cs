@@ -17,6 +17,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using ProsysPlus;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using LightSys.Properties;
 using ProsysPlus;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

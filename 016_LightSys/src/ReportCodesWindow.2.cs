@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Services;
 using LightSys.Properties;
 using LightSys.VariantNames;
 using ProsysPlus;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

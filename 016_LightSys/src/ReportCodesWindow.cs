@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Services;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using ProsysPlus;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

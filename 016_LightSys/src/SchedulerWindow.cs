@@ -25,6 +25,7 @@ using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Services;
 using Header = TeldaNix.Configuration.Forms.Controls.Header;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

@@ -14,6 +14,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Data.Authorization;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

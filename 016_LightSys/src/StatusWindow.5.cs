@@ -24,6 +24,7 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
 using ProsysPlus;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys {
     public partial class StatusWindow : TeldaNix.Configuration.Forms.Controls.FormEx, IScreen, IWindowIdentifier {

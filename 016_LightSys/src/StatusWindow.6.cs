@@ -23,6 +23,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using AuditAdditional = TeldaNix.Configuration.Data.Audit.Additional;
+using Resources = LightSys.Properties.Resources;
 
 #endregion
 

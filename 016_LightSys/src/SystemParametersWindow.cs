@@ -18,6 +18,7 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.BaseClass;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSys.Properties.Resources;
 namespace LightSys
 {
 	/// <summary>

@@ -24,6 +24,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Panel = System.Windows.Forms.Panel;
+using Resources = LightSys.Properties.Resources;
 
 namespace LightSys
 {

@@ -9,7 +9,7 @@ namespace LightSys.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    internal class Resources : ProsysPlus.Properties.Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -50,6 +50,60 @@ namespace LightSys.Properties {
         internal static string TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT {
             get {
                 return ResourceManager.GetString("TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT", resourceCulture);
+            }
+        }
+    
+        internal static string AUDIO_MACRO_TEXT {
+            get {
+                return ResourceManager.GetString("AUDIO_MACRO_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string LIGHTSYS_FIRMWARE_CMD_RESET_STARTED_TEXT {
+            get {
+                return ResourceManager.GetString("LIGHTSYS_FIRMWARE_CMD_RESET_STARTED_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string PARTITION_4_TEXT {
+            get {
+                return ResourceManager.GetString("PARTITION_4_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string REMOTE_UPGRADE_REJECTED {
+            get {
+                return ResourceManager.GetString("REMOTE_UPGRADE_REJECTED", resourceCulture);
+            }
+        }
+        
+        internal static string REMOTE_UPGRADE_WRONGPASSWORD {
+            get {
+                return ResourceManager.GetString("REMOTE_UPGRADE_WRONGPASSWORD", resourceCulture);
+            }
+        }
+        
+        internal static string RF_Status_Waiting {
+            get {
+                return ResourceManager.GetString("RF_Status_Waiting", resourceCulture);
+            }
+        }
+        
+        internal static string TOOL_TIP_AUTOMATIC_STATUS_REFRESH_TEXT {
+            get {
+                return ResourceManager.GetString("TOOL_TIP_AUTOMATIC_STATUS_REFRESH_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string WM_NOT_DEFINED {
+            get {
+                return ResourceManager.GetString("WM_NOT_DEFINED", resourceCulture);
+            }
+        }
+        
+        internal static string WORD_BEFORE {
+            get {
+                return ResourceManager.GetString("WORD_BEFORE", resourceCulture);
             }
         }
     }
