@@ -742,12 +742,12 @@ namespace NUD
         {
             try
             {
-                var lightsysPlusBus3SpeedItem = bank.GetItem(CommandsText.GetPspBus4Speed);
+                var lightsysPlusBus3SpeedItem = bank.GetItem(CommandsText.Bus4SpeedStatus);
                 if (lightsysPlusBus3SpeedItem != null && lightsysPlusBus3SpeedItem.Value != null)
                 {
                     // The value is copied as it stands, with no conversion between the two
                     // commands.
-                    var newLightsysPlusBus3SpeedItem = new VariantItem(CommandsText.GetLspBus3Speed)
+                    var newLightsysPlusBus3SpeedItem = new VariantItem(CommandsText.Bus3SpeedStatus)
                     {
                         Value = lightsysPlusBus3SpeedItem.Value
                     };
@@ -762,7 +762,7 @@ namespace NUD
 
                 // These commands are removed even when no value was carried over. In that case the
                 // target ends up with no bus 3 speed entry.
-                bank.Remove(CommandsText.GetPspBus4Speed);
+                bank.Remove(CommandsText.Bus4SpeedStatus);
                 bank.Remove(CommandsText.Bus4SpeedStatus);
             }
             catch (Exception ex)

@@ -806,6 +806,14 @@ namespace TeldaNix.Configuration.Data.Device
             get { return "OEFRSTO1"; }
         }
 
+        /// <summary>
+        /// The first output of the output expander with this index; index 1 gives OutputExpander1FirstUo.
+        /// </summary>
+        public static string OutputExpanderFirstOutput(int index)
+        {
+            return string.Format("OEFRSTO{0}", index);
+        }
+
         public static string ActiveDeactiveStuOutput
         {
             get { return "ACTSTUUO"; }
@@ -1115,6 +1123,14 @@ namespace TeldaNix.Configuration.Data.Device
             return string.Format("DTYPKF{0}", index);
         }
 
+        /// <summary>
+        /// The keyfob channel name without its index, as a command format reads once its '#' is removed.
+        /// </summary>
+        public static string KeyfobGetChannel()
+        {
+            return "DTYPKF";
+        }
+
         public static string GetOutputExpanderId(int index)
         {
             return string.Format("OLNKEID{0}", index);
@@ -1132,6 +1148,14 @@ namespace TeldaNix.Configuration.Data.Device
         public static string OutputGetChannel(int index)
         {
             return string.Format("DTYPO{0}", index);
+        }
+
+        /// <summary>
+        /// The output channel name without its index, as a command format reads once its '#' is removed.
+        /// </summary>
+        public static string OutputGetChannel()
+        {
+            return "DTYPO";
         }
 
         public static string SirenGetChannel(int index)
@@ -1248,6 +1272,40 @@ namespace TeldaNix.Configuration.Data.Device
         public static string GetKeypadSerialCodeWireless(int index)
         {
             return String.Format("GETSNK{0}", index);
+        }
+
+        public static string GetSirenSerialCodeWireless(int index)
+        {
+            return String.Format("GETSNS{0}", index);
+        }
+
+        public static string GetKeyfobSerialCodeWireless(int index)
+        {
+            return String.Format("GETSNF{0}", index);
+        }
+
+        public static string GetDetectorSerialCodeWireless(int index)
+        {
+            return String.Format("GETSNZ{0}", index);
+        }
+
+        /// <summary>
+        /// The panel's trace settings: where traces go, how many trace modules there are, and each
+        /// module's level (1-based).
+        /// </summary>
+        public static string GetTraceOutput
+        {
+            get { return "TRACEOUT"; }
+        }
+
+        public static string GetTraceQuantity
+        {
+            get { return "TRACEQTY"; }
+        }
+
+        public static string GetTrace(int index)
+        {
+            return String.Format("TRACE{0}", index);
         }
 
         public static string CommandExistsDoorOpener
