@@ -182,7 +182,7 @@ namespace Agility
             Control c = GetControlBased();
             if (c != null)
             {
-                Bundle bundle = this._assistant.GenerateBandle(this._parent_ui, c, tagOperationDirection.DEFAULT);
+                Bundle bundle = this._assistant.GenerateBandle(this._parent_ui, c, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)this._parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -192,7 +192,7 @@ namespace Agility
             Control c = GetControlBased();
             if (c != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, c, tagOperationDirection.UPLOAD);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, c, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -233,7 +233,7 @@ namespace Agility
             {
                 if (_assistant.ValidateChildren(cont))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, cont, tagOperationDirection.DOWNLOAD);
+                    Bundle bundle = _assistant.GenerateBandle(_parent_ui, cont, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
 
                 }

@@ -396,7 +396,7 @@ namespace Agility
             Control original = GetControlBased();
             if (original != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, original, tagOperationDirection.Restore);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, original, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -770,7 +770,7 @@ namespace Agility
                 // the type is Unknown.
                 switch (sn.Bdirectional)
                 {
-                    case TeldaNix.Configuration.Services.Parsers.tagGroupBdirectional.DoubleSX4_BD1:   // 1-Way
+                    case TeldaNix.Configuration.Services.Parsers.tagGroupBdirectional.OneWay:   // 1-Way
                         {
                             itemList = GetUO1WayItemList(Bank);
                             // Both output combos get the same list. They stay hidden until button
@@ -820,7 +820,7 @@ namespace Agility
                             panel2Way.Visible = false;
                         }
                         break;
-                    case TeldaNix.Configuration.Services.Parsers.tagGroupBdirectional.DoubleSX4_BD2:  // 2-Way
+                    case TeldaNix.Configuration.Services.Parsers.tagGroupBdirectional.TwoWay:  // 2-Way
                         {
                             // Group 3 / category 2 device: only the first button is shown,
                             // labelled as the star button at the place of the PIN code.

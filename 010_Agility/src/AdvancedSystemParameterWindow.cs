@@ -193,7 +193,7 @@ namespace Agility
             if (Control != null)
             {
                 // Requests a reset to defaults for only the option under the menu.
-                TeldaNix.Configuration.Data.Device.Bundle Bundle = this._assistant.GenerateBandle(this._parent_ui, Control, TeldaNix.Configuration.Data.Device.tagOperationDirection.OP_DEFAULT);
+                TeldaNix.Configuration.Data.Device.Bundle Bundle = this._assistant.GenerateBandle(this._parent_ui, Control, TeldaNix.Configuration.Data.Device.tagOperationDirection.RestoreDefaults);
                 ((TeldaNix.Configuration.Common.ITransferEventFireProvider)this._parent_ui).FireRequestTransferEvent(Bundle);
             }
         }
@@ -204,7 +204,7 @@ namespace Agility
             if (Control != null)
             {
                 // Requests the panel's current value for only the option under the menu.
-                TeldaNix.Configuration.Data.Device.Bundle Bundle = this._assistant.GenerateBandle(this._parent_ui, Control, TeldaNix.Configuration.Data.Device.tagOperationDirection.OP_RECEIVE);
+                TeldaNix.Configuration.Data.Device.Bundle Bundle = this._assistant.GenerateBandle(this._parent_ui, Control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
                 ((TeldaNix.Configuration.Common.ITransferEventFireProvider)this._parent_ui).FireRequestTransferEvent(Bundle);
             }
         }
@@ -231,7 +231,7 @@ namespace Agility
                 // shown and no transfer is requested.
                 if (this._assistant.ValidateChildren(Control))
                 {
-                    TeldaNix.Configuration.Data.Device.Bundle Bundle = this._assistant.GenerateBandle(this._parent_ui, Control, TeldaNix.Configuration.Data.Device.tagOperationDirection.OP_SEND);
+                    TeldaNix.Configuration.Data.Device.Bundle Bundle = this._assistant.GenerateBandle(this._parent_ui, Control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Send);
                     ((TeldaNix.Configuration.Common.ITransferEventFireProvider)this._parent_ui).FireRequestTransferEvent(Bundle);
                 }
                 else
@@ -371,7 +371,7 @@ namespace Agility
 
             // Always registers the panel version item with UnknownType behaviour, whether or not a
             // device is set.
-            _assistant.Bank.Add(Bank.GetItem(Agility.VariantNames.Diagnostics.PanelVersion), TeldaNix.Configuration.Data.TagItemBehavior.UnknownType);
+            _assistant.Bank.Add(Bank.GetItem(Agility.VariantNames.Diagnostics.PanelVersion), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
             _assistant.ResumeLayout(this);
         }
 

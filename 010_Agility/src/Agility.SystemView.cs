@@ -14,6 +14,7 @@ using TeldaNix.Configuration.Network;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using Agility.Properties;
+using Resources = Agility.Properties.Resources;
 
 namespace Agility
 {
@@ -48,7 +49,7 @@ namespace Agility
                 // leaves earlier icons in the slot.
                 foreach (Control io_panel_top in _container_io_detectors)
                 {
-                    Detector c = new Detector();
+                    Generic c = new Generic();
                     c.Visible = true;
                     c.StatusColor = ACTIVE_CDI_COLOR;
                     c.Blink = false;
@@ -405,10 +406,10 @@ namespace Agility
                     // The serial code decides the tip layout. One group leaves out the version
                     // line, another includes it, and invalid serials or other groups give a
                     // header-only list, so no tip is set.
-                    SerialCode serial_code = new SerialCode(serial.Value.ToString());
+                    SerialCode serial_code = new SerialCode(serial.Value.ToString(), tagSerialLogic.Accessories);
                     if (serial_code.Validate())
                     {
-                        if (serial_code.Bdirectional == tagGroupBdirectional.RT525H)
+                        if (serial_code.Bdirectional == tagGroupBdirectional.OneWay)
                         {
                             // No trailing newline here, unlike the other layouts.
                             string s = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}",
@@ -420,7 +421,7 @@ namespace Agility
                                 GetSerialText(serial));
                             toolTipText.Add(s);
                         }
-                        else if (serial_code.Bdirectional == tagGroupBdirectional.KF640)
+                        else if (serial_code.Bdirectional == tagGroupBdirectional.TwoWay)
                         {
                             string s = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n",
                                 Resources.TOOL_TIP_NAME_TEXT,
@@ -594,7 +595,7 @@ namespace Agility
             ICDI c = null;
             if (SerialCode.Legality(sn) && _cdi_manager != null)
             {
-                SerialCode _serial = new SerialCode(sn);
+                SerialCode _serial = new SerialCode(sn, tagSerialLogic.Accessories);
                 if (_serial.Validate())
                 {
                     if (_cdi_manager != null)

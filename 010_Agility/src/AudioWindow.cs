@@ -25,6 +25,7 @@ using TeldaNix.Configuration.Services;
 using Agility.Globals;
 using Agility.Properties;
 using TeldaNix.Configuration.Data.Authorization;
+using Resources = Agility.Properties.Resources;
 
 
 namespace Agility
@@ -166,7 +167,7 @@ namespace Agility
         {
             // A full receive has nothing to collect from this screen, so null is returned. Callers
             // must accept null for that direction.
-            if (Direction == tagOperationDirection.ReceiveAll)
+            if (Direction == tagOperationDirection.Bank)
                 return null;
 
             return _assistant.GetItems(TagItemFilter.All, false);
@@ -174,7 +175,7 @@ namespace Agility
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.None);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -300,7 +301,7 @@ namespace Agility
 
                 // The panel's language code is mapped to a culture name through panelLangDic. A
                 // code not in the table falls back to the culture name "EN" and is logged.
-                string Lang = Bank.GetItem(VariantNames.System.Language, TagItemBehavior.None).Value.ToString();
+                string Lang = Bank.GetItem(VariantNames.System.Language, TagItemBehavior.Normal).Value.ToString();
                 int IndexLang = 0;
                 string MachineName = string.Empty;
                 
@@ -352,7 +353,7 @@ namespace Agility
                     {
                         // Labels are added as Hidden. They feed the read-only label column but are
                         // not edited on this screen.
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index_zone + 1)), TagItemBehavior.Hidden);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index_zone + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetZoneMessage1(index_zone + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetZoneMessage2(index_zone + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetZoneMessage3(index_zone + 1)));
@@ -361,7 +362,7 @@ namespace Agility
 
                     for (int index_partition = 0; index_partition < _device.Panel.Quantities.Partitions; index_partition++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index_partition + 1)), TagItemBehavior.Hidden);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(index_partition + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetPartitionMessage1(index_partition + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetPartitionMessage2(index_partition + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetPartitionMessage3(index_partition + 1)));
@@ -370,7 +371,7 @@ namespace Agility
 
                     for (int index_output = 0; index_output < (_device.Panel.Quantities.UOs + _device.Panel.Quantities.X10Outputs); index_output++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index_output + 1)), TagItemBehavior.Hidden);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(index_output + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetOutputMessage1(index_output + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetOutputMessage2(index_output + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Audio.GetOutputMessage3(index_output + 1)));
@@ -568,7 +569,7 @@ namespace Agility
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Modal; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
@@ -598,7 +599,7 @@ namespace Agility
        
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -783,7 +784,7 @@ namespace Agility
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.None; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
 
@@ -1371,7 +1372,7 @@ namespace Agility
                         {
                             GLVItem item = new GLVItem();
                             GLVSubItem SubItemNumber = new GLVSubItem(convertor.ToString(index_partition + 1));
-                            GLVSubItem SubItemLable = Linkage(AUDIO_SELECTOR_PARTITION, index_partition, COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index_partition + 1), TagItemBehavior.Hidden));
+                            GLVSubItem SubItemLable = Linkage(AUDIO_SELECTOR_PARTITION, index_partition, COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index_partition + 1), TagItemBehavior.Stored));
                             GLVSubItem SubItemMsg1 = Linkage(AUDIO_SELECTOR_PARTITION, index_partition, COLUMN_INDEX_MSG1, _assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage1(index_partition + 1)));
                             GLVSubItem SubItemMsg2 = Linkage(AUDIO_SELECTOR_PARTITION, index_partition, COLUMN_INDEX_MSG2, _assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage2(index_partition + 1)));
                             GLVSubItem SubItemMsg3 = Linkage(AUDIO_SELECTOR_PARTITION, index_partition, COLUMN_INDEX_MSG3, _assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage3(index_partition + 1)));
@@ -1393,7 +1394,7 @@ namespace Agility
                         {
                             GLVItem item = new GLVItem();
                             GLVSubItem SubItemNumber = new GLVSubItem(convertor.ToString(index_output + 1));
-                            GLVSubItem SubItemLable = Linkage(AUDIO_SELECTOR_OUTPUT, index_output, COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index_output + 1), TagItemBehavior.Hidden));
+                            GLVSubItem SubItemLable = Linkage(AUDIO_SELECTOR_OUTPUT, index_output, COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index_output + 1), TagItemBehavior.Stored));
                             GLVSubItem SubItemMsg1 = Linkage(AUDIO_SELECTOR_OUTPUT, index_output, COLUMN_INDEX_MSG1, _assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage1(index_output + 1)));
                             GLVSubItem SubItemMsg2 = Linkage(AUDIO_SELECTOR_OUTPUT, index_output, COLUMN_INDEX_MSG2, _assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage2(index_output + 1)));
                             GLVSubItem SubItemMsg3 = Linkage(AUDIO_SELECTOR_OUTPUT, index_output, COLUMN_INDEX_MSG3, _assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage3(index_output + 1)));
@@ -1415,7 +1416,7 @@ namespace Agility
                         {
                             GLVItem item = new GLVItem();
                             GLVSubItem SubItemNumber = new GLVSubItem(convertor.ToString(index_zone + 1));
-                            GLVSubItem SubItemLable = Linkage(AUDIO_SELECTOR_ZONE, index_zone, COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(index_zone + 1), TagItemBehavior.Hidden));
+                            GLVSubItem SubItemLable = Linkage(AUDIO_SELECTOR_ZONE, index_zone, COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(index_zone + 1), TagItemBehavior.Stored));
                             GLVSubItem SubItemMsg1 = Linkage(AUDIO_SELECTOR_ZONE, index_zone, COLUMN_INDEX_MSG1, _assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage1(index_zone + 1)));
                             GLVSubItem SubItemMsg2 = Linkage(AUDIO_SELECTOR_ZONE, index_zone, COLUMN_INDEX_MSG2, _assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage2(index_zone + 1)));
                             GLVSubItem SubItemMsg3 = Linkage(AUDIO_SELECTOR_ZONE, index_zone, COLUMN_INDEX_MSG3, _assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage3(index_zone + 1)));

@@ -751,7 +751,7 @@ namespace Agility
         public tagWindowStatus Status
         {
             // The window is marked as taking part in both download and online operation.
-            get { return tagWindowStatus.ATTR__DOWNLOAD | tagWindowStatus.ATTR__ONLINE; }
+            get { return tagWindowStatus.Operational | tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
@@ -761,25 +761,25 @@ namespace Agility
                 switch (operation)
                 {
                     // A manual operation is handled as a calibration.
-                    case tagOperationType.COMLIED_MANUAL:
+                    case tagOperationType.Calibrate:
                     {
                         CalibrationHandler(status, arguments);
                         break;
                     }
-                    case tagOperationType.COMLIED_REPEATER_CALIBRATION:
+                    case tagOperationType.CalibrateRepeater:
                     {
                         CalibrationRepeaterHandler(status, arguments);
                         break;
                     }
                     // Siren on and siren off are forwarded only while the siren diagnostic screen
                     // exists. Otherwise they are dropped.
-                    case tagOperationType.COMLIED_SIREN_ON:
+                    case tagOperationType.SirenTest:
                     {
                         if (SirenDiagnostic_Screen != null)
                             SirenDiagnostic_Screen.ExecuteComplied(operation, status, arguments);
                         break;
                     }
-                    case tagOperationType.COMLIED_SIREN_OFF:
+                    case tagOperationType.SirenCalibrate:
                     {
                         if (SirenDiagnostic_Screen != null)
                             SirenDiagnostic_Screen.ExecuteComplied(operation, status, arguments);
@@ -824,7 +824,7 @@ namespace Agility
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.NONE; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)

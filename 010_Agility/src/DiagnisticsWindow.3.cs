@@ -47,7 +47,7 @@ namespace Agility
                 switch (tagAgilityDeviceID)
                 {
 
-                    case tagAgilityDeviceID.adiKeypad:
+                    case tagAgilityDeviceID.TwoWayZone:
                         // The status value is cast to string. A non-string value throws, and the
                         // catch block logs it.
                         StatusZoneArgs keyPadArgs = new StatusZoneArgs((string)statusItem.Value);
@@ -58,7 +58,7 @@ namespace Agility
 
                         break;
 
-                    case tagAgilityDeviceID.adiKeyFOB:
+                    case tagAgilityDeviceID.Keyfob:
                         StatusKFArgs keyFobArgs = new StatusKFArgs((string)statusItem.Value);
                         if (keyFobArgs.IsExists)
                         {
@@ -67,7 +67,7 @@ namespace Agility
 
                         break;
 
-                    case tagAgilityDeviceID.adiKeyPad:
+                    case tagAgilityDeviceID.Keypad:
                         StatusKPArgs keyPadArgs2 = new StatusKPArgs((string)statusItem.Value);
                         if (keyPadArgs2.IsExists)
                         {
@@ -76,7 +76,7 @@ namespace Agility
 
                         break;
 
-                    case tagAgilityDeviceID.adiSirenSet:
+                    case tagAgilityDeviceID.Siren:
                         StatusSirenArgs statusSirenArgs = new StatusSirenArgs((string)statusItem.Value);
                         bool sirenExists = statusSirenArgs.IsExists;
 
@@ -127,7 +127,7 @@ namespace Agility
             get
             {
                 // Every instance reports the same window identifier.
-                return tagWindowIdentifier.wiGroup00;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
 
@@ -602,8 +602,8 @@ namespace Agility
             // path.
             switch (Status)
             {
-                case tagPanelStatus.psAborted: value = false; break;
-                case tagPanelStatus.psFinished: value = true; break;
+                case tagPanelStatus.Cancel: value = false; break;
+                case tagPanelStatus.Done: value = true; break;
             }
 
             if (value)
@@ -629,8 +629,8 @@ namespace Agility
             // cancel event.
             switch (Status)
             {
-                case tagPanelStatus.psAborted: value = false; break;
-                case tagPanelStatus.psFinished: value = true; break;
+                case tagPanelStatus.Cancel: value = false; break;
+                case tagPanelStatus.Done: value = true; break;
             }
 
             if (value)

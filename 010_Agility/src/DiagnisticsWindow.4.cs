@@ -228,11 +228,11 @@ namespace Agility
             decimal value = rangeValidation.ConvertAgilityVersionText2decimal(textBoxMainVersion.Text);
             if (rangeValidation.IsValid(value))//actual version is inside range
             {
-                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.ADD_FULL_WINDOW, true);
+                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.Enabled, true);
             }
             else  //actual version is out of range
             {
-                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.ADD_FULL_WINDOW, false);
+                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.Enabled, false);
 
             }
         }
@@ -248,7 +248,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_MAIN_UNIT_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_MAIN_UNIT_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
                 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));
@@ -272,7 +272,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.Zone.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_ZONES_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_ZONES_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 // The loop covers every slot in the panel's zone count, from 1 to Zones. For
                 // example, a count of 32 adds 96 items.
@@ -294,7 +294,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.KeyFOB.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_KEYFOB_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_KEYFOB_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.KeyFOBs; index++)
                 {
@@ -314,7 +314,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.Keypad.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_KEYPAD_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_KEYPAD_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.KeyPads; index++)
                 {
@@ -335,7 +335,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.Sounders.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_SIREN_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_SIREN_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.Sirens; index++)
                 {
@@ -355,7 +355,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_GSM_MODULE_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_GSM_MODULE_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 bundle.Add( IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmRSSI));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmVersion));
@@ -382,7 +382,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_IO_MODULE_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_IO_MODULE_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IORSSI));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IOVersion));
@@ -399,7 +399,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_IP_MODULE_DIAGNOSTICS_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_IP_MODULE_DIAGNOSTICS_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.IP.MACAddress));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.RealIPAddress));
@@ -425,7 +425,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_ORANGE_REPEATER_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_ORANGE_REPEATER_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.Repeaters; index++)
                 {
@@ -457,7 +457,7 @@ namespace Agility
                 // The allocation values are read first in a separate silent bundle, so the replies
                 // for each device can be matched to what is allocated.
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_1_DD_TEST, tagProtocol.BPFCODE_READ, tagOperationDirection.ODIR_HOST_TO_PANEL);
+                Bundle bundle = Bundle.Generate(this, RequestId.REQUEST_1_DD_TEST, tagProtocol.Agility, tagOperationDirection.Send);
 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));
@@ -564,7 +564,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                tagOperationType operationType = tagOperationType.OPEXE_HOST_RSSI_CALIBRATION;
+                tagOperationType operationType = tagOperationType.CalibrateWirelessReceiver;
                 List<object> args = null;
                 FireRequestExecuteEvent(operationType, args);
                 // The window passes itself as the notification target so the dialog can be closed
@@ -579,7 +579,7 @@ namespace Agility
                 // is shown, so the running operation is stopped and not just hidden.
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.OPEXE_OPERATION_CANCEL_IN_RODE, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }           

@@ -18,7 +18,7 @@ namespace Agility {
         private void FireSilentBundle(IEnumerable<string> commands) {
             try {
                 var bundle = new Bundle();
-                bundle.Direction = tagOperationDirection.SEND_RCV_COMMANDS;
+                bundle.Direction = tagOperationDirection.SendTest;
                 // Silent bundles are sent without the usual user-visible progress. Each command
                 // string becomes its own item. An empty sequence still fires an empty bundle.
                 bundle.SilentBundle = true;
@@ -122,7 +122,7 @@ namespace Agility {
                 int index = glListViewRepeater.Items.IndexOf(item);
                 _repeaterNumber = index;
 
-                var operation = tagOperationType.REPEATER_CALIBRATION;
+                var operation = tagOperationType.CalibrateRepeater;
                 var recvParams = new List<object>();
                 recvParams.Add(index);
                 FireRequestExecuteEvent(operation, recvParams);
@@ -134,7 +134,7 @@ namespace Agility {
                 dlgProgress.Dispose();
 
                 if (dlgResult == DialogResult.Cancel) {
-                    FireRequestExecuteEvent(tagOperationType.RSTOP, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }

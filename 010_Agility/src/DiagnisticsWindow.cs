@@ -666,16 +666,16 @@ namespace Agility
         {
             // A backup gets no items from this screen, because diagnostics are live readings and
             // not settings. Callers must accept null here.
-            if (Direction == tagOperationDirection.Backup)
+            if (Direction == tagOperationDirection.Bank)
                 return null;
             // Only items not held in the bank are returned, which are the live diagnostic values.
-            return IScreen_Assistant.GetItems(TagItemFilter.NotBank, false);
+            return IScreen_Assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         public Registration Populate(BankStorage bank)
         {
             // Populates with no forced refresh and no known dispatch source.
-            return Populate(bank, false, tagPopulationDispatch.Unknow);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
         #endregion
 

@@ -286,19 +286,19 @@ namespace Agility
         }
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result_hack = tagOperationResult.Successfully;
+            tagOperationResult result_hack = tagOperationResult.Success;
             return (GetItems(Direction, ref result_hack));
         }
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // Audit requests get null rather than an empty list; callers must allow for that.
-            if (Direction == tagOperationDirection.Audit) return (null);
-            return (_assistant.GetItems(TagItemFilter.SCREEN, false));
+            if (Direction == tagOperationDirection.Bank) return (null);
+            return (_assistant.GetItems(TagItemFilter.NormalOnly, false));
         }
 
         public Registration Populate(BankStorage Bank)
         {
-            return (Populate(Bank, false, tagPopulationDispatch.Dump));
+            return (Populate(Bank, false, tagPopulationDispatch.Unknown));
         }
 
         /// <summary>
@@ -422,7 +422,7 @@ namespace Agility
         }
         public tagWindowStatus Status
         {
-            get { return (tagWindowStatus.ENABLE); }
+            get { return (tagWindowStatus.Operational); }
         }
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
         {
@@ -451,7 +451,7 @@ namespace Agility
         }
         public tagAutoReceive AutoReceive
         {
-            get { return (tagAutoReceive.NONE); }
+            get { return (tagAutoReceive.Disabled); }
         }
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
         {
@@ -611,7 +611,7 @@ namespace Agility
         }
         public tagWindowIdentifier Identifier
         {
-            get { return (tagWindowIdentifier.PANEL); }
+            get { return (tagWindowIdentifier.DeviceDataWindow); }
         }
         /// <summary>
         /// Shows nothing when the device or the resource provider is missing, or when the

@@ -192,11 +192,11 @@ namespace Agility
             GUI.WaitProcess();
             switch ( Status )
             {
-                case tagPanelStatus.IN_FAIL:
+                case tagPanelStatus.Error:
                     this.FireCanceledEvent();
                     GUI.WaitProcess();
                     break;
-                case tagPanelStatus.ARGUMENTS_FAIL:
+                case tagPanelStatus.Cancel:
                     this.FireCanceledEvent();
                     GUI.WaitProcess();
                     break;
@@ -221,7 +221,7 @@ namespace Agility
 		// IScreen Members
 		public List<VariantItem> GetItems( tagOperationDirection Direction )
 		{
-			tagOperationResult result = tagOperationResult.FAILURE;
+			tagOperationResult result = tagOperationResult.Cancel;
 			return GetItems( Direction, ref result );
 		}
 
@@ -230,7 +230,7 @@ namespace Agility
 		{
 			// RF auto-solicit asks only for serial codes: one per fob, in fob order 1..KeyFOBs,
 			// taken from the populated bank rather than from the assistant.
-			if ( Direction == tagOperationDirection.AUTO_RF_SOLICIT )
+			if ( Direction == tagOperationDirection.Bank )
 			{
 				List<VariantItem> all = new List<VariantItem>();
 				for ( int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++ )
@@ -242,8 +242,8 @@ namespace Agility
 				return all;
 			}
 
-			List<VariantItem> items = _assistant.GetItems( TagItemFilter.WithoutCheckableParent, false );
-			if ( Direction == tagOperationDirection.SEND )
+			List<VariantItem> items = _assistant.GetItems( TagItemFilter.NormalOnly, false );
+			if ( Direction == tagOperationDirection.Send )
 			{
 				// Items whose variant name starts with "FBSN" are dropped only on SEND, so a send
 				// from this screen never writes them; RECEIVE and other directions keep them.
@@ -256,7 +256,7 @@ namespace Agility
 		// IScreen Members
 		public Registration Populate( BankStorage Bank )
 		{
-			return Populate( Bank, false, tagPopulationDispatch.MANUAL );
+			return Populate( Bank, false, tagPopulationDispatch.Unknown );
 		}
 
 		// IScreen Members
@@ -301,10 +301,10 @@ namespace Agility
                     _assistant.Bank.Add( Bank.GetItem( VariantNames.KeyFOB.GetAssignKey3( i + 1 ) ) );
 					// Report codes are tracked for this fob but excluded from this screen's
 					// validation.
-					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_Arm( i + 1 ) ), TagItemBehavior.IGNORE_VALIDATE );
-					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_LowBattery( i + 1 ) ), TagItemBehavior.IGNORE_VALIDATE );
-					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_LowBatteryRestore( i + 1 ) ), TagItemBehavior.IGNORE_VALIDATE );
-					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_Disarm( i + 1 ) ), TagItemBehavior.IGNORE_VALIDATE );
+					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_Arm( i + 1 ) ), TagItemBehavior.Stored );
+					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_LowBattery( i + 1 ) ), TagItemBehavior.Stored );
+					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_LowBatteryRestore( i + 1 ) ), TagItemBehavior.Stored );
+					_assistant.Bank.Add( Bank.GetItem( VariantNames.ReportCodes.Get_KeyFOB_Disarm( i + 1 ) ), TagItemBehavior.Stored );
 				}
 
 				_assistant.Bank.Add( Bank.GetItem( VariantNames.KeyFOB.Customer ) );
@@ -316,7 +316,7 @@ namespace Agility
 				// through the shared bank.
 				for ( int j = 0; j < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; j++ )
 				{
-					_assistant.Bank.Add( Bank.GetItem( VariantNames.IOExpander.GetOutputLabel( j + 1 ) ), TagItemBehavior.IGNORE_VALIDATE );
+					_assistant.Bank.Add( Bank.GetItem( VariantNames.IOExpander.GetOutputLabel( j + 1 ) ), TagItemBehavior.Stored );
 				}
 			}
 
@@ -438,7 +438,7 @@ namespace Agility
 
 		public tagWindowStatus Status
 		{
-			get { return tagWindowStatus.FOCUS; }
+			get { return tagWindowStatus.Operational; }
 		}
 
 		/// <summary>
@@ -448,7 +448,7 @@ namespace Agility
 		{
 			switch ( Operation )
 			{
-				case tagOperationType.RFDELETE_ITEM:
+				case tagOperationType.RFDeleteAccessory:
 					{
 						RFDeleteAccessoryHandler( Status, Arguments );
 					}
@@ -457,7 +457,7 @@ namespace Agility
 				// A replace reply only matters when its first argument is the RF error
 				// STO_DEV_UNKNOWN_CODE. That is handled as a failed delete, which cancels the wait
 				// window. Any other replace reply is ignored here.
-				case tagOperationType.RFREPLACE_ITEM:
+				case tagOperationType.RFSerialNumberLearn:
 					{
 						if ( Arguments != null )
 						{
@@ -465,9 +465,9 @@ namespace Agility
 							{
 								if ( Arguments[ 0 ].GetType() == typeof( tagRFErrorCode ) )
 								{
-									if ( (tagRFErrorCode)Arguments[ 0 ] == tagRFErrorCode.STO_DEV_UNKNOWN_CODE )
+									if ( (tagRFErrorCode)Arguments[ 0 ] == tagRFErrorCode.RF_Error )
 									{
-										RFDeleteAccessoryHandler( tagPanelStatus.ARGUMENTS_FAIL, Arguments );
+										RFDeleteAccessoryHandler( tagPanelStatus.Cancel, Arguments );
 									}
 								}
 							}
@@ -497,7 +497,7 @@ namespace Agility
 
 		public tagAutoReceive AutoReceive
 		{
-			get { return tagAutoReceive.NONE; }
+			get { return tagAutoReceive.Disabled; }
 		}
 
 		public void SetConnectivity( TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem )
@@ -615,7 +615,7 @@ namespace Agility
 		/// </summary>
 		private void LoadAccessoryDefaults( int index )
 		{
-			Bundle bundle = Bundle.Generate( _device, this, null, tagOperationDirection.RESTORE_DEFAULTS, tagBundleDestination.FILE );
+			Bundle bundle = Bundle.Generate( _device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen );
 			bundle.Add( _assistant.GetDefaultVariantItem( VariantNames.KeyFOB.GetLabel( index ) ) );
 			bundle.Add( _assistant.GetDefaultVariantItem( VariantNames.KeyFOB.GetSerialCode( index ) ) );
 			bundle.Add( _assistant.GetDefaultVariantItem( VariantNames.KeyFOB.GetPartitionRelation( index ) ) );
@@ -697,7 +697,7 @@ namespace Agility
 			Control control = GetGridBased();
 			if ( control != null )
 			{
-				Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.RESTORE_DEFAULTS );
+				Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.RestoreDefaults );
 				FireRequestTransferEvent( bundle );
 				( (GLListView)control ).ClearCellSelection();
 			}
@@ -708,7 +708,7 @@ namespace Agility
 			Control control = GetGridBased();
 			if ( control != null )
 			{
-				Bundle bundle = GenerateBundleAll( control, tagOperationDirection.RECEIVE );
+				Bundle bundle = GenerateBundleAll( control, tagOperationDirection.Receive );
 				FireRequestTransferEvent( bundle );
 				( (GLListView)control ).ClearCellSelection();
 			}
@@ -734,13 +734,13 @@ namespace Agility
 					{
 						SerializeTypeConvert convert = new SerializeTypeConvert();
 						VariantItem serial = _assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( index + 1 ) );
-						SerialCode serial_code = new SerialCode( convert.ToString( serial.Value ), tagSerialLogic.CODE_10 );
+						SerialCode serial_code = new SerialCode( convert.ToString( serial.Value ), tagSerialLogic.Accessories );
 						// RALNOTIX fobs carry buttons 1-4 and outputs 3 and 4. SOMFY fobs carry
 						// panic, PIN code and assign keys 1-3. Any other family gets only the grid
 						// cells. The default label sits between the cases, which C# allows.
 						switch ( serial_code.Bdirectional )
 						{
-							case tagGroupBdirectional.RALNOTIX:
+							case tagGroupBdirectional.TwoWay:
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetButton1( index + 1 ) ) );
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetButton2( index + 1 ) ) );
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetButton3( index + 1 ) ) );
@@ -750,7 +750,7 @@ namespace Agility
 								break;
 							default:
 								break;
-							case tagGroupBdirectional.SOMFY:
+							case tagGroupBdirectional.OneWay:
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetPanic( index + 1 ) ) );
                                 bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetPinCode( index + 1 ) ) );
                                 bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetAssignKey1( index + 1 ) ) );
@@ -800,7 +800,7 @@ namespace Agility
 				// some cells are invalid.
 				if ( glListViewKeyFOBs.GetCurrentMouseCellColumn() == COLUMN_INDEX_NUMBER | isValid )
 				{
-					Bundle bundle = GenerateBundleAll( control, tagOperationDirection.SEND );
+					Bundle bundle = GenerateBundleAll( control, tagOperationDirection.Send );
 					FireRequestTransferEvent( bundle );
 					( (GLListView)control ).ClearCellSelection();
 				}
@@ -828,7 +828,7 @@ namespace Agility
 					// LoadAccessoryDefaults all use the displayed number, not the row index.
 					int index = ( (GlacialListView)glListViewKeyFOB ).Items.IndexOf( item ) + 1;
 					String text = (string)(object)_assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( index ) ).Value;
-					tagOperationType RF_operation = tagOperationType.RFDELETE_ITEM;
+					tagOperationType RF_operation = tagOperationType.RFDeleteAccessory;
 					RFOperation op = new RFOperation( text, index );
 					List<object> arguments = new List<object>();
 					arguments.Add( op );
@@ -849,11 +849,11 @@ namespace Agility
 					}
 					else if ( dr == DialogResult.Abort )
 					{
-						FireRequestExecuteEvent( tagOperationType.RFOPERATION_CLOSE, null );
+						FireRequestExecuteEvent( tagOperationType.Cancel, null );
 					}
 					else
 					{
-						FireRequestExecuteEvent( tagOperationType.RFOPERATION_CLOSE, null );
+						FireRequestExecuteEvent( tagOperationType.Cancel, null );
 						ExMessageBox.Show( Properties.Resources.OPERATION_CANCEL_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
 					}
 				}
@@ -916,7 +916,7 @@ namespace Agility
 			Control control = GetControlBased();
 			if ( control != null )
 			{
-				Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.RESTORE_DEFAULTS );
+				Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.RestoreDefaults );
 				FireRequestTransferEvent( bundle );
 			}
 		}
@@ -926,7 +926,7 @@ namespace Agility
 			Control control = GetControlBased();
 			if ( control != null )
 			{
-				Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.RECEIVE );
+				Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.Receive );
 				FireRequestTransferEvent( bundle );
 			}
 		}
@@ -952,7 +952,7 @@ namespace Agility
 				bool isValid = _assistant.ValidateChildren( control );
 				if ( isValid )
 				{
-					Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.SEND );
+					Bundle bundle = _assistant.GenerateBandle( this, control, tagOperationDirection.Send );
 					FireRequestTransferEvent( bundle );
 				}
 				else
@@ -1004,7 +1004,7 @@ namespace Agility
 					// Advanced options and radio delete need a serial code that passes CODE_10
 					// validation. Delete also needs an online panel; the '&' evaluates both sides
 					// and is equivalent here.
-					SerialCode serial = new SerialCode( (string)(object)_assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( number ) ).Value, tagSerialLogic.CODE_10 );
+					SerialCode serial = new SerialCode( (string)(object)_assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( number ) ).Value, tagSerialLogic.Accessories );
 					bool result = serial.Validate();
 					additionalToolStripMenuItem.Enabled = result;
 					deleteGridBasedtoolStripMenuItem.Enabled = _online & result;
@@ -1148,11 +1148,11 @@ namespace Agility
 				GLVSubItem subItem = ( (GLVItem)( (GlacialTemplateBoxSelection)sender ).Tag ).SubItems[ COLUMN_INDEX_PARTITION ];
 				switch ( e.Status )
 				{
-					case TagSelectedStatus.SINGLE_ADD:
+					case TagSelectedStatus.ItemToggle:
 						glListViewKeyFOB.SingleCellMark( subItem );
 						break;
-					case TagSelectedStatus.GROUPED_ADD:
-					case TagSelectedStatus.GROUPED_ALL:
+					case TagSelectedStatus.StartGrouping:
+					case TagSelectedStatus.EndGrouping:
 						glListViewKeyFOB.GroupCellMarked( subItem );
 						break;
 				}
@@ -1256,13 +1256,13 @@ namespace Agility
 			if ( !Online ) return !result;
 			if ( result )
 			{
-				tagOperationResult operation_result = tagOperationResult.FAILURE;
-				List<VariantItem> list = GetItems( tagOperationDirection.RECEIVE, ref operation_result );
+				tagOperationResult operation_result = tagOperationResult.Cancel;
+				List<VariantItem> list = GetItems( tagOperationDirection.Receive, ref operation_result );
 				// An empty list would generate an empty bundle, so no transfer is requested for
 				// it.
 				if ( list.Count > 0 )
 				{
-					Bundle bundle = Bundle.Generate( _device, this, list, tagOperationDirection.RECEIVE, tagBundleDestination.FILE );
+					Bundle bundle = Bundle.Generate( _device, this, list, tagOperationDirection.Receive, tagBundleDestination.Screen );
 					FireRequestTransferEvent( bundle );
 				}
 			}
@@ -1350,7 +1350,7 @@ namespace Agility
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.MAIN; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         /// <summary>
@@ -1402,7 +1402,7 @@ namespace Agility
 				{
 					GlacialTemplateBoxSelection boxSelection = (GlacialTemplateBoxSelection)args.Control;
 					boxSelection.Tag = args.Item;
-					boxSelection.BoxColor = TagSelectedBoxColor.BLUE;
+					boxSelection.BoxColor = TagSelectedBoxColor.Blue;
 					// One box per panel partition, so the selector's size follows the device's
 					// partition quantity.
 					boxSelection.BoxCount = _device.Panel.Quantities.Partitions;

@@ -26,6 +26,7 @@ using System.Windows.Forms;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Panel = System.Windows.Forms.Panel;
+using AdvancedKeyPadWindow = WiCommPro.AdvancedKeyPadWindow;
 
 #nullable disable
 namespace Agility;
@@ -221,7 +222,7 @@ public class KeyPadsWindow : FormEx,
     switch (status)
     {
       case tagPanelStatus.Cancel:
-      case tagPanelStatus.Failure:
+      case tagPanelStatus.Error:
         // Cancel and Failure raise Canceled. Every other panel status counts as finished.
         this.FireCanceledEvent();
         GUI.WaitProcess();
@@ -265,7 +266,7 @@ public class KeyPadsWindow : FormEx,
   {
     // The bundle goes to Programme, so it writes default values rather than the current bank
     // values for this keypad index.
-    Bundle bundle = Bundle.Generate(this._device, (IScreen) this, (List<VariantItem>) null, tagOperationDirection.Programme, tagBundleDestination.Programme);
+    Bundle bundle = Bundle.Generate(this._device, (IScreen) this, (List<VariantItem>) null, tagOperationDirection.Programme, tagBundleDestination.Screen);
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetLabel(index)));
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetSerialCode(index)));
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetEmergencyKeys(index)));
@@ -346,8 +347,8 @@ public class KeyPadsWindow : FormEx,
       {
         (object) new RFOperation((string) this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(num)).Value, num)
       };
-      this.FireRequestExecuteEvent(tagOperationType.RF_DeleteAccessory, list);
-      RFOperationsWindow rfOperationsWindow = new RFOperationsWindow(this, tagOperationType.RF_DeleteAccessory);
+      this.FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, list);
+      RFOperationsWindow rfOperationsWindow = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);
       DialogResult dialogResult = rfOperationsWindow.ShowDialog();
       rfOperationsWindow.Dispose();
       switch (dialogResult)
@@ -359,10 +360,10 @@ public class KeyPadsWindow : FormEx,
           this.LoadAccessoryDefaults(num);
           break;
         case DialogResult.Abort:
-          this.FireRequestExecuteEvent(tagOperationType.Abort, (List<object>) null);
+          this.FireRequestExecuteEvent(tagOperationType.Cancel, (List<object>) null);
           break;
         default:
-          this.FireRequestExecuteEvent(tagOperationType.Abort, (List<object>) null);
+          this.FireRequestExecuteEvent(tagOperationType.Cancel, (List<object>) null);
           ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
       }
@@ -449,7 +450,7 @@ public class KeyPadsWindow : FormEx,
     Control control,
     tagOperationDirection direction)
   {
-    Bundle bundle = new Bundle(tagProtocol.CID);
+    Bundle bundle = new Bundle(tagProtocol.Agility);
     try
     {
       if (lead == 0)
@@ -475,8 +476,8 @@ public class KeyPadsWindow : FormEx,
               // operation mode, supervision and auto refresh items from the assistant bank.
               switch (this.BdirectionalFromSerialCode(index))
               {
-                case tagGroupBdirectional.BIDIRECTIONAL:
-                case tagGroupBdirectional.NONE:
+                case tagGroupBdirectional.TwoWay:
+                case tagGroupBdirectional.Unknown:
                   // Door sound and operation mode are added only as a pair, and only when both
                   // pass the device version check.
                   if (this.VersionEnable(this._assistant.GetItem(VariantNames.Keypad.GetDoorSound(index + 1))) && this.VersionEnable(this._assistant.GetItem(VariantNames.Keypad.GetOperationMode(index + 1))))
@@ -657,7 +658,7 @@ public class KeyPadsWindow : FormEx,
         int index2;
         // Advanced settings open only for rows whose serial code is valid and bidirectional.
         if (selectedItem != null && (index2 = glListView.Items.IndexOf(selectedItem)) > -1)
-          this.additionaltoolStripMenuItem.Enabled = this.BdirectionalFromSerialCode(index2) == tagGroupBdirectional.BIDIRECTIONAL;
+          this.additionaltoolStripMenuItem.Enabled = this.BdirectionalFromSerialCode(index2) == tagGroupBdirectional.TwoWay;
         // Over the serial code column, restore defaults and delete are always turned off, even
         // after BdirectionalFromSerialCode has enabled delete.
         if (index1 == 2)
@@ -676,9 +677,9 @@ public class KeyPadsWindow : FormEx,
   /// </summary>
   private tagGroupBdirectional BdirectionalFromSerialCode(int row)
   {
-    tagGroupBdirectional bdirectionalFromSerialCode = tagGroupBdirectional.NONE;
+    tagGroupBdirectional bdirectionalFromSerialCode = tagGroupBdirectional.Unknown;
     int index = row + 1;
-    SerialCode serialCode = new SerialCode((string) this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(index)).Value);
+    SerialCode serialCode = new SerialCode((string) this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(index)).Value, tagSerialLogic.Accessories);
     bool flag = serialCode.Validate();
     // This has a side effect: it sets the delete menu item on every call, including calls from
     // GenerateBundleAll.
@@ -736,7 +737,7 @@ public class KeyPadsWindow : FormEx,
             break;
           case 5:
             bool flag = this._assistant.IsRepeaterExist(this._bank);
-            SerialCode serialCode = new SerialCode(this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(row + 1)).Value.ToString());
+            SerialCode serialCode = new SerialCode(this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(row + 1)).Value.ToString(), tagSerialLogic.Accessories);
             // The non-short-circuit & evaluates both operands. Both the panel version, which must
             // be at least 5.50, and the existence of a repeater in _bank must hold before the
             // drop-down is offered.
@@ -800,7 +801,7 @@ public class KeyPadsWindow : FormEx,
         int num2 = 0;
         for (int index = 0; index < this._device.Panel.Quantities.KeyPads; ++index)
         {
-          SerialCode serialCode = new SerialCode(this._bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)).Value.ToString().Trim());
+          SerialCode serialCode = new SerialCode(this._bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)).Value.ToString().Trim(), tagSerialLogic.Accessories);
           if (serialCode.Validate())
           {
             ++num2;
@@ -906,7 +907,7 @@ public class KeyPadsWindow : FormEx,
     tagOperationDirection Direction,
     ref tagOperationResult Result)
   {
-    if (Direction == tagOperationDirection.IsValid)
+    if (Direction == tagOperationDirection.Verify)
     {
       // An IsValid request returns only the keypad serial code items, one per keypad in panel
       // order.
@@ -918,7 +919,7 @@ public class KeyPadsWindow : FormEx,
       }
       return items;
     }
-    List<VariantItem> items1 = this._assistant.GetItems(TagItemFilter.Located);
+    List<VariantItem> items1 = this._assistant.GetItems(TagItemFilter.NormalOnly);
     if (Direction == tagOperationDirection.Transmit)
       items1.RemoveAll((Predicate<VariantItem>) (item => item.VariantName.StartsWith("KPSN")));
     return items1;
@@ -926,7 +927,7 @@ public class KeyPadsWindow : FormEx,
 
   public TeldaNix.Configuration.Data.Registration Populate(BankStorage Bank)
   {
-    return this.Populate(Bank, false, tagPopulationDispatch.InvokeManualy);
+    return this.Populate(Bank, false, tagPopulationDispatch.Unknown);
   }
 
   public TeldaNix.Configuration.Data.Registration Populate(
@@ -989,12 +990,12 @@ public class KeyPadsWindow : FormEx,
           this._assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.AssignToPanelOrRepeater(index + 1)));
         // The report codes, and later the output and repeater labels, are added as External. They
         // are read for drop-downs and defaults, not edited here.
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBattery(index + 1)), TagItemBehavior.External);
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBatteryResore(index + 1)), TagItemBehavior.External);
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Temper(index + 1)), TagItemBehavior.External);
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_TamperRestore(index + 1)), TagItemBehavior.External);
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Loss(index + 1)), TagItemBehavior.External);
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LossRestore(index + 1)), TagItemBehavior.External);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBattery(index + 1)), TagItemBehavior.Stored);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBatteryResore(index + 1)), TagItemBehavior.Stored);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Temper(index + 1)), TagItemBehavior.Stored);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_TamperRestore(index + 1)), TagItemBehavior.Stored);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Loss(index + 1)), TagItemBehavior.Stored);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LossRestore(index + 1)), TagItemBehavior.Stored);
       }
       // The row locks are applied once more after all rows exist. Earlier calls made during row
       // building may have skipped them.
@@ -1039,9 +1040,9 @@ public class KeyPadsWindow : FormEx,
       // The output labels cover the wired outputs followed by the X10 outputs. The article uses
       // them as assign key choices, numbered from 1.
       for (int index = 0; index < this._device.Panel.Quantities.WiredOutputs + this._device.Panel.Quantities.X10Outputs; ++index)
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.IOExpander.GetOutputLabel(index + 1)), TagItemBehavior.External);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.IOExpander.GetOutputLabel(index + 1)), TagItemBehavior.Stored);
       for (int index = 0; index < this._device.Panel.Quantities.Repeaters; ++index)
-        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TagItemBehavior.External);
+        this._assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TagItemBehavior.Stored);
     }
     this._assistant.ResumeLayout((Control) this);
     if (need_save)
@@ -1072,7 +1073,7 @@ public class KeyPadsWindow : FormEx,
             // set the same cells, so the result is the same whichever column triggers it.
             if ((index2 == 3 || index2 == 4) && glvItem.SubItems[index2] != null)
             {
-              SerialCode serialCode = new SerialCode(this._bank.GetItem(VariantNames.Keypad.GetSerialCode(index1 + 1)).Value.ToString().Trim());
+              SerialCode serialCode = new SerialCode(this._bank.GetItem(VariantNames.Keypad.GetSerialCode(index1 + 1)).Value.ToString().Trim(), tagSerialLogic.Accessories);
               // The slim keypad rule applies only on a device version that passes the "3.04" check
               // and only with a valid serial code. In every other case, columns 3 and 4 are
               // re-enabled.
@@ -1207,7 +1208,7 @@ public class KeyPadsWindow : FormEx,
 
   public void ResetSave() => this._assistant.ResetSave();
 
-  public tagWindowStatus Status => tagWindowStatus.Idle;
+  public tagWindowStatus Status => tagWindowStatus.Operational;
 
   public void ExecuteComplied(
     tagOperationType Operation,
@@ -1216,14 +1217,14 @@ public class KeyPadsWindow : FormEx,
   {
     switch (Operation)
     {
-      case tagOperationType.RF_AddAccessory:
+      case tagOperationType.RFSerialNumberLearn:
         // An add that fails with a keypad serial mismatch is handled like a failed delete: the
         // Canceled event is raised. Other add results are ignored here.
-        if (Arguments == null || Arguments.Count <= 0 || !(Arguments[0].GetType() == typeof (tagRFErrorCode)) || (tagRFErrorCode) Arguments[0] != tagRFErrorCode.KeyPadSerialMismatch)
+        if (Arguments == null || Arguments.Count <= 0 || !(Arguments[0].GetType() == typeof (tagRFErrorCode)) || (tagRFErrorCode) Arguments[0] != tagRFErrorCode.RF_Rejected)
           break;
-        this.RFDeleteAccessoryHandler(tagPanelStatus.Failure, Arguments);
+        this.RFDeleteAccessoryHandler(tagPanelStatus.Error, Arguments);
         break;
-      case tagOperationType.RF_DeleteAccessory:
+      case tagOperationType.RFDeleteAccessory:
         this.RFDeleteAccessoryHandler(status, Arguments);
         break;
     }
@@ -1248,7 +1249,7 @@ public class KeyPadsWindow : FormEx,
 
   public string Signature => this.GetType().FullName;
 
-  public tagAutoReceive AutoReceive => tagAutoReceive.None;
+  public tagAutoReceive AutoReceive => tagAutoReceive.Disabled;
 
   public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
   {
@@ -1367,7 +1368,7 @@ public class KeyPadsWindow : FormEx,
         List<DropDownItem> items1 = new List<DropDownItem>();
         for (int index5 = 0; index5 < this._device.Panel.Quantities.WiredOutputs + this._device.Panel.Quantities.X10Outputs; ++index5)
         {
-          VariantItem variantItem = this._assistant.Bank.GetItem(VariantNames.IOExpander.GetOutputLabel(index5 + 1), TagItemBehavior.External);
+          VariantItem variantItem = this._assistant.Bank.GetItem(VariantNames.IOExpander.GetOutputLabel(index5 + 1), TagItemBehavior.Stored);
           DropDownItem dropDownItem = new DropDownItem((object) (index5 + 1), (string) variantItem.Value);
           items1.Add(dropDownItem);
         }
@@ -1411,7 +1412,7 @@ public class KeyPadsWindow : FormEx,
 
   public void SetOnline(bool online) => this.Online = online;
 
-  public tagWindowIdentifier Identifier => tagWindowIdentifier.registration;
+  public tagWindowIdentifier Identifier => tagWindowIdentifier.DeviceDataWindow;
 
   private void OnGlacialListViewBeforeCellEdit(
     object source,
@@ -1573,7 +1574,7 @@ public class KeyPadsWindow : FormEx,
       List<VariantItem> items = this.GetItems(tagOperationDirection.Receive, ref Result);
       if (items.Count > 0)
       {
-        Bundle bundle = Bundle.Generate(this._device, (IScreen) this, items, tagOperationDirection.Receive, tagBundleDestination.Programme);
+        Bundle bundle = Bundle.Generate(this._device, (IScreen) this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
         this.FireRequestTransferEvent(bundle);
       }
     }
@@ -2045,7 +2046,7 @@ public class KeyPadsWindow : FormEx,
       glvColumn6
     });
     this.glacialListViewKeyPads.ContextMenuStrip = this.contextMenuStripGridBased;
-    this.glacialListViewKeyPads.ControlStyle = GLVControlStyles.EmbeddedControls;
+    this.glacialListViewKeyPads.ControlStyle = GLVControlStyles.SuperFlat;
     componentResourceManager.ApplyResources((object) this.glacialListViewKeyPads, "glacialListViewKeyPads");
     this.glacialListViewKeyPads.DrawSortArrows = false;
     this.glacialListViewKeyPads.ForeColor = Color.FromArgb(51, 51, 51);
@@ -2156,7 +2157,7 @@ public class KeyPadsWindow : FormEx,
       glvColumn10
     });
     this.glacialListViewMacro.ContextMenuStrip = this.contextMenuStripGridMacro;
-    this.glacialListViewMacro.ControlStyle = GLVControlStyles.EmbeddedControls;
+    this.glacialListViewMacro.ControlStyle = GLVControlStyles.SuperFlat;
     componentResourceManager.ApplyResources((object) this.glacialListViewMacro, "glacialListViewMacro");
     this.glacialListViewMacro.DrawSortArrows = false;
     this.glacialListViewMacro.ForeColor = Color.FromArgb(51, 51, 51);

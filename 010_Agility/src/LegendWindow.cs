@@ -231,7 +231,7 @@ namespace Agility
 			this.ledSoakTest.Blink = false;
 			this.ledSoakTest.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledSoakTest.BlinkRate = 500;
-			this.ledSoakTest.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledSoakTest.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledSoakTest, "ledSoakTest");
 			this.ledSoakTest.Name = "ledSoakTest";
 			this.ledSoakTest.StatusColor = System.Drawing.Color.Lime;
@@ -247,7 +247,7 @@ namespace Agility
 			this.ledCommTrouble.Blink = false;
 			this.ledCommTrouble.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledCommTrouble.BlinkRate = 500;
-			this.ledCommTrouble.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledCommTrouble.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledCommTrouble, "ledCommTrouble");
 			this.ledCommTrouble.Name = "ledCommTrouble";
 			this.ledCommTrouble.StatusColor = System.Drawing.Color.Lime;
@@ -263,7 +263,7 @@ namespace Agility
 			this.ledLost.Blink = false;
 			this.ledLost.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledLost.BlinkRate = 500;
-			this.ledLost.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledLost.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledLost, "ledLost");
 			this.ledLost.Name = "ledLost";
 			this.ledLost.StatusColor = System.Drawing.Color.Lime;
@@ -279,7 +279,7 @@ namespace Agility
 			this.ledActive.Blink = false;
 			this.ledActive.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledActive.BlinkRate = 500;
-			this.ledActive.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledActive.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledActive, "ledActive");
 			this.ledActive.Name = "ledActive";
 			this.ledActive.StatusColor = System.Drawing.Color.Lime;
@@ -295,7 +295,7 @@ namespace Agility
 			this.ledBypass.Blink = false;
 			this.ledBypass.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledBypass.BlinkRate = 500;
-			this.ledBypass.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledBypass.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledBypass, "ledBypass");
 			this.ledBypass.Name = "ledBypass";
 			this.ledBypass.StatusColor = System.Drawing.Color.Lime;
@@ -306,7 +306,7 @@ namespace Agility
 			this.ledLowBattery.Blink = false;
 			this.ledLowBattery.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledLowBattery.BlinkRate = 500;
-			this.ledLowBattery.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledLowBattery.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledLowBattery, "ledLowBattery");
 			this.ledLowBattery.Name = "ledLowBattery";
 			this.ledLowBattery.StatusColor = System.Drawing.Color.Lime;
@@ -317,7 +317,7 @@ namespace Agility
 			this.ledTrouble.Blink = false;
 			this.ledTrouble.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledTrouble.BlinkRate = 500;
-			this.ledTrouble.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledTrouble.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledTrouble, "ledTrouble");
 			this.ledTrouble.Name = "ledTrouble";
 			this.ledTrouble.StatusColor = System.Drawing.Color.Lime;
@@ -328,7 +328,7 @@ namespace Agility
 			this.ledTamper.Blink = false;
 			this.ledTamper.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledTamper.BlinkRate = 500;
-			this.ledTamper.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledTamper.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledTamper, "ledTamper");
 			this.ledTamper.Name = "ledTamper";
 			this.ledTamper.StatusColor = System.Drawing.Color.Lime;
@@ -339,7 +339,7 @@ namespace Agility
 			this.ledAlarm.Blink = false;
 			this.ledAlarm.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledAlarm.BlinkRate = 500;
-			this.ledAlarm.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledAlarm.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledAlarm, "ledAlarm");
 			this.ledAlarm.Name = "ledAlarm";
 			this.ledAlarm.StatusColor = System.Drawing.Color.Lime;
@@ -350,7 +350,7 @@ namespace Agility
 			this.ledArm.Blink = false;
 			this.ledArm.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledArm.BlinkRate = 500;
-			this.ledArm.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledArm.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledArm, "ledArm");
 			this.ledArm.Name = "ledArm";
 			this.ledArm.StatusColor = System.Drawing.Color.Lime;
@@ -396,7 +396,7 @@ namespace Agility
 			this.ledTrip.Blink = false;
 			this.ledTrip.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledTrip.BlinkRate = 500;
-			this.ledTrip.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledTrip.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledTrip, "ledTrip");
 			this.ledTrip.Name = "ledTrip";
 			this.ledTrip.StatusColor = System.Drawing.Color.Lime;
@@ -426,7 +426,7 @@ namespace Agility
 			this.ledNotUsed.Blink = false;
 			this.ledNotUsed.BlinkColor = System.Drawing.Color.Transparent;
 			this.ledNotUsed.BlinkRate = 500;
-			this.ledNotUsed.ElementSize = CDICommonLib.tagElementSize.es_Small;
+			this.ledNotUsed.ElementSize = CDICommonLib.tagElementSize.Small;
 			resources.ApplyResources(this.ledNotUsed, "ledNotUsed");
 			this.ledNotUsed.Name = "ledNotUsed";
 			this.ledNotUsed.StatusColor = System.Drawing.Color.Lime;

@@ -25,6 +25,7 @@ using Agility.Properties;
 using TeldaNix.Configuration.BaseClass;
 using Header = TeldaNix.Configuration.Forms.Controls.Header;
 using Panel = System.Windows.Forms.Panel;
+using Resources = Agility.Properties.Resources;
 
 namespace Agility
 {
@@ -371,7 +372,7 @@ namespace Agility
                 // selected.
                 if (_assistant.ValidateChildren((GLListView)sourceControl))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, sourceControl, tagOperationDirection.Transfer);
+                    Bundle bundle = _assistant.GenerateBandle(this, sourceControl, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                     ((GLListView)sourceControl).ClearCellSelection();
                 }
@@ -423,7 +424,7 @@ namespace Agility
             {
                 if (_assistant.ValidateChildren(sourceControl))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, sourceControl, tagOperationDirection.Transfer);
+                    Bundle bundle = _assistant.GenerateBandle(this, sourceControl, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                 }
                 else
@@ -651,10 +652,10 @@ namespace Agility
         /// </summary>
         public List<VariantItem>	GetItems( tagOperationDirection Direction, ref tagOperationResult Result )
         {            
-            if (Direction == tagOperationDirection.None)
+            if (Direction == tagOperationDirection.Bank)
                 return null;
             List<VariantItem> items = new List<VariantItem>();
-            if (Direction == tagOperationDirection.GetFormat)
+            if (Direction == tagOperationDirection.Verify)
             {
                 
                 VariantItem item = _assistant.GetItem(VariantNames.MS.CommunicationFormat);
@@ -666,7 +667,7 @@ namespace Agility
             }
             else
             {
-                items = _assistant.GetItems(TagItemFilter.AllRows, false);
+                items = _assistant.GetItems(TagItemFilter.All, false);
             }
 
             return items;
@@ -674,7 +675,7 @@ namespace Agility
 
         public TeldaNix.Configuration.Data.Registration Populate(BankStorage Bank)
         {
-            return Populate( Bank, false, tagPopulationDispatch.None );
+            return Populate( Bank, false, tagPopulationDispatch.Unknown );
         }
 
         public TeldaNix.Configuration.Data.Registration Populate( BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -968,18 +969,18 @@ namespace Agility
 					// Zone
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Editable);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
                     }
                     
 					// Users
                     for (int i = 0; i < _device.Panel.Quantities.Users; i++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Editable);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
                     }
 					// KeyFOB
                     for (int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)), TagItemBehavior.Editable);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)), TagItemBehavior.Stored);
                     }
                 }
                 
@@ -1012,13 +1013,13 @@ namespace Agility
                 // this screen has focus, and the population was not dispatched by another
                 // operation. A Populate started by a transfer result therefore does not trigger
                 // another query and loop.
-                if (Online && IsScreenInFocus && dispatcher == tagPopulationDispatch.None)
+                if (Online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Unknown)
                 {
                     _RalnotixLoggingClass.ApplLog.Information("send RCCRC command", msgSource);
 
                     // The attribute value 1 must equal BundleAttributeGetRcCrc, because
                     // Populate(Bundle) routes the reply by this number.
-                    Bundle newBundle = Bundle.Generate(this, 1, tagProtocol.Hardware, tagOperationDirection.Receive);
+                    Bundle newBundle = Bundle.Generate(this, 1, tagProtocol.Agility, tagOperationDirection.Receive);
                     newBundle.Add(Bank.GetItem(CommandsText.GetRcCrc));
                     FireRequestTransferEvent(newBundle);
                 }
@@ -1087,7 +1088,7 @@ namespace Agility
                                 if (items.Count > 0)
                                 {
                                     _RalnotixLoggingClass.ApplLog.Information("Receive MS screen - selected by user - beacaue RCCRC values are NOT equals");
-                                    Bundle newBandle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Panel);
+                                    Bundle newBandle = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
                                     FireRequestTransferEvent(newBandle);
                                 }
                             }
@@ -1193,7 +1194,7 @@ namespace Agility
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Attached; }
+            get { return tagWindowStatus.Operational; }
         }
        
         public void ExecuteComplied( tagOperationType Operation, tagPanelStatus Status,  List<object> Arguments  )
@@ -1222,7 +1223,7 @@ namespace Agility
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.Complete; }
+            get { return tagAutoReceive.EveryPopulate; }
         }
        
         public void SetConnectivity( TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -1418,7 +1419,7 @@ namespace Agility
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.None; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
         #endregion
         
@@ -1806,7 +1807,7 @@ namespace Agility
 
             // The destination is the report-codes window, not the panel, so the defaults land in
             // that window's data.
-            Bundle newBundle = Bundle.Generate(_device, this, rcList, tagOperationDirection.RestoreDefaults, tagBundleDestination.ReportCodesWindow);
+            Bundle newBundle = Bundle.Generate(_device, this, rcList, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
             FireRequestTransferEvent(newBundle);
         }
 
@@ -2187,7 +2188,7 @@ namespace Agility
             glvColumn10,
             glvColumn11});
             this.glacialListViewMonitoringStation.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewMonitoringStation.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Custom;
+            this.glacialListViewMonitoringStation.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewMonitoringStation, "glacialListViewMonitoringStation");
             this.glacialListViewMonitoringStation.DrawSortArrows = false;
             this.glacialListViewMonitoringStation.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

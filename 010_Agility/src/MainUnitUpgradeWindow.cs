@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using Agility.Properties;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Audit.Additional;
+using Resources = Agility.Properties.Resources;
 
 namespace Agility
 {
@@ -92,11 +93,11 @@ namespace Agility
 		{
 			// Transfer returns null because this screen has nothing to send. Any other direction
 			// returns the modified items.
-			if (Direction == tagOperationDirection.Transfer)
+			if (Direction == tagOperationDirection.Send)
 			{
 				return null;
 			}
-			return _assistant.GetItems(TagItemFilter.Modified, false); ;
+			return _assistant.GetItems(TagItemFilter.NormalOnly, false); ;
 		}
 
 		public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -109,7 +110,7 @@ namespace Agility
 
 		public Registration Populate(BankStorage Bank)
 		{
-			return Populate(Bank, false, tagPopulationDispatch.Idle);
+			return Populate(Bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		public void Populate(Bundle Bundle, bool need_save)
@@ -182,14 +183,14 @@ namespace Agility
 
 		public tagWindowStatus Status
 		{
-			get { return tagWindowStatus.Ignored; }
+			get { return tagWindowStatus.Operational; }
 		}
 
 		public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
 		{
 			switch (Operation)
 			{
-				case tagOperationType.SystemTest_ButtonCommunication_Done:
+				case tagOperationType.RemoteUpgradeResault:
 					String str = String.Empty;
 					if (Arguments.Count > 0)
 					{
@@ -200,7 +201,7 @@ namespace Agility
 						{
 							switch ((tagRemoteUpgradeResault)Arguments[0])
 							{
-								case tagRemoteUpgradeResault.Rejected:
+								case tagRemoteUpgradeResault.GeneralError:
 									str = Resources.REMOTE_UPGRADE_REJECTED;
 									break;
 								case tagRemoteUpgradeResault.WrongPassword:
@@ -212,7 +213,7 @@ namespace Agility
 					}
 
 					break;
-				case tagOperationType.InitMainUpgrade:
+				case tagOperationType.MainBatteryStatusForMainUpgrade:
 					if (Arguments.Count > 0)
 					{
 						// Arguments[0] is the low-battery flag. When it is true, the password
@@ -259,7 +260,7 @@ namespace Agility
 
 		public tagAutoReceive AutoReceive
 		{
-			get { return tagAutoReceive.Never; }
+			get { return tagAutoReceive.Disabled; }
 		}
 
 		public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
@@ -357,7 +358,7 @@ namespace Agility
 
 		public tagWindowIdentifier Identifier
 		{
-			get { return tagWindowIdentifier.Non; }
+			get { return tagWindowIdentifier.DeviceDataWindow; }
 		}
 
 		#endregion
@@ -376,7 +377,7 @@ namespace Agility
 			// the version is 0, so the older path is taken.
 			if (_deviceVer >= 4.50m)
 			{
-				FireRequestExecuteEvent(tagOperationType.InitMainUpgrade, null);
+				FireRequestExecuteEvent(tagOperationType.MainBatteryStatusForMainUpgrade, null);
 			}
 			else
 			{
@@ -411,7 +412,7 @@ namespace Agility
 					args.Add(false);
 				}
 				args.Add(f.Password);
-				FireRequestExecuteEvent(tagOperationType.MainUpgrade, args);
+				FireRequestExecuteEvent(tagOperationType.UpgradePanel, args);
 
 				// PanelVersion was placed in the bank by Populate, so it still holds the version
 				// from before the upgrade. The audit entry records it as the "before" value. If
@@ -425,7 +426,7 @@ namespace Agility
 				
 				// The audit entry is written as soon as the request is fired, not when the panel
 				// reports a result, so it is logged even if the upgrade is later rejected.
-				FireRequestAuditEvent(TagAuditAction.PanelFirmwareVersionUpgrade, new PlaneExtraText(strVersion));
+				FireRequestAuditEvent(TagAuditAction.PanelRemoteUpgrade, new PlaneExtraText(strVersion));
 			}
 			else if (dlgRes == DialogResult.Cancel)
 			{

@@ -238,7 +238,7 @@ namespace Agility
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
             tagOperationResult result = tagOperationResult.Success;
-            if (Direction == tagOperationDirection.ReadBack) {
+            if (Direction == tagOperationDirection.Capture) {
                 return GetItemsNormalAndCapture(Direction, ref result);
             }
             return GetItems(Direction, ref result);
@@ -248,21 +248,21 @@ namespace Agility
         {
             // The panel direction yields null rather than an empty list, so callers must handle
             // null.
-            if (Direction == tagOperationDirection.Panel) {
+            if (Direction == tagOperationDirection.Receive) {
                 return null;
             }
 
-            return _assistant.GetItems(TagItemFilter.RemovableAddressable, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
         private List<VariantItem> GetItemsNormalAndCapture(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            return _assistant.GetItems(TagItemFilter.Auto, false);
+            return _assistant.GetItems(TagItemFilter.All, false);
         }
 
 
         public Registration Populate(BankStorage Bank)
         {
-          return Populate(Bank, false, tagPopulationDispatch.None);
+          return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
 
@@ -282,11 +282,11 @@ namespace Agility
                 // Slots are 1-based in the item names, so loop index 0 maps to slot 1. The count
                 // comes from the panel's quantities.
                 for (int i = 0; i < this._device.Panel.Quantities.Zones; i++) {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(i + 1)), TagItemBehavior.Removable);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                     // The serial code item drives each device picture. A missing serial item hides
                     // that slot in Linkage.
@@ -294,28 +294,28 @@ namespace Agility
                     Linkage(detector, Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), tagAccessoryType.Detector, i + 1);
                 }
                 for (int i = 0; i < this._device.Panel.Quantities.Sirens; i++) {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1)), TagItemBehavior.Removable);
-                  _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(i + 1)), TagItemBehavior.Removable);
-                  _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetVersion(i + 1)), TagItemBehavior.Removable);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                  _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(i + 1)), TagItemBehavior.Stored);
+                  _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                     Control sirens = GetCDIControl(Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1)), i + 1, tagAccessoryType.Siren);
                     Linkage(sirens, Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1)), tagAccessoryType.Siren, i + 1);
                 }
                 for (int i = 0; i < this._device.Panel.Quantities.KeyFOBs; i++) {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetPartitionRelation(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(i + 1)), TagItemBehavior.Removable);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetPartitionRelation(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                     Control keyfobs = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), i + 1, tagAccessoryType.KeyFob);
                     Linkage(keyfobs, Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), tagAccessoryType.KeyFob, i + 1);
                 }
                 for (int i = 0; i < this._device.Panel.Quantities.KeyPads; i++) {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(i + 1)), TagItemBehavior.Removable);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                     Control keypads = GetCDIControl(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), i + 1, tagAccessoryType.Keypad);
                     Linkage(keypads, Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), tagAccessoryType.Keypad, i + 1);
@@ -324,9 +324,9 @@ namespace Agility
                 // The repeater slots below are bound either way.
                 BoxBorderRepeater.Visible = VersionEnable(Bank.GetItem(VariantNames.Repeater.Allocated));
                 for (int i = 0; i < this._device.Panel.Quantities.Repeaters; i++) {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetSerialCode(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TagItemBehavior.Removable);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetVersion(i + 1)), TagItemBehavior.Removable);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetVersion(i + 1)), TagItemBehavior.Stored);
 
                     Control repeaters = GetCDIControl(Bank.GetItem(VariantNames.Repeater.GetSerialCode(i + 1)), i + 1, tagAccessoryType.Repeater);
                     Linkage(repeaters, Bank.GetItem(VariantNames.Repeater.GetSerialCode(i + 1)), tagAccessoryType.Repeater, i + 1);
@@ -534,7 +534,7 @@ namespace Agility
         public tagWindowStatus Status
         {
           // The screen is always reported as both readable and writable.
-          get { return tagWindowStatus.None | tagWindowStatus.Writable | tagWindowStatus.Readable; }
+          get { return tagWindowStatus.NotReady | tagWindowStatus.Operational | tagWindowStatus.Operational; }
         }
 
 
@@ -565,7 +565,7 @@ namespace Agility
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
 
@@ -664,7 +664,7 @@ namespace Agility
 
         public tagWindowIdentifier Identifier
         {
-          get { return tagWindowIdentifier.Null; }
+          get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion Properties

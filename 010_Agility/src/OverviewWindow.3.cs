@@ -13,6 +13,13 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
+using IOExpanderWindow = WiCommPro.IOExpanderWindow;
+using IPWindow = WiCommPro.IPWindow;
+using PSTNWindow = WiComm.PSTNWindow;
+using RepeaterWindow = WiCommPro.RepeaterWindow;
+using SoundersWindow = WiCommPro.SoundersWindow;
+using SystemParametersWindow = WiCommPro.SystemParametersWindow;
 
 namespace Agility
 {

@@ -266,11 +266,11 @@ namespace Agility
                 switch((AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT"))
                 {
                     // Each panel model gets its own board picture from the project resources.
-                    case AppPointTag.AgilityPoint:
+                    case AppPointTag.Ralnotix:
                         pictureBoxMainBoard.Image = Agility.Properties.Resources.agility_main_panel;
                         break;
 
-                    case AppPointTag.DiapasonPoint:
+                    case AppPointTag.Dalvelor:
                         pictureBoxMainBoard.Image = Agility.Properties.Resources.DiapasonNextMainPanel;
                         break;
                 }

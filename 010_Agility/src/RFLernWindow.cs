@@ -178,7 +178,7 @@ namespace Agility
         /// <returns>VariantItem list</returns>
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result = tagOperationResult.None;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(Direction, ref result);
         }
 
@@ -192,7 +192,7 @@ namespace Agility
         {
             // No items are exposed for Protection operations. All other directions expose every
             // bank item the assistant holds.
-            if (tagOperationDirection.Protection == Direction)
+            if (tagOperationDirection.Bank == Direction)
             {
                 return null;
             }
@@ -419,7 +419,7 @@ namespace Agility
                 }
                 else
                 {
-                    SerialCode serial = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Validation);
+                    SerialCode serial = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Accessories);
                     if (serial.Validate())
                     {
                         labelAllocateAccessoryType.Text = GetDeviceText(serial.GroupByte);
@@ -551,8 +551,8 @@ namespace Agility
         /// <summary>
         /// Status property
         /// </summary>
-        /// <returns>tag of Window Status: tagWindowStatus.Error</returns>
-        public tagWindowStatus Status { get { return tagWindowStatus.Error; } }
+        /// <returns>tag of Window Status: tagWindowStatus.NotReady</returns>
+        public tagWindowStatus Status { get { return tagWindowStatus.NotReady; } }
 
         /// <summary>
         /// ExecuteComplied method
@@ -568,15 +568,15 @@ namespace Agility
             {
                 default:
                     break;
-                case tagOperationType.RFAutomaticLearnMode:
-                case tagOperationType.RFGeneralMode:
+                case tagOperationType.RFAutomaticLearn:
+                case tagOperationType.RFSerialNumberLearn:
                     RFAutomaticLearnHandler(Status, Arguments);
                     break;
-                case tagOperationType.Identification:
+                case tagOperationType.RFIdentification:
                     RFIdentificationHandler(Status, Arguments);
                     break;
-                case tagOperationType.RFDeleteMode:
-                case tagOperationType.RFReplaceMode:
+                case tagOperationType.RFDeleteAll:
+                case tagOperationType.RFDeleteAccessory:
                     RFDeleteAllHandler(Status, Arguments);
                     break;
             }
@@ -613,10 +613,10 @@ namespace Agility
         /// <summary>
         /// AutoReceive property
         /// </summary>
-        /// <returns>tagAutoReceive.None</returns>
+        /// <returns>tagAutoReceive.Disabled</returns>
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         /// <summary>
@@ -859,7 +859,7 @@ namespace Agility
             int count = 0;
             switch (device_type)
             {
-                case tagAgilityDeviceID.KeyFob:
+                case tagAgilityDeviceID.Keyfob:
                     count = _device.Panel.Quantities.KeyFOBs;
                     break;
 
@@ -873,13 +873,13 @@ namespace Agility
 
                 case tagAgilityDeviceID.OneWayZone:
                 case tagAgilityDeviceID.TwoWayZone:
-                case tagAgilityDeviceID.OneWayZone_01:
-                case tagAgilityDeviceID.TwoWayZone_01:
-                case tagAgilityDeviceID.TwoWayZone_02:
+                case tagAgilityDeviceID.OneWayZone01:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupA:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupB:
                     count = _device.Panel.Quantities.Zones;
                     break;
 
-                case tagAgilityDeviceID.IoCard:
+                case tagAgilityDeviceID.IOcard:
                     count = 0;
                     break;
 
@@ -899,11 +899,11 @@ namespace Agility
             string text = Properties.Resources.ACCESSORY_TYPE_UNKNOWN_TEXT;
             switch (device_type)
             {
-                case tagAgilityDeviceID.IoCard:
+                case tagAgilityDeviceID.IOcard:
                     text = Properties.Resources.ACCESSORY_TYPE_IO_CARD_TEXT;
                     break;
 
-                case tagAgilityDeviceID.KeyFob:
+                case tagAgilityDeviceID.Keyfob:
                     text = Properties.Resources.ACCESSORY_TYPE_KEYFOB_TEXT;
                     break;
 
@@ -919,13 +919,13 @@ namespace Agility
                     text = Properties.Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_TEXT;
                     break;
 
-                case tagAgilityDeviceID.OneWayZone_01:
+                case tagAgilityDeviceID.OneWayZone01:
                     text = Properties.Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_01_TEXT;
                     break;
 
                 case tagAgilityDeviceID.TwoWayZone:
-                case tagAgilityDeviceID.TwoWayZone_01:
-                case tagAgilityDeviceID.TwoWayZone_02:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupA:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupB:
                     text = Properties.Resources.ACCESSORY_TYPE_TWO_WAY_ZONE_TEXT;
                     break;
 
@@ -948,7 +948,7 @@ namespace Agility
             string variant_name = string.Empty;
             switch (device_type)
             {
-                case tagAgilityDeviceID.KeyFob:
+                case tagAgilityDeviceID.Keyfob:
                     variant_name = VariantNames.KeyFOB.GetSerialCode(index);
                     break;
 
@@ -962,13 +962,13 @@ namespace Agility
 
                 case tagAgilityDeviceID.OneWayZone:
                 case tagAgilityDeviceID.TwoWayZone:
-                case tagAgilityDeviceID.OneWayZone_01:
-                case tagAgilityDeviceID.TwoWayZone_01:
-                case tagAgilityDeviceID.TwoWayZone_02:
+                case tagAgilityDeviceID.OneWayZone01:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupA:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupB:
                     variant_name = VariantNames.Zone.GetSerialCode(index);
                     break;
 
-                case tagAgilityDeviceID.IoCard:
+                case tagAgilityDeviceID.IOcard:
                     break;
 
                 case tagAgilityDeviceID.Repeater:
@@ -986,7 +986,7 @@ namespace Agility
         /// </summary>
         private void RestoreDefaultsAfterDeleteAllAccessories()
         {
-            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Binary, tagOperationDirection.FieldProtection);
+            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Agility, tagOperationDirection.SendTransactionWithSN);
 
             // IO Expander
 
@@ -1049,7 +1049,7 @@ namespace Agility
 
             // KeyFOB
 
-            for (int z = 0; z < GetDeviceItemsCount(tagAgilityDeviceID.KeyFob); z++)
+            for (int z = 0; z < GetDeviceItemsCount(tagAgilityDeviceID.Keyfob); z++)
             {
                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.KeyFOB.GetLabel(z + 1)));
                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.KeyFOB.GetSerialCode(z + 1)));
@@ -1265,13 +1265,13 @@ namespace Agility
                 return;
             }
 
-            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Binary, direction);
+            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.Agility, direction);
             List<int> list;
             switch (_current_lern_rf.Type)
             {
-                case tagAgilityDeviceID.IoCard:
+                case tagAgilityDeviceID.IOcard:
                     {
-                        if (direction == tagOperationDirection.StoreToWorkspace)
+                        if (direction == tagOperationDirection.ScreenLocalItems)
                         {
                             // IO Expander
 
@@ -1358,7 +1358,7 @@ namespace Agility
                                 // For expander zones, Presence is forced on a delete, in the same
                                 // way as for ordinary zones.
                                 if (VersionEnable(_assistant.GetItem(VariantNames.Zone.GetPresence(z))) ||
-                                    (direction == tagOperationDirection.FieldProtection))
+                                    (direction == tagOperationDirection.SendTransactionWithSN))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetPresence(z)));
                                 }
@@ -1384,9 +1384,9 @@ namespace Agility
                         break;
                     }
 
-                case tagAgilityDeviceID.KeyFob:
+                case tagAgilityDeviceID.Keyfob:
                     {
-                        if (direction == tagOperationDirection.StoreToWorkspace)
+                        if (direction == tagOperationDirection.ScreenLocalItems)
                         {
                             // Writing the serial into the bank (with length over 1, so empty input
                             // is skipped) keeps the workspace in step with the panel. The bundle
@@ -1444,7 +1444,7 @@ namespace Agility
 
                 case tagAgilityDeviceID.Keypad:
                     {
-                        if (direction == tagOperationDirection.StoreToWorkspace)
+                        if (direction == tagOperationDirection.ScreenLocalItems)
                         {
                             if ((accessorySerialNumber != null) && (accessorySerialNumber.Length > 1))
                             {
@@ -1490,7 +1490,7 @@ namespace Agility
                             // not a delete.
                             if ((VersionEnable(_assistant.GetItem(VariantNames.Keypad.GetDoorSound(index))) &&
                                                 VersionEnable(_assistant.GetItem(VariantNames.Keypad.GetOperationMode(index))))
-                                || (direction == tagOperationDirection.FieldProtection)) // force write
+                                || (direction == tagOperationDirection.SendTransactionWithSN)) // force write
                             {
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetDoorSound(index)));
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetOperationMode(index)));
@@ -1507,9 +1507,9 @@ namespace Agility
 
                 case tagAgilityDeviceID.OneWayZone:
                 case tagAgilityDeviceID.TwoWayZone:
-                case tagAgilityDeviceID.OneWayZone_01:
-                case tagAgilityDeviceID.TwoWayZone_01:
-                case tagAgilityDeviceID.TwoWayZone_02:
+                case tagAgilityDeviceID.OneWayZone01:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupA:
+                case tagAgilityDeviceID.DetectorTwoWayZoneGroupB:
                     {
                         list = new List<int>();
                         // Below the multi-device firmware threshold, only the single given slot is
@@ -1522,7 +1522,7 @@ namespace Agility
                             // On a delete, index and multiDeviceCount are ignored at or above the
                             // threshold, because the panel reports which slots it freed through
                             // LernRFArgs.DeleteDetectorList, stored by RFDeleteAllHandler.
-                            if (direction == tagOperationDirection.FieldProtection)
+                            if (direction == tagOperationDirection.SendTransactionWithSN)
                             {
                                 if (deleteList != null)
                                 {
@@ -1551,7 +1551,7 @@ namespace Agility
                         }
                         foreach (int subIndex in list)
                         {
-                            if (direction == tagOperationDirection.StoreToWorkspace)
+                            if (direction == tagOperationDirection.ScreenLocalItems)
                             {
                                 // The learned serial is written straight into the workspace bank
                                 // item before the settings are gathered. The serial code item is
@@ -1577,7 +1577,7 @@ namespace Agility
                                 bundle.Add(this._assistant.GetItem(VariantNames.Zone.GetSensitivity(subIndex)));
                                 bundle.Add(this._assistant.GetItem(VariantNames.Zone.GetLedEnabled(subIndex)));
                                 bundle.Add(this._assistant.GetItem(VariantNames.Zone.GetMwSensitivity(subIndex)));
-                                SerialCode serial = new SerialCode(accessorySerialNumber, tagSerialLogic.Validation);
+                                SerialCode serial = new SerialCode(accessorySerialNumber, tagSerialLogic.Accessories);
                                 // Camera parameters are sent only for a detector whose serial
                                 // reports PIR_CAMERA_CATEGORY_ID, and only when the panel firmware
                                 // accepts all six items. This stops the panel being sent items it
@@ -1700,14 +1700,14 @@ namespace Agility
                                 // caller passes string.Empty, so the category and group checks
                                 // below cannot be relied on for a delete. The "|| FieldProtection"
                                 // terms exist so that deletes still reset every optional group.
-                                SerialCode serial = new SerialCode(accessorySerialNumber, tagSerialLogic.Validation);
+                                SerialCode serial = new SerialCode(accessorySerialNumber, tagSerialLogic.Accessories);
                                 if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetImagesAtAlarm(subIndex))) &&
                                     VersionEnable(_assistant.GetItem(VariantNames.Zone.GetImageResolution(subIndex))) &&
                                     VersionEnable(_assistant.GetItem(VariantNames.Zone.GetImageInterval(subIndex))) &&
                                     VersionEnable(_assistant.GetItem(VariantNames.Zone.GetImageQuality(subIndex))) &&
                                     VersionEnable(_assistant.GetItem(VariantNames.Zone.GetColoredImage(subIndex))) &&
                                     VersionEnable(_assistant.GetItem(VariantNames.Zone.GetImagePreArm(subIndex)))
-                                    && serial.Category == PIR_CAMERA_CATEGORY_ID) || (direction == tagOperationDirection.FieldProtection)) // force PIR Camera parameters
+                                    && serial.Category == PIR_CAMERA_CATEGORY_ID) || (direction == tagOperationDirection.SendTransactionWithSN)) // force PIR Camera parameters
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetImagesAtAlarm(subIndex)));
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetImageResolution(subIndex)));
@@ -1725,7 +1725,7 @@ namespace Agility
                                     VersionEnable(_assistant.GetItem(VariantNames.Zone.GetX73InputResponseTime(subIndex))) &&
                                     VersionEnable(_assistant.GetItem(VariantNames.Zone.GetX73ShutterPulses(subIndex)))
                                     && (serial.Category == X73M_CATEGORY_ID || serial.Category == X73F_UNIVERSAL_CATEGORY_ID || serial.Category == X73F_SHUTTER_CATEGORY_ID)) ||
-                                    (direction == tagOperationDirection.FieldProtection)) // force X73M/X73F parameters
+                                    (direction == tagOperationDirection.SendTransactionWithSN)) // force X73M/X73F parameters
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetX73MagnetEnable(subIndex)));
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetX73AlarmHoldOn(subIndex)));
@@ -1737,41 +1737,41 @@ namespace Agility
                                 }
 
                                 if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetSmokeDetectorOperationMode(subIndex))) && serial.Category == 1 && serial.Group == 2) ||
-                                    (direction == tagOperationDirection.FieldProtection))
+                                    (direction == tagOperationDirection.SendTransactionWithSN))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetSmokeDetectorOperationMode(subIndex)));
                                 }
                                 if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetPositionSensor(subIndex))) &&
-                                    ((serial.Category == 7 && serial.Group == 2) || (serial.Category == 0 && serial.Group == 10))) || (direction == tagOperationDirection.FieldProtection))
+                                    ((serial.Category == 7 && serial.Group == 2) || (serial.Category == 0 && serial.Group == 10))) || (direction == tagOperationDirection.SendTransactionWithSN))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetPositionSensor(subIndex)));
                                 }
 
                                 if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetShockSensitivity(subIndex))) && serial.Category == 3 && serial.Group == 2) ||
-                                    (direction == tagOperationDirection.FieldProtection))
+                                    (direction == tagOperationDirection.SendTransactionWithSN))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetShockSensitivity(subIndex)));
                                 }
 
                                 if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetMultiTechEnable(subIndex))) &&
                                     ((serial.Category == 1 && serial.Group == 11) || (serial.Category == 2 && serial.Group == 11) || (serial.Category == 0 && serial.Group == 11)))
-                                    || (direction == tagOperationDirection.FieldProtection))
+                                    || (direction == tagOperationDirection.SendTransactionWithSN))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetMultiTechEnable(subIndex)));
                                 }
                                 if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetInputProtectionTamper(subIndex))) &&
                                     ((serial.Category == 1 && serial.Group == 11) || (serial.Category == 2 && serial.Group == 11)))
-                                    || (direction == tagOperationDirection.FieldProtection))
+                                    || (direction == tagOperationDirection.SendTransactionWithSN))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetInputProtectionTamper(subIndex)));
                                 }
                                 // Presence and panel/repeater assignment are reset on every
                                 // delete, even when the firmware gate would reject them.
-                                if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetPresence(subIndex))) || (direction == tagOperationDirection.FieldProtection)))
+                                if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.GetPresence(subIndex))) || (direction == tagOperationDirection.SendTransactionWithSN)))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetPresence(subIndex)));
                                 }
-                                if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.AssignToPanelOrRepeater(subIndex))) || (direction == tagOperationDirection.FieldProtection)))
+                                if ((VersionEnable(_assistant.GetItem(VariantNames.Zone.AssignToPanelOrRepeater(subIndex))) || (direction == tagOperationDirection.SendTransactionWithSN)))
                                 {
                                     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.AssignToPanelOrRepeater(subIndex)));
                                 }
@@ -1793,7 +1793,7 @@ namespace Agility
 
                 case tagAgilityDeviceID.Siren:
                     {
-                        if (direction == tagOperationDirection.StoreToWorkspace)
+                        if (direction == tagOperationDirection.ScreenLocalItems)
                         {
                             if ((accessorySerialNumber != null) && (accessorySerialNumber.Length > 1))
                             {
@@ -1845,7 +1845,7 @@ namespace Agility
 
                 case tagAgilityDeviceID.Repeater:
                     {
-                        if (direction == tagOperationDirection.StoreToWorkspace)
+                        if (direction == tagOperationDirection.ScreenLocalItems)
                         {
                             if ((accessorySerialNumber != null) && (accessorySerialNumber.Length > 1))
                             {
@@ -1877,7 +1877,7 @@ namespace Agility
                             // are reset as well. On a delete, these shared codes are left alone.
                             // In that case only devices assigned to this repeater are moved back,
                             // and only when the delete-and-move button started the operation.
-                            if (direction == tagOperationDirection.StoreSilentlyToController)
+                            if (direction == tagOperationDirection.SendTransaction)
                             {
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.ReportCodes.GetRepeaterEventCodeAcTrouble()));
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.ReportCodes.GetRepeaterRestoreCodeAcTrouble()));
@@ -1892,7 +1892,7 @@ namespace Agility
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.ReportCodes.GetRepeaterEventCodeBatteryChargeTrouble()));
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.ReportCodes.GetRepeaterRestoreCodeBatteryChargeTrouble()));
                             }
-                            else if ((direction == tagOperationDirection.FieldProtection) && _current_lern_rf.RepeaterDeleteAndMoveDevicesToMainLernRf)
+                            else if ((direction == tagOperationDirection.SendTransactionWithSN) && _current_lern_rf.RepeaterDeleteAndMoveDevicesToMainLernRf)
                             {
                                 this.MoveDevicesToMainPanelAfterDeleteRepeater(index, bundle);
                             }
@@ -1926,7 +1926,7 @@ namespace Agility
                 // Hold means the operation is complete and a result is available. Operating means
                 // the operation is still in progress and nothing is changed. Any other status
                 // cancels the pending operations dialog.
-                if (Status == tagPanelStatus.Hold)
+                if (Status == tagPanelStatus.Done)
                 {
                     FireFinishedEvent();
                     if (Arguments.Count == 1)
@@ -1955,7 +1955,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (Status == tagPanelStatus.Operating)
+                else if (Status == tagPanelStatus.Ready)
                 {
 
                 }
@@ -1979,7 +1979,7 @@ namespace Agility
         /// <param name="Arguments">argument as List<object></param>
         private void RFIdentificationHandler(tagPanelStatus Status, List<object> Arguments)
         {
-            if (Status == tagPanelStatus.Hold)
+            if (Status == tagPanelStatus.Done)
             {
                 FireFinishedEvent();
                 if (Arguments.Count == 1)
@@ -1988,7 +1988,7 @@ namespace Agility
                     // The cast is not checked here, unlike in the learn handler. A different
                     // argument type raises an exception, and this method has no catch block.
                     LernRFArgs argu = (LernRFArgs)Arguments[0];
-                    tagAgilityDeviceID device = new SerialCode(argu.SN, tagSerialLogic.Validation).GroupByte;
+                    tagAgilityDeviceID device = new SerialCode(argu.SN, tagSerialLogic.Accessories).GroupByte;
 
                     string text = GetDeviceText(device);
                     if (_post_back == tagAutoLernPostBack.Identification)
@@ -1999,7 +1999,7 @@ namespace Agility
                     }
                 }
             }
-            else if (Status == tagPanelStatus.Operating)
+            else if (Status == tagPanelStatus.Ready)
             {
 
             }
@@ -2025,7 +2025,7 @@ namespace Agility
             // Only Hold and Error change the label. Any other status clears it to empty.
             switch (Status)
             {
-                case tagPanelStatus.Hold:
+                case tagPanelStatus.Done:
                     text = Properties.Resources.ITEM_STATUS_OK_TEXT;
                     // LernRFArgs is kept after a delete only on firmware that supports multi-slot
                     // detectors. On older firmware, _current_lern_rf keeps whatever value it had
@@ -2120,7 +2120,7 @@ namespace Agility
                 ClearCDIControl(panelCDIIdentification);
 
                 _post_back = tagAutoLernPostBack.Identification;
-                tagOperationType opp = tagOperationType.Identification;
+                tagOperationType opp = tagOperationType.RFIdentification;
                 List<object> args = null;
                 FireRequestExecuteEvent(opp, args);
                 RFOperationsWindow rop = new RFOperationsWindow(this, opp);
@@ -2130,7 +2130,7 @@ namespace Agility
                 // after the aborted operation.
                 if (rlt == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.Refresh, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                        Properties.Resources.APP_TITLE,
                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2155,7 +2155,7 @@ namespace Agility
                 if (rlt == DialogResult.Yes)
                 {
                     labelDeleteAllStatus.Text = Properties.Resources.ITEM_STATUS_ACQUIRE_TEXT;
-                    tagOperationType opp = tagOperationType.RFDeleteMode;
+                    tagOperationType opp = tagOperationType.RFDeleteAll;
                     List<object> args = null;
                     FireRequestExecuteEvent(opp, args);
                     RFOperationsWindow rop = new RFOperationsWindow(this, opp);
@@ -2171,7 +2171,7 @@ namespace Agility
                     else
                     {
                         labelDeleteAllStatus.Text = string.Empty;
-                        FireRequestExecuteEvent(tagOperationType.Refresh, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                            Properties.Resources.APP_TITLE,
                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2196,7 +2196,7 @@ namespace Agility
             {
                 // bypass no cdi manager
             }
-            else if (new SerialCode(sn, tagSerialLogic.Validation).Validate())
+            else if (new SerialCode(sn, tagSerialLogic.Accessories).Validate())
             {
                 Control control = _cdi_manager.GetControl(sn, false);
                 if (control != null)
@@ -2232,7 +2232,7 @@ namespace Agility
         private int GetIndexbyCommand(string sn)
         {
             int retIndex = -1;
-            SerialCode serial = new SerialCode(sn, tagSerialLogic.Validation);
+            SerialCode serial = new SerialCode(sn, tagSerialLogic.Accessories);
             if (serial.Validate())
             {
                 SerializeTypeConvert Sercv = new SerializeTypeConvert();
@@ -2252,10 +2252,10 @@ namespace Agility
                     string varNoneName = string.Empty;
                     switch (serial.GroupByte)
                     {
-                        case tagAgilityDeviceID.IoCard:
+                        case tagAgilityDeviceID.IOcard:
                             varNoneName = VariantNames.IOExpander.SerialCode;
                             break;
-                        case tagAgilityDeviceID.KeyFob:
+                        case tagAgilityDeviceID.Keyfob:
                             varNoneName = VariantNames.KeyFOB.GetSerialCode(VariantNames.Common.NoneIndex);
                             break;
                         case tagAgilityDeviceID.Keypad:
@@ -2266,9 +2266,9 @@ namespace Agility
                             break;
                         case tagAgilityDeviceID.OneWayZone:
                         case tagAgilityDeviceID.TwoWayZone:
-                        case tagAgilityDeviceID.OneWayZone_01:
-                        case tagAgilityDeviceID.TwoWayZone_01:
-                        case tagAgilityDeviceID.TwoWayZone_02:
+                        case tagAgilityDeviceID.OneWayZone01:
+                        case tagAgilityDeviceID.DetectorTwoWayZoneGroupA:
+                        case tagAgilityDeviceID.DetectorTwoWayZoneGroupB:
                             varNoneName = VariantNames.Zone.GetSerialCode(VariantNames.Common.NoneIndex);
                             break;
                         case tagAgilityDeviceID.Repeater:
@@ -2277,7 +2277,7 @@ namespace Agility
                     }
                     if (varNoneName.Length > 0)
                     {
-                        if (serial.GroupByte == tagAgilityDeviceID.IoCard)
+                        if (serial.GroupByte == tagAgilityDeviceID.IOcard)
                         {
                             retIndex = 0;
                         }
@@ -2322,7 +2322,7 @@ namespace Agility
                     // operation from being applied to this one.
                     _current_lern_rf = null;
                     _post_back = tagAutoLernPostBack.Allocation;
-                    tagOperationType opp = tagOperationType.RFAutomaticLearnMode;
+                    tagOperationType opp = tagOperationType.RFAutomaticLearn;
                     List<object> args = null;
                     FireRequestExecuteEvent(opp, args);
                     RFOperationsWindow rop = new RFOperationsWindow(this, opp);
@@ -2335,10 +2335,10 @@ namespace Agility
                             WaitProcess();
                             // Automatic allocation defaults to a silent store of default settings.
                             // The check box switches this to StoreToController.
-                            tagOperationDirection saveMode = tagOperationDirection.StoreSilentlyToController;
+                            tagOperationDirection saveMode = tagOperationDirection.SendTransaction;
                             if (checkBoxForceParamToDevice.Checked)
                             {
-                                saveMode = tagOperationDirection.StoreToController;
+                                saveMode = tagOperationDirection.Send;
                             }
                             // Index is 0-based as reported by the panel, while slot numbers in
                             // variant names are 1-based.
@@ -2347,7 +2347,7 @@ namespace Agility
                     }
                     else
                     {
-                        FireRequestExecuteEvent(tagOperationType.Refresh, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                            Properties.Resources.APP_TITLE,
                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2361,7 +2361,7 @@ namespace Agility
                     int Alloc_index = AUTO_GENERATE_INDEX;
                     _current_lern_rf = null;
                     _post_back = tagAutoLernPostBack.Allocation;
-                    tagOperationType opp = tagOperationType.RFGeneralMode;
+                    tagOperationType opp = tagOperationType.RFSerialNumberLearn;
                     Alloc_index = (int)((DropDownItem)comboBoxAlocateIndex.SelectedItem).Value;
                     RFOperation rfo = new RFOperation(text, Alloc_index);
                     List<object> args = new List<object>();
@@ -2383,17 +2383,17 @@ namespace Agility
                             // In the manual path, the check box turns the silent store into
                             // StoreToWorkspace. In the automatic path above, the same check box
                             // selects StoreToController. Changing one does not change the other.
-                            tagOperationDirection saveMode = tagOperationDirection.StoreSilentlyToController;
+                            tagOperationDirection saveMode = tagOperationDirection.SendTransaction;
                             if (checkBoxForceParamToDevice.Checked)
                             {
-                                saveMode = tagOperationDirection.StoreToWorkspace;
+                                saveMode = tagOperationDirection.ScreenLocalItems;
                             }
                             InformationAfterLearn(_current_lern_rf.Index + 1, saveMode, text, _current_lern_rf.AllocMultiDeviceCount);
                         }
                     }
                     else
                     {
-                        FireRequestExecuteEvent(tagOperationType.Refresh, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                            Properties.Resources.APP_TITLE,
                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2458,7 +2458,7 @@ namespace Agility
                         int index = GetIndexbyCommand(text);
                         if (index != AUTO_GENERATE_INDEX)
                         {
-                            tagOperationType opp = tagOperationType.RFReplaceMode;
+                            tagOperationType opp = tagOperationType.RFDeleteAccessory;
                             RFOperation rfo = new RFOperation(text, index);
                             // The same handler serves both the Delete and the
                             // DeleteAndMoveDevicesToMain buttons. The sender decides which
@@ -2476,7 +2476,7 @@ namespace Agility
                             // (index - 1) to match the learn path, where InformationAfterLearn is
                             // given Index + 1. AllocMultiDeviceCount and DeleteDetectorList come
                             // from the LernRFArgs that RFDeleteAllHandler stored.
-                            SerialCode serial = new SerialCode(text, tagSerialLogic.Validation);
+                            SerialCode serial = new SerialCode(text, tagSerialLogic.Accessories);
                             _current_lern_rf.Index = index - 1;
                             _current_lern_rf.SN = text;
                             _current_lern_rf.Type = serial.GroupByte;
@@ -2489,11 +2489,11 @@ namespace Agility
                                 // InformationAfterLearn, the category tests then depend only on
                                 // that empty parse, which is why every optional group has a
                                 // FieldProtection override.
-                                this.InformationAfterLearn(_current_lern_rf.Index + 1, tagOperationDirection.FieldProtection, string.Empty, _current_lern_rf.AllocMultiDeviceCount, _current_lern_rf.DeleteDetectorList);
+                                this.InformationAfterLearn(_current_lern_rf.Index + 1, tagOperationDirection.SendTransactionWithSN, string.Empty, _current_lern_rf.AllocMultiDeviceCount, _current_lern_rf.DeleteDetectorList);
                             }
                             else
                             {
-                                FireRequestExecuteEvent(tagOperationType.Refresh, null);
+                                FireRequestExecuteEvent(tagOperationType.Cancel, null);
                                 ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT,
                                    Properties.Resources.APP_TITLE,
                                    MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2568,7 +2568,7 @@ namespace Agility
             else
             {
                 string cmd = text;
-                SerialCode serial = new SerialCode(cmd, tagSerialLogic.Validation);
+                SerialCode serial = new SerialCode(cmd, tagSerialLogic.Accessories);
                 if (serial.Validate())
                 {
                     if (textbox.Equals(this.textBoxAllocateSerialCode))
@@ -2670,7 +2670,7 @@ namespace Agility
                     return;
                 }
 
-                SerialCode validateSerial = new SerialCode(this.textBoxDeleteSerialCode.Text, tagSerialLogic.Validation);
+                SerialCode validateSerial = new SerialCode(this.textBoxDeleteSerialCode.Text, tagSerialLogic.Accessories);
                 if (validateSerial.Validate() && validateSerial.GroupByte == tagAgilityDeviceID.Repeater
                     && validateSerial.Group == 0x06 && validateSerial.Category == 0)
                 {

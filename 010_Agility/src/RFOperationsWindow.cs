@@ -83,19 +83,19 @@ namespace Agility
 			// An operation type without a case leaves the label empty and the caption unchanged.
 			switch (_rf_opp)
 			{
-				case tagOperationType.ot_Auto_Learn:
+				case tagOperationType.RFAutomaticLearn:
 					labelTxt = Properties.Resources.RF_AUTO_LERN_TEXT;
 					break;
-				case tagOperationType.ot_Allocate_accessory:
+				case tagOperationType.RFSerialNumberLearn:
 					labelTxt = Properties.Resources.RF_ALLOCATE_ACCESSORY_TEXT;
 					break;
-				case tagOperationType.ot_Delete_All:
+				case tagOperationType.RFDeleteAll:
 					labelTxt = Properties.Resources.RF_DELETE_ALL_TEXT;
 					break;
-				case tagOperationType.ot_Delete_accessory:
+				case tagOperationType.RFDeleteAccessory:
 					labelTxt = Properties.Resources.RF_DELETE_ACCESSORY_TEXT;
 					break;
-				case tagOperationType.ot_Identification:
+				case tagOperationType.RFIdentification:
 					labelTxt = Properties.Resources.RF_IDENTIFICATION_TEXT;
 					// Only identification replaces the caption; the other operations keep the
 					// resource title.

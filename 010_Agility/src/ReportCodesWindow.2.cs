@@ -58,7 +58,7 @@ namespace Agility
                     // The bundle is built for the panel direction and handed to the parent screen,
                     // which owns the transfer. The selection is cleared only after the request has
                     // been fired.
-                    Bundle bundle = _assistant.GenerateBandle( _parent_ui, lead, ctrl, tagOperationDirection.TO_PANEL );
+                    Bundle bundle = _assistant.GenerateBandle( _parent_ui, lead, ctrl, tagOperationDirection.Send );
                     ( (ITransferEventFireProvider)_parent_ui ).FireRequestTransferEvent( bundle );
                     ( (GLListView)ctrl ).ClearCellSelection();
                 } 

@@ -13,6 +13,7 @@ using GlacialComponents.Controls;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
+using Resources = Agility.Properties.Resources;
 
 
 
@@ -141,7 +142,7 @@ namespace Agility
                     // Variant names are 1-based while rows are 0-based, so row 0 is user 1.
                     // ExistingWithDefaultValue is used for the name cell so every user row has a
                     // label, even without a stored name.
-                    GLVSubItem subItemUserName = Linkage(5, i, 1, Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.ExistingWithDefaultValue));
+                    GLVSubItem subItemUserName = Linkage(5, i, 1, Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored));
                     // Column numbers 2 and 3 here are the ones the lead 5 editor accepts. Columns
                     // 0 and 1, the number and the name, are not edited in this table.
                     GLVSubItem subItemUserEvent = Linkage(5, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
@@ -183,7 +184,7 @@ namespace Agility
                     GLVSubItem subItemZonesN = new GLVSubItem(converter.ToString(i + 1));
                     // Column 1 is the zone label, shown but not editable. The editor for lead 7
                     // starts at column 2.
-                    GLVSubItem subItemZonesName = Linkage(7, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.ExistingWithDefaultValue));
+                    GLVSubItem subItemZonesName = Linkage(7, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored));
 
                     // Columns 2 to 12 come in event/restore pairs: alarm, trouble, bypass (a
                     // single code), tamper, low battery, and confirmed alarm. The lead 7 editor
@@ -320,7 +321,7 @@ namespace Agility
                     GLVSubItem subItemKeyFOBN = new GLVSubItem(converter.ToString(i + 1));
                     // Column 1 holds the key fob label with a default value. Only columns 2 to 5
                     // are editable under lead 9.
-                    GLVSubItem subItemkeyFOBName = Linkage(9, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1), TagItemBehavior.ExistingWithDefaultValue));
+                    GLVSubItem subItemkeyFOBName = Linkage(9, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVSubItem subItemkeyFOBArm = Linkage(9, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Arm(i + 1)));
                     GLVSubItem subItemkeyFOBDisarm = Linkage(9, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Disarm(i + 1)));
                     GLVSubItem subItemkeyFOBLowBattery = Linkage(9, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_LowBattery(i + 1)));

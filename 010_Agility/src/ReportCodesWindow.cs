@@ -766,7 +766,7 @@ namespace Agility
                 // The parent must also implement ITransferEventFireProvider, because the next line
                 // casts it. The bundle asks for this grid's lead to be reset to defaults, and the
                 // parent carries out the transfer.
-                Bundle bundle = _assistant.GenerateBandle((IScreen)_parent_ui, lead, control, tagOperationDirection.toRestoreToDefaults);
+                Bundle bundle = _assistant.GenerateBandle((IScreen)_parent_ui, lead, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -780,7 +780,7 @@ namespace Agility
                 int lead = GetLeadByGlacialListView((GLListView)control);
                 // Same flow as the restore item, but the bundle is built with direction toSystem.
                 // The cell selection is cleared after the request is handed to the parent.
-                Bundle bundle = _assistant.GenerateBandle((IScreen)_parent_ui, lead, control, tagOperationDirection.toSystem);
+                Bundle bundle = _assistant.GenerateBandle((IScreen)_parent_ui, lead, control, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }

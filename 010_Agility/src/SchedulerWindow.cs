@@ -19,6 +19,7 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Data.Authorization;
 using Agility.VariantNames;
+using Partition = Agility.VariantNames.Partition;
 using System.Resources;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
@@ -224,7 +225,7 @@ namespace Agility
             int lead = GetLeadByGlacialListView((GLListView)control_source);
             // Grid-based bundles need the lead so the assistant knows which grid's column layout
             // applies.
-            Bundle bundle = _assistant.GenerateBandle(this, lead, control_source, tagOperationDirection.Restore);
+            Bundle bundle = _assistant.GenerateBandle(this, lead, control_source, tagOperationDirection.RestoreDefaults);
             FireRequestTransferEvent(bundle);
             ((GLListView)control_source).ClearCellSelection();
         }
@@ -288,7 +289,7 @@ namespace Agility
             {
                 return;
             }
-            Bundle bundle = _assistant.GenerateBandle(this, control_source, tagOperationDirection.Restore);
+            Bundle bundle = _assistant.GenerateBandle(this, control_source, tagOperationDirection.RestoreDefaults);
             FireRequestTransferEvent(bundle);
         }
         private void receiveControlBasedToolStripMenuItem_Click(object sender, EventArgs e)
@@ -554,7 +555,7 @@ namespace Agility
         }
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result = tagOperationResult.Empty;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(Direction, ref result);
         }
         /// <summary>
@@ -563,7 +564,7 @@ namespace Agility
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (Direction == tagOperationDirection.None)
+            if (Direction == tagOperationDirection.Bank)
                 return null;
             return _assistant.GetItems(TagItemFilter.All, false);
         }
@@ -603,7 +604,7 @@ namespace Agility
         /// </summary>
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.Undefined);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
         {
@@ -680,8 +681,8 @@ namespace Agility
                         // When the populate comes from a bank save or import, vacation names are
                         // re-added from the assistant's own store rather than the incoming bank,
                         // so names already held on this screen are kept.
-                        if(dispatcher == tagPopulationDispatch.BankSave ||
-                            dispatcher == tagPopulationDispatch.BankImport)
+                        if(dispatcher == tagPopulationDispatch.Receive ||
+                            dispatcher == tagPopulationDispatch.Load)
                         {
                             _assistant.Bank.Add(_assistant.Bank.GetItem(Scheduler.GetVecationName(vacation_index + 1)));
                         }
@@ -698,11 +699,11 @@ namespace Agility
                     // here.
                     for (int partition_index = 0; partition_index < _device.Panel.Quantities.Partitions; partition_index++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(Partition.GetLabel(partition_index + 1)), TagItemBehavior.InnerValue);
+                        _assistant.Bank.Add(Bank.GetItem(Partition.GetLabel(partition_index + 1)), TagItemBehavior.Stored);
                     }
                     for (int output_index = 0; output_index < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; output_index++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(UO.GetLabel(output_index + 1)), TagItemBehavior.InnerValue);
+                        _assistant.Bank.Add(Bank.GetItem(UO.GetLabel(output_index + 1)), TagItemBehavior.Stored);
                     }
                     
                     // The selected scheduler row survives repopulation. Only the first populate
@@ -819,7 +820,7 @@ namespace Agility
         {
             get
             {
-                return tagWindowStatus.None;
+                return tagWindowStatus.NotReady;
             }
         }
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
@@ -851,7 +852,7 @@ namespace Agility
         }
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, TeldaNix.Configuration.Common.ClientItem clientItem)
         {
@@ -1012,7 +1013,7 @@ namespace Agility
         }
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Generic; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
         /// <summary>
         /// Returns 0 for a grid that is not one of the three, which matches none of the lead cases

@@ -25,6 +25,7 @@ using Agility;
 using Agility.Properties;
 
 using TeldaNix.Configuration.Data.Authorization;
+using Resources = Agility.Properties.Resources;
 
 #endregion
 
@@ -456,7 +457,7 @@ namespace Agility {
                         gtl_subitems.Add(GenerateTroubleSubItem(Resources.TROUBLE_SPEAKER_LOW_BATTERY));
                     }
                     if (gtl_subitems.Count > 0) {
-                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i+1), TagItemBehavior.RefreshEnabled);
+                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i+1), TagItemBehavior.Stored);
                         GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i+1), (string)item.Value), gtl_subitems);
                         gtl_nodes.Add(node);
                     }
@@ -483,7 +484,7 @@ namespace Agility {
                         gtl_subitems.Add(GenerateTroubleSubItem(Resources.TROUBLE_LOST));
                     }
                     if (gtl_subitems.Count > 0) {
-                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i+1), TagItemBehavior.RefreshEnabled);
+                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i+1), TagItemBehavior.Stored);
                         GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i+1), (string)item.Value), gtl_subitems);
                         gtl_nodes.Add(node);
                     }
@@ -502,7 +503,7 @@ namespace Agility {
                         gtl_subitems.Add(GenerateTroubleSubItem(Resources.TROUBLE_LOW_BATTERY_TEXT));
                     }
                     if (gtl_subitems.Count > 0) {
-                        VariantItem item = _assistant.Bank.GetItem(VariantNames.KeyFOB.GetLabel(i+1), TagItemBehavior.RefreshEnabled);
+                        VariantItem item = _assistant.Bank.GetItem(VariantNames.KeyFOB.GetLabel(i+1), TagItemBehavior.Stored);
                         GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i+1), (string)item.Value), gtl_subitems);
                         gtl_nodes.Add(node);
                     }
@@ -534,7 +535,7 @@ namespace Agility {
                     // A node is made only for units with troubles, and it is named with the
                     // 1-based index and the unit label.
                     if (gtl_subitems.Count > 0) {
-                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i+1), TagItemBehavior.RefreshEnabled);
+                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i+1), TagItemBehavior.Stored);
                         GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i+1), (string)item.Value), gtl_subitems);
                         gtl_nodes.Add(node);
                     }

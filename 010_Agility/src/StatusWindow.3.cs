@@ -15,6 +15,8 @@ using TeldaNix.Configuration.Services.Parsers;
 using TeldaNix.Configuration.Engine;
 
 using Agility.Properties;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
+using Resources = Agility.Properties.Resources;
 
 namespace Agility
 {
@@ -170,9 +172,9 @@ namespace Agility
                 if (_device.Panel.Quantities.Zones > (index + 1))
                 {
 
-                    VariantItem zone = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1), TagItemBehavior.Accumilation);
+                    VariantItem zone = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1), TagItemBehavior.Stored);
                     
-                    SerialCode sc = new SerialCode(zone.Value.ToString(), tagSerialLogic.VKey);
+                    SerialCode sc = new SerialCode(zone.Value.ToString(), tagSerialLogic.Accessories);
 
                     // An all-zero serial code is accepted alongside a valid one, so an unenrolled
                     // zone still reaches the category check.
@@ -228,7 +230,7 @@ namespace Agility
             {
                 if (SerialCode.Legality(sn) && _cdi_manager != null)
                 {
-                    SerialCode code = new SerialCode(sn, TeldaNix.Configuration.Services.Parsers.tagSerialLogic.VKey);
+                    SerialCode code = new SerialCode(sn, TeldaNix.Configuration.Services.Parsers.tagSerialLogic.Accessories);
                     if (code.Validate())
                     {
                         Control control = _cdi_manager.GetControl(sn, false);
@@ -320,7 +322,7 @@ namespace Agility
             // Falls back to a generic detector so the zone cell is never empty.
             if (detector == null)
             {
-                TeldaNix.Configuration.Forms.Controls.Security.Default.Detector default_detector = new TeldaNix.Configuration.Forms.Controls.Security.Default.Detector()
+                TeldaNix.Configuration.Forms.Controls.Security.Default.Generic default_detector = new TeldaNix.Configuration.Forms.Controls.Security.Default.Generic()
                 {
                     BackColor = Color.Transparent,
                     Dock = DockStyle.Fill,
@@ -340,7 +342,7 @@ namespace Agility
             // Multi-technology type is applied only when the assistant reports one other than
             // DT_NA.
             CDICommonLib.TagMultiDetectorType multiDetectorType = _assistant.GetMutiTechDetectorType(_bank, index, sn);
-            if (multiDetectorType != CDICommonLib.TagMultiDetectorType.DT_NA)
+            if (multiDetectorType != CDICommonLib.TagMultiDetectorType.None)
             {
                 detector.MultiDetectorType = multiDetectorType;
             }
@@ -356,7 +358,7 @@ namespace Agility
                 // multi-tech detector always replaces it, so the new type takes effect; the
                 // freshly built control is then unused.
                 if ((control.GetType() == detector_control.GetType())
-                    && (multiDetectorType == CDICommonLib.TagMultiDetectorType.DT_NA))
+                    && (multiDetectorType == CDICommonLib.TagMultiDetectorType.None))
                 {
                     control.Visible = true;
                     result = control;
@@ -409,7 +411,7 @@ namespace Agility
 
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result = tagOperationResult.Undefined;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(Direction, ref result);
         }
 
@@ -419,16 +421,16 @@ namespace Agility
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (Direction == tagOperationDirection.Indirect) return null;
+            if (Direction == tagOperationDirection.Bank) return null;
             List<VariantItem> result = null;
             switch (Direction)
             {
-                case tagOperationDirection.Reading:
-                    result = _assistant.GetItems(TagItemFilter.Read, false);
+                case tagOperationDirection.Receive:
+                    result = _assistant.GetItems(TagItemFilter.All, false);
                     break;
-                case tagOperationDirection.Writing:
+                case tagOperationDirection.Send:
                 default:
-                    result = _assistant.GetItems(TagItemFilter.Write, false);
+                    result = _assistant.GetItems(TagItemFilter.NormalOnly, false);
                     break;
 
             }
@@ -480,27 +482,27 @@ namespace Agility
             for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetZone(i + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Accumilation);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
             for (int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)), TagItemBehavior.Accumilation);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
             for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypad(i + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Accumilation);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
             for (int i = 0; i < _device.Panel.Quantities.Sirens; i++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Accumilation);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
             for (int i = 0; i < _device.Panel.Quantities.Repeaters; i++)
             {
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetRepeater(i + 1)));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TagItemBehavior.Accumilation);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
             _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.IO));
             _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GSM));
@@ -524,7 +526,7 @@ namespace Agility
                 glacialListViewPartitions.Items.Clear();
                 for (int i = 0; i < _device.Panel.Quantities.Partitions; ++i)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Accumilation));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
 
                     GlacialComponents.Controls.GlacialListView.GLVItem item = new GlacialComponents.Controls.GlacialListView.GLVItem();
 
@@ -533,7 +535,7 @@ namespace Agility
                     // Names come from the assistant's bank, so the label must be added just before
                     // this call.
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemName =
-                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Accumilation));
+                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemStatus =
                         (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(1, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
 
@@ -550,8 +552,8 @@ namespace Agility
                 #region Zones
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Accumilation);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Accumilation);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)));
                 }
 
@@ -560,8 +562,8 @@ namespace Agility
                 int offset = _device.Panel.Quantities.Zones;
                 for (int i = offset; i < offset + _device.Panel.Quantities.Expanders; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Accumilation);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Accumilation);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)));
                 }
 
@@ -581,17 +583,17 @@ namespace Agility
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ChimeOff));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper));
 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Accumilation);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
 
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.SirenTamperMute));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Accumilation);
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart), TagItemBehavior.Accumilation);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart), TagItemBehavior.Stored);
 
 
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                 {
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypadExEnBeep(i + 1)));
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Accumilation);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)));
                 }
 
@@ -614,14 +616,14 @@ namespace Agility
                 // and 2 X10 give outputs 1 to 6.
                 for (int i = 0; i < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; ++i)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(i + 1)), TagItemBehavior.Accumilation);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.UO.GetLabel(i + 1)), TagItemBehavior.Stored);
 
                     GlacialComponents.Controls.GlacialListView.GLVItem item = new GlacialComponents.Controls.GlacialListView.GLVItem();
 
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemNumber =
                         new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(i + 1));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemName =
-                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(i + 1), TagItemBehavior.Accumilation));
+                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(i + 1), TagItemBehavior.Stored));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemStatus =
                         (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
 

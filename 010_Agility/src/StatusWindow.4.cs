@@ -34,14 +34,14 @@ namespace Agility
                 {
                     // The partition label must be in the assistant's bank before the next lines
                     // read it back with GetItem.
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.LabelOnly));
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.Stored));
                     //
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_item0 = new GLVSubItem(convert.ToString(i + 1));
                     // The first Linkage argument selects the list (1 is partitions, 3 is outputs),
                     // then comes the row and the column. Index -1 on the later call links the
                     // whole row, not a single cell.
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.LabelOnly));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.Stored));
                     GLVSubItem sub_item2 = (GLVSubItem)Linkage(1, i, 2, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                     item.SubItems.Add(sub_item0);
                     item.SubItems.Add(sub_item1);
@@ -54,8 +54,8 @@ namespace Agility
 
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.LabelOnly);
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetSerialCode((i + 1)))));
                 }
 
@@ -63,8 +63,8 @@ namespace Agility
                 // 4 expanders, i runs 32..35 and the item names use 33..36.
                 for (int i = _device.Panel.Quantities.Zones; i < _device.Panel.Quantities.Zones + _device.Panel.Quantities.Expanders; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.LabelOnly);
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetSerialCode((i + 1)))));
                 }
 
@@ -78,15 +78,15 @@ namespace Agility
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.Buzzer));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ChimeOff));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.LabelOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.SirenTamperMute));
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.LabelOnly);
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart), TagItemBehavior.LabelOnly);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetPanelRestart), TagItemBehavior.Stored);
 
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                 {
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypadExEnBeep(i + 1)));
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)));
                 }
 
@@ -106,11 +106,11 @@ namespace Agility
                 // wired outputs and 4 X10 outputs the rows run 1..12.
                 for (int i = 0; i < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.UO.GetLabel((i + 1)))), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.UO.GetLabel((i + 1)))), TagItemBehavior.Stored);
                     //
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_item0 = new GLVSubItem(convert.ToString(i + 1));
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.LabelOnly));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.Stored));
                     GLVSubItem sub_item2 = (GLVSubItem)Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
                     item.SubItems.Add(sub_item0);
                     item.SubItems.Add(sub_item1);
@@ -151,11 +151,11 @@ namespace Agility
 
                 for (int i = 0; i < _device.Panel.Quantities.Partitions; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Partition.GetLabel((i + 1)))), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Partition.GetLabel((i + 1)))), TagItemBehavior.Stored);
                     //
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_item0 = new GLVSubItem(convert.ToString(i + 1));
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.LabelOnly));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.Stored));
                     // The posted path reads partition status from the assistant, which holds
                     // values posted from the panel. The default path reads Bank defaults.
                     GLVSubItem sub_item2 = (GLVSubItem)Linkage(1, i, 2, _assistant.GetItem(VariantNames.Status.GetPartition(i + 1)));
@@ -179,15 +179,15 @@ namespace Agility
 
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.LabelOnly);
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetSerialCode((i + 1)))));
                 }
 
                 for (int i = _device.Panel.Quantities.Zones; i < _device.Panel.Quantities.Zones + _device.Panel.Quantities.Expanders; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.LabelOnly);
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetLabel((i + 1)))), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetPartition((i + 1)))), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem((VariantNames.Zone.GetSerialCode((i + 1)))));
                 }
 
@@ -220,7 +220,7 @@ namespace Agility
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
                 {
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.GetKeypadExEnBeep(i + 1)));
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)));
                 }
 
@@ -266,11 +266,11 @@ namespace Agility
 
                 for (int i = 0; i < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; i++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem((VariantNames.UO.GetLabel((i + 1)))), TagItemBehavior.LabelOnly);
+                    _assistant.Bank.Add(Bank.GetItem((VariantNames.UO.GetLabel((i + 1)))), TagItemBehavior.Stored);
                     //
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_item0 = new GLVSubItem(convert.ToString(i + 1));
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.LabelOnly));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.Stored));
                     GLVSubItem sub_item2 = (GLVSubItem)Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
                     item.SubItems.Add(sub_item0);
                     item.SubItems.Add(sub_item1);
@@ -289,7 +289,7 @@ namespace Agility
         
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.Free);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
         
         /// <summary>
@@ -503,7 +503,7 @@ namespace Agility
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Ready; }
+            get { return tagWindowStatus.Operational; }
         }
 
         private string FunctionName(string funcNameIn)
@@ -526,7 +526,7 @@ namespace Agility
             { 
                 switch (Operation)
                 {
-                   case tagOperationType.BypassAllUZ:                        
+                   case tagOperationType.Bypass:                        
                         // For the bypass operations, the result is carried in the first argument.
                         // A null LastError means success, and the panel status is not consulted.
                         ArmDisarmArgs arg = (ArmDisarmArgs)Arguments[0];
@@ -542,38 +542,18 @@ namespace Agility
                         {
                             status = Properties.Resources.ITEM_STATUS_ERROR_TEXT;
                         }
-                        // Both bypass and cancel-bypass report into status slot 1, so the later
-                        // result overwrites the earlier one.
+                        // Bypass and cancel-bypass both come back as Bypass and report into status slot 1.
                         SetStatusText(1, status);
 
                         break;
 
-                    case tagOperationType.CancelBypassAllUZ:
+                case tagOperationType.ServiceMode:
 
-                        ArmDisarmArgs arg1 = (ArmDisarmArgs)Arguments[0];
-                        int partition1 = arg1.Partition;
-
-                        String status1;
-
-                        if (arg1.LastError == null)
-                        {
-                            status1 = Properties.Resources.ITEM_STATUS_OK_TEXT;
-                        }
-                        else
-                        {
-                            status1 = Properties.Resources.ITEM_STATUS_ERROR_TEXT;
-                        }
-                        SetStatusText(1, status1);
-
-                        break;
-
-                case tagOperationType.SetUserAccessWord:
-
-                    if (Status == tagPanelStatus.Success)
+                    if (Status == tagPanelStatus.Done)
                     {
                         SetStatusText(4, Properties.Resources.ITEM_STATUS_OK_TEXT);
                     }
-                    else if (Status == tagPanelStatus.InvalidRavDevice || Status == tagPanelStatus.InvalidInstaller)
+                    else if (Status == tagPanelStatus.Error || Status == tagPanelStatus.Error)
                     {
                         SetStatusText(4, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
 
@@ -728,7 +708,7 @@ namespace Agility
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.StatusWindow; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         /*
@@ -744,8 +724,8 @@ namespace Agility
 
             if (detector_num != TeldaNix.Configuration.Forms.Assistant.NoneIndex)
             {
-                VariantItem nv = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(detector_num + 1),TagItemBehavior.LabelOnly);
-                VariantItem pv = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(detector_num + 1), TagItemBehavior.LabelOnly);
+                VariantItem nv = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(detector_num + 1),TagItemBehavior.Stored);
+                VariantItem pv = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(detector_num + 1), TagItemBehavior.Stored);
                 VariantItem sv = _assistant.GetItem(VariantNames.Status.GetZone(detector_num + 1));
                 VariantItem vv = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(detector_num + 1));
 

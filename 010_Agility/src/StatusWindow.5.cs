@@ -15,6 +15,9 @@ using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
 using Agility.Properties;
 using TeldaNix.Configuration.Forms.UITypeEditors;
+using Partition = TeldaNix.Configuration.Data.Audit.Additional.Partition;
+using Zone = TeldaNix.Configuration.Data.Audit.Additional.Zone;
+using Resources = Agility.Properties.Resources;
 
 namespace Agility
 {
@@ -230,7 +233,7 @@ namespace Agility
                 List<object> args = new List<object>();
                 args.Add(index + 1);
 
-                FireRequestExecuteEvent(tagOperationType.AddToBypass, args);
+                FireRequestExecuteEvent(tagOperationType.Bypass, args);
 
                 string title = string.Empty;
                 VariantItem item = _assistant.GetItem(VariantNames.Zone.GetLabel(index + 1));
@@ -358,7 +361,7 @@ namespace Agility
                 }
                 List<object> args = new List<object>();
                 args.Add(now);
-                FireRequestExecuteEvent(tagOperationType.Time, args);
+                FireRequestExecuteEvent(tagOperationType.Clock, args);
                 // The audit entry carries no value, so the time that was set is not recorded.
                 FireRequestAuditEvent(TagAuditAction.SetClock, null);
             }
@@ -415,7 +418,7 @@ namespace Agility
                 ActiveDeactiveUOArgs uo = new ActiveDeactiveUOArgs(index + 1);
                 args.Add(uo);
 
-                FireRequestExecuteEvent(tagOperationType.ActiveUO, args);
+                FireRequestExecuteEvent(tagOperationType.ActivateUO, args);
             }
         }
 
@@ -430,7 +433,7 @@ namespace Agility
                 ActiveDeactiveUOArgs uo = new ActiveDeactiveUOArgs(index + 1);
                 args.Add(uo);
 
-                FireRequestExecuteEvent(tagOperationType.DeactiveUO, args);
+                FireRequestExecuteEvent(tagOperationType.DeactivateUO, args);
             }
         }
 
@@ -520,7 +523,7 @@ namespace Agility
                 // Reset always targets position 1.
                 int position = 1;
                 args.Add(position);
-                FireRequestExecuteEvent(tagOperationType.Reset, args);
+                FireRequestExecuteEvent(tagOperationType.RemoteReset, args);
             }
         }
 
@@ -601,7 +604,7 @@ namespace Agility
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // The audit text is the button caption at the time of the click, which shows the
                 // state before the change.
-                FireRequestAuditEvent(TagAuditAction.PageSummaryTouched, new PlaneExtraText(buttonBuzzer.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(buttonBuzzer.Text));
             }
         }
         #endregion
@@ -622,10 +625,10 @@ namespace Agility
                     _buttonChimeWaitFor = buttonStatusWaitChange.WaitForOff;
                 }
 
-                FireRequestExecuteEvent(tagOperationType.Chime, args);
+                FireRequestExecuteEvent(tagOperationType.DoorChime, args);
 
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
-                FireRequestAuditEvent(TagAuditAction.PageSummaryTouched, new PlaneExtraText(buttonDoorChime.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(buttonDoorChime.Text));
             }
         }
 
@@ -742,10 +745,10 @@ namespace Agility
                     _buttonMainBoxBypassTamperWaitFor = buttonStatusWaitChange.WaitForOn;
                 }
 
-                FireRequestExecuteEvent(tagOperationType.BoxTamper, args);
+                FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, args);
 
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
-                FireRequestAuditEvent(TagAuditAction.PageSummaryTouched, new PlaneExtraText(buttonBypassMainUnitTamper.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(buttonBypassMainUnitTamper.Text));
             }
         }
         #endregion
@@ -763,7 +766,7 @@ namespace Agility
                             {
                                 // With no request pending, the status is forced to Setted, so a
                                 // later click starts from a known state.
-                                item.Status = tagVariantStatus.Setted;
+                                item.Status = tagVariantStatus.Success;
                                 break;
                             }
                         case buttonStatusWaitChange.WaitForOn:
@@ -771,9 +774,9 @@ namespace Agility
                             {
                                 // While the panel has not answered, the method returns before the
                                 // wait is cleared, so the next status update checks again.
-                                if (item.Status == tagVariantStatus.Setting)
+                                if (item.Status == tagVariantStatus.StandBy)
                                     return;
-                                else if (item.Status == tagVariantStatus.Setted)
+                                else if (item.Status == tagVariantStatus.Success)
                                 {
                                     // The button caption is restored from _sirenMuteText whether
                                     // the request succeeded or failed. Only the status label tells
@@ -781,7 +784,7 @@ namespace Agility
                                     ButtonSirenMute.Text = _sirenMuteText;
                                     SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
                                 }
-                                else if (item.Status == tagVariantStatus.Failed)
+                                else if (item.Status == tagVariantStatus.Error)
                                 {
                                     ButtonSirenMute.Text = _sirenMuteText;
                                     SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
@@ -804,7 +807,7 @@ namespace Agility
                 // The item is marked as Setting before the request is sent, so SetSirenMuteBtnText
                 // waits for Setted or Failed rather than reading the old status.
                 if (_assistant.Bank.GetItem(VariantNames.Status.SirenTamperMute) != null)
-                    _assistant.Bank.SetStatus(VariantNames.Status.SirenTamperMute, tagVariantStatus.Setting);
+                    _assistant.Bank.SetStatus(VariantNames.Status.SirenTamperMute, tagVariantStatus.StandBy);
                 _buttonSirenMuteWaitFor = buttonStatusWaitChange.WaitForOn;
 
                 List<object> args = new List<object>();
@@ -814,7 +817,7 @@ namespace Agility
 
                 FireRequestExecuteEvent(tagOperationType.SirenMute, args);
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
-                FireRequestAuditEvent(TagAuditAction.PageSummaryTouched, new PlaneExtraText(ButtonSirenMute.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(ButtonSirenMute.Text));
             }
         }
         #endregion

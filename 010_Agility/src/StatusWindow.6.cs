@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
+using KeypadExEnBeepWindowForm = WiCommPro.KeypadExEnBeepWindowForm;
 
 namespace Agility
 {
@@ -73,11 +74,11 @@ namespace Agility
 					objs.Add("A");
 					this._buttonServiceModeWaitFor = StatusWindow.buttonStatusWaitChange.WaitForOn;
 				}
-				this.FireRequestExecuteEvent(tagOperationType.SetServiceModeStatus, objs);
+				this.FireRequestExecuteEvent(tagOperationType.ServiceMode, objs);
 				this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 				// The audit records the caption as it was when clicked, because the caption
 				// changes only once the panel status refreshes.
-				this.FireRequestAuditEvent(TagAuditAction.ExecuteCommand, new PlaneExtraText(this.buttonServiceMode.Text));
+				this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonServiceMode.Text));
 			}
 		}
 
@@ -101,7 +102,7 @@ namespace Agility
 			{
 				this.FireRequestExecuteEvent(tagOperationType.PanelRestart, null);
 				this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
-				this.FireRequestAuditEvent(TagAuditAction.ExecuteCommand, new PlaneExtraText(this.buttonOrangePanelRestart.Text));
+				this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangePanelRestart.Text));
 			}
 		}
 
@@ -120,12 +121,12 @@ namespace Agility
 					{
 						VariantItem item = this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(i + 1));
 						// Keypad numbers are one-based; the loop index i maps to keypad i + 1.
-						if (item != null && (new SerialCode(item.Value.ToString(), tagSerialLogic.Default)).Validate())
+						if (item != null && (new SerialCode(item.Value.ToString(), tagSerialLogic.Accessories)).Validate())
 						{
 							ActionKeypadExEnBeepArgs actionKeypadExEnBeepArg1 = new ActionKeypadExEnBeepArgs(i + 1)
 							{
 								On = offOn,
-								WriteToDvice = tagOperationDirection.Bidirectional
+								WriteToDvice = tagOperationDirection.Send
 							};
 							actionKeypadExEnBeepArg.Add(actionKeypadExEnBeepArg1);
 						}
@@ -137,14 +138,14 @@ namespace Agility
 					ActionKeypadExEnBeepArgs actionKeypadExEnBeepArg2 = new ActionKeypadExEnBeepArgs(keypadId)
 					{
 						On = offOn,
-						WriteToDvice = tagOperationDirection.Bidirectional
+						WriteToDvice = tagOperationDirection.Send
 					};
 					actionKeypadExEnBeepArg.Add(actionKeypadExEnBeepArg2);
 					objs = actionKeypadExEnBeepArg;
 				}
 				this.FireRequestExecuteEvent(tagOperationType.KeypadExEnBeep, objs);
 				this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
-				this.FireRequestAuditEvent(TagAuditAction.ExecuteCommand, new PlaneExtraText(this.buttonOrangeKpExEnBeep.Text));
+				this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangeKpExEnBeep.Text));
 			}
 			catch (Exception exception)
 			{
@@ -239,7 +240,7 @@ namespace Agility
 				VariantItem item = this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(keypadId));
 				// Null is returned for a keypad without a valid serial code, so callers skip it.
 				// The status lookup on the next line does not change the result.
-				if (item != null && (new SerialCode(item.Value.ToString(), tagSerialLogic.Default)).Validate())
+				if (item != null && (new SerialCode(item.Value.ToString(), tagSerialLogic.Accessories)).Validate())
 				{
 					this._assistant.GetItem(VariantNames.Status.GetKeypadExEnBeep(keypadId));
 					actionKeypadExEnBeepArg = new TeldaNix.Configuration.Engine.ActionKeypadExEnBeepArgs(keypadId);
@@ -327,7 +328,7 @@ namespace Agility
 				for (int i = 0; i < this._device.Panel.Quantities.KeyPads; i++)
 				{
 					VariantItem item = this._assistant.GetItem(VariantNames.Keypad.GetSerialCode(i + 1));
-					if (item != null && (new SerialCode(item.Value.ToString(), tagSerialLogic.Default)).Validate())
+					if (item != null && (new SerialCode(item.Value.ToString(), tagSerialLogic.Accessories)).Validate())
 					{
 						VariantItem variantItem = this._assistant.GetItem(VariantNames.Status.GetKeypadExEnBeep(i + 1));
 						if (variantItem != null && variantItem.Value != null)
@@ -340,7 +341,7 @@ namespace Agility
 							}
 							// A Wrong status on any valid keypad makes the result an error when
 							// the wait state is reset.
-							if (variantItem.Status == tagVariantStatus.Wrong)
+							if (variantItem.Status == tagVariantStatus.Error)
 							{
 								flag = true;
 							}
@@ -374,7 +375,7 @@ namespace Agility
 				List<object> objs = new List<object>();
 				string snapshotPirCamera = VariantNames.Zone.GetSnapshotPirCamera(i + 1);
 				objs.Add(snapshotPirCamera);
-				this.FireRequestExecuteEvent(tagOperationType.RequestImage, objs);
+				this.FireRequestExecuteEvent(tagOperationType.SnapshotPirCamera, objs);
 			}
 		}
 

@@ -966,7 +966,7 @@ namespace Agility
             glvColumn4,
             glvColumn5,
             glvColumn6});
-            this.glacialListViewOutputsStatus.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Redmond;
+            this.glacialListViewOutputsStatus.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP;
             resources.ApplyResources(this.glacialListViewOutputsStatus, "glacialListViewOutputsStatus");
             this.glacialListViewOutputsStatus.DrawSortArrows = false;
             this.glacialListViewOutputsStatus.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
@@ -1069,7 +1069,7 @@ namespace Agility
             glvColumn7,
             glvColumn8,
             glvColumn9});
-            this.glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Redmond;
+            this.glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP;
             resources.ApplyResources(this.glacialListViewPartitions, "glacialListViewPartitions");
             this.glacialListViewPartitions.DrawSortArrows = false;
             this.glacialListViewPartitions.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

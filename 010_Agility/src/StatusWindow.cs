@@ -24,6 +24,7 @@ using GlacialComponents.Controls.GlacialTreeList;
 
 using CDICommonLib;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = Agility.Properties.Resources;
 
 namespace Agility
 {

@@ -43,6 +43,8 @@ namespace Agility.VariantNames
         public static string MonitoringStation_RestoreCode_PhoneTrouble() { return "RCPHONR"; }
     }
 
+    public class Scheduler : WiCommPro.VariantNames.Scheduler { }
+
     public class Sounders : WiCommPro.VariantNames.Sounders { }
 
     public class Status : WiCommPro.VariantNames.Status
