@@ -168,7 +168,7 @@ namespace LightSys
             {
                 // The bundle covers only the chosen control's value. The parent screen performs
                 // the transfer.
-                TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, TeldaNix.Configuration.Data.Device.tagOperationDirection.operation_restore);
+                TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, TeldaNix.Configuration.Data.Device.tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -179,7 +179,7 @@ namespace LightSys
 
             if (control != null)
             {
-                TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, TeldaNix.Configuration.Data.Device.tagOperationDirection.operation_receive);
+                TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
             }
         }
@@ -221,7 +221,7 @@ namespace LightSys
                 // user gets a warning and nothing is transferred.
                 if (_assistant.ValidateChildren(control))
                 {
-                    TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, TeldaNix.Configuration.Data.Device.tagOperationDirection.operation_send);
+                    TeldaNix.Configuration.Data.Device.Bundle bundle = _assistant.GenerateBandle(_parent_ui, control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 }
                 else
@@ -262,7 +262,7 @@ namespace LightSys
 
             for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
             {
-                TeldaNix.Configuration.Data.Device.VariantItem vi = Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.created_item);
+                TeldaNix.Configuration.Data.Device.VariantItem vi = Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
                 DropDownItem ddi = new DropDownItem(i, (string)vi.Value);
                 ddil.Add(ddi);
             }
@@ -279,7 +279,7 @@ namespace LightSys
 
             for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
             {
-                TeldaNix.Configuration.Data.Device.VariantItem vi = Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.created_item);
+                TeldaNix.Configuration.Data.Device.VariantItem vi = Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TeldaNix.Configuration.Data.TagItemBehavior.Normal);
                 DropDownItem ddi = new DropDownItem(i, (string)vi.Value);
                 ddil.Add(ddi);
             }
@@ -869,39 +869,39 @@ namespace LightSys
             try
             {
                 boxSelectionButton1Group.BoxCount = _device.Panel.Quantities.Groups;
-                boxSelectionButton1Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_text_add_text_item;
-                boxSelectionButton1Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton1Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Character;
+                boxSelectionButton1Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
                 boxSelectionButton1Group.Minimum = 0;
 
                 boxSelectionButton1Partition.BoxCount = _device.Panel.Quantities.Partitions;
-                boxSelectionButton1Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton1Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
 
                 boxSelectionButton2Group.BoxCount = _device.Panel.Quantities.Groups;
-                boxSelectionButton2Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_text_add_text_item;
-                boxSelectionButton2Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton2Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Character;
+                boxSelectionButton2Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
                 boxSelectionButton2Group.Minimum = 0;
 
                 boxSelectionButton2Partition.BoxCount = _device.Panel.Quantities.Partitions;
-                boxSelectionButton2Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton2Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
 
                 boxSelectionButton3Group.BoxCount = _device.Panel.Quantities.Groups;
-                boxSelectionButton3Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_text_add_text_item;
-                boxSelectionButton3Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton3Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Character;
+                boxSelectionButton3Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
                 boxSelectionButton3Group.Minimum = 0;
 
                 boxSelectionButton3Partition.BoxCount = _device.Panel.Quantities.Partitions;
-                boxSelectionButton3Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton3Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
 
                 boxSelectionButton4Group.BoxCount = _device.Panel.Quantities.Groups;
-                boxSelectionButton4Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_text_add_text_item;
-                boxSelectionButton4Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton4Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Character;
+                boxSelectionButton4Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
                 boxSelectionButton4Group.Minimum = 0;
 
                 boxSelectionButton4Partition.BoxCount = _device.Panel.Quantities.Partitions;
-                boxSelectionButton4Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelectionButton4Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
 
                 boxSelection2WayPartition.BoxCount = _device.Panel.Quantities.Partitions;
-                boxSelection2WayPartition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+                boxSelection2WayPartition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             }
             catch (System.Exception ex)
             {
@@ -1173,7 +1173,7 @@ namespace LightSys
             // 
             resources.ApplyResources(this.boxSelectionButton4Group, "boxSelectionButton4Group");
             this.boxSelectionButton4Group.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton4Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton4Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton4Group.BoxCount = 4;
             this.boxSelectionButton4Group.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton4Group.convertSelection = ((long)(0));
@@ -1181,18 +1181,18 @@ namespace LightSys
             this.boxSelectionButton4Group.GridMode = false;
             this.boxSelectionButton4Group.Minimum = 1;
             this.boxSelectionButton4Group.Name = "boxSelectionButton4Group";
-            this.boxSelectionButton4Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton4Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton4Group.ReadOnly = false;
             this.boxSelectionButton4Group.Selection = "1";
-            this.boxSelectionButton4Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton4Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton4Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton4Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton4Group.ViewBoxSelectionRowCount = 1;
             // 
             // boxSelectionButton4Partition
             // 
             resources.ApplyResources(this.boxSelectionButton4Partition, "boxSelectionButton4Partition");
             this.boxSelectionButton4Partition.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton4Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton4Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton4Partition.BoxCount = 4;
             this.boxSelectionButton4Partition.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton4Partition.convertSelection = ((long)(0));
@@ -1200,11 +1200,11 @@ namespace LightSys
             this.boxSelectionButton4Partition.GridMode = false;
             this.boxSelectionButton4Partition.Minimum = 1;
             this.boxSelectionButton4Partition.Name = "boxSelectionButton4Partition";
-            this.boxSelectionButton4Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton4Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton4Partition.ReadOnly = false;
             this.boxSelectionButton4Partition.Selection = "1";
-            this.boxSelectionButton4Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton4Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton4Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton4Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton4Partition.ViewBoxSelectionRowCount = 1;
             // 
             // labelButton4Partition
@@ -1268,7 +1268,7 @@ namespace LightSys
             // 
             resources.ApplyResources(this.boxSelectionButton3Group, "boxSelectionButton3Group");
             this.boxSelectionButton3Group.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton3Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton3Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton3Group.BoxCount = 4;
             this.boxSelectionButton3Group.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton3Group.convertSelection = ((long)(0));
@@ -1276,18 +1276,18 @@ namespace LightSys
             this.boxSelectionButton3Group.GridMode = false;
             this.boxSelectionButton3Group.Minimum = 1;
             this.boxSelectionButton3Group.Name = "boxSelectionButton3Group";
-            this.boxSelectionButton3Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton3Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton3Group.ReadOnly = false;
             this.boxSelectionButton3Group.Selection = "1";
-            this.boxSelectionButton3Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton3Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton3Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton3Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton3Group.ViewBoxSelectionRowCount = 1;
             // 
             // boxSelectionButton3Partition
             // 
             resources.ApplyResources(this.boxSelectionButton3Partition, "boxSelectionButton3Partition");
             this.boxSelectionButton3Partition.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton3Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton3Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton3Partition.BoxCount = 4;
             this.boxSelectionButton3Partition.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton3Partition.convertSelection = ((long)(0));
@@ -1295,11 +1295,11 @@ namespace LightSys
             this.boxSelectionButton3Partition.GridMode = false;
             this.boxSelectionButton3Partition.Minimum = 1;
             this.boxSelectionButton3Partition.Name = "boxSelectionButton3Partition";
-            this.boxSelectionButton3Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton3Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton3Partition.ReadOnly = false;
             this.boxSelectionButton3Partition.Selection = "1";
-            this.boxSelectionButton3Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton3Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton3Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton3Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton3Partition.ViewBoxSelectionRowCount = 1;
             // 
             // labelButton3Partition
@@ -1363,7 +1363,7 @@ namespace LightSys
             // 
             resources.ApplyResources(this.boxSelectionButton2Group, "boxSelectionButton2Group");
             this.boxSelectionButton2Group.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton2Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton2Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton2Group.BoxCount = 4;
             this.boxSelectionButton2Group.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton2Group.convertSelection = ((long)(0));
@@ -1371,18 +1371,18 @@ namespace LightSys
             this.boxSelectionButton2Group.GridMode = false;
             this.boxSelectionButton2Group.Minimum = 1;
             this.boxSelectionButton2Group.Name = "boxSelectionButton2Group";
-            this.boxSelectionButton2Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton2Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton2Group.ReadOnly = false;
             this.boxSelectionButton2Group.Selection = "1";
-            this.boxSelectionButton2Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton2Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton2Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton2Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton2Group.ViewBoxSelectionRowCount = 1;
             // 
             // boxSelectionButton2Partition
             // 
             resources.ApplyResources(this.boxSelectionButton2Partition, "boxSelectionButton2Partition");
             this.boxSelectionButton2Partition.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton2Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton2Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton2Partition.BoxCount = 4;
             this.boxSelectionButton2Partition.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton2Partition.convertSelection = ((long)(0));
@@ -1390,11 +1390,11 @@ namespace LightSys
             this.boxSelectionButton2Partition.GridMode = false;
             this.boxSelectionButton2Partition.Minimum = 1;
             this.boxSelectionButton2Partition.Name = "boxSelectionButton2Partition";
-            this.boxSelectionButton2Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton2Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton2Partition.ReadOnly = false;
             this.boxSelectionButton2Partition.Selection = "1";
-            this.boxSelectionButton2Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton2Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton2Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton2Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton2Partition.ViewBoxSelectionRowCount = 1;
             // 
             // labelButton2Partition
@@ -1458,7 +1458,7 @@ namespace LightSys
             // 
             resources.ApplyResources(this.boxSelectionButton1Group, "boxSelectionButton1Group");
             this.boxSelectionButton1Group.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton1Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton1Group.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton1Group.BoxCount = 4;
             this.boxSelectionButton1Group.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton1Group.convertSelection = ((long)(0));
@@ -1466,18 +1466,18 @@ namespace LightSys
             this.boxSelectionButton1Group.GridMode = false;
             this.boxSelectionButton1Group.Minimum = 1;
             this.boxSelectionButton1Group.Name = "boxSelectionButton1Group";
-            this.boxSelectionButton1Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton1Group.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton1Group.ReadOnly = false;
             this.boxSelectionButton1Group.Selection = "1";
-            this.boxSelectionButton1Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton1Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton1Group.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton1Group.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton1Group.ViewBoxSelectionRowCount = 1;
             // 
             // boxSelectionButton1Partition
             // 
             resources.ApplyResources(this.boxSelectionButton1Partition, "boxSelectionButton1Partition");
             this.boxSelectionButton1Partition.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionButton1Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelectionButton1Partition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionButton1Partition.BoxCount = 4;
             this.boxSelectionButton1Partition.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelectionButton1Partition.convertSelection = ((long)(0));
@@ -1485,11 +1485,11 @@ namespace LightSys
             this.boxSelectionButton1Partition.GridMode = false;
             this.boxSelectionButton1Partition.Minimum = 1;
             this.boxSelectionButton1Partition.Name = "boxSelectionButton1Partition";
-            this.boxSelectionButton1Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelectionButton1Partition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelectionButton1Partition.ReadOnly = false;
             this.boxSelectionButton1Partition.Selection = "1";
-            this.boxSelectionButton1Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelectionButton1Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelectionButton1Partition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelectionButton1Partition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionButton1Partition.ViewBoxSelectionRowCount = 1;
             // 
             // labelButton1Partition
@@ -1539,7 +1539,7 @@ namespace LightSys
             // 
             resources.ApplyResources(this.boxSelection2WayPartition, "boxSelection2WayPartition");
             this.boxSelection2WayPartition.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelection2WayPartition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.selection_back_yellow;
+            this.boxSelection2WayPartition.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelection2WayPartition.BoxCount = 4;
             this.boxSelection2WayPartition.ContextMenuStrip = this.contextMenuStripControlBased;
             this.boxSelection2WayPartition.convertSelection = ((long)(0));
@@ -1547,11 +1547,11 @@ namespace LightSys
             this.boxSelection2WayPartition.GridMode = false;
             this.boxSelection2WayPartition.Minimum = 1;
             this.boxSelection2WayPartition.Name = "boxSelection2WayPartition";
-            this.boxSelection2WayPartition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.number_style_hexa;
+            this.boxSelection2WayPartition.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
             this.boxSelection2WayPartition.ReadOnly = false;
             this.boxSelection2WayPartition.Selection = "1";
-            this.boxSelection2WayPartition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.unsigned;
-            this.boxSelection2WayPartition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.selection_direct;
+            this.boxSelection2WayPartition.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
+            this.boxSelection2WayPartition.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelection2WayPartition.ViewBoxSelectionRowCount = 1;
             // 
             // label2WayKeyfobPartition

@@ -253,7 +253,7 @@ namespace LightSys
 				// 8.
 				for (int index = 0; index < _device.Panel.Quantities.Outputs; index++)
 				{
-					var item = bank.GetItem(VariantNames.Output.GetOutputLabel(index + 1), TagItemBehavior.StringValue);
+					var item = bank.GetItem(VariantNames.Output.GetOutputLabel(index + 1), TagItemBehavior.Normal);
 					var outputItem = new DropDownItem(index, (string)item.Value);
 					items.Add(outputItem);
 				}

@@ -147,7 +147,7 @@ namespace LightSys
 			Control control = GetControlBased();
 			if (control != null)
 			{
-				Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Default);
+				Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
 				((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 			}
 		}

@@ -92,7 +92,7 @@ namespace LightSys
 			TeldaNix.Configuration.Services.Collector.SetControlEnabled(comboBoxDeactivation, enableDeactivation);
 			// Replaces the Hunreds style set in InitializeComponent. Moving this line above
 			// InitializeComponent would lose the change.
-			boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.SingleIndex;
+			boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Integer;
 		}
 		
 		/// <summary>
@@ -708,18 +708,18 @@ namespace LightSys
 			resources.ApplyResources(this.boxSelectionPartitions, "boxSelectionPartitions");
 			this.boxSelectionPartitions.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.boxSelectionPartitions.BackgroundImage = null;
-			this.boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Gold;
+			this.boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Red;
 			this.boxSelectionPartitions.BoxCount = 5;
 			this.boxSelectionPartitions.ContextMenuStrip = this.contextMenuStripControlBased;
 			this.boxSelectionPartitions.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
 			this.boxSelectionPartitions.GridMode = false;
 			this.boxSelectionPartitions.Minimum = 1;
 			this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-			this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Hunreds;
+			this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Integer;
 			this.boxSelectionPartitions.ReadOnly = false;
 			this.boxSelectionPartitions.Selection = ((object)(1));
-			this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.ThreeBits;
-			this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.HideAll;
+			this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
+			this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
 			this.boxSelectionPartitions.SelectionChange += new System.EventHandler(this.boxSelectionPartitions_SelectionChange);
 			// 
 			// label1

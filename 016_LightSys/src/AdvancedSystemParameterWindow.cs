@@ -212,7 +212,7 @@ namespace LightSys
                 return;
             // Restoring defaults goes through the parent's transfer pipeline like send and
             // receive. This window changes no value itself.
-            Bundle bundle = _assistant.GenerateBandle(_parentUi, vc, tagOperationDirection.RESTORE_DEFAULT);
+            Bundle bundle = _assistant.GenerateBandle(_parentUi, vc, tagOperationDirection.RestoreDefaults);
             ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
         }
 
@@ -221,7 +221,7 @@ namespace LightSys
             Control vc = GetControlBased();
             if (vc == null)
                 return;
-            Bundle bundle = _assistant.GenerateBandle(_parentUi, vc, tagOperationDirection.RECEIVE);
+            Bundle bundle = _assistant.GenerateBandle(_parentUi, vc, tagOperationDirection.Receive);
             ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
         }
 
@@ -246,7 +246,7 @@ namespace LightSys
             // and nothing is transferred.
             if (_assistant.ValidateChildren(vc))
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, vc, tagOperationDirection.TRANSFER);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, vc, tagOperationDirection.Send);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }
             else
@@ -342,7 +342,7 @@ namespace LightSys
             }
             // The panel version is registered read-only, so it is available to the Assistant
             // without being editable here.
-            _assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.READONLY);
+            _assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
             _assistant.ResumeLayout(this);
         }
 

@@ -292,7 +292,7 @@ namespace LightSys
 
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.CopyDefaultsToCurrent);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -309,11 +309,11 @@ namespace LightSys
                 // receives only the selected cells.
                 if (column_index != ColumnIndexNumber)
                 {
-                    bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ImportFromCurrent);
+                    bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 }
                 else
                 {
-                    bundle = _assistant.GenerateBandleAll(this, control, tagOperationDirection.ImportFromCurrent);
+                    bundle = _assistant.GenerateBandleAll(this, control, tagOperationDirection.Receive);
                 }
                 FireRequestTransferEvent(bundle);
                 
@@ -358,11 +358,11 @@ namespace LightSys
                     Bundle bundle = null;
                     if (column_index != ColumnIndexNumber)
                     {
-                        bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ExportToCurrent);
+                        bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     }
                     else
                     {
-                        bundle = _assistant.GenerateBandleAll(this, control, tagOperationDirection.ExportToCurrent);
+                        bundle = _assistant.GenerateBandleAll(this, control, tagOperationDirection.Send);
                     }
                     FireRequestTransferEvent(bundle);
                     ((GLListView)control).ClearCellSelection();
@@ -379,7 +379,7 @@ namespace LightSys
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.CopyDefaultsToCurrent);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -389,7 +389,7 @@ namespace LightSys
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ImportFromCurrent);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -415,7 +415,7 @@ namespace LightSys
             {
                 if (_assistant.ValidateChildren(control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.ExportToCurrent);
+                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                 }
                 else
@@ -442,8 +442,8 @@ namespace LightSys
                     Command command = _assistant.GetCommand(item);
                     if (command != null)
                     {
-                        traffic_up_allow = (command.Traffic == tagTraffic.Up) || (command.Traffic == tagTraffic.UpDown);
-                        traffic_down_allow = (command.Traffic == tagTraffic.Down) || (command.Traffic == tagTraffic.UpDown);
+                        traffic_up_allow = (command.Traffic == tagTraffic.Send) || (command.Traffic == tagTraffic.All);
+                        traffic_down_allow = (command.Traffic == tagTraffic.Receive) || (command.Traffic == tagTraffic.All);
                         traffic_any_allow = true;
                     }
                 }
@@ -618,7 +618,7 @@ namespace LightSys
 
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.Void;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
 
@@ -629,7 +629,7 @@ namespace LightSys
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
-            if (direction == tagOperationDirection.GET_AUDIO_FILES)
+            if (direction == tagOperationDirection.Receive)
             {
                 VariantItem item = _bank.GetItem(VariantNames.VoiceModule.GetTypes);
                 return new List<VariantItem>()
@@ -640,7 +640,7 @@ namespace LightSys
             else
             {
                 var biggenList = new List<VariantItem>();
-                if (direction == tagOperationDirection.ImportFromCurrent)
+                if (direction == tagOperationDirection.Receive)
                 {
                     VariantItem moduleAlloc = _bank.GetItem(VariantNames.VoiceModule.GetTypes);
                     if (moduleAlloc != null)
@@ -654,22 +654,22 @@ namespace LightSys
                             }
                             else
                             {
-                                biggenList = _assistant.GetItems(TagItemFilter.OnlyNotReadOnly);
+                                biggenList = _assistant.GetItems(TagItemFilter.NormalOnly);
                             }
                         }
                         else
                         {
-                            biggenList = _assistant.GetItems(TagItemFilter.OnlyNotReadOnly);
+                            biggenList = _assistant.GetItems(TagItemFilter.NormalOnly);
                         }
                     }
                     else
                     {
-                        biggenList = _assistant.GetItems(TagItemFilter.OnlyNotReadOnly);
+                        biggenList = _assistant.GetItems(TagItemFilter.NormalOnly);
                     }
                 }
                 else
                 {
-                    biggenList = _assistant.GetItems(TagItemFilter.OnlyNotReadOnly);
+                    biggenList = _assistant.GetItems(TagItemFilter.NormalOnly);
                 }
 
                 return biggenList;
@@ -678,7 +678,7 @@ namespace LightSys
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.None);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
 
@@ -723,7 +723,7 @@ namespace LightSys
                     {
                         // Each zone adds five items in order: the label, read-only, then messages
                         // 1–4. Partitions and outputs follow the same pattern.
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.ReadOnly);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage1(i + 1)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage2(i + 1)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage3(i + 1)));
@@ -733,7 +733,7 @@ namespace LightSys
                     // Partitions
                     for (int i = 0; i < _device.Panel.Quantities.Partitions; ++i)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.ReadOnly);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage1(i + 1)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage2(i + 1)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage3(i + 1)));
@@ -743,7 +743,7 @@ namespace LightSys
                     // Outputs
                     for (int i = 0; i < _device.Panel.Quantities.Outputs; ++i)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.ReadOnly);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage1(i + 1)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage2(i + 1)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage3(i + 1)));
@@ -923,7 +923,7 @@ namespace LightSys
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.OK; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus Status, List<object> Arguments)
@@ -965,7 +965,7 @@ namespace LightSys
         {
             get
             {
-                return tagAutoReceive.Neutral;
+                return tagAutoReceive.Disabled;
             }
         }
 
@@ -1149,7 +1149,7 @@ namespace LightSys
             _online = online;
         }
 
-        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.none; } }
+        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.DeviceDataWindow; } }
 
         #endregion IScreen
 
@@ -1319,7 +1319,7 @@ namespace LightSys
                         var item = new GLVItem();
 
                         var subItemNumber = new GLVSubItem(typeConvert.ToString(i + 1));
-                        var subItemLabel = Linkage(AudioSelectorPartition, i, ColumnIndexLabel, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.ReadOnly));
+                        var subItemLabel = Linkage(AudioSelectorPartition, i, ColumnIndexLabel, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                         var subItemMsg1 = Linkage(AudioSelectorPartition, i, ColumnIndexMsg1, _assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage1(i + 1)));
                         var subItemMsg2 = Linkage(AudioSelectorPartition, i, ColumnIndexMsg2, _assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage2(i + 1)));
                         var subItemMsg3 = Linkage(AudioSelectorPartition, i, ColumnIndexMsg3, _assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage3(i + 1)));
@@ -1342,7 +1342,7 @@ namespace LightSys
                         var item = new GLVItem();
 
                         var subItemNumber = new GLVSubItem(typeConvert.ToString(i + 1));
-                        var subItemLabel = Linkage(AudioSelectorOutput, i, ColumnIndexLabel, _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.ReadOnly));
+                        var subItemLabel = Linkage(AudioSelectorOutput, i, ColumnIndexLabel, _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.Stored));
                         var subItemMsg1 = Linkage(AudioSelectorOutput, i, ColumnIndexMsg1, _assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage1(i + 1)));
                         var subItemMsg2 = Linkage(AudioSelectorOutput, i, ColumnIndexMsg2, _assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage2(i + 1)));
                         var subItemMsg3 = Linkage(AudioSelectorOutput, i, ColumnIndexMsg3, _assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage3(i + 1)));
@@ -1365,7 +1365,7 @@ namespace LightSys
                         var item = new GLVItem();
 
                         var subItemNumber = new GLVSubItem(typeConvert.ToString(i + 1));
-                        var subItemLabel = Linkage(AudioSelectorZone, i, ColumnIndexLabel, _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.ReadOnly));
+                        var subItemLabel = Linkage(AudioSelectorZone, i, ColumnIndexLabel, _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored));
                         var subItemMsg1 = Linkage(AudioSelectorZone, i, ColumnIndexMsg1, _assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage1(i + 1)));
                         var subItemMsg2 = Linkage(AudioSelectorZone, i, ColumnIndexMsg2, _assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage2(i + 1)));
                         var subItemMsg3 = Linkage(AudioSelectorZone, i, ColumnIndexMsg3, _assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage3(i + 1)));

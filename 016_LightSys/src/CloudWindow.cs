@@ -264,12 +264,12 @@ namespace LightSys
         {
             // A RAM read has no items on this screen, so null is returned rather than an empty
             // list; callers must handle null.
-            if(Direction == tagOperationDirection.ReadRam)
+            if(Direction == tagOperationDirection.Receive)
             {
                 return null;
             }
 
-            return _assistant.GetItems( TagItemFilter.Screen , false);                         
+            return _assistant.GetItems( TagItemFilter.All , false);                         
         }
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
@@ -286,7 +286,7 @@ namespace LightSys
         }
         public Registration Populate(BankStorage bank)
         {
-            return this.Populate(bank, false, tagPopulationDispatch.Normal);
+            return this.Populate(bank, false, tagPopulationDispatch.Unknown);
         }
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
         {
@@ -480,7 +480,7 @@ namespace LightSys
         {
             get 
             {
-                return tagWindowStatus.Standard;
+                return tagWindowStatus.Operational;
             }
         }
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, System.Collections.Generic.List<object> arguments)
@@ -561,7 +561,7 @@ namespace LightSys
         public tagAutoReceive AutoReceive
         {
             get {
-                    return tagAutoReceive.Enable; 
+                    return tagAutoReceive.EveryPopulate; 
                 }
         }
         /// <summary>
@@ -717,16 +717,16 @@ namespace LightSys
             DeviceVer = deviceVersion;
             // Main object to answer requests about screen navigation control
             string screenClassName = typeof(CloudWindow).FullName;
-            FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.CanLiveWithout, true);
+            FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.Enabled, true);
             // The screen is hidden whenever the device version is above 2.4 and shown at 2.4 or
             // below; CanLiveWithout is sent first so navigation accepts the screen being absent.
             if (deviceVersion > SupportCloudVersion)
             {
-                FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.Hide, true);
+                FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.HiddenScreen, true);
             }
             else
             {
-                FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.Hide, false);
+                FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.HiddenScreen, false);
              }
         }
 
@@ -742,7 +742,7 @@ namespace LightSys
         {
             get
             {
-                return tagWindowIdentifier.After;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
 
@@ -785,7 +785,7 @@ namespace LightSys
             {
                 // Defaults are requested as a transfer bundle for the chosen control only; a null
                 // bundle is dropped by FireRequestTransferEvent.
-                Bundle restoreDefaultsBandle = _assistant.GenerateBandle(this, restoreDefaultsControl, TeldaNix.Configuration.Data.Device.tagOperationDirection.SetDefaults);
+                Bundle restoreDefaultsBandle = _assistant.GenerateBandle(this, restoreDefaultsControl, TeldaNix.Configuration.Data.Device.tagOperationDirection.RestoreDefaults);
                 this.FireRequestTransferEvent(restoreDefaultsBandle);
             }
         }
@@ -799,7 +799,7 @@ namespace LightSys
 
             if (receiveControl != null)
             {
-                Bundle receiveBandle = _assistant.GenerateBandle(this, receiveControl, TeldaNix.Configuration.Data.Device.tagOperationDirection.ReadEeprom);
+                Bundle receiveBandle = _assistant.GenerateBandle(this, receiveControl, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
                 this.FireRequestTransferEvent(receiveBandle);
             }
         }
@@ -835,7 +835,7 @@ namespace LightSys
                 // fields does not block a single-field send.
                 if (_assistant.ValidateChildren(sendControl))
                 {
-                    Bundle sendBandle = _assistant.GenerateBandle(this, sendControl, TeldaNix.Configuration.Data.Device.tagOperationDirection.WriteEeprom);
+                    Bundle sendBandle = _assistant.GenerateBandle(this, sendControl, TeldaNix.Configuration.Data.Device.tagOperationDirection.Send);
                     this.FireRequestTransferEvent(sendBandle);
                 }
                 else

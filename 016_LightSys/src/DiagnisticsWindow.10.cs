@@ -36,7 +36,7 @@ namespace LightSys
                 if (busDeviceAllocAndDetect.Contains("|"))
                 {
                     string[] splittedBusDeviceAllocAndDetect = busDeviceAllocAndDetect.Split('|');
-                    if (operation == tagOperationType.OPERATION_DIAGNOSTIC_BUS_SCAN)
+                    if (operation == tagOperationType.BusScanDiagnostic)
                     {
                         //  remove expander id 
                         int pos = splittedBusDeviceAllocAndDetect[1].Trim().IndexOf(':');
@@ -51,7 +51,7 @@ namespace LightSys
                             busDeviceAllocOrDetect = splittedBusDeviceAllocAndDetect[1].Trim();
                         }
                     }
-                    else if (operation == tagOperationType.OPERATION_DIAGNOSTIC_BUS_TEST)
+                    else if (operation == tagOperationType.BusTestDiagnostic)
                     {
                         //  Alloc Device
                         busDeviceAllocOrDetect = splittedBusDeviceAllocAndDetect[0].Trim();
@@ -180,7 +180,7 @@ namespace LightSys
                 string busDeviceAllocDetct = _screenBankStorage.GetItem(busDeviceAllocDetectVariantItem.VariantName)
                                                                .Value.ToString()
                                                                .Trim();
-                string busDeviceAllocOrDetect = GetDetectedOrAllocBusDevice(busDeviceAllocDetct, tagOperationType.OPERATION_DIAGNOSTIC_BUS_SCAN);
+                string busDeviceAllocOrDetect = GetDetectedOrAllocBusDevice(busDeviceAllocDetct, tagOperationType.BusScanDiagnostic);
 
                 // Rows are skipped both for an empty key and for the not-exist marker.
                 if (busDeviceAllocOrDetect.Trim() != string.Empty && busDeviceAllocOrDetect.Trim() != BUS_DEVICE_NOT_EXIST)
@@ -267,7 +267,7 @@ namespace LightSys
                 string busDeviceAllocDetct = busDeviceAllocDetectVariantItem
                                                                .Value.ToString()
                                                                .Trim();
-                string busDeviceAllocOrDetect = GetDetectedOrAllocBusDevice(busDeviceAllocDetct, tagOperationType.OPERATION_DIAGNOSTIC_BUS_SCAN);
+                string busDeviceAllocOrDetect = GetDetectedOrAllocBusDevice(busDeviceAllocDetct, tagOperationType.BusScanDiagnostic);
 
                 if (busDeviceAllocOrDetect.Trim() != string.Empty && busDeviceAllocOrDetect.Trim() != BUS_DEVICE_NOT_EXIST)
                 {
@@ -327,7 +327,7 @@ namespace LightSys
             try
             {
                 //  Prepare the bundle with all current values
-                Bundle dgBundle = Bundle.Generate(this, 5, tagProtocol.INTERFACE_TYPE_PC_V2, tagOperationDirection.OPERATION_DIRECTION_WRITE);
+                Bundle dgBundle = Bundle.Generate(this, 5, tagProtocol.LightSys, tagOperationDirection.Send);
 
                 // For each zone detector, the device id and expander id are sent along with its
                 // alloc/detect value and result. PopulateBusTest later reads these same zone
@@ -404,7 +404,7 @@ namespace LightSys
                 FireRequestBundleEvent(dgBundle);
                 // This runs only after the request event has been fired, and it is skipped if an
                 // earlier step threw.
-                ExitFromInstallation(tagOperationType.OPERATION_DIAGNOSTIC_BUS_TEST);
+                ExitFromInstallation(tagOperationType.BusTestDiagnostic);
             }
             catch (Exception exc)
             {
@@ -542,7 +542,7 @@ namespace LightSys
                                                                .Trim();
                 // The test uses the allocated side of the value, unlike the scan, which uses the
                 // detected side.
-                string busDeviceAllocOrDetect = GetDetectedOrAllocBusDevice(busDeviceAllocDetct, tagOperationType.OPERATION_DIAGNOSTIC_BUS_TEST);
+                string busDeviceAllocOrDetect = GetDetectedOrAllocBusDevice(busDeviceAllocDetct, tagOperationType.BusTestDiagnostic);
 
                 if (busDeviceAllocOrDetect.Trim() != string.Empty && busDeviceAllocOrDetect.Trim() != BUS_DEVICE_NOT_EXIST)
                 {

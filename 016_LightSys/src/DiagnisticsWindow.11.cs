@@ -208,38 +208,38 @@ namespace LightSys
             Dictionary<object, string> busDetectorsName = new Dictionary<object, string>();
             try
             {
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_OPR12,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.OPR12,
                 LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_ODT15,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.ODT15,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_WatIN,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.WatIN,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT);
 
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_ILun3,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.ILun3,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_iDTG3,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.iDTG3,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BDTG3,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.BDTG3,
                  LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_iQUG3,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.iQUG3,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BQUG3,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.BQUG3,
                  LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_iDTG2,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.iDTG2,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BDTG2,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.BDTG2,
                  LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_iQUG2,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.iQUG2,
                  LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BQUG2,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.BQUG2,
                  LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT);
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_SEISMIC,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.SEISM,
                  LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT);
 
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_ODT50,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.ODT50,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT50_TEXT);
 
-                busDetectorsName.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_DT107,
+                busDetectorsName.Add(tagDetectorTypeSerialNumber.DT107,
                     LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_DT107_TEXT);
             }
             catch (Exception e)
@@ -277,7 +277,7 @@ namespace LightSys
                 // the matching populate routine when the reply returns, so it must stay consistent
                 // with that routine.
                 Bundle bd = Bundle.Generate(this, 4,
-                    tagProtocol.RALNOTIX_MODE, tagOperationDirection.PanelOut);
+                    tagProtocol.LightSys, tagOperationDirection.Send);
 
                 bd.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtProtocol));
                 bd.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtVersion));
@@ -314,7 +314,7 @@ namespace LightSys
                     {
                         #region BUNDLE
                         Bundle bd = Bundle.Generate(this, 6,
-                            tagProtocol.RALNOTIX_MODE, tagOperationDirection.PanelOut);
+                            tagProtocol.LightSys, tagOperationDirection.Send);
 
                         string wipoAlloc = _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value.ToString().Trim();
                         AllocationAccessory ap = new AllocationAccessory();
@@ -489,9 +489,9 @@ namespace LightSys
             {
                 if (_clientItem != null)
                 {
-                    if (_clientItem.Connectivity == tagConnectionType.CELLULAR_INCORPORATED_IP_ON_BUS ||
-                        _clientItem.Connectivity == tagConnectionType.MOBILE_IP ||
-                        _clientItem.Connectivity == tagConnectionType.GENERAL_DATA_PACKET_RADIO_SERVICES_IP)
+                    if (_clientItem.Connectivity == tagConnectionType.GPRS ||
+                        _clientItem.Connectivity == tagConnectionType.GPRS ||
+                        _clientItem.Connectivity == tagConnectionType.GPRS)
                     {
                         ExMessageBox.Show(Properties.Resources.CELLULAR_ON_BUS_TX_VOLTAGE_TEST_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -499,7 +499,7 @@ namespace LightSys
                 }
 
                 Bundle bd = Bundle.Generate(this, 7,
-                    tagProtocol.RALNOTIX_MODE, tagOperationDirection.PanelOut);
+                    tagProtocol.LightSys, tagOperationDirection.Send);
 
                 bd.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.CobVwTestVoltage));
 

@@ -44,13 +44,13 @@ namespace LightSys
             if (direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.Unkonwn)
                 return null;
             // Any other direction gives the same BankStorage item set.
-            return this._screenAssistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.BankStorage, false);
+            return this._screenAssistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.All, false);
         }
 
         public TeldaNix.Configuration.Data.Registration Populate(TeldaNix.Configuration.Data.BankStorage bank)
         {
             // Defaults to socket polling with the second argument false.
-            return this.Populate(bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.SocketPolling);
+            return this.Populate(bank, false, TeldaNix.Configuration.Common.tagPopulationDispatch.Receive);
         }
         #endregion
 

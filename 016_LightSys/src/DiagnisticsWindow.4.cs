@@ -125,7 +125,7 @@ namespace LightSys
 
         #region Status
         public tagWindowStatus Status
-        { get { return tagWindowStatus.Diagnostics; } }
+        { get { return tagWindowStatus.Operational; } }
         #endregion
 
         #region Operation
@@ -139,25 +139,25 @@ namespace LightSys
             {
                 switch (operation)
                 {
-                    case tagOperationType.CalibrationWirelessReceiver:
+                    case tagOperationType.CalibrateWirelessReceiver:
                         CalibrationWirelessReceiverHandler(status, arguments);
                         break;
-                    case tagOperationType.BusAccessoriesDiagnostic:
-                    case tagOperationType.BusAccessoriesDiagnosticRequest:
-                    case tagOperationType.SoftShutDown:
-                    case tagOperationType.SoftShutDownRequest:
-                    case tagOperationType.PanelHwDiagnosticRequest:
-                    case tagOperationType.PanelHwDiagnosticResponse:
+                    case tagOperationType.SirenDiagnostic:
+                    case tagOperationType.BusScanDiagnostic:
+                    case tagOperationType.BusTestDiagnostic:
+                    case tagOperationType.ZoneExpanderDiagnostic:
+                    case tagOperationType.BusDetectorDiagnostic:
+                    case tagOperationType.PowerSupplyDiagnostic:
                         BusAccessoriesHandler(status, arguments);
                         break;
                     // Siren advanced operations are forwarded only while the siren diagnostic
                     // screen exists. Otherwise they are dropped without a log entry.
-                    case tagOperationType.DiagnosticsSirenAdvancedConnect:
+                    case tagOperationType.SirenTest:
                         if (_sirenDiagnosticScreen != null)
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
 
                         break;
-                    case tagOperationType.DiagnosticsSirenAdvancedEnableDisableMotionMode:
+                    case tagOperationType.SirenCalibrate:
                         if (_sirenDiagnosticScreen != null)
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
 
@@ -184,8 +184,8 @@ namespace LightSys
 
             switch (Status)
             {
-                case tagPanelStatus.Finished: success = true; break;
-                case tagPanelStatus.Canceled: break;
+                case tagPanelStatus.Done: success = true; break;
+                case tagPanelStatus.Cancel: break;
             }
 
             if (success)
@@ -210,8 +210,8 @@ namespace LightSys
 
             switch (Status)
             {
-                case tagPanelStatus.Finished: success = true; break;
-                case tagPanelStatus.Canceled: break;
+                case tagPanelStatus.Done: success = true; break;
+                case tagPanelStatus.Cancel: break;
             }
 
             if (success)
@@ -256,7 +256,7 @@ namespace LightSys
 
         #region AutoReceive
         public tagAutoReceive AutoReceive
-        { get { return tagAutoReceive.NoAuto; } }
+        { get { return tagAutoReceive.Disabled; } }
         #endregion
 
         #region Connection
@@ -343,7 +343,7 @@ namespace LightSys
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Default; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion
@@ -433,7 +433,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.Legacy, tagOperationDirection.TXrequest);
+                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Sounders.GetTypes(sirenNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.SirenBatteryVoltage(sirenNumber)));
@@ -456,7 +456,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.Legacy, tagOperationDirection.TXrequest);
+                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyOutputVoltage(powerSupplyNumber)));
@@ -483,7 +483,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.Legacy, tagOperationDirection.TXrequest);
+                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderVersion(zoneExpanderNumber)));
@@ -514,7 +514,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.Legacy, tagOperationDirection.TXrequest);
+                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));

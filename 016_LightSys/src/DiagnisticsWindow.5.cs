@@ -221,12 +221,12 @@ namespace LightSys
             var actualPanelVer = versionValidation.ConvertAgilityVersionText2decimal(textBoxMainVersion.Text);
             if (versionValidation.IsValid(actualPanelVer))
             {
-                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", TeldaNix.Configuration.Common.tagScreenNavigationChangeOperation.ShowHide, true);
+                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", TeldaNix.Configuration.Common.tagScreenNavigationChangeOperation.HiddenScreen, true);
 
             }
             else
             {
-                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", TeldaNix.Configuration.Common.tagScreenNavigationChangeOperation.ShowHide, false);
+                FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", TeldaNix.Configuration.Common.tagScreenNavigationChangeOperation.HiddenScreen, false);
 
             }
 
@@ -240,7 +240,7 @@ namespace LightSys
             {
                 // Builds a single CDI Get request for the panel readings and every on-board zone.
                 // The zone numbers are 1-based, so the loop index is shifted by one.
-                Bundle bundle = Bundle.Generate(this, DirectoryEntry.CurrentControlPanel, tagProtocol.CDI, tagOperationDirection.Get);
+                Bundle bundle = Bundle.Generate(this, DirectoryEntry.CurrentControlPanel, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(this._screenAssistant.GetItem(VariantNames.Diagnostics.PanelVersion));
                 bundle.Add(this._screenAssistant.GetItem(VariantNames.Diagnostics.MainBattery));

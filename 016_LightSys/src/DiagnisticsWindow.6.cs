@@ -316,7 +316,7 @@ namespace LightSys
                         { 
                             // Only allocated zones are added to the request. If none are
                             // allocated, an empty bundle is still fired.
-                            var bundle4 = Bundle.Generate(this, 2, tagProtocol.IntegratorPin, tagOperationDirection.Request);
+                            var bundle4 = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                             var wirelessDetectorsAllocation = _screenBankStorage.GetItem(Zone.WirelessDetectorsAllocation).Value.ToString().Trim();
                             var allocationAccessoryWirelessDetectorsAllocation = new AllocationAccessory();
                             allocationAccessoryWirelessDetectorsAllocation.Value = wirelessDetectorsAllocation;
@@ -340,7 +340,7 @@ namespace LightSys
                     case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeyfobs:
                         // Key fobs have no allocation check, so every slot's RSSI and status are
                         // requested.
-                        var bundle1 = Bundle.Generate(this, 2, tagProtocol.IntegratorPin, tagOperationDirection.Request);
+                        var bundle1 = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                         for (var item = 0; item < _screenDevice.Panel.Quantities.KeyFOBs; item++)
                         {
@@ -353,7 +353,7 @@ namespace LightSys
                     case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeypad:
                         if (_screenBankStorage.GetItem(Keypad.WirelessKeypadsAllocation).Value != null)
                         {
-                            var bundle2 = Bundle.Generate(this, 2, tagProtocol.IntegratorPin, tagOperationDirection.Request);
+                            var bundle2 = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                             var wirelessKeypadsAllocation = _screenBankStorage.GetItem(Keypad.WirelessKeypadsAllocation).Value.ToString().Trim();
 
                             var allocationAccessoryKeypad = new AllocationAccessory();
@@ -532,7 +532,7 @@ namespace LightSys
         {
             try
             {   
-                var operationType = tagOperationType.TestingWirelessReceiverCalibration;
+                var operationType = tagOperationType.CalibrateWirelessReceiver;
                 var args = new List<object>();
               
                 int seln = Convert.ToInt32(comboBoxReceiver.Text);
@@ -566,7 +566,7 @@ namespace LightSys
             try
             {
                 int ReceiverId = Convert.ToInt32(comboBoxReceiver.Text);
-                var bundle3 = Bundle.Generate(this, 2, tagProtocol.IntegratorPin, tagOperationDirection.Request);
+                var bundle3 = Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                 bundle3.Add(_screenAssistant.GetItem(Diagnostics.GetWirelessReceiverNoiseLevel(ReceiverId)));
                 FireRequestBundleEvent(bundle3);
             }

@@ -121,7 +121,7 @@ namespace LightSys
         {
             try
             {
-                Bundle Bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 3, TeldaNix.Configuration.Data.Device.tagProtocol.GetValue, TeldaNix.Configuration.Data.Device.tagOperationDirection.ProgramOperationDirection);
+                Bundle Bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 3, TeldaNix.Configuration.Data.Device.tagProtocol.LightSys, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
 
                 // Value is dereferenced without a null check; a missing type throws here and the
                 // whole request is abandoned after logging.
@@ -170,7 +170,7 @@ namespace LightSys
         {
             try
             {
-                Bundle Bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 3, TeldaNix.Configuration.Data.Device.tagProtocol.GetValue, TeldaNix.Configuration.Data.Device.tagOperationDirection.ProgramOperationDirection);
+                Bundle Bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 3, TeldaNix.Configuration.Data.Device.tagProtocol.LightSys, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
 
                 Bundle.Add(_screenAssistant.GetItem(VariantNames.IP.MACAddress));
                 Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.RealIPAddress));

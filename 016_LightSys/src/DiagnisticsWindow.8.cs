@@ -456,7 +456,7 @@ namespace LightSys
 
                     BusAccessoriesDiagnosticArgs temp = new BusAccessoriesDiagnosticArgs(sirenNumber, VariantNames.Diagnostics.SirenStartDiagnostic);
                     list.Add(temp);
-                    FireRequestExecuteEvent(tagOperationType.OPERATION_BUS_ACCESSORIES_DIAGNOSTIC, list);
+                    FireRequestExecuteEvent(tagOperationType.SirenDiagnostic, list);
                     ExecutingOperationsWindow executingOperations = new ExecutingOperationsWindow(this, "");
                     // The dialog blocks until the requested operation ends or the user cancels.
                     // Disposing right after ShowDialog is needed because modal forms are not
@@ -467,7 +467,7 @@ namespace LightSys
                     {
                         // On cancel, this operation is sent before the warning appears, and the
                         // siren test returns without reading results.
-                        FireRequestExecuteEvent(tagOperationType.OPERATION_CHARGE_CURRENT_LUM8, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
@@ -495,7 +495,7 @@ namespace LightSys
                 
                 BusAccessoriesDiagnosticArgs temp = new BusAccessoriesDiagnosticArgs(powerSupplyNumber, VariantNames.Diagnostics.PowerSupplyStartDiagnostic);
                 list.Add(temp);
-                FireRequestExecuteEvent(tagOperationType.OPERATION_POWER_SUPPLY_DIAGNOSTIC, list);
+                FireRequestExecuteEvent(tagOperationType.PowerSupplyDiagnostic, list);
                 ExecutingOperationsWindow executingOperations = new ExecutingOperationsWindow(this, "");
                 DialogResult result = executingOperations.ShowDialog();
                 executingOperations.Dispose();
@@ -503,7 +503,7 @@ namespace LightSys
                 // arrived are still sent.
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.OPERATION_CHARGE_CURRENT_LUM8, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 //get the operation values 
@@ -529,14 +529,14 @@ namespace LightSys
 
                 BusAccessoriesDiagnosticArgs temp = new BusAccessoriesDiagnosticArgs(zoneExpanderNumber, VariantNames.Diagnostics.ZoneExpanderStartDiagnostic);
                 list.Add(temp);
-                FireRequestExecuteEvent(tagOperationType.OPERATION_ZONE_EXPANDER_DIAGNOSTIC, list);
+                FireRequestExecuteEvent(tagOperationType.ZoneExpanderDiagnostic, list);
 
                 ExecutingOperationsWindow executingOperations = new ExecutingOperationsWindow(this, "");
                 DialogResult result = executingOperations.ShowDialog();
                 executingOperations.Dispose();
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.OPERATION_CHARGE_CURRENT_LUM8, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
@@ -565,14 +565,14 @@ namespace LightSys
 
                 BusAccessoriesDiagnosticArgs temp = new BusAccessoriesDiagnosticArgs(busDetectorNumber, VariantNames.Diagnostics.BusDetectorStartDiagnostic);
                 list.Add(temp);
-                FireRequestExecuteEvent(tagOperationType.OPERATION_BUS_DETECTOR_DIAGNOSTIC, list);
+                FireRequestExecuteEvent(tagOperationType.BusDetectorDiagnostic, list);
 
                 ExecutingOperationsWindow executingOperations = new ExecutingOperationsWindow(this, "");
                 DialogResult result = executingOperations.ShowDialog();
                 executingOperations.Dispose();
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.OPERATION_CHARGE_CURRENT_LUM8, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
@@ -604,7 +604,7 @@ namespace LightSys
                 BusAccessoriesDiagnosticArgs temp = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.BusTestStartDiagnostic);
                 list.Add(temp);
 
-                FireRequestExecuteEvent(tagOperationType.OPERATION_BUS_TEST, list);
+                FireRequestExecuteEvent(tagOperationType.BusTestDiagnostic, list);
 
                 ExecutingOperationsWindow executingOperations = new ExecutingOperationsWindow(this, "");
                 DialogResult result = executingOperations.ShowDialog();
@@ -613,10 +613,10 @@ namespace LightSys
                 {
                     // A cancelled bus test also leaves programming mode, so the panel is not held
                     // in installation mode.
-                    FireRequestExecuteEvent(tagOperationType.OPERATION_CHARGE_CURRENT_LUM8, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     //exit from installation 
-                    ExitFromInstallation(tagOperationType.OPERATION_BUS_TEST);
+                    ExitFromInstallation(tagOperationType.BusTestDiagnostic);
                 }
 
                 //get the operation values 
@@ -630,7 +630,7 @@ namespace LightSys
                 else
                 {//exit from installation 
                     // When the test did not report completion, programming mode is left as well.
-                    ExitFromInstallation(tagOperationType.OPERATION_BUS_TEST);
+                    ExitFromInstallation(tagOperationType.BusTestDiagnostic);
                 }
             }
             catch (Exception ex)

@@ -556,7 +556,7 @@ namespace LightSys
             glvColumnZoneLabel.Name = "ColumnZoneLabel";
             glvColumnZoneLabel.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
             glvColumnZoneResistance.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumnZoneResistance.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CellHotTracked;
+            glvColumnZoneResistance.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumnZoneResistance.ImageIndex = -1;
             glvColumnZoneResistance.Name = "ColumnZoneResistance";
             glvColumnZoneResistance.Width = 142;
@@ -822,7 +822,7 @@ namespace LightSys
             glvColumnBusScanGroup.Name = "ColumnBusScanGroup";
             glvColumnBusScanGroup.Width = 180;
             glvColumnBusScanType.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumnBusScanType.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CellHotTracked;
+            glvColumnBusScanType.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumnBusScanType.ImageIndex = -1;
             glvColumnBusScanType.Name = "ColumnBusScanType";
             glvColumnBusScanType.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
@@ -970,7 +970,7 @@ namespace LightSys
             glvColumnZoneLabel2.Name = "ColumnZoneLabel";
             glvColumnZoneLabel2.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
             glvColumnZoneResistance2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumnZoneResistance2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CellHotTracked;
+            glvColumnZoneResistance2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumnZoneResistance2.ImageIndex = -1;
             glvColumnZoneResistance2.Name = "ColumnZoneResistance";
             glvColumnZoneResistance2.Width = 142;
@@ -1186,7 +1186,7 @@ namespace LightSys
             glvColumnBusDetectorLabel.Name = "ColumnBusDetectorTestLabel";
             glvColumnBusDetectorLabel.Width = 220;
             glvColumnBusDetectorResult.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumnBusDetectorResult.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CellHotTracked;
+            glvColumnBusDetectorResult.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumnBusDetectorResult.ImageIndex = -1;
             glvColumnBusDetectorResult.Name = "ColumnBusDetectorTestResult";
             glvColumnBusDetectorResult.Width = 214;
@@ -2401,7 +2401,7 @@ namespace LightSys
             glvColumnLabelWirelessSiren.Name = "ColumnLabel";
             glvColumnLabelWirelessSiren.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
             glvColumnCommunicationLevelLabelWirelessSiren.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumnCommunicationLevelLabelWirelessSiren.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CellHotTracked;
+            glvColumnCommunicationLevelLabelWirelessSiren.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumnCommunicationLevelLabelWirelessSiren.ImageIndex = -1;
             glvColumnCommunicationLevelLabelWirelessSiren.Name = "ColumnCommunicationLevel";
             glvColumnCommunicationLevelLabelWirelessSiren.Width = CHARGE_CURRENT_SIRN_SIRN2_MAX;
@@ -2615,7 +2615,7 @@ namespace LightSys
             glvColumnLabelWireless.Name = "ColumnLabel";
             glvColumnLabelWireless.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
             glvColumnCommunicationLevelLabelWireless.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumnCommunicationLevelLabelWireless.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CellHotTracked;
+            glvColumnCommunicationLevelLabelWireless.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumnCommunicationLevelLabelWireless.ImageIndex = -1;
             glvColumnCommunicationLevelLabelWireless.Name = "ColumnCommunicationLevel";
             glvColumnCommunicationLevelLabelWireless.Width = CHARGE_CURRENT_SIRN_SIRN2_MAX;
@@ -2782,7 +2782,7 @@ namespace LightSys
             glvColumnBusTestGroup.Name = "ColumnBusTestGroup";
             glvColumnBusTestGroup.Width = 180;
             glvColumnBusTestType.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
-            glvColumnBusTestType.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.CellHotTracked;
+            glvColumnBusTestType.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumnBusTestType.ImageIndex = -1;
             glvColumnBusTestType.Name = "ColumnBusTestType";
             glvColumnBusTestType.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;

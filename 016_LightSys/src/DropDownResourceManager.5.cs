@@ -326,11 +326,11 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO02, TeldaNix.Configuration.Common.TagOutputExpanderType.UO02.ToString(), "UO02" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO04, TeldaNix.Configuration.Common.TagOutputExpanderType.UO04.ToString(), "UO04" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO08, TeldaNix.Configuration.Common.TagOutputExpanderType.UO08.ToString(), "UO08" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.XO08, TeldaNix.Configuration.Common.TagOutputExpanderType.XO08.ToString(), "XO08" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U02, TeldaNix.Configuration.Common.TagOutputExpanderType.U02.ToString(), "UO02" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U04, TeldaNix.Configuration.Common.TagOutputExpanderType.U04.ToString(), "UO04" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U08, TeldaNix.Configuration.Common.TagOutputExpanderType.U08.ToString(), "UO08" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.X08, TeldaNix.Configuration.Common.TagOutputExpanderType.X08.ToString(), "XO08" ),
         };
     }
     /// <summary>
@@ -341,11 +341,11 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO02, TeldaNix.Configuration.Common.TagOutputExpanderType.UO02.ToString(), "UO02" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO04, TeldaNix.Configuration.Common.TagOutputExpanderType.UO04.ToString(), "UO04" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO08, TeldaNix.Configuration.Common.TagOutputExpanderType.UO08.ToString(), "UO08" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.XO08, TeldaNix.Configuration.Common.TagOutputExpanderType.XO08.ToString(), "XO08" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U02, TeldaNix.Configuration.Common.TagOutputExpanderType.U02.ToString(), "UO02" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U04, TeldaNix.Configuration.Common.TagOutputExpanderType.U04.ToString(), "UO04" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U08, TeldaNix.Configuration.Common.TagOutputExpanderType.U08.ToString(), "UO08" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.X08, TeldaNix.Configuration.Common.TagOutputExpanderType.X08.ToString(), "XO08" ),
           new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.STU, TeldaNix.Configuration.Common.TagOutputExpanderType.STU.ToString(), "STU" ),
         };
     }
@@ -357,11 +357,11 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO02, TeldaNix.Configuration.Common.TagOutputExpanderType.UO02.ToString(), "UO02" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO04, TeldaNix.Configuration.Common.TagOutputExpanderType.UO04.ToString(), "UO04" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.UO08, TeldaNix.Configuration.Common.TagOutputExpanderType.UO08.ToString(), "UO08" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.XO08, TeldaNix.Configuration.Common.TagOutputExpanderType.XO08.ToString(), "XO08" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U02, TeldaNix.Configuration.Common.TagOutputExpanderType.U02.ToString(), "UO02" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U04, TeldaNix.Configuration.Common.TagOutputExpanderType.U04.ToString(), "UO04" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.U08, TeldaNix.Configuration.Common.TagOutputExpanderType.U08.ToString(), "UO08" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.X08, TeldaNix.Configuration.Common.TagOutputExpanderType.X08.ToString(), "XO08" ),
           new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.STU, TeldaNix.Configuration.Common.TagOutputExpanderType.STU.ToString(), "STU" ),
           new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.TagOutputExpanderType.STU2, TeldaNix.Configuration.Common.TagOutputExpanderType.STU2.ToString(), "STU2" ),
         };

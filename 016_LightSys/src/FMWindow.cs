@@ -853,7 +853,7 @@ namespace LightSys
             if (source != null)
             {
                 int lead = GetLeadByGlacialListView((GLListView)source);
-                Bundle bundle = _assistant.GenerateBandle(this, lead, source, tagOperationDirection.Default);
+                Bundle bundle = _assistant.GenerateBandle(this, lead, source, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)source).ClearCellSelection();
             }
@@ -935,7 +935,7 @@ namespace LightSys
             if (source != null)
             {
                 // Update bundle
-                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Default);
+                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -1561,7 +1561,7 @@ namespace LightSys
             // the assistant.
             if (direction == tagOperationDirection.Print)
                 return null;
-            return _assistant.GetItems(TagItemFilter.Original, false);
+            return _assistant.GetItems(TagItemFilter.All, false);
         }
 
         /// <summary>
@@ -1571,7 +1571,7 @@ namespace LightSys
         /// <returns>registration instance.</returns>
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.Default);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -1667,7 +1667,7 @@ namespace LightSys
                     //
                     // Follow Me glacial list views
                     //
-                    if (dispatcher == tagPopulationDispatch.Restore || dispatcher == tagPopulationDispatch.Verify)
+                    if (dispatcher == tagPopulationDispatch.RestoreDefaults || dispatcher == tagPopulationDispatch.Unknown)
                         _assistant.Bank.Add(_assistant.Bank.GetItem(VariantNames.FollowMe.GetLabel(i + 1)));
                     else
                         _assistant.Bank.Add(bank.GetItem(VariantNames.FollowMe.GetLabel(i + 1)));
@@ -1753,7 +1753,7 @@ namespace LightSys
                     var columnEvent = new GLVColumn(_strAll)
                                           {
                                               CheckBoxes = true,
-                                              CheckBoxStyle = GLVCheckBoxTypes.NonClickableCheckBox,
+                                              CheckBoxStyle = GLVCheckBoxTypes.SimpleCheckBox,
                                               CheckBoxAlign = HorizontalAlignment.Center,
                                               Width = EventFnIndexColumnWidth
                                           };
@@ -1997,7 +1997,7 @@ namespace LightSys
         /// </summary>
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.IDLE; }
+            get { return tagWindowStatus.NotReady; }
         }
 
         /// <summary>
@@ -2040,7 +2040,7 @@ namespace LightSys
         /// </summary>
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         /// <summary>
@@ -2275,7 +2275,7 @@ namespace LightSys
         /// </summary>
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Default; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         /// <summary>
@@ -2990,7 +2990,7 @@ namespace LightSys
                     myControl.ReadOnly = ((GLListView)source).ReadOnly;
                     myControl.BackColor = args.Item.SubItems[args.Column].BackColor;
 
-                    myControl.NumberStyle = TagNumberStyle.OneBaseNumber;
+                    myControl.NumberStyle = TagNumberStyle.Integer;
                     myControl.SelectionChange += OnBoxSelectionSelectionChange;
                     myControl.GridSelectetChange +=
                         OnBoxSelectionGridSelectetChange;
@@ -3057,12 +3057,12 @@ namespace LightSys
 
                 switch (status)
                 {
-                    case TagSelectedStatus.None:
+                    case TagSelectedStatus.ItemToggle:
 
                         glListview.SingleCellMark(subItem);
                         break;
-                    case TagSelectedStatus.Padding:
-                    case TagSelectedStatus.Crop:
+                    case TagSelectedStatus.StartGrouping:
+                    case TagSelectedStatus.EndGrouping:
 
                         glListview.GroupCellMarked(subItem);
                         break;

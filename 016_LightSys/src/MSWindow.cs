@@ -178,7 +178,7 @@ namespace LightSys
 
             if (ctrl != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, ctrl, tagOperationDirection.Default);
+                Bundle bundle = _assistant.GenerateBandle(this, ctrl, tagOperationDirection.RestoreDefaults);
 
                 FireRequestTransferEvent(bundle);
 
@@ -252,7 +252,7 @@ namespace LightSys
 
             if (ctrl != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, ctrl, tagOperationDirection.Default);
+                Bundle bundle = _assistant.GenerateBandle(this, ctrl, tagOperationDirection.RestoreDefaults);
 
                 FireRequestTransferEvent(bundle);
             }
@@ -492,7 +492,7 @@ namespace LightSys
         {
             // The security-override direction carries nothing from this screen, so callers receive
             // null rather than an empty list.
-            if (direction == tagOperationDirection.SecurityOverride)
+            if (direction == tagOperationDirection.ScreenLocalItems)
             {
                 return null;
             }
@@ -501,7 +501,7 @@ namespace LightSys
 
             // For report codes only the format item is sent, carrying the format currently chosen
             // here rather than the bank value.
-            if (direction == tagOperationDirection.ReportCodes)
+            if (direction == tagOperationDirection.SendTransaction)
             {
                 VariantItem itemFormat = _assistant.GetItem(VariantNames.MS.CommunicationFormat);
 
@@ -513,7 +513,7 @@ namespace LightSys
             }
             else
             {
-                itemsList = _assistant.GetItems(TagItemFilter.Bank, false);
+                itemsList = _assistant.GetItems(TagItemFilter.All, false);
             }
 
 
@@ -780,12 +780,12 @@ namespace LightSys
                     {
                         // Zone labels and user names are added with filtering behaviour, as lookup
                         // data for the report-code window rather than values to send.
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Filtering);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Normal);
                     }
 
                     for (int i = 0; i < _device.Panel.Quantities.Users; i++)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Filtering);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Normal);
                     }
 
                     for (int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++)
@@ -815,10 +815,10 @@ namespace LightSys
                 // The CRC is queried from the panel only when online, when the screen has focus
                 // and when the user interface asked for the population. This avoids a prompt
                 // triggered by background loads.
-                if (_online && IsScreenInFocus && dispatcher == tagPopulationDispatch.UserInterface)
+                if (_online && IsScreenInFocus && dispatcher == tagPopulationDispatch.Unknown)
                 {
                     _ralnotixLoggingClass.ApplLog.Information("send RCCRC command");
-                    Bundle bundle = Bundle.Generate(this, BundleAttributeGetRcCrc, tagProtocol.Default, tagOperationDirection.Receive);
+                    Bundle bundle = Bundle.Generate(this, BundleAttributeGetRcCrc, tagProtocol.LightSys, tagOperationDirection.Receive);
                     bundle.Add(bank.GetItem(CommandsText.GetRcCrc));
                     FireRequestTransferEvent(bundle);
                 }
@@ -1019,7 +1019,7 @@ namespace LightSys
                                 if (items.Count > 0)
                                 {
                                     _ralnotixLoggingClass.ApplLog.Information("Receive MS screen - selected by user - beacaue RCCRC values are NOT equals");
-                                    Bundle bundleSend = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Controller);
+                                    Bundle bundleSend = Bundle.Generate(_device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
 
                                     FireRequestTransferEvent(bundleSend);
                                 }
@@ -1132,7 +1132,7 @@ namespace LightSys
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Raise; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<Object> arguments)
@@ -1153,7 +1153,7 @@ namespace LightSys
 
         public string Signature { get { return this.GetType().FullName; } }
 
-        public tagAutoReceive AutoReceive { get { return TeldaNix.Configuration.Common.tagAutoReceive.MS; } }
+        public tagAutoReceive AutoReceive { get { return TeldaNix.Configuration.Common.tagAutoReceive.OnlyOnce; } }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)
         {
@@ -1241,7 +1241,7 @@ namespace LightSys
             _online = online;
         }
 
-        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.Default; } }
+        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.DeviceDataWindow; } }
 
         private void SetHelperTextTootTip(Control control, VariantItem item)
         {
@@ -1624,7 +1624,7 @@ namespace LightSys
 
             // The defaults are sent to the user interface rather than to the controller. This only
             // resets the values on screen.
-            Bundle bundle = Bundle.Generate(_device, this, lstItem, tagOperationDirection.Default, tagBundleDestination.UserInterface);
+            Bundle bundle = Bundle.Generate(_device, this, lstItem, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
 
             FireRequestTransferEvent(bundle);
         }

@@ -96,14 +96,14 @@ namespace LightSys
         //IScreen:required return variant items communicated over REW-DLL
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result = tagOperationResult.None;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(Direction, ref result);
         }
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // ReceiveAllContinued returns null, so no items are offered for that direction. All
             // other directions return every assistant item.
-            if (Direction == tagOperationDirection.ReceiveAllContinued)
+            if (Direction == tagOperationDirection.Receive)
                 return null;
             return _assistant.GetItems(TagItemFilter.All, false);
         }
@@ -134,7 +134,7 @@ namespace LightSys
         }
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.All);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
         public void Populate(Bundle Bundle, Boolean need_save)
         {
@@ -211,7 +211,7 @@ namespace LightSys
         {
             get
             {
-                return tagWindowStatus.OK;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -243,7 +243,7 @@ namespace LightSys
                         {
                             switch ((tagRemoteUpgradeResault)Arguments[0])
                             {
-                                case tagRemoteUpgradeResault.Rejected:
+                                case tagRemoteUpgradeResault.GeneralError:
                                     resultMessage = Resources.REMOTE_UPGRADE_REJECTED;
                                     upgradeRejected = true;
                                     break;
@@ -251,7 +251,7 @@ namespace LightSys
                                     resultMessage = Resources.REMOTE_UPGRADE_WRONGPASSWORD;
                                     upgradeRejected = true;
                                     break;
-                                case tagRemoteUpgradeResault.Accepted: //Do nothing for upgrade accepted
+                                case tagRemoteUpgradeResault.Success: //Do nothing for upgrade accepted
                                     break;
                             }
 
@@ -267,7 +267,7 @@ namespace LightSys
 
                             // An accepted upgrade triggers a fresh Populate, so the panel version
                             // and cloud settings are re-read from the panel.
-                            if ((tagRemoteUpgradeResault)Arguments[0] == tagRemoteUpgradeResault.Accepted)
+                            if ((tagRemoteUpgradeResault)Arguments[0] == tagRemoteUpgradeResault.Success)
                             {
                                 //after upgrade request return Populate.
                                 this.FireRequestExecuteEvent(tagOperationType.Populate, null);
@@ -310,7 +310,7 @@ namespace LightSys
         {
             get
             {
-                return tagAutoReceive.None;
+                return tagAutoReceive.Disabled;
             }
         }
         //IScreen:screen connecetivity (gives control snapshot of the connection status and Verification status)
@@ -321,8 +321,8 @@ namespace LightSys
             _RalnotixLoggingClass.ApplLog.Debug(string.Format("Panel remote upgrade - CS-Panel connectivity is {0}",
                 clientItem.Connectivity.ToString()),
                 FunctionName(MethodInfo.GetCurrentMethod().Name));
-            if ((clientItem.Connectivity == tagConnectionType.AnonymousGSM) ||
-                (clientItem.Connectivity == tagConnectionType.CallCs))
+            if ((clientItem.Connectivity == tagConnectionType.GSM) ||
+                (clientItem.Connectivity == tagConnectionType.Modem))
             {
                 this._isGsmOrWaitForCallCsConnectivity = true;
             }
@@ -449,7 +449,7 @@ namespace LightSys
         {
             get
             {
-                return tagWindowIdentifier.None;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
 
@@ -497,7 +497,7 @@ namespace LightSys
                         "Panel remote upgrade - Start firmware upgrade panel on file system version {0} ",
                         this._deviceVer),
                         FunctionName(MethodInfo.GetCurrentMethod().Name));
-                    this.FireRequestExecuteEvent(tagOperationType.SetDownloadCommand, args);
+                    this.FireRequestExecuteEvent(tagOperationType.UpgradePanel, args);
                     //the return of the reset is unknwon because ip disconnect
                     //therfore we start new thread for this
                     Thread remoteUpgradeFirmwareFilesCommandThread = new Thread(this.SendFirmwareCommand);
@@ -514,7 +514,7 @@ namespace LightSys
                 }
                 else
                 {
-                    this.FireRequestExecuteEvent(tagOperationType.RemoteUpgrade, args);
+                    this.FireRequestExecuteEvent(tagOperationType.RemoteUpgradeRequest, args);
                 }
 
                 //Audit
@@ -530,7 +530,7 @@ namespace LightSys
                     
                     // The audit entry is written once the password dialog returns OK, on both
                     // paths. It does not wait for, or depend on, the panel accepting the upgrade.
-                    FireRequestAuditEvent(TagAuditAction.ActionMainPanelFirmwareUpgrade, new PlaneExtraText(s));
+                    FireRequestAuditEvent(TagAuditAction.PanelRemoteUpgrade, new PlaneExtraText(s));
                 }
             }
             else if (dlgRes == DialogResult.Cancel)
@@ -552,7 +552,7 @@ namespace LightSys
                 // act on the reset command. RequestExecute is then raised on this worker thread,
                 // not the UI thread.
                 GUI.WaitProcessInMs(30000);
-                this.FireRequestExecuteEvent(tagOperationType.RemoteUpgrade, (List<object>)args);
+                this.FireRequestExecuteEvent(tagOperationType.RemoteUpgradeRequest, (List<object>)args);
             }
             catch(Exception)
             {}

@@ -725,8 +725,8 @@ namespace LightSys
 
             for (var i = 0; i < _device.Panel.Quantities.Outputs; i++)
             {
-                locBank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Preserve);
-                locBank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(i + 1)), TagItemBehavior.Preserve);
+                locBank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
+                locBank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(i + 1)), TagItemBehavior.Stored);
             }
 
             for (var i = 0; i < DtmfCount; i++)
@@ -1236,7 +1236,7 @@ namespace LightSys
 
 		public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
 		{
-		    if (direction == tagOperationDirection.SwitchBanks)
+		    if (direction == tagOperationDirection.Bank)
 		    {
 		        List<VariantItem> list2   = new List<VariantItem>();
 
@@ -1247,7 +1247,7 @@ namespace LightSys
 		            // number>,<type>", where "128" stands for no expander.
 		            string tmpExpType = _bank.GetItem(VariantNames.OutputExpender.GetOutputExpanderType(row + 1)).Value.ToString().Trim();
 
-		            string strExpId   = tmpExpType == TagOutputExpanderType.OutputExpanderTypeNone.ToString() 
+		            string strExpId   = tmpExpType == TagOutputExpanderType.NONE.ToString() 
                         ? ZONE_EXPANDER_NOT_DEFINE 
                         : _bank.GetItem(VariantNames.Output.GetExpanderId(row + 1)).Value.ToString().Trim();
 
@@ -1290,7 +1290,7 @@ namespace LightSys
 		    }
             
 			// Build the item list for target.
-		    List<VariantItem> list = _assistant.GetItems(TagItemFilter.Outgoing, false);
+		    List<VariantItem> list = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 
 		    // Items read-only on the device are removed only when sending. The grid is excluded
 		    // from that filtering.
@@ -1313,7 +1313,7 @@ namespace LightSys
 
 		public TeldaNix.Configuration.Data.Registration Populate(BankStorage bank)
 		{
-			return Populate(bank, false, tagPopulationDispatch.OriginFromDefault);
+			return Populate(bank, false, tagPopulationDispatch.RestoreDefaults);
 		}
 
 		public TeldaNix.Configuration.Data.Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
@@ -1537,7 +1537,7 @@ namespace LightSys
 		{
 			get
 			{
-				return tagWindowStatus.Alive;
+				return tagWindowStatus.Operational;
 			}
 		}
 
@@ -1599,7 +1599,7 @@ namespace LightSys
 		{
 			get
 			{
-				return tagAutoReceive.Regular;
+				return tagAutoReceive.EveryPopulate;
 			}
 		}
 
@@ -1664,7 +1664,7 @@ namespace LightSys
 
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
                     {
-                        VariantItem variantItem = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Preserve);
+                        VariantItem variantItem = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored);
                         DropDownItem item = new DropDownItem((i+1), (string)variantItem.Value);
 
                         dropZoneListItems.Add(item);
@@ -1757,7 +1757,7 @@ namespace LightSys
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Screen; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion

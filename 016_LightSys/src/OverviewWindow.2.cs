@@ -55,7 +55,7 @@ namespace LightSys
 				switch (AccType)
 				{
 
-					case Common.tagAccessoryType.Zone:
+					case Common.tagAccessoryType.Detector:
 						SetZoneView((CDICommonLib.ICDI)control, item, index);
 						break;
 
@@ -67,7 +67,7 @@ namespace LightSys
 						SetKeyFOBView((CDICommonLib.ICDI)control, item, index);
 						break;
 
-					case Common.tagAccessoryType.KeyPad:
+					case Common.tagAccessoryType.Keypad:
 						SetKeyPadView((CDICommonLib.ICDI)control, item, index);
 						break;
 				}
@@ -209,11 +209,11 @@ namespace LightSys
 		public List<Data.Device.VariantItem> GetItems(Data.Device.tagOperationDirection Direction)
 		{
 			// Result is only a placeholder for the overloads, which never change it.
-			tagOperationResult result = tagOperationResult.ORNone;
+			tagOperationResult result = tagOperationResult.Success;
 
 			// Only this direction also returns capture items. Every other direction returns unit
 			// items only.
-			if (Direction == tagOperationDirection.BidirectionalyNormalAndCapture)
+			if (Direction == tagOperationDirection.Capture)
 			{
 				return GetItemsNormalAndCapture(Direction, ref result);
 			}
@@ -232,7 +232,7 @@ namespace LightSys
 		{
 			// Direction and Result are ignored, so every direction other than the capture one
 			// gives the same list.
-			return _assistant.GetItems(TagItemFilter.Unit, false);
+			return _assistant.GetItems(TagItemFilter.NormalOnly, false);
 		}
 
 		/// <summary>
@@ -243,7 +243,7 @@ namespace LightSys
 		/// <returns>A list of variant items retrieved from the assistant with the unit-or-capture filter.</returns>
 		private List<Data.Device.VariantItem> GetItemsNormalAndCapture(Data.Device.tagOperationDirection Direction, ref Data.Device.tagOperationResult Result)
 		{
-			return _assistant.GetItems(TagItemFilter.UnitOrCapture, false);
+			return _assistant.GetItems(TagItemFilter.NormalOrForCapture, false);
 		}
 
 		/// <summary>
@@ -293,13 +293,13 @@ namespace LightSys
 					// example, with 32 zones, n runs 0..31 and items 1..32 are read.
 					for (int n = 0; n < _device.Panel.Quantities.Zones; n++)
 					{
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetTermination(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetGroup(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSoundAtArm(n + 1)), TagItemBehavior.Query);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetTermination(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetGroup(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSoundAtArm(n + 1)), TagItemBehavior.Stored);
 
 						// These zone items are added without the Query behaviour, unlike the
 						// others in this loop.
@@ -307,18 +307,18 @@ namespace LightSys
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetExpanderID(n + 1)));
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDeviceIdOnExpander(n + 1)));
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorSource(n + 1)));
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(n + 1)), TagItemBehavior.Query);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(n + 1)), TagItemBehavior.Stored);
 
 						// The serial-code item picks the zone's ICDI control, and the same item is
 						// linked to it.
 						Control			control = GetCDIControl(Bank.GetItem(VariantNames.Zone.GetSerialCode(n + 1)),
-																(n + 1), Common.tagAccessoryType.Zone);
+																(n + 1), Common.tagAccessoryType.Detector);
 
-						DisplayDeviceStatus(show, Common.tagAccessoryType.Zone, n + 1);
+						DisplayDeviceStatus(show, Common.tagAccessoryType.Detector, n + 1);
 
 						if (control != null)
 						{
-							Linkage(control, Bank.GetItem(VariantNames.Zone.GetSerialCode(n + 1)), Common.tagAccessoryType.Zone, n + 1);
+							Linkage(control, Bank.GetItem(VariantNames.Zone.GetSerialCode(n + 1)), Common.tagAccessoryType.Detector, n + 1);
 						}
 
 						// Every zone item name is mapped to its 1-based zone number.
@@ -340,19 +340,19 @@ namespace LightSys
 
 
 					// The default detector serial item is added once, outside the per-zone loop.
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDefSnDetector), TagItemBehavior.Query);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDefSnDetector), TagItemBehavior.Stored);
 
 					for (int n = 0; n < _device.Panel.Quantities.Sirens; n++)
 					{
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSirenVersion(n + 1)), TagItemBehavior.Query);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSirenVersion(n + 1)), TagItemBehavior.Stored);
 
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetAudible(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwak(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwakStrobe(n + 1)), TagItemBehavior.Query);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetAudible(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwak(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwakStrobe(n + 1)), TagItemBehavior.Stored);
 
 						Control			control = GetCDIControl(Bank.GetItem(VariantNames.Sounders.GetSerialCode(n + 1)),
 																(n + 1), Common.tagAccessoryType.Siren);
@@ -376,17 +376,17 @@ namespace LightSys
 
 					}
 
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetDefSnSiren), TagItemBehavior.Query);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetDefSnSiren), TagItemBehavior.Stored);
 
 					GUI.WaitProcess();
 
 					for (int n = 0; n < _device.Panel.Quantities.KeyFOBs; n++)
 					{
 						// Keyfobs also use the Codes elements as Users
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(n + 1)), TagItemBehavior.Query);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(n + 1)), TagItemBehavior.Stored);
 
 						// For key fobs the control is looked up by the ID-and-serial item, but it
 						// is linked to the serial-code item.
@@ -410,19 +410,19 @@ namespace LightSys
 
 					for (int n = 0; n < _device.Panel.Quantities.KeyPads; n++)
 					{
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(n + 1)), TagItemBehavior.Query);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(n + 1)), TagItemBehavior.Query);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(n + 1)), TagItemBehavior.Stored);
 
 
 						Control			control = GetCDIControl(Bank.GetItem(VariantNames.Keypad.GetSerialCode(n + 1)),
-																(n + 1), Common.tagAccessoryType.KeyPad);
+																(n + 1), Common.tagAccessoryType.Keypad);
 
-						DisplayDeviceStatus(show, Common.tagAccessoryType.KeyPad, n + 1);
+						DisplayDeviceStatus(show, Common.tagAccessoryType.Keypad, n + 1);
 
 						if (control != null)
 						{
-							Linkage(control, Bank.GetItem(VariantNames.Keypad.GetSerialCode(n + 1)), Common.tagAccessoryType.KeyPad, n + 1);
+							Linkage(control, Bank.GetItem(VariantNames.Keypad.GetSerialCode(n + 1)), Common.tagAccessoryType.Keypad, n + 1);
 						}
 
 						KeypadsVariantNameParameters.Add(VariantNames.Keypad.GetSerialCode(n + 1), (n + 1));
@@ -435,7 +435,7 @@ namespace LightSys
 					GUI.WaitProcess();
 
 					// Motherboard version
-					Linkage(labelAgilityVersion, Bank.GetItem(VariantNames.Diagnostics.PanelVersion), Common.tagAccessoryType.Motherboard, 0);
+					Linkage(labelAgilityVersion, Bank.GetItem(VariantNames.Diagnostics.PanelVersion), Common.tagAccessoryType.Main, 0);
 
 					// service name and user label
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.System.ServiceName));
@@ -448,11 +448,11 @@ namespace LightSys
 
 					// The Tag and double-click handler are set after Linkage, so this Tag value is
 					// the one the label keeps.
-					labelAgilityVersion.Tag = converter.ToString(Common.tagAccessoryType.Motherboard);
+					labelAgilityVersion.Tag = converter.ToString(Common.tagAccessoryType.Main);
 					labelAgilityVersion.DoubleClick += OnCDIControlDoubleClick;
 
 
-					pictureBoxMainBoard.Tag = converter.ToString(Common.tagAccessoryType.Motherboard);
+					pictureBoxMainBoard.Tag = converter.ToString(Common.tagAccessoryType.Main);
 					pictureBoxMainBoard.DoubleClick += OnCDIControlDoubleClick;
 
 
@@ -687,7 +687,7 @@ namespace LightSys
 		/// <summary>
 		/// Gets the current status of the window.
 		/// </summary>
-		public tagWindowStatus Status => tagWindowStatus.ComplianceReceived;
+		public tagWindowStatus Status => tagWindowStatus.Operational;
 
 		/// <summary>
 		/// Executes a complied operation based on the specified parameters.
@@ -729,7 +729,7 @@ namespace LightSys
 		/// <summary>
 		/// Gets a value indicating whether it supports automatic reception of tagAutoReceive.
 		/// </summary>
-		public tagAutoReceive AutoReceive => tagAutoReceive.Full;
+		public tagAutoReceive AutoReceive => tagAutoReceive.EveryPopulate;
 
 		/// <summary>
 		/// Sets the communication manager and client item for the current instance.

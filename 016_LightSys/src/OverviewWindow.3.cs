@@ -47,7 +47,7 @@ namespace LightSys {
             return Value;
         }
         public tagWindowIdentifier Identifier {
-            get { return tagWindowIdentifier.OverviewDiagnosticWindow; }
+            get { return tagWindowIdentifier.FrameOwnerWindow; }
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace LightSys {
                         Assistant.SetTextTootTip(toolTipDetectors, Accessory, tempToolTip[1]);
                     }
                     break;
-                case tagAccessoryType.IntSiren:
+                case tagAccessoryType.Siren:
                     tempToolTip = SetSirenToolTip(Accessory, index);
                     if (tempToolTip.Count > 1)
                     {
@@ -118,7 +118,7 @@ namespace LightSys {
                         Assistant.SetTextTootTip(toolTipSiren, Accessory, tempToolTip[1]);
                     }
                     break;
-                case tagAccessoryType.KeyFOB:
+                case tagAccessoryType.KeyFob:
                     tempToolTip = SetKeyFOBToolTip(Accessory, index);
                     if (tempToolTip.Count > 1)
                     {
@@ -126,7 +126,7 @@ namespace LightSys {
                         Assistant.SetTextTootTip(toolTipKeyFob, Accessory, tempToolTip[1]);
                     }
                     break;
-                case tagAccessoryType.KeyPad:
+                case tagAccessoryType.Keypad:
                     tempToolTip = SetKeyPadToolTip(Accessory, index);
                     if (tempToolTip.Count > 1)
                     {
@@ -451,9 +451,9 @@ namespace LightSys {
         /// </summary>
         private string GetCDIID(int index, tagAccessoryType accessory_type) {
             string tag = new SerializeTypeConvert().ToString(accessory_type);
-            if (accessory_type == tagAccessoryType.Detector || accessory_type == tagAccessoryType.KeyFOB || accessory_type == tagAccessoryType.KeyPad 
-                || accessory_type == tagAccessoryType.IntSiren || accessory_type == tagAccessoryType.ExtSiren
-                || accessory_type == tagAccessoryType.Repeater) {
+            if (accessory_type == tagAccessoryType.Detector || accessory_type == tagAccessoryType.KeyFob || accessory_type == tagAccessoryType.Keypad 
+                || accessory_type == tagAccessoryType.Siren || accessory_type == tagAccessoryType.Siren
+                || accessory_type == tagAccessoryType.None) {
                     tag = string.Format("{0}:{1}", tag, index);
             }
             return tag;
@@ -547,16 +547,16 @@ namespace LightSys {
                 case tagAccessoryType.Detector:
                     TempAccessory = GetCDIControlDetectors(logic_item, index);
                     break;
-                case tagAccessoryType.IntSiren:
+                case tagAccessoryType.Siren:
                     TempAccessory = GetCDIControlSiren(logic_item, index);
                     break;
-                case tagAccessoryType.KeyFOB:
+                case tagAccessoryType.KeyFob:
                     TempAccessory = GetCDIControlKeyFOB(logic_item, index);
                     break;
-                case tagAccessoryType.KeyPad:
+                case tagAccessoryType.Keypad:
                     TempAccessory = GetCDIControlKeyPad(logic_item, index);
                     break;
-                case tagAccessoryType.XPanel:
+                case tagAccessoryType.Main:
                     TempAccessory = GetCDIControlIO(logic_item, index);
                     break;
                 default:
@@ -667,7 +667,7 @@ namespace LightSys {
         {
             string temp_sn = string.Empty;
             if (logic_item != null) temp_sn = (string)logic_item.Value;
-            ICDI control = GenerateControlBySerialNumber(temp_sn, index, tagAccessoryType.IntSiren);
+            ICDI control = GenerateControlBySerialNumber(temp_sn, index, tagAccessoryType.Siren);
 
             Control crnt_control = null;
             // An empty serial clears the siren slot and returns null.
@@ -703,7 +703,7 @@ namespace LightSys {
                     Blink = false
                 };
                 ((Control)control).Visible = true;
-                ((Control)control).Tag = GetCDIID(index, tagAccessoryType.IntSiren);
+                ((Control)control).Tag = GetCDIID(index, tagAccessoryType.Siren);
                 ((Control)control).DoubleClick += new EventHandler(OnCDIControlDoubleClick);              
             }
 
@@ -749,7 +749,7 @@ namespace LightSys {
         {
             string temp_sn = string.Empty;
             if (logic_item != null) temp_sn = (string)logic_item.Value;
-            ICDI control = GenerateControlBySerialNumber(temp_sn, index, tagAccessoryType.KeyFOB);
+            ICDI control = GenerateControlBySerialNumber(temp_sn, index, tagAccessoryType.KeyFob);
 
             Control crnt_control = null;
             // An empty serial clears the key fob slot and returns null.
@@ -785,7 +785,7 @@ namespace LightSys {
                     Blink = false
                 };
                 ((Control)control).Visible = true;
-                ((Control)control).Tag = GetCDIID(index, tagAccessoryType.KeyFOB);
+                ((Control)control).Tag = GetCDIID(index, tagAccessoryType.KeyFob);
                 ((Control)control).DoubleClick += new EventHandler(OnCDIControlDoubleClick);
             }
 

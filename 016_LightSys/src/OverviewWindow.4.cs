@@ -218,21 +218,21 @@ namespace LightSys
                 // Device kinds are matched by substring of the Tag text, not by equality. The
                 // KeyFOB and Keypad tests are separate ifs, not part of the Zone/Sounder else
                 // chain.
-                if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Zone)))
+                if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Detector)))
                 {
                     //Zone properties popup screen
                     string variantName=VariantNames.Zone.GetLabel(i);                 
                     FireRequestScreenPopupEvent(typeof(DetectorsWindow), variantName, false, true,
                         GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Sounder)))
+                else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Siren)))
                 {
                     //Sounder properties popup screen
                     string variantName = VariantNames.Sounders.GetLabel(i);
                     FireRequestScreenPopupEvent(typeof(SoundersWindow), variantName, false, true,
                         GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.KeyFOB)))
+                if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.KeyFob)))
                 {
                     //KeyFOB properties popup screen
                     string variantName = VariantNames.Codes.GetFullName(i);
@@ -259,7 +259,7 @@ namespace LightSys
                 FireRequestScreenPopupEvent(typeof(GSMWindow), string.Empty, false, true,
                     GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);                
             }
-            else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.PSTN)))
+            else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Modem)))
             {
                 FireRequestScreenPopupEvent(typeof(PSTNWindow), string.Empty, false, true,
                     GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
@@ -269,7 +269,7 @@ namespace LightSys
                 FireRequestScreenPopupEvent(typeof(IPWindow), string.Empty, false, true,
                     GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
             }
-            else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Describe)))
+            else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.None)))
             {
                 //Describe properties popup screen
                 FireRequestScreenPopupEvent(typeof(SystemParametersWindow), string.Empty, false, true,
@@ -318,7 +318,7 @@ namespace LightSys
 
             switch (deviceType)
             {
-                case tagAccessoryType.Zone:
+                case tagAccessoryType.Detector:
                     {
                         var detector_container = _containers_Detectors[devInd - 1];
                         if (detector_container != null && detector_container.Controls.Count > 0)
@@ -331,7 +331,7 @@ namespace LightSys
                         }
                     }
                     break;
-                case tagAccessoryType.KeyFOB:
+                case tagAccessoryType.KeyFob:
                     {
                         var keyfob_container = _containers_keyfobs[devInd - 1];
                         if (keyfob_container != null && keyfob_container.Controls.Count > 0)
@@ -359,7 +359,7 @@ namespace LightSys
                         }
                     }
                     break;
-                case tagAccessoryType.Sounder:
+                case tagAccessoryType.Siren:
                     {
                         var sounder_container = _containers_Sirens[devInd - 1];
                         if (sounder_container != null && sounder_container.Controls.Count > 0)
@@ -391,9 +391,9 @@ namespace LightSys
                     break;
                 case tagAccessoryType.GSM:
                     break;
-                case tagAccessoryType.PSTN:
+                case tagAccessoryType.Modem:
                     break;
-                case tagAccessoryType.Describe:
+                case tagAccessoryType.None:
                     break;
                 default:
                     break;
@@ -476,19 +476,19 @@ namespace LightSys
                     haveOperations = true;
                     UpdateAccessoryParametersAfterDragDrop(intIndex, destinationPanelControl, DetectorsVariantNameParameters);
                     // The destination panel Tag is the int slot number assigned in setEventPanels.
-                    draggingIconControl.Tag = GetCDIID(((int)destinationPanelControl.Tag), tagAccessoryType.Zone);
+                    draggingIconControl.Tag = GetCDIID(((int)destinationPanelControl.Tag), tagAccessoryType.Detector);
                 }
                 else if (this._containers_Sirens.Contains(destinationPanelControl) && this._containers_Sirens.Contains(this.SourcePanelControl))
                 {
                     haveOperations = true;
                     UpdateAccessoryParametersAfterDragDrop(intIndex, destinationPanelControl, SirensVariantNameParameters);
-                    draggingIconControl.Tag = GetCDIID(((int)destinationPanelControl.Tag), tagAccessoryType.Sounder);
+                    draggingIconControl.Tag = GetCDIID(((int)destinationPanelControl.Tag), tagAccessoryType.Siren);
                 }
                 else if (this._containers_keyfobs.Contains(destinationPanelControl) && this._containers_keyfobs.Contains(this.SourcePanelControl))
                 {
                     haveOperations = true;
                     UpdateAccessoryParametersAfterDragDrop(intIndex, destinationPanelControl, KeyfobsVariantNameParameters);
-                    draggingIconControl.Tag = GetCDIID(((int)destinationPanelControl.Tag), tagAccessoryType.KeyFOB);
+                    draggingIconControl.Tag = GetCDIID(((int)destinationPanelControl.Tag), tagAccessoryType.KeyFob);
                 }
                 else if (this._containersKeypads.Contains(destinationPanelControl) && this._containersKeypads.Contains(this.SourcePanelControl))
                 {
@@ -527,7 +527,7 @@ namespace LightSys
                 for (int i = 0; i < sourceDictionary.Count; ++i)
                 {
                     VariantItem sVar= _assistant.GetItem(sourceDictionary.ElementAt(i).Key);
-                    _assistant.Bank.SetValue(destinationDictionary.ElementAt(i).Key, TagItemBehavior.Input,sVar.Value);
+                    _assistant.Bank.SetValue(destinationDictionary.ElementAt(i).Key, TagItemBehavior.Normal,sVar.Value);
                 }
                 // The reset comes after the copy, because the copy reads the source values.
                 SetDefaultParametersToAccessory(sourceIndex, accParameters);
@@ -718,7 +718,7 @@ namespace LightSys
                 
                 if (this._containers_Detectors.Contains(senderControl))
                 {
-                    accessoryType = TagLighsysAccessoryType.ZoneAccessoryType;
+                    accessoryType = TagLighsysAccessoryType.WirelessDetector;
                     accFreeIndexs = new ArrayList(this._containers_Detectors.Count);
                     foreach (Control c in this._containers_Detectors)
                     {
@@ -729,7 +729,7 @@ namespace LightSys
                 }
                 else if (this._containers_Sirens.Contains(senderControl))
                 {
-                    accessoryType = TagLighsysAccessoryType.SounderAccessoryType;
+                    accessoryType = TagLighsysAccessoryType.Siren;
                     accFreeIndexs = new ArrayList(this._containers_Sirens.Count);
                     foreach (Control c in this._containers_Sirens)
                     {
@@ -739,7 +739,7 @@ namespace LightSys
                 }
                 else if (this._containers_keyfobs.Contains(senderControl))
                 {
-                    accessoryType = TagLighsysAccessoryType.KeyFOBAccessoryType;
+                    accessoryType = TagLighsysAccessoryType.Keyfob;
                     accFreeIndexs = new ArrayList(this._containers_keyfobs.Count);
                     foreach (Control c in this._containers_keyfobs)
                     {
@@ -749,7 +749,7 @@ namespace LightSys
                 }
                 else if (this._containersKeypads.Contains(senderControl))
                 {
-                    accessoryType = TagLighsysAccessoryType.KeypadAccessoryType;
+                    accessoryType = TagLighsysAccessoryType.Keypad;
                     accFreeIndexs = new ArrayList(this._containersKeypads.Count);
                     foreach (Control c in this._containersKeypads)
                     {
@@ -778,7 +778,7 @@ namespace LightSys
                 var screen = typeof(RFLernWindow).FullName;
 
                 _device.FireScreen(screen, true, true, accFreeIndexs, accessoryType, def_serial_number,
-                        tagAccOperationType.ADD_Accessory, indx);
+                        tagAccOperationType.RFLernAllocate, indx);
 
             }
             catch (Exception ex)

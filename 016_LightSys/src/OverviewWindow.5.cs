@@ -26,7 +26,7 @@ namespace LightSys
         {
           // Writes with IgnoreChecks, so the default goes into the bank without the usual checks.
           if (keyValuePair.Value == sourceIndex)
-            this._assistant.Bank.SetValue(keyValuePair.Key, TagItemBehavior.IgnoreChecks, this._assistant.GetDefaultVariantItem(keyValuePair.Key).Value);
+            this._assistant.Bank.SetValue(keyValuePair.Key, TagItemBehavior.Normal, this._assistant.GetDefaultVariantItem(keyValuePair.Key).Value);
         }
       }
       catch (Exception ex)

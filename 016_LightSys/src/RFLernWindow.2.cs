@@ -56,7 +56,7 @@ namespace LightSys
             if (direction == tagOperationDirection.Receive) return null;
             // Only items marked Editable are included, so read-only values shown on this screen
             // are never sent to the panel.
-            return _assistant.GetItems(TagItemFilter.Editable, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         #endregion
@@ -67,7 +67,7 @@ namespace LightSys
         /// </summary>
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.None);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
         #endregion
 
@@ -437,11 +437,11 @@ namespace LightSys
             labelScanDescription.Text = Resources.BusScanDescription;
             // Both wireless allocation combos offer the same two modes: RF learning first, then
             // allocation by serial number.
-            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.AllocationRF, DropDownText.AllocationWirelessByRF));
-            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.Allocation, DropDownText.AllocationWirelessBySerial));
+            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.WirelessAllocationByRf, DropDownText.AllocationWirelessByRF));
+            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.RFSerialNumberLearn, DropDownText.AllocationWirelessBySerial));
             comboBoxWirelessAllocateBy.SelectedIndex = 0;
-            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.AllocationRF, DropDownText.AllocationWirelessByRF));
-            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.Allocation, DropDownText.AllocationWirelessBySerial));
+            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.WirelessAllocationByRf, DropDownText.AllocationWirelessByRF));
+            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.RFSerialNumberLearn, DropDownText.AllocationWirelessBySerial));
             comboBoxIdentificationBy.SelectedIndex = 0;
             // Each scan option carries a description resource. The label is first set to the bus
             // scan text because bus scan is item 0.

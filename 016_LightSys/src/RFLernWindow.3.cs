@@ -247,16 +247,16 @@ namespace LightSys
                 var convertVersion = devicecCmdValue.ConvertLighsysVersionText2decimal(version);
                 if (convertVersion >= 3)
                 {
-                    if (_device.Panel.key != TagLigthsysType.TagLigthsys2.ToString())
+                    if (_device.Panel.key != TagLigthsysType.RP432_50.ToString())
                     {
-                        devTmp = _device.Panel.QuantitiesList[TagLigthsysType.TagLigthsys2.ToString()];
+                        devTmp = _device.Panel.QuantitiesList[TagLigthsysType.RP432_50.ToString()];
                     }
                 }
                 else
                 {
-                    if (_device.Panel.key != TagLigthsysType.TagLigthsys1.ToString())
+                    if (_device.Panel.key != TagLigthsysType.RP432_32.ToString())
                     {
-                        devTmp = _device.Panel.QuantitiesList[TagLigthsysType.TagLigthsys1.ToString()];
+                        devTmp = _device.Panel.QuantitiesList[TagLigthsysType.RP432_32.ToString()];
                     }
                 }
 
@@ -359,9 +359,9 @@ namespace LightSys
 
           // Only replies to outgoing operations are checked for panel errors. Every item is
           // logged, not just the failing ones, so the log shows the whole request.
-          if (bundle.Direction == tagOperationDirection.tagOperationOut)
+          if (bundle.Direction == tagOperationDirection.Send)
           {
-            if (bundle.Items.Any(s => s.Status == tagVariantStatus.tagVariantError))
+            if (bundle.Items.Any(s => s.Status == tagVariantStatus.Error))
             {
               foreach (VariantItem singleItem in bundle.Items)
               {
@@ -380,7 +380,7 @@ namespace LightSys
 
             // A single ignored item drops the whole bundle, so no partial update reaches the
             // screen.
-            if (bundle.Items.Any(s => s.Status == tagVariantStatus.tagVariantIgnore)) return;
+            if (bundle.Items.Any(s => s.Status == tagVariantStatus.Cancel)) return;
 
             // Set by the branches that change what is allocated on the panel; only then is the
             // allocation map requested again at the end.
@@ -397,7 +397,7 @@ namespace LightSys
                 // detection value below.
                 var busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, "2");
                 ebx.Add(busAccessoriesDiagnosticArgs);
-                FireRequestExecuteEvent(tagOperationType.BusScanAccessories, ebx);
+                FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, ebx);
                 // Receiver number comes from the receiver combo box. It must have a selected
                 // DropDownItem whose value converts to an int.
                 var deviceNumber = Convert.ToInt32((comboBoxWirelessReceiver.SelectedItem as DropDownItem).Value);
@@ -679,7 +679,7 @@ namespace LightSys
             _assistant.ResetSave();
         }
 
-        public tagWindowStatus Status => tagWindowStatus.tagWindowPreview;
+        public tagWindowStatus Status => tagWindowStatus.StandAlone;
 
         /// <summary>
         /// Allocation and de-allocation replies share the automatic learn handler.
@@ -688,22 +688,22 @@ namespace LightSys
         {
             switch (operation)
             {
-                case tagOperationType.RfLearnRunning:
+                case tagOperationType.RFAutomaticLearn:
                     RfAutomaticLearnHandler(arguments);
                     break;
-                case tagOperationType.AccessoryRFProgMode:
+                case tagOperationType.RFIdentification:
                     RfIdentificationHandler(status, arguments);
                     break;
-                case tagOperationType.AccessoryAllocation:
+                case tagOperationType.WirelessAllocationByRf:
                     RfAutomaticLearnHandler(arguments);
                     break;
-                case tagOperationType.AccessoryDeAllocation:
+                case tagOperationType.RFSerialNumberLearn:
                     RfAutomaticLearnHandler(arguments);
                     break;
-                case tagOperationType.BusScanAccessories:
+                case tagOperationType.BusScanDiagnostic:
                     BusScanHandler(status, arguments);
                     break;
-                case tagOperationType.RfLearnStart:
+                case tagOperationType.Cancel:
                     // RfLearnStart needs at least one argument. Only "RF_Cancel" ends the
                     // operation; other values are ignored.
                     if (arguments[0].ToString() == "RF_Cancel")
@@ -729,7 +729,7 @@ namespace LightSys
 
         public string Signature => GetType().FullName;
 
-        public tagAutoReceive AutoReceive => tagAutoReceive.tagAutoReceiveOff;
+        public tagAutoReceive AutoReceive => tagAutoReceive.Disabled;
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)
         {
@@ -791,7 +791,7 @@ namespace LightSys
         {
         }
 
-        public tagWindowIdentifier Identifier => tagWindowIdentifier.tagWindowIdentifierRf_Lern;
+        public tagWindowIdentifier Identifier => tagWindowIdentifier.DeviceDataWindow;
 
         #endregion IScreen members
 

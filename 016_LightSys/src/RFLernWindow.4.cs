@@ -308,7 +308,7 @@ namespace LightSys
             };
             listBusExpander.AddRange(
                 _allocationIndexList[CommandsText.BusExpanderAllocation].GetList(
-                    AllocationListOption.AvailableIndexListWithAllAllocated));
+                    AllocationListOption.All));
             comboBoxChannelId.Items.Clear();
             foreach (var row in listBusExpander)
             {
@@ -353,13 +353,13 @@ namespace LightSys
                 // A type with value zero lists every index, including allocated ones. Any other
                 // type lists only the free indexes.
                 AllocationListOption allocationListOption = Convert.ToInt64(ddIndex.Value) == 0
-                    ? AllocationListOption.AvailableIndexListWithAllAllocated
-                    : AllocationListOption.OnlyAvailableIndex;
+                    ? AllocationListOption.All
+                    : AllocationListOption.Free;
 
                 List<DropDownItem> availableComboBoxIndexsItems =
                     _allocationIndexList[commandKeyText].GetList(allocationListOption);
 
-                if (allocationListOption == AllocationListOption.AvailableIndexListWithAllAllocated)
+                if (allocationListOption == AllocationListOption.All)
                 {
                     if (commandKeyText == CommandsText.SirenAllocation)
                     {
@@ -429,7 +429,7 @@ namespace LightSys
                 // For the two STU output-expander types only the first free index may be offered,
                 // so the list is cut down to that single item. If no index is free, it is left
                 // empty.
-                if (commandKeyText == CommandsText.OutputExpanderAllocation && allocationListOption == AllocationListOption.OnlyAvailableIndex)
+                if (commandKeyText == CommandsText.OutputExpanderAllocation && allocationListOption == AllocationListOption.Free)
                 {
                     if (ddIndex.Text == OUTPUT_EXPANDER_STU || ddIndex.Text == OUTPUT_EXPANDER_STU2)
                     {
@@ -475,7 +475,7 @@ namespace LightSys
                 var accessoryType = (DropDownItem)comboBoxManualAccessory.SelectedItem;
                 var allocatedAccessoryType = (DropDownItem)comboBoxManualType.SelectedItem;
                 var index = (DropDownItem)comboBoxManualIndexed.SelectedItem;
-                var bundle = Bundle.Generate(this, 1, tagProtocol.Serial, tagOperationDirection.Send);
+                var bundle = Bundle.Generate(this, 1, tagProtocol.LightSys, tagOperationDirection.Send);
                 var accType = Convert.ToString(accessoryType.Value);
                 var isSerialNumberNone = string.IsNullOrEmpty(allocatedAccessoryType.GetFirstParameter());
                 // A type whose first parameter is empty counts as "none". NoneString is then sent
@@ -840,7 +840,7 @@ namespace LightSys
             {
                 // On cancel, the pending direct request is cancelled, the user is warned, and the
                 // installation is exited.
-                FireRequestExecuteEvent(tagOperationType.CancelWaitDirectRequest, null);
+                FireRequestExecuteEvent(tagOperationType.Cancel, null);
                 ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ExitFromInstallation(tagOperationType.LearnInDeviceOnly);

@@ -31,7 +31,7 @@ namespace LightSys
         /// </summary>
         private void buttonSendAllocate_Click(object sender, EventArgs e)
         {
-            Bundle allocBundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.Bundle, tagOperationDirection.SetAndGet);
+            Bundle allocBundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.LightSys, tagOperationDirection.SendTransaction);
             List<AllocDevice> allocDev = new List<AllocDevice>();
             List<AllocDevice> deleteDev = new List<AllocDevice>();
 
@@ -174,7 +174,7 @@ namespace LightSys
             // The bundle was generated as SetAndGet but is sent as Set only. The panel's per-item
             // results come back through ReciveBundleRfAllocationFromScanDevice and are matched to
             // rows by GroupSignature.
-            allocBundle.Direction = tagOperationDirection.Set;
+            allocBundle.Direction = tagOperationDirection.Send;
             // Sorting is turned off so the panel receives the items in the precedence order built
             // above.
             allocBundle.Sorting = false;
@@ -191,11 +191,11 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, 6, tagProtocol.Collection, tagOperationDirection.GetAndDropTransientControl);
+                Bundle bundle = Bundle.Generate(this, 6, tagProtocol.LightSys, tagOperationDirection.Receive);
                 // The expander ID is read only for segments that are already allocated.
                 // PopulateScanDeviceList relies on these ZLNKEID values to map extended-bus
                 // detectors to their segment.
-                List<DropDownItem> items = _allocationIndexList[CommandsText.BusDetectorsAllocation].GetList(AllocationListOption.Allocated);
+                List<DropDownItem> items = _allocationIndexList[CommandsText.BusDetectorsAllocation].GetList(AllocationListOption.NotFree);
                 //for segments
                 foreach (DropDownItem item in items)
                 {
@@ -299,11 +299,11 @@ namespace LightSys
 
             switch (status)
             {
-                case tagPanelStatus.Success:
+                case tagPanelStatus.Done:
                 success = true;
                 break;
 
-                case tagPanelStatus.DataError:
+                case tagPanelStatus.Error:
                 break;
             }
 
@@ -331,7 +331,7 @@ namespace LightSys
             IList<object> arguments = new List<object>();
             var args = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, mode.ToString());
             arguments.Add(args);
-            FireRequestExecuteEvent(tagOperationType.BusScanTest, arguments);
+            FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);
         }
 
         private void ExitFromInstallation(tagOperationType operation)
@@ -706,7 +706,7 @@ namespace LightSys
         private void PopulateReceiverComboBox()
         {
             comboBoxWirelessReceiver.Items.Clear();
-            List<DropDownItem> receiverIndex = _allocationIndexList[CommandsText.WirelessModuleAllocation].GetList(AllocationListOption.Allocated);
+            List<DropDownItem> receiverIndex = _allocationIndexList[CommandsText.WirelessModuleAllocation].GetList(AllocationListOption.NotFree);
             radioButtonDeleteAllDevice1.Enabled = false;
             radioButtonDeleteAllDevice2.Enabled = false;
             radioButtonDeleteAllDevice1And2.Enabled = false;

@@ -41,7 +41,7 @@ namespace LightSys
 
 			// Serial-code allocation needs the text box to hold digits only; an empty or non-digit
 			// entry gets the mismatch message and sends nothing.
-			if ((tagOperationType)allocItem.Value == tagOperationType.AllocateRFBySerialCode)
+			if ((tagOperationType)allocItem.Value == tagOperationType.RFSerialNumberLearn)
 			{
 				Regex regex = new Regex(@"^[\d]+$");
 				if (regex.IsMatch(textBoxAllocateSerialCode.Text))
@@ -91,9 +91,9 @@ namespace LightSys
 					List<object> list = new List<object> { op };
 					// The request is fired before the progress dialog opens, so the dialog waits
 					// on an operation that is already queued.
-					FireRequestExecuteEvent(tagOperationType.AllocateRFBySerialCode, list);
+					FireRequestExecuteEvent(tagOperationType.RFSerialNumberLearn, list);
 
-					RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.AllocateRFBySerialCode);
+					RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
 					DialogResult result = window.ShowDialog();
 					// The dialog is disposed here because ShowDialog does not dispose a form shown
 					// modally.
@@ -103,7 +103,7 @@ namespace LightSys
 					// operation.
 					if (result == DialogResult.Cancel)
 					{
-						FireRequestExecuteEvent(tagOperationType.ReceiveAllClear);
+						FireRequestExecuteEvent(tagOperationType.Cancel);
 						ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 				}
@@ -125,9 +125,9 @@ namespace LightSys
 					AlocCmd = aTypeItem.ParametersList[comboBoxWirelessAllocateBy.SelectedIndex]
 				};
 				List<object> list = new List<object> { op };
-				FireRequestExecuteEvent(tagOperationType.AllocateRFAutoLearn, list);
+				FireRequestExecuteEvent(tagOperationType.RFAutomaticLearn, list);
 
-				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.AllocateRFAutoLearn);
+				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
 				DialogResult result = window.ShowDialog();
 				window.Dispose();
 
@@ -145,7 +145,7 @@ namespace LightSys
 				}
 				else
 				{
-					FireRequestExecuteEvent(tagOperationType.ReceiveAllClear);
+					FireRequestExecuteEvent(tagOperationType.Cancel);
 					ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
@@ -182,15 +182,15 @@ namespace LightSys
 
 					List<object> list = new List<object> { op };
 
-					FireRequestExecuteEvent(tagOperationType.DeleteRFByIndex, list);
+					FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, list);
 
-					RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.DeleteRFByIndex);
+					RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);
 					DialogResult result = window.ShowDialog();
 					window.Dispose();
 
 					if (result == DialogResult.Cancel)
 					{
-						FireRequestExecuteEvent(tagOperationType.ReceiveAllClear);
+						FireRequestExecuteEvent(tagOperationType.Cancel);
 						ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 				}
@@ -250,7 +250,7 @@ namespace LightSys
 				// Allocate lists the free slots and any other operation lists the occupied ones,
 				// so delete only offers slots that hold a device.
 				var listOptions = ((TagScanAction)((DropDownItem)comboBoxAllocationOperation.SelectedItem).Value)
-					== TagScanAction.Allocate ? AllocationListOption.UnallocatedIndexes : AllocationListOption.AllocatedIndexes;
+					== TagScanAction.Allocate ? AllocationListOption.Free : AllocationListOption.NotFree;
 
 				string paramterToSend = Convert.ToString(((DropDownItem)comboBoxWirelessAccessoryType.SelectedItem).Value);
 
@@ -311,15 +311,15 @@ namespace LightSys
 				// The postback marks the next auto-learn result for the identification panel and
 				// not for allocation.
 				_postBack = TagAutoLernPostBack.Identification;
-				FireRequestExecuteEvent(tagOperationType.ReceiveRFByAutoLern);
+				FireRequestExecuteEvent(tagOperationType.RFAutomaticLearn);
 
-				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.ReceiveRFByAutoLern);
+				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
 				DialogResult result = window.ShowDialog();
 				window.Dispose();
 
 				if (result == DialogResult.Cancel)
 				{
-					FireRequestExecuteEvent(tagOperationType.ReceiveAllClear);
+					FireRequestExecuteEvent(tagOperationType.Cancel);
 					ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
@@ -360,7 +360,7 @@ namespace LightSys
 				return;
 			}
 
-			Bundle vc = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.Atp200, tagOperationDirection.Write);
+			Bundle vc = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.LightSys, tagOperationDirection.Send);
 
 			// Both receivers get two separate delete-all commands, one suffixed 1 and one suffixed
 			// 2.
@@ -403,7 +403,7 @@ namespace LightSys
 		private void comboBoxIdentificationBy_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			tagOperationType useBy = (tagOperationType)((DropDownItem)comboBoxIdentificationBy.SelectedItem).Value;
-			textBoxIdentificationSerialCode.Enabled = (useBy == tagOperationType.AllocateRFBySerialCode);
+			textBoxIdentificationSerialCode.Enabled = (useBy == tagOperationType.RFSerialNumberLearn);
 			textBoxIdentificationSerialCode.Focus();
 		}
 

@@ -245,7 +245,7 @@ namespace LightSys
                 int lead = GetLeadByGlacialListView((GLListView)tmpControl);
                 // The grid control itself is passed so the assistant can work out which cells the
                 // request covers.
-                Bundle b = _assistant.GenerateBandle(_parentUi, lead, tmpControl, tagOperationDirection.RestoreDefault);
+                Bundle b = _assistant.GenerateBandle(_parentUi, lead, tmpControl, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(b);
                 ((GLListView)tmpControl).ClearCellSelection();
             }
@@ -260,7 +260,7 @@ namespace LightSys
             if (tmpControl != null)
             {
                 int lead = GetLeadByGlacialListView((GLListView) tmpControl);
-                Bundle b = _assistant.GenerateBandle(_parentUi, lead, tmpControl, tagOperationDirection.ReceiveFromPanel);
+                Bundle b = _assistant.GenerateBandle(_parentUi, lead, tmpControl, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(b);
                 ((GLListView)tmpControl).ClearCellSelection();
             }
@@ -305,7 +305,7 @@ namespace LightSys
                 // can be started from the menu without focus ever leaving the grid.
                 if (_assistant.ValidateChildren(lead, (GLListView) tmpControl))
                 {
-                    Bundle b = _assistant.GenerateBandle(_parentUi, lead, tmpControl, tagOperationDirection.SendToPanel);
+                    Bundle b = _assistant.GenerateBandle(_parentUi, lead, tmpControl, tagOperationDirection.Send);
                     ((ITransferEventFireProvider) _parentUi).FireRequestTransferEvent(b);
                     ((GLListView) tmpControl).ClearCellSelection();
                     
@@ -800,8 +800,8 @@ namespace LightSys
             {
                 // Column 0 is the plain row caption. The other columns edit through a combo box
                 // that appears on focus or mouse-over.
-                GEmbeddedControlTypes controlType = colIndx == 0 ? 0 : GEmbeddedControlTypes.ComboBoxEditor;
-                GEmbeddedDisplayConditions displayConditions = colIndx == 0 ? 0 : GEmbeddedDisplayConditions.OnFocusOrMouseOver;
+                GEmbeddedControlTypes controlType = colIndx == 0 ? 0 : GEmbeddedControlTypes.ComboBox;
+                GEmbeddedDisplayConditions displayConditions = colIndx == 0 ? 0 : GEmbeddedDisplayConditions.WhenSelected;
                 const int width = 200;
                 GLVColumn column = new GLVColumn {Text = columnName, EmbeddedControlType = controlType, EmbeddedDisplayConditions = displayConditions};
                 column.Width = width;

@@ -135,7 +135,7 @@ namespace LightSys
                     GLVSubItem subItemNumber = new GLVSubItem(fixedTypeConvert.ToString(i + 1));
                     // The label is bound read-only from the access-code entry, so the user's name
                     // is shown here but can only be edited where the codes are configured.
-                    GLVSubItem subItemLabel = Linkage(LeadArmDisarmUsers, i, UsersColumnIndexLabel, bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Read));
+                    GLVSubItem subItemLabel = Linkage(LeadArmDisarmUsers, i, UsersColumnIndexLabel, bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Normal));
                     GLVSubItem subItemEventCode = Linkage(LeadArmDisarmUsers, i, UsersColumnIndexEventCode, bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
                     GLVSubItem subItemRestoreCode = Linkage(LeadArmDisarmUsers, i, UsersColumnIndexRestoreCode, bank.GetItem(VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
                     // Cells are added in the same order as the UsersColumnIndex constants (number,

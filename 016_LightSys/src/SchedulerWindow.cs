@@ -185,8 +185,8 @@ namespace LightSys
             // The user-limit list and both selectors read and write their values as hex, so the
             // bank holds hex strings for these masks.
             checkedListBoxUserLimit.NumberStyle = NumberStyles.HexNumber;
-            boxSelectionPartitions.NumberStyle = TagNumberStyle.Hex;
-            boxSelectionGroups.NumberStyle = TagNumberStyle.Hex;
+            boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber;
+            boxSelectionGroups.NumberStyle = TagNumberStyle.HexNumber;
         }
 
         private void InitializeContextMenus()
@@ -1476,11 +1476,11 @@ namespace LightSys
         {
             // Control operations carry no screen items and return null. Every other direction
             // returns only the items the assistant marks as modified.
-            if (direction == tagOperationDirection.Control)
+            if (direction == tagOperationDirection.Print)
             {
                 return (null);
             }
-            return(_assistant.GetItems(TagItemFilter.Modified, false));
+            return(_assistant.GetItems(TagItemFilter.NormalOnly, false));
         }
 
         private List<DropDownItem> GetUoItemList(BankStorage bank)
@@ -1528,7 +1528,7 @@ namespace LightSys
         /// <returns>Gets the Screen registration validation items</returns>
         public Registration Populate(BankStorage bank)
         {
-            return (Populate(bank, false, tagPopulationDispatch.Normal));
+            return (Populate(bank, false, tagPopulationDispatch.Unknown));
         }
 
         /// <summary>
@@ -1692,8 +1692,8 @@ namespace LightSys
                 {
 
                     // Suspect Vacation name values
-                    if ((dispatcher == tagPopulationDispatch.ApplicationCaptureFile) ||
-                        (dispatcher == tagPopulationDispatch.FileReplace))
+                    if ((dispatcher == tagPopulationDispatch.Load) ||
+                        (dispatcher == tagPopulationDispatch.Load))
                         {
                             _assistant.Bank.Add(_assistant.Bank.GetItem(LightSys.VariantNames.Scheduler.GetVecationName(vacationIndex + 1)));
                         }
@@ -1721,13 +1721,13 @@ namespace LightSys
                     // replace older copies. The UO drop-down list and the partition labels depend
                     // on them.
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Partition.GetLabel(
-                        partitionIndex + 1)), TagItemBehavior.AddAlways);
+                        partitionIndex + 1)), TagItemBehavior.Normal);
                 }
                 // UoOutputs
                 for (int outputIndex = 0; outputIndex < this._device.Panel.Quantities.Outputs; outputIndex++)
                 {
                     _assistant.Bank.Add(bank.GetItem(LightSys.VariantNames.Output.GetOutputLabel(
-                        outputIndex + 1)), TagItemBehavior.AddAlways);
+                        outputIndex + 1)), TagItemBehavior.Normal);
                 }
 
                 // Set focus to scheduler 1
@@ -1902,7 +1902,7 @@ namespace LightSys
         {
             get
             {
-                return (tagWindowStatus.Active);
+                return (tagWindowStatus.Operational);
             }
         }
 
@@ -1960,7 +1960,7 @@ namespace LightSys
         /// </summary>
         public tagAutoReceive AutoReceive
         {
-            get { return (tagAutoReceive.Forbidden); }
+            get { return (tagAutoReceive.Disabled); }
         }
 
         /// <summary>
@@ -2198,7 +2198,7 @@ namespace LightSys
         /// </summary>
         public tagWindowIdentifier Identifier
         {
-            get { return (tagWindowIdentifier.None); }
+            get { return (tagWindowIdentifier.DeviceDataWindow); }
         }
 
         /// <summary>
@@ -2725,11 +2725,11 @@ namespace LightSys
             this.boxSelectionGroups.GridMode = false;
             this.boxSelectionGroups.Minimum = 0;
             this.boxSelectionGroups.Name = "boxSelectionGroups";
-            this.boxSelectionGroups.NumberStyle = TagNumberStyle.Decimal;
+            this.boxSelectionGroups.NumberStyle = TagNumberStyle.Integer;
             this.boxSelectionGroups.ReadOnly = false;
             this.boxSelectionGroups.Selection = 1L;
             this.boxSelectionGroups.SelectionType = TagSelectionType.Multiple;
-            this.boxSelectionGroups.TextOnSelectinBox = TagTextOnSelectinBox.Letter;
+            this.boxSelectionGroups.TextOnSelectinBox = TagTextOnSelectinBox.Character;
             this.boxSelectionGroups.ViewBoxSelectionRowCount = 1;
             // 
             // label4
@@ -2757,11 +2757,11 @@ namespace LightSys
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TagNumberStyle.Decimal;
+            this.boxSelectionPartitions.NumberStyle = TagNumberStyle.Integer;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = 1L;
             this.boxSelectionPartitions.SelectionType = TagSelectionType.Multiple;
-            this.boxSelectionPartitions.TextOnSelectinBox = TagTextOnSelectinBox.Number;
+            this.boxSelectionPartitions.TextOnSelectinBox = TagTextOnSelectinBox.Numeric;
             this.boxSelectionPartitions.ViewBoxSelectionRowCount = 1;
             // 
             // label2

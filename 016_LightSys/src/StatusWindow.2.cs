@@ -467,7 +467,7 @@ namespace LightSys
                         if (gtl_subitems.Count > 0)
                         {
 
-                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.GET_VARIANT);
+                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.Normal);
 
                             GlacialComponents.Controls.GlacialTreeList.GTLTreeNode node_om_output = GenerateTroubleNode(string.Format("{0}. {1}", i + 1, (string)item.Value), gtl_subitems);
                             gtl_nodes.Add(node_om_output);
@@ -575,7 +575,7 @@ namespace LightSys
                         if (gtl_subitems.Count > 0)
                         {
 
-                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1), TagItemBehavior.GET_VARIANT);
+                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1), TagItemBehavior.Normal);
 
                             GlacialComponents.Controls.GlacialTreeList.GTLTreeNode node_siren = GenerateTroubleNode(string.Format("{0}. {1}", i + 1, (string)item.Value), gtl_subitems);
                             gtl_nodes.Add(node_siren);
@@ -619,7 +619,7 @@ namespace LightSys
                         if (gtl_subitems.Count > 0)
                         {
 
-                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1), TagItemBehavior.GET_VARIANT);
+                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1), TagItemBehavior.Normal);
 
                             GlacialComponents.Controls.GlacialTreeList.GTLTreeNode node_keypad = GenerateTroubleNode(string.Format("{0}. {1}", i + 1, (string)item.Value), gtl_subitems);
                             gtl_nodes.Add(node_keypad);
@@ -649,7 +649,7 @@ namespace LightSys
 
                             // Key fob nodes take their label from the code entry with the same
                             // number.
-                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.GET_VARIANT);
+                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Normal);
 
                             GlacialComponents.Controls.GlacialTreeList.GTLTreeNode node_keyfob = GenerateTroubleNode(string.Format("{0}. {1}", i + 1,
                                 (string)item.Value), gtl_subitems); 
@@ -695,7 +695,7 @@ namespace LightSys
                         if (gtl_subitems.Count > 0)
                         {
 
-                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.GET_VARIANT);
+                            VariantItem item = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Normal);
 
                             GlacialComponents.Controls.GlacialTreeList.GTLTreeNode node_zone = GenerateTroubleNode(string.Format("{0}. {1}", i + 1,
                                 (string)item.Value), gtl_subitems); 

@@ -553,15 +553,15 @@ namespace LightSys
         {
             // Nothing is supplied in the IN2OUT direction. OUT2IN takes tagged items only; any
             // other direction takes all items.
-            if (Direction == tagOperationDirection.IOD_IN2OUT) return null;
+            if (Direction == tagOperationDirection.Print) return null;
             List<VariantItem> list = null;
-            if (Direction == tagOperationDirection.IOD_OUT2IN)
+            if (Direction == tagOperationDirection.Capture)
             {
-                list = _assistant.GetItems(TagItemFilter.tagTIF_TAGITEM, false);
+                list = _assistant.GetItems(TagItemFilter.NormalOnly, false);
             }
             else
             {
-                list = _assistant.GetItems(TagItemFilter.tagTIF_ALL, false);
+                list = _assistant.GetItems(TagItemFilter.All, false);
             }
             return list;
         }

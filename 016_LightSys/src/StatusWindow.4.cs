@@ -50,7 +50,7 @@ namespace LightSys
                 }
                 // The label is registered whether or not the zone is allocated, so the row is
                 // named either way.
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //key fob
@@ -71,7 +71,7 @@ namespace LightSys
                 }
                 // Key fob rows take their label from the code's full name entry, not from a KeyFOB
                 // label, at the same one-based index.
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
             }
 
             actres = new AllocationAccessory();
@@ -88,7 +88,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             actres = new AllocationAccessory();
@@ -107,7 +107,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //GSM
@@ -183,7 +183,7 @@ namespace LightSys
                 }
             }
             // The voice module label is registered whatever the module type is.
-            _assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TagItemBehavior.Address);
+            _assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TagItemBehavior.Stored);
 
 
 
@@ -203,7 +203,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //Zone Expander
@@ -221,7 +221,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.ZoneExpander.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.ZoneExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //bus
@@ -239,7 +239,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.BusExpander.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.BusExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //txpgm expander
@@ -257,7 +257,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.OutputExpender.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.OutputExpender.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //PowerSupply
@@ -275,7 +275,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.PowerSupply.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.PowerSupply.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //receiver
@@ -295,7 +295,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //reader
@@ -315,7 +315,7 @@ namespace LightSys
                 {
                     ts.Value = "----------";
                 }
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.ProximityReader.GetLabel(i + 1)), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.ProximityReader.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             // Called last, after every status item has been registered or dashed.
@@ -340,7 +340,7 @@ namespace LightSys
 
                 for (int ipart = 0; ipart < _device.Panel.Quantities.Partitions; ipart++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Address));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Stored));
                     // We cannot do anything better because Template collection and indexes are absolutely independent from real bank structure
                     // Template must be generated on the start of the session depending on _device.Panel.Quantities settings
                     GLVItem subLVI = new GLVItem();
@@ -349,7 +349,7 @@ namespace LightSys
                     // Linkage(1, ...) addresses the partitions list, with the row index next and
                     // then the column: 1 for the label and 2 for the status. This matches the
                     // order the subitems are added below.
-                    GLVSubItem subLVI2 = (GLVSubItem)Linkage(1, ipart, 1, Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Address));
+                    GLVSubItem subLVI2 = (GLVSubItem)Linkage(1, ipart, 1, Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Stored));
                     GLVSubItem subLVI3 = (GLVSubItem)Linkage(1, ipart, 2, Bank.GetItem(VariantNames.Status.GetPartition(ipart + 1)));
                     subLVI.SubItems.Add(subLVI1);
                     subLVI.SubItems.Add(subLVI2);
@@ -360,9 +360,9 @@ namespace LightSys
 
                 for (int izone = 0; izone < _device.Panel.Quantities.Zones; izone++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(izone + 1)), TagItemBehavior.Address);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(izone + 1)), TagItemBehavior.Address);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(izone + 1)), TagItemBehavior.Address);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(izone + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(izone + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(izone + 1)), TagItemBehavior.Stored);
                 }
                 AllocationAccessory actres3 = new AllocationAccessory();
                 VariantItem temp3 = Bank.GetItem(VariantNames.Zone.Allocated);
@@ -432,16 +432,16 @@ namespace LightSys
                 // The box tamper status is added with default behaviour, unlike the address-tagged
                 // entries that follow.
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper)); //Box Tamper Label and Value as string replacement
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Address); //Panel version value added
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Address);//service mode added
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored); //Panel version value added
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);//service mode added
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
 
 
                 // Attach the keypads
                 for (int iKeypads = 0; iKeypads < _device.Panel.Quantities.KeyPads; iKeypads++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(iKeypads + 1)), TagItemBehavior.Address);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(iKeypads + 1)), TagItemBehavior.Address);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(iKeypads + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(iKeypads + 1)), TagItemBehavior.Stored);
                 }
                 //Display Status:Output info
                 glacialListViewOutputsStatus.Items.Clear();
@@ -454,7 +454,7 @@ namespace LightSys
                 {
                     bool shouldDisplayed = actres.IsExists(iZone);
 
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(iZone + 1)), TagItemBehavior.Address);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(iZone + 1)), TagItemBehavior.Stored);
                     GLVItem subLVI = new GLVItem();
                     GLVSubItem subLVI1 = new GLVSubItem(postamble.ToString(iZone + 1));
                     GLVSubItem subLVI2 = (GLVSubItem)Linkage(3, iZone, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(iZone + 1)));
@@ -500,12 +500,12 @@ namespace LightSys
 
                 for (int ipart = 0; ipart < _device.Panel.Quantities.Partitions; ipart++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Address));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Stored));
                     // We cannot do anything better because Template collection and indexes are absolutely independent from real bank structure
                     // Template must be generated on the start of the session depending on _device.Panel.Quantities settings
                     GLVItem subLVI = new GLVItem();
                     GLVSubItem subLVI1 = new GLVSubItem(postamble.ToString(ipart + 1));
-                    GLVSubItem subLVI2 = (GLVSubItem)Linkage(1, ipart, 1, Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Address));
+                    GLVSubItem subLVI2 = (GLVSubItem)Linkage(1, ipart, 1, Bank.GetItem(VariantNames.Partition.GetLabel(ipart + 1), TagItemBehavior.Stored));
                     // Partition status is bound to the bank's default value rather than the live
                     // item.
                     GLVSubItem subLVI3 = (GLVSubItem)Linkage(1, ipart, 2, Bank.GetDefault(VariantNames.Status.GetPartition(ipart + 1)));
@@ -518,9 +518,9 @@ namespace LightSys
 
                 for (int izone = 0; izone < _device.Panel.Quantities.Zones; izone++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(izone + 1)), TagItemBehavior.Address);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(izone + 1)), TagItemBehavior.Address);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(izone + 1)), TagItemBehavior.Address);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(izone + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(izone + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(izone + 1)), TagItemBehavior.Stored);
                 }
                 AllocationAccessory actres3 = new AllocationAccessory();
                 VariantItem temp3 = Bank.GetItem(VariantNames.Zone.Allocated);
@@ -572,16 +572,16 @@ namespace LightSys
                 // The clock label shows the default clock value.
                 Linkage(labelDeviceClock, Bank.GetDefault(VariantNames.Status.Clock));
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.BoxTamper)); //Box Tamper Label and Value as string replacement
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Address); //Panel version value added
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Address);//service mode added
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Address);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored); //Panel version value added
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);//service mode added
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
 
 
                 // Attach the keypads
                 for (int iKeypads = 0; iKeypads < _device.Panel.Quantities.KeyPads; iKeypads++)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(iKeypads + 1)), TagItemBehavior.Address);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(iKeypads + 1)), TagItemBehavior.Address);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(iKeypads + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(iKeypads + 1)), TagItemBehavior.Stored);
                 }
                 //Display Status:Output info
                 glacialListViewOutputsStatus.Items.Clear();
@@ -593,7 +593,7 @@ namespace LightSys
                     bool shouldDisplayed = actres.IsExists(iZone);
                     shouldDisplayed = true;
 
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(iZone + 1)), TagItemBehavior.Address);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(iZone + 1)), TagItemBehavior.Stored);
                     GLVItem subLVI = new GLVItem();
                     GLVSubItem subLVI1 = new GLVSubItem(postamble.ToString(iZone + 1));
                     GLVSubItem subLVI2 = (GLVSubItem)Linkage(3, iZone, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(iZone + 1)));

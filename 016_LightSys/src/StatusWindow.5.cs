@@ -53,7 +53,7 @@ namespace LightSys {
                     // 1-based.
                     for (int i = 0; i < _device.Panel.Quantities.Partitions; i++) {
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Normal
                         );
                         GLVItem item = new GLVItem();
                         GLVSubItem no = new GLVSubItem(conv.ToString(i + 1));
@@ -78,13 +78,13 @@ namespace LightSys {
 
                     for (int i = 0; i < _device.Panel.Quantities.Zones; i++) {
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Normal
                         );
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Normal
                         );
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Normal
                         );
                     }
                     AllocationAccessory alloc = new AllocationAccessory();
@@ -160,17 +160,17 @@ namespace LightSys {
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion));
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode));
 
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Disabling);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Normal);
 
                     for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++) {
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Normal
                         );
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Normal
                         );
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.Normal
                         );
                     }
 
@@ -184,7 +184,7 @@ namespace LightSys {
                         // status link.
                         bool isExists = alloc.IsExists(i);
                         _assistant.Bank.Add(
-                            Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Disabling
+                            Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Normal
                         );
                         GLVItem item = new GLVItem();
                         GLVSubItem no = new GLVSubItem(conv.ToString(i + 1));
@@ -217,7 +217,7 @@ namespace LightSys {
         }
 
         public Registration Populate(BankStorage Bank) {
-            return Populate(Bank, false, tagPopulationDispatch.EVENTS);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher) {
             VisibleDetecorsAccordingToPanelType();
@@ -234,7 +234,7 @@ namespace LightSys {
             if (!_posted) {
                 registration = default_populate(Bank, need_save);
             } else if (_online) {
-                registration = posted_populate(Bank, need_save, dispatcher == tagPopulationDispatch.REFRESH);
+                registration = posted_populate(Bank, need_save, dispatcher == tagPopulationDispatch.Unknown);
             } else {
                 registration = default_populate(Bank, need_save);
             }
@@ -353,7 +353,7 @@ namespace LightSys {
         }
 
         public tagWindowStatus Status {
-            get { return tagWindowStatus.FIXED; }
+            get { return tagWindowStatus.Operational; }
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace LightSys {
                 switch (Operation)
                 {
                 
-                case tagOperationType.ARMING:
+                case tagOperationType.Arm:
                     {
                         // Arguments[0] must be an ArmDisarmArgs. An empty list or another type
                         // throws, and the exception is logged below. Both arming and disarming
@@ -389,7 +389,7 @@ namespace LightSys {
                     }
                     break;
 
-                case tagOperationType.DISARMING:
+                case tagOperationType.Disarm:
                     {
                         ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
                         int partition = args.Partition;
@@ -423,7 +423,7 @@ namespace LightSys {
         }
 
         public tagAutoReceive AutoReceive {
-            get { return tagAutoReceive.POSSIBILITY | tagAutoReceive.WORK_ONLINE; }
+            get { return tagAutoReceive.OnlyOnce | tagAutoReceive.EveryPopulate; }
         }
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem) {
         }
@@ -512,7 +512,7 @@ namespace LightSys {
         }
 
         public tagWindowIdentifier Identifier {
-            get { return tagWindowIdentifier.UNKNOWN; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
     
         void SetDetectorTootTip(Control control, VariantItem item) {

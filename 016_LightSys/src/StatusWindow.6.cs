@@ -45,7 +45,7 @@ namespace LightSys
             {
                 List<object> param = new List<object>();
                 param.Add(zoneIndx + 1);
-                FireRequestExecuteEvent(tagOperationType.StatusZoneBypassOff, param);
+                FireRequestExecuteEvent(tagOperationType.Bypass, param);
                
                 // The audit falls back to an empty label when the zone has no label variant.
                 string zoneLabel = String.Empty;
@@ -55,7 +55,7 @@ namespace LightSys
                 {
                     zoneLabel = (string)zoneVariant.Value;
                 }
-                FireRequestAuditEvent(TagAuditAction.ToggleBypassZone, new
+                FireRequestAuditEvent(TagAuditAction.Bypass, new
                     AuditAdditional.Zone(zoneIndx + 1, zoneLabel));
              
             }
@@ -82,8 +82,8 @@ namespace LightSys
                  // A row with no status yet is treated as disarmed, and an arm request is sent.
                  if (partitionVar == null)
                 {
-                    armDisarm = tagOperationType.StatusPartitionArm;
-                    auditAction = TagAuditAction.ArmingPartition;
+                    armDisarm = tagOperationType.Arm;
+                    auditAction = TagAuditAction.Arm;
                 }
                 else
                 {
@@ -93,13 +93,13 @@ namespace LightSys
                     // text from the same flags.
                     if (partitionVariant.Armed || partitionVariant.HomeStay || partitionVariant.Alarm)
                     {
-                        armDisarm = tagOperationType.StatusPartitionDisarm;
-                        auditAction = TagAuditAction.DisarmingPartition;
+                        armDisarm = tagOperationType.Disarm;
+                        auditAction = TagAuditAction.Disarm;
                     }
                     else
                     {
-                        armDisarm = tagOperationType.StatusPartitionArm;
-                        auditAction = TagAuditAction.ArmingPartition;
+                        armDisarm = tagOperationType.Arm;
+                        auditAction = TagAuditAction.Arm;
                     }
                 }
 
@@ -147,11 +147,11 @@ namespace LightSys
                     // One audit entry is written per partition, but all partitions go to the panel
                     // in a single request below. If none exist, the request is sent with an empty
                     // list.
-                    FireRequestAuditEvent(TagAuditAction.ArmingPartition, new
+                    FireRequestAuditEvent(TagAuditAction.Arm, new
                         AuditAdditional.Partition(partitionIndex, partionLabel));
                 }
             }
-            FireRequestExecuteEvent(tagOperationType.StatusPartitionArm, allPartitions);
+            FireRequestExecuteEvent(tagOperationType.Arm, allPartitions);
             
             SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
         }
@@ -178,11 +178,11 @@ namespace LightSys
                     }
                     // One audit entry is written per partition, but the disarm goes out as one
                     // request. With no existing partition, the list sent is empty.
-                    FireRequestAuditEvent(TagAuditAction.DisarmingPartition, new 
+                    FireRequestAuditEvent(TagAuditAction.Disarm, new 
                         AuditAdditional.Partition(partitionIndex, partionLabel));
                 }
             }
-            FireRequestExecuteEvent(tagOperationType.StatusPartitionDisarm, allPartitions);
+            FireRequestExecuteEvent(tagOperationType.Disarm, allPartitions);
                         
             SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
         }
@@ -213,7 +213,7 @@ namespace LightSys
                 List<object> param = new List<object>();
                 param.Add(newDateTime);
 
-                FireRequestExecuteEvent(tagOperationType.StatusClockSet, param);
+                FireRequestExecuteEvent(tagOperationType.Clock, param);
                 FireRequestAuditEvent(TagAuditAction.SetClock, null);
             }
         }
@@ -297,7 +297,7 @@ namespace LightSys
                 ActiveDeactiveUOArgs armDisarmArgs = new ActiveDeactiveUOArgs
                     (itemIndex + 1, isStu, null);
                 param.Add(armDisarmArgs);
-                FireRequestExecuteEvent(tagOperationType.StatusOutputActive, param);
+                FireRequestExecuteEvent(tagOperationType.ActivateUO, param);
             }
         }
 
@@ -327,7 +327,7 @@ namespace LightSys
                 ActiveDeactiveUOArgs armDisarmArgs = new ActiveDeactiveUOArgs
                     (itemIndex + 1, isStu, null);
                 param.Add(armDisarmArgs);
-                FireRequestExecuteEvent(tagOperationType.StatusOutputDeactive, param);
+                FireRequestExecuteEvent(tagOperationType.DeactivateUO, param);
             }
         }
 
@@ -417,7 +417,7 @@ namespace LightSys
                 List<object> resetParams = new List<object>();
                 int password = 1;
                 resetParams.Add(password);
-                FireRequestExecuteEvent(tagOperationType.StatusReset, resetParams);
+                FireRequestExecuteEvent(tagOperationType.RemoteReset, resetParams);
             }
         }
 
@@ -502,11 +502,11 @@ namespace LightSys
                     _buttonMainBoxBypassTamperWaitFor = buttonStatusWaitChange.WaitForOn;
                 }
 
-                FireRequestExecuteEvent(tagOperationType.SetBoxTamperBypass, boxTamper);
+                FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, boxTamper);
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // The audit logs the button text as it was before the panel answers, which names
                 // the action the operator chose.
-                FireRequestAuditEvent(TagAuditAction.PressMenuItem, new AuditAdditional.PlaneExtraText(buttonBypassMainUnitTamper.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new AuditAdditional.PlaneExtraText(buttonBypassMainUnitTamper.Text));
             }
         }
 
@@ -523,7 +523,7 @@ namespace LightSys
                             {
                                 // With no request pending, the item is forced back to Ready,
                                 // dropping any status left from before.
-                                boxTamper.Status = tagVariantStatus.Ready;
+                                boxTamper.Status = tagVariantStatus.Success;
                                 break;
                             }
                         case buttonStatusWaitChange.WaitForOn:
@@ -531,11 +531,11 @@ namespace LightSys
                             {
                                 // While the panel has not answered, return before the wait is
                                 // cleared, so the next refresh checks the item again.
-                                if (boxTamper.Status == tagVariantStatus.Sending)
+                                if (boxTamper.Status == tagVariantStatus.StandBy)
                                 {
                                     return;
                                 }
-                                else if (boxTamper.Status == tagVariantStatus.Ready)
+                                else if (boxTamper.Status == tagVariantStatus.Success)
                                 {
                                     ButtonSirenMute.Text = _sirenMuteText;
                                     SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
@@ -565,7 +565,7 @@ namespace LightSys
                     // The item is marked Sending before the request so that SetSirenMuteBtnText
                     // keeps waiting until the panel answers. Without it, a refresh that finds the
                     // item still Ready would report OK at once.
-                    _assistant.Bank.SetStatus(LightSys.VariantNames.Status.SirenTamperMute, tagVariantStatus.Sending);
+                    _assistant.Bank.SetStatus(LightSys.VariantNames.Status.SirenTamperMute, tagVariantStatus.StandBy);
                 }
                 // Siren mute goes one way only: every press waits for on and sends the same
                 // parameter.
@@ -575,7 +575,7 @@ namespace LightSys
                 param.Add("A");
                 FireRequestExecuteEvent(tagOperationType.SirenMute, param);
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
-                FireRequestAuditEvent(TagAuditAction.PressMenuItem, new AuditAdditional.PlaneExtraText(ButtonSirenMute.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new AuditAdditional.PlaneExtraText(ButtonSirenMute.Text));
             }
 
         }
@@ -624,7 +624,7 @@ namespace LightSys
 
                 FireRequestExecuteEvent(tagOperationType.ServiceMode, param);
                 SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
-                FireRequestAuditEvent(TagAuditAction.PressMenuItem, new AuditAdditional.PlaneExtraText(buttonServiceMode.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new AuditAdditional.PlaneExtraText(buttonServiceMode.Text));
 
             }
             catch (Exception ex)

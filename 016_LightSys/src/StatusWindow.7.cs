@@ -753,7 +753,7 @@ namespace LightSys
             GLVColumn1,
             GLVColumn2,
             GLVColumn3});
-            this.glacialListViewOutputsStatus.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Modified;
+            this.glacialListViewOutputsStatus.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewOutputsStatus, "glacialListViewOutputsStatus");
             this.glacialListViewOutputsStatus.DrawSortArrows = false;
             this.glacialListViewOutputsStatus.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
@@ -874,7 +874,7 @@ namespace LightSys
             GLVColumn4,
             GLVColumn5,
             GLVColumn6});
-            this.glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Modified;
+            this.glacialListViewPartitions.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             resources.ApplyResources(this.glacialListViewPartitions, "glacialListViewPartitions");
             this.glacialListViewPartitions.DrawSortArrows = false;
             this.glacialListViewPartitions.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

@@ -74,7 +74,7 @@ namespace LightSys
 
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.Successful;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
 
@@ -86,7 +86,7 @@ namespace LightSys
         {
             // If the request is universal
             // don't allow commands to be copied
-            if (direction == tagOperationDirection.Universal)
+            if (direction == tagOperationDirection.SendTest)
             {
                 return null;
             }
@@ -95,7 +95,7 @@ namespace LightSys
             List<VariantItem> items;
             // Only items tagged as settings are returned, which keeps commands out of what gets
             // transferred.
-            items = _assistant.GetItems(TagItemFilter.Settings, false);
+            items = _assistant.GetItems(TagItemFilter.NormalOrForCapture, false);
 
             // Return items that should be taken into account
             return items;
@@ -103,7 +103,7 @@ namespace LightSys
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.None);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace LightSys
 
                 // Panel version is added to the assistant's bank with Force behavior but has no
                 // control bound to it.
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Force);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Normal);
                 Linkage(numericUpDownEntryDelay1, bank.GetItem(VariantNames.System.EntryDelay1));
                 Linkage(numericUpDownExitDelay1, bank.GetItem(VariantNames.System.ExitDelay1));
                 Linkage(numericUpDownEntryDelay2, bank.GetItem(VariantNames.System.EntryDelay2));
@@ -220,7 +220,7 @@ namespace LightSys
                 {
                     string cloudWindowsName = typeof(CloudWindow).FullName;
                     FireRequestScreenNavigationChange(cloudWindowsName,
-                        tagScreenNavigationChangeOperation.Visible, false);
+                        tagScreenNavigationChangeOperation.Enabled, false);
                 }
 
                 checkBoxCloudEnable.Enabled = test;
@@ -517,7 +517,7 @@ namespace LightSys
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Managed; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
@@ -550,7 +550,7 @@ namespace LightSys
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)

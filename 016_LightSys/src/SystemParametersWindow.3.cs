@@ -212,7 +212,7 @@ namespace LightSys
         public tagWindowIdentifier Identifier
         {
             // This window reports no specific identifier.
-            get { return tagWindowIdentifier.Unknow; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
                 #endregion
@@ -338,7 +338,7 @@ namespace LightSys
             // is sent.
             if (screen_type_name.Length > 0)
             {
-                FireRequestScreenNavigationChange(screen_type_name, tagScreenNavigationChangeOperation.Open, check_value);
+                FireRequestScreenNavigationChange(screen_type_name, tagScreenNavigationChangeOperation.Enabled, check_value);
             }
         }
 

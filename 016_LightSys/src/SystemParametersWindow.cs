@@ -521,7 +521,7 @@ namespace LightSys
 				return;
 			// The cell selection is cleared only after the transfer request has been raised, so
 			// the bundle is built from the cells that were selected.
-			var bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.DeviceDefaults);
+			var bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.RestoreDefaults);
 			FireRequestTransferEvent(bundle);
 			((GLListView)source).ClearCellSelection();
 		}
@@ -591,7 +591,7 @@ namespace LightSys
 			if (source == null)
 				return;
 
-			var bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.DeviceDefaults);
+			var bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.RestoreDefaults);
 			FireRequestTransferEvent(bundle);
 		}
 

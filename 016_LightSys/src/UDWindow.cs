@@ -244,7 +244,7 @@ namespace LightSys
             Control control = GetGridBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.TransferDefault);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -292,7 +292,7 @@ namespace LightSys
                 // selection is kept so the user can see the bad cells.
                 if (_assistant.ValidateChildren((GLListView)control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Transfer);
+                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                     ((GLListView)control).ClearCellSelection();
                 }
@@ -308,7 +308,7 @@ namespace LightSys
             Control control = GetControlBased();
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.TransferDefault);
+                Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -343,7 +343,7 @@ namespace LightSys
             {
                 if (_assistant.ValidateChildren(control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Transfer);
+                    Bundle bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(bundle);
                 }
                 else
@@ -519,16 +519,16 @@ namespace LightSys
         {
             // Validation requests get null instead of a list; every other direction returns the
             // screen's own items without editor items.
-            if (direction == tagOperationDirection.Validate)
+            if (direction == tagOperationDirection.Verify)
             {
                 return null;
             }
-            return _assistant.GetItems(TagItemFilter.ScreenItems, false); // get only screen items (without editor)
+            return _assistant.GetItems(TagItemFilter.All, false); // get only screen items (without editor)
         }
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.PopulateFromDevice);
+            return Populate(bank, false, tagPopulationDispatch.Receive);
         }
 
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
@@ -686,7 +686,7 @@ namespace LightSys
         public void NeedSave() { _assistant.NeedSave(); }
         public void ResetSave() { _assistant.ResetSave(); }
 
-        public tagWindowStatus Status { get { return tagWindowStatus.Loaded; } }
+        public tagWindowStatus Status { get { return tagWindowStatus.Operational; } }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
         {
@@ -708,7 +708,7 @@ namespace LightSys
 
         public string Signature { get { return GetType().FullName; } }
 
-        public tagAutoReceive AutoReceive { get { return tagAutoReceive.None; } }
+        public tagAutoReceive AutoReceive { get { return tagAutoReceive.Disabled; } }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)
         {
@@ -833,7 +833,7 @@ namespace LightSys
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.CommLocal; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion

@@ -91,7 +91,7 @@ namespace LightSys
             _online = false;
             _editable = true;
             _deviceVer = 0;
-            _securityOverride = tagSecurityOverride.SecurityOverride_NotSet;
+            _securityOverride = tagSecurityOverride.Disabled;
             _keyStroke = new KeyStroke();
 
             // The logger comes from AppDomain data under the "LOG4NET" key, so that data must be
@@ -185,7 +185,7 @@ namespace LightSys
             // validates.
             if ((glacialListViewZonesExpanders.GetCurrentMouseCellColumn() == NumberColumn) || validate)
             {
-                Bundle bundle = GenerateBundleAll(target, tagOperationDirection.OperationDirection_Send);
+                Bundle bundle = GenerateBundleAll(target, tagOperationDirection.Send);
 
                 FireRequestTransferEvent(bundle);
 
@@ -201,7 +201,7 @@ namespace LightSys
             if (target == null)
                 return;
 
-            Bundle bundle = GenerateBundleAll(target, tagOperationDirection.OperationDirection_Receive);
+            Bundle bundle = GenerateBundleAll(target, tagOperationDirection.Receive);
 
             FireRequestTransferEvent(bundle);
 
@@ -216,7 +216,7 @@ namespace LightSys
 
             // Restore Defaults always uses the selected cells and never switches to whole-row
             // mode, even from the Number column.
-            Bundle bundle = _assistant.GenerateBandle(this, target, tagOperationDirection.OperationDirection_Default);
+            Bundle bundle = _assistant.GenerateBandle(this, target, tagOperationDirection.RestoreDefaults);
 
             FireRequestTransferEvent(bundle);
 
@@ -489,7 +489,7 @@ namespace LightSys
 
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.OperationResult_Success;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
 
@@ -497,7 +497,7 @@ namespace LightSys
         {
             // The direction is not used, and result is left unchanged. Only event-filtered items
             // from the assistant are returned.
-            return _assistant.GetItems(TagItemFilter.TagItemFilter_Event, false);
+            return _assistant.GetItems(TagItemFilter.All, false);
         }
 
         public VariantItem GetItemByControl(object obj)
@@ -507,7 +507,7 @@ namespace LightSys
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.PopulationDispatch_None);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -631,7 +631,7 @@ namespace LightSys
             _assistant.NeedSave();
         }
 
-        public tagWindowStatus Status => tagWindowStatus.WindowStatus_Read;
+        public tagWindowStatus Status => tagWindowStatus.Operational;
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
         {
@@ -690,7 +690,7 @@ namespace LightSys
         {
             get
             {
-                return tagAutoReceive.AutoReceive_None;
+                return tagAutoReceive.Disabled;
             }
         }
 
@@ -788,7 +788,7 @@ namespace LightSys
         public event RequestAuditEventHandler RequestAudit;
         public event RequestScreenNavigationChangeEventHandler RequestScreenNavigationChange;
         /* #endregion */
-        public tagWindowIdentifier Identifier => tagWindowIdentifier.factory;
+        public tagWindowIdentifier Identifier => tagWindowIdentifier.DeviceDataWindow;
 
         bool IScreen.ExitProgrammingFlag
         {
@@ -898,7 +898,7 @@ namespace LightSys
             glvColumn3.Name = "ColumnResistance";
             resources.ApplyResources(glvColumn3, "glvColumn3");
             glvColumn3.Width = 200;
-            glvColumn4.EmbeddedControlType = GEmbeddedControlTypes.CheckBox;
+            glvColumn4.EmbeddedControlType = GEmbeddedControlTypes.Custom;
             glvColumn4.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.AlwaysVisible;
             glvColumn4.ImageIndex = -1;
             glvColumn4.Name = "ColumnBypassTamper";
