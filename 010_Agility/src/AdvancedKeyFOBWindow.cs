@@ -762,7 +762,7 @@ namespace Agility
                 // The fob's own items are stored 1-based, so fob index 0 reads the serial code and
                 // settings of fob 1.
                 VariantItem item = Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(_index + 1));
-                TeldaNix.Configuration.Services.Parsers.SerialCode sn = new TeldaNix.Configuration.Services.Parsers.SerialCode((string)(tratype.ToString(item.Value)));
+                TeldaNix.Configuration.Services.Parsers.SerialCode sn = new TeldaNix.Configuration.Services.Parsers.SerialCode((string)(tratype.ToString(item.Value)), TeldaNix.Configuration.Services.Parsers.tagSerialLogic.Accessories);
 
                 List<DropDownItem> itemList = new List<DropDownItem>();
 

@@ -8,6 +8,7 @@ using GlacialComponents.Controls.GLVCommon;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
+using Led = TeldaNix.Configuration.Forms.Controls.Security.Led;
 
 namespace Agility
 {

@@ -266,7 +266,7 @@ public class KeyPadsWindow : FormEx,
   {
     // The bundle goes to Programme, so it writes default values rather than the current bank
     // values for this keypad index.
-    Bundle bundle = Bundle.Generate(this._device, (IScreen) this, (List<VariantItem>) null, tagOperationDirection.Programme, tagBundleDestination.Screen);
+    Bundle bundle = Bundle.Generate(this._device, (IScreen) this, (List<VariantItem>) null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetLabel(index)));
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetSerialCode(index)));
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetEmergencyKeys(index)));
@@ -313,7 +313,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
     return control;
   }
@@ -370,7 +370,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -411,9 +411,9 @@ public class KeyPadsWindow : FormEx,
         if (!popup.IsSaved())
         {
           List<VariantItem> items = popup.GetItems();
-          this._assistant.Bank.AddRange((IEnumerable<VariantItem>) items);
+          this._assistant.Bank.AddRange(items);
           this._assistant.NeedSave();
-          this._bank.AddRange((IEnumerable<VariantItem>) items);
+          this._bank.AddRange(items);
         }
       }
       // The row's cells are refreshed even after Cancel, because the popup may have changed the
@@ -423,7 +423,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -435,13 +435,13 @@ public class KeyPadsWindow : FormEx,
       Control gridBased = this.GetGridBased(lead);
       if (gridBased == null)
         return;
-      Bundle allBundle = this.GenerateBundleAll(lead, gridBased, tagOperationDirection.Programme);
+      Bundle allBundle = this.GenerateBundleAll(lead, gridBased, tagOperationDirection.RestoreDefaults);
       this.FireRequestTransferEvent(allBundle);
       ((GLListView) gridBased).ClearCellSelection();
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -522,7 +522,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
     return bundle;
   }
@@ -549,12 +549,12 @@ public class KeyPadsWindow : FormEx,
       Control controlBased = this.GetControlBased();
       if (controlBased == null)
         return;
-      Bundle bundle = this._assistant.GenerateBandle((IScreen) this, controlBased, tagOperationDirection.Programme);
+      Bundle bundle = this._assistant.GenerateBandle((IScreen) this, controlBased, tagOperationDirection.RestoreDefaults);
       this.FireRequestTransferEvent(bundle);
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -570,7 +570,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -595,7 +595,7 @@ public class KeyPadsWindow : FormEx,
     // is warned and nothing is sent.
     if (this._assistant.ValidateChildren(controlBased))
     {
-      Bundle bundle = this._assistant.GenerateBandle((IScreen) this, controlBased, tagOperationDirection.Transmit);
+      Bundle bundle = this._assistant.GenerateBandle((IScreen) this, controlBased, tagOperationDirection.Send);
       this.FireRequestTransferEvent(bundle);
     }
     else
@@ -920,7 +920,7 @@ public class KeyPadsWindow : FormEx,
       return items;
     }
     List<VariantItem> items1 = this._assistant.GetItems(TagItemFilter.NormalOnly);
-    if (Direction == tagOperationDirection.Transmit)
+    if (Direction == tagOperationDirection.Send)
       items1.RemoveAll((Predicate<VariantItem>) (item => item.VariantName.StartsWith("KPSN")));
     return items1;
   }
@@ -1060,7 +1060,7 @@ public class KeyPadsWindow : FormEx,
       // The loop runs only when the grid's visible row count equals the panel's keypad quantity.
       // Calls made while rows are still being added, or while the count differs, leave the cells
       // untouched.
-      if ((int) this.glacialListViewKeyPads.VisibleCount != this._device.Panel.Quantities.KeyPads)
+      if (this.glacialListViewKeyPads.Items.Count != this._device.Panel.Quantities.KeyPads)
         return;
       for (int index1 = 0; index1 < this._device.Panel.Quantities.KeyPads; ++index1)
       {
@@ -1077,7 +1077,7 @@ public class KeyPadsWindow : FormEx,
               // The slim keypad rule applies only on a device version that passes the "3.04" check
               // and only with a valid serial code. In every other case, columns 3 and 4 are
               // re-enabled.
-              if (new CommandVersionValidation("3.04").IsValid(this.DeviceVer) && serialCode.Validate())
+              if (new CommandVersionValidation("3.04", "0").IsValid(this.DeviceVer) && serialCode.Validate())
               {
                 if (serialCode.Category == KeyPadsWindow.WIRELESS_SLIM_KEYPAD_TYPE1 || serialCode.Category == KeyPadsWindow.WIRELESS_SLIM_KEYPAD_TYPE2)
                 {
@@ -1118,7 +1118,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1167,7 +1167,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1395,7 +1395,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
     return screenArticle;
   }
@@ -1506,7 +1506,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1528,7 +1528,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1679,7 +1679,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1700,14 +1700,14 @@ public class KeyPadsWindow : FormEx,
       }
       else
       {
-        Bundle allBundle = this.GenerateBundleAll(lead, gridBased, tagOperationDirection.Transmit);
+        Bundle allBundle = this.GenerateBundleAll(lead, gridBased, tagOperationDirection.Send);
         this.FireRequestTransferEvent(allBundle);
         listViewByLead.ClearCellSelection();
       }
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1734,7 +1734,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1745,13 +1745,13 @@ public class KeyPadsWindow : FormEx,
       Control gridBased = this.GetGridBased(lead);
       if (gridBased == null)
         return;
-      Bundle allBundle = this.GenerateBundleAll(lead, gridBased, tagOperationDirection.Programme);
+      Bundle allBundle = this.GenerateBundleAll(lead, gridBased, tagOperationDirection.RestoreDefaults);
       this.FireRequestTransferEvent(allBundle);
       ((GLListView) gridBased).ClearCellSelection();
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1774,7 +1774,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1800,7 +1800,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
   }
 
@@ -1831,7 +1831,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
     return ignoreSave;
   }
@@ -1851,7 +1851,7 @@ public class KeyPadsWindow : FormEx,
     }
     catch (Exception ex)
     {
-      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
+      KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
     }
     return flag;
   }

@@ -652,20 +652,20 @@ namespace Agility
                         // scheduler are copied into the assistant's store.
                         foreach (DayOfWeek day_of_week in days_of_week)
                         {
-                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, tagSchedulerStatus.Start, tagSchedulerPosition.First)));
-                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, tagSchedulerStatus.Start, tagSchedulerPosition.Second)));
-                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, tagSchedulerStatus.End, tagSchedulerPosition.First)));
-                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, tagSchedulerStatus.End, tagSchedulerPosition.Second)));
+                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
+                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                            _assistant.Bank.Add(Bank.GetItem(Scheduler.GetWeeklySchedule(scheduler_index + 1, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
                         }
                         _assistant.Bank.Add(Bank.GetItem(Scheduler.GetSchedulerPartitionMask(scheduler_index + 1)));
                         _assistant.Bank.Add(Bank.GetItem(Scheduler.GetArmmingMode(scheduler_index + 1)));
                         
                         //Vacation
                         _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionFlag(scheduler_index + 1)));
-                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, tagSchedulerStatus.Start, tagSchedulerPosition.First)));
-                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, tagSchedulerStatus.Start, tagSchedulerPosition.Second)));
-                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, tagSchedulerStatus.End, tagSchedulerPosition.First)));
-                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, tagSchedulerStatus.End, tagSchedulerPosition.Second)));
+                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
+                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionSchedule(scheduler_index + 1, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
 
                         // All four output relations are always loaded, whatever the scheduler
                         // type, so switching type in the grid has values ready without a reload.
@@ -690,8 +690,8 @@ namespace Agility
                         {
                             _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVecationName(vacation_index + 1)));
                         }
-                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionData(vacation_index + 1, tagSchedulerStatus.Start)));
-                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionData(vacation_index + 1, tagSchedulerStatus.End)));
+                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionData(vacation_index + 1, WiCommPro.VariantNames.TagSchedulerStatus.Start)));
+                        _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionData(vacation_index + 1, WiCommPro.VariantNames.TagSchedulerStatus.End)));
                         _assistant.Bank.Add(Bank.GetItem(Scheduler.GetVactionEnable(vacation_index + 1)));
                     }
                     // Partition and output labels are loaded with InnerValue behaviour. They only
@@ -1252,10 +1252,10 @@ namespace Agility
                 int field_index = 1;
                 foreach (DayOfWeek day_of_week in days_of_week)
                 {
-                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_START_TIME_1, day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, tagSchedulerStatus.Start, tagSchedulerPosition.First)));
-                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_STOP_TIME_1,  day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, tagSchedulerStatus.End, tagSchedulerPosition.First)));
-                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_START_TIME_2, day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, tagSchedulerStatus.Start, tagSchedulerPosition.Second)));
-                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_STOP_TIME_2,  day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, tagSchedulerStatus.End, tagSchedulerPosition.Second)));
+                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_START_TIME_1, day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_STOP_TIME_1,  day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_START_TIME_2, day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
+                    group_i.Add(field_index, new Filed(field_index++, GetFiledColumnText(TIME_DEF_COLUMN_INDEX_STOP_TIME_2,  day_of_week), Scheduler.GetWeeklySchedule(scheduler_index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
                     
                     day_index++;
                 }
@@ -1283,10 +1283,10 @@ namespace Agility
                 {
                     GLVItem glv_item = new GLVItem();
                     GLVSubItem sub_item_day = new GLVSubItem(Globalization.GetDayName(day_of_week));
-                    GLVSubItem sub_item_time_def_column_index_start_time_1 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_START_TIME_1, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, tagSchedulerStatus.Start, tagSchedulerPosition.First)));
-                    GLVSubItem sub_item_time_def_column_index_start_time_2 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_STOP_TIME_1, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, tagSchedulerStatus.End, tagSchedulerPosition.First)));
-                    GLVSubItem sub_item_time_def_column_index_stop_time_1 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_START_TIME_2, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, tagSchedulerStatus.Start, tagSchedulerPosition.Second)));
-                    GLVSubItem sub_item_time_def_column_index_stop_time_2 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_STOP_TIME_2, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, tagSchedulerStatus.End, tagSchedulerPosition.Second)));
+                    GLVSubItem sub_item_time_def_column_index_start_time_1 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_START_TIME_1, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                    GLVSubItem sub_item_time_def_column_index_start_time_2 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_STOP_TIME_1, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                    GLVSubItem sub_item_time_def_column_index_stop_time_1 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_START_TIME_2, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
+                    GLVSubItem sub_item_time_def_column_index_stop_time_2 = Linkage(LEAD_TIME_DEF, day_index, TIME_DEF_COLUMN_INDEX_STOP_TIME_2, _assistant.Bank.GetItem(Scheduler.GetWeeklySchedule(index, day_of_week, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
 
                     // Sub items must be added in column order: day, start 1, stop 1, start 2, stop
                     // 2. The variable names do not follow that order, but the values passed to
@@ -1348,10 +1348,10 @@ namespace Agility
                     glListViewHoliday.Items.Clear();
                     GLVItem glv_item = new GLVItem();
                     GLVSubItem sub_item_day = new GLVSubItem(Properties.Resources.SCHEDULE_HOLIDAY_TEXT);
-                    GLVSubItem sub_item_holiday_column_index_start_time_1 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_START_TIME_1, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, tagSchedulerStatus.Start, tagSchedulerPosition.First)));
-                    GLVSubItem sub_item_holiday_column_index_start_time_2 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_STOP_TIME_1, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, tagSchedulerStatus.End, tagSchedulerPosition.First)));
-                    GLVSubItem sub_item_holiday_column_index_stop_time_1 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_START_TIME_2, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, tagSchedulerStatus.Start, tagSchedulerPosition.Second)));
-                    GLVSubItem sub_item_holiday_column_index_stop_time_2 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_STOP_TIME_2, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, tagSchedulerStatus.End, tagSchedulerPosition.Second)));
+                    GLVSubItem sub_item_holiday_column_index_start_time_1 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_START_TIME_1, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                    GLVSubItem sub_item_holiday_column_index_start_time_2 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_STOP_TIME_1, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.First)));
+                    GLVSubItem sub_item_holiday_column_index_stop_time_1 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_START_TIME_2, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, WiCommPro.VariantNames.TagSchedulerStatus.Start, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
+                    GLVSubItem sub_item_holiday_column_index_stop_time_2 = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_STOP_TIME_2, _assistant.Bank.GetItem(Scheduler.GetVactionSchedule(index, WiCommPro.VariantNames.TagSchedulerStatus.End, WiCommPro.VariantNames.TagSchedulerPosition.Second)));
                     GLVSubItem sub_item_holiday_colum_Index_enabled = Linkage(LEAD_HOLIDAY, 0, HOLIDAY_COLUMN_INDEX_ENABLED, _assistant.Bank.GetItem(Scheduler.GetVactionFlag(index)));
 
                     glv_item.SubItems.Add(sub_item_day);

@@ -212,14 +212,14 @@ namespace Agility
 							{
 								VariantItem item2 = this._bank.GetItem(VariantNames.Status.GetZone(i + 1));
 								item2.Value = "-------";
-								base.Linkage(this.GetCDIControl(this._bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), i + 1), item2);
+								this.Linkage(this.GetCDIControl(this._bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), i + 1), item2);
 							}
 						}
 						else
 						{
 							for (int j = 32; j < 32 + this._device.Panel.Quantities.Expanders; j++)
 							{
-								base.Linkage(this.GetCDIControl(this._bank.GetItem(VariantNames.Zone.GetSerialCode(j + 1)), j + 1), this._bank.GetItem(VariantNames.Status.GetZone(j + 1)));
+								this.Linkage(this.GetCDIControl(this._bank.GetItem(VariantNames.Zone.GetSerialCode(j + 1)), j + 1), this._bank.GetItem(VariantNames.Status.GetZone(j + 1)));
 							}
 						}
 					}
