@@ -35,19 +35,19 @@ namespace LightSys
             // Attributes with no case here are ignored without logging.
             switch (Bundle.Header.Attribute)
             {
-                case tagAttribute.TestMain:
+                case BundleAttributeMainTest:
                     PopulateTestMain(Bundle); break;
-                case tagAttribute.TestZonePopulateTestZonesKeyfobsKeypadOnWirelessReceiver:
+                case BundleAttributeWirelessReceiverTest:
                     PopulateTestZonePopulateTestZonesKeyfobsKeypadOnWirelessReceiver(Bundle); break;
-                case tagAttribute.TestCommunication:
+                case BundleAttributeCommunicationTest:
                     PopulateTestCommunication(Bundle); break;
-                case tagAttribute.TestBusDevice:
+                case BundleAttributeBusDeviceTest:
                     PopulateTestBusDevice(Bundle); break;
-                case tagAttribute.TestBusTest:
+                case BundleAttributeBusTest:
                     PopulateTestBusTest(Bundle); break;
-                case tagAttribute.TestWirelessSirenTest:
+                case BundleWirelessSirenTest:
                     PopulateTestWirelessSirenTest(Bundle); break;
-                case tagAttribute.TestCwTest:
+                case BundleAttributeCobCwTest:
                     PopulateTestCwTest(Bundle); break;
             }
         }
@@ -433,7 +433,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeBusDeviceTest, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Sounders.GetTypes(sirenNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.SirenBatteryVoltage(sirenNumber)));
@@ -456,7 +456,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeBusDeviceTest, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyOutputVoltage(powerSupplyNumber)));
@@ -483,7 +483,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeBusDeviceTest, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderVersion(zoneExpanderNumber)));
@@ -514,7 +514,7 @@ namespace LightSys
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, tagAttribute.TestBusDevice, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeBusDeviceTest, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));

@@ -841,14 +841,14 @@ namespace LightSys
             int inedxField = 1;
 
             //panel3 
-            Article.Group panel3 = new Article.Group(screenIndex++, assistant.TrimLabelText(label1.Text));
-            panel3.Add(inedxField, new Article.Grid(inedxField, glacialListViewMonitoringStation, _assistant.GetVariantNames(glacialListViewMonitoringStation)));
+            TeldaNix.Configuration.Forms.Article.Group panel3 = new TeldaNix.Configuration.Forms.Article.Group(screenIndex++, assistant.TrimLabelText(label1.Text));
+            panel3.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Grid(inedxField, glacialListViewMonitoringStation, _assistant.GetVariantNames(glacialListViewMonitoringStation)));
 
             //panel4
             inedxField = 1;
-            Article.Group panel4 = new Article.Group(screenIndex++, assistant.TrimLabelText(labelParameters.Text));
-            panel4.Add(inedxField, new Article.Filed(inedxField++, labelMSRetries, VariantNames.MS.MSRetries));
-            panel4.Add(inedxField, new Article.Filed(inedxField, labelAlarmRestore, VariantNames.MS.AlarmRestore));
+            TeldaNix.Configuration.Forms.Article.Group panel4 = new TeldaNix.Configuration.Forms.Article.Group(screenIndex++, assistant.TrimLabelText(labelParameters.Text));
+            panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, labelMSRetries, VariantNames.MS.MSRetries));
+            panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField, labelAlarmRestore, VariantNames.MS.AlarmRestore));
             // The encryption key and receiver fields are printed only when the device version
             // supports all nine of them.
             if (
@@ -863,59 +863,59 @@ namespace LightSys
                 VersionEnable(_bank.GetItem(VariantNames.MS.ReceiverLineNumber(3)))
                 )
             {
-                panel4.Add(inedxField, new Article.Filed(inedxField++, label39, VariantNames.MS.EncryptionKey(1)));
-                panel4.Add(inedxField, new Article.Filed(inedxField++, label15, VariantNames.MS.EncryptionKey(2)));
-                panel4.Add(inedxField, new Article.Filed(inedxField++, label16, VariantNames.MS.EncryptionKey(3)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label39, VariantNames.MS.EncryptionKey(1)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label15, VariantNames.MS.EncryptionKey(2)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label16, VariantNames.MS.EncryptionKey(3)));
 
-                panel4.Add(inedxField, new Article.Filed(inedxField++, ms1_ReceiverNumberLabel, VariantNames.MS.ReceiverNumber(1)));
-                panel4.Add(inedxField, new Article.Filed(inedxField++, ms2_ReceiverNumberLabel, VariantNames.MS.ReceiverNumber(2)));
-                panel4.Add(inedxField, new Article.Filed(inedxField++, ms3_ReceiverNumberLabel, VariantNames.MS.ReceiverNumber(3)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, ms1_ReceiverNumberLabel, VariantNames.MS.ReceiverNumber(1)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, ms2_ReceiverNumberLabel, VariantNames.MS.ReceiverNumber(2)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, ms3_ReceiverNumberLabel, VariantNames.MS.ReceiverNumber(3)));
 
-                panel4.Add(inedxField, new Article.Filed(inedxField++, ms1_ReceiverLineNumberLabel, VariantNames.MS.ReceiverLineNumber(1)));
-                panel4.Add(inedxField, new Article.Filed(inedxField++, ms2_ReceiverLineNumberLabel, VariantNames.MS.ReceiverLineNumber(2)));
-                panel4.Add(inedxField, new Article.Filed(inedxField++, ms3_ReceiverLineNumberLabel, VariantNames.MS.ReceiverLineNumber(3)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, ms1_ReceiverLineNumberLabel, VariantNames.MS.ReceiverLineNumber(1)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, ms2_ReceiverLineNumberLabel, VariantNames.MS.ReceiverLineNumber(2)));
+                panel4.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, ms3_ReceiverLineNumberLabel, VariantNames.MS.ReceiverLineNumber(3)));
             }
 
             //panel7
             inedxField = 1;
-            Article.Group panel7 = new Article.Group(screenIndex++, assistant.TrimLabelText(labelControls.Text));
-            panel7.Add(inedxField, new Article.Filed(inedxField++, checkBoxHandshake, VariantNames.MS.Handshake));
-            panel7.Add(inedxField, new Article.Filed(inedxField++, checkBoxKissOff, VariantNames.MS.KissOff));
-            panel7.Add(inedxField, new Article.Filed(inedxField++, checkBoxCallSave, VariantNames.MS.CallSave));
-            panel7.Add(inedxField, new Article.Filed(inedxField++, checkBoxAudibleKissOff, VariantNames.MS.AudibleKissOff));
-            panel7.Add(inedxField, new Article.Filed(inedxField++, checkBoxSIAwithText, VariantNames.MS.Sia_Test));
-            panel7.Add(inedxField, new Article.Filed(inedxField++, checkBoxRandomMSText, VariantNames.MS.Random_Ms_Test));
+            TeldaNix.Configuration.Forms.Article.Group panel7 = new TeldaNix.Configuration.Forms.Article.Group(screenIndex++, assistant.TrimLabelText(labelControls.Text));
+            panel7.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, checkBoxHandshake, VariantNames.MS.Handshake));
+            panel7.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, checkBoxKissOff, VariantNames.MS.KissOff));
+            panel7.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, checkBoxCallSave, VariantNames.MS.CallSave));
+            panel7.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, checkBoxAudibleKissOff, VariantNames.MS.AudibleKissOff));
+            panel7.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, checkBoxSIAwithText, VariantNames.MS.Sia_Test));
+            panel7.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, checkBoxRandomMSText, VariantNames.MS.Random_Ms_Test));
             if (VersionEnable(_bank.GetItem(VariantNames.MS.SIAWithPartition)))
             {
-                panel7.Add(inedxField, new Article.Filed(inedxField++, checkBoxSIAwithPartition, VariantNames.MS.SIAWithPartition));
+                panel7.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, checkBoxSIAwithPartition, VariantNames.MS.SIAWithPartition));
             }
 
             //panel8
             inedxField = 1;
-            Article.Group panel8 = new Article.Group(screenIndex++, assistant.TrimLabelText(label2.Text));
-            panel8.Add(inedxField, new Article.Filed(inedxField, label3, VariantNames.MS.CommunicationFormat));
+            TeldaNix.Configuration.Forms.Article.Group panel8 = new TeldaNix.Configuration.Forms.Article.Group(screenIndex++, assistant.TrimLabelText(label2.Text));
+            panel8.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField, label3, VariantNames.MS.CommunicationFormat));
 
             //panel5
             inedxField = 1;
-            Article.Group panel5 = new Article.Group(screenIndex++, assistant.TrimLabelText(label55.Text));
-            panel5.Add(inedxField, new Article.Filed(inedxField++, label5, VariantNames.MS.ReportDelay));
-            panel5.Add(inedxField, new Article.Filed(inedxField++, label52, VariantNames.MS.AbortAlarm));
-            panel5.Add(inedxField, new Article.Filed(inedxField++, label8, VariantNames.MS.ConfirmDelay));
-            panel5.Add(inedxField, new Article.Filed(inedxField, label7, VariantNames.MS.ConfirmTimeWindow));
+            TeldaNix.Configuration.Forms.Article.Group panel5 = new TeldaNix.Configuration.Forms.Article.Group(screenIndex++, assistant.TrimLabelText(label55.Text));
+            panel5.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label5, VariantNames.MS.ReportDelay));
+            panel5.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label52, VariantNames.MS.AbortAlarm));
+            panel5.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label8, VariantNames.MS.ConfirmDelay));
+            panel5.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField, label7, VariantNames.MS.ConfirmTimeWindow));
 
             //panel6
             inedxField = 1;
-            Article.Group panel6 = new Article.Group(screenIndex++, assistant.TrimLabelText(label12.Text));
-            panel6.Add(inedxField, new Article.Filed(inedxField++, label10, VariantNames.MS.PeriodicTestMinute));
-            panel6.Add(inedxField, new Article.Filed(inedxField++, label11, VariantNames.MS.PeriodicTestHoure));
-            panel6.Add(inedxField, new Article.Filed(inedxField, label9, VariantNames.MS.PeriodicTestDay));
+            TeldaNix.Configuration.Forms.Article.Group panel6 = new TeldaNix.Configuration.Forms.Article.Group(screenIndex++, assistant.TrimLabelText(label12.Text));
+            panel6.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label10, VariantNames.MS.PeriodicTestMinute));
+            panel6.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, label11, VariantNames.MS.PeriodicTestHoure));
+            panel6.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField, label9, VariantNames.MS.PeriodicTestDay));
 
             //panel9
             inedxField = 1;
-            Article.Group panel9 = new Article.Group(screenIndex++, assistant.TrimLabelText(labelReportSplit.Text));
-            panel9.Add(inedxField, new Article.Filed(inedxField++, labelArmDisarm, VariantNames.MS.ARM_DISARM));
-            panel9.Add(inedxField, new Article.Filed(inedxField++, labelMSUrgent, VariantNames.MS.MSUrgent));
-            panel9.Add(inedxField, new Article.Filed(inedxField, labelMSNonUrgent, VariantNames.MS.MSNotUrgent));
+            TeldaNix.Configuration.Forms.Article.Group panel9 = new TeldaNix.Configuration.Forms.Article.Group(screenIndex++, assistant.TrimLabelText(labelReportSplit.Text));
+            panel9.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, labelArmDisarm, VariantNames.MS.ARM_DISARM));
+            panel9.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField++, labelMSUrgent, VariantNames.MS.MSUrgent));
+            panel9.Add(inedxField, new TeldaNix.Configuration.Forms.Article.Filed(inedxField, labelMSNonUrgent, VariantNames.MS.MSNotUrgent));
 
 
             // A report-code window is built only to collect its article groups. It continues
@@ -928,7 +928,7 @@ namespace LightSys
             reportCodesWindow.SetAutorization(_authorize_screen);
             reportCodesWindow.Populate(_assistant.Bank);
 
-            List<Article.Group> lstReportCodeArticleGroup = reportCodesWindow.GetGroupsArticle(ref screenIndex);
+            List<TeldaNix.Configuration.Forms.Article.Group> lstReportCodeArticleGroup = reportCodesWindow.GetGroupsArticle(ref screenIndex);
 
             screen.Add(panel3.Index, panel3);
             screen.Add(panel4.Index, panel4);
