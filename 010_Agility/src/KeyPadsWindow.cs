@@ -635,7 +635,7 @@ public class KeyPadsWindow : FormEx,
       GLVItem selectedItem = glListView.SelectedItem;
       if (selectedItem == null)
       {
-        KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error((object) "glv_item is null", this.FunctionName(MethodBase.GetCurrentMethod().Name));
+        KeyPadsWindow._RalnotixLoggingClass.ApplLog.Error("glv_item is null", this.FunctionName(MethodBase.GetCurrentMethod().Name));
       }
       else
       {

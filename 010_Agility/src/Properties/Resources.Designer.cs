@@ -747,9 +747,33 @@ namespace Agility.Properties {
             }
         }
 
+        internal static string TROUBLE_BATTERY_CHARGING_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_BATTERY_CHARGING_TEXT", resourceCulture);
+            }
+        }
+
         internal static string TROUBLE_BOX_TAMPER_TEXT {
             get {
                 return ResourceManager.GetString("TROUBLE_BOX_TAMPER_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_CLOCK_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_CLOCK_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_DHCP_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_DHCP_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_GPRS_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_GPRS_TEXT", resourceCulture);
             }
         }
 
@@ -771,15 +795,81 @@ namespace Agility.Properties {
             }
         }
 
+        internal static string TROUBLE_MS1_REPORT_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_MS1_REPORT_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_MS2_REPORT_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_MS2_REPORT_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_MS3_REPORT_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_MS3_REPORT_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_NETWORK_AVAILABILITY_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NETWORK_AVAILABILITY_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_NETWORK_QUALITY_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NETWORK_QUALITY_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_NETWORK_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NETWORK_TEXT", resourceCulture);
+            }
+        }
+
         internal static string TROUBLE_NO_COMMUNICATION {
             get {
                 return ResourceManager.GetString("TROUBLE_NO_COMMUNICATION", resourceCulture);
             }
         }
 
+        internal static string TROUBLE_NTP_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_NTP_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_PHONE_LINE_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_PHONE_LINE_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_PIN_CODE_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_PIN_CODE_TEXT", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_PUK_CODE_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_PUK_CODE_TEXT", resourceCulture);
+            }
+        }
+
         internal static string TROUBLE_RADIO_LOW_BATTERY {
             get {
                 return ResourceManager.GetString("TROUBLE_RADIO_LOW_BATTERY", resourceCulture);
+            }
+        }
+
+        internal static string TROUBLE_SIM_TEXT {
+            get {
+                return ResourceManager.GetString("TROUBLE_SIM_TEXT", resourceCulture);
             }
         }
 

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+using TeldaNix.Configuration.Forms.Controls;
+
+namespace Agility
+{
+    /// <summary>
+    /// Shows the panel's answer to a remote upgrade (rejected, wrong password) until the user
+    /// closes it.
+    /// </summary>
+    public class MainRemoteUpgradeAcceptMessage : FormEx
+    {
+        public MainRemoteUpgradeAcceptMessage(string message)
+        {
+            Label labelMessage = new Label { Text = message, AutoSize = true, Left = 12, Top = 15 };
+            Button buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 100, Top = 50 };
+            buttonOK.Click += (sender, e) => Close();
+
+            Text = "Remote upgrade";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ClientSize = new System.Drawing.Size(275, 85);
+            AcceptButton = buttonOK;
+            Controls.AddRange(new Control[] { labelMessage, buttonOK });
+        }
+    }
+}
