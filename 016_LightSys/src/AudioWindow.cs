@@ -28,6 +28,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Resources = LightSys.Properties.Resources;
+using WMPLib;
 
 namespace LightSys
 {

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using TeldaNix.Configuration.Forms.Controls;
+using KeyPadsWindow = Agility.KeyPadsWindow;
 
 namespace LightSys
 {

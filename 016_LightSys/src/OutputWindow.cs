@@ -31,6 +31,7 @@ using GlacialComponents.Controls.GLVCommon;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Services = TeldaNix.Configuration.Services;
+using ProsysPlus;
 
 namespace LightSys
 {

@@ -465,7 +465,7 @@ namespace LightSys {
         private ICDI GenerateControlBySerialNumber(string sn, int index, tagAccessoryType accessory_type) {
             ICDI control = null;
             if (SerialCode.Legality(sn)) {
-                if (_cdi_manager != null && new SerialCode(sn).Validate()) {
+                if (_cdi_manager != null && new SerialCode(sn, tagSerialLogic.Accessories).Validate()) {
                     if (_cdi_manager != null) {
                         Control temp = _cdi_manager.GetControl(sn, false);
                         if (temp != null) {

@@ -20,6 +20,13 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using Resources = LightSys.Properties.Resources;
 using Panel = System.Windows.Forms.Panel;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
+using SoundersWindow = WiCommPro.SoundersWindow;
+using IPWindow = WiCommPro.IPWindow;
+using KeyFOBWindow = Agility.KeyFOBWindow;
+using KeyPadsWindow = Agility.KeyPadsWindow;
+using GSMWindow = Agility.GSMWindow;
+using PSTNWindow = WiComm.PSTNWindow;
 
 namespace LightSys
 {

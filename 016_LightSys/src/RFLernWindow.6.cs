@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using LightSys.Properties;
 using ProsysPlus;
 using Resources = LightSys.Properties.Resources;
+using RFOperationsWindow = WiCommPro.RFOperationsWindow;
 
 namespace LightSys
 {
@@ -48,7 +49,7 @@ namespace LightSys
 				{
 					PopulateCdiControl(panelCDIAllocation, textBoxAllocateSerialCode.Text);
 
-					SerialCode s = new SerialCode(textBoxAllocateSerialCode.Text);
+					SerialCode s = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Accessories);
 					int accessory = 0; // device type
 					int group = 0; // type of device in the accessory
 					s.GetAccessoryBySerialNumber(textBoxAllocateSerialCode.Text, ref accessory, ref group);

@@ -32,7 +32,7 @@ namespace LightSys
             return string.Format("{0}.{1}", _className, funcName);
         }
 
-        private void FireRequestExecuteEvent(tagOperationType opp, List<object> args)
+        private void FireRequestExecuteEvent(tagOperationType opp, List<object> args = null)
         {
             if (RequestExecute != null)
                 RequestExecute(this, new RequestExecuteArgs(ScreenId, opp, args));

@@ -26,6 +26,7 @@ using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Services;
 using Header = TeldaNix.Configuration.Forms.Controls.Header;
 using Resources = LightSys.Properties.Resources;
+using ProsysPlus;
 
 namespace LightSys
 {

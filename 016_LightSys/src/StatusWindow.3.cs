@@ -28,6 +28,7 @@ using CDICommonLib;
 
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
 
 namespace LightSys
 {
@@ -378,7 +379,7 @@ namespace LightSys
                 {
                     if (_cdi_manager != null)
                     {
-                        SerialCode sc = new SerialCode(sn);
+                        SerialCode sc = new SerialCode(sn, tagSerialLogic.Accessories);
                         if (sc.Validate())
                         {
                             Control ctl = _cdi_manager.GetControl(sn, false);

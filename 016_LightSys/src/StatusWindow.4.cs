@@ -32,7 +32,7 @@ namespace LightSys
             // The allocation value is loaded into the accessory before any IsExists call. IsExists
             // takes the zero-based index i, while every variant name uses i + 1, so device 1 is
             // bit or entry 0.
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
 
             VariantItem ts = null;
             for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
@@ -56,7 +56,7 @@ namespace LightSys
             //key fob
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.KeyFOB.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             // Key fobs follow the same pattern as zones, limited by the panel's KeyFOBs quantity.
             for (int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++)
             {
@@ -76,7 +76,7 @@ namespace LightSys
 
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.Keypad.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
             {
                 ts = Bank.GetItem(VariantNames.Status.GetKeypad(i + 1));
@@ -93,7 +93,7 @@ namespace LightSys
 
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.Sounders.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             // The sounder count comes from the Sirens quantity, while the allocation and labels
             // come from Sounders names.
             for (int i = 0; i < _device.Panel.Quantities.Sirens; i++)
@@ -191,7 +191,7 @@ namespace LightSys
 
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.Output.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
             {
                 ts = Bank.GetItem(VariantNames.Status.GetOutput(i + 1));
@@ -209,7 +209,7 @@ namespace LightSys
             //Zone Expander
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.ZoneExpander.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             for (int i = 0; i < _device.Panel.Quantities.Expanders; i++)
             {
                 ts = Bank.GetItem(VariantNames.Status.GetZoneExpander(i + 1));
@@ -227,7 +227,7 @@ namespace LightSys
             //bus
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.BusExpander.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             for (int i = 0; i < _device.Panel.Quantities.BusZoneExpanders; i++)
             {
                 ts = Bank.GetItem(VariantNames.Status.GetBusExpander(i + 1));
@@ -245,7 +245,7 @@ namespace LightSys
             //txpgm expander
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.OutputExpender.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             for (int i = 0; i < _device.Panel.Quantities.OutputExpanders; i++)
             {
                 ts = Bank.GetItem(VariantNames.Status.GetOutputExpander(i + 1));
@@ -263,7 +263,7 @@ namespace LightSys
             //PowerSupply
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.PowerSupply.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             for (int i = 0; i < _device.Panel.Quantities.PowerSupply; i++)
             {
                 ts = Bank.GetItem(VariantNames.Status.GetPowerSupply(i + 1));
@@ -281,7 +281,7 @@ namespace LightSys
             //receiver
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.Receiver.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             // Receivers are counted by the WirelessModule quantity, and their status uses the
             // wireless module names.
             for (int i = 0; i < _device.Panel.Quantities.WirelessModule; i++)
@@ -301,7 +301,7 @@ namespace LightSys
             //reader
             actres = new AllocationAccessory();
             temp = Bank.GetItem(VariantNames.ProximityReader.Allocated);
-            actres.Value = temp.Value;
+            actres.Value = (string)temp.Value;
             for (int i = 0; i < _device.Panel.Quantities.ProximityReader; i++)
             {
                 // Reader status uses the key reader names, while allocation and labels use
@@ -366,7 +366,7 @@ namespace LightSys
                 }
                 AllocationAccessory actres3 = new AllocationAccessory();
                 VariantItem temp3 = Bank.GetItem(VariantNames.Zone.Allocated);
-                actres3.Value = temp3.Value;
+                actres3.Value = (string)temp3.Value;
                 for (int zoneallocated = 0; zoneallocated < _device.Panel.Quantities.Zones; zoneallocated++)
                 {
                     VariantItem variantDT = null;
@@ -449,7 +449,7 @@ namespace LightSys
                 // show a number and label, with an empty status cell.
                 AllocationAccessory actres = new AllocationAccessory();
                 VariantItem temp = Bank.GetItem(VariantNames.Output.Allocated);
-                actres.Value = temp.Value;
+                actres.Value = (string)temp.Value;
                 for (int iZone = 0; iZone < _device.Panel.Quantities.Outputs; iZone++)
                 {
                     bool shouldDisplayed = actres.IsExists(iZone);
@@ -524,7 +524,7 @@ namespace LightSys
                 }
                 AllocationAccessory actres3 = new AllocationAccessory();
                 VariantItem temp3 = Bank.GetItem(VariantNames.Zone.Allocated);
-                actres3.Value = temp3.Value;
+                actres3.Value = (string)temp3.Value;
                 for (int zoneallocated = 0; zoneallocated < _device.Panel.Quantities.Zones; zoneallocated++)
                 {
                     VariantItem variantDT = null;
@@ -587,7 +587,7 @@ namespace LightSys
                 glacialListViewOutputsStatus.Items.Clear();
                 AllocationAccessory actres = new AllocationAccessory();
                 VariantItem temp = Bank.GetItem(VariantNames.Output.Allocated);
-                actres.Value = temp.Value;
+                actres.Value = (string)temp.Value;
                 for (int iZone = 0; iZone < _device.Panel.Quantities.Outputs; iZone++)
                 {
                     bool shouldDisplayed = actres.IsExists(iZone);

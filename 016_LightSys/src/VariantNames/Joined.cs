@@ -66,5 +66,7 @@ namespace LightSys.VariantNames
         public static string BusScanTestPowerSupplyAllocDetect(int index) => $"DGETPS{index}";
         public static string BusScanTestWirelessModuleAllocDetect(int index) => $"DGETWM{index}";
         public static string BusScanTestProximityReaderAllocDetect(int index) => $"DGETKR{index}";
+        public static new string BusScanTestCobAllocDetect => "DGETCOB";
+        public static new string BusScanTestMatAllocDetect => "DGETMAT";
     }
 }
