@@ -301,7 +301,7 @@ namespace WiCommPro
 		{
 			if (item == null)
 			{
-				Validator.SetColor(control, fWarning: false);
+				Validator.SetColor(control, valid: false);
 			}
 			else if (!VersionEnable(item))
 			{
@@ -318,7 +318,7 @@ namespace WiCommPro
 				}
 				else
 				{
-					Validator.SetColor(control, fWarning: false);
+					Validator.SetColor(control, valid: false);
 				}
 				control.CausesValidation = true;
 				control.Validating += OnControlValidating;
@@ -363,11 +363,11 @@ namespace WiCommPro
 					DropDownItem item2 = new DropDownItem(i + 1, (string)item.Value);
 					list.Add(item2);
 				}
-				Collector.Populate(comboBoxUO1, list, fSort: true);
-				Collector.Populate(comboBoxUO2, list, fSort: true);
-				Collector.Populate(comboBoxUO3, list, fSort: true);
-				Collector.Populate(comboBoxDoorSound, DropDownResourceManager.GetSlimKeypadDoorSound(), fSort: true);
-				Collector.Populate(comboBoxOperationMode, DropDownResourceManager.GetSlimKeypadOperationMode(), fSort: true);
+				Collector.Populate(comboBoxUO1, list, bChangeSelectedIndex: true);
+				Collector.Populate(comboBoxUO2, list, bChangeSelectedIndex: true);
+				Collector.Populate(comboBoxUO3, list, bChangeSelectedIndex: true);
+				Collector.Populate(comboBoxDoorSound, DropDownResourceManager.GetSlimKeypadDoorSound(), bChangeSelectedIndex: true);
+				Collector.Populate(comboBoxOperationMode, DropDownResourceManager.GetSlimKeypadOperationMode(), bChangeSelectedIndex: true);
 				SerializeTypeConvert serializeTypeConvert = new SerializeTypeConvert();
 				VariantItem item3 = Bank.GetItem(VariantNames.Keypad.GetSerialCode(_index + 1));
 				SerialCode serialCode = new SerialCode(serializeTypeConvert.ToString(item3.Value), tagSerialLogic.Accessories);

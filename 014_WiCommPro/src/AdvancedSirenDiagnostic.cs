@@ -134,7 +134,7 @@ namespace WiCommPro
                             // The serial is checked again here. The siren label text and the hand
                             // cursor appear only for a valid serial, and otherwise the label is
                             // cleared.
-                            SerialCode siren1SerialCode = new SerialCode(viSerialCode.Value.ToString());
+                            SerialCode siren1SerialCode = new SerialCode(viSerialCode.Value.ToString(), tagSerialLogic.Accessories);
                             if (siren1SerialCode.Validate()) // if OK
                             {
                                 siren1 = Assistant.GetItem(VariantNames.Sounders.GetLabel(index)).Value.ToString();
@@ -159,7 +159,7 @@ namespace WiCommPro
                         string siren2 = String.Empty;
                         if (viSerialCode != null)
                         {
-                            SerialCode siren2SerialCode = new SerialCode(viSerialCode.Value.ToString());
+                            SerialCode siren2SerialCode = new SerialCode(viSerialCode.Value.ToString(), tagSerialLogic.Accessories);
                             if (siren2SerialCode.Validate()) // if OK
                             {
                                 siren2 = Assistant.GetItem(VariantNames.Sounders.GetLabel(index)).Value.ToString();
@@ -182,7 +182,7 @@ namespace WiCommPro
                         string siren3 = String.Empty;
                         if (viSerialCode != null)
                         {
-                            SerialCode siren3SerialCode = new SerialCode(viSerialCode.Value.ToString());
+                            SerialCode siren3SerialCode = new SerialCode(viSerialCode.Value.ToString(), tagSerialLogic.Accessories);
                             if (siren3SerialCode.Validate()) // if OK
                             {
                                 siren3 = Assistant.GetItem(VariantNames.Sounders.GetLabel(index)).Value.ToString();
@@ -426,7 +426,7 @@ namespace WiCommPro
             {
                 if (Cdi_manager != null)
                 {
-                    SerialCode serial_code = new SerialCode(sn);
+                    SerialCode serial_code = new SerialCode(sn, tagSerialLogic.Accessories);
                     if (serial_code.Validate())
                     {
                         if (Cdi_manager != null)

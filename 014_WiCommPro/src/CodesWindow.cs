@@ -813,12 +813,12 @@ namespace WiCommPro
 			int column = 0;
 			int column_index = 0;
 
-			if(_assistant.SearchElement(Item, out control))
+			if(_assistant.SearchElement(Item, ref control))
 			{
 				Linkage(control, Item);
 				_assistant.NeedSave();
 			}
-			else if(_assistant.SearchElement(Item, out row, out column, out column_index))
+			else if(_assistant.SearchElement(Item, ref row, ref column, ref column_index))
 			{
 				GlacialComponents.Controls.GlacialListView.GLVSubItem subSubItem = Linkage(column, column_index, Item);
 				_assistant.UpdateGLVSubItem(glacialListViewUsers, column, column_index, subSubItem);

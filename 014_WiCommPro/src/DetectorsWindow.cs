@@ -820,7 +820,7 @@ namespace WiCommPro
 				if (index > -1) {
 					// Display only for zones intersted in additional parameters
 					int detectorNumber = index + 1;
-					SerialCode serialCode = new SerialCode((string)this._assistant.GetItem(VariantNames.Zone.GetSerialCode(detectorNumber)).Value);
+					SerialCode serialCode = new SerialCode((string)this._assistant.GetItem(VariantNames.Zone.GetSerialCode(detectorNumber)).Value, tagSerialLogic.Accessories);
 					bool validate = serialCode.Validate();
 
                     additionalToolStripMenuItem.Enabled =  validate;
@@ -878,7 +878,7 @@ namespace WiCommPro
 						// least one repeater exists in the bank.
 						bool isRepeaterExist = this._assistant.IsRepeaterExist(this._bank);
 						string serialCode = this._assistant.GetItem(VariantNames.Zone.GetSerialCode(row + 1)).Value.ToString();
-						bool enable_combobox = (new SerialCode(serialCode).Bdirectional == tagGroupBdirectional.TwoWay
+						bool enable_combobox = (new SerialCode(serialCode, tagSerialLogic.Accessories).Bdirectional == tagGroupBdirectional.TwoWay
 												&& DeviceVer >= PanelVersionSupportRepeater) && isRepeaterExist;
 						if (enable_combobox)
 						{
@@ -1682,7 +1682,7 @@ namespace WiCommPro
 					screen.AddDropDownItems(VariantNames.Zone.GetSmokeDetectorOperationMode(Index), DropDownResourceManager.GetSmokeDetectorOperationMode());
 
 					// MW sensitivity
-                    SerialCode serialCode = new SerialCode(this._assistant.GetItem(VariantNames.Zone.GetSerialCode(Index)).Value.ToString().Trim());
+                    SerialCode serialCode = new SerialCode(this._assistant.GetItem(VariantNames.Zone.GetSerialCode(Index)).Value.ToString().Trim(), tagSerialLogic.Accessories);
                     if (serialCode.Group == 2) // Magnet
                     {
                         if (serialCode.Category == 9) // Shock detector

@@ -126,7 +126,7 @@ namespace WiCommPro
 
                     VariantItem serial_code = Bank.GetItem(VariantNames.Zone.GetSerialCode( i + 1));
 
-                    if (serial_code != null && SerialCode.Legality(serial_code.Value))
+                    if (serial_code != null && SerialCode.Legality((string)serial_code.Value))
                     {
                         newSerialCodeZone = true;
                     }
@@ -160,7 +160,7 @@ namespace WiCommPro
 
                     VariantItem serial_code = Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1));
 
-                    if (serial_code != null && SerialCode.Legality(serial_code.Value))
+                    if (serial_code != null && SerialCode.Legality((string)serial_code.Value))
                     {
                         newSerialCodeKeyFob = true;
                     }
@@ -191,7 +191,7 @@ namespace WiCommPro
 
                     VariantItem serial_code = Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1));
 
-                    if (serial_code != null && SerialCode.Legality(serial_code.Value))
+                    if (serial_code != null && SerialCode.Legality((string)serial_code.Value))
                     {
                         newSerialCodeKeyPad = true;
                     }
@@ -226,7 +226,7 @@ namespace WiCommPro
 
                     VariantItem serial_code = Bank.GetItem(VariantNames.Sounders.GetSerialCode(i + 1));
 
-                    if (serial_code != null && SerialCode.Legality(serial_code.Value))
+                    if (serial_code != null && SerialCode.Legality((string)serial_code.Value))
                     {
                         newSerialCodeSiren = true;
                     }
@@ -273,7 +273,7 @@ namespace WiCommPro
 
                     VariantItem serial_code = Bank.GetItem(VariantNames.DoorLock.GetSerialCode(i + 1));
 
-                    if (serial_code != null && SerialCode.Legality(serial_code.Value))
+                    if (serial_code != null && SerialCode.Legality((string)serial_code.Value))
                     {
                         newSerialCodeDoorLock = true;
                     }
@@ -330,7 +330,7 @@ namespace WiCommPro
 
                     VariantItem serial_code = Bank.GetItem(VariantNames.Repeater.GetSerialCode(i + 1));
 
-                    if (serial_code != null && SerialCode.Legality(serial_code.Value))
+                    if (serial_code != null && SerialCode.Legality((string)serial_code.Value))
                     {
                         newSerialCodeRepeater = true;
                     }
@@ -360,7 +360,7 @@ namespace WiCommPro
                 VariantItem item = Bank.GetItem(VariantNames.IOExpander.SerialCode);
                 if (item != null)
                 {
-                    string Serial = item.Value;
+                    string Serial = (string)item.Value;
 
                     // An empty serial leaves the I/O page disabled without calling the legality
                     // check.
@@ -603,7 +603,7 @@ namespace WiCommPro
                 case BUNDLE_ATTRIBUTE_IP_TEST: PopulateTestIP(Bundle); break;
                 case BUNDLE_ATTRIBUTE_DOOR_LOCK_TEST: PopulateTestDoorLock(Bundle); break;
                 case BUNDLE_ATTRIBUTE_REPEATER_TEST: PopulateTestRepeater(Bundle); break;
-                case TagItemFilter.All:
+                case BUNDLE_ATTRIBUTE_ALL_TEST:
                     {
                         PopulateTestMain(Bundle);
                         PopulateTestZone(Bundle);
@@ -650,7 +650,7 @@ namespace WiCommPro
         {
             // Assumes SetDevice has already been called. If the device has no entry, the screen
             // authorization keeps its previous value.
-            Device device = AccessRights.GetDevice(IScreen_Device.Signature);
+            TeldaNix.Configuration.Data.Authorization.Device device = AccessRights.GetDevice(IScreen_Device.Signature);
 
             if (device != null)
             {

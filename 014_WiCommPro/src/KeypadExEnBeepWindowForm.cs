@@ -213,7 +213,7 @@ namespace WiCommPro
 
             if (logic_item != null)
             {
-                sn = logic_item.Value;
+                sn = (string)logic_item.Value;
             }
 
             CDICommonLib.ICDI cdi = GenerateControlBySerialNumber(sn, index, tagAccessoryType.Keypad);
@@ -406,7 +406,7 @@ namespace WiCommPro
 
             if (item != null)
             {
-                string sn = item.Value;
+                string sn = (string)item.Value;
                 // An empty-serial placeholder is returned as an empty string, so later legality
                 // checks treat it as absent.
                 result = (_Assistant.ValidateEmptySerialCode(sn) == false) ? string.Empty : sn;

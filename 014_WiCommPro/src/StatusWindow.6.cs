@@ -151,7 +151,7 @@ namespace WiCommPro
                         int kpId = i + 1;
 
                         VariantItem vSerial = _assistant.GetItem(VariantNames.Keypad.GetSerialCode(kpId));
-                        if (vSerial != null && (new SerialCode(vSerial.Value.ToString())).Validate())
+                        if (vSerial != null && (new SerialCode(vSerial.Value.ToString(), tagSerialLogic.Accessories)).Validate())
                         {
                             var arg = new ActionKeypadExEnBeepArgs(kpId);
                             arg.On = offOn;
@@ -207,7 +207,7 @@ namespace WiCommPro
                 {
                     var serial = _assistant.GetItem(VariantNames.Keypad.GetSerialCode(i + 1));
 
-                    if (serial != null && (new SerialCode(serial.Value.ToString())).Validate())
+                    if (serial != null && (new SerialCode(serial.Value.ToString(), tagSerialLogic.Accessories)).Validate())
                     {
                         VariantItem item = _assistant.GetItem(VariantNames.Status.GetKeypadExEnBeep(i + 1));
 
@@ -268,7 +268,7 @@ namespace WiCommPro
             {
                 VariantItem vSerial = _assistant.GetItem(VariantNames.Keypad.GetSerialCode(keypadId));
 
-                if (vSerial != null && (new SerialCode(vSerial.Value.ToString())).Validate())
+                if (vSerial != null && (new SerialCode(vSerial.Value.ToString(), tagSerialLogic.Accessories)).Validate())
                 {
                     VariantItem vKeypadBeep = _assistant.GetItem(VariantNames.Status.GetKeypadExEnBeep(keypadId));                                      
                     argOut = new ActionKeypadExEnBeepArgs(keypadId);
