@@ -23,6 +23,8 @@ using System.Resources;
 using LightSys.Properties;
 using Panel = System.Windows.Forms.Panel;
 using Resources = LightSys.Properties.Resources;
+using MainRemoteUpgradeAcceptMessage = Agility.MainRemoteUpgradeAcceptMessage;
+using MainRemoteUpgradePassword = Agility.MainRemoteUpgradePassword;
 
 namespace LightSys
 {
