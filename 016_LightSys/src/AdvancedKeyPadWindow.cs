@@ -79,10 +79,10 @@ namespace LightSys
 			if (_assistant == null)
 				return;
 
-			Control control;
+			Control control = null;
 			// Only items bound to a control on this dialog are relinked. A match also marks the
 			// dialog as holding unsaved data.
-			if (_assistant.SearchElement(e.Item, out control))
+			if (_assistant.SearchElement(e.Item, ref control))
 			{
 				Linkage(control, e.Item);
 				_assistant.NeedSave();

@@ -240,7 +240,7 @@ namespace LightSys
             {
                 // Builds a single CDI Get request for the panel readings and every on-board zone.
                 // The zone numbers are 1-based, so the loop index is shifted by one.
-                Bundle bundle = Bundle.Generate(this, DirectoryEntry.CurrentControlPanel, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeMainTest, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(this._screenAssistant.GetItem(VariantNames.Diagnostics.PanelVersion));
                 bundle.Add(this._screenAssistant.GetItem(VariantNames.Diagnostics.MainBattery));

@@ -319,7 +319,7 @@ namespace LightSys
         {
             GLListView listView = (GLListView)((ContextMenuStrip)sender).SourceControl;
 
-            GLVCell cell = listView.GetCurrentMouseCell();
+            GLVSubItem cell = listView.GetCurrentMouseCell();
 
             // The menu is suppressed entirely when the right-click is not over a cell.
             if (cell == null)
@@ -366,7 +366,7 @@ namespace LightSys
                         // Backup is editable only for the phone channels (A, B or A+B). For any
                         // other channel the embedded drop-down is disabled and the cell text is
                         // left empty.
-                        if (channel == (int)TagChannel.PhoneA || channel == (int)TagChannel.PhoneB || channel == (int)TagChannel.PhoneAB)
+                        if (channel == ComboVoice || channel == ComboIP || channel == ComboSiaIp)
                         {
                             _assistant.AssignSubItemText(subItem, ComboVoice, column, channel, (int)item.Value);
                             subItem.DisableEmbeddedControl = false;
@@ -1450,9 +1450,9 @@ namespace LightSys
                 // the backup value already in the bank. For any other channel the backup is
                 // blanked and locked.
                 if (
-                    channel == (int)TagChannel.PhoneA ||
-                    channel == (int)TagChannel.PhoneB ||
-                    channel == (int)TagChannel.PhoneAB
+                    channel == ComboVoice ||
+                    channel == ComboIP ||
+                    channel == ComboSiaIp
                     )
                 {
                     VariantItem vBackup = _bank.GetItem(VariantNames.MS.GetBackup(itemIndex + 1));

@@ -1178,7 +1178,7 @@ namespace LightSys
         {
             // This assumes the row exists and its cell holds a dropdown value. A null item throws.
             GLVSubItem subItem  = GetGlacialListViewByLead(lead).Items[row].SubItems[column];
-            VariantItem item    = _assistant.GetDropDownItem(subItem, lead, column);
+            DropDownItem item    = _assistant.GetDropDownItem(subItem, lead, column);
             return (int) item.Value;
         }
 

@@ -11,6 +11,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
 using ProsysPlus;
 using Resources = LightSys.Properties.Resources;
+using TeldaNix.Configuration.Engine;
 
 namespace LightSys
 {

@@ -386,12 +386,12 @@ namespace LightSys
             // allocation map requested again at the end.
             var needToSaveRegistration = false;
             DropDownItem selectObject = (DropDownItem) comboBoxManualType.SelectedItem;
-            if (bundleHeaderAttribute == (int) tagOperation.tagAllocationWireless)
+            if (bundleHeaderAttribute == AttrCheckForRfModuleExist)
             {
                 // The header attribute is rewritten before the scan request is fired, so later
                 // handlers see this bundle as a programming start rather than a new wireless
                 // allocation.
-                bundle.Header.Attribute = (int) tagOperation.tagAllocationWirelessProgStart;
+                bundle.Header.Attribute = AttrNotHandle;
                 var ebx = new List<object>();
                 // Sends the programming-stop command to the bus scan before reading the receiver's
                 // detection value below.
@@ -429,7 +429,7 @@ namespace LightSys
                     }
                 }
             }
-            else if (bundleHeaderAttribute == (int) tagOperation.tagAllocationForManual)
+            else if (bundleHeaderAttribute == SendAllocation)
             {
                 // A manual allocation always changes the map, so the registration is refreshed
                 // afterwards.
@@ -447,7 +447,7 @@ namespace LightSys
 
                 SetChannelBusDetector();
             }
-            else if (bundleHeaderAttribute == (int) tagOperation.tagAllocationForChannel)
+            else if (bundleHeaderAttribute == ReciveExpanderId)
             {
                 // Assumes variant names end in the zone number. The name built for zone 0 ends in
                 // the single digit "0", so its length minus one is where the number starts.
@@ -473,7 +473,7 @@ namespace LightSys
                 // box must already hold items.
                 comboBoxChannelId.SelectedIndex = 0;
             }
-            else if (bundleHeaderAttribute == (int) tagOperation.tagAllocationWirelessRSS)
+            else if (bundleHeaderAttribute == BundleAttributeBusDeviceTest)
             {
                 PopulateScanDeviceList(bundle.Items);
             }
@@ -495,7 +495,7 @@ namespace LightSys
 
             // Checked separately from the chain above, so the index list is rebuilt after any
             // wireless delete.
-            if (bundleHeaderAttribute == (int) tagOperation.tagAllocationWirelessDelete)
+            if (bundleHeaderAttribute == RequestMap)
             {
                 PopulateWirelessIndex();
             }

@@ -231,7 +231,7 @@ namespace LightSys
                     var versionVariant = _bank.GetItem("PNLVER");
                     if (versionVariant != null && versionVariant.Value != null)
                     {
-                        isAg210Version = new CommandVersionValidation().ConvertAgilityVersionText2Decimal(versionVariant.Value.ToString()) >= 2.11M;
+                        isAg210Version = new CommandVersionValidation().ConvertAgilityVersionText2decimal(versionVariant.Value.ToString()) >= 2.11M;
                     }
                     if (isAg210Version)
                     {

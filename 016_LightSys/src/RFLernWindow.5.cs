@@ -328,7 +328,7 @@ namespace LightSys
         /// </summary>
         private void InstalltionMode(int mode)
         {
-            IList<object> arguments = new List<object>();
+            List<object> arguments = new List<object>();
             var args = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, mode.ToString());
             arguments.Add(args);
             FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);
@@ -338,7 +338,7 @@ namespace LightSys
         {
             try
             {
-                IList<object> arguments = new List<object>();
+                List<object> arguments = new List<object>();
                 // Sends PROG_STOP 2 in order to leave from Bus Scan Installation
                 var args = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, "2");
                 arguments.Add(args);

@@ -475,7 +475,7 @@ namespace LightSys
             }
             if (cdi == null)
             {
-                Detector ctl = new Detector();
+                Generic ctl = new Generic();
                 ctl.BackColor = Color.Transparent;
                 ctl.Dock = DockStyle.Fill;
                 ctl.StatusColor = Color.FromArgb(224, 224, 224);

@@ -283,7 +283,7 @@ namespace LightSys
                     // Convert.ToInt32 throws FormatException if the bank value is not a plain
                     // integer.
                     int stuIndxBased = Convert.ToInt32(_bank.GetItem(
-                        Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
+                        VariantNames.Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
                     // itemIndex is the 0-based row, while the bank holds the first UO number on
                     // expander 1. With a base of 16, rows 16 to 23 are flagged as STU and sent as
                     // outputs 17 to 24. Only the eight rows from the base count.
@@ -317,7 +317,7 @@ namespace LightSys
                 if (doType == STU_OUTPUT_EXP_TYPE || doType == STU_OUTPUT_EXP_TYPE2)
                 {
                     int stuIndxBased = Convert.ToInt32(_bank.GetItem(
-                        Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
+                        VariantNames.Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
                     if ((itemIndex >= stuIndxBased) && (itemIndex < (stuIndxBased + 8)))
                     {
                         isStu = true;

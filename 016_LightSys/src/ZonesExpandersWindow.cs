@@ -348,7 +348,7 @@ namespace LightSys
             {
                 // When the bank has no item for this cell, the cell is shown with the invalid
                 // colour and no value is linked.
-                subItem.SetColor(false);
+                Validator.SetColor(subItem, false, true);
             }
 
             return subItem;
@@ -375,7 +375,7 @@ namespace LightSys
                     // editing starts.
                     Command command = _assistant.GetColumnCommand(args.Column);
 
-                    oTextBox.SetControlRange(command);
+                    Collector.SetControlRange(oTextBox, command);
 
                     break;
                 /* #endregion */
@@ -428,7 +428,7 @@ namespace LightSys
             // The flag is true for editable columns and is passed as the second colour argument.
             bool readOnlyColor = !glacialListViewZonesExpanders.IsReadOnlyColumn(column);
 
-            subItem.SetColor(valid, readOnlyColor);
+            Validator.SetColor(subItem, valid, readOnlyColor);
             _assistant.StoreSubItemValue(subItem, valueLinkage);
         }
 
@@ -467,7 +467,7 @@ namespace LightSys
 
                         bool readOnlyColor = !glacialListViewZonesExpanders.IsReadOnlyColumn(indexSubItem);
 
-                        subItem.SetColor(valueValidate, readOnlyColor);
+                        Validator.SetColor(subItem, valueValidate, readOnlyColor);
                     }
                 }
             }
