@@ -153,7 +153,7 @@ namespace WiCommPro
                     case tagAccessoryType.Keypad:
                         SetKeyPadView((CDICommonLib.ICDI)control, item, index);
                         break;
-                    case tagAccessoryType.DoorLock:
+                    case tagAccessoryType.DoorOpener:
                         SetDoorLockView((CDICommonLib.ICDI)control, item, index);
                         break;
                     case tagAccessoryType.Repeater:
@@ -393,8 +393,8 @@ namespace WiCommPro
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetLabel(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.DoorLock.GetVersion(index + 1)), TeldaNix.Configuration.Data.TagItemBehavior.Stored);
 
-                    System.Windows.Forms.Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), index + 1, tagAccessoryType.DoorLock);
-                    Linkage(ctrl, Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), tagAccessoryType.DoorLock, index + 1);
+                    System.Windows.Forms.Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), index + 1, tagAccessoryType.DoorOpener);
+                    Linkage(ctrl, Bank.GetItem(VariantNames.DoorLock.GetSerialCode(index + 1)), tagAccessoryType.DoorOpener, index + 1);
                 }
 
                 // The repeater box is shown only when the allocation item enables it. The repeater

@@ -229,7 +229,7 @@ namespace WiCommPro
                         break;
                     }
 
-                case tagAccessoryType.DoorLock:
+                case tagAccessoryType.DoorOpener:
                     {
                         toolTip = SetDoorLockToolTip(Accessory, index);
 
@@ -712,7 +712,7 @@ namespace WiCommPro
                 case tagAccessoryType.Keypad:
                 case tagAccessoryType.IO_Detectors:
                 case tagAccessoryType.IO_Outputs:
-                case tagAccessoryType.DoorLock:
+                case tagAccessoryType.DoorOpener:
                 case tagAccessoryType.Repeater:
                     {
                         AccName = string.Format("{0}:{1}", AccName, index);                       
@@ -906,7 +906,7 @@ namespace WiCommPro
                         cdi_control = GetCDIControlIO(logic_item, index);
                         break;
                     }
-                case tagAccessoryType.DoorLock:
+                case tagAccessoryType.DoorOpener:
                     {
                         cdi_control = GetCDIControlDoorLock(logic_item, index);
                         break;

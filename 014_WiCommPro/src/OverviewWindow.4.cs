@@ -17,6 +17,7 @@ using TeldaNix.Configuration.Services;
 using WiCommPro;
 using WiCommPro.Properties;
 using Control = System.Windows.Forms.Control;
+using PSTNWindow = WiComm.PSTNWindow;
 
 namespace WiCommPro
 {
@@ -452,7 +453,7 @@ namespace WiCommPro
                 str = (string)logic_item.Value;
             }
 
-            ICDI _cdi = GenerateControlBySerialNumber(str, index, tagAccessoryType.DoorLock);
+            ICDI _cdi = GenerateControlBySerialNumber(str, index, tagAccessoryType.DoorOpener);
             Control display_control = null;
             if ((_cdi == null))
             {
@@ -466,7 +467,7 @@ namespace WiCommPro
                     Blink = false
                 };
                 ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.DoorLock);
+                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.DoorOpener);
                 ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
@@ -561,7 +562,7 @@ namespace WiCommPro
                     FireRequestScreenPopupEvent(typeof(KeyPadsWindow), name, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
 
-                if ((control.Tag.ToString().Contains(type_converter.ToString(tagAccessoryType.DoorLock))))
+                if ((control.Tag.ToString().Contains(type_converter.ToString(tagAccessoryType.DoorOpener))))
                 {
                     string name = VariantNames.DoorLock.GetLabel(index);
                     FireRequestScreenPopupEvent(typeof(DoorLockWindow), name, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
