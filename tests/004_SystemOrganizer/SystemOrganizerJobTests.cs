@@ -15,13 +15,16 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using Xunit;
 using Resources = SystemOrganizer.Properties.Resources;
 
+// One test at a time: Mono's drawing library is not safe for windows made on several threads at
+// once (it crashed the run), open message boxes are the whole process's, and these jobs rewrite
+// the stored configuration that other tests read.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.SystemOrganizerTests
 {
 	// The set-up program's jobs, on a database in a temporary folder: while a test runs, the stored
 	// configuration beside the program points there; it is put back afterwards. The windows are
-	// made but not shown (run under xvfb-run); each message box the program opens is confirmed.
-	// Tests that read the stored configuration run in the same collection, one after the other.
-	[Collection("Stored database configuration")]
+	// made but not shown (run under xvfb-run); each message box they open is confirmed.
 	public class SystemOrganizerJobTests : IDisposable
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
