@@ -768,7 +768,7 @@ namespace WiCommPro
                             CalibrationHandler(status, arguments);
                             break;
                         }
-                    case tagOperationType.CalibrateWirelessReceiver:
+                    case tagOperationType.CalibrateRepeater:
                         {
                             CalibrationRepeaterHandler(status, arguments);
                             break;

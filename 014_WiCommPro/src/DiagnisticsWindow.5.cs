@@ -324,7 +324,7 @@ namespace WiCommPro
 
                 _repeaterNumber = index;
 
-                tagOperationType operationType = tagOperationType.CalibrateWirelessReceiver;
+                tagOperationType operationType = tagOperationType.CalibrateRepeater;
 
                 var args = new List<object>();
 

@@ -235,7 +235,7 @@ namespace WiCommPro
 			glvColumn2.Name = "ColumnLabel";
 			resources.ApplyResources(glvColumn2, "glvColumn2");
 			glvColumn2.Width = 120;
-			glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.GridBasedBoxSelection;
+			glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
 			glvColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 			glvColumn3.ImageIndex = -1;
 			glvColumn3.Name = "ColumnPartition";
@@ -401,7 +401,7 @@ namespace WiCommPro
 			glvColumn8.Name = "ColumnPattern";
 			resources.ApplyResources(glvColumn8, "glvColumn8");
 			glvColumn8.Width = 160;
-			glvColumn9.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.GridBasedBoxSelection;
+			glvColumn9.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
 			glvColumn9.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
 			glvColumn9.ImageIndex = -1;
 			glvColumn9.Name = "ColumnPulse";
@@ -517,7 +517,7 @@ namespace WiCommPro
 			glvColumn14.Name = "ColumnPattern";
 			resources.ApplyResources(glvColumn14, "glvColumn14");
 			glvColumn14.Width = 160;
-			glvColumn15.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.GridBasedBoxSelection;
+			glvColumn15.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
 			glvColumn15.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
 			glvColumn15.ImageIndex = -1;
 			glvColumn15.Name = "ColumnPulse";

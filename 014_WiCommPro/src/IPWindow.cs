@@ -1704,8 +1704,8 @@ namespace WiCommPro
 			{
 				switch (Operation)
 				{
-					case tagOperationType.WIFI_CONNECti_OPP_TYPE:
-                    case tagOperationType.WIFI_WPS_PUSHBUTTON_CONNECT_OPP_TYPE:
+					case tagOperationType.ConnectWifiNetwork:
+                    case tagOperationType.ConnectWifiWps:
                         // A result containing "Disconnect" does not close the progress dialog
                         // here. The message branch below closes it instead, so the dialog is
                         // closed exactly once on both paths.
@@ -1733,7 +1733,7 @@ namespace WiCommPro
                         }
                     break;
 
-                    case tagOperationType.WIFI_SCAN_OPP_TYPE:
+                    case tagOperationType.WifiScanForNetworks:
                         // Finished closes the progress dialog before parsing. The scan reply "N32"
                         // is skipped and leaves the list empty.
                         FireFinishedEvent();
@@ -2011,7 +2011,7 @@ namespace WiCommPro
                     // WPS needs no credentials, so the first argument slot is left empty to keep
                     // the same argument layout as a network connect.
                     List<object> args = new List<object>() { "", tagWifiConnection.WPS };
-                    FireRequestExecuteEvent(tagOperationType.WIFI_WPS_PUSHBUTTON_CONNECT_OPP_TYPE, args);
+                    FireRequestExecuteEvent(tagOperationType.ConnectWifiWps, args);
                 }
                 else if (s.Tag.ToString() == "Network")
                 {
@@ -2019,7 +2019,7 @@ namespace WiCommPro
                     // whereas a scan-row connect sends the drop-down Value. The two match only if
                     // the list order follows the values.
                     List<object> args = new List<object>() { textBoxPassword.Text, textBoxSsid.Text, comboBoxSecurityType.SelectedIndex.ToString(), tagWifiConnection.Manually };
-                    FireRequestExecuteEvent(tagOperationType.WIFI_CONNECti_OPP_TYPE, args);
+                    FireRequestExecuteEvent(tagOperationType.ConnectWifiNetwork, args);
                 }
                 else
                 {
@@ -2052,7 +2052,7 @@ namespace WiCommPro
                     {
                         isCsConnectedByTcpIpOrCloud = true;
                     }
-                    else if (_clientItem.Connectivity == tagConnectionType.ELAS_CONNECTION)
+                    else if (_clientItem.Connectivity == tagConnectionType.CloudTCPIP)
                     {                        
                         VariantItem vi = _bank.GetItem(VariantNames.Cloud.GetElasConnChannel);
                         if (null != vi && null != vi.Value)
@@ -2086,7 +2086,7 @@ namespace WiCommPro
             {
                 this.glacialListViewWifiNetwork.Items.Clear();
                 _passwordDictionary.Clear();
-                FireRequestExecuteEvent(tagOperationType.WIFI_SCAN_OPP_TYPE, null);
+                FireRequestExecuteEvent(tagOperationType.WifiScanForNetworks, null);
                 ExecutingOperationsWindow dlg = new ExecutingOperationsWindow(this, "");
                 dlg.setCancelButtonVisible(false);
                 dlg.ShowDialog();
@@ -2263,7 +2263,7 @@ namespace WiCommPro
                         }
 
                         List<object> args = new List<object>() { wifiPasswordBase64, wifiSsid, wifiSecurityType, tagWifiConnection.Scan };
-                        FireRequestExecuteEvent(tagOperationType.WIFI_CONNECti_OPP_TYPE, args);
+                        FireRequestExecuteEvent(tagOperationType.ConnectWifiNetwork, args);
 
                         ExecutingOperationsWindow dlg = new ExecutingOperationsWindow(this, "");
                         dlg.setCancelButtonVisible(false);

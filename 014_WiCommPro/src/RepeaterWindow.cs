@@ -934,16 +934,16 @@ namespace WiCommPro
     {
       DeviceVer = deviceVersion;
       string fullname = typeof(RepeaterWindow).FullName;
-      this.FireRequestScreenNavigationChange(fullname, tagScreenNavigationChangeOperation.TabProgram, true);
+      this.FireRequestScreenNavigationChange(fullname, tagScreenNavigationChangeOperation.Enabled, true);
       // Repeaters are supported only from panel version 5.50, so the navigation text is disabled
       // on older panels. The program tab is enabled in either case.
       if (deviceVersion < PanelVersionSupportRepeater)
       {
-        this.FireRequestScreenNavigationChange(fullname, tagScreenNavigationChangeOperation.Text, false);
+        this.FireRequestScreenNavigationChange(fullname, tagScreenNavigationChangeOperation.Enabled, false);
       }
       else
       {
-        this.FireRequestScreenNavigationChange(fullname, tagScreenNavigationChangeOperation.Text, true);
+        this.FireRequestScreenNavigationChange(fullname, tagScreenNavigationChangeOperation.Enabled, true);
       }
     }
 

@@ -457,7 +457,7 @@ namespace WiCommPro
                 cdi = detector;
             }
             TagMultiDetectorType type = _assistant.GetMutiTechDetectorType(_bank, index, sn);
-            if (type != TagMultiDetectorType.none)
+            if (type != TagMultiDetectorType.None)
             {
                 cdi.MultiDetectorType = type;
             }
@@ -472,7 +472,7 @@ namespace WiCommPro
                 // A multi-detector type always forces replacement, so the new type is actually
                 // shown.
                 if ((control.GetType().Equals(cdi_control.GetType()) &&
-                    (type == TagMultiDetectorType.none)))
+                    (type == TagMultiDetectorType.None)))
                 {
                     // already exist the same type control, don't add same types control
                     control.Visible = true;

@@ -567,7 +567,7 @@ namespace WiCommPro
 							}
 						}
 						break;
-					case tagOperationType.RemoteControlDoorLock:
+					case tagOperationType.DoorLock:
 						{
 							// A door-lock result is only logged on failure. No status text is set
 							// for it.

@@ -102,7 +102,7 @@ namespace WiCommPro
                     _buttonServiceModeWaitFor = buttonStatusWaitChange.WaitForOff;
                 }
 
-                this.FireRequestExecuteEvent(tagOperationType.SetServiceMode, item);
+                this.FireRequestExecuteEvent(tagOperationType.ServiceMode, item);
                 this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
                 this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonServiceMode.Text));         
             }
