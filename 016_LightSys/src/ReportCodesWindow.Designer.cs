@@ -348,6 +348,22 @@ namespace LightSys
             this.Controls.Add(this.tabControl1);
             this.AutoScroll = true;
             this.Name = "ReportCodesWindow";
+            this.glacialListViewArmDisarmUsers.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewArmDisarmUsers.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
+            this.glacialListViewArmDisarmOther.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewArmDisarmOther.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
+            this.glacialListViewMainTroubles.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewMainTroubles.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
+            this.glacialListViewDetectors.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewDetectors.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
+            this.glacialListViewEmergency.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewEmergency.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
+            this.glacialListViewMiscellanaeous.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewMiscellanaeous.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
+            this.glacialListViewDetectorsOther.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewDetectorsOther.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
+            this.glacialListViewAccessories.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
+            this.glacialListViewAccessories.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
             this.ResumeLayout(false);
         
         }
