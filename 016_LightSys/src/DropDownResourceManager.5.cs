@@ -49,16 +49,16 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Anima, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BZ1, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
         };
     }
 
@@ -71,21 +71,21 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT, "BDTG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT, "BQUG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT, "BDTG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT, "BQUG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Anima, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Merlin, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT, "SEISM" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT, "BDTG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT, "BQUG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT, "BDTG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT, "BQUG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BZ1, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.SEISM, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT, "SEISM" ),
         };
     }
 
@@ -97,22 +97,22 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT, "BDTG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT, "BQUG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT, "BDTG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT, "BQUG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Anima, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Merlin, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT, "SEISM" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Shocktector, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT50_TEXT, "ODT50" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT, "BDTG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT, "BQUG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT, "BDTG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT, "BQUG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BZ1, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.SEISM, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT, "SEISM" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ODT50, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT50_TEXT, "ODT50" ),
         };
     }
 
@@ -125,23 +125,23 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT, "BDTG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT, "BQUG3" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT, "BDTG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT, "BQUG2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Anima, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Merlin, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT, "SEISM" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.Shocktector, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT50_TEXT, "ODT50" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Detector.Detector.TypeId.DT107, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_DT107_TEXT, "DT107" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.OPR12, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT, "OPR12" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ODT15, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT, "ODT15" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.WatIN, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT, "WatIN" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ILun3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT, "ILun3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT, "iDTG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BDTG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT, "BDTG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT, "iQUG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BQUG3, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT, "BQUG3" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT, "iDTG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BDTG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT, "BDTG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.iQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT, "iQUG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BQUG2, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT, "BQUG2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.BZ1, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_BZ1_TEXT, "BZ1" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.SEISM, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT, "SEISM" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.ODT50, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_ODT50_TEXT, "ODT50" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagDetectorTypeSerialNumber.DT107, LightSys.Globals.DropDownText.BUS_DETECTOR_TYPE_DT107_TEXT, "DT107" ),
         };
     }
 
@@ -153,8 +153,8 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.ZoneExpander.ZoneExpander.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.ZoneExpander.ZoneExpander.TypeId.NZE08, LightSys.Globals.DropDownText.NZE08_TEXT
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagZoneExpanderType.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagZoneExpanderType.NZE08, LightSys.Globals.DropDownText.NZE08_TEXT
                                                            , new System.Collections.Generic.List<string>()
                                                              {
                                                                     "NZE08"
@@ -174,8 +174,8 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.BusExpander.BusExpander.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.BusExpander.BusExpander.TypeId.BE32, LightSys.Globals.DropDownText.BE32_TEXT, "BZE32" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagBusExpanderType.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagBusExpanderType.BZE32, LightSys.Globals.DropDownText.BE32_TEXT, "BZE32" ),
         };
     }
     /// <summary>
@@ -187,11 +187,11 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDStandard, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlus, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDIcons, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusIcons, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCD, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDP, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDI, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPI, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
         };
     }
     /// <summary>
@@ -202,13 +202,13 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDStandard, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlus, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDIcons, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusIcons, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDEmulation, LightSys.Globals.DropDownText.LCDE_TEXT, "LCDE" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusEmulation, LightSys.Globals.DropDownText.LCDPE_TEXT, "LCDPE" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCD, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDP, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDI, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPI, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDE, LightSys.Globals.DropDownText.LCDE_TEXT, "LCDE" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPE, LightSys.Globals.DropDownText.LCDPE_TEXT, "LCDPE" ),
         };
     }
 
@@ -222,15 +222,15 @@ namespace LightSys
             return
               new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
               {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDStandard, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlus, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDIcons, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusIcons, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDEmulation, LightSys.Globals.DropDownText.LCDE_TEXT, "LCDE" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusEmulation, LightSys.Globals.DropDownText.LCDPE_TEXT, "LCDPE" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusA, LightSys.Globals.DropDownText.LCDPA_TEXT, "LCDPA" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusP, LightSys.Globals.DropDownText.LCDPP_TEXT, "LCDPP" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCD, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDP, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDI, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPI, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDE, LightSys.Globals.DropDownText.LCDE_TEXT, "LCDE" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPE, LightSys.Globals.DropDownText.LCDPE_TEXT, "LCDPE" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPA, LightSys.Globals.DropDownText.LCDPA_TEXT, "LCDPA" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPP, LightSys.Globals.DropDownText.LCDPP_TEXT, "LCDPP" ),
               };
         }
         /// <summary>
@@ -241,16 +241,16 @@ namespace LightSys
             return
               new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
               {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDStandard, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlus, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDIcons, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusIcons, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDEmulation, LightSys.Globals.DropDownText.LCDE_TEXT, "LCDE" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusEmulation, LightSys.Globals.DropDownText.LCDPE_TEXT, "LCDPE" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusA, LightSys.Globals.DropDownText.LCDPA_TEXT, "LCDPA" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.LCDPlusP, LightSys.Globals.DropDownText.LCDPP_TEXT, "LCDPP" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keypad.Keypad.TypeId.RCTKP, LightSys.Globals.DropDownText.RCTKP_TEXT, "RCTKP" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCD, LightSys.Globals.DropDownText.LCD_TEXT, "LCD" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDP, LightSys.Globals.DropDownText.LCDP_TEXT, "LCDP" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDI, LightSys.Globals.DropDownText.LCDI_TEXT, "LCDI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPI, LightSys.Globals.DropDownText.LCDPI_TEXT, "LCDPI" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDE, LightSys.Globals.DropDownText.LCDE_TEXT, "LCDE" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPE, LightSys.Globals.DropDownText.LCDPE_TEXT, "LCDPE" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPA, LightSys.Globals.DropDownText.LCDPA_TEXT, "LCDPA" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.LCDPP, LightSys.Globals.DropDownText.LCDPP_TEXT, "LCDPP" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeypadTypeSerialNumber.RCTKP, LightSys.Globals.DropDownText.RCTKP_TEXT, "RCTKP" ),
               };
         }
         /// <summary>
@@ -262,8 +262,8 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.MatCard.MatCard.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.MatCard.MatCard.TypeId.Mat, LightSys.Globals.DropDownText.MatText, "MAT" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagMatTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagMatTypeSerialNumber.MAT, LightSys.Globals.DropDownText.MatText, "MAT" ),
         };
     }
 
@@ -276,10 +276,10 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Siren.Siren.TypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Siren.Siren.TypeId.ProSound, LightSys.Globals.DropDownText.PROSOUND_TEXT, "SIRN" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Siren.Siren.TypeId.ProSound2, LightSys.Globals.DropDownText.PROSOUND2_TEXT, "SIRN2" ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Siren.Siren.TypeId.Lumin8,  LightSys.Globals.DropDownText.LUMIN8_TEXT,  "LUM8" )
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagSirenTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagSirenTypeSerialNumber.Prosound, LightSys.Globals.DropDownText.PROSOUND_TEXT, "SIRN" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagSirenTypeSerialNumber.Prosound2, LightSys.Globals.DropDownText.PROSOUND2_TEXT, "SIRN2" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagSirenTypeSerialNumber.Lumin8,  LightSys.Globals.DropDownText.LUMIN8_TEXT,  "LUM8" )
         };
     }
 
@@ -294,8 +294,8 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>
         {
-          new TeldaNix.Configuration.Forms.DropDownItem((int)TeldaNix.Configuration.Data.Enum.GPRSConnectionMethod.ConnMethod.IP_ETHERNET_ONLY, LightSys.Globals.DropDownText.CLOUD_IP_ETHERNET_ONLY),
-          new TeldaNix.Configuration.Forms.DropDownItem((int)TeldaNix.Configuration.Data.Enum.GPRSConnectionMethod.ConnMethod.IP_GPRS_ONLY, LightSys.Globals.DropDownText.CLOUD_IP_GPRS_ONLY)
+          new TeldaNix.Configuration.Forms.DropDownItem(2, LightSys.Globals.DropDownText.CLOUD_IP_ETHERNET_ONLY),
+          new TeldaNix.Configuration.Forms.DropDownItem(3, LightSys.Globals.DropDownText.CLOUD_IP_GPRS_ONLY)
         };
 
     }
@@ -309,10 +309,10 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>
         {
-          new TeldaNix.Configuration.Forms.DropDownItem((int)TeldaNix.Configuration.Data.Enum.GPRSConnectionMethod.ConnMethod.IP_GPRS, LightSys.Globals.DropDownText.CLOUD_IP_GPRS),
-          new TeldaNix.Configuration.Forms.DropDownItem((int)TeldaNix.Configuration.Data.Enum.GPRSConnectionMethod.ConnMethod.GPRS_IP, LightSys.Globals.DropDownText.CLOUD_GPRS_IP),
-          new TeldaNix.Configuration.Forms.DropDownItem((int)TeldaNix.Configuration.Data.Enum.GPRSConnectionMethod.ConnMethod.IP_ETHERNET_ONLY, LightSys.Globals.DropDownText.CLOUD_IP_ETHERNET_ONLY),
-          new TeldaNix.Configuration.Forms.DropDownItem((int)TeldaNix.Configuration.Data.Enum.GPRSConnectionMethod.ConnMethod.IP_GPRS_ONLY, LightSys.Globals.DropDownText.CLOUD_IP_GPRS_ONLY)
+          new TeldaNix.Configuration.Forms.DropDownItem(0, LightSys.Globals.DropDownText.CLOUD_IP_GPRS),
+          new TeldaNix.Configuration.Forms.DropDownItem(1, LightSys.Globals.DropDownText.CLOUD_GPRS_IP),
+          new TeldaNix.Configuration.Forms.DropDownItem(2, LightSys.Globals.DropDownText.CLOUD_IP_ETHERNET_ONLY),
+          new TeldaNix.Configuration.Forms.DropDownItem(3, LightSys.Globals.DropDownText.CLOUD_IP_GPRS_ONLY)
         };
 
     }
@@ -404,8 +404,8 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keyfob.Keyfob.KeyfobTypeTypeId.None, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Data.Keyfob.Keyfob.KeyfobTypeTypeId.KEYFOB, LightSys.Globals.DropDownText.KEYFOB_TEXT, "" ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeyfobTypeSerialNumber.NONE, LightSys.Globals.DropDownText.NONE_TEXT, string.Empty ),
+          new TeldaNix.Configuration.Forms.DropDownItem( (long)TeldaNix.Configuration.Common.tagKeyfobTypeSerialNumber.Keyfob, LightSys.Globals.DropDownText.KEYFOB_TEXT, "" ),
         };
     }
     #endregion methods
@@ -420,8 +420,8 @@ namespace LightSys
       return
         new System.Collections.Generic.List<TeldaNix.Configuration.Forms.DropDownItem>()
         {
-          new TeldaNix.Configuration.Forms.DropDownItem( (int)TeldaNix.Configuration.Data.System.System.WirelessLostSoundId.Trouble, LightSys.Globals.DropDownText.SYSTEM_WIRELESS_LOST_SOUND_TROUBLE_TEXT ),
-          new TeldaNix.Configuration.Forms.DropDownItem( (int)TeldaNix.Configuration.Data.System.System.WirelessLostSoundId.Tamper, LightSys.Globals.DropDownText.SYSTEM_WIRELESS_LOST_SOUND_TAMPER_TEXT ),
+          new TeldaNix.Configuration.Forms.DropDownItem( 0, LightSys.Globals.DropDownText.SYSTEM_WIRELESS_LOST_SOUND_TROUBLE_TEXT ),
+          new TeldaNix.Configuration.Forms.DropDownItem( 1, LightSys.Globals.DropDownText.SYSTEM_WIRELESS_LOST_SOUND_TAMPER_TEXT ),
         };
     }
     #endregion SystemWirelessLostSound
