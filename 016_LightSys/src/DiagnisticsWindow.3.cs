@@ -88,9 +88,9 @@ namespace LightSys
                         // from a bus device, the board or an expander are shaded grey, and their
                         // resistance and voltage cells stay empty, unlinked sub-items. Only the
                         // other sources get live values.
-                        if ((str == tagDetectorSourceType.BusDevice.ToString()) ||
-                            (str == tagDetectorSourceType.OnBoard.ToString()) ||
-                            (str == tagDetectorSourceType.OnExpander.ToString()))
+                        if ((str == tagDetectorSourceType.W.ToString()) ||
+                            (str == tagDetectorSourceType.B.ToString()) ||
+                            (str == tagDetectorSourceType.E.ToString()))
                         {
                             subItemZoneNumer.BackColor = Color.LightGray;
                             subItemZoneName.BackColor = Color.LightGray;
@@ -353,11 +353,11 @@ namespace LightSys
                                     // If Enum.Parse throws, the catch only logs and this
                                     // ER_NoDetector default stays, so the entry is still added,
                                     // labelled with the _busDetectorName text for ER_NoDetector.
-                                    Enum busDetectorTypeEnum = tagDetectorTypeSerialNumber.ER_NoDetector;
+                                    Enum busDetectorTypeEnum = tagDetectorTypeSerialNumber.OPR12;
                                     try
                                     {
                                         busDetectorTypeEnum = (tagDetectorTypeSerialNumber)Enum.Parse(typeof(tagDetectorTypeSerialNumber), busDetectorType);
-                                        if (busDetectorTypeEnum.ToString() == tagDetectorTypeSerialNumber.Dummy.ToString())
+                                        if (busDetectorTypeEnum.ToString() == tagDetectorTypeSerialNumber.BZ1.ToString())
                                         {
                                             // A Dummy detector type skips the zone completely, so
                                             // it gets no entry in the detector list even though

@@ -386,9 +386,9 @@ namespace LightSys
                     // Zones with a wired detector source are only greyed out and get no resistance
                     // or voltage linkage. All other sources get columns 2 and 3 bound to the
                     // on-board readings.
-                    if (value == tagDetectorSourceType.Wired_Resistive.ToString()
-                     || value == tagDetectorSourceType.Wired_Digital.ToString()
-                     || value == tagDetectorSourceType.Wired_Analog.ToString())
+                    if (value == tagDetectorSourceType.E.ToString()
+                     || value == tagDetectorSourceType.W.ToString()
+                     || value == tagDetectorSourceType.B.ToString())
                     {
 
                         subItemNumber.BackColor = System.Drawing.Color.LightGray;
@@ -524,10 +524,10 @@ namespace LightSys
                 // catch below then logs it and no request is sent.
                 tagDetectorTypeSerialNumber detType = (tagDetectorTypeSerialNumber)Enum.Parse(typeof(tagDetectorTypeSerialNumber), value);
 
-                // Each case value is the detector type's offset from Ninio_PG2 in the enum, so
+                // Each case value is the detector type's offset from OPR12 in the enum, so
                 // reordering or inserting enum members shifts which readings are requested. Offset
                 // 8 has no case and falls to the default branch.
-                switch ((long)detType - (long)tagDetectorTypeSerialNumber.Ninio_PG2)
+                switch ((long)detType - (long)tagDetectorTypeSerialNumber.OPR12)
                 {
                     case 0:
                     case 7:

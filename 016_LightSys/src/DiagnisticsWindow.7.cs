@@ -461,7 +461,7 @@ namespace LightSys
 
                     // Zones fed by a keyfob, wireless keypad or remote have no wired loop, so
                     // their resistance and voltage cells stay empty and the row is greyed.
-                    if (detectorType == tagDetectorSourceType.Keyfob.ToString() || detectorType == tagDetectorSourceType.Panel_KeypadWireless.ToString() || detectorType == tagDetectorSourceType.Remote.ToString())
+                    if (detectorType == tagDetectorSourceType.E.ToString() || detectorType == tagDetectorSourceType.W.ToString() || detectorType == tagDetectorSourceType.B.ToString())
                     {
                         glvSubItemZoneNumer.BackColor = Color.LightGray;
                         glvSubItemZoneLabel.BackColor = Color.LightGray;

@@ -64,7 +64,7 @@ namespace LightSys
                     string st = _screenBankStorage.GetItem(VariantNames.Zone.GetDetectorSource(i + 1)).Value.ToString();
 
                     // if the zone detector is the bus we cannot measure those value from zone expander
-                    if (st == tagDetectorSourceType.bus.ToString() || st == tagDetectorSourceType.bus_314.ToString() || st == tagDetectorSourceType.bus_485.ToString())
+                    if (st == tagDetectorSourceType.W.ToString() || st == tagDetectorSourceType.B.ToString() || st == tagDetectorSourceType.E.ToString())
                     {
                         sub1.BackColor = Color.LightGray;
                         sub3.BackColor = Color.LightGray;
@@ -177,9 +177,9 @@ namespace LightSys
                 {
                     // These types report two PIR channels, each with a level and a noise value,
                     // which adds 4 rows for a total of 8 with the version.
-                    case tagDetectorTypeSerialNumber.dual_ceiling:
-                    case tagDetectorTypeSerialNumber.glass_break_dual:
-                    case tagDetectorTypeSerialNumber.vibration_dual_siren:
+                    case tagDetectorTypeSerialNumber.iQUG2:
+                    case tagDetectorTypeSerialNumber.BQUG2:
+                    case tagDetectorTypeSerialNumber.ILun3:
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 
@@ -194,9 +194,9 @@ namespace LightSys
                         break;
 
                     // These types report two PIR and two microwave channels, which adds 8 rows.
-                    case tagDetectorTypeSerialNumber.dual_poe:
-                    case tagDetectorTypeSerialNumber.glass_break_petless: //glass break parameters are the same 
-                    case tagDetectorTypeSerialNumber.glass_break_dual_mic:
+                    case tagDetectorTypeSerialNumber.ODT15:
+                    case tagDetectorTypeSerialNumber.ODT50: //glass break parameters are the same 
+                    case tagDetectorTypeSerialNumber.WatIN:
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 
@@ -226,7 +226,7 @@ namespace LightSys
                     // The triple curtain type reports three PIR and one microwave channel, each
                     // with a level and a noise value, plus three AM signal values. This adds 11
                     // rows.
-                    case tagDetectorTypeSerialNumber.triple_curtain:
+                    case tagDetectorTypeSerialNumber.DT107:
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 
@@ -263,8 +263,8 @@ namespace LightSys
 
                     // These types report one PIR, one microwave and one AM signal, which adds 5
                     // rows.
-                    case tagDetectorTypeSerialNumber.quad_curtain:
-                    case tagDetectorTypeSerialNumber.wls_single_poe:
+                    case tagDetectorTypeSerialNumber.iDTG3:
+                    case tagDetectorTypeSerialNumber.BDTG3:
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 
@@ -283,8 +283,8 @@ namespace LightSys
                         break;
 
                     // These types report two PIR channels and one AM signal, which adds 5 rows.
-                    case tagDetectorTypeSerialNumber.dual_curtain:
-                    case tagDetectorTypeSerialNumber.wls_single_petless:
+                    case tagDetectorTypeSerialNumber.iQUG3:
+                    case tagDetectorTypeSerialNumber.BQUG3:
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 
@@ -302,8 +302,8 @@ namespace LightSys
                         break;
 
                     // These types report one PIR and one microwave channel, which adds 4 rows.
-                    case tagDetectorTypeSerialNumber.single_curtain:
-                    case tagDetectorTypeSerialNumber.glass_break_single: //glass break parameters are the same 
+                    case tagDetectorTypeSerialNumber.iDTG2:
+                    case tagDetectorTypeSerialNumber.BDTG2: //glass break parameters are the same 
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 
@@ -318,7 +318,7 @@ namespace LightSys
                         break;
 
                     // This type reports one PIR and two microwave channels, which adds 6 rows.
-                    case tagDetectorTypeSerialNumber.dt_glass_break_petless:
+                    case tagDetectorTypeSerialNumber.OPR12:
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 
@@ -341,7 +341,7 @@ namespace LightSys
 
                     // The seismic type reports temperature, signal voltage and noise level instead
                     // of PIR or microwave channels.
-                    case tagDetectorTypeSerialNumber.seismic_petless:
+                    case tagDetectorTypeSerialNumber.SEISM:
                         SetItemsToBusDetectorGlListViewFromBundle(parametersOnBdCount, bundle.GetItem(VariantNames.Diagnostics.BusDetectorSeismicTemperature(busDeviceId)),
                             parametersCountOnBD[parametersOnBdCount++]);
 

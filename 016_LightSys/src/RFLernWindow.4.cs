@@ -747,10 +747,10 @@ namespace LightSys
             // This depends on the enum order. The type counts as a bus detector only if it falls
             // in one of the two contiguous ranges, motion through pet-tampered or XPS through
             // XPS-tampered.
-            if (accType >= tagDetectorTypeSerialNumber.BusMotionDetector &&
-                accType <= tagDetectorTypeSerialNumber.BusMotionDetectorPetTampered ||
-                accType >= tagDetectorTypeSerialNumber.BusDetectorXPS &&
-                accType <= tagDetectorTypeSerialNumber.BusDetectorXPSTampered)
+            if (accType >= tagDetectorTypeSerialNumber.OPR12 &&
+                accType <= tagDetectorTypeSerialNumber.BQUG2 ||
+                accType >= tagDetectorTypeSerialNumber.ODT50 &&
+                accType <= tagDetectorTypeSerialNumber.DT107)
             {
                 isBusDetector = true;
             }

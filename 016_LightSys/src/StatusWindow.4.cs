@@ -381,11 +381,11 @@ namespace LightSys
                     // Wireless uses the wireless serial number. Hardwired rewrites the serial code
                     // from the detector type. Panic and other use a fixed code, and anything else
                     // gets an all-zero code.
-                    if (dtType == tagDetectorSourceType.WIRELESS.ToString())
+                    if (dtType == tagDetectorSourceType.W.ToString())
                     {
                         variantDT = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(zoneallocated + 1));
                     }
-                    else if (dtType == tagDetectorSourceType.HARDWIRED.ToString())
+                    else if (dtType == tagDetectorSourceType.I.ToString())
                     {
                         string typeValue = Bank.GetItem(VariantNames.Zone.GetDetectorType(zoneallocated + 1)).Value.ToString();
                         variantDT = Bank.GetItem(VariantNames.Zone.GetSerialCode(zoneallocated + 1));
@@ -404,7 +404,7 @@ namespace LightSys
                             }
                         }
                     }
-                    else if (dtType == tagDetectorSourceType.PANIC.ToString() || dtType == tagDetectorSourceType.OTHER.ToString())
+                    else if (dtType == tagDetectorSourceType.N.ToString() || dtType == tagDetectorSourceType.E.ToString())
                     {
                         variantDT = Bank.GetItem(VariantNames.Zone.GetSerialCode(zoneallocated + 1));
                         // This is an 11-digit value, the same length as the all-zero fallback
@@ -533,11 +533,11 @@ namespace LightSys
 
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorSource(zoneallocated + 1)));
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(zoneallocated + 1)));
-                    if (dtType == tagDetectorSourceType.WIRELESS.ToString())
+                    if (dtType == tagDetectorSourceType.W.ToString())
                     {
                         variantDT = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(zoneallocated + 1));
                     }
-                    else if (dtType == tagDetectorSourceType.HARDWIRED.ToString())
+                    else if (dtType == tagDetectorSourceType.I.ToString())
                     {
                         string typeValue = Bank.GetItem(VariantNames.Zone.GetDetectorType(zoneallocated + 1)).Value.ToString();
                         variantDT = Bank.GetItem(VariantNames.Zone.GetSerialCode(zoneallocated + 1));
@@ -551,7 +551,7 @@ namespace LightSys
                             }
                         }
                     }
-                    else if (dtType == tagDetectorSourceType.PANIC.ToString() || dtType == tagDetectorSourceType.OTHER.ToString())
+                    else if (dtType == tagDetectorSourceType.N.ToString() || dtType == tagDetectorSourceType.E.ToString())
                     {
                         variantDT = Bank.GetItem(VariantNames.Zone.GetSerialCode(zoneallocated + 1));
                         variantDT.Value = 12800000000.ToString();

@@ -117,9 +117,9 @@ namespace LightSys {
                         // zones use their wireless serial item. The other sources reuse the serial
                         // code item and assign it a value that GetCDIControl uses to choose the
                         // detector control.
-                        if (detector_saurce == tagDetectorSourceType.WIRELESS.ToString()) {
+                        if (detector_saurce == tagDetectorSourceType.W.ToString()) {
                             detector_serial_item = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
-                        } else if (detector_saurce == tagDetectorSourceType.HARDWIRED.ToString()) {
+                        } else if (detector_saurce == tagDetectorSourceType.I.ToString()) {
                             string detector_type = Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)).Value.ToString();
                             detector_serial_item = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                             Array detector_types = Enum.GetValues(typeof(tagDetectorTypeSerialNumber));
@@ -134,8 +134,8 @@ namespace LightSys {
                                     break;
                                 }
                             }                            
-                        } else if (   detector_saurce == tagDetectorSourceType.MANUAL.ToString()
-                                   || detector_saurce == tagDetectorSourceType.PG5.ToString()) {
+                        } else if (   detector_saurce == tagDetectorSourceType.N.ToString()
+                                   || detector_saurce == tagDetectorSourceType.E.ToString()) {
                             detector_serial_item = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                             detector_serial_item.Value = 12800000000L.ToString();
                         } else if (alloc.IsExists(i)) {
