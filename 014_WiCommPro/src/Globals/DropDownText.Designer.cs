@@ -8,21 +8,21 @@ namespace WiCommPro.Globals {
     // with the /str option, or rebuild your VS project.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class DropDownText {
+    public class DropDownText {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
         private static global::System.Globalization.CultureInfo resourceCulture;
         
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal DropDownText() {
+        public DropDownText() {
         }
         
         /// <summary>
         ///   Returns the cached ResourceManager instance used by this class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager {
+        public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if ((resourceMan == null)) {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("WiCommPro.Globals.DropDownText", typeof(DropDownText).Assembly);
@@ -37,7 +37,7 @@ namespace WiCommPro.Globals {
         ///   resource lookups using this strongly typed resource class.
         /// </summary>
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture {
+        public static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
             }
@@ -46,2329 +46,2329 @@ namespace WiCommPro.Globals {
             }
         }
         
-        internal static string ASSIGN_TO_MAIN_PANEL_TEXT {
+        public static string ASSIGN_TO_MAIN_PANEL_TEXT {
             get {
                 return ResourceManager.GetString("ASSIGN_TO_MAIN_PANEL_TEXT", resourceCulture);
             }
         }
         
-        internal static string AUDIO_MESSAGE_NONE_TEXT {
+        public static string AUDIO_MESSAGE_NONE_TEXT {
             get {
                 return ResourceManager.GetString("AUDIO_MESSAGE_NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string AUDIO_SELECT_MACRO_TEXT {
+        public static string AUDIO_SELECT_MACRO_TEXT {
             get {
                 return ResourceManager.GetString("AUDIO_SELECT_MACRO_TEXT", resourceCulture);
             }
         }
         
-        internal static string AUDIO_SELECT_OUTPUT_TEXT {
+        public static string AUDIO_SELECT_OUTPUT_TEXT {
             get {
                 return ResourceManager.GetString("AUDIO_SELECT_OUTPUT_TEXT", resourceCulture);
             }
         }
         
-        internal static string AUDIO_SELECT_PARTITION_TEXT {
+        public static string AUDIO_SELECT_PARTITION_TEXT {
             get {
                 return ResourceManager.GetString("AUDIO_SELECT_PARTITION_TEXT", resourceCulture);
             }
         }
         
-        internal static string AUDIO_SELECT_ZONE_TEXT {
+        public static string AUDIO_SELECT_ZONE_TEXT {
             get {
                 return ResourceManager.GetString("AUDIO_SELECT_ZONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string B_DIRECTIONAL_1_WAY_TEXT {
+        public static string B_DIRECTIONAL_1_WAY_TEXT {
             get {
                 return ResourceManager.GetString("B_DIRECTIONAL_1_WAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string B_DIRECTIONAL_2_WAY_TEXT {
+        public static string B_DIRECTIONAL_2_WAY_TEXT {
             get {
                 return ResourceManager.GetString("B_DIRECTIONAL_2_WAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string CLOUD_GPRS_OR_IP {
+        public static string CLOUD_GPRS_OR_IP {
             get {
                 return ResourceManager.GetString("CLOUD_GPRS_OR_IP", resourceCulture);
             }
         }
         
-        internal static string CLOUD_IP_ETHERNET_ONLY {
+        public static string CLOUD_IP_ETHERNET_ONLY {
             get {
                 return ResourceManager.GetString("CLOUD_IP_ETHERNET_ONLY", resourceCulture);
             }
         }
         
-        internal static string CLOUD_IP_GPRS_ONLY {
+        public static string CLOUD_IP_GPRS_ONLY {
             get {
                 return ResourceManager.GetString("CLOUD_IP_GPRS_ONLY", resourceCulture);
             }
         }
         
-        internal static string CLOUD_IP_OR_GPRS {
+        public static string CLOUD_IP_OR_GPRS {
             get {
                 return ResourceManager.GetString("CLOUD_IP_OR_GPRS", resourceCulture);
             }
         }
         
-        internal static string CODES_CODE_LENGTH_4_DIGITS_TEXT {
+        public static string CODES_CODE_LENGTH_4_DIGITS_TEXT {
             get {
                 return ResourceManager.GetString("CODES_CODE_LENGTH_4_DIGITS_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_CODE_LENGTH_6_DIGITS_TEXT {
+        public static string CODES_CODE_LENGTH_6_DIGITS_TEXT {
             get {
                 return ResourceManager.GetString("CODES_CODE_LENGTH_6_DIGITS_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_IP_CS_TEXT {
+        public static string CODES_IP_CS_TEXT {
             get {
                 return ResourceManager.GetString("CODES_IP_CS_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_ARM_ONLY_TEXT {
+        public static string CODES_USER_ARM_ONLY_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_ARM_ONLY_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_BYPASS_UNIT_TEXT {
+        public static string CODES_USER_BYPASS_UNIT_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_BYPASS_UNIT_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_CLEANER_TEXT {
+        public static string CODES_USER_CLEANER_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_CLEANER_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_DURESS_TEXT {
+        public static string CODES_USER_DURESS_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_DURESS_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_GUARD_MASTER_TEXT {
+        public static string CODES_USER_GUARD_MASTER_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_GUARD_MASTER_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_GUARD_TEXT {
+        public static string CODES_USER_GUARD_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_GUARD_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_MANAGER_TEXT {
+        public static string CODES_USER_MANAGER_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_MANAGER_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_MASTER_TEXT {
+        public static string CODES_USER_MASTER_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_MASTER_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_UNBYPASS_TEXT {
+        public static string CODES_USER_UNBYPASS_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_UNBYPASS_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_UO_CONTROLLER_TEXT {
+        public static string CODES_USER_UO_CONTROLLER_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_UO_CONTROLLER_TEXT", resourceCulture);
             }
         }
         
-        internal static string CODES_USER_USER_TEXT {
+        public static string CODES_USER_USER_TEXT {
             get {
                 return ResourceManager.GetString("CODES_USER_USER_TEXT", resourceCulture);
             }
         }
         
-        internal static string COMBOBOX_JAMM_TIME_10_SEC_TEXT {
+        public static string COMBOBOX_JAMM_TIME_10_SEC_TEXT {
             get {
                 return ResourceManager.GetString("COMBOBOX_JAMM_TIME_10_SEC_TEXT", resourceCulture);
             }
         }
         
-        internal static string COMBOBOX_JAMM_TIME_20_SEC_TEXT {
+        public static string COMBOBOX_JAMM_TIME_20_SEC_TEXT {
             get {
                 return ResourceManager.GetString("COMBOBOX_JAMM_TIME_20_SEC_TEXT", resourceCulture);
             }
         }
         
-        internal static string COMBOBOX_JAMM_TIME_30_SEC_TEXT {
+        public static string COMBOBOX_JAMM_TIME_30_SEC_TEXT {
             get {
                 return ResourceManager.GetString("COMBOBOX_JAMM_TIME_30_SEC_TEXT", resourceCulture);
             }
         }
         
-        internal static string EVENT_ORDER_ASC_TEXT {
+        public static string EVENT_ORDER_ASC_TEXT {
             get {
                 return ResourceManager.GetString("EVENT_ORDER_ASC_TEXT", resourceCulture);
             }
         }
         
-        internal static string EVENT_ORDER_DESC_TEXT {
+        public static string EVENT_ORDER_DESC_TEXT {
             get {
                 return ResourceManager.GetString("EVENT_ORDER_DESC_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_EMAIL_GPRS_IP_TEXT {
+        public static string FOLLOW_ME_TYPE_EMAIL_GPRS_IP_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_EMAIL_GPRS_IP_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_EMAIL_GPRS_TEXT {
+        public static string FOLLOW_ME_TYPE_EMAIL_GPRS_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_EMAIL_GPRS_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_EMAIL_IP_GPRS_TEXT {
+        public static string FOLLOW_ME_TYPE_EMAIL_IP_GPRS_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_EMAIL_IP_GPRS_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_EMAIL_IP_TEXT {
+        public static string FOLLOW_ME_TYPE_EMAIL_IP_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_EMAIL_IP_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_VOICE_GSM_ONLY_TEXT {
+        public static string FOLLOW_ME_TYPE_VOICE_GSM_ONLY_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_VOICE_GSM_ONLY_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_VOICE_GSM_PSTN_TEXT {
+        public static string FOLLOW_ME_TYPE_VOICE_GSM_PSTN_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_VOICE_GSM_PSTN_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_VOICE_PSTN_GSM_TEXT {
+        public static string FOLLOW_ME_TYPE_VOICE_PSTN_GSM_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_VOICE_PSTN_GSM_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPE_VOICE_PSTN_ONLY_TEXT {
+        public static string FOLLOW_ME_TYPE_VOICE_PSTN_ONLY_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPE_VOICE_PSTN_ONLY_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPES_EMAIL_TEXT {
+        public static string FOLLOW_ME_TYPES_EMAIL_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPES_EMAIL_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPES_SMS_TEXT {
+        public static string FOLLOW_ME_TYPES_SMS_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPES_SMS_TEXT", resourceCulture);
             }
         }
         
-        internal static string FOLLOW_ME_TYPES_VOICE_TEXT {
+        public static string FOLLOW_ME_TYPES_VOICE_TEXT {
             get {
                 return ResourceManager.GetString("FOLLOW_ME_TYPES_VOICE_TEXT", resourceCulture);
             }
         }
         
-        internal static string GSM_GET_CREDIT_SERVICE_COMMAND_TEXT {
+        public static string GSM_GET_CREDIT_SERVICE_COMMAND_TEXT {
             get {
                 return ResourceManager.GetString("GSM_GET_CREDIT_SERVICE_COMMAND_TEXT", resourceCulture);
             }
         }
         
-        internal static string GSM_GET_CREDIT_SMS_TEXT {
+        public static string GSM_GET_CREDIT_SMS_TEXT {
             get {
                 return ResourceManager.GetString("GSM_GET_CREDIT_SMS_TEXT", resourceCulture);
             }
         }
         
-        internal static string GSM_GET_CREDIT_VOICE_TEXT {
+        public static string GSM_GET_CREDIT_VOICE_TEXT {
             get {
                 return ResourceManager.GetString("GSM_GET_CREDIT_VOICE_TEXT", resourceCulture);
             }
         }
         
-        internal static string GSM_NETWORK_SENSATIVITY_AVERAGE_SIGNAL_TEXT {
+        public static string GSM_NETWORK_SENSATIVITY_AVERAGE_SIGNAL_TEXT {
             get {
                 return ResourceManager.GetString("GSM_NETWORK_SENSATIVITY_AVERAGE_SIGNAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string GSM_NETWORK_SENSATIVITY_HIGH_SIGNAL_TEXT {
+        public static string GSM_NETWORK_SENSATIVITY_HIGH_SIGNAL_TEXT {
             get {
                 return ResourceManager.GetString("GSM_NETWORK_SENSATIVITY_HIGH_SIGNAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string GSM_NETWORK_SENSATIVITY_LOW_SIGNAL_TEXT {
+        public static string GSM_NETWORK_SENSATIVITY_LOW_SIGNAL_TEXT {
             get {
                 return ResourceManager.GetString("GSM_NETWORK_SENSATIVITY_LOW_SIGNAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_1_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_1_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_1_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_1D2_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_1D2_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_1D2_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_1E5_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_1E5_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_1E5_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_2_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_2_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_2_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_2E5_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_2E5_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_2E5_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_3_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_3_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_3_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_3E5_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_3E5_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_3E5_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_4_HOUR_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_4_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_4_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_FAST_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_FAST_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_FAST_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_NORMAL_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_NORMAL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_NORMAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_SLOW_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_SLOW_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_SLOW_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_LOOP_RESPONSE_VERY_FAST_TEXT {
+        public static string IOEXP_DETECTORS_LOOP_RESPONSE_VERY_FAST_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_LOOP_RESPONSE_VERY_FAST_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_REPORT_FAST_TEXT {
+        public static string IOEXP_DETECTORS_REPORT_FAST_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_REPORT_FAST_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_REPORT_NEVER_TEXT {
+        public static string IOEXP_DETECTORS_REPORT_NEVER_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_REPORT_NEVER_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_REPORT_NORMAL_TEXT {
+        public static string IOEXP_DETECTORS_REPORT_NORMAL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_REPORT_NORMAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_TERMINATION_EOL_TEXT {
+        public static string IOEXP_DETECTORS_TERMINATION_EOL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_TERMINATION_EOL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_TERMINATION_NC_TEXT {
+        public static string IOEXP_DETECTORS_TERMINATION_NC_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_TERMINATION_NC_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DETECTORS_TERMINATION_NO_TEXT {
+        public static string IOEXP_DETECTORS_TERMINATION_NO_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DETECTORS_TERMINATION_NO_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_DTMD_CONTROL_NONE_TEXT {
+        public static string IOEXP_DTMD_CONTROL_NONE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_DTMD_CONTROL_NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_FOLLOW_PARTITION_ALL_TEXT {
+        public static string IOEXP_FOLLOW_PARTITION_ALL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_FOLLOW_PARTITION_ALL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_FOLLOW_PARTITION_ANY_TEXT {
+        public static string IOEXP_FOLLOW_PARTITION_ANY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_FOLLOW_PARTITION_ANY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_FOLLOW_ZONE_ALL_TEXT {
+        public static string IOEXP_FOLLOW_ZONE_ALL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_FOLLOW_ZONE_ALL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_FOLLOW_ZONE_ANY_TEXT {
+        public static string IOEXP_FOLLOW_ZONE_ANY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_FOLLOW_ZONE_ANY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_FOLLOW_ZONE_NONE_TEXT {
+        public static string IOEXP_FOLLOW_ZONE_NONE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_FOLLOW_ZONE_NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_A_TEXT {
+        public static string IOEXP_HOUSEID_A_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_A_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_B_TEXT {
+        public static string IOEXP_HOUSEID_B_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_B_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_C_TEXT {
+        public static string IOEXP_HOUSEID_C_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_C_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_D_TEXT {
+        public static string IOEXP_HOUSEID_D_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_D_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_E_TEXT {
+        public static string IOEXP_HOUSEID_E_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_E_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_F_TEXT {
+        public static string IOEXP_HOUSEID_F_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_F_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_G_TEXT {
+        public static string IOEXP_HOUSEID_G_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_G_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_H_TEXT {
+        public static string IOEXP_HOUSEID_H_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_H_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_I_TEXT {
+        public static string IOEXP_HOUSEID_I_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_I_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_J_TEXT {
+        public static string IOEXP_HOUSEID_J_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_J_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_K_TEXT {
+        public static string IOEXP_HOUSEID_K_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_K_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_L_TEXT {
+        public static string IOEXP_HOUSEID_L_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_L_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_M_TEXT {
+        public static string IOEXP_HOUSEID_M_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_M_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_N_TEXT {
+        public static string IOEXP_HOUSEID_N_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_N_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_O_TEXT {
+        public static string IOEXP_HOUSEID_O_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_O_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_HOUSEID_P_TEXT {
+        public static string IOEXP_HOUSEID_P_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_HOUSEID_P_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_ALARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_ALARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_ALARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_ARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_ARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_ARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_AUTO_ARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_AUTO_ARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_AUTO_ARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_AND_STAY_OFF_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_AND_STAY_OFF_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_AND_STAY_OFF_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_BUZZER_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_BUZZER_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_BUZZER_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_CHIME_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_CHIME_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_CHIME_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_CONFIRM_ALARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_CONFIRM_ALARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_CONFIRM_ALARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_DISARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_DISARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_DISARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_DURESS_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_DURESS_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_DURESS_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_EXIT_ENTRY_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_EXIT_ENTRY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_EXIT_ENTRY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_FIRE_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_FIRE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_FIRE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_INTRUDER_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_INTRUDER_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_INTRUDER_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_NO_ACTIVITY_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_NO_ACTIVITY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_NO_ACTIVITY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_PANIC_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_PANIC_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_PANIC_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_READY_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_READY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_READY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_SPECIAL_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_SPECIAL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_SPECIAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_STAY_ARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_STAY_ARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_STAY_ARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_TAMPER_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_TAMPER_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_TAMPER_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_TROUBLE_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_TROUBLE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_TROUBLE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_BYPASS_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_BYPASS_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_BYPASS_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_LOST_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_LOST_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_LOST_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_AC_LOSS_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_AC_LOSS_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_AC_LOSS_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_BELL_BURGLARY_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_BELL_BURGLARY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_BELL_BURGLARY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_BELL_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_BELL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_BELL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_DOOR_BELL_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_DOOR_BELL_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_DOOR_BELL_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_DURESS_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_DURESS_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_DURESS_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_GENERAL_TROUBLE_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_GENERAL_TROUBLE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_GENERAL_TROUBLE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_GSM_TROUBLE_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_GSM_TROUBLE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_GSM_TROUBLE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_MAN_LOW_BAT_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_MAN_LOW_BAT_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_MAN_LOW_BAT_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_MS_COMM_TROUBLE_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_MS_COMM_TROUBLE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_MS_COMM_TROUBLE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_NO_PHONE_LINE_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_NO_PHONE_LINE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_NO_PHONE_LINE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_OPEN_DELAY_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_OPEN_DELAY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_OPEN_DELAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_SCHEDULER_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_SCHEDULER_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_SCHEDULER_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_SYSTEM_TAMPER_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_SYSTEM_TAMPER_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_SYSTEM_TAMPER_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_ZONE_ALARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_ZONE_ALARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_ZONE_ALARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_ZONE_ARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_ZONE_ARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_ZONE_ARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_ZONE_DISARM_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_ZONE_DISARM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_ZONE_DISARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_FOLLOW_ZONE_READY_TEXT {
+        public static string IOEXP_OUTPUT_FOLLOW_ZONE_READY_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_FOLLOW_ZONE_READY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_PATTERN_LATCH_NC_TEXT {
+        public static string IOEXP_OUTPUT_PATTERN_LATCH_NC_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_PATTERN_LATCH_NC_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_PATTERN_LATCH_NO_TEXT {
+        public static string IOEXP_OUTPUT_PATTERN_LATCH_NO_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_PATTERN_LATCH_NO_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_PATTERN_PULSE_NC_TEXT {
+        public static string IOEXP_OUTPUT_PATTERN_PULSE_NC_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_PATTERN_PULSE_NC_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_PATTERN_PULSE_NO_TEXT {
+        public static string IOEXP_OUTPUT_PATTERN_PULSE_NO_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_PATTERN_PULSE_NO_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_TYPE_CODE_TEXT {
+        public static string IOEXP_OUTPUT_TYPE_CODE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_TYPE_CODE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_TYPE_NONE_TEXT {
+        public static string IOEXP_OUTPUT_TYPE_NONE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_TYPE_NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_TYPE_PARTITION_TEXT {
+        public static string IOEXP_OUTPUT_TYPE_PARTITION_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_TYPE_PARTITION_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_TYPE_SYSTEM_TEXT {
+        public static string IOEXP_OUTPUT_TYPE_SYSTEM_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_TYPE_SYSTEM_TEXT", resourceCulture);
             }
         }
         
-        internal static string IOEXP_OUTPUT_TYPE_ZONE_TEXT {
+        public static string IOEXP_OUTPUT_TYPE_ZONE_TEXT {
             get {
                 return ResourceManager.GetString("IOEXP_OUTPUT_TYPE_ZONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string IP_KEEP_ALIVE_1_DAY_TEXT {
+        public static string IP_KEEP_ALIVE_1_DAY_TEXT {
             get {
                 return ResourceManager.GetString("IP_KEEP_ALIVE_1_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string IP_KEEP_ALIVE_1_HOUR_TEXT {
+        public static string IP_KEEP_ALIVE_1_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("IP_KEEP_ALIVE_1_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string IP_KEEP_ALIVE_1_MIN_TEXT {
+        public static string IP_KEEP_ALIVE_1_MIN_TEXT {
             get {
                 return ResourceManager.GetString("IP_KEEP_ALIVE_1_MIN_TEXT", resourceCulture);
             }
         }
         
-        internal static string IP_KEEP_ALIVE_1_MONTH_TEXT {
+        public static string IP_KEEP_ALIVE_1_MONTH_TEXT {
             get {
                 return ResourceManager.GetString("IP_KEEP_ALIVE_1_MONTH_TEXT", resourceCulture);
             }
         }
         
-        internal static string IP_KEEP_ALIVE_10_SEC_TEXT {
+        public static string IP_KEEP_ALIVE_10_SEC_TEXT {
             get {
                 return ResourceManager.GetString("IP_KEEP_ALIVE_10_SEC_TEXT", resourceCulture);
             }
         }
         
-        internal static string IP_KEEP_ALIVE_TEST_DISABLED_TEXT {
+        public static string IP_KEEP_ALIVE_TEST_DISABLED_TEXT {
             get {
                 return ResourceManager.GetString("IP_KEEP_ALIVE_TEST_DISABLED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_1_ARM_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_1_ARM_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_1_ARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_1_NOT_USED_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_1_NOT_USED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_1_NOT_USED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_1_RESERVED_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_1_RESERVED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_1_RESERVED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_1_STAY_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_1_STAY_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_1_STAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_2_DISARM_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_2_DISARM_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_2_DISARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_2_NOT_USED_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_2_NOT_USED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_2_NOT_USED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_3_PANIC_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_3_PANIC_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_3_PANIC_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_3_STATUS_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_3_STATUS_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_3_STATUS_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_4_ARM_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_4_ARM_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_4_ARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_4_NOT_USED_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_4_NOT_USED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_4_NOT_USED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_4_OUTPUT_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_4_OUTPUT_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_4_OUTPUT_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_4_RESERVED_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_4_RESERVED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_4_RESERVED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_BUTTON_4_STAY_TEXT {
+        public static string KEY_FOB_1WAY_BUTTON_4_STAY_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_BUTTON_4_STAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_DEFINE_AS_1WAY_TEXT {
+        public static string KEY_FOB_1WAY_DEFINE_AS_1WAY_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_DEFINE_AS_1WAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_DEFINE_AS_UNSIGNED_TEXT {
+        public static string KEY_FOB_1WAY_DEFINE_AS_UNSIGNED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_DEFINE_AS_UNSIGNED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_1WAY_OUTPUT_NONE_TEXT {
+        public static string KEY_FOB_1WAY_OUTPUT_NONE_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_1WAY_OUTPUT_NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_2WAY_DEFINE_AS_2WAY_TEXT {
+        public static string KEY_FOB_2WAY_DEFINE_AS_2WAY_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_2WAY_DEFINE_AS_2WAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_FOB_2WAY_DEFINE_AS_UNSIGNED_TEXT {
+        public static string KEY_FOB_2WAY_DEFINE_AS_UNSIGNED_TEXT {
             get {
                 return ResourceManager.GetString("KEY_FOB_2WAY_DEFINE_AS_UNSIGNED_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_PAD_FUNCTION_KEY_MS_LISTEN_TALK_TEXT {
+        public static string KEY_PAD_FUNCTION_KEY_MS_LISTEN_TALK_TEXT {
             get {
                 return ResourceManager.GetString("KEY_PAD_FUNCTION_KEY_MS_LISTEN_TALK_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_PAD_FUNCTION_KEY_NONE_TEXT {
+        public static string KEY_PAD_FUNCTION_KEY_NONE_TEXT {
             get {
                 return ResourceManager.GetString("KEY_PAD_FUNCTION_KEY_NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string KEY_PAD_FUNCTION_KEY_PANIC_TEXT {
+        public static string KEY_PAD_FUNCTION_KEY_PANIC_TEXT {
             get {
                 return ResourceManager.GetString("KEY_PAD_FUNCTION_KEY_PANIC_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_ARGENTINA_TEXT {
+        public static string LANGUAGE_ARGENTINA_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_ARGENTINA_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_CATALAN_TEXT {
+        public static string LANGUAGE_CATALAN_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_CATALAN_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_CHINESE_TEXT {
+        public static string LANGUAGE_CHINESE_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_CHINESE_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_CZECH_TEXT {
+        public static string LANGUAGE_CZECH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_CZECH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_DANISH_TEXT {
+        public static string LANGUAGE_DANISH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_DANISH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_ENGLISH_AUSTRALIA_TEXT {
+        public static string LANGUAGE_ENGLISH_AUSTRALIA_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_ENGLISH_AUSTRALIA_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_ENGLISH_TEXT {
+        public static string LANGUAGE_ENGLISH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_ENGLISH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_FINNISH_TEXT {
+        public static string LANGUAGE_FINNISH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_FINNISH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_FLEMISH_BELGIAN_DUTCH_TEXT {
+        public static string LANGUAGE_FLEMISH_BELGIAN_DUTCH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_FLEMISH_BELGIAN_DUTCH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_FRENCH_BELGIAN_TEXT {
+        public static string LANGUAGE_FRENCH_BELGIAN_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_FRENCH_BELGIAN_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_FRENCH_TEXT {
+        public static string LANGUAGE_FRENCH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_FRENCH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_GERMAN_TEXT {
+        public static string LANGUAGE_GERMAN_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_GERMAN_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_GREEK_TEXT {
+        public static string LANGUAGE_GREEK_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_GREEK_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_HEBREW_TEXT {
+        public static string LANGUAGE_HEBREW_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_HEBREW_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_HUNGARIAN_TEXT {
+        public static string LANGUAGE_HUNGARIAN_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_HUNGARIAN_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_ITALIAN_TEXT {
+        public static string LANGUAGE_ITALIAN_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_ITALIAN_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_NETHERLANDS_TEXT {
+        public static string LANGUAGE_NETHERLANDS_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_NETHERLANDS_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_NORWEGIAN_TEXT {
+        public static string LANGUAGE_NORWEGIAN_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_NORWEGIAN_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_POLISH_TEXT {
+        public static string LANGUAGE_POLISH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_POLISH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_PORTUGUESE_PORTUGAL_TEXT {
+        public static string LANGUAGE_PORTUGUESE_PORTUGAL_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_PORTUGUESE_PORTUGAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_RUSSIAN_TEXT {
+        public static string LANGUAGE_RUSSIAN_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_RUSSIAN_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_SPANISH_TEXT {
+        public static string LANGUAGE_SPANISH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_SPANISH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_SWEDISH_TEXT {
+        public static string LANGUAGE_SWEDISH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_SWEDISH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_THAI_TEXT {
+        public static string LANGUAGE_THAI_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_THAI_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_TURKISH_TEXT {
+        public static string LANGUAGE_TURKISH_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_TURKISH_TEXT", resourceCulture);
             }
         }
         
-        internal static string LANGUAGE_UNITED_KINGDOM_TEXT {
+        public static string LANGUAGE_UNITED_KINGDOM_TEXT {
             get {
                 return ResourceManager.GetString("LANGUAGE_UNITED_KINGDOM_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_ALARM_RESET_BELL_TIMEOUT_TEXT {
+        public static string MS_ALARM_RESET_BELL_TIMEOUT_TEXT {
             get {
                 return ResourceManager.GetString("MS_ALARM_RESET_BELL_TIMEOUT_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_ALARM_RESET_DISARM_TEST {
+        public static string MS_ALARM_RESET_DISARM_TEST {
             get {
                 return ResourceManager.GetString("MS_ALARM_RESET_DISARM_TEST", resourceCulture);
             }
         }
         
-        internal static string MS_ALARM_RESET_FOLLOW_ZONE_TEXT {
+        public static string MS_ALARM_RESET_FOLLOW_ZONE_TEXT {
             get {
                 return ResourceManager.GetString("MS_ALARM_RESET_FOLLOW_ZONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_IP_GPRS_IP_TEXT {
+        public static string MS_BACKUP_IP_GPRS_IP_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_IP_GPRS_IP_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_IP_GPRS_ONLY_TEXT {
+        public static string MS_BACKUP_IP_GPRS_ONLY_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_IP_GPRS_ONLY_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_IP_IP_GPRS_TEXT {
+        public static string MS_BACKUP_IP_IP_GPRS_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_IP_IP_GPRS_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_IP_ONLY_TEXT {
+        public static string MS_BACKUP_IP_ONLY_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_IP_ONLY_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_VOICE_GSM_MODEM_TEXT {
+        public static string MS_BACKUP_VOICE_GSM_MODEM_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_VOICE_GSM_MODEM_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_VOICE_GSM_ONLY_TEXT {
+        public static string MS_BACKUP_VOICE_GSM_ONLY_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_VOICE_GSM_ONLY_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_VOICE_MODEM_ONLY_TEXT {
+        public static string MS_BACKUP_VOICE_MODEM_ONLY_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_VOICE_MODEM_ONLY_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_BACKUP_VOICE_MODEN_GSM_TEXT {
+        public static string MS_BACKUP_VOICE_MODEN_GSM_TEXT {
             get {
                 return ResourceManager.GetString("MS_BACKUP_VOICE_MODEN_GSM_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_CHANNEL_IP_TEXT {
+        public static string MS_CHANNEL_IP_TEXT {
             get {
                 return ResourceManager.GetString("MS_CHANNEL_IP_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_CHANNEL_SIA_IP_TEXT {
+        public static string MS_CHANNEL_SIA_IP_TEXT {
             get {
                 return ResourceManager.GetString("MS_CHANNEL_SIA_IP_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_CHANNEL_SMS_TEXT {
+        public static string MS_CHANNEL_SMS_TEXT {
             get {
                 return ResourceManager.GetString("MS_CHANNEL_SMS_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_CHANNEL_VOICE_TEXT {
+        public static string MS_CHANNEL_VOICE_TEXT {
             get {
                 return ResourceManager.GetString("MS_CHANNEL_VOICE_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_FORMAT_CID_TEXT {
+        public static string MS_FORMAT_CID_TEXT {
             get {
                 return ResourceManager.GetString("MS_FORMAT_CID_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_FORMAT_NO_FORMAT_TEXT {
+        public static string MS_FORMAT_NO_FORMAT_TEXT {
             get {
                 return ResourceManager.GetString("MS_FORMAT_NO_FORMAT_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_FORMAT_SIA_TEXT {
+        public static string MS_FORMAT_SIA_TEXT {
             get {
                 return ResourceManager.GetString("MS_FORMAT_SIA_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_REPORT_SPLIT_CALL_ALL_TEXT {
+        public static string MS_REPORT_SPLIT_CALL_ALL_TEXT {
             get {
                 return ResourceManager.GetString("MS_REPORT_SPLIT_CALL_ALL_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_REPORT_SPLIT_CALL_MS1_AND_2_BACKUP_TEXT {
+        public static string MS_REPORT_SPLIT_CALL_MS1_AND_2_BACKUP_TEXT {
             get {
                 return ResourceManager.GetString("MS_REPORT_SPLIT_CALL_MS1_AND_2_BACKUP_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_REPORT_SPLIT_CALL_MS1_TEXT {
+        public static string MS_REPORT_SPLIT_CALL_MS1_TEXT {
             get {
                 return ResourceManager.GetString("MS_REPORT_SPLIT_CALL_MS1_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_REPORT_SPLIT_CALL_MS2_TEXT {
+        public static string MS_REPORT_SPLIT_CALL_MS2_TEXT {
             get {
                 return ResourceManager.GetString("MS_REPORT_SPLIT_CALL_MS2_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_REPORT_SPLIT_CALL_MS3_TEXT {
+        public static string MS_REPORT_SPLIT_CALL_MS3_TEXT {
             get {
                 return ResourceManager.GetString("MS_REPORT_SPLIT_CALL_MS3_TEXT", resourceCulture);
             }
         }
         
-        internal static string MS_REPORT_SPLIT_NOT_CALL_TEXT {
+        public static string MS_REPORT_SPLIT_NOT_CALL_TEXT {
             get {
                 return ResourceManager.GetString("MS_REPORT_SPLIT_NOT_CALL_TEXT", resourceCulture);
             }
         }
         
-        internal static string NONE_TEXT {
+        public static string NONE_TEXT {
             get {
                 return ResourceManager.GetString("NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string PARTITION_MASK_BASE_TEXT {
+        public static string PARTITION_MASK_BASE_TEXT {
             get {
                 return ResourceManager.GetString("PARTITION_MASK_BASE_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_AS_INTERVAL_TEXT {
+        public static string PERIODIC_TEST_AS_INTERVAL_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_AS_INTERVAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_1_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_1_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_1_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_1_HOUR_TEXT {
+        public static string PERIODIC_TEST_DAY_1_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_1_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_2_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_2_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_2_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_3_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_3_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_3_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_30_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_30_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_30_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_4_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_4_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_4_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_5_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_5_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_5_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_6_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_6_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_6_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DAY_7_DAY_TEXT {
+        public static string PERIODIC_TEST_DAY_7_DAY_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DAY_7_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string PERIODIC_TEST_DO_NOT_CALL_TEXT {
+        public static string PERIODIC_TEST_DO_NOT_CALL_TEXT {
             get {
                 return ResourceManager.GetString("PERIODIC_TEST_DO_NOT_CALL_TEXT", resourceCulture);
             }
         }
         
-        internal static string PIC_CHANNEL_GPRS_ONLY {
+        public static string PIC_CHANNEL_GPRS_ONLY {
             get {
                 return ResourceManager.GetString("PIC_CHANNEL_GPRS_ONLY", resourceCulture);
             }
         }
         
-        internal static string PIC_CHANNEL_GPRS_PRIMARY {
+        public static string PIC_CHANNEL_GPRS_PRIMARY {
             get {
                 return ResourceManager.GetString("PIC_CHANNEL_GPRS_PRIMARY", resourceCulture);
             }
         }
         
-        internal static string PIC_CHANNEL_IP_ONLY {
+        public static string PIC_CHANNEL_IP_ONLY {
             get {
                 return ResourceManager.GetString("PIC_CHANNEL_IP_ONLY", resourceCulture);
             }
         }
         
-        internal static string PIC_CHANNEL_IP_PRIMARY {
+        public static string PIC_CHANNEL_IP_PRIMARY {
             get {
                 return ResourceManager.GetString("PIC_CHANNEL_IP_PRIMARY", resourceCulture);
             }
         }
         
-        internal static string PIR_CAMERA_IMAGE_INTERVAL_1_SECOND {
+        public static string PIR_CAMERA_IMAGE_INTERVAL_1_SECOND {
             get {
                 return ResourceManager.GetString("PIR_CAMERA_IMAGE_INTERVAL_1_SECOND", resourceCulture);
             }
         }
         
-        internal static string PIR_CAMERA_IMAGE_INTERVAL_2_SECOND {
+        public static string PIR_CAMERA_IMAGE_INTERVAL_2_SECOND {
             get {
                 return ResourceManager.GetString("PIR_CAMERA_IMAGE_INTERVAL_2_SECOND", resourceCulture);
             }
         }
         
-        internal static string PIR_CAMERA_IMAGE_INTERVAL_HALF_SECOND {
+        public static string PIR_CAMERA_IMAGE_INTERVAL_HALF_SECOND {
             get {
                 return ResourceManager.GetString("PIR_CAMERA_IMAGE_INTERVAL_HALF_SECOND", resourceCulture);
             }
         }
         
-        internal static string PIR_CAMERA_IMAGE_QUALITY_HIGH {
+        public static string PIR_CAMERA_IMAGE_QUALITY_HIGH {
             get {
                 return ResourceManager.GetString("PIR_CAMERA_IMAGE_QUALITY_HIGH", resourceCulture);
             }
         }
         
-        internal static string PIR_CAMERA_IMAGE_QUALITY_LOW {
+        public static string PIR_CAMERA_IMAGE_QUALITY_LOW {
             get {
                 return ResourceManager.GetString("PIR_CAMERA_IMAGE_QUALITY_LOW", resourceCulture);
             }
         }
         
-        internal static string PIR_CAMERA_IMAGE_RESOLUTION_QVGA_320X240 {
+        public static string PIR_CAMERA_IMAGE_RESOLUTION_QVGA_320X240 {
             get {
                 return ResourceManager.GetString("PIR_CAMERA_IMAGE_RESOLUTION_QVGA_320X240", resourceCulture);
             }
         }
         
-        internal static string PIR_CAMERA_IMAGE_RESOLUTION_VGA_640X480 {
+        public static string PIR_CAMERA_IMAGE_RESOLUTION_VGA_640X480 {
             get {
                 return ResourceManager.GetString("PIR_CAMERA_IMAGE_RESOLUTION_VGA_640X480", resourceCulture);
             }
         }
         
-        internal static string PROTOCOL_DATE_TIME {
+        public static string PROTOCOL_DATE_TIME {
             get {
                 return ResourceManager.GetString("PROTOCOL_DATE_TIME", resourceCulture);
             }
         }
         
-        internal static string PROTOCOL_NTP {
+        public static string PROTOCOL_NTP {
             get {
                 return ResourceManager.GetString("PROTOCOL_NTP", resourceCulture);
             }
         }
         
-        internal static string SCHEDULE_ARM_MODE_AWAY_TEXT {
+        public static string SCHEDULE_ARM_MODE_AWAY_TEXT {
             get {
                 return ResourceManager.GetString("SCHEDULE_ARM_MODE_AWAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string SCHEDULE_ARM_MODE_STAY_TEXT {
+        public static string SCHEDULE_ARM_MODE_STAY_TEXT {
             get {
                 return ResourceManager.GetString("SCHEDULE_ARM_MODE_STAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string SCHEDULE_TYPE_PARTITION_TEXT {
+        public static string SCHEDULE_TYPE_PARTITION_TEXT {
             get {
                 return ResourceManager.GetString("SCHEDULE_TYPE_PARTITION_TEXT", resourceCulture);
             }
         }
         
-        internal static string SCHEDULE_TYPE_UO_TEXT {
+        public static string SCHEDULE_TYPE_UO_TEXT {
             get {
                 return ResourceManager.GetString("SCHEDULE_TYPE_UO_TEXT", resourceCulture);
             }
         }
         
-        internal static string SCHEDULE_TYPE_USER_TEXT {
+        public static string SCHEDULE_TYPE_USER_TEXT {
             get {
                 return ResourceManager.GetString("SCHEDULE_TYPE_USER_TEXT", resourceCulture);
             }
         }
         
-        internal static string SMOKE_DETECTOR_OPERATION_MODE_HEAT_TEXT {
+        public static string SMOKE_DETECTOR_OPERATION_MODE_HEAT_TEXT {
             get {
                 return ResourceManager.GetString("SMOKE_DETECTOR_OPERATION_MODE_HEAT_TEXT", resourceCulture);
             }
         }
         
-        internal static string SMOKE_DETECTOR_OPERATION_MODE_SMOKE_AND_HEAT_TEXT {
+        public static string SMOKE_DETECTOR_OPERATION_MODE_SMOKE_AND_HEAT_TEXT {
             get {
                 return ResourceManager.GetString("SMOKE_DETECTOR_OPERATION_MODE_SMOKE_AND_HEAT_TEXT", resourceCulture);
             }
         }
         
-        internal static string SMOKE_DETECTOR_OPERATION_MODE_SMOKE_TEXT {
+        public static string SMOKE_DETECTOR_OPERATION_MODE_SMOKE_TEXT {
             get {
                 return ResourceManager.GetString("SMOKE_DETECTOR_OPERATION_MODE_SMOKE_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_BLINK_2_TEXT {
+        public static string SOUNDERS_STROB_BLINK_2_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_BLINK_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_BLINK_3_TEXT {
+        public static string SOUNDERS_STROB_BLINK_3_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_BLINK_3_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_BLINK_4_TEXT {
+        public static string SOUNDERS_STROB_BLINK_4_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_BLINK_4_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_BLINK_5_TEXT {
+        public static string SOUNDERS_STROB_BLINK_5_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_BLINK_5_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_BLINK_6_TEXT {
+        public static string SOUNDERS_STROB_BLINK_6_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_BLINK_6_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_CONTROL_FOLLOW_ALARM_TEXT {
+        public static string SOUNDERS_STROB_CONTROL_FOLLOW_ALARM_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_CONTROL_FOLLOW_ALARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_CONTROL_FOLLOW_BELL_TEXT {
+        public static string SOUNDERS_STROB_CONTROL_FOLLOW_BELL_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_CONTROL_FOLLOW_BELL_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_STROB_CONTROL_OFF_TEXT {
+        public static string SOUNDERS_STROB_CONTROL_OFF_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_STROB_CONTROL_OFF_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_TYPE_EXTERNAL_TEXT {
+        public static string SOUNDERS_TYPE_EXTERNAL_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_TYPE_EXTERNAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string SOUNDERS_TYPE_INTERNAL_TEXT {
+        public static string SOUNDERS_TYPE_INTERNAL_TEXT {
             get {
                 return ResourceManager.GetString("SOUNDERS_TYPE_INTERNAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string SYSTEM_TAMPER_SOUND_BELL_AND_BUZZER_TEXT {
+        public static string SYSTEM_TAMPER_SOUND_BELL_AND_BUZZER_TEXT {
             get {
                 return ResourceManager.GetString("SYSTEM_TAMPER_SOUND_BELL_AND_BUZZER_TEXT", resourceCulture);
             }
         }
         
-        internal static string SYSTEM_TAMPER_SOUND_BELL_ARM_BUZZER_DISARM_TEXT {
+        public static string SYSTEM_TAMPER_SOUND_BELL_ARM_BUZZER_DISARM_TEXT {
             get {
                 return ResourceManager.GetString("SYSTEM_TAMPER_SOUND_BELL_ARM_BUZZER_DISARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string SYSTEM_TAMPER_SOUND_BELL_ARM_SILENT_DISARM_TEXT {
+        public static string SYSTEM_TAMPER_SOUND_BELL_ARM_SILENT_DISARM_TEXT {
             get {
                 return ResourceManager.GetString("SYSTEM_TAMPER_SOUND_BELL_ARM_SILENT_DISARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string SYSTEM_TAMPER_SOUND_BELL_TEXT {
+        public static string SYSTEM_TAMPER_SOUND_BELL_TEXT {
             get {
                 return ResourceManager.GetString("SYSTEM_TAMPER_SOUND_BELL_TEXT", resourceCulture);
             }
         }
         
-        internal static string SYSTEM_TAMPER_SOUND_BUZZER_TEXT {
+        public static string SYSTEM_TAMPER_SOUND_BUZZER_TEXT {
             get {
                 return ResourceManager.GetString("SYSTEM_TAMPER_SOUND_BUZZER_TEXT", resourceCulture);
             }
         }
         
-        internal static string SYSTEM_TAMPER_SOUND_SILENT_TEXT {
+        public static string SYSTEM_TAMPER_SOUND_SILENT_TEXT {
             get {
                 return ResourceManager.GetString("SYSTEM_TAMPER_SOUND_SILENT_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_01_00_TEXT {
+        public static string TIME_ZONE_A_01_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_01_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_02_00_TEXT {
+        public static string TIME_ZONE_A_02_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_02_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_03_00_TEXT {
+        public static string TIME_ZONE_A_03_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_03_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_03_30_TEXT {
+        public static string TIME_ZONE_A_03_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_03_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_04_00_TEXT {
+        public static string TIME_ZONE_A_04_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_04_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_04_30_TEXT {
+        public static string TIME_ZONE_A_04_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_04_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_05_00_TEXT {
+        public static string TIME_ZONE_A_05_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_05_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_05_30_TEXT {
+        public static string TIME_ZONE_A_05_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_05_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_05_45_TEXT {
+        public static string TIME_ZONE_A_05_45_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_05_45_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_06_00_TEXT {
+        public static string TIME_ZONE_A_06_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_06_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_06_30_TEXT {
+        public static string TIME_ZONE_A_06_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_06_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_07_00_TEXT {
+        public static string TIME_ZONE_A_07_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_07_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_07_30_TEXT {
+        public static string TIME_ZONE_A_07_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_07_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_08_00_TEXT {
+        public static string TIME_ZONE_A_08_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_08_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_09_00_TEXT {
+        public static string TIME_ZONE_A_09_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_09_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_09_30_TEXT {
+        public static string TIME_ZONE_A_09_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_09_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_10_00_TEXT {
+        public static string TIME_ZONE_A_10_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_10_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_11_00_TEXT {
+        public static string TIME_ZONE_A_11_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_11_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_12_00_TEXT {
+        public static string TIME_ZONE_A_12_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_12_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_A_13_00_TEXT {
+        public static string TIME_ZONE_A_13_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_A_13_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_GMT_TEXT {
+        public static string TIME_ZONE_GMT_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_GMT_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_01_00_TEXT {
+        public static string TIME_ZONE_S_01_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_01_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_02_00_TEXT {
+        public static string TIME_ZONE_S_02_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_02_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_03_00_TEXT {
+        public static string TIME_ZONE_S_03_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_03_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_03_30_TEXT {
+        public static string TIME_ZONE_S_03_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_03_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_04_00_TEXT {
+        public static string TIME_ZONE_S_04_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_04_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_04_30_TEXT {
+        public static string TIME_ZONE_S_04_30_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_04_30_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_05_00_TEXT {
+        public static string TIME_ZONE_S_05_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_05_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_06_00_TEXT {
+        public static string TIME_ZONE_S_06_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_06_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_07_00_TEXT {
+        public static string TIME_ZONE_S_07_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_07_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_08_00_TEXT {
+        public static string TIME_ZONE_S_08_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_08_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_09_00_TEXT {
+        public static string TIME_ZONE_S_09_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_09_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_10_00_TEXT {
+        public static string TIME_ZONE_S_10_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_10_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_11_00_TEXT {
+        public static string TIME_ZONE_S_11_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_11_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string TIME_ZONE_S_12_00_TEXT {
+        public static string TIME_ZONE_S_12_00_TEXT {
             get {
                 return ResourceManager.GetString("TIME_ZONE_S_12_00_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIFI_SECURITY_TYPE_OPEN_TEXT {
+        public static string WIFI_SECURITY_TYPE_OPEN_TEXT {
             get {
                 return ResourceManager.GetString("WIFI_SECURITY_TYPE_OPEN_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIFI_SECURITY_TYPE_WPA_TEXT {
+        public static string WIFI_SECURITY_TYPE_WPA_TEXT {
             get {
                 return ResourceManager.GetString("WIFI_SECURITY_TYPE_WPA_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIRELESS_SLIM_KEYPAD_BYPASS_UNIT_TEXT {
+        public static string WIRELESS_SLIM_KEYPAD_BYPASS_UNIT_TEXT {
             get {
                 return ResourceManager.GetString("WIRELESS_SLIM_KEYPAD_BYPASS_UNIT_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_1_TEXT {
+        public static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_1_TEXT {
             get {
                 return ResourceManager.GetString("WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_1_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_2_TEXT {
+        public static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_2_TEXT {
             get {
                 return ResourceManager.GetString("WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_3_TEXT {
+        public static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_3_TEXT {
             get {
                 return ResourceManager.GetString("WIRELESS_SLIM_KEYPAD_DOOR_SOUND_CHIME_SOUND_3_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_NONE_TEXT {
+        public static string WIRELESS_SLIM_KEYPAD_DOOR_SOUND_NONE_TEXT {
             get {
                 return ResourceManager.GetString("WIRELESS_SLIM_KEYPAD_DOOR_SOUND_NONE_TEXT", resourceCulture);
             }
         }
         
-        internal static string WIRELESS_SLIM_KEYPAD_LED_KEYPAD_TEXT {
+        public static string WIRELESS_SLIM_KEYPAD_LED_KEYPAD_TEXT {
             get {
                 return ResourceManager.GetString("WIRELESS_SLIM_KEYPAD_LED_KEYPAD_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_1_TERMINATION_DEOL_TEXT {
+        public static string X73M_INPUT_1_TERMINATION_DEOL_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_1_TERMINATION_DEOL_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_1_TERMINATION_NC_TEXT {
+        public static string X73M_INPUT_1_TERMINATION_NC_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_1_TERMINATION_NC_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_1_TERMINATION_NO_TEXT {
+        public static string X73M_INPUT_1_TERMINATION_NO_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_1_TERMINATION_NO_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_2_TERMINATION_DEOL_TEXT {
+        public static string X73M_INPUT_2_TERMINATION_DEOL_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_2_TERMINATION_DEOL_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_2_TERMINATION_NC_TEXT {
+        public static string X73M_INPUT_2_TERMINATION_NC_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_2_TERMINATION_NC_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_2_TERMINATION_NO_TEXT {
+        public static string X73M_INPUT_2_TERMINATION_NO_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_2_TERMINATION_NO_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_2_TERMINATION_SHUTTER_TEXT {
+        public static string X73M_INPUT_2_TERMINATION_SHUTTER_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_2_TERMINATION_SHUTTER_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_RESPONSE_TIME_10MS_TEXT {
+        public static string X73M_INPUT_RESPONSE_TIME_10MS_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_RESPONSE_TIME_10MS_TEXT", resourceCulture);
             }
         }
         
-        internal static string X73M_INPUT_RESPONSE_TIME_500MS_TEXT {
+        public static string X73M_INPUT_RESPONSE_TIME_500MS_TEXT {
             get {
                 return ResourceManager.GetString("X73M_INPUT_RESPONSE_TIME_500MS_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CHIME_INTERNAL_BUZZER_CHIME_TEXT {
+        public static string ZONE_CHIME_INTERNAL_BUZZER_CHIME_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CHIME_INTERNAL_BUZZER_CHIME_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CHIME_NO_CHIME_TEXT {
+        public static string ZONE_CHIME_NO_CHIME_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CHIME_NO_CHIME_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CHIME_SOUND_1_TEXT {
+        public static string ZONE_CHIME_SOUND_1_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CHIME_SOUND_1_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CHIME_SOUND_2_TEXT {
+        public static string ZONE_CHIME_SOUND_2_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CHIME_SOUND_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CHIME_SOUND_3_TEXT {
+        public static string ZONE_CHIME_SOUND_3_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CHIME_SOUND_3_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CHIME_SOUND_4_TEXT {
+        public static string ZONE_CHIME_SOUND_4_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CHIME_SOUND_4_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CRROSING_CORRELATION_NOT_CORRLATE_TEXT {
+        public static string ZONE_CRROSING_CORRELATION_NOT_CORRLATE_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CRROSING_CORRELATION_NOT_CORRLATE_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CRROSING_CORRELATION_ORDERED_CORRLATION_TEXT {
+        public static string ZONE_CRROSING_CORRELATION_ORDERED_CORRLATION_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CRROSING_CORRELATION_ORDERED_CORRLATION_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_CRROSING_CORRELATION_UNORDERED_CORRLATION_TEXT {
+        public static string ZONE_CRROSING_CORRELATION_UNORDERED_CORRLATION_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CRROSING_CORRELATION_UNORDERED_CORRLATION_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_DETECTION_MODE_FAST_TEXT {
+        public static string ZONE_DETECTION_MODE_FAST_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_DETECTION_MODE_FAST_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_DETECTION_MODE_NORMAL_TEXT {
+        public static string ZONE_DETECTION_MODE_NORMAL_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_DETECTION_MODE_NORMAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_25_PERCENT {
+        public static string ZONE_MW_SENSITIVITY_25_PERCENT {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_25_PERCENT", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_50_PERCENT {
+        public static string ZONE_MW_SENSITIVITY_50_PERCENT {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_50_PERCENT", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_65_PERCENT {
+        public static string ZONE_MW_SENSITIVITY_65_PERCENT {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_65_PERCENT", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_85_PERCENT {
+        public static string ZONE_MW_SENSITIVITY_85_PERCENT {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_85_PERCENT", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_HIGH_450_MS {
+        public static string ZONE_MW_SENSITIVITY_HIGH_450_MS {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_HIGH_450_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_LOW_900_MS {
+        public static string ZONE_MW_SENSITIVITY_LOW_900_MS {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_LOW_900_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_MAXIMUM {
+        public static string ZONE_MW_SENSITIVITY_MAXIMUM {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_MAXIMUM", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_MAXIMUM_225_MS {
+        public static string ZONE_MW_SENSITIVITY_MAXIMUM_225_MS {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_MAXIMUM_225_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_MEDIUM_675_MS {
+        public static string ZONE_MW_SENSITIVITY_MEDIUM_675_MS {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_MEDIUM_675_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_MW_SENSITIVITY_MINIMUM {
+        public static string ZONE_MW_SENSITIVITY_MINIMUM {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_MINIMUM", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_225_MS {
+        public static string ZONE_SENSITIVITY_225_MS {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_225_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_450_MS {
+        public static string ZONE_SENSITIVITY_450_MS {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_450_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_675_MS {
+        public static string ZONE_SENSITIVITY_675_MS {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_675_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_900_MS {
+        public static string ZONE_SENSITIVITY_900_MS {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_900_MS", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_HIGH_TEXT {
+        public static string ZONE_SENSITIVITY_HIGH_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_HIGH_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_LOW_TEXT {
+        public static string ZONE_SENSITIVITY_LOW_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_LOW_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_MAXIMUM_TEXT {
+        public static string ZONE_SENSITIVITY_MAXIMUM_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_MAXIMUM_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SENSITIVITY_MEDIUM_TEXT {
+        public static string ZONE_SENSITIVITY_MEDIUM_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_MEDIUM_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SOUND_BELL_AND_BUZZER_TEXT {
+        public static string ZONE_SOUND_BELL_AND_BUZZER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SOUND_BELL_AND_BUZZER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SOUND_BELL_AT_ARM_BUZZER_AT_DISARM_TEXT {
+        public static string ZONE_SOUND_BELL_AT_ARM_BUZZER_AT_DISARM_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SOUND_BELL_AT_ARM_BUZZER_AT_DISARM_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SOUND_BELL_TEXT {
+        public static string ZONE_SOUND_BELL_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SOUND_BELL_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SOUND_BUZZER_TEXT {
+        public static string ZONE_SOUND_BUZZER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SOUND_BUZZER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_SOUND_SILENT_TEXT {
+        public static string ZONE_SOUND_SILENT_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SOUND_SILENT_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE__INTERNAL_EXIT_ENTRY_1_TEXT {
+        public static string ZONE_TYPE__INTERNAL_EXIT_ENTRY_1_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE__INTERNAL_EXIT_ENTRY_1_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE__INTERNAL_EXIT_ENTRY_2_TEXT {
+        public static string ZONE_TYPE__INTERNAL_EXIT_ENTRY_2_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE__INTERNAL_EXIT_ENTRY_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_24_HOUR_TEXT {
+        public static string ZONE_TYPE_24_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_24_HOUR_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_CO_TEXT {
+        public static string ZONE_TYPE_CO_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_CO_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_DAY_TEXT {
+        public static string ZONE_TYPE_DAY_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_DAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_ENTRY_FOLLOWER_STAY_TEXT {
+        public static string ZONE_TYPE_ENTRY_FOLLOWER_STAY_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_ENTRY_FOLLOWER_STAY_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_ENTRY_FOLLOWER_TEXT {
+        public static string ZONE_TYPE_ENTRY_FOLLOWER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_ENTRY_FOLLOWER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_EXIT_ENTRY_1_TEXT {
+        public static string ZONE_TYPE_EXIT_ENTRY_1_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_EXIT_ENTRY_1_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_EXIT_ENTRY_2_TEXT {
+        public static string ZONE_TYPE_EXIT_ENTRY_2_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_EXIT_ENTRY_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_EXIT_OPEN_ENTRY_1_TEXT {
+        public static string ZONE_TYPE_EXIT_OPEN_ENTRY_1_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_EXIT_OPEN_ENTRY_1_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_EXIT_OPEN_ENTRY_2_TEXT {
+        public static string ZONE_TYPE_EXIT_OPEN_ENTRY_2_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_EXIT_OPEN_ENTRY_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_EXIT_TERMINATOR_TEXT {
+        public static string ZONE_TYPE_EXIT_TERMINATOR_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_EXIT_TERMINATOR_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_FINAL_EXIT_TEXT {
+        public static string ZONE_TYPE_FINAL_EXIT_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_FINAL_EXIT_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_FIRE_TEXT {
+        public static string ZONE_TYPE_FIRE_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_FIRE_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_GAS_TEXT {
+        public static string ZONE_TYPE_GAS_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_GAS_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_HIGH_TEMPERATURE_TEXT {
+        public static string ZONE_TYPE_HIGH_TEMPERATURE_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_HIGH_TEMPERATURE_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_INTERNAL_ENTRY_FOLLOWER_TEXT {
+        public static string ZONE_TYPE_INTERNAL_ENTRY_FOLLOWER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_INTERNAL_ENTRY_FOLLOWER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_INTERNAL_EXIT_ENTRY_1_TEXT {
+        public static string ZONE_TYPE_INTERNAL_EXIT_ENTRY_1_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_INTERNAL_EXIT_ENTRY_1_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_INTERNAL_EXIT_ENTRY_2_TEXT {
+        public static string ZONE_TYPE_INTERNAL_EXIT_ENTRY_2_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_INTERNAL_EXIT_ENTRY_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_INTERNAL_EXIT_OPEN_ENTRY_1_TEXT {
+        public static string ZONE_TYPE_INTERNAL_EXIT_OPEN_ENTRY_1_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_INTERNAL_EXIT_OPEN_ENTRY_1_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_INTERNAL_EXIT_OPEN_ENTRY_2_TEXT {
+        public static string ZONE_TYPE_INTERNAL_EXIT_OPEN_ENTRY_2_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_INTERNAL_EXIT_OPEN_ENTRY_2_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_INTERNAL_INTRUDER_TEXT {
+        public static string ZONE_TYPE_INTERNAL_INTRUDER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_INTERNAL_INTRUDER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_INTRUDER_TEXT {
+        public static string ZONE_TYPE_INTRUDER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_INTRUDER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_KEY_BOX {
+        public static string ZONE_TYPE_KEY_BOX {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_KEY_BOX", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_KEY_BOX_OPEN_DELAY {
+        public static string ZONE_TYPE_KEY_BOX_OPEN_DELAY {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_KEY_BOX_OPEN_DELAY", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_KEY_SWITCH_LATCH_TEXT {
+        public static string ZONE_TYPE_KEY_SWITCH_LATCH_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_KEY_SWITCH_LATCH_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_KEY_SWITCH_LATCH_DELAYED_TEXT {
+        public static string ZONE_TYPE_KEY_SWITCH_LATCH_DELAYED_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_KEY_SWITCH_LATCH_DELAYED_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_KEY_SWITCH_PULSE_TEXT {
+        public static string ZONE_TYPE_KEY_SWITCH_PULSE_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_KEY_SWITCH_PULSE_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_KEY_SWITCH_PULSE_DELAYED_TEXT {
+        public static string ZONE_TYPE_KEY_SWITCH_PULSE_DELAYED_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_KEY_SWITCH_PULSE_DELAYED_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_LOW_TEMPERATURE_TEXT {
+        public static string ZONE_TYPE_LOW_TEMPERATURE_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_LOW_TEMPERATURE_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_NOT_USED_TEXT {
+        public static string ZONE_TYPE_NOT_USED_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_NOT_USED_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_PANIC_TEXT {
+        public static string ZONE_TYPE_PANIC_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_PANIC_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_SPECIAL_TEXT {
+        public static string ZONE_TYPE_SPECIAL_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_SPECIAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_TAMPER_TEXT {
+        public static string ZONE_TYPE_TAMPER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_TAMPER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_TECHNICAL_TEXT {
+        public static string ZONE_TYPE_TECHNICAL_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_TECHNICAL_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_UO_TRIGGER_TEXT {
+        public static string ZONE_TYPE_UO_TRIGGER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_UO_TRIGGER_TEXT", resourceCulture);
             }
         }
         
-        internal static string ZONE_TYPE_WATER_TEXT {
+        public static string ZONE_TYPE_WATER_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_TYPE_WATER_TEXT", resourceCulture);
             }

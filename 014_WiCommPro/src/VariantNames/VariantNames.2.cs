@@ -214,7 +214,7 @@ namespace WiCommPro.VariantNames
         public static String PresenceEventLogNotification => "ZNOTILOG";
     }
 
-    internal class UO
+    public class UO
     {
         public static string GetLabel(int index)
         {

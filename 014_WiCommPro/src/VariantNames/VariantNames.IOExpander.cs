@@ -2,7 +2,7 @@ namespace WiCommPro.VariantNames
 {
 	using global::System;
 
-	internal class IOExpander
+	public class IOExpander
 	{
 		public static String GetDetectorsTermination(Int32 index)
 		{

@@ -1,4 +1,4 @@
-using ProsysPlus.Globals;
+using WiCommPro.Globals;
 using GlacialComponents.Controls.GlacialListView;
 using System;
 using System.Collections.Generic;
@@ -18,7 +18,7 @@ using TeldaNix.Configuration.BaseClass;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 
-namespace ProsysPlus
+namespace WiCommPro
 {
 	public class SoakTestWindow : TeldaNix.Configuration.Forms.Controls.FormEx, IPopup
 	{
@@ -468,7 +468,7 @@ namespace ProsysPlus
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProsysPlus.SoakTestWindow));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WiCommPro.SoakTestWindow));
             GlacialComponents.Controls.GlacialListView.GLVColumn glvColumn1 = new GlacialComponents.Controls.GlacialListView.GLVColumn();
             GlacialComponents.Controls.GlacialListView.GLVColumn glvColumn2 = new GlacialComponents.Controls.GlacialListView.GLVColumn();
             GlacialComponents.Controls.GlacialListView.GLVColumn glvColumn3 = new GlacialComponents.Controls.GlacialListView.GLVColumn();

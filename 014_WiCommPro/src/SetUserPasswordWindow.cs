@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Panel = System.Windows.Forms.Panel;
 
-namespace ProsysPlus
+namespace WiCommPro
 {
     public class SetUserPasswordWindow : FormEx
     {
@@ -54,6 +54,21 @@ namespace ProsysPlus
 
             this.Text = this.Text + String.Format("  [{0}]", userName);
 
+        }
+
+        /// <summary>
+        /// As above; with passVisible the typed code shows in clear instead of as password dots.
+        /// </summary>
+        public SetUserPasswordWindow(Device device, VariantItem codeItem, int codeLength, String userName, bool passVisible)
+            : this(device, codeItem, codeLength, userName)
+        {
+            this.textBoxPassword.UseSystemPasswordChar = !passVisible;
+            this.textBoxConfirmedPassword.UseSystemPasswordChar = !passVisible;
+            if (passVisible)
+            {
+                this.textBoxPassword.PasswordChar = '\0';
+                this.textBoxConfirmedPassword.PasswordChar = '\0';
+            }
         }
 
         #region Overridden methods

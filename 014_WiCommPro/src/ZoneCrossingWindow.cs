@@ -1,7 +1,7 @@
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GLVCommon;
-using ProsysPlus.Properties;
-using ProsysPlus.Globals;
+using WiCommPro.Properties;
+using WiCommPro.Globals;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
@@ -21,9 +21,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Device = TeldaNix.Configuration.Data.Device.Device;
-using DetectorsWindow = WiCommPro.DetectorsWindow;
 
-namespace ProsysPlus
+namespace WiCommPro
 {
     public partial class ZoneCrossingWindow : FormEx, IPopup
     {

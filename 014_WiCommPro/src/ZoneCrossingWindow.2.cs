@@ -1,5 +1,5 @@
 using GlacialComponents.Controls.GlacialListView;
-using ProsysPlus.Globals;
+using WiCommPro.Globals;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
@@ -18,7 +18,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Panel = System.Windows.Forms.Panel;
 
-namespace ProsysPlus
+namespace WiCommPro
 {
     public partial class ZoneCrossingWindow
     {
