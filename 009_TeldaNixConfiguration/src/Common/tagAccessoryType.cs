@@ -39,6 +39,8 @@ namespace TeldaNix.Configuration.Common
 
         DoorOpener,
 
+        Repeater,
+
         Partition = 100
     }
 }
