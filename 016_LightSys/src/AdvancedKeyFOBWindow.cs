@@ -302,7 +302,7 @@ namespace LightSys
                 TeldaNix.Configuration.Data.Device.VariantItem vi = Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(_index + 1));
                 // The fob category is taken from the stored serial code. _serialCodeParser is also
                 // read later by the button-type handlers.
-                _serialCodeParser = new TeldaNix.Configuration.Services.Parsers.SerialCode(stc.ToString((string)vi.Value), TeldaNix.Configuration.Services.Parsers.tagSerialLogic.lgc_raw);
+                _serialCodeParser = new TeldaNix.Configuration.Services.Parsers.SerialCode(stc.ToString((string)vi.Value), TeldaNix.Configuration.Services.Parsers.tagSerialLogic.Accessories);
 
                 List<DropDownItem> DDIList = new List<DropDownItem>();
 
@@ -312,7 +312,7 @@ namespace LightSys
 
                 switch (_serialCodeParser.Category)
                 {
-                    case (int)TeldaNix.Configuration.Services.Parsers.tagSerialCategory.scat_KeyfobController:
+                    case 0:
                         {
                             DDIList = GetUO1WayItemList(Bank);
 
@@ -364,7 +364,7 @@ namespace LightSys
                         }
                     // A two-way fob uses the assign-key combos, PIN, panic and a single partition
                     // instead of the per-button rows.
-                    case (int)TeldaNix.Configuration.Services.Parsers.tagSerialCategory.scat_Keyfob2WayController:
+                    case 1:
                         {
                             DDIList = GetUO2WayItemList(Bank);
                             TeldaNix.Configuration.Services.Collector.Populate(comboBox2WayBtn1, DDIList, true);
@@ -391,7 +391,7 @@ namespace LightSys
                     // A four-button two-way fob has fixed button roles. Group, partition and delay
                     // rows are hidden before linking, so the type handlers only need to toggle the
                     // output combo.
-                    case (int)TeldaNix.Configuration.Services.Parsers.tagSerialCategory.scat_KeyFob2WayController4Buttons:
+                    case 2:
                         {
                             boxSelectionButton1Partition.Visible = false;
                             boxSelectionButton2Partition.Visible = false;
@@ -637,7 +637,7 @@ namespace LightSys
                 ComboBox cb = (ComboBox)sender;
                 DropDownItem ddi = (DropDownItem)cb.SelectedItem;
 
-                if (_serialCodeParser != null && _serialCodeParser.Category == (int)TeldaNix.Configuration.Services.Parsers.tagSerialCategory.scat_KeyFob2WayController4Buttons)
+                if (_serialCodeParser != null && _serialCodeParser.Category == 2)
                 {
                     SetVisibleToControl2Way4Buttons((int)ddi.Value, labelButton1Group, labelButton1Partition, boxSelectionButton1Group, boxSelectionButton1Partition, checkBoxButton1Delay, comboBoxButton1Output);
                 }
@@ -659,7 +659,7 @@ namespace LightSys
                 ComboBox cb = (ComboBox)sender;
                 DropDownItem ddi = (DropDownItem)cb.SelectedItem;
 
-                if (_serialCodeParser != null && _serialCodeParser.Category == (int)TeldaNix.Configuration.Services.Parsers.tagSerialCategory.scat_KeyFob2WayController4Buttons)
+                if (_serialCodeParser != null && _serialCodeParser.Category == 2)
                 {
                     SetVisibleToControl2Way4Buttons((int)ddi.Value, labelButton2Group, labelButton2Partition, boxSelectionButton2Group, boxSelectionButton2Partition, checkBoxButton2Delay, comboBoxButton2Output);
                 }
@@ -681,7 +681,7 @@ namespace LightSys
                 ComboBox cb = (ComboBox)sender;
                 DropDownItem ddi = (DropDownItem)cb.SelectedItem;
 
-                if (_serialCodeParser != null && _serialCodeParser.Category == (int)TeldaNix.Configuration.Services.Parsers.tagSerialCategory.scat_KeyFob2WayController4Buttons)
+                if (_serialCodeParser != null && _serialCodeParser.Category == 2)
                 {
                     SetVisibleToControl2Way4Buttons((int)ddi.Value, labelButton3Group, labelButton3Partition, boxSelectionButton3Group, boxSelectionButton3Partition, checkBoxButton3Delay, comboBoxButton3Output);
                 }
@@ -703,7 +703,7 @@ namespace LightSys
                 ComboBox cb = (ComboBox)sender;
                 DropDownItem ddi = (DropDownItem)cb.SelectedItem;
 
-                if (_serialCodeParser != null && _serialCodeParser.Category == (int)TeldaNix.Configuration.Services.Parsers.tagSerialCategory.scat_KeyFob2WayController4Buttons)
+                if (_serialCodeParser != null && _serialCodeParser.Category == 2)
                 {
                     SetVisibleToControl2Way4Buttons((int)ddi.Value, labelButton4Group, labelButton4Partition, boxSelectionButton4Group, boxSelectionButton4Partition, checkBoxButton4Delay, comboBoxButton4Output);
                 }

@@ -149,7 +149,7 @@ namespace LightSys
                 GLVItem glvItem = new GLVItem();
 
                 string busDeviceType = busDeviceAllocDetectVariantItem.Value.ToString().Trim();
-                string allocBusDevice = GetDetectedOrAllocBusDevice(busDeviceType, tagOperationType.BusDeviceIndex);
+                string allocBusDevice = GetDetectedOrAllocBusDevice(busDeviceType, tagOperationType.BusTestDiagnostic);
 
                 // Rows are added only for a device that is both non-blank and not "NONE", so empty
                 // or unallocated bus positions leave no gap in the numbering.

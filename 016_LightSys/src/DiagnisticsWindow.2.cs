@@ -39,9 +39,9 @@ namespace LightSys
 
         public List<TeldaNix.Configuration.Data.Device.VariantItem> GetItems(TeldaNix.Configuration.Data.Device.tagOperationDirection direction, ref TeldaNix.Configuration.Data.Device.tagOperationResult result)
         {
-            // An Unkonwn direction returns null rather than an empty list, so callers must check
+            // The ScreenLocalItems direction returns null rather than an empty list, so callers must check
             // for null.
-            if (direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.Unkonwn)
+            if (direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.ScreenLocalItems)
                 return null;
             // Any other direction gives the same BankStorage item set.
             return this._screenAssistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.All, false);
@@ -265,7 +265,7 @@ namespace LightSys
                         // Lead 5 resolves the bus device for reading, and lead 6 resolves it for
                         // writing. Lead 5 only fills column 2.
                         subItem.Text = converter.ToString
-                            (this.GetDetectedOrAllocBusDevice(item.Value.ToString(), TeldaNix.Configuration.Common.tagOperationType.Read));
+                            (this.GetDetectedOrAllocBusDevice(item.Value.ToString(), TeldaNix.Configuration.Common.tagOperationType.BusScanDiagnostic));
                     }
                 }
                 else if (lead == 6)
@@ -273,7 +273,7 @@ namespace LightSys
                     switch (column)
                     {
                         case 2:
-                            subItem.Text = converter.ToString(this.GetDetectedOrAllocBusDevice(item.Value.ToString(), TeldaNix.Configuration.Common.tagOperationType.Write));
+                            subItem.Text = converter.ToString(this.GetDetectedOrAllocBusDevice(item.Value.ToString(), TeldaNix.Configuration.Common.tagOperationType.BusTestDiagnostic));
                             break;
                         case 4:
                             subItem.Text = converter.ToString(item.Value);

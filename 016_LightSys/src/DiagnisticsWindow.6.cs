@@ -549,8 +549,8 @@ namespace LightSys
                 window.Dispose();
                 if (result == DialogResult.Cancel)
                 {
-                    // On cancel a Wait05sec operation is sent before the warning is shown.
-                    FireRequestExecuteEvent(tagOperationType.Wait05sec, null);
+                    // On cancel a Cancel operation is sent before the warning is shown.
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }   
             }

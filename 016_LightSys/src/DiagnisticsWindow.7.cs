@@ -452,7 +452,7 @@ namespace LightSys
                     GLVSubItem glvSubItemZoneNumer = new GLVSubItem(serializeTypeConvert.ToString((i + 1)));
                     // Row index i is passed to the linkage so each cell maps back to its zone row
                     // and column.
-                    GLVSubItem glvSubItemZoneLabel = Linkage((int)GLVSubItem.SubItemType.Label, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
+                    GLVSubItem glvSubItemZoneLabel = Linkage(LeadZonesOnZoneExpander, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
                     
                     GLVSubItem glvSubItemZoneResistant = new GLVSubItem();
                     GLVSubItem glvSubItemZoneVoltage = new GLVSubItem();
@@ -470,8 +470,8 @@ namespace LightSys
                     }
                     else
                     {
-                        glvSubItemZoneResistant = Linkage((int)GLVSubItem.SubItemType.Label, i, 2, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneResistant(i + 1)));
-                        glvSubItemZoneVoltage = Linkage((int)GLVSubItem.SubItemType.Label, i, 3, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneVoltage(i + 1)));
+                        glvSubItemZoneResistant = Linkage(LeadZonesOnZoneExpander, i, 2, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneResistant(i + 1)));
+                        glvSubItemZoneVoltage = Linkage(LeadZonesOnZoneExpander, i, 3, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneVoltage(i + 1)));
                     }
 
                     glvItem.SubItems.Add(glvSubItemZoneNumer);

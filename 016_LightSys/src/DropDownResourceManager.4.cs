@@ -259,15 +259,15 @@ namespace LightSys
             // BLE zone kinds, both standard and long range; GetWirelessAccessoryType2 adds the
             // two-way kinds.
             wirelessZoneExpander.ObjectList = new List<object> { 
-                tagAgilityDeviceID.AG_DEV_NORMAL_WLSS_ZONE_BLE,
-                tagAgilityDeviceID.AG_DEV_NORMAL_WLSS_ZONE_BLE_LONGRANGE,                
+                tagAgilityDeviceID.OneWayZone,
+                tagAgilityDeviceID.OneWayZone01,                
             };
             dropDownValues.Add(wirelessZoneExpander);
 
             DropDownItem keypadDropDown = new DropDownItem(CommandsText.WirelessKeypadsAllocation, DropDownText.KEYPAD_TEXT, new List<string> { CommandsText.WirelessRfKeypadAllocation, CommandsText.WirelessSnKeypadAllocation });
             keypadDropDown.ParameterToSend = CommandsText.WirelessKeypadsAllocation;
             keypadDropDown.ObjectList = new List<object> { 
-                tagAgilityDeviceID.AG_DEV_SIMPLE_KP 
+                tagAgilityDeviceID.Keypad 
             };
             dropDownValues.Add(keypadDropDown);
 
@@ -276,7 +276,7 @@ namespace LightSys
             DropDownItem keyfobDropDown = new DropDownItem(CommandsText.CommandExistsRemoteControl, DropDownText.KEYFOB_TEXT, new List<string> { CommandsText.WirelessRfRemoteControlAllocation, CommandsText.WirelessSnRemoteControlAllocation });
             keyfobDropDown.ParameterToSend = CommandsText.CommandExistsRemoteControl;
             keyfobDropDown.ObjectList = new List<object> { 
-                tagAgilityDeviceID.AG_DEV_ONE_WAY_WLSS_KF
+                tagAgilityDeviceID.Keyfob
             };
             dropDownValues.Add(keyfobDropDown);
 
@@ -294,33 +294,33 @@ namespace LightSys
             DropDownItem wirelessZoneExpander = new DropDownItem(CommandsText.WirelessDetectorsAllocation, DropDownText.AUDIO_SELECT_ZONE_TEXT, new List<string> { CommandsText.WirelessRfZoneAllocation, CommandsText.WirelessSnZoneAllocation });
             wirelessZoneExpander.ParameterToSend = CommandsText.WirelessDetectorsAllocation;
             wirelessZoneExpander.ObjectList = new List<object> { 
-                tagAgilityDeviceID.AG_DEV_NORMAL_WLSS_ZONE_BLE,
-                tagAgilityDeviceID.AG_DEV_NORMAL_WLSS_ZONE_BLE_LONGRANGE,
-                tagAgilityDeviceID.AG_DEV_TWO_WAY_WLSS_ZONE_BLE,
-                tagAgilityDeviceID.AG_DEV_TWO_WAY_WLSS_ZONE_BLE_LONGRANGE,                
+                tagAgilityDeviceID.OneWayZone,
+                tagAgilityDeviceID.OneWayZone01,
+                tagAgilityDeviceID.TwoWayZone,
+                tagAgilityDeviceID.DetectorTwoWayZoneGroupA,                
             };
             dropDownValues.Add(wirelessZoneExpander);
 
             DropDownItem keypadDropDown = new DropDownItem(CommandsText.WirelessKeypadsAllocation, DropDownText.KEYPAD_TEXT, new List<string> { CommandsText.WirelessRfKeypadAllocation, CommandsText.WirelessSnKeypadAllocation });
             keypadDropDown.ParameterToSend = CommandsText.WirelessKeypadsAllocation;
             keypadDropDown.ObjectList = new List<object> { 
-                tagAgilityDeviceID.AG_DEV_SIMPLE_KP 
+                tagAgilityDeviceID.Keypad 
             };
             dropDownValues.Add(keypadDropDown);
 
             DropDownItem keyfobDropDown = new DropDownItem(CommandsText.CommandExistsRemoteControl, DropDownText.KEYFOB_TEXT, new List<string> { CommandsText.WirelessRfRemoteControlAllocation, CommandsText.WirelessSnRemoteControlAllocation });
             keyfobDropDown.ParameterToSend = CommandsText.CommandExistsRemoteControl;
             keyfobDropDown.ObjectList = new List<object> { 
-                tagAgilityDeviceID.AG_DEV_ONE_WAY_WLSS_KF                
+                tagAgilityDeviceID.Keyfob                
             };
             dropDownValues.Add(keyfobDropDown);
 
-            // The siren entry carries AG_DEV_NONE as its only device ID, so no specific device
+            // The siren entry carries Unknown as its only device ID, so no specific device
             // kind is tied to it here.
             DropDownItem sirenDropDown = new DropDownItem(CommandsText.WirelessSirenAllocation, DropDownText.SIREN_TEXT, new List<string> { CommandsText.WirelessRfSirenAllocation, CommandsText.WirelessSnSirenAllocation });
             sirenDropDown.ParameterToSend = CommandsText.WirelessSirenAllocation;
             sirenDropDown.ObjectList = new List<object> { 
-                tagAgilityDeviceID.AG_DEV_NONE
+                tagAgilityDeviceID.Unknown
             };
             dropDownValues.Add(sirenDropDown);
 

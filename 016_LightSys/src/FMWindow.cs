@@ -1772,7 +1772,7 @@ namespace LightSys
                                              CheckBoxes = true,
                                              CheckBoxStyle =
                                                  GLVCheckBoxTypes.
-                                                 NonClickableCheckBox,
+                                                 SimpleCheckBox,
                                              CheckBoxAlign =
                                                  HorizontalAlignment.
                                                  Center,

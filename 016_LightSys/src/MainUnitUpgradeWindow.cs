@@ -223,7 +223,7 @@ namespace LightSys
         {
             switch (Operation)
             {
-                case tagOperationType.SendKeypad:
+                case tagOperationType.RemoteUpgradeResault:
                 {
                     string resultMessage = string.Empty;
 
@@ -272,7 +272,7 @@ namespace LightSys
                             if ((tagRemoteUpgradeResault)Arguments[0] == tagRemoteUpgradeResault.Success)
                             {
                                 //after upgrade request return Populate.
-                                this.FireRequestExecuteEvent(tagOperationType.Populate, null);
+                                this.FireRequestExecuteEvent(tagOperationType.PanelVersion, null);
                             }
                         }
                     }

@@ -211,7 +211,7 @@ namespace LightSys
             // Empty text skips the check.
             if (textBoxAllocateSerialCode.Text.Length != 0)
             {
-                SerialCode validate = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.tagPrefixSerial);
+                SerialCode validate = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Accessories);
                 if (validate.Validate())
                 {
                     PopulateCdiControl(this.panelCDIAllocation,
@@ -804,28 +804,28 @@ namespace LightSys
             string resultText = Properties.Resources.ACCESSORY_TYPE_UNKNOWN_TEXT;
             switch (deviceType)
             {
-                case tagAgilityDeviceID.tagAgilityDeviceID50:
+                case tagAgilityDeviceID.IOcard:
                     resultText = Properties.Resources.ACCESSORY_TYPE_IO_CARD_TEXT;
                         break;
-                case tagAgilityDeviceID.tagAgilityDeviceID30:
+                case tagAgilityDeviceID.Keyfob:
                     resultText = Properties.Resources.ACCESSORY_TYPE_KEYFOB_TEXT;
                     break;
-                case tagAgilityDeviceID.tagAgilityDeviceID40:
+                case tagAgilityDeviceID.Keypad:
                     resultText = Properties.Resources.ACCESSORY_TYPE_KEYPAD_TEXT;
                     break;
-                case tagAgilityDeviceID.tagAgilityDeviceID0:
+                case tagAgilityDeviceID.Siren:
                     resultText = Properties.Resources.ACCESSORY_TYPE_SIREN_TEXT;
                     break;
-                case tagAgilityDeviceID.tagAgilityDeviceID10:
+                case tagAgilityDeviceID.OneWayZone:
                     resultText = Properties.Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_TEXT;
                     break;
-                case tagAgilityDeviceID.tagAgilityDeviceIDDetector_01_way:
+                case tagAgilityDeviceID.OneWayZone01:
                     resultText = Properties.Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_01_TEXT;
                     break;
-                case tagAgilityDeviceID.tagAgilityDeviceID20:
+                case tagAgilityDeviceID.TwoWayZone:
                     resultText = Properties.Resources.ACCESSORY_TYPE_TWO_WAY_ZONE_TEXT;
                     break;
-                case tagAgilityDeviceID.tagAgilityDeviceID60:
+                case tagAgilityDeviceID.Repeater:
                     resultText = Properties.Resources.ACCESSORY_TYPE_REPEATER_TEXT;
                     break;
             }

@@ -828,7 +828,7 @@ namespace LightSys
 
             argOpt = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.BusScanStartDiagnostic);
             arguments.Add(argOpt);
-            FireRequestExecuteEvent(tagOperationType.LearnInDeviceOnly, arguments);
+            FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);
 
             var executingOperationsWindow = new ExecutingOperationsWindow(this, string.Empty);
             // The modal dialog blocks until the operation ends or the user cancels it. The dialog
@@ -843,7 +843,7 @@ namespace LightSys
                 FireRequestExecuteEvent(tagOperationType.Cancel, null);
                 ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                ExitFromInstallation(tagOperationType.LearnInDeviceOnly);
+                ExitFromInstallation(tagOperationType.BusScanDiagnostic);
             }
 
             // The finished flag is cleared before the scan bundle is sent, so a later scan starts
@@ -855,7 +855,7 @@ namespace LightSys
             }
             else
             {
-                ExitFromInstallation(tagOperationType.LearnInDeviceOnly);
+                ExitFromInstallation(tagOperationType.BusScanDiagnostic);
             }
         }
     }

@@ -741,11 +741,11 @@ namespace LightSys
         private void comboBoxAllocateBy_SelectedIndexChanged(object sender, EventArgs e)
         {
             tagOperationType allocationType = (tagOperationType)((DropDownItem)comboBoxWirelessAllocateBy.SelectedItem).Value;
-            textBoxAllocateSerialCode.Enabled = allocationType == tagOperationType.PopulateComponentRfAllocationByCdi;
+            textBoxAllocateSerialCode.Enabled = allocationType == tagOperationType.RFSerialNumberLearn;
             textBoxAllocateSerialCode.Focus();
             // Channel allocation needs no serial code, so Execute is enabled straight away.
             // Otherwise it depends on whether the serial code is valid.
-            if (allocationType == tagOperationType.PopulateComponentRfAllocationByChannel)
+            if (allocationType == tagOperationType.WirelessAllocationByRf)
             {
                 buttonWirelessExecute.Enabled = true;
                 return;

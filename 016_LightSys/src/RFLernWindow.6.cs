@@ -63,12 +63,12 @@ namespace LightSys
 					{
 						if (s.GroupByte.ToString() == o.ToString())
 						{
-							if (s.Bdirectional == tagGroupBdirectional.BdirAll)
+							if (s.Bdirectional == tagGroupBdirectional.TwoWay)
 							{
 								accFlag = true;
 								break;
 							}
-							if (s.Bdirectional == tagGroupBdirectional.Bdir85Only && _deviceVer >= 2.40m)
+							if (s.Bdirectional == tagGroupBdirectional.OneWay && _deviceVer >= 2.40m)
 							{
 								accFlag = true;
 								break;
