@@ -1,8 +1,5 @@
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Core;
-using TeldaNix.Configuration.CoreLib;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Protocol;
 using System.Resources;
 using System.Security.Policy;
 using System.Windows.Forms;

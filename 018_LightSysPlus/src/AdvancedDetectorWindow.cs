@@ -8,15 +8,14 @@ using System.Windows.Forms;
 
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.CommonForms;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.LightSys2;
-using TeldaNix.Configuration.Data.Hierarchy;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 #endregion
 

@@ -18,6 +18,7 @@ using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 // External Class Using
 using Res = LightSysPlus.Properties.Resources;
 using VN = LightSysPlus.VariantNames;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSysPlus
 {

@@ -18,6 +18,8 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Panel = System.Windows.Forms.Panel;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 #endregion
 
@@ -276,11 +278,11 @@ namespace LightSysPlus {
                 Linkage(comboBoxActivation, bank.GetItem(VariantNames.Output.GetOutputActivation(_index + 1)));
                 Linkage(comboBoxDeactivation, bank.GetItem(VariantNames.Output.GetOutputDeactivation(_index + 1)));
 
-                Linkage(comboBox1Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.One)));
-                Linkage(comboBox2Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Two)));
-                Linkage(comboBox3Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Three)));
-                Linkage(comboBox4Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Four)));
-                Linkage(comboBox5Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, VariantNames.TagOutputZoneLocation.Five)));
+                Linkage(comboBox1Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.One)));
+                Linkage(comboBox2Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Two)));
+                Linkage(comboBox3Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Three)));
+                Linkage(comboBox4Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Four)));
+                Linkage(comboBox5Zone, bank.GetItem(VariantNames.Output.GetOutputExpandZone(_index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Five)));
 
                 Linkage(checkBoxAnyZone, bank.GetItem(VariantNames.Output.GetOutputFollowZoneAnyZone(_index + 1)));
                 Linkage(checkBoxRetriggerAfterBto, bank.GetItem(VariantNames.Output.GetOutputFollowZoneRetriggerAfterBto(_index + 1)));
@@ -323,11 +325,11 @@ namespace LightSysPlus {
 
             // NoneIndex gives output-independent names, so the article describes the fields for
             // any output.
-            group.Add(index, new Filed(index++, label2, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.One)));
-            group.Add(index, new Filed(index++, label3, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Two)));
-            group.Add(index, new Filed(index++, label4, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Three)));
-            group.Add(index, new Filed(index++, label5, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Four)));
-            group.Add(index, new Filed(index++, label6, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, VariantNames.TagOutputZoneLocation.Five)));
+            group.Add(index, new Filed(index++, label2, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.One)));
+            group.Add(index, new Filed(index++, label3, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Two)));
+            group.Add(index, new Filed(index++, label4, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Three)));
+            group.Add(index, new Filed(index++, label5, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Four)));
+            group.Add(index, new Filed(index++, label6, VariantNames.Output.GetOutputExpandZone(VariantNames.Common.NoneIndex, ProsysPlus.VariantNames.TagOutputZoneLocation.Five)));
             group.Add(index, new Filed(index++, label1, VariantNames.Output.GetOutputActivation(VariantNames.Common.NoneIndex)));
             group.Add(index, new Filed(index++, label7, VariantNames.Output.GetOutputDeactivation(VariantNames.Common.NoneIndex)));
             group.Add(index, new Filed(index++, checkBoxAnyZone, VariantNames.Output.GetOutputFollowZoneAnyZone(VariantNames.Common.NoneIndex)));

@@ -14,6 +14,9 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using LightSysPlus.Properties;
+using Panel = System.Windows.Forms.Panel;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSysPlus
 {

@@ -16,6 +16,8 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using LightSysPlus.Properties;
 using Forms = TeldaNix.Configuration.Forms;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSysPlus
 {

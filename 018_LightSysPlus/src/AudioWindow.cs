@@ -30,6 +30,7 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using Panel = System.Windows.Forms.Panel;
 
 namespace LightSysPlus
 {

@@ -13,7 +13,6 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using GlacialComponents.Controls.GlacialListView;
 
 using LightSysPlus.AccessoriesRegularExpression;
-using LightSysPlus.DeviceScreensCommunication;
 
 using DiagnosticBusDeviceAccessories = LightSysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticBusDeviceAccessories;
 

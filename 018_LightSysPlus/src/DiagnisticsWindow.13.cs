@@ -3,7 +3,6 @@ namespace LightSysPlus
     using GlacialComponents.Controls.GlacialListView;
     using TeldaNix.Configuration.Common;
     using TeldaNix.Configuration.Data.Device;
-    using TeldaNix.Configuration.Data.Device.Service;
     using TeldaNix.Configuration.Forms;
     using TeldaNix.Configuration.Forms.Controls;
     using TeldaNix.Configuration.Forms.Dialogs;
@@ -16,9 +15,7 @@ namespace LightSysPlus
     using LightSysPlus.Globals;
     using LightSysPlus.Properties;
     using System.Reflection;
-    using LightSysPlus.ApplicationData;
     using TeldaNix.Configuration.Data;
-    using TeldaNix.Configuration.Data.Device.Resolvers;
     using LightSysPlus.AccessoriesRegularExpression;
     using System.Drawing;
 

@@ -7,11 +7,9 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Configuration.Description;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using LightSysPlus.Properties;
-using TeldaNix.Configuration.Services.Reader;
 
 namespace LightSysPlus
 {

@@ -6,40 +6,17 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
-using TeldaNix.Configuration.Collections;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.CommonInfrastructure;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.DesignFramework.GLV;
-using TeldaNix.Configuration.Forms.Dropdowns;
-using TeldaNix.Configuration.Forms.ObjectControls;
-using TeldaNix.Configuration.Grf.LightSysPlus;
-using TeldaNix.Configuration.Handset.Common;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Undo;
-using TeldaNix.Configuration.Services.PR_SW001_App;
-using TeldaNix.Configuration.Data.Collections;
-using TeldaNix.Configuration.Services.Commands;
 
-using TeldaNix.Segments.CDI.Common;
 
 // Explicit class imports
-using DeviceDiagnosticsState = TeldaNix.Configuration.Data.Constants.LightSysPlus.Device.DeviceDiagnosticsState;
 using ButtonEx = TeldaNix.Configuration.Forms.Controls.ButtonEx;
-using ComboBoxEx = TeldaNix.Configuration.Forms.Controls.ComboBoxEx;
-using MessageBoxEx = TeldaNix.Configuration.Forms.Controls.MessageBoxEx;
-using NumericUpDownEx = TeldaNix.Configuration.Forms.Controls.NumericUpDownEx;
-using MessageBoxButtons = TeldaNix.Configuration.Forms.Controls.MessageBoxButtons;
-using MessageBoxDefaultButton = TeldaNix.Configuration.Forms.Controls.MessageBoxDefaultButton;
-using MessageBoxIcon = TeldaNix.Configuration.Forms.Controls.MessageBoxIcon;
 using DialogResult = System.Windows.Forms.DialogResult;
-using static TeldaNix.Configuration.Services.CollectionEx;
-using GlacialListSortOrder = TeldaNix.Configuration.Forms.DesignFramework.GLV.GlacialListSortOrder;
-using GlacialListViewColumn = TeldaNix.Configuration.Forms.DesignFramework.GLV.GlacialListViewColumn;
 using GLVItem = GlacialComponents.Controls.GlacialListView.GLVItem;
 using GLVSubItem = GlacialComponents.Controls.GlacialListView.GLVSubItem;
 using Names = LightSysPlus.VariantNames;

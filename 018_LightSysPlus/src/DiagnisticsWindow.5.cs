@@ -13,23 +13,17 @@ using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Audio;
 
-using State = TeldaNix.Configuration.Data.Device.State;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.New;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
-using TeldaNix.Configuration.Forms.M1lib.Controls;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Common.M1.CommunicationSte;
 using Timer = System.Windows.Forms.Timer;
-using ProgressBarEx = TeldaNix.Configuration.Forms.Controls.ProgressBarEx;
-using TextBox = TeldaNix.Configuration.Forms.New.TextBox;
-using ColumnHeader = GlacialComponents.Controls.GlacialList.ColumnHeader;
 using GlacialListView = GlacialComponents.Controls.GlacialListView.GlacialListView;
-using FlatComboBox = GlacialComponents.Controls.FlatComboBox;
-using static TeldaNix.Configuration.Common.tagModel;
+using Screen = TeldaNix.Configuration.Forms.Article.Screen;
+using Manager = TeldaNix.Configuration.Data.CDI.Manager;
+using ProsysPlus;
 
 namespace LightSysPlus
 {
@@ -204,7 +198,7 @@ namespace LightSysPlus
 
         public tagAutoReceive AutoReceive { get { return tagAutoReceive.Complete; } }
 
-        public void SetConnectivity(Manager communication_manager, ClientItem clientItem)
+        public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
         {
             _clientItem = clientItem;
         }

@@ -9,6 +9,7 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Services.Parsers;
+using ProsysPlus;
 
 
 namespace LightSysPlus

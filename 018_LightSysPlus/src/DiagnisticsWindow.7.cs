@@ -4,30 +4,17 @@ using System.Drawing;
 using System.Reflection;
 using System.Timers;
 using System.Windows.Forms;
-using TeldaNix.Common.Logging;
-using TeldaNix.Communication.CException;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Navigation;
-using TeldaNix.Configuration.Forms.Controls.ServiceCodeNavigation;
-using TeldaNix.Configuration.Forms.Controls.WorkingControls;
 using GlacialComponents.Controls.GlacialTreeList;
 using TeldaNix.Configuration.Properties;
-using TeldaNix.Configuration.Security.CustomPermissions;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Configuration.StandardCommunication.CCommunication;
-using TeldaNix.Configuration.TaskExecution;
-using TeldaNix.Configuration.Tasks;
-using TeldaNix.Utils.Security.CustomPermissions;
-using TeldaNix.Utils.Security.MessageFilter;
 using GlacialComponents.Controls.GlacialListView;
 using LightSysPlus.AccessoriesRegularExpression;
-using LightSysPlus.GUIIntelisens;
-using LightSysPlus.ProgramLogic;
 
 namespace LightSysPlus
 {

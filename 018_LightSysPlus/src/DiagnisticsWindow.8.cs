@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using GlacialComponents.Controls.GlacialList;
 using GlacialComponents.Controls.GlacialListView;
 using LightSysPlus.AccessoriesRegularExpression;
 using TeldaNix.Configuration.Common;

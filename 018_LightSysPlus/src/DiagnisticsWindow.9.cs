@@ -1,16 +1,9 @@
-using TeldaNix.Configuration.Basic.Windows;
 using GlacialComponents.Controls;
-using RemotePackage.Comm.Operations;
-using RemotePackage.WindowsUtils;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Service;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.DataGridViewControls.Classes;
-using TeldaNix.Configuration.MediatorRalnotix;
-using TeldaNix.Configuration.MediatorRalnotix.BasicServices;
 using TeldaNix.Configuration.Services;
 using System;
 using System.Drawing;

@@ -7,16 +7,14 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Others;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.Device;
 using System.Security.Cryptography;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Glacial;
-using TeldaNix.Configuration.Forms.Controls.Grid;
-using TeldaNix.Configuration.Forms.Controls.Helper;
 using TeldaNix.Configuration.Forms.Controls.Security.Default;
-using GridColumnAlignment = TeldaNix.Configuration.Forms.Controls.Grid.Column.ColumnAlignment;
+using Panel = System.Windows.Forms.Panel;
+using ProsysPlus;
+using TeldaNix.Configuration.Forms.Controls.Security;
 
 namespace LightSysPlus
 {

@@ -24,7 +24,6 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.GlacialComponents;
 using TeldaNix.Configuration.Services;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Device = TeldaNix.Configuration.Data.Device.Device;

@@ -3,13 +3,9 @@ namespace LightSysPlus
     using System;
     using System.Reflection;
     using GlacialComponents.Controls.GlacialListView;
-    using TeldaNix.Configuration.Application;
     using TeldaNix.Configuration.Common;
     using TeldaNix.Configuration.Data;
     using TeldaNix.Configuration.Data.Device;
-    using TeldaNix.Configuration.Data.Security;
-    using TeldaNix.Configuration.Device;
-    using TeldaNix.Configuration.Device.Interface;
     using TeldaNix.Configuration.Forms;
     using TeldaNix.Configuration.Forms.Controls;
     using TeldaNix.Configuration.Services;

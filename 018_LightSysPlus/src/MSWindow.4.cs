@@ -3,7 +3,6 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Extensions;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
@@ -11,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

@@ -1,13 +1,6 @@
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using System.Windows.Forms;
-using TeldaNix.Configuration.Lib.CDIBaseClasses;
-using LightSysAdminDLL;
-using Common.Log;
-using TeldaNix.Configuration.Common.Screen;
-using Common;
-using Common.Log.ViewLogWindow;
-using TeldaNix.Configuration.Common.Commands;
 using System.Xml.Serialization;
 
 namespace LightSysPlus

@@ -1,9 +1,5 @@
-using ConfigurationCoreLib.Globals;
-using GlacialComponents.Controls.GlacialEditList;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GlacialTreeList;
-using GlacialComponents.Controls.GlacialTreeList.GLEditControls;
-using LightSysPlus.Exceptions;
 using LightSysPlus.Globals;
 using LightSysPlus.Properties;
 using TeldaNix.Configuration.BaseClass;
@@ -22,6 +18,10 @@ using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Header = TeldaNix.Configuration.Forms.Controls.Header;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

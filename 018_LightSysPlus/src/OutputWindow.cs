@@ -599,11 +599,11 @@ namespace LightSysPlus
                             bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputDeactivation(index + 1)));
                             // A zone output carries five zone slots plus the any-zone and
                             // retrigger flags, matching what Populate loads into the screen bank.
-                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, VariantNames.TagOutputZoneLocation.One)));
-                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, VariantNames.TagOutputZoneLocation.Two)));
-                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, VariantNames.TagOutputZoneLocation.Three)));
-                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, VariantNames.TagOutputZoneLocation.Four)));
-                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, VariantNames.TagOutputZoneLocation.Five)));
+                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.One)));
+                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Two)));
+                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Three)));
+                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Four)));
+                            bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandZone(index + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Five)));
                             bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputFollowZoneAnyZone(index + 1)));
                             bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputFollowZoneRetriggerAfterBto(index + 1)));
                             break;
@@ -1539,11 +1539,11 @@ namespace LightSysPlus
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputActivation(index)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputDeactivation(index)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandUser(index)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, VariantNames.TagOutputZoneLocation.One)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, VariantNames.TagOutputZoneLocation.Two)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, VariantNames.TagOutputZoneLocation.Three)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, VariantNames.TagOutputZoneLocation.Four)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, VariantNames.TagOutputZoneLocation.Five)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, ProsysPlus.VariantNames.TagOutputZoneLocation.One)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, ProsysPlus.VariantNames.TagOutputZoneLocation.Two)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, ProsysPlus.VariantNames.TagOutputZoneLocation.Three)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, ProsysPlus.VariantNames.TagOutputZoneLocation.Four)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandZone(index, ProsysPlus.VariantNames.TagOutputZoneLocation.Five)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputExpandPartition(index)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputFollowZoneAnyZone(index)));
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputFollowZoneRetriggerAfterBto(index)));
@@ -1870,11 +1870,11 @@ namespace LightSysPlus
                         // type.
                         screen.AddDropDownItems(VariantNames.Output.GetOutputFollowEvent(c + 1), DropDownResourceManager.GetIoExpanderFollowPartition());
 
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, VariantNames.TagOutputZoneLocation.One), triggerArea);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, VariantNames.TagOutputZoneLocation.Two), triggerArea);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, VariantNames.TagOutputZoneLocation.Three), triggerArea);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, VariantNames.TagOutputZoneLocation.Four), triggerArea);
-                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, VariantNames.TagOutputZoneLocation.Five), triggerArea);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.One), triggerArea);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Two), triggerArea);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Three), triggerArea);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Four), triggerArea);
+                        screen.AddDropDownItems(VariantNames.Output.GetOutputExpandZone(c + 1, ProsysPlus.VariantNames.TagOutputZoneLocation.Five), triggerArea);
 
                         screen.AddDropDownItems(VariantNames.Output.GetOutputActivation(c + 1), DropDownResourceManager.GetFollowZoneOperation());
                         screen.AddDropDownItems(VariantNames.Output.GetOutputDeactivation(c + 1), DropDownResourceManager.GetFollowZoneOperation());

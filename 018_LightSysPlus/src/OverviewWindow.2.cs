@@ -8,6 +8,7 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Services;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

@@ -13,17 +13,14 @@ using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Security.Exclusive;
 using TeldaNix.Configuration.Network;
-using TeldaNix.Configuration.Remote;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 
-using SecurityCDILib;
 
-using TeldaNix.Configuration.Extension;
 using System.Drawing;
 using TeldaNix.Configuration.Data.Connectivity;
+using Manager = TeldaNix.Configuration.Data.CDI.Manager;
 
 namespace LightSysPlus
 {

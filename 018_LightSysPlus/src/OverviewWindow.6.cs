@@ -4,12 +4,7 @@ using System.Windows.Forms;
 
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Common;
-using TeldaNix.PIF.PlugIns;
-using TeldaNix.Common.Extension;
 
-using Sims.Data;
-using Sims.Security;
 
 #endregion
 

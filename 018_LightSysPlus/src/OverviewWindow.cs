@@ -11,14 +11,11 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Services.Parsers;
-using TeldaNix.Configuration.Data.Events;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Panels;
-using TeldaNix.Configuration.Forms.Panels.Skins;
-using TeldaNix.Configuration.Forms.Controls.Tabs;
 using TeldaNix.Configuration.BaseClass;
 using CDICommonLib;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

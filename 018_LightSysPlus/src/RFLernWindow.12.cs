@@ -1,27 +1,8 @@
-using LightSysPlus.Common;
-using LightSysPlus.PerformanceMonitor;
-using LightSysPlus.Utilities;
-using LightSysPlus.UtilityClasses;
-using MainApp.ConfigurationUICode;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 using System.Media;
 using System.Windows.Forms;
-using TeldaNix.Configuration.Protocols.LightSys.MessageContracts;
-using TeldaNix.Configuration.Forms.Controls.BasicControlLibrary;
-using TeldaNix.Configuration.Protocols.LightSys.Autodesign;
-using TeldaNix.Configuration.Protocols.LightSys.Autodesign.Instructions;
-using TeldaNix.Configuration.Protocols.LightSys.Description;
-using TeldaNix.Configuration.Common.GlobalIds;
-using TeldaNix.Configuration.Common.MessageInformation.MessageContracts;
-using TeldaNix.Configuration.Protocols.LightSys.MessageContracts.UserConfigSources;
-using TeldaNix.Configuration.Common.Utility;
-using TeldaNix.Configuration.Common.Exceptions;
-using TeldaNix.Configuration.Protocols.LightSys.Processor.GlobalIds;
-using TeldaNix.Configuration.Common.Localization;
 using System.Linq.Expressions;
-using LightSysPlus.UtilityClasses.ReceiverConfigurationWindowParameters;
-using TeldaNix.Configuration.Protocols.LightSys.Mechanism;
 
 
 namespace LightSysPlus

@@ -1,15 +1,12 @@
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.CSProj.Forms;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Resolution.BaseUnit;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Services.Accessory;
 using TeldaNix.Configuration.Services.Parsers;
 using System;
 using System.Collections.Generic;
@@ -19,6 +16,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using LightSysPlus.Globals;
 using LightSysPlus.Properties;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 // ReSharper disable CheckNamespace
 namespace LightSysPlus

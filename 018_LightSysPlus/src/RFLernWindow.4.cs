@@ -11,6 +11,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

@@ -2,17 +2,9 @@
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.Data.DEvent;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Diagram;
-using TeldaNix.Configuration.Data.Keypad;
-using TeldaNix.Configuration.Data.UI;
-using TeldaNix.Configuration.Drivers;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Commands;
-using TeldaNix.Configuration.Forms.Screens;
-using TeldaNix.Configuration.Resources;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -14,7 +14,6 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
-using LiteEvents.Interface;
 using LightSysPlus.VariantNames;
 
 

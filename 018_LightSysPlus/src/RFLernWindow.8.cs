@@ -19,6 +19,7 @@ using LightSysPlus.Properties;
 
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Engine;
+using ProsysPlus;
 
 namespace LightSysPlus
 {
@@ -577,7 +578,6 @@ namespace LightSysPlus
 
         #endregion
 
-        delegate void SetStatusAtGlacialListViewScanEventHandler(object o);
         void InvokeSetStatusAtGlacialListViewScan(object o)
         {
             if(this.InvokeRequired)
@@ -640,7 +640,6 @@ namespace LightSysPlus
             this.EnableDeleteRepeaterAndMoveDevicesToPanel();
         }
         
-        delegate void PopulateReceiverComboBoxEventHandler();
         delegate void PopulateWirelessIndexEventHandler();
         
         void InvokePopulateReceiverComboBox()

@@ -7,14 +7,13 @@ using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.Factory;
-using TeldaNix.Configuration.Data.Screen;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

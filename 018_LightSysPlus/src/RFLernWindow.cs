@@ -13,25 +13,17 @@ using GlacialComponents.Controls.GlacialTreeList;
 
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Core;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.CDI;
-using TeldaNix.Configuration.Data.Common;
-using TeldaNix.Configuration.Data.Common.CDI;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Page;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.TreeList;
-using TeldaNix.Configuration.Security;
 using LightSysPlus.Properties;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.Common.UI;
-using TeldaNix.Configuration.Common.CDI;
 using static TeldaNix.Configuration.Data.Device.Device;
-using TeldaNix.Configuration.Common.BusDevices;
-using TeldaNix.Configuration.Data.BusDevices;
+using Panel = System.Windows.Forms.Panel;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

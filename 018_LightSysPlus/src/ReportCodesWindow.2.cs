@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

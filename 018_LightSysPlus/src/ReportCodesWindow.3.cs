@@ -5,8 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GlacialListView;
-using GlacialComponents.Controls.GlacialTreeList.Delegates;
-using GlacialComponents.Controls.GlacialTreeList.Delegates.EventArguments;
 using LightSysPlus.Properties;
 using TeldaNix.Configuration;
 using TeldaNix.Configuration.BaseClass;
@@ -19,12 +17,11 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Sdk;
-using TeldaNix.Configuration.Security.Model;
 using TeldaNix.Configuration.Services;
 using Assistant = TeldaNix.Configuration.Forms.Assistant;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

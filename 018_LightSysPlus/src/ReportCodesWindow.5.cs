@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using TeldaNix.Configuration.BL;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.General;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using GlacialComponents.Controls.GLCommon;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GLVCommon;
 using GlacialComponents.Controls.GlacialTreeList;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
-using Util=TeldaNix.Configuration.Common.Util;
 using GlacialComponents.Controls;
 
 namespace LightSysPlus

@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Authorization;
-using TeldaNix.Configuration.Data.TagFactory.Blocks;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.Common;
 using TeldaNix.Configuration.Forms.Controls;
+using ProsysPlus;
 
 namespace LightSysPlus
 {

@@ -18,7 +18,6 @@ using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Hash;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
@@ -30,6 +29,7 @@ using Article = TeldaNix.Configuration.Forms.Article;
 using Data = TeldaNix.Configuration.Data;
 using GLVCommon = GlacialComponents.Controls.GLVCommon;
 using Services = TeldaNix.Configuration.Services;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSysPlus
 {
@@ -781,10 +781,10 @@ namespace LightSysPlus
                     // With seven days that makes 28 weekly items per scheduler.
                     foreach (DayOfWeek dayOfWeek in _daysOfWeek)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.First)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.Second)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.First)));
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.Second)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(i + 1, dayOfWeek, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                     }
 
                     _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetUserLimitEnabled(i + 1)));
@@ -794,10 +794,10 @@ namespace LightSysPlus
                     _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionFlag(i + 1)));
 
 
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.First)));
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.Second)));
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.First)));
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.Second)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(i + 1, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
 
                     _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetSchedulerGroupMask(i + 1)));
 
@@ -824,8 +824,8 @@ namespace LightSysPlus
                     {
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVecationName(i + 1)));
                     }
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionData(i + 1, VariantNames.TagSchedulerStatus.Start)));
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionData(i + 1, VariantNames.TagSchedulerStatus.End)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionData(i + 1, ProsysPlus.VariantNames.TagSchedulerStatus.Start)));
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionData(i + 1, ProsysPlus.VariantNames.TagSchedulerStatus.End)));
                     _assistant.Bank.Add(bank.GetItem(VariantNames.Scheduler.GetVactionEnable(i + 1)));
                 }
 
@@ -1445,10 +1445,10 @@ namespace LightSysPlus
             int col = 1;
             foreach (DayOfWeek day in days)
             {
-                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStartTime1, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.First)));
-                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStopTime1, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.First)));
-                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStartTime2, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.Second)));
-                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStopTime2, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.Second)));
+                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStartTime1, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStopTime1, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStartTime2, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
+                grp.Add(col, new Filed(col++, GetFiledColumnText(TimeDefColumnIndexStopTime2, day), VariantNames.Scheduler.GetWeeklySchedule(scheduler_index, day, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
             }
 
             grp.Add(col, new Filed(col++, label5, VariantNames.Scheduler.GetArmmingMode(scheduler_index)));
@@ -1472,10 +1472,10 @@ namespace LightSysPlus
                 GlacialComponents.Controls.GlacialListView.GLVItem item = new GlacialComponents.Controls.GlacialListView.GLVItem();
                 GlacialComponents.Controls.GlacialListView.GLVSubItem dayItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem(Globalization.GetDayName(day));
 
-                GlacialComponents.Controls.GlacialListView.GLVSubItem startTime1 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStartTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.First)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem stopTime1 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStopTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.First)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem startTime2 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStartTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.Second)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem stopTime2 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStopTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.Second)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem startTime1 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStartTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem stopTime1 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStopTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem startTime2 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStartTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem stopTime2 = Linkage(LeadTimeDef, i, TimeDefColumnIndexStopTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetWeeklySchedule(index, day, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
 
                 item.SubItems.Add(dayItem);
                 item.SubItems.Add(startTime1);
@@ -1558,10 +1558,10 @@ namespace LightSysPlus
                     GlacialComponents.Controls.GlacialListView.GLVItem holiday = new GlacialComponents.Controls.GlacialListView.GLVItem();
                     GlacialComponents.Controls.GlacialListView.GLVSubItem holidayItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem(Resources.SCHEDULE_HOLIDAY_TEXT);
 
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStartTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.First)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStopTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.First)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStartTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, VariantNames.TagSchedulerStatus.Start, VariantNames.TagSchedulerPosition.Second)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStopTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, VariantNames.TagSchedulerStatus.End, VariantNames.TagSchedulerPosition.Second)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStartTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStopTime1 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime1, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.First)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStartTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStartTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.Start, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem holidayStopTime2 = Linkage(LeadHoliday, 0, HolidayColumnIndexStopTime2, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionSchedule(index, ProsysPlus.VariantNames.TagSchedulerStatus.End, ProsysPlus.VariantNames.TagSchedulerPosition.Second)));
                     // The holiday enabled column is bound to the vacation flag of this scheduler.
                     GlacialComponents.Controls.GlacialListView.GLVSubItem holidayEnable = Linkage(LeadHoliday, 0, HolidayColumnIndexEnabled, _assistant.Bank.GetItem(VariantNames.Scheduler.GetVactionFlag(index)));
 

@@ -22,6 +22,7 @@ using TeldaNix.Configuration.BaseClass;
 
 using LightSysPlus.Globals;
 using LightSysPlus.Properties;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSysPlus
 {    

@@ -10,10 +10,8 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security;
-using TeldaNix.Configuration.Forms.Interface;
 using TeldaNix.Configuration.Services;
 using LightSysPlus.Globals;
-using LightSysPlus.Dbg;
 
 namespace LightSysPlus
 {

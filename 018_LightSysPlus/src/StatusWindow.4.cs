@@ -10,18 +10,14 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security;
-using TeldaNix.Configuration.Forms.Hosts;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using Validator = TeldaNix.Configuration.Services.Validator;
 using CDICommonLib;
 using TeldaNix.Configuration.Data.Authorization;
-using CSDialogs;
-using Controls.Animations;
 using LightSysPlus.Properties;
 using GlacialComponents.Controls.GlacialListView;
 using System.Drawing;
-using TeldaNix.Configuration.Forms.Controls.Armoury.CDI;
 
 namespace LightSysPlus
 {

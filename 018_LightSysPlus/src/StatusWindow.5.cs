@@ -7,10 +7,8 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
-using CDI.CommunicationInterface;
 using GlacialComponents.Controls.GlacialListView;
 using System.Reflection;
-using TeldaNix.Configuration.UserObjects;
 
 namespace LightSysPlus
 {

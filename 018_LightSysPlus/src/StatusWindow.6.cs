@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using LightSysPlus.Properties;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using ProsysPlus;
 namespace LightSysPlus
 {
     public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier

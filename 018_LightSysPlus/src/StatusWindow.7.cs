@@ -16,14 +16,12 @@ using TeldaNix.Configuration.Data.Audit.Additional;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Error;
-using TeldaNix.Configuration.Dictionary;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.UITypeEditors;
-using TeldaNix.Configuration.Other;
 using TeldaNix.Configuration.Services;
 
 namespace LightSysPlus

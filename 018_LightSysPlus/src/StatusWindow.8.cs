@@ -9,16 +9,13 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using LightSysPlus.Properties;
-using TeldaNix.Configuration.Forms.Controls.Zone;
 using TeldaNix.Configuration.Forms.Controls.Security;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Data.Audit.Additional;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Device.Systems.PScreensType;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data;
-using TeldaNix.Configuration.SecurityCalc;
 
 namespace LightSysPlus
 {

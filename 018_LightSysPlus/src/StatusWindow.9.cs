@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using CDIDB;
-using CDIFMCL;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Controls;
 

@@ -4,16 +4,13 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Resources;
 using GlacialComponents.Controls.GlacialListView;
-using GlacialComponents.Controls.GlacialTreeList.SortStyles;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms;
-using TeldaNix.Configuration.Forms.UI;
 using VariantNames = LightSysPlus.VariantNames;
-using StyleFactory = TeldaNix.Configuration.Forms.Controls.StyleFactory;
 
 
 namespace LightSysPlus

@@ -10,14 +10,14 @@ using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.CDI;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.GID;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
-using TeldaNix.Configuration.ServicesModel;
 using LightSysPlus.AccessoriesRegularExpression;
 using LightSysPlus;
+using Screen = TeldaNix.Configuration.Forms.Article.Screen;
+using Manager = TeldaNix.Configuration.Data.CDI.Manager;
 
 namespace LightSysPlus
 {

@@ -5,7 +5,6 @@ using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Data.Panel;
 using TeldaNix.Configuration.Forms.Controls;
 
 namespace LightSysPlus

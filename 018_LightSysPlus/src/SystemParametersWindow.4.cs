@@ -1,12 +1,6 @@
 using GlacialComponents.Controls;
-using GlacialComponents.Controls.GLControl.XMLUtils;
-using TeldaNix.CdiLib.I_O;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Common.DataTypes;
-using TeldaNix.Configuration.DataClasses;
 using TeldaNix.Configuration.Forms.Controls;
-using TeldaNix.Configuration.Forms.Controls.Controls;
-using TeldaNix.Configuration.ProtocolHal.Interfaces.CdiComm;
 using System.Windows.Forms;
 namespace LightSysPlus
 {

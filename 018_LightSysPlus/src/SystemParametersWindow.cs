@@ -11,18 +11,17 @@ using GlacialComponents.Controls.GlacialListView;
 
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Menu;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Interfaces;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Security;
 
 using LightSysPlus.Globals;
 using LightSysPlus.Properties;
+using Panel = System.Windows.Forms.Panel;
+using Device = TeldaNix.Configuration.Data.Device.Device;
 
 namespace LightSysPlus
 {

@@ -8,8 +8,6 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
-using TeldaNix.Configuration.Forms.NodeTree;
-using TeldaNix.Configuration.HelpRes;
 using LightSysPlus.AccessoriesRegularExpression;
 using LightSysPlus.Properties;
 namespace LightSysPlus

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Forms;
+using TeldaNix.Configuration.Forms.Article;
+using Device = TeldaNix.Configuration.Data.Device.Device;
+using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+
+namespace LightSysPlus
+{
+    /// <summary>
+    /// The advanced detector popup's state, construction and population, in the form of the other
+    /// advanced popups of this part (AdvancedZoneExpanderWindow): one zone's detector settings.
+    /// </summary>
+    public partial class AdvancedDetectorWindow
+    {
+        private Assistant _assistant;
+        private Device _device;
+        private readonly IScreen _parentUi;
+        private readonly int _index;
+        private bool _online;
+        private bool _editable;
+        private Screen _authorizeScreen;
+        private readonly string _className;
+        private static RalnotixLoggingClass _ralnotixLoggingClass;
+        private decimal _deviceVer = 0;
+        private BankStorage _bank;
+
+        /// <summary>
+        /// index is the zero-based zone row of the parent screen; the zone keys are one-based.
+        /// </summary>
+        public AdvancedDetectorWindow(IScreen parentUi, int index)
+        {
+            _className = MethodInfo.GetCurrentMethod().DeclaringType.Name;
+            if (_ralnotixLoggingClass == null)
+            {
+                _ralnotixLoggingClass = (RalnotixLoggingClass)AppDomain.CurrentDomain.GetData("LOG4NET");
+                _ralnotixLoggingClass.ApplLog.SetClassName(_className);
+            }
+
+            _parentUi = parentUi;
+            _index = index + 1;
+            _editable = true;
+
+            InitializeComponent();
+
+            _parentUi.PopulateFinished += OnParentPopulateFinished;
+            _parentUi.PostFinished += OnParentPostFinished;
+        }
+
+        public List<Group> GetGroupsArticle()
+        {
+            int index = 1;
+            return GetGroupsArticle(ref index);
+        }
+
+        /// <summary>
+        /// Links every detector field of the zone to its bank item, the fields GetGroupsArticle lists.
+        /// </summary>
+        public void Populate(BankStorage bank)
+        {
+            try
+            {
+                _assistant.SuspendLayout(this);
+
+                if (_device != null)
+                {
+                    _bank = bank;
+                    Linkage(DetectorTypeTextBox, bank.GetItem(VariantNames.Zone.GetDetectorType(_index)));
+                    Linkage(SupervisionCheckBox, bank.GetItem(VariantNames.Zone.GetSupervision(_index)));
+                    Linkage(SerialNumberTextBox, bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(_index)));
+                    Linkage(LoopResponseComboBox, bank.GetItem(VariantNames.Zone.GetLoopResponse(_index)));
+                    Linkage(PulsCountDomainUpDown, bank.GetItem(VariantNames.Zone.GetPulseCount(_index)));
+                    Linkage(SoundAtDisarmComboBox, bank.GetItem(VariantNames.Zone.GetSoundAtDisarm(_index)));
+                    Linkage(SoundAtStayComboBox, bank.GetItem(VariantNames.Zone.GetSoundAtStay(_index)));
+                    Linkage(ForcedArmCheckBox, bank.GetItem(VariantNames.Zone.GetForceArm(_index)));
+                    Linkage(AbortAlarmCheckBox, bank.GetItem(VariantNames.Zone.GetAbortAlarm(_index)));
+                    Linkage(LedsComboBox, bank.GetItem(VariantNames.Zone.GetLeds(_index)));
+                    Linkage(MwRangeComboBox, bank.GetItem(VariantNames.Zone.GetMwRange(_index)));
+                    Linkage(AlarmLogicComboBox, bank.GetItem(VariantNames.Zone.GetAlarmLogic(_index)));
+                    Linkage(LensTypeComboBox, bank.GetItem(VariantNames.Zone.GetLensType(_index)));
+                    Linkage(AntiMaskBusDetectorCheckBox, bank.GetItem(VariantNames.Zone.GetAntiMaskBusDetector(_index)));
+                    Linkage(ArmDisarmCheckBox, bank.GetItem(VariantNames.Zone.GetArmDisarm(_index)));
+                    Linkage(AuxiliaryRelayModeComboBox, bank.GetItem(VariantNames.Zone.GetAuxiliaryRelayMode(_index)));
+                    Linkage(AuxiliaryRelayTimeComboBox, bank.GetItem(VariantNames.Zone.GetAuxiliaryRelayTime(_index)));
+                    Linkage(ActCheckBox, bank.GetItem(VariantNames.Zone.GetAct(_index)));
+                    Linkage(AutoMicrowaveBypassCheckBox, bank.GetItem(VariantNames.Zone.GetAudioMicrowaveBypass(_index)));
+                    Linkage(GreenLineCheckBox, bank.GetItem(VariantNames.Zone.GetGreenLine(_index)));
+                    Linkage(SelfTestComboBox, bank.GetItem(VariantNames.Zone.GetSelfTest(_index)));
+                    Linkage(SensitivityComboBox, bank.GetItem(VariantNames.Zone.GetDetectionSensitivityBusZoneDetector(_index)));
+                    Linkage(SwayCheckBox, bank.GetItem(VariantNames.Zone.GetSway(_index)));
+                    Linkage(ProxAntiMaskCheckBox, bank.GetItem(VariantNames.Zone.GetProxAntiMask(_index)));
+                    Linkage(checkBoxAntiMask2WayWirelessDetector, bank.GetItem(VariantNames.Zone.GetAntiMask2WayDetector(_index)));
+                    Linkage(comboBoxDetectionMode, bank.GetItem(VariantNames.Zone.GetDetectionMode(_index)));
+                    Linkage(comboBoxSensitivity, bank.GetItem(VariantNames.Zone.GetSensitivity2WayDetector(_index)));
+                    Linkage(checkBoxLedEnabled, bank.GetItem(VariantNames.Zone.GetLedEnabled(_index)));
+                    Linkage(comboBoxSmokeDetectorOperationMode, bank.GetItem(VariantNames.Zone.GetSmokeDetectorOperationMode(_index)));
+                    Linkage(comboBoxMwSensivity, bank.GetItem(VariantNames.Zone.GetMwSensitivity(_index)));
+                    Linkage(DispositionSensorCheckBox, bank.GetItem(VariantNames.Zone.GetDispositionSensor(_index)));
+                    Linkage(checkBoxX73MagnetEnable, bank.GetItem(VariantNames.Zone.GetX73MagnetEnable(_index)));
+                    Linkage(checkBoxX73AlarmHoldOn, bank.GetItem(VariantNames.Zone.GetX73AlarmHoldOn(_index)));
+                    Linkage(checkBoxX73AntiSabotage, bank.GetItem(VariantNames.Zone.GetX73AntiSabotage(_index)));
+                    Linkage(comboBoxX73Input1Termination, bank.GetItem(VariantNames.Zone.GetX73Input1Termination(_index)));
+                    Linkage(comboBoxX73Input2Termination, bank.GetItem(VariantNames.Zone.GetX73Input2Termination(_index)));
+                    Linkage(comboBoxX73InputResponseTime, bank.GetItem(VariantNames.Zone.GetX73InputResponseTime(_index)));
+                    Linkage(upDownX73ShutterPulses, bank.GetItem(VariantNames.Zone.GetX73ShutterPulses(_index)));
+                    Linkage(comboBoxBzSeismicSensitivity, bank.GetItem(VariantNames.Zone.GetBzSeismicSensitivity(_index)));
+                    Linkage(comboBoxBzSeismicInterferenceTime, bank.GetItem(VariantNames.Zone.GetBzSeismicInterferenceTime(_index)));
+                    Linkage(comboBoxBzSeismicExplosionSensitivity, bank.GetItem(VariantNames.Zone.GetBzSeismicExplosionSensitivity(_index)));
+                    Linkage(comboBoxBzSeismicTemperature, bank.GetItem(VariantNames.Zone.GetBzSeismicTemperature(_index)));
+                    Linkage(rangedNumericUpDownBzSeismicHighTempAlarm, bank.GetItem(VariantNames.Zone.GetBzSeismicHighTempAlarm(_index)));
+                    Linkage(rangedNumericUpDownBzSeismicLowTempAlarm, bank.GetItem(VariantNames.Zone.GetBzSeismicLowTempAlarm(_index)));
+                    Linkage(UpDownImagesAtAlarm, bank.GetItem(VariantNames.Zone.GetImagesAtAlarm(_index)));
+                    Linkage(comboBoxImageResolution, bank.GetItem(VariantNames.Zone.GetImageResolution(_index)));
+                    Linkage(comboBoxImageInterval, bank.GetItem(VariantNames.Zone.GetImageInterval(_index)));
+                    Linkage(comboBoxImageQuality, bank.GetItem(VariantNames.Zone.GetImageQuality(_index)));
+                    Linkage(checkBoxColoredImage, bank.GetItem(VariantNames.Zone.GetColoredImage(_index)));
+                    Linkage(checkBoxImagePreAlarm, bank.GetItem(VariantNames.Zone.GetImagePreArm(_index)));
+                    Linkage(upDownShockSensitivity, bank.GetItem(VariantNames.Zone.GetShockSensitivity(_index)));
+                    Linkage(checkBoxInputProtectionTamper, bank.GetItem(VariantNames.Zone.GetInputProtectionTamper(_index)));
+                    Linkage(checkBoxSecondaryAlarm, bank.GetItem(VariantNames.Zone.GetSecondaryAlarm(_index)));
+                    Linkage(checkBoxDuress, bank.GetItem(VariantNames.Zone.GetCameraTriggerFollowSystemDuress(_index)));
+                    Linkage(checkBoxPanic, bank.GetItem(VariantNames.Zone.GetCameraTriggerFollowPartPanic(_index)));
+                    Linkage(checkBoxFire, bank.GetItem(VariantNames.Zone.GetCameraTriggerFollowPartFire(_index)));
+                    Linkage(checkBoxEmergency, bank.GetItem(VariantNames.Zone.GetCameraTriggerFollowPartEmerg(_index)));
+                    Linkage(checkBoxIntruder, bank.GetItem(VariantNames.Zone.GetCameraTriggerFollowPartIntruder(_index)));
+                    Linkage(checkBoxTamper, bank.GetItem(VariantNames.Zone.GetCameraTriggerFollowPartTamper(_index)));
+                    Linkage(checkBoxConfirmedAlarm, bank.GetItem(VariantNames.Zone.GetCameraTriggerFollowPartConfAlarm(_index)));
+                    PopulateCheckedListBoxFollowZone(bank, _index);
+                    Linkage(checkBoxPresence, bank.GetItem(VariantNames.Zone.GetPresence(_index)));
+                    Linkage(textBoxDescription, bank.GetItem(VariantNames.Zone.GetDescription(_index)));
+                }
+
+                _assistant.ResumeLayout(this);
+            }
+            catch (Exception exception)
+            {
+                _ralnotixLoggingClass.ApplLog.Error(exception, FunctionName(MethodBase.GetCurrentMethod().Name));
+            }
+        }
+    }
+}
