@@ -36,6 +36,7 @@ namespace GlacialComponents.Controls.GlacialListView
             _text = text ?? string.Empty;
         }
 
+        public Font Font { get; set; }
         public string Name { get; set; }
         public string Text { get { return _text; } set { _text = value ?? string.Empty; Changed(); } }
         public int Width { get { return _width; } set { _width = Math.Max(0, value); Changed(); } }
@@ -152,7 +153,7 @@ namespace GlacialComponents.Controls.GlacialListView
         }
 
         internal bool _selected;
-        internal GlacialListView ListView;
+        public GlacialListView ListView;
     }
 
     /// <summary>The cells of an item, by column; reading past the end adds empty cells.</summary>

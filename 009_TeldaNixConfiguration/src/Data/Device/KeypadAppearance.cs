@@ -4,12 +4,17 @@ using TeldaNix.Configuration.Common;
 namespace TeldaNix.Configuration.Data.Device
 {
     /// <summary>
-    /// The keypad section of a device's appearance. No screen reads its states, so the section read
-    /// from the device file is kept as it is and written back unchanged.
+    /// The keypad section of a device's appearance: the Active and None colours (keypad beep on and
+    /// off) are read from it, and the section read from the device file is written back unchanged.
     /// </summary>
     public class KeypadAppearance : IXML
     {
         private const string NAME_ACCESSORY = "Keypad";
+        private const string NAME_NONE = "None";
+        private const string NAME_ACTIVE = "Active";
+
+        public StatusColor None = new StatusColor();
+        public StatusColor Active = new StatusColor();
 
         private readonly XmlNode _node;
 
@@ -20,6 +25,12 @@ namespace TeldaNix.Configuration.Data.Device
         public KeypadAppearance(XmlNode xmlnode)
         {
             _node = xmlnode;
+            XmlNode nodeNone = xmlnode.SelectSingleNode(NAME_NONE);
+            XmlNode nodeActive = xmlnode.SelectSingleNode(NAME_ACTIVE);
+            if (nodeNone != null)
+                None = new StatusColor(nodeNone);
+            if (nodeActive != null)
+                Active = new StatusColor(nodeActive);
         }
 
         public XmlNode ToXML(XmlDocument xmldocument)
