@@ -408,6 +408,15 @@ namespace LightSys
             this.buttonDeleteAll.Text = "Delete all";
             this.buttonDeleteAll.Name = "buttonDeleteAll";
             this.panel9.Controls.Add(this.buttonDeleteAll);
+            this.panel9.Controls.Add(this.radioButtonDeleteAllDevice1);
+            this.panel9.Controls.Add(this.radioButtonDeleteAllDevice2);
+            this.panel9.Controls.Add(this.radioButtonDeleteAllDevice1And2);
+            this.radioButtonDeleteAllDevice1.Name = "radioButtonDeleteAllDevice1";
+            this.radioButtonDeleteAllDevice2.Name = "radioButtonDeleteAllDevice2";
+            this.radioButtonDeleteAllDevice1And2.Name = "radioButtonDeleteAllDevice1And2";
+            this.radioButtonDeleteAllDevice1.CheckedChanged += new System.EventHandler(this.radioButtonDeleteAllDevice_CheckedChanged);
+            this.radioButtonDeleteAllDevice2.CheckedChanged += new System.EventHandler(this.radioButtonDeleteAllDevice_CheckedChanged);
+            this.radioButtonDeleteAllDevice1And2.CheckedChanged += new System.EventHandler(this.radioButtonDeleteAllDevice_CheckedChanged);
             this.panel9.Name = "panel9";
             this.tabWirelessDevice.Controls.Add(this.panel9);
             this.tabWirelessDevice.Controls.Add(this.panel8);
@@ -493,6 +502,9 @@ namespace LightSys
             this.comboBoxManualType.Width = 160;
             this.comboBoxManualType.Name = "comboBoxManualType";
             this.panelManualAllocationType.Controls.Add(this.comboBoxManualType);
+            this.panelManualAllocationType.Controls.Add(this.comboBoxChannelId);
+            this.comboBoxChannelId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxChannelId.Name = "comboBoxChannelId";
             this.labelManualType.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualType.AutoSize = false;
             this.labelManualType.Width = 140;

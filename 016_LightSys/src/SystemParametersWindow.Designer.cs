@@ -1880,7 +1880,11 @@ namespace LightSys
             this.panel37.Controls.Add(this.checkBoxFollowMeEnable);
             this.panel37.Controls.Add(this.checkBoxMSEnable);
             this.panel37.Controls.Add(this.checkBoxUDEnable);
+            this.panel37.Controls.Add(this.checkBoxExternalCom);
             this.panel37.Name = "panel37";
+            this.checkBoxExternalCom.Name = "checkBoxExternalCom";
+            this.checkBoxExternalCom.Text = "External communicator";
+            this.checkBoxExternalCom.UseVisualStyleBackColor = true;
             this.toolTipHelpText.SetToolTip(this.panel37, resources.GetString("panel37.ToolTip"));
             // 
             // checkBoxCloudEnable
