@@ -9,6 +9,7 @@ using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
+using TeldaNix.Configuration.ZipLib;
 using AuditGroup = TeldaNix.Configuration.Data.Audit.Additional.Group;
 using AuditUser = TeldaNix.Configuration.Data.Audit.Additional.User;
 
@@ -67,7 +68,13 @@ namespace NUD
             _navigation.Clear();
             foreach (var group in DatabaseEngineProvider.GroupInstance.Enumeration())
             {
-                AccessRights rights = string.IsNullOrEmpty(group.AccessRights) ? new AccessRights() : new AccessRights(XMLE.FromXMLS(group.AccessRights));
+                // Stored rights without the <AccessRights> tag are compressed, as the login reads them.
+                string xml = group.AccessRights ?? string.Empty;
+                if (xml.Length > 0 && !xml.Contains("<AccessRights>"))
+                {
+                    xml = StringCompressor.DecompressString(xml);
+                }
+                AccessRights rights = xml.Length == 0 ? new AccessRights() : new AccessRights(XMLE.FromXMLS(xml));
                 _navigation.AddGroup(group.Id, group.Name, rights, group.Description);
             }
             foreach (var user in DatabaseEngineProvider.UserInstance.Enumeration())

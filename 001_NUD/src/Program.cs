@@ -12,6 +12,7 @@ using DatabaseInterface.DatabaseObjectValue;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Application;
+using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Culture;
 using TeldaNix.Configuration.Data.Defaults;
 using TeldaNix.Configuration.Data.Device;
@@ -93,6 +94,7 @@ namespace NUD
             while (logout)
             {
                 int userId;
+                string userName;
                 using (LoginWindow loginWindow = new LoginWindow(Properties.Resources.APP_TITLE, Names.Main))
                 {
                     if (loginWindow.ShowDialog() != DialogResult.OK)
@@ -100,10 +102,12 @@ namespace NUD
                         return;
                     }
                     userId = loginWindow.UserId;
+                    userName = loginWindow.UserName;
                 }
 
                 UI ui = new UI(userId, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(),
                     deviceManager, LoadClients(), Names.Main, errorNotifier);
+                ui.JoinAudit(TagAuditAction.Login, new TeldaNix.Configuration.Data.Audit.Additional.User(userId, userName, string.Empty));
                 Application.Run(ui);
                 logout = ui.Logout;
             }
