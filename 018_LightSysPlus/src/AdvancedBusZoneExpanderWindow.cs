@@ -12,6 +12,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using LightSysPlus.Properties;
 using Item = TeldaNix.Configuration.Data.Device.VariantItem;
 using Group = TeldaNix.Configuration.Forms.Article.Group;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -192,12 +193,12 @@ namespace LightSysPlus
 				TeldaNix.Configuration.Data.Device.Command command = _assistant.GetCommand(item);
 
 				//determine read command options
-				enableRead = (command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.Read ||
-				              command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.ReadWrite);
+				enableRead = (command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.Receive ||
+				              command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.All);
 
 				//determine write command options
-				enableWrite = (command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.Write ||
-				               command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.ReadWrite);
+				enableWrite = (command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.Send ||
+				               command.Traffic == TeldaNix.Configuration.Data.Device.tagTraffic.All);
 			}
 
 			// The serial number field can never be sent or restored to defaults, whatever the

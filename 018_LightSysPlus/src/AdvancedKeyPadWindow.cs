@@ -640,7 +640,7 @@ namespace LightSysPlus
             Control control = GetControlBased();
             if (null != control)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Restore);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }
         }
@@ -650,7 +650,7 @@ namespace LightSysPlus
             Control control = GetControlBased();
             if (null != control)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Upload);
+                Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
             }
         }
@@ -679,7 +679,7 @@ namespace LightSysPlus
                 // failure the user gets a warning instead.
                 if (_assistant.ValidateChildren(control))
                 {
-                    Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Download);
+                    Bundle bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                 }
                 else

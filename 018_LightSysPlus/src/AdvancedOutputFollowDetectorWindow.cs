@@ -159,7 +159,7 @@ namespace LightSysPlus {
         private void RestoreDefaultsControlBasedToolStripMenuItemClick(object sender, EventArgs e) {
             Control control = GetControlBased();
             if (control != null) {
-                var bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaultsOnly);
+                var bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider) _parentUi).FireRequestTransferEvent(bundle);
             }
         }

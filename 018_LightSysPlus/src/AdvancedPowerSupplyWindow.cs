@@ -17,6 +17,7 @@ using LightSysPlus.Properties;
 using Panel = System.Windows.Forms.Panel;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -127,7 +128,7 @@ namespace LightSysPlus
 			Control controlBased = GetControlBased();
 			if( controlBased != null )
 			{
-				Bundle parm = _assistant.GenerateBandle( _parentUi, controlBased, tagOperationDirection.Download );
+				Bundle parm = _assistant.GenerateBandle( _parentUi, controlBased, tagOperationDirection.Receive );
 				( ( ITransferEventFireProvider )_parentUi ).FireRequestTransferEvent( parm );
 			}
 		}
@@ -165,7 +166,7 @@ namespace LightSysPlus
 			// Only Send validates first; invalid input shows a message and nothing is transferred.
 			if( _assistant.ValidateChildren( controlBased ) )
 			{
-				Bundle parm = _assistant.GenerateBandle( _parentUi, controlBased, tagOperationDirection.Upload );
+				Bundle parm = _assistant.GenerateBandle( _parentUi, controlBased, tagOperationDirection.Send );
 				( ( ITransferEventFireProvider )_parentUi ).FireRequestTransferEvent( parm );
 			}
 			else
@@ -186,8 +187,8 @@ namespace LightSysPlus
 				Command command = _assistant.GetCommand( item );
 				// Get or GetSet traffic allows Receive and Set or GetSet allows Send. With no
 				// source control both stay false, so only Restore Defaults can be enabled.
-				flag = ( command.Traffic == tagTraffic.Get ) || ( command.Traffic == tagTraffic.GetSet );
-				flag2 = ( command.Traffic == tagTraffic.Set ) || ( command.Traffic == tagTraffic.GetSet );
+				flag = ( command.Traffic == tagTraffic.Receive ) || ( command.Traffic == tagTraffic.All );
+				flag2 = ( command.Traffic == tagTraffic.Send ) || ( command.Traffic == tagTraffic.All );
 			}
 			// The serial number can never be sent or reset to defaults, whatever the authorization
 			// allows.

@@ -269,7 +269,7 @@ namespace LightSysPlus
             var sourceControl = GetControlBased();
             if (sourceControl != null)
             {
-                Bundle request = _assistant.GenerateBandle(_parentUi, sourceControl, tagOperationDirection.DEFAULT);
+                Bundle request = _assistant.GenerateBandle(_parentUi, sourceControl, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(request);
             }
         }
@@ -280,7 +280,7 @@ namespace LightSysPlus
             var sourceControl = GetControlBased();
             if (sourceControl != null)
             {
-                Bundle request = _assistant.GenerateBandle(_parentUi, sourceControl, tagOperationDirection.IN);
+                Bundle request = _assistant.GenerateBandle(_parentUi, sourceControl, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(request);
             }
         }
@@ -311,7 +311,7 @@ namespace LightSysPlus
                 // value only shows a warning, and no request is fired.
                 if (_assistant.ValidateChildren(sourceControl) == true)
                 {
-                    Bundle request = _assistant.GenerateBandle(_parentUi, sourceControl, tagOperationDirection.OUT);
+                    Bundle request = _assistant.GenerateBandle(_parentUi, sourceControl, tagOperationDirection.Send);
                     ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(request);
                 }
                 else

@@ -18,6 +18,7 @@ using Forms = TeldaNix.Configuration.Forms;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -185,7 +186,7 @@ namespace LightSysPlus
             if (null == control) return;
 
             Bundle bundle;
-            bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.Default);
+            bundle = _assistant.GenerateBandle(_parentUi, control, tagOperationDirection.RestoreDefaults);
             ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
 
         }

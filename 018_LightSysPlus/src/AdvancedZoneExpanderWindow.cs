@@ -170,8 +170,8 @@ namespace LightSysPlus
             {
                 VariantItem item = _assistant.GetItem(control);
                 Command content = _assistant.GetCommand(item);
-                canSend = (content.Traffic == tagTraffic.Bi || content.Traffic == tagTraffic.Out);
-                canReceive = (content.Traffic == tagTraffic.Bi || content.Traffic == tagTraffic.In);
+                canSend = (content.Traffic == tagTraffic.All || content.Traffic == tagTraffic.Send);
+                canReceive = (content.Traffic == tagTraffic.All || content.Traffic == tagTraffic.Receive);
             }
 
             // The serial number field can never be sent or restored to default, but it can still

@@ -31,6 +31,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using Panel = System.Windows.Forms.Panel;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -405,7 +406,7 @@ namespace LightSysPlus
 			bool flag = gridBased != null;
 			if (flag)
 			{
-				Bundle bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.odRestoreDefaults);
+				Bundle bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.RestoreDefaults);
 				this.FireRequestTransferEvent(bundle);
 				GLListView gLListView = (GLListView)gridBased;
 				gLListView.ClearCellSelection();
@@ -427,11 +428,11 @@ namespace LightSysPlus
 				bool flag2 = currentMouseCellColumn != 0;
 				if (flag2)
 				{
-					bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.odFetch);
+					bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.Receive);
 				}
 				else
 				{
-					bundle = this._assistant.GenerateBandleAll(this, gridBased, tagOperationDirection.odFetch);
+					bundle = this._assistant.GenerateBandleAll(this, gridBased, tagOperationDirection.Receive);
 				}
 				this.FireRequestTransferEvent(bundle);
 				GLListView gLListView = (GLListView)gridBased;
@@ -478,11 +479,11 @@ namespace LightSysPlus
 					bool flag4 = currentMouseCellColumn != 0;
 					if (flag4)
 					{
-						bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.odSend);
+						bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.Send);
 					}
 					else
 					{
-						bundle = this._assistant.GenerateBandleAll(this, gridBased, tagOperationDirection.odSend);
+						bundle = this._assistant.GenerateBandleAll(this, gridBased, tagOperationDirection.Send);
 					}
 					this.FireRequestTransferEvent(bundle);
 					GLListView gLListView = (GLListView)gridBased;
@@ -501,7 +502,7 @@ namespace LightSysPlus
 			bool flag = controlBased != null;
 			if (flag)
 			{
-				Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.odRestoreDefaults);
+				Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.RestoreDefaults);
 				this.FireRequestTransferEvent(bundle);
 			}
 		}
@@ -512,7 +513,7 @@ namespace LightSysPlus
 			bool flag = controlBased != null;
 			if (flag)
 			{
-				Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.odFetch);
+				Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.Receive);
 				this.FireRequestTransferEvent(bundle);
 			}
 		}
@@ -541,7 +542,7 @@ namespace LightSysPlus
 				bool flag2 = this._assistant.ValidateChildren(controlBased);
 				if (flag2)
 				{
-					Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.odSend);
+					Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.Send);
 					this.FireRequestTransferEvent(bundle);
 				}
 				else
@@ -568,8 +569,8 @@ namespace LightSysPlus
 					bool flag6 = command != null;
 					if (flag6)
 					{
-						flag = (command.Traffic == tagTraffic.tfBoth || command.Traffic == tagTraffic.tfReadOnly);
-						flag2 = (command.Traffic == tagTraffic.tfBoth || command.Traffic == tagTraffic.tfWriteOnly);
+						flag = (command.Traffic == tagTraffic.All || command.Traffic == tagTraffic.Receive);
+						flag2 = (command.Traffic == tagTraffic.All || command.Traffic == tagTraffic.Send);
 						flag3 = true;
 					}
 				}
@@ -730,7 +731,7 @@ namespace LightSysPlus
 
 		public List<VariantItem> GetItems(tagOperationDirection direction)
 		{
-			tagOperationResult tagOperationResult_ = tagOperationResult.orSuccess;
+			tagOperationResult tagOperationResult_ = tagOperationResult.Success;
 			return this.GetItems(direction, ref tagOperationResult_);
 		}
 
@@ -756,7 +757,7 @@ namespace LightSysPlus
 			}
 			else
 			{
-				bool flag3 = direction == tagOperationDirection.odFetch;
+				bool flag3 = direction == tagOperationDirection.Receive;
 				List<VariantItem> list2;
 				if (flag3)
 				{
@@ -997,7 +998,7 @@ namespace LightSysPlus
 		{
 			get
 			{
-				return tagWindowStatus.wsNoOperation;
+				return tagWindowStatus.Operational;
 			}
 		}
 
@@ -1039,7 +1040,7 @@ namespace LightSysPlus
 		{
 			get
 			{
-				return tagAutoReceive.arAsEnabled;
+				return tagAutoReceive.EveryPopulate;
 			}
 		}
 

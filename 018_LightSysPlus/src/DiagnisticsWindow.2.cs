@@ -21,6 +21,7 @@ using LightSysPlus.Globals;
 using LightSysPlus.Properties;
 using System.ComponentModel;
 using DiagnosticAccessoriesOnReceiver = LightSysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -736,9 +737,9 @@ namespace LightSysPlus
             // Storing uses the screen assistant, which holds the values as edited. Every other
             // direction reads from _firstOnceReceiveAssistant, kept separately in the constructor.
             if (direction == tagOperationDirection.store)
-                _list = _screenAssistant.GetItems(TagItemFilter.full, false);
+                _list = _screenAssistant.GetItems(TagItemFilter.All, false);
             else
-                _list = _firstOnceReceiveAssistant.GetItems(TagItemFilter.full, false);
+                _list = _firstOnceReceiveAssistant.GetItems(TagItemFilter.All, false);
 
             return _list;
         }

@@ -17,6 +17,7 @@ using TeldaNix.Configuration.Services.Parsers;
 
 using LightSysPlus;
 using LightSysPlus.Properties;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -164,7 +165,7 @@ namespace LightSysPlus
         {
             get
             {
-                return tagWindowStatus.eThreadAware;
+                return tagWindowStatus.Operational;
             }
         }
 

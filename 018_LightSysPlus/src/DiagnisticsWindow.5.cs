@@ -43,7 +43,7 @@ namespace LightSysPlus
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.M, tagOperationDirection.Out);
+                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.M, tagOperationDirection.Send);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));

@@ -4,6 +4,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using System.Collections.Generic;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {

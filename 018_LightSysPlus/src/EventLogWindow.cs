@@ -113,14 +113,14 @@ namespace LightSysPlus
 
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            var Result = tagOperationResult.success;
+            var Result = tagOperationResult.Success;
             return GetItems(Direction, ref Result);
         }
 
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // Nothing is received into this screen, so a receive request returns null.
-            if (Direction == tagOperationDirection.receive) return null;
+            if (Direction == tagOperationDirection.Receive) return null;
             return _assistant.GetItems(TagItemFilter.deviceVariable, false);
         }
 
@@ -223,7 +223,7 @@ namespace LightSysPlus
             _assistant.ResetSave();
         }
 
-        public tagWindowStatus Status => tagWindowStatus.data_exchange;
+        public tagWindowStatus Status => tagWindowStatus.Operational;
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
         {
@@ -282,7 +282,7 @@ namespace LightSysPlus
 
         public string Signature => GetType().FullName;
 
-        public tagAutoReceive AutoReceive => tagAutoReceive.disable;
+        public tagAutoReceive AutoReceive => tagAutoReceive.Disabled;
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
         {

@@ -27,6 +27,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSysPlus.Properties.Resources;
 
 #endregion
 
@@ -2065,7 +2066,7 @@ namespace LightSysPlus
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.OffLine; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
@@ -2093,7 +2094,7 @@ namespace LightSysPlus
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.On; }
+            get { return tagAutoReceive.EveryPopulate; }
         }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)

@@ -340,7 +340,7 @@ namespace LightSysPlus
 
 		public tagWindowStatus Status
 		{
-			get { return tagWindowStatus.Configuration; }
+			get { return tagWindowStatus.Operational; }
 		}
 
 		public void ExecuteComplied(
@@ -368,7 +368,7 @@ namespace LightSysPlus
 
 		public tagAutoReceive AutoReceive
 		{
-			get { return tagAutoReceive.Disable; }
+			get { return tagAutoReceive.Disabled; }
 		}
 
 		public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)

@@ -22,6 +22,7 @@ using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Header = TeldaNix.Configuration.Forms.Controls.Header;
 using ProsysPlus;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -396,7 +397,7 @@ namespace LightSysPlus
 
             if (control != null)
             {
-                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.FORCE_RESTORE_DEFAULT);
+                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(Bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -409,7 +410,7 @@ namespace LightSysPlus
 
             if (control != null)
             {
-                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RECEIVE_DATA);
+                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 FireRequestTransferEvent(Bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -454,7 +455,7 @@ namespace LightSysPlus
                 // user can see the cells involved.
                 if (_assistant.ValidateChildren((GLListView)control))
                 {
-                    Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.SEND_DATA);
+                    Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(Bundle);
                     ((GLListView)control).ClearCellSelection();
                 }
@@ -473,7 +474,7 @@ namespace LightSysPlus
 
             if (control != null)
             {
-                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.FORCE_RESTORE_DEFAULT);
+                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(Bundle);
             }
         }
@@ -484,7 +485,7 @@ namespace LightSysPlus
 
             if (control != null)
             {
-                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.RECEIVE_DATA);
+                Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Receive);
                 FireRequestTransferEvent(Bundle);
             }
         }
@@ -512,7 +513,7 @@ namespace LightSysPlus
             {
                 if (_assistant.ValidateChildren(control))
                 {
-                    Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.SEND_DATA);
+                    Bundle Bundle = _assistant.GenerateBandle(this, control, tagOperationDirection.Send);
                     FireRequestTransferEvent(Bundle);
                 }
                 else

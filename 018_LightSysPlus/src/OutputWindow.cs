@@ -1394,7 +1394,7 @@ namespace LightSysPlus
             //
             // check for restore defaults
             // 
-            if (direction == tagOperationDirection.RestoreDefaultsAll)
+            if (direction == tagOperationDirection.RestoreDefaults)
             {
                 List<VariantItem> retItems = new List<VariantItem>();
 
@@ -1700,7 +1700,7 @@ namespace LightSysPlus
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Full; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
@@ -1750,7 +1750,7 @@ namespace LightSysPlus
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.Disable; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         bool IScreen.ExitProgrammingFlag

@@ -501,7 +501,7 @@ namespace LightSysPlus
             _assistant.ResetSave();
         }
 
-        public tagWindowStatus Status => TeldaNix.Configuration.Common.tagWindowStatus.Editing;
+        public tagWindowStatus Status => TeldaNix.Configuration.Common.tagWindowStatus.Operational;
 
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
         {
@@ -524,7 +524,7 @@ namespace LightSysPlus
 
         public string Signature => GetType().FullName;
 
-        public tagAutoReceive AutoReceive => tagAutoReceive.No;
+        public tagAutoReceive AutoReceive => tagAutoReceive.Disabled;
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, TeldaNix.Configuration.Common.ClientItem clientItem)
         {

@@ -21,6 +21,7 @@ using TeldaNix.Configuration.Services.Parsers;
 using System.Drawing;
 using TeldaNix.Configuration.Data.Connectivity;
 using Manager = TeldaNix.Configuration.Data.CDI.Manager;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {

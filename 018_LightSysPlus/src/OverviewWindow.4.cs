@@ -16,6 +16,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Panel = System.Windows.Forms.Panel;
 
 namespace LightSysPlus
 {

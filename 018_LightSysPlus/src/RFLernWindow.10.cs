@@ -167,7 +167,7 @@ namespace LightSysPlus
                         panelBusID.Enabled = false;
                         panelSerialNumber.Enabled = false;
                         break;
-                    case TagScanAction.Add:
+                    case TagScanAction.Allocate:
                         panelBusID.Enabled = true;
                         panelSerialNumber.Enabled = true;
                         break;
@@ -200,7 +200,7 @@ namespace LightSysPlus
                             SetIndexs(indexValue);
                         }
                         break;
-                    case TagScanAction.Add:
+                    case TagScanAction.Allocate:
                         panelBusID.Enabled = true;
                         panelSerialNumber.Enabled = true;
                         panelManualAccessory.Visible = false;
@@ -311,12 +311,12 @@ namespace LightSysPlus
                     }
                     // In Add mode the logical-position panel is enabled for every valid serial,
                     // even one whose group matched no case above.
-                    if (BusSerialAllocationOrDeletion() == TagScanAction.Add)
+                    if (BusSerialAllocationOrDeletion() == TagScanAction.Allocate)
                     {
                         panelIndexedLogicPosition.Enabled = true;
                     }
                 }
-                else if (BusSerialAllocationOrDeletion() == TagScanAction.Add)
+                else if (BusSerialAllocationOrDeletion() == TagScanAction.Allocate)
                 {
                     panelIndexedLogicPosition.Enabled = false;
                     PopulateCdiControl(panelManualAllocationIcon, "0", enabled: true);
@@ -359,7 +359,7 @@ namespace LightSysPlus
                 // start empty.
                 _comboBoxActionEdit.Items.Add(new DropDownItem(TagScanAction.NoAction, DropDownText.RfGlacialListViewScanActionNoAction));
                 _comboBoxActionEdit.Items.Add(new DropDownItem(TagScanAction.Delete, DropDownText.RfGlacialListViewScanActionDelete));
-                _comboBoxActionEdit.Items.Add(new DropDownItem(TagScanAction.Add, DropDownText.BUS_ALLOCATION_ADD_TEXT));
+                _comboBoxActionEdit.Items.Add(new DropDownItem(TagScanAction.Allocate, DropDownText.BUS_ALLOCATION_ADD_TEXT));
             }
             catch (Exception ex)
             {

@@ -17,6 +17,7 @@ using System.Windows.Forms;
 using LightSysPlus.Globals;
 using LightSysPlus.Properties;
 using ProsysPlus;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -54,12 +55,12 @@ namespace LightSysPlus
             // Automatic add/delete is selected by default, not bus scan.
             comboBoxScanDevices.SelectedIndex = 1;
 
-            comboBoxAllocationOperation.Items.Add(new DropDownItem(TagScanAction.ACTION_ALLOCATE, DropDownText.RfGlacialListViewScanActionAllocate, Resources.InstallAndAlloctatedDescription));
-            comboBoxAllocationOperation.Items.Add(new DropDownItem(TagScanAction.ACTION_DELETE, DropDownText.RfGlacialListViewScanActionDelete, Resources.InstallOrAlloctatedDescription));
+            comboBoxAllocationOperation.Items.Add(new DropDownItem(TagScanAction.Allocate, DropDownText.RfGlacialListViewScanActionAllocate, Resources.InstallAndAlloctatedDescription));
+            comboBoxAllocationOperation.Items.Add(new DropDownItem(TagScanAction.Delete, DropDownText.RfGlacialListViewScanActionDelete, Resources.InstallOrAlloctatedDescription));
             comboBoxAllocationOperation.SelectedIndex = 0;
 
-            comboBoxBusOperationBySerialAllocOrDel.Items.Add(new DropDownItem(TagScanAction.ACTION_ALLOCATE, DropDownText.RfGlacialListViewScanActionAllocate));
-            comboBoxBusOperationBySerialAllocOrDel.Items.Add(new DropDownItem(TagScanAction.ACTION_DELETE, DropDownText.RfGlacialListViewScanActionDelete));
+            comboBoxBusOperationBySerialAllocOrDel.Items.Add(new DropDownItem(TagScanAction.Allocate, DropDownText.RfGlacialListViewScanActionAllocate));
+            comboBoxBusOperationBySerialAllocOrDel.Items.Add(new DropDownItem(TagScanAction.Delete, DropDownText.RfGlacialListViewScanActionDelete));
             comboBoxBusOperationBySerialAllocOrDel.SelectedIndex = 0;
 
             comboBoxBusAllocateBy.Items.Add(new DropDownItem(tagManualBusAllocation.ALLOC_BY_TYPE, DropDownText.BusByTypeAllocate));
@@ -436,7 +437,7 @@ namespace LightSysPlus
             int attribute = Convert.ToInt32(bundle.Header.Attribute);
 
             // Check the direction of the bundle
-            if (bundle.Direction == tagOperationDirection.upload)
+            if (bundle.Direction == tagOperationDirection.Receive)
             {
                 if (bundle.Items.Any(s => s.Status == tagVariantStatus.E))
                 {

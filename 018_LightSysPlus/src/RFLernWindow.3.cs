@@ -17,6 +17,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSysPlus.Properties.Resources;
 
 // ReSharper disable CheckNamespace
 namespace LightSysPlus
@@ -238,7 +239,7 @@ namespace LightSysPlus
         {
             get
             {
-                return tagWindowStatus.ScreenTypeNormal;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -306,7 +307,7 @@ namespace LightSysPlus
         {
             get
             {
-                return tagAutoReceive.AutoReceiveNone;
+                return tagAutoReceive.Disabled;
             }
         }
 
@@ -542,7 +543,7 @@ namespace LightSysPlus
 
         private void RfAutomaticLearnHandler(IList <object> o)
         {
-            var status = tagPanelStatus.StatusFailed;
+            var status = tagPanelStatus.Error;
             // The first argument decides the path. If it is an RFOperation, the third argument
             // carries the allocation reply. Otherwise the first argument is expected to be the
             // cancel marker string.
@@ -556,15 +557,15 @@ namespace LightSysPlus
                 {
                     if ((string)o2 == CommandsText.CommandAllocationDone)
                     {
-                        status = tagPanelStatus.StatusSucceeded;
+                        status = tagPanelStatus.Done;
                     }
                     else if ((string)o2 == CommandsText.CommandAllocationError)
                     {
-                        status = tagPanelStatus.StatusFailed;
+                        status = tagPanelStatus.Error;
                     }
                     else
                     {
-                        status = tagPanelStatus.StatusCanceled;
+                        status = tagPanelStatus.Cancel;
                     }
                 }
             }
@@ -575,7 +576,7 @@ namespace LightSysPlus
                 if(o1.ToString() == "RF_Cancel")
                 {
                     //from CANCEL
-                    status = tagPanelStatus.StatusCanceled;
+                    status = tagPanelStatus.Cancel;
                 }
             }
             
@@ -584,7 +585,7 @@ namespace LightSysPlus
             {
                 // Installation mode 2 is requested only after a success, and mode 0 for every
                 // other outcome.
-                if (status == tagPanelStatus.StatusSucceeded)
+                if (status == tagPanelStatus.Done)
                 {
                     InstalltionMode(2);
                 }
@@ -595,7 +596,7 @@ namespace LightSysPlus
 
                 // A cancelled operation starts no worker. As a result, neither the completion
                 // handler nor its finished event runs for that path.
-                if (status == tagPanelStatus.StatusSucceeded || status == tagPanelStatus.StatusFailed)
+                if (status == tagPanelStatus.Done || status == tagPanelStatus.Error)
                 {
                     var lst = new List<object> { status, o };
 
@@ -631,13 +632,13 @@ namespace LightSysPlus
             var status = (tagPanelStatus)result[0];
             switch (status)
             {
-                case tagPanelStatus.StatusCanceled:
+                case tagPanelStatus.Cancel:
                     ExMessageBox.Show(Resources.RFActionCanceledByUser, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;
-                case tagPanelStatus.StatusSucceeded:
+                case tagPanelStatus.Done:
                     ExMessageBox.Show(Resources.RFActionSucceeded, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;
-                case tagPanelStatus.StatusFailed:
+                case tagPanelStatus.Error:
                     {
                         // Panels at version 3.02000002 or later send an error code in the fourth
                         // argument, index 3, of the original operation arguments. Older panels
@@ -678,7 +679,7 @@ namespace LightSysPlus
 
             // Only a successful allocation reloads the accessory map. A cancelled or failed
             // operation stops after the message box.
-            if (status != tagPanelStatus.StatusSucceeded)
+            if (status != tagPanelStatus.Done)
             {
                 return;
             }
@@ -716,7 +717,7 @@ namespace LightSysPlus
                 myCommand = CommandsText.CommandExistsRepeater;
             }
 
-            var bundle = Bundle.Generate(this, Action.ActionRequest, tagProtocol.ProtocolVarianst, tagOperationDirection.OperationDirectionToDevice);
+            var bundle = Bundle.Generate(this, Action.ActionRequest, tagProtocol.ProtocolVarianst, tagOperationDirection.Send);
 
             // An AlocCmd that matches none of the known kinds requests nothing. The bundle
             // generated above is then discarded.
@@ -736,7 +737,7 @@ namespace LightSysPlus
             // The delay depends on the outcome: 5000 ms after a successful allocation and 500 ms
             // otherwise. The list is passed through unchanged as e.Result, so the completion
             // handler gets the same status and arguments.
-            Thread.Sleep(((tagPanelStatus) lst[0] == tagPanelStatus.StatusSucceeded) ? 5000 : 500);
+            Thread.Sleep(((tagPanelStatus) lst[0] == tagPanelStatus.Done) ? 5000 : 500);
 
             e.Result = lst;
         }

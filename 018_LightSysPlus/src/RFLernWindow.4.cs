@@ -45,7 +45,7 @@ namespace LightSysPlus
             {
                 // When adding, the accessory key is taken from the decoded serial rather than the
                 // combo. This way the index list matches the device the serial number belongs to.
-                if (BusSerialAllocationOrDeletion() == TagScanAction.DataInsert) // Add
+                if (BusSerialAllocationOrDeletion() == TagScanAction.Allocate) // Add
                 {
                     string busSerialNumber = string.Empty;
 
@@ -280,11 +280,11 @@ namespace LightSysPlus
                 TagScanAction event_ = BusSerialAllocationOrDeletion();
                 // Delete lists existing allocations (by number). Insert lists free slots (by
                 // address), with an optional auto entry at the front.
-                AllocationListOption option = (event_ == TagScanAction.DataDelete ? AllocationListOption.ByNumber : AllocationListOption.ByAddress);
+                AllocationListOption option = (event_ == TagScanAction.Delete ? AllocationListOption.ByNumber : AllocationListOption.ByAddress);
                 List<DropDownItem> list = _allocationIndexList[commandKeyText].GetList(option);
 
                 comboBoxManualIndexed.Items.Clear();
-                if (event_ == TagScanAction.DataDelete)
+                if (event_ == TagScanAction.Delete)
                 {
                     foreach (var item in list)
                     {
@@ -639,7 +639,7 @@ namespace LightSysPlus
                 // delete or insert leaves the serial field empty.
                 switch ((TagScanAction)serialAllocOrDel)
                 {
-                    case TagScanAction.DataDelete:
+                    case TagScanAction.Delete:
                         if (manualAccessoryCombo == CommandsText.DoorOpenerAllocation) // Door Opener
                         {
                             // Door openers send a fixed delete serial. Other accessories send an
@@ -653,7 +653,7 @@ namespace LightSysPlus
 
                         break;
 
-                    case TagScanAction.DataInsert:
+                    case TagScanAction.Allocate:
                         commandValue = busSerialNumber;
                         break;
                 }

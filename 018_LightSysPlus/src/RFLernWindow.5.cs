@@ -48,7 +48,7 @@ namespace LightSysPlus
             // The delete groups run before any add group, so every release sits ahead of every add
             // in the bundle. Within a group, rows keep their scan-list order because Where
             // preserves it.
-            List<BusDeviceConnectedAllocated> filteredRows = listRows.Where(it => it.Action == TagScanAction.DELETE &&
+            List<BusDeviceConnectedAllocated> filteredRows = listRows.Where(it => it.Action == TagScanAction.Delete &&
                                 (it.AlocCommandVariantName == CommandsText.MatCardAllocation ||
                                  it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation ||
                                  it.AlocCommandVariantName == CommandsText.CobModuleAllocation)).ToList();
@@ -74,7 +74,7 @@ namespace LightSysPlus
                 }
             }
             //// DataModemAllocation
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.DELETE &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Delete &&
                                it.AlocCommandVariantName == CommandsText.DataModemAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -91,7 +91,7 @@ namespace LightSysPlus
                 }
             }
             //// GsmModuleAllocation
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.DELETE &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Delete &&
                                it.AlocCommandVariantName == CommandsText.GsmModuleAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -119,7 +119,7 @@ namespace LightSysPlus
                 }
             }
             //// BusDetectorAllocationProsysPlus
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.DELETE &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Delete &&
                                     item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus).ToList();
             if (filteredRows.Count > 0)
             {
@@ -138,7 +138,7 @@ namespace LightSysPlus
                 }
             }
             //// :BusExpanderAllocation
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.DELETE &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Delete &&
                                     item.AlocCommandVariantName == CommandsText.BusExpanderAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -153,7 +153,7 @@ namespace LightSysPlus
                 }
             }
             //// ZoneExpanderAllocation
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.DELETE &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Delete &&
                                     it.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -171,7 +171,7 @@ namespace LightSysPlus
                 }
             }
             //// WirelessModuleAllocation
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.DELETE &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Delete &&
                                     item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -192,7 +192,7 @@ namespace LightSysPlus
             //// PowerSupplyAllocation
             //// KeypadAllocation
             //// KeyReaderAllocation
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.DELETE &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Delete &&
                    (it.AlocCommandVariantName == CommandsText.SirenAllocation ||
                     it.AlocCommandVariantName == CommandsText.OutputExpanderAllocation ||
                     it.AlocCommandVariantName == CommandsText.PowerSupplyAllocation ||
@@ -227,7 +227,7 @@ namespace LightSysPlus
             //// 6=PI_SWTAMPER,
             //// 7=PI_SWPANIC,
             //// 8=PI_PARALLEL);
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Allocate &&
                                     it.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -272,7 +272,7 @@ namespace LightSysPlus
             //// 2=PI_DEVICE_ADDRESS,
             //// 3=PI_EXPANDER_JUMP));
             logicPosition = 1;
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Allocate &&
                                     it.AlocCommandVariantName == CommandsText.BusExpanderAllocation).ToList();
 
             if (filteredRows.Count > 0)
@@ -308,7 +308,7 @@ namespace LightSysPlus
             //// 3=PI_EXPANDER_JUMP,
             //// 4=PI_PARALLEL";
             logicPosition = 1;
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Allocate &&
                                     item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus).ToList();
             if (filteredRows.Count > 0)
             {
@@ -342,7 +342,7 @@ namespace LightSysPlus
             //// 2=PI_DEVICE_ADDRESS,
             //// 3=PI_EXPANDER_JUMP));
             logicPosition = 1;
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Allocate &&
                                     item.AlocCommandVariantName == CommandsText.SirenAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -376,7 +376,7 @@ namespace LightSysPlus
             //// 2=PI_DEVICE_ADDRESS,
             //// 3=PI_EXPANDER_JUMP));
             logicPosition = 1;
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Allocate &&
                                     item.AlocCommandVariantName == CommandsText.OutputExpanderAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -406,7 +406,7 @@ namespace LightSysPlus
             }
             //// PowerSupplyAllocation
             logicPosition = 1;
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Allocate &&
                                     item.AlocCommandVariantName == CommandsText.PowerSupplyAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -440,7 +440,7 @@ namespace LightSysPlus
             //// 2=PI_DEVICE_ADDRESS,
             //// 3=PI_EXPANDER_JUMP);
             logicPosition = 1;
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Allocate &&
                                     item.AlocCommandVariantName == CommandsText.KeypadAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -470,7 +470,7 @@ namespace LightSysPlus
             }
             //// WirelessModuleAllocation
             logicPosition = 1;
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Allocate &&
                                    item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -499,7 +499,7 @@ namespace LightSysPlus
             //// 1=PI_BUS,
             //// 2=PI_DEVICE_ADDRESS,
             //// 3=PI_EXPANDER_JUMP);
-            filteredRows = listRows.Where(item => item.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(item => item.Action == TagScanAction.Allocate &&
                                     item.AlocCommandVariantName == CommandsText.KeyReaderAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -525,7 +525,7 @@ namespace LightSysPlus
             //// MatCardAllocation
             //// VoiceModuleAllocation
             //// CobModuleAllocation
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Allocate &&
                                       (it.AlocCommandVariantName == CommandsText.MatCardAllocation ||
                                        it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation ||
                                        it.AlocCommandVariantName == CommandsText.CobModuleAllocation)).ToList();
@@ -543,7 +543,7 @@ namespace LightSysPlus
                 }
             }
             //// DataModemAllocation
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Allocate &&
                                       it.AlocCommandVariantName == CommandsText.DataModemAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -556,7 +556,7 @@ namespace LightSysPlus
                 }
             }
             //// GsmModuleAllocation
-            filteredRows = listRows.Where(it => it.Action == TagScanAction.ADD &&
+            filteredRows = listRows.Where(it => it.Action == TagScanAction.Allocate &&
                                       it.AlocCommandVariantName == CommandsText.GsmModuleAllocation).ToList();
             if (filteredRows.Count > 0)
             {
@@ -594,7 +594,7 @@ namespace LightSysPlus
             this.buttonSendAllocate.Enabled = false;
             // Direction goes from SEND_RECEIVE, given at creation, to SEND only now that the
             // bundle is filled.
-            BundleSend.Direction = TeldaNix.Configuration.Data.Device.tagOperationDirection.SEND;
+            BundleSend.Direction = TeldaNix.Configuration.Data.Device.tagOperationDirection.Send;
             // Items were added deletes first, then adds, each group in scan-list order. Sorting is
             // switched off just before the bundle is handed over.
             BundleSend.Sorting = false;

@@ -1001,7 +1001,7 @@ namespace LightSysPlus
 				// anywhere in this method.
 				buttonSendAllocate.Enabled = false;
 
-				busAutoAllocation.Direction = tagOperationDirection.ToDevice;
+				busAutoAllocation.Direction = tagOperationDirection.Send;
 				// Sorting is turned off so the entries keep the group order in which they were
 				// added.
 				busAutoAllocation.Sorting = false;

@@ -15,6 +15,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using LightSysPlus.VariantNames;
+using Resources = LightSysPlus.Properties.Resources;
 
 
 namespace LightSysPlus
@@ -31,7 +32,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle =
-                    Bundle.Generate(this, 6, tagProtocol.Crm, tagOperationDirection.Read);
+                    Bundle.Generate(this, 6, tagProtocol.Crm, tagOperationDirection.Receive);
                 // The loop index is 0-based, but mapping names take bus numbers 1 to 3.
                 for (var index = 0; index < 3; index++)
                 {
@@ -67,7 +68,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle =
-                    Bundle.Generate(this, 9, tagProtocol.Crm, tagOperationDirection.Read);
+                    Bundle.Generate(this, 9, tagProtocol.Crm, tagOperationDirection.Receive);
 
                 // One AllocationAccessory is reused for every variant. Its Value is reassigned
                 // before each IsExists check, so no state carries over between variants.
@@ -324,7 +325,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle = 
-                    Bundle.Generate(this, BundleAttributeBusScan, tagProtocol.Crm, tagOperationDirection.Read);
+                    Bundle.Generate(this, BundleAttributeBusScan, tagProtocol.Crm, tagOperationDirection.Receive);
                 
                 for (int loop = 0; loop < _busDeviceQuantity; loop++)
                 {
@@ -346,7 +347,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle =
-                    Bundle.Generate(this, BundleAttributeAllocation, tagProtocol.Crm, tagOperationDirection.Read);
+                    Bundle.Generate(this, BundleAttributeAllocation, tagProtocol.Crm, tagOperationDirection.Receive);
 
                 for (int loop = 0; loop < _busDeviceQuantity; loop++)
                 {

@@ -138,7 +138,7 @@ namespace LightSysPlus
                         {
                             statusDropDown = DropDownText.RfGlacialListViewScanActionDelete;
                         }
-                        else if (TagScanAction.Add == busDevice.Action)
+                        else if (TagScanAction.Allocate == busDevice.Action)
                         {
                             statusDropDown = DropDownText.BUS_ALLOCATION_ADD_TEXT;
                         }
@@ -268,8 +268,8 @@ namespace LightSysPlus
                         break;
                     }
 
-                case tagPanelStatus.cancelled:
-                case tagPanelStatus.failed:
+                case tagPanelStatus.Cancel:
+                case tagPanelStatus.Error:
                 // Cancelled, failed and any unknown status are all handled as a cancel.
                 default:
                     {
@@ -428,7 +428,7 @@ namespace LightSysPlus
                         // A device that is both connected and allocated needs re-allocation only
                         // when the two types differ.
                         statusDropDown = deviceType == tableVariantType ? DropDownText.RfGlacialListViewScanActionNoAction : DropDownText.RfGlacialListViewScanActionAllocate;
-                        busDevice.Action = deviceType == tableVariantType ? TagScanAction.NoAction : TagScanAction.Add;
+                        busDevice.Action = deviceType == tableVariantType ? TagScanAction.NoAction : TagScanAction.Allocate;
                     }
                     else if (busDevice.IsAllocated && !busDevice.IsConnected)
                     {
@@ -620,7 +620,7 @@ namespace LightSysPlus
                     this.buttonWirelessExecute.Enabled = comboBoxWirelessReceiver.Items.Count > 0 && comboBoxWirelessAlocateIndex.Items.Count > 0;
                     break;
 
-                case TagScanAction.Add:
+                case TagScanAction.Allocate:
                 {
                     // Allocation on air needs only a receiver. Allocation by serial code also
                     // needs a code that PopulateCdiControl accepts.
@@ -741,7 +741,7 @@ namespace LightSysPlus
                     comboBoxWirelessReceiver.Enabled = false;
                     break;
 
-                case TagScanAction.Add:
+                case TagScanAction.Allocate:
                     this.comboBoxWirelessAllocateBy.Enabled = true;
                     this.textBoxAllocateSerialCode.Enabled = true;
                     comboBoxWirelessReceiver.Enabled = true;
@@ -795,7 +795,7 @@ namespace LightSysPlus
         void buttonWirelessExecute_MouseDown(object sender, MouseEventArgs e)
         {
             // Any operation other than Add goes to delete.
-            if ((TagScanAction)((DropDownItem)this.comboBoxAllocationOperation.SelectedItem).Value == TagScanAction.Add)
+            if ((TagScanAction)((DropDownItem)this.comboBoxAllocationOperation.SelectedItem).Value == TagScanAction.Allocate)
             {
                 AllocatedWirelessDevice();
             }

@@ -358,7 +358,7 @@ namespace LightSysPlus
                 if (question != DialogResult.Yes) return;
                 // One transfer bundle is built, and a delete-all command is added to it for each
                 // checked receiver, made of CommandRFDelAll followed by the receiver's value.
-                var bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.DoubleOperation, tagOperationDirection.Download);
+                var bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.DoubleOperation, tagOperationDirection.Send);
 
                 var i = 0;
                 foreach (var itemRow in checkedListBoxDeleteRfDevice.Items)

@@ -22,6 +22,7 @@ using Assistant = TeldaNix.Configuration.Forms.Assistant;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using ProsysPlus;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -561,7 +562,7 @@ namespace LightSysPlus
                 // pass it to the parent, then clear the cell selection so the next action starts
                 // with no cells selected.
                 var bundle = _assistant.GenerateBandle(_parentUi, lead, control,
-                    tagOperationDirection.ModuleRestoreDefaults);
+                    tagOperationDirection.RestoreDefaults);
 
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
@@ -575,7 +576,7 @@ namespace LightSysPlus
             {
                 var lead = GetLeadByGlacialListView((GLListView)control);
                 var bundle = _assistant.GenerateBandle(_parentUi, lead, control,
-                    tagOperationDirection.ModuleGet);
+                    tagOperationDirection.Receive);
 
                 ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
@@ -612,7 +613,7 @@ namespace LightSysPlus
                 if (_assistant.ValidateChildren(lead, (GLListView)control))
                 {
                     var bundle = _assistant.GenerateBandle(_parentUi, lead, control,
-                        tagOperationDirection.ModuleSet);
+                        tagOperationDirection.Send);
 
                     ((ITransferEventFireProvider)_parentUi).FireRequestTransferEvent(bundle);
                     ((GLListView)control).ClearCellSelection();

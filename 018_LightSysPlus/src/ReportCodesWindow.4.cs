@@ -1,3 +1,4 @@
+using Resources = LightSysPlus.Properties.Resources;
 namespace LightSysPlus
 {
     using System;
@@ -749,7 +750,7 @@ namespace LightSysPlus
             {
                 // --- columns
                 GEmbeddedControlTypes columnTypes = (index == 0) ?
-                    GEmbeddedControlTypes.Text :
+                    GEmbeddedControlTypes.TextBox :
                     GEmbeddedControlTypes.NumericUpDown;
                 // The numeric editors in the code columns appear only on the selected row. The
                 // title column has no editor.

@@ -569,11 +569,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn1, "glvColumn1");
             glvColumn1.Width = 201;
             glvColumn2.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn2.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -584,11 +584,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn2, "glvColumn2");
             glvColumn2.Width = 110;
             glvColumn3.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn3.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -827,11 +827,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn4, "glvColumn4");
             glvColumn4.Width = 240;
             glvColumn5.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn5.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -842,11 +842,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn5, "glvColumn5");
             glvColumn5.Width = 160;
             glvColumn6.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn6.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1072,11 +1072,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn7, "glvColumn7");
             glvColumn7.Width = 160;
             glvColumn8.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn8.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1087,11 +1087,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn8, "glvColumn8");
             glvColumn8.Width = 130;
             glvColumn9.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn9.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1263,11 +1263,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn11, "glvColumn11");
             glvColumn11.Width = 120;
             glvColumn12.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn12.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1278,11 +1278,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn12, "glvColumn12");
             glvColumn12.Width = 130;
             glvColumn13.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn13.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1435,11 +1435,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn14, "glvColumn14");
             glvColumn14.Width = 240;
             glvColumn15.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn15.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1450,11 +1450,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn15, "glvColumn15");
             glvColumn15.Width = 130;
             glvColumn16.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn16.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1604,11 +1604,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn18, "glvColumn18");
             glvColumn18.Width = 120;
             glvColumn19.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn19.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1619,11 +1619,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn19, "glvColumn19");
             glvColumn19.Width = 90;
             glvColumn20.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn20.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1634,11 +1634,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn20, "glvColumn20");
             glvColumn20.Width = 105;
             glvColumn21.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn21.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1649,11 +1649,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn21, "glvColumn21");
             glvColumn21.Width = 105;
             glvColumn22.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn22.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1664,11 +1664,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn22, "glvColumn22");
             glvColumn22.Width = 115;
             glvColumn23.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn23.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1678,11 +1678,11 @@ namespace LightSysPlus
             glvColumn23.Name = "ColumnBypassAlarm";
             resources.ApplyResources(glvColumn23, "glvColumn23");
             glvColumn24.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn24.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1693,11 +1693,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn24, "glvColumn24");
             glvColumn24.Width = 110;
             glvColumn25.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn25.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1708,11 +1708,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn25, "glvColumn25");
             glvColumn25.Width = 120;
             glvColumn26.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn26.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1723,11 +1723,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn26, "glvColumn26");
             glvColumn26.Width = 130;
             glvColumn27.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn27.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1866,11 +1866,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn28, "glvColumn28");
             glvColumn28.Width = 180;
             glvColumn29.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn29.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -1881,11 +1881,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn29, "glvColumn29");
             glvColumn29.Width = 103;
             glvColumn30.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn30.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -2238,11 +2238,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn32, "glvColumn32");
             glvColumn32.Width = 160;
             glvColumn33.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn33.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
@@ -2253,11 +2253,11 @@ namespace LightSysPlus
             resources.ApplyResources(glvColumn33, "glvColumn33");
             glvColumn33.Width = 110;
             glvColumn34.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etEditBox)
+                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
+                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
                                                         etCheckBox)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.etSpin)));
+                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn34.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |

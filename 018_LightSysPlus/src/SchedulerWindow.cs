@@ -30,6 +30,7 @@ using Data = TeldaNix.Configuration.Data;
 using GLVCommon = GlacialComponents.Controls.GLVCommon;
 using Services = TeldaNix.Configuration.Services;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -978,7 +979,7 @@ namespace LightSysPlus
         {
             get
             {
-                return tagWindowStatus.Populated;
+                return tagWindowStatus.Operational;
             }
         }
 
@@ -1017,7 +1018,7 @@ namespace LightSysPlus
         {
             get
             {
-                return tagAutoReceive.None;
+                return tagAutoReceive.Disabled;
             }
         }
 

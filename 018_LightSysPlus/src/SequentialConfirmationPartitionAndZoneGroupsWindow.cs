@@ -23,6 +23,7 @@ using TeldaNix.Configuration.BaseClass;
 using LightSysPlus.Globals;
 using LightSysPlus.Properties;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {    
@@ -631,7 +632,7 @@ namespace LightSysPlus
                     // leaves the cells selected for correction.
                     if (_assistant.ValidateChildren(lead, (GLListView)control))
                     {
-                        Bundle bundle = _assistant.GenerateBandle(_parent_ui, lead, control, tagOperationDirection.Tx);
+                        Bundle bundle = _assistant.GenerateBandle(_parent_ui, lead, control, tagOperationDirection.Send);
                         ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                         ((GLListView)control).ClearCellSelection();
                     }
@@ -661,7 +662,7 @@ namespace LightSysPlus
 
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, lead, control, tagOperationDirection.Rx);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, lead, control, tagOperationDirection.Receive);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -678,7 +679,7 @@ namespace LightSysPlus
 
             if (control != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(_parent_ui, lead, control, tagOperationDirection.RestoreDefault);
+                Bundle bundle = _assistant.GenerateBandle(_parent_ui, lead, control, tagOperationDirection.RestoreDefaults);
                 ((ITransferEventFireProvider)_parent_ui).FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -2103,13 +2104,13 @@ namespace LightSysPlus
             glvColumn6.Name = "ColumnNo";
             resources.ApplyResources(glvColumn6, "glvColumn6");
             glvColumn6.Width = 45;
-            glvColumn7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Textbox;
+            glvColumn7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Always;
             glvColumn7.ImageIndex = -1;
             glvColumn7.Name = "ColumnLabel";
             resources.ApplyResources(glvColumn7, "glvColumn7");
             glvColumn7.Width = 120;
-            glvColumn8.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Textbox;
+            glvColumn8.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn8.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Always;
             glvColumn8.ImageIndex = -1;
             glvColumn8.Name = "ColumnSelectedZonesPerGroup";
@@ -2243,7 +2244,7 @@ namespace LightSysPlus
             glvColumn9.Name = "ColumnNo";
             resources.ApplyResources(glvColumn9, "glvColumn9");
             glvColumn9.Width = 45;
-            glvColumn10.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Textbox;
+            glvColumn10.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn10.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.Always;
             glvColumn10.ImageIndex = -1;
             glvColumn10.Name = "ColumnLabel";

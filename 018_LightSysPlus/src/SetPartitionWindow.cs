@@ -7,6 +7,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using LightSysPlus.Properties;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {

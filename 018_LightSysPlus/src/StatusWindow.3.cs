@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Controls.Security;
 using TeldaNix.Configuration.Services;
 using LightSysPlus.Properties;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {

@@ -18,6 +18,7 @@ using TeldaNix.Configuration.Data.Authorization;
 using LightSysPlus.Properties;
 using GlacialComponents.Controls.GlacialListView;
 using System.Drawing;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -38,14 +39,14 @@ namespace LightSysPlus
 			// The status screen is never loaded from a file, so inbound items are null; OUT
 			// returns the live items that are switched on, and any other direction returns the
 			// first snapshot.
-			if (Direction == tagOperationDirection.IN)
+			if (Direction == tagOperationDirection.Receive)
 			{
 				return null;
 			}
 
 			List<VariantItem> Items = null;
 
-			if (Direction == tagOperationDirection.OUT)
+			if (Direction == tagOperationDirection.Send)
 			{
 				Items = _assistant.GetItems(TagItemFilter.ON, false);
 			}

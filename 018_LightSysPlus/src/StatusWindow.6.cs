@@ -19,6 +19,7 @@ using LightSysPlus.Properties;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using ProsysPlus;
+using Resources = LightSysPlus.Properties.Resources;
 namespace LightSysPlus
 {
     public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier
@@ -642,7 +643,7 @@ namespace LightSysPlus
         public void NeedSave() { _assistant.NeedSave(); }
         public void ResetSave() { _assistant.ResetSave(); }
 
-        public tagWindowStatus Status { get { return tagWindowStatus.opened; } }
+        public tagWindowStatus Status { get { return tagWindowStatus.Operational; } }
 
         string FunctionName(string funcNameIn)
         {
@@ -715,7 +716,7 @@ namespace LightSysPlus
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.disable; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public void SetConnectivity(Manager communication_manager, ClientItem clientItem)

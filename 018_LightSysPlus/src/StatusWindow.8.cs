@@ -16,6 +16,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Data.Audit;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {

@@ -520,7 +520,7 @@ namespace LightSysPlus
 
 		#region Unused interface elements
 
-		public tagWindowStatus Status => tagWindowStatus.Idle;
+		public tagWindowStatus Status => tagWindowStatus.Operational;
 		public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
 		{
 
@@ -539,7 +539,7 @@ namespace LightSysPlus
 			}
 		}
 		public string Signature => GetType().FullName;
-		public tagAutoReceive AutoReceive => tagAutoReceive.ManualReceive;
+		public tagAutoReceive AutoReceive => tagAutoReceive.Disabled;
 		public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)
 		{
 		}

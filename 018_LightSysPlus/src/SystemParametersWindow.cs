@@ -22,6 +22,7 @@ using LightSysPlus.Globals;
 using LightSysPlus.Properties;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using Resources = LightSysPlus.Properties.Resources;
 
 namespace LightSysPlus
 {
@@ -552,7 +553,7 @@ namespace LightSysPlus
             Control source = GetGridBased();
             if (source != null)
             {
-                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Get);
+                Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Receive);
                 FireRequestTransferEvent(bundle);
 
                 ((GLListView)source).ClearCellSelection();
@@ -624,7 +625,7 @@ namespace LightSysPlus
                 return;
             }
 
-            Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Get);
+            Bundle bundle = _assistant.GenerateBandle(this, source, tagOperationDirection.Receive);
             FireRequestTransferEvent(bundle);
         }
 

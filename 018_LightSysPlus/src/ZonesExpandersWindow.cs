@@ -989,7 +989,7 @@ namespace LightSysPlus
 
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.Full; }
+            get { return tagWindowStatus.Operational; }
         }
 
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments) { }
@@ -1069,7 +1069,7 @@ namespace LightSysPlus
 
         public tagAutoReceive AutoReceive
         {
-            get { return tagAutoReceive.None; }
+            get { return tagAutoReceive.Disabled; }
         }
 
         public bool Hidden
