@@ -18,6 +18,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using ProsysPlus;
 using Resources = LightSys.Properties.Resources;
+using ExecutingOperationsWindow = TeldaNix.Configuration.Forms.Dialogs.ExecutingOperationsWindow;
 
 namespace LightSys
 {
