@@ -87,7 +87,7 @@ namespace LightSysPlus
             return new List<DropDownItem>()
             {
                 new DropDownItem(CommandsText.DoorOpenerAllocation, Globals.DropDownText.DoorOpenerText),
-                new DropDownItem(CommandsText.PowerSupplyAllocation, Globals.DropDownText.PowerSupplyText)
+                new DropDownItem(CommandsText.PowerSupplyAllocation, Globals.DropDownText.PowerSupplayText)
             };
         }
 
@@ -99,7 +99,7 @@ namespace LightSysPlus
             return new List<DropDownItem>()
             {
                 new DropDownItem(CommandsText.DoorOpenerAllocation, Globals.DropDownText.DoorOpenerText),
-                new DropDownItem(CommandsText.PowerSupplyAllocation, Globals.DropDownText.PowerSupplyText),
+                new DropDownItem(CommandsText.PowerSupplyAllocation, Globals.DropDownText.PowerSupplayText),
                 new DropDownItem(CommandsText.OutputExpanderAllocation, Globals.DropDownText.OutputExpanderText),
             };
         }
