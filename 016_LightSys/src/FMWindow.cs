@@ -1997,7 +1997,7 @@ namespace LightSys
         /// </summary>
         public tagWindowStatus Status
         {
-            get { return tagWindowStatus.NotReady; }
+            get { return tagWindowStatus.Operational; }
         }
 
         /// <summary>

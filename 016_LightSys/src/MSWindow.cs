@@ -1153,7 +1153,7 @@ namespace LightSys
 
         public string Signature { get { return this.GetType().FullName; } }
 
-        public tagAutoReceive AutoReceive { get { return TeldaNix.Configuration.Common.tagAutoReceive.OnlyOnce; } }
+        public tagAutoReceive AutoReceive { get { return TeldaNix.Configuration.Common.tagAutoReceive.OnlyOnceWithConditionAndProgressBar; } }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communicationManager, ClientItem clientItem)
         {

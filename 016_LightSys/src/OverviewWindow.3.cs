@@ -47,7 +47,7 @@ namespace LightSys {
             return Value;
         }
         public tagWindowIdentifier Identifier {
-            get { return tagWindowIdentifier.FrameOwnerWindow; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         /// <summary>

@@ -679,7 +679,7 @@ namespace LightSys
             _assistant.ResetSave();
         }
 
-        public tagWindowStatus Status => tagWindowStatus.StandAlone;
+        public tagWindowStatus Status => tagWindowStatus.Operational;
 
         /// <summary>
         /// Allocation and de-allocation replies share the automatic learn handler.

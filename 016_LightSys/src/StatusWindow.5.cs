@@ -423,7 +423,7 @@ namespace LightSys {
         }
 
         public tagAutoReceive AutoReceive {
-            get { return tagAutoReceive.OnlyOnce | tagAutoReceive.EveryPopulate; }
+            get { return tagAutoReceive.EveryPopulate; }
         }
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem) {
         }
