@@ -767,7 +767,7 @@ namespace LightSysPlus
                 // value 0 shows the label of output 1.
                 for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
                 {
-                    VariantItem vari = bank.GetItem(VN.Output.GetOutputLabel(i + 1), TagItemBehavior.CheckInventory);
+                    VariantItem vari = bank.GetItem(VN.Output.GetOutputLabel(i + 1), TagItemBehavior.Stored);
                     DropDownItem ddi = new DropDownItem(i, (string)vari.Value);
                     OutSelect.Add(ddi);
                 }

@@ -810,7 +810,7 @@ namespace LightSysPlus
 					this.FillAudioLanguageDropDownListOnVoiceModuleAlloc(bank.GetItem(VariantNames.System.VoiceLanguageList).Value.ToString().Trim());
 					for (int i = 0; i < (int)this._device.Panel.Quantities.Zones; i++)
 					{
-						this._assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.KeepValueImmutable);
+						this._assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage1(i + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage2(i + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage3(i + 1)));
@@ -818,7 +818,7 @@ namespace LightSysPlus
 					}
 					for (int j = 0; j < (int)this._device.Panel.Quantities.Partitions; j++)
 					{
-						this._assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(j + 1)), TagItemBehavior.KeepValueImmutable);
+						this._assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(j + 1)), TagItemBehavior.Stored);
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage1(j + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage2(j + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage3(j + 1)));
@@ -826,7 +826,7 @@ namespace LightSysPlus
 					}
 					for (int k = 0; k < (int)this._device.Panel.Quantities.Outputs; k++)
 					{
-						this._assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(k + 1)), TagItemBehavior.KeepValueImmutable);
+						this._assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(k + 1)), TagItemBehavior.Stored);
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage1(k + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage2(k + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage3(k + 1)));
@@ -1222,7 +1222,7 @@ namespace LightSysPlus
 		{
 			get
 			{
-				return tagWindowIdentifier.widFirmwareUpgrade;
+				return tagWindowIdentifier.DeviceDataWindow;
 			}
 		}
 
@@ -1386,7 +1386,7 @@ namespace LightSysPlus
 				{
 					GLVItem gLVItem2 = new GLVItem();
 					GLVSubItem value7 = new GLVSubItem(serializeTypeConvert.ToString(j + 1));
-					GLVSubItem value8 = this.Linkage(1, j, 1, this._assistant.Bank.GetItem(VariantNames.Partition.GetLabel(j + 1), TagItemBehavior.KeepValueImmutable));
+					GLVSubItem value8 = this.Linkage(1, j, 1, this._assistant.Bank.GetItem(VariantNames.Partition.GetLabel(j + 1), TagItemBehavior.Stored));
 					GLVSubItem value9 = this.Linkage(1, j, 2, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage1(j + 1)));
 					GLVSubItem value10 = this.Linkage(1, j, 3, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage2(j + 1)));
 					GLVSubItem value11 = this.Linkage(1, j, 4, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage3(j + 1)));
@@ -1407,7 +1407,7 @@ namespace LightSysPlus
 				{
 					GLVItem gLVItem3 = new GLVItem();
 					GLVSubItem value13 = new GLVSubItem(serializeTypeConvert.ToString(k + 1));
-					GLVSubItem value14 = this.Linkage(2, k, 1, this._assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(k + 1), TagItemBehavior.KeepValueImmutable));
+					GLVSubItem value14 = this.Linkage(2, k, 1, this._assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(k + 1), TagItemBehavior.Stored));
 					GLVSubItem value15 = this.Linkage(2, k, 2, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage1(k + 1)));
 					GLVSubItem value16 = this.Linkage(2, k, 3, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage2(k + 1)));
 					GLVSubItem value17 = this.Linkage(2, k, 4, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage3(k + 1)));
@@ -1428,7 +1428,7 @@ namespace LightSysPlus
 				{
 					GLVItem gLVItem4 = new GLVItem();
 					GLVSubItem value19 = new GLVSubItem(serializeTypeConvert.ToString(l + 1));
-					GLVSubItem value20 = this.Linkage(3, l, 1, this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(l + 1), TagItemBehavior.KeepValueImmutable));
+					GLVSubItem value20 = this.Linkage(3, l, 1, this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(l + 1), TagItemBehavior.Stored));
 					GLVSubItem value21 = this.Linkage(3, l, 2, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage1(l + 1)));
 					GLVSubItem value22 = this.Linkage(3, l, 3, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage2(l + 1)));
 					GLVSubItem value23 = this.Linkage(3, l, 4, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage3(l + 1)));

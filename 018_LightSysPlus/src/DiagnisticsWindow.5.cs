@@ -299,7 +299,7 @@ namespace LightSysPlus
         /// <summary>
         /// Enables the client to determine who should consume this screen's data.
         /// </summary>
-        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.Diagnostics; } }
+        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.DeviceDataWindow; } }
 
         #endregion //IScreen Members
 

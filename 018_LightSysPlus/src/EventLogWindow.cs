@@ -349,7 +349,7 @@ namespace LightSysPlus
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.notIdentify; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
         private delegate void SyncGuiEventLog(EventLogArgs args);
 

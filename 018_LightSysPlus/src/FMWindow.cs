@@ -2238,7 +2238,7 @@ namespace LightSysPlus
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.Main; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #region Events

@@ -275,21 +275,21 @@ namespace LightSysPlus
                     // codes above, which are added with default behavior.
                     for (int zoneLabelIndex = 0; zoneLabelIndex < _device.Panel.Quantities.Zones; zoneLabelIndex++)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(zoneLabelIndex + 1)), TagItemBehavior.NonTransactable);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(zoneLabelIndex + 1)), TagItemBehavior.Stored);
                     }
                     for (int userNameIndex = 0; userNameIndex < _device.Panel.Quantities.Users; userNameIndex++)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(userNameIndex + 1)), TagItemBehavior.NonTransactable);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(userNameIndex + 1)), TagItemBehavior.Stored);
                     }
                     // Key fob names are read through Codes.GetFullName using the same 1-based
                     // indexes as the users. Fob n therefore maps to the same variant as user n.
                     for (int keyFobIndex = 0; keyFobIndex < _device.Panel.Quantities.KeyFOBs; keyFobIndex++)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(keyFobIndex + 1)), TagItemBehavior.NonTransactable);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(keyFobIndex + 1)), TagItemBehavior.Stored);
                     }
                     for (int partitionIndex = 0; partitionIndex < _device.Panel.Quantities.Partitions; partitionIndex++)
                     {
-                        _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partitionIndex + 1)), TagItemBehavior.NonTransactable);
+                        _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partitionIndex + 1)), TagItemBehavior.Stored);
                     }
                     // Account numbers run from 1 to the partition count plus 6. For example, 8
                     // partitions give 14 account numbers.

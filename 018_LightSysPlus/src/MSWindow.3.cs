@@ -440,7 +440,7 @@ namespace LightSysPlus
 
 		public tagWindowIdentifier Identifier
 		{
-			get { return tagWindowIdentifier.NONE; }
+			get { return tagWindowIdentifier.DeviceDataWindow; }
 		}
 
 		#endregion Unused interface methods

@@ -845,8 +845,8 @@ namespace LightSysPlus
                 // Labels and types are added as clones, so the phone-tone dialog can read them
                 // without editing the grid's items. The phone-tone entries themselves are added
                 // live.
-                bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(c + 1)), TagItemBehavior.UsingClones);
-                bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(c + 1)), TagItemBehavior.UsingClones);
+                bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(c + 1)), TagItemBehavior.Stored);
+                bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(c + 1)), TagItemBehavior.Stored);
             }
             for (int c = 0; c < DtmfCount; c++)
                 bank.Add(_assistant.Bank.GetItem(VariantNames.Output.GetDtmf(c + 1)));
@@ -1853,7 +1853,7 @@ namespace LightSysPlus
                     triggerArea.Add(new DropDownItem(0, DropDownText.IOEXP_FOLLOW_ZONE_NONE_TEXT));
                     for (int c = 0; c < _device.Panel.Quantities.Zones; c++)
                     {
-                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(c + 1), TagItemBehavior.UsingClones);
+                        VariantItem item = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(c + 1), TagItemBehavior.Stored);
                         DropDownItem dd = new DropDownItem(c + 1, (string)item.Value);
                         triggerArea.Add(dd);
                     }
@@ -1961,7 +1961,7 @@ namespace LightSysPlus
 
         #region IWindowIdentifier Members
 
-        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.SubProgramming; } }
+        public tagWindowIdentifier Identifier { get { return tagWindowIdentifier.DeviceDataWindow; } }
 
         #endregion
 

@@ -198,18 +198,18 @@ namespace LightSysPlus
                     // passed to every name helper.
                     for (int index = 0; index < _device.Panel.Quantities.Zones; index++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.CustomerTag); 
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetTermination(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetGroup(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSoundAtArm(index + 1)), TagItemBehavior.CustomerTag);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(index + 1)), TagItemBehavior.Stored); 
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetZoneType(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetTermination(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetGroup(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSoundAtArm(index + 1)), TagItemBehavior.Stored);
                         // Detector type and channel are added without CustomerTag, unlike the
                         // other zone items.
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(index + 1)));
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(index + 1)));
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(index + 1)), TagItemBehavior.CustomerTag);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetVersion(index + 1)), TagItemBehavior.Stored);
 
                         VariantItem item = Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1));
                         Control control = GetCDIControl(item, index + 1, tagAccessoryType.Detector);
@@ -237,18 +237,18 @@ namespace LightSysPlus
                     // the window stays responsive.
                     GUI.WaitProcess();
                     
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDefSnDetector), TagItemBehavior.CustomerTag);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDefSnDetector), TagItemBehavior.Stored);
                     
                     for (int index = 0; index < _device.Panel.Quantities.Sirens; index++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSirenVersion(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetAudible(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwak(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwakStrobe(index + 1)), TagItemBehavior.CustomerTag);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetPartition(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSerialCode(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetTypes(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSirenVersion(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetAudible(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwak(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetSquwakStrobe(index + 1)), TagItemBehavior.Stored);
 
                         VariantItem item = Bank.GetItem(VariantNames.Sounders.GetSerialCode(index + 1));
                         Control control = GetCDIControl(item, index + 1, tagAccessoryType.Siren);
@@ -270,17 +270,17 @@ namespace LightSysPlus
                         SirensVariantNameParameters.Add(VariantNames.Sounders.GetSquwakStrobe(index + 1), index + 1);
 
                     }
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetDefSnSiren), TagItemBehavior.CustomerTag);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetDefSnSiren), TagItemBehavior.Stored);
                     GUI.WaitProcess();
 
                     for (int index = 0; index < _device.Panel.Quantities.KeyFOBs; index++)
                     {
                         // Key fob partition and name come from the Codes names with the same
                         // 1-based index, not from KeyFOB.
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(index + 1)), TagItemBehavior.CustomerTag);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(index + 1)), TagItemBehavior.Stored);
 
                         // The control is looked up by the id-and-serial item, but it is linked to
                         // the plain serial code item.
@@ -304,9 +304,9 @@ namespace LightSysPlus
 
                     for (int index = 0; index < _device.Panel.Quantities.KeyPads; index++)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.CustomerTag);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(index + 1)), TagItemBehavior.CustomerTag);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(index + 1)), TagItemBehavior.Stored);
 
                         VariantItem item = Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1));
                         Control control = GetCDIControl(item, index + 1, tagAccessoryType.KeyPad);

@@ -85,7 +85,7 @@ namespace LightSysPlus
         /// <summary>
         /// This window reports no specific identifier.
         /// </summary>
-        public global::TeldaNix.Configuration.Common.tagWindowIdentifier Identifier => global::TeldaNix.Configuration.Common.tagWindowIdentifier.None;
+        public global::TeldaNix.Configuration.Common.tagWindowIdentifier Identifier => global::TeldaNix.Configuration.Common.tagWindowIdentifier.DeviceDataWindow;
 
         /// <summary>
         /// Each builder returns the title at [0] and the body at [1] only when data exists. A count

@@ -577,7 +577,7 @@ namespace LightSysPlus
                 for (int i = 0; i < tagsOfSourceDevice.Count; i++)
                 {
                     VariantItem vi = _assistant.GetItem(tagsOfSourceDevice.ElementAt(i).Key);
-                    _assistant.Bank.SetValue(tagsOfDestinationDevice.ElementAt(i).Key, TagItemBehavior.Destination, vi.Value);
+                    _assistant.Bank.SetValue(tagsOfDestinationDevice.ElementAt(i).Key, TagItemBehavior.Normal, vi.Value);
                 }
                 // The source slot is reset only after all its values have been copied, so the
                 // defaults never overwrite data that is still to be read.

@@ -25,7 +25,7 @@ namespace LightSysPlus
                 foreach (KeyValuePair<string, int> accParameter in accParameters)
                 {
                     if (accParameter.Value == sourceIndex)
-                        _assistant.Bank.SetValue(accParameter.Key, TagItemBehavior.Output,
+                        _assistant.Bank.SetValue(accParameter.Key, TagItemBehavior.Normal,
                             _assistant.GetDefaultVariantItem(accParameter.Key).Value);
                 }
             }

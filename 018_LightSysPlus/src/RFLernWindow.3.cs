@@ -405,7 +405,7 @@ namespace LightSysPlus
         {
             get
             {
-                return tagWindowIdentifier.WindowIdentifierNone;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
         #endregion

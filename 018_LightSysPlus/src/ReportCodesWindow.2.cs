@@ -191,7 +191,7 @@ namespace LightSysPlus
                     GLVSubItem subItemUser = new GLVSubItem(conv.ToString(i + 1));
                     // The user label is fetched read-only and linked in the CID column position.
                     // That column is the one made read-only for this list in InitializeGui.
-                    GLVSubItem subItemUserLabel = Linkage(ArmDisarmUsers_Lead, i, Column_CID_Code, bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.ReadOnly));
+                    GLVSubItem subItemUserLabel = Linkage(ArmDisarmUsers_Lead, i, Column_CID_Code, bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored));
 
                     //
                     // CID Code

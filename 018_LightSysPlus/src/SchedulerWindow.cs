@@ -834,14 +834,14 @@ namespace LightSysPlus
                 // show names without the labels becoming editable on this screen.
                 for (int i = 0; i < _device.Panel.Quantities.Partitions; i++) //adding label partition for populating PartitionView
                 {
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.NotShow);
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Stored);
                 }
 
                 // Output labels are also loaded hidden. The output combo boxes and the masks rely
                 // on them.
                 for (int i = 0; i < _device.Panel.Quantities.Outputs; i++) //adding label UO for populating UO mask boxes
                 {
-                    _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.NotShow);
+                    _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
                 }
 
                 // The first populate selects scheduler 1. Later populates keep the row the user
@@ -1206,7 +1206,7 @@ namespace LightSysPlus
         {
             get
             {
-                return tagWindowIdentifier.FromDevice;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
 

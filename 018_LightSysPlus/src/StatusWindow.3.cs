@@ -253,7 +253,7 @@ namespace LightSysPlus
 					// items and the list is then cleared.
 					if (gtl_subitems.Count > 0)
 					{
-						VariantItem label = _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.Cached);
+						VariantItem label = _assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1), TagItemBehavior.Stored);
 						GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)label.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -288,7 +288,7 @@ namespace LightSysPlus
 
 					if (gtl_subitems.Count > 0)
 					{
-						VariantItem label = _assistant.Bank.GetItem(VariantNames.DoorOpener.GetLabel(i + 1), TagItemBehavior.Cached);
+						VariantItem label = _assistant.Bank.GetItem(VariantNames.DoorOpener.GetLabel(i + 1), TagItemBehavior.Stored);
 						GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)label.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -417,7 +417,7 @@ namespace LightSysPlus
 					// "n. label", for example "3. Garage" for the third siren.
 					if (gtl_subitems.Count > 0)
 					{
-						VariantItem label = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1), TagItemBehavior.Cached);
+						VariantItem label = _assistant.Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1), TagItemBehavior.Stored);
 						GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)label.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -464,7 +464,7 @@ namespace LightSysPlus
 
 					if (gtl_subitems.Count > 0)
 					{
-						VariantItem label = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1), TagItemBehavior.Cached);
+						VariantItem label = _assistant.Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1), TagItemBehavior.Stored);
 						GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)label.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -496,7 +496,7 @@ namespace LightSysPlus
 
 					if (gtl_subitems.Count > 0)
 					{
-						VariantItem label = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Cached);
+						VariantItem label = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored);
 						GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)label.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}
@@ -547,7 +547,7 @@ namespace LightSysPlus
 
 					if (gtl_subitems.Count > 0)
 					{
-						VariantItem label = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Cached);
+						VariantItem label = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored);
 						GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)label.Value), gtl_subitems);
 						gtl_nodes.Add(node);
 					}

@@ -57,7 +57,7 @@ namespace LightSysPlus
 				}
 				// The label is registered whether or not the zone is installed, so the trouble
 				// list can still name the slot.
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem keyfob_allocated = Bank.GetItem(VariantNames.KeyFOB.Allocated);
@@ -80,7 +80,7 @@ namespace LightSysPlus
 				}
 				// Keyfob rows are labelled with the code full name of the same number, not a
 				// keyfob label.
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem keypad_allocated = Bank.GetItem(VariantNames.Keypad.Allocated);
@@ -101,7 +101,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem siren_allocated = Bank.GetItem(VariantNames.Sounders.Allocated);
@@ -122,7 +122,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			trouble_item2 = Bank.GetItem(VariantNames.Status.GSM);
@@ -205,7 +205,7 @@ namespace LightSysPlus
 				}
 			}
 			// The voice module label is registered even when the module type is "NONE" or null.
-			_assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TagItemBehavior.DisabledIfEqualFalse);
+			_assistant.Bank.Add(Bank.GetItem(VariantNames.VoiceModule.GetLabel), TagItemBehavior.Stored);
 
 			VariantItem outputs_allocated = Bank.GetItem(VariantNames.Output.Allocated);
 			AllocationAccessory outputAllocation = new AllocationAccessory();
@@ -225,7 +225,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem zone_expander_allocated = Bank.GetItem(VariantNames.ZoneExpander.Allocated);
@@ -246,7 +246,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.ZoneExpander.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.ZoneExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem bus_expander_allocated = Bank.GetItem(VariantNames.BusExpander.Allocated);
@@ -269,7 +269,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.BusExpander.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.BusExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem output_expanders_allocated = Bank.GetItem(VariantNames.OutputExpender.Allocated);
@@ -290,7 +290,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.OutputExpender.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.OutputExpender.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem power_allocated = Bank.GetItem(VariantNames.PowerSupply.Allocated);
@@ -311,7 +311,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.PowerSupply.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.PowerSupply.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem receiver_allocated = Bank.GetItem(VariantNames.Receiver.Allocated);
@@ -332,7 +332,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem readers_allocated = Bank.GetItem(VariantNames.ProximityReader.Allocated);
@@ -353,7 +353,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.ProximityReader.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.ProximityReader.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			VariantItem door_opener_allocated = Bank.GetItem(VariantNames.DoorOpener.Allocated);
@@ -374,7 +374,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.DoorOpener.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.DoorOpener.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 
 			trouble_item2 = Bank.GetItem(VariantNames.Status.PSTN);
@@ -412,7 +412,7 @@ namespace LightSysPlus
 				{
 					trouble_item2.Value = "----------";
 				}
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)), TagItemBehavior.Stored);
 			}
 			// Runs only after every status item has been registered, so the filter sees the
 			// complete list.
@@ -441,14 +441,14 @@ namespace LightSysPlus
 				{
 					//This is for to find partition label tag name.
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1),
-						TagItemBehavior.DisabledIfEqualFalse));
+						TagItemBehavior.Stored));
 
 					GLVItem Item = new GLVItem();
 					GLVSubItem Sub0 = new GLVSubItem(_stc.ToString(i + 1)); // Set partition no
 					// Linkage takes the list number, the row index and the column; the partition
 					// list is list 1 and the outputs list is list 3.
 					GLVSubItem Sub1 = (GLVSubItem)Linkage(1, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1),
-						TagItemBehavior.DisabledIfEqualFalse)); // Set partition name
+						TagItemBehavior.Stored)); // Set partition name
 
 
 					GLVSubItem Sub2 = (GLVSubItem)Linkage(1, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1))); // Set partition status
@@ -466,21 +466,21 @@ namespace LightSysPlus
 
 				for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
 				}
 				VariantItem variantItemZone = Bank.GetItem(VariantNames.Zone.Allocated);
 				AllocationAccessory zonesAllocation = new AllocationAccessory();
 				zonesAllocation.Value = (string)variantItemZone.Value;
 
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
 				for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
 				{
 					VariantItem zoneTagItem = null;
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1)));
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetMultiTechType(i + 1)));
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Stored);
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
 
 					// The channel item is read back from the assistant rather than from Bank, so
@@ -550,13 +550,13 @@ namespace LightSysPlus
 						, FunctionName(MethodBase.GetCurrentMethod().Name));
 				}
 
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.DisabledIfEqualFalse);
-				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.DisabledIfEqualFalse);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
+				_assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);
 
 				for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
 				{
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
 				}
 
 
@@ -569,7 +569,7 @@ namespace LightSysPlus
 					// Outputs that are not installed still get a row with number and label, but
 					// their status cell stays empty and no row link is made.
 					bool isExitstOutput = outputAllocation.IsExists(i);
-					_assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.DisabledIfEqualFalse);
+					_assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 					GLVItem Item = new GLVItem();
 					GLVSubItem Sub0 = new GLVSubItem(_stc.ToString(i + 1));
 					GLVSubItem Sub1 = (GLVSubItem)Linkage(3, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));

@@ -41,14 +41,14 @@ namespace LightSysPlus
                 // partition rows are bound to defaults rather than live status values.
                 for (int i = 0; i < _device.Panel.Quantities.Partitions; ++i)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.read_in_only));
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
 
                     GLVItem Item = new GLVItem();
                     GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
                     // The first argument selects the list: 1 is the partitions list and 3 the
                     // outputs list, as GetGlacialViewByLead resolves in Post.
                     GLVSubItem subValue = Linkage(1, i, 1,
-                     Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.read_in_only));
+                     Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                     GLVSubItem subDefaultStatus = Linkage(1, i, 2,
                      Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                     Item.SubItems.Add(subLabel);
@@ -68,16 +68,16 @@ namespace LightSysPlus
                 {
                     // The second argument here goes to Bank.Add, not to GetItem, unlike the
                     // partition loop, which passes it to GetItem.
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.read_in_only);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.read_in_only);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.read_in_only);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                 }
                 AllocationAccessory zoneAllocation = new AllocationAccessory();
                 VariantItem zoneValue = Bank.GetItem(VariantNames.Zone.Allocated);
                 // Throws if the allocation item's value is not a string; a null value passes the
                 // cast.
                 zoneAllocation.Value = (string)zoneValue.Value;
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.read_in_only);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
 
                 for (int i = 0; i < _device.Panel.Quantities.Zones; ++i)
                 {
@@ -87,7 +87,7 @@ namespace LightSysPlus
 
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetMultiTechType(i + 1)));
 
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.read_in_only);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Stored);
 
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
 
@@ -161,16 +161,16 @@ namespace LightSysPlus
                 }
 
                 // panel version 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.read_in_only);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
 
                 // service mode 
-                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.read_in_only);
+                _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.ServiceMode), TagItemBehavior.Stored);
 
                 // keypad
                 for (int i = 0; i < _device.Panel.Quantities.KeyPads; ++i)
                 {
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.read_in_only);
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.read_in_only);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                 }
 
                 // outputs
@@ -184,7 +184,7 @@ namespace LightSysPlus
                     // Always 1 here, so every output row gets a linked status, unlike
                     // posted_populate, which links only allocated outputs.
                     int isVisible = 1;
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.read_in_only);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 
                     GLVItem Item = new GLVItem();
                     GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
@@ -239,7 +239,7 @@ namespace LightSysPlus
                     bool isResetRequired = false;
                     for (int i = 0; i < _device.Panel.Quantities.Partitions; ++i)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.read_in_only);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)), TagItemBehavior.Stored);
 
                         // special
                         _assistantFirstItems.Add(Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
@@ -275,10 +275,10 @@ namespace LightSysPlus
                     zoneAllocation.Value = (string)zoneValue.Value;
                     for (int i = 0; i < _device.Panel.Quantities.Zones; ++i)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.read_in_only);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
 
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.read_in_only);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.read_in_only);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                         if (zoneAllocation.IsExists(i))
                         {
                             _assistantFirstItems.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)));
@@ -286,7 +286,7 @@ namespace LightSysPlus
 
                         }
                     }
-                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.read_in_only);
+                    _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation), TagItemBehavior.Stored);
 
                     for (int i = 0; i < _device.Panel.Quantities.Zones; ++i)
                     {
@@ -296,7 +296,7 @@ namespace LightSysPlus
 
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetMultiTechType(i + 1)));
 
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.read_in_only);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetChannel(i + 1)), TagItemBehavior.Stored);
 
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
 
@@ -386,9 +386,9 @@ namespace LightSysPlus
                     keypadAllocation.Value = (string)keypadValue.Value;
                     for (int i = 0; i < _device.Panel.Quantities.KeyPads; ++i)
                     {
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.read_in_only);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.read_in_only);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.read_in_only);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetType(i + 1)), TagItemBehavior.Stored);
                         if (keypadAllocation.IsExists(i))
                         {
                             _assistantFirstItems.Add(Bank.GetItem(VariantNames.Keypad.GetSerialCode(i + 1)));
@@ -404,7 +404,7 @@ namespace LightSysPlus
                     for (int i = 0; i < _device.Panel.Quantities.Outputs; ++i)
                     {
                         bool isOutputExists = outputAllocation.IsExists(i);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.read_in_only);
+                        _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 
                         GLVItem Item = new GLVItem();
                         GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));

@@ -109,7 +109,7 @@ namespace LightSysPlus
         {
             get
             {
-                return (tagWindowIdentifier.General);
+                return (tagWindowIdentifier.DeviceDataWindow);
             }
         }
         #endregion
@@ -128,12 +128,12 @@ namespace LightSysPlus
                 return;
             }
 
-            VariantItem vi_label = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(offset + 1), TagItemBehavior.Editable);
-            VariantItem vi_partition = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(offset + 1), TagItemBehavior.Editable);
+            VariantItem vi_label = _assistant.Bank.GetItem(VariantNames.Zone.GetLabel(offset + 1), TagItemBehavior.Stored);
+            VariantItem vi_partition = _assistant.Bank.GetItem(VariantNames.Zone.GetPartition(offset + 1), TagItemBehavior.Stored);
             VariantItem vi_status = _assistant.GetItem(VariantNames.Status.GetZone(offset + 1));
-            VariantItem vi_serial = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(offset + 1), TagItemBehavior.Editable);
+            VariantItem vi_serial = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(offset + 1), TagItemBehavior.Stored);
             AllocationAccessory wirelessAllocation = new AllocationAccessory();
-            VariantItem viZoneWirelessAllocations = _assistant.Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation, TagItemBehavior.Editable);
+            VariantItem viZoneWirelessAllocations = _assistant.Bank.GetItem(VariantNames.Zone.WirelessDetectorsAllocation, TagItemBehavior.Stored);
             // The wireless allocation value is trimmed before it is parsed, because padding in the
             // stored string would otherwise be read as allocation data.
             wirelessAllocation.Value = viZoneWirelessAllocations.Value.ToString().Trim();

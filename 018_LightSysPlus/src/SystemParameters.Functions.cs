@@ -179,7 +179,7 @@ namespace LightSysPlus
                 
 			  	// The panel version has no control here. It is registered with the assistant with
 			  	// no behaviour flags.
-			  	_assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.None);
+			  	_assistant.Bank.Add(bank.GetItem(VariantNames.Diagnostics.PanelVersion), TagItemBehavior.Stored);
                
 				Linkage(numericUpDownEntryDelay1, bank.GetItem(VariantNames.System.EntryDelay1));
 				Linkage(numericUpDownExitDelay1, bank.GetItem(VariantNames.System.ExitDelay1));

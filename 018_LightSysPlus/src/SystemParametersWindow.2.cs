@@ -217,7 +217,7 @@ namespace LightSysPlus
             {
                 // The screen is identified as bank-based, so its data always comes from the
                 // configuration bank.
-                return tagWindowIdentifier.wiByBank;
+                return tagWindowIdentifier.DeviceDataWindow;
             }
         }
 

@@ -1233,7 +1233,7 @@ namespace LightSysPlus
         /// </summary>
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.None; }
+            get { return tagWindowIdentifier.DeviceDataWindow; }
         }
 
         #endregion
