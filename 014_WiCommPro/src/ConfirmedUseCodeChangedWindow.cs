@@ -68,8 +68,8 @@ namespace WiCommPro
             this.buttonOK = new Button();
             this.buttonCancel = new Button();
             this.SuspendLayout();
-            this.glacialListViewUsers.Columns.Add(new GLVColumn() { Name = "glvColumn1", Width = 220 });
-            this.glacialListViewUsers.Columns.Add(new GLVColumn() { Name = "glvColumn2", Width = 80, CheckBoxes = true });
+            this.glacialListViewUsers.Columns.Add(new GLVColumn() { Name = "ColumnUser", Width = 220 });
+            this.glacialListViewUsers.Columns.Add(new GLVColumn() { Name = "ColumnConfirm", Width = 80, CheckBoxes = true });
             this.glacialListViewUsers.Dock = DockStyle.Top;
             this.glacialListViewUsers.Name = "glacialListViewUsers";
             this.glacialListViewUsers.Size = new System.Drawing.Size(320, 220);

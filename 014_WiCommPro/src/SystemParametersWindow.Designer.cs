@@ -477,8 +477,8 @@ namespace WiCommPro
             this.glacialListViewPartitions.Location = new System.Drawing.Point(8, 488);
             this.glacialListViewPartitions.Name = "glacialListViewPartitions";
             this.glacialListViewPartitions.Size = new System.Drawing.Size(360, 160);
-            this.glacialListViewPartitions.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "glvColumn1", Width = 60 });
-            this.glacialListViewPartitions.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "glvColumn2", Width = 200, EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox });
+            this.glacialListViewPartitions.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "ColumnNumber", Width = 60 });
+            this.glacialListViewPartitions.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "ColumnLabel", Width = 200, EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox });
             this.glacialListViewPartitions.ContextMenuStrip = this.contextMenuStripGridBased;
             this.tabPage2.Controls.Add(this.glacialListViewPartitions);
             this.textBoxSystemLable.Location = new System.Drawing.Point(8, 654);
