@@ -2485,25 +2485,25 @@ namespace LightSysPlus
 			componentResourceManager.ApplyResources(gLVColumn2, "glvColumn2");
 			gLVColumn2.Width = 120;
 			gLVColumn3.EmbeddedControlType = GEmbeddedControlTypes.ComboBox;
-			gLVColumn3.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.CellEdit;
+			gLVColumn3.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick;
 			gLVColumn3.ImageIndex = -1;
 			gLVColumn3.Name = "glvColumn3";
 			componentResourceManager.ApplyResources(gLVColumn3, "glvColumn3");
 			gLVColumn3.Width = 140;
 			gLVColumn4.EmbeddedControlType = GEmbeddedControlTypes.ComboBox;
-			gLVColumn4.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.CellEdit;
+			gLVColumn4.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick;
 			gLVColumn4.ImageIndex = -1;
 			gLVColumn4.Name = "glvColumn4";
 			componentResourceManager.ApplyResources(gLVColumn4, "glvColumn4");
 			gLVColumn4.Width = 140;
 			gLVColumn5.EmbeddedControlType = GEmbeddedControlTypes.ComboBox;
-			gLVColumn5.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.CellEdit;
+			gLVColumn5.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick;
 			gLVColumn5.ImageIndex = -1;
 			gLVColumn5.Name = "glvColumn5";
 			componentResourceManager.ApplyResources(gLVColumn5, "glvColumn5");
 			gLVColumn5.Width = 140;
 			gLVColumn6.EmbeddedControlType = GEmbeddedControlTypes.ComboBox;
-			gLVColumn6.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.CellEdit;
+			gLVColumn6.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick;
 			gLVColumn6.ImageIndex = -1;
 			gLVColumn6.Name = "glvColumn6";
 			componentResourceManager.ApplyResources(gLVColumn6, "glvColumn6");
@@ -2518,7 +2518,7 @@ namespace LightSysPlus
 				gLVColumn6
 			});
 			this.glacialListViewMessages.ContextMenuStrip = this.contextMenuStripGridBased;
-			this.glacialListViewMessages.ControlStyle = GLVControlStyles.Light;
+			this.glacialListViewMessages.ControlStyle = GLVControlStyles.SuperFlat;
 			this.glacialListViewMessages.DrawSortArrows = false;
 			this.glacialListViewMessages.ForeColor = Color.FromArgb(51, 51, 51);
 			this.glacialListViewMessages.GridColor = Color.FromArgb(203, 208, 212);

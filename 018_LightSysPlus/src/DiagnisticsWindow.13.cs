@@ -1,4 +1,3 @@
-using Resources = LightSysPlus.Properties.Resources;
 namespace LightSysPlus
 {
     using GlacialComponents.Controls.GlacialListView;
@@ -19,6 +18,7 @@ namespace LightSysPlus
     using TeldaNix.Configuration.Data;
     using LightSysPlus.AccessoriesRegularExpression;
     using System.Drawing;
+    using Resources = LightSysPlus.Properties.Resources;
 
     public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
     {

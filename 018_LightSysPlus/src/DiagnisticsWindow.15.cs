@@ -34,7 +34,7 @@ namespace LightSysPlus
       glvColumn2.Name = "ColumnBusTestGroup";
       glvColumn2.Width = 170;
       glvColumn3.EmbeddedControlType = GEmbeddedControlTypes.ComboBox;
-      glvColumn3.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.OnMouseMove;
+      glvColumn3.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.AlwaysVisible;
       glvColumn3.ImageIndex = -1;
       glvColumn3.Name = "ColumnBusTestType";
       glvColumn3.Width = 200;

@@ -209,7 +209,7 @@ namespace LightSysPlus
             glvcolumn16.Name = "ColumnSignalLevel";
             glvcolumn16.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
             glvcolumn17.EmbeddedControlType = GEmbeddedControlTypes.NumericUpDown;
-            glvcolumn17.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenCellIsFocused;
+            glvcolumn17.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected;
             glvcolumn17.ImageIndex = -1;
             glvcolumn17.Name = "ColumnCommunicationLevel";
             glvcolumn17.Width = CHARGE_CURRENT_SIRN_SIRN2_MAX;
@@ -218,12 +218,12 @@ namespace LightSysPlus
             glvcolumn18.TextAlignment = ContentAlignment.MiddleCenter;
             glvcolumn18.Width = 118;
             glvcolumn19.EmbeddedControlType = GEmbeddedControlTypes.NumericUpDown;
-            glvcolumn19.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenCellIsFocused;
+            glvcolumn19.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected;
             glvcolumn19.ImageIndex = -1;
             glvcolumn19.Name = "ColumnNoiseLevel";
             glvcolumn19.Width = CHARGE_CURRENT_SIRN_SIRN2_MAX;
             glvcolumn20.EmbeddedControlType = GEmbeddedControlTypes.NumericUpDown;
-            glvcolumn20.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenCellIsFocused;
+            glvcolumn20.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected;
             glvcolumn20.ImageIndex = -1;
             glvcolumn20.Name = "ColumnCalibrationButton";
             glvcolumn20.Width = 131;
@@ -241,7 +241,7 @@ namespace LightSysPlus
                 glvcolumn20,
                 glvcolumn21
             });
-            ((GlacialListView)glListViewRepeater).ControlStyle = GLVControlStyles.FlatBorder;
+            ((GlacialListView)glListViewRepeater).ControlStyle = GLVControlStyles.SuperFlat;
             resources.ApplyResources(glListViewRepeater, "glListViewRepeater");
             ((GlacialListView)glListViewRepeater).DrawSortArrows = false;
             ((GlacialListView)glListViewRepeater).DrawToEnd = true;
@@ -309,7 +309,7 @@ namespace LightSysPlus
             glvcolumn24.Name = "ColumnSignalLevel";
             glvcolumn24.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
             glvcolumn25.EmbeddedControlType = GEmbeddedControlTypes.NumericUpDown;
-            glvcolumn25.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenCellIsFocused;
+            glvcolumn25.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected;
             glvcolumn25.ImageIndex = -1;
             glvcolumn25.Name = "ColumnCommunicationLevel";
             glvcolumn25.Width = CHARGE_CURRENT_SIRN_SIRN2_MAX;
@@ -329,7 +329,7 @@ namespace LightSysPlus
                 glvcolumn27
             });
             ((Control)glListViewWirelessSiren).ContextMenuStrip = contextMenuStripGridSiren;
-            ((GlacialListView)glListViewWirelessSiren).ControlStyle = GLVControlStyles.FlatBorder;
+            ((GlacialListView)glListViewWirelessSiren).ControlStyle = GLVControlStyles.SuperFlat;
             resources.ApplyResources(glListViewWirelessSiren, "glListViewWirelessSiren");
             ((GlacialListView)glListViewWirelessSiren).DrawSortArrows = false;
             ((GlacialListView)glListViewWirelessSiren).DrawToEnd = true;
@@ -482,7 +482,7 @@ namespace LightSysPlus
             glvcolumn30.Name = "ColumnSignalLevel";
             glvcolumn30.Width = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
             glvcolumn31.EmbeddedControlType = GEmbeddedControlTypes.NumericUpDown;
-            glvcolumn31.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenCellIsFocused;
+            glvcolumn31.EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected;
             glvcolumn31.ImageIndex = -1;
             glvcolumn31.Name = "ColumnCommunicationLevel";
             glvcolumn31.Width = CHARGE_CURRENT_SIRN_SIRN2_MAX;
@@ -497,7 +497,7 @@ namespace LightSysPlus
                 glvcolumn31,
                 glvcolumn32
             });
-            ((GlacialListView)glListViewWireless).ControlStyle = GLVControlStyles.FlatBorder;
+            ((GlacialListView)glListViewWireless).ControlStyle = GLVControlStyles.SuperFlat;
             resources.ApplyResources(glListViewWireless, "glListViewWireless");
             ((GlacialListView)glListViewWireless).DrawSortArrows = false;
             ((GlacialListView)glListViewWireless).DrawToEnd = true;

@@ -681,8 +681,8 @@ namespace LightSysPlus
             glvColumnZoneLabel.Name = "ColumnZoneLabel";
             glvColumnZoneLabel.Width = 110;
             glvColumnZoneResistance.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(1));
-            glvColumnZoneResistance.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)(((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.NotRowSelected | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.NotFocused) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.NotActive)));
+            glvColumnZoneResistance.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)(((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected) 
+            | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumnZoneResistance.ImageIndex = -1;
             glvColumnZoneResistance.Name = "ColumnZoneResistance";
             glvColumnZoneResistance.Width = 142;
@@ -694,9 +694,9 @@ namespace LightSysPlus
             glvColumnZoneLabel,
             glvColumnZoneResistance,
             glvColumnZoneVoltage});
-            this.glListViewZonesOnBoard.ControlStyle = ((GlacialComponents.Controls.GlacialListView.GLVControlStyles)((((GlacialComponents.Controls.GlacialListView.GLVControlStyles.ColorExtend | GlacialComponents.Controls.GlacialListView.GLVControlStyles.ColorTheme) 
-            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.OverridenSelection) 
-            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.Vista)));
+            this.glListViewZonesOnBoard.ControlStyle = ((GlacialComponents.Controls.GlacialListView.GLVControlStyles)((((GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP | GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP) 
+            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP) 
+            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP)));
             resources.ApplyResources(this.glListViewZonesOnBoard, "glListViewZonesOnBoard");
             this.glListViewZonesOnBoard.DrawSortArrows = false;
             this.glListViewZonesOnBoard.DrawToEnd = true;
@@ -964,8 +964,8 @@ namespace LightSysPlus
             glvColumnBusScanGroup.Name = "ColumnBusScanGroup";
             glvColumnBusScanGroup.Width = 180;
             glvColumnBusScanType.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(1));
-            glvColumnBusScanType.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)(((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.NotRowSelected | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.NotFocused) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.NotActive)));
+            glvColumnBusScanType.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)(((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected) 
+            | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumnBusScanType.ImageIndex = -1;
             glvColumnBusScanType.Name = "ColumnBusScanType";
             glvColumnBusScanType.Width = 110;
@@ -977,9 +977,9 @@ namespace LightSysPlus
             glvColumnBusScanGroup,
             glvColumnBusScanType,
             glvColumnBusScanChannel});
-            this.glListViewBusScan.ControlStyle = ((GlacialComponents.Controls.GlacialListView.GLVControlStyles)((((GlacialComponents.Controls.GlacialListView.GLVControlStyles.ColorExtend | GlacialComponents.Controls.GlacialListView.GLVControlStyles.ColorTheme) 
-            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.OverridenSelection) 
-            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.Vista)));
+            this.glListViewBusScan.ControlStyle = ((GlacialComponents.Controls.GlacialListView.GLVControlStyles)((((GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP | GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP) 
+            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP) 
+            | GlacialComponents.Controls.GlacialListView.GLVControlStyles.XP)));
             resources.ApplyResources(this.glListViewBusScan, "glListViewBusScan");
             this.glListViewBusScan.DrawSortArrows = false;
             this.glListViewBusScan.DrawToEnd = true;

@@ -25,6 +25,7 @@ using TeldaNix.Configuration.Services;
 using Validator = TeldaNix.Configuration.Services.Validator;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Forms.Article.Screen;
+using MSAccountsWindow = ProsysPlus.MSAccountsWindow;
 
 namespace LightSysPlus
 {

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using ProsysPlus;
+using MSAccountsWindow = ProsysPlus.MSAccountsWindow;
 
 namespace LightSysPlus
 {

@@ -1,3 +1,4 @@
+using KeyPadsWindow = Agility.KeyPadsWindow;
 namespace LightSysPlus
 {
     using System;

@@ -27,6 +27,9 @@ using TeldaNix.Configuration.Services;
 using VariantNames = LightSysPlus.VariantNames;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using DtmfControlWindow = ProsysPlus.DtmfControlWindow;
+using AdvancedOutputFollowPartitionWindow = ProsysPlus.AdvancedOutputFollowPartitionWindow;
+using AdvancedOutputFollowUserWindow = ProsysPlus.AdvancedOutputFollowUserWindow;
 
 namespace LightSysPlus
 {

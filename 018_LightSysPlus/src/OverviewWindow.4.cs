@@ -17,6 +17,13 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Panel = System.Windows.Forms.Panel;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
+using GSMWindow = Agility.GSMWindow;
+using IPWindow = WiCommPro.IPWindow;
+using KeyFOBWindow = Agility.KeyFOBWindow;
+using KeyPadsWindow = Agility.KeyPadsWindow;
+using PSTNWindow = WiComm.PSTNWindow;
+using SoundersWindow = WiCommPro.SoundersWindow;
 
 namespace LightSysPlus
 {

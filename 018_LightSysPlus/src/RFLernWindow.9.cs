@@ -14,6 +14,7 @@ using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Services.Parsers;
 using ProsysPlus;
+using RFOperationsWindow = WiCommPro.RFOperationsWindow;
 
 namespace LightSysPlus
 {

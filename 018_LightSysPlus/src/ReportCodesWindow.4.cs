@@ -1,4 +1,3 @@
-using Resources = LightSysPlus.Properties.Resources;
 namespace LightSysPlus
 {
     using System;
@@ -15,6 +14,7 @@ namespace LightSysPlus
 
     using LightSysPlus.Properties;
     using LightSysPlus.VariantNames;
+    using Resources = LightSysPlus.Properties.Resources;
 
     /// <summary>
     /// Definition of the <see cref="ReportCodesWindow"/> class.

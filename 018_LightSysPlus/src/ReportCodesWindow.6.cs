@@ -572,13 +572,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn2.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn2, "glvColumn2");
@@ -587,13 +587,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn3.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn3.ImageIndex = -1;
             glvColumn3.Name = "ColumnRestoreCode";
             resources.ApplyResources(glvColumn3, "glvColumn3");
@@ -602,7 +602,7 @@ namespace LightSysPlus
                                                                 {glvColumn1, glvColumn2, glvColumn3}));
             this.glacialListViewEmergency.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewEmergency.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.
-                ctlNotSet;
+                SuperFlat;
             this.glacialListViewEmergency.DrawSortArrows = false;
             this.glacialListViewEmergency.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                     ((int) (((byte) (51)))),
@@ -830,13 +830,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn5.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn5.ImageIndex = -1;
             glvColumn5.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn5, "glvColumn5");
@@ -845,13 +845,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn6.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn6.ImageIndex = -1;
             glvColumn6.Name = "ColumnRestoreCode";
             resources.ApplyResources(glvColumn6, "glvColumn6");
@@ -860,7 +860,7 @@ namespace LightSysPlus
                                                                    []{glvColumn4, glvColumn5, glvColumn6}));
             this.glacialListViewMainTroubles.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewMainTroubles.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewMainTroubles.DrawSortArrows = false;
             this.glacialListViewMainTroubles.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                        ((int) (((byte) (51)))),
@@ -1075,13 +1075,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn8.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn8.ImageIndex = -1;
             glvColumn8.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn8, "glvColumn8");
@@ -1090,13 +1090,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn9.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn9.ImageIndex = -1;
             glvColumn9.Name = "ColumnRestoreCode";
             resources.ApplyResources(glvColumn9, "glvColumn9");
@@ -1105,7 +1105,7 @@ namespace LightSysPlus
                                                                     GLVColumn[] {glvColumn7, glvColumn8, glvColumn9}));
             this.glacialListViewArmDisarmOther.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewArmDisarmOther.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewArmDisarmOther.DrawSortArrows = false;
             this.glacialListViewArmDisarmOther.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                          ((int) (((byte) (51)))),
@@ -1266,13 +1266,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn12.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn12.ImageIndex = -1;
             glvColumn12.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn12, "glvColumn12");
@@ -1281,13 +1281,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn13.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn13.ImageIndex = -1;
             glvColumn13.Name = "ColumnRestoreCode";
             resources.ApplyResources(glvColumn13, "glvColumn13");
@@ -1297,7 +1297,7 @@ namespace LightSysPlus
                                                                      {glvColumn10, glvColumn11, glvColumn12, glvColumn13}));
             this.glacialListViewArmDisarmUsers.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewArmDisarmUsers.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewArmDisarmUsers.DrawSortArrows = false;
             this.glacialListViewArmDisarmUsers.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                          ((int) (((byte) (51)))),
@@ -1438,13 +1438,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn15.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn15.ImageIndex = -1;
             glvColumn15.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn15, "glvColumn15");
@@ -1453,13 +1453,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn16.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn16.ImageIndex = -1;
             glvColumn16.Name = "ColumnRestoreCode";
             resources.ApplyResources(glvColumn16, "glvColumn16");
@@ -1468,7 +1468,7 @@ namespace LightSysPlus
                                                                     GLVColumn[] {glvColumn14, glvColumn15, glvColumn16}));
             this.glacialListViewDetectorsOther.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewDetectorsOther.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewDetectorsOther.DrawSortArrows = false;
             this.glacialListViewDetectorsOther.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                          ((int) (((byte) (51)))),
@@ -1607,13 +1607,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn19.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn19.ImageIndex = -1;
             glvColumn19.Name = "ColumnAlarmEvent";
             resources.ApplyResources(glvColumn19, "glvColumn19");
@@ -1622,13 +1622,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn20.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn20.ImageIndex = -1;
             glvColumn20.Name = "ColumnAlarmRestore";
             resources.ApplyResources(glvColumn20, "glvColumn20");
@@ -1637,13 +1637,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn21.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn21.ImageIndex = -1;
             glvColumn21.Name = "ColumnTroubleEvent";
             resources.ApplyResources(glvColumn21, "glvColumn21");
@@ -1652,13 +1652,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn22.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn22.ImageIndex = -1;
             glvColumn22.Name = "ColumnTroubleRestore";
             resources.ApplyResources(glvColumn22, "glvColumn22");
@@ -1667,13 +1667,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn23.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn23.ImageIndex = -1;
             glvColumn23.Name = "ColumnBypassAlarm";
             resources.ApplyResources(glvColumn23, "glvColumn23");
@@ -1681,13 +1681,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn24.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn24.ImageIndex = -1;
             glvColumn24.Name = "ColumnTamperAlarm";
             resources.ApplyResources(glvColumn24, "glvColumn24");
@@ -1696,13 +1696,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn25.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn25.ImageIndex = -1;
             glvColumn25.Name = "ColumnTamperRestore";
             resources.ApplyResources(glvColumn25, "glvColumn25");
@@ -1711,13 +1711,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn26.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn26.ImageIndex = -1;
             glvColumn26.Name = "ColumnLowBatteryAlarm";
             resources.ApplyResources(glvColumn26, "glvColumn26");
@@ -1726,13 +1726,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn27.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn27.ImageIndex = -1;
             glvColumn27.Name = "ColumnLowBatteryRestore";
             resources.ApplyResources(glvColumn27, "glvColumn27");
@@ -1745,7 +1745,7 @@ namespace LightSysPlus
                                                                 }));
             this.glacialListViewDetectors.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewDetectors.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewDetectors.DrawSortArrows = false;
             this.glacialListViewDetectors.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                     ((int) (((byte) (51)))),
@@ -1869,13 +1869,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn29.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn29.ImageIndex = -1;
             glvColumn29.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn29, "glvColumn29");
@@ -1884,13 +1884,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn30.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn30.ImageIndex = -1;
             glvColumn30.Name = "ColumnRestoreCode";
             resources.ApplyResources(glvColumn30, "glvColumn30");
@@ -1900,7 +1900,7 @@ namespace LightSysPlus
                                                                      {glvColumn28, glvColumn29, glvColumn30}));
             this.glacialListViewMiscellanaeous.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewMiscellanaeous.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewMiscellanaeous.DrawSortArrows = false;
             this.glacialListViewMiscellanaeous.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                          ((int) (((byte) (51)))),
@@ -2087,7 +2087,7 @@ namespace LightSysPlus
                                                                   {glvColumn31}));
             this.glacialListViewAccessories.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewAccessories.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewAccessories.DrawSortArrows = false;
             this.glacialListViewAccessories.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                       ((int) (((byte) (51)))),
@@ -2241,13 +2241,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn33.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn33.ImageIndex = -1;
             glvColumn33.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn33, "glvColumn33");
@@ -2256,13 +2256,13 @@ namespace LightSysPlus
                                                ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
                                                    GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
                                                   | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        etCheckBox)
+                                                        None)
                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
             glvColumn34.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
-                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adFocusedRow |
-                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverRow)
-                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.adMouseOverEmbedded)));
+                 (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
+                    GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)
+                   | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn34.ImageIndex = -1;
             glvColumn34.Name = "ColumnRestoreCode";
             resources.ApplyResources(glvColumn34, "glvColumn34");
@@ -2271,7 +2271,7 @@ namespace LightSysPlus
                                                                {glvColumn32, glvColumn33, glvColumn34}));
             this.glacialListViewRepeater.ContextMenuStrip = this.contextMenuStripGridBased;
             this.glacialListViewRepeater.ControlStyle =
-                GlacialComponents.Controls.GlacialListView.GLVControlStyles.ctlNotSet;
+                GlacialComponents.Controls.GlacialListView.GLVControlStyles.SuperFlat;
             this.glacialListViewRepeater.DrawSortArrows = false;
             this.glacialListViewRepeater.ForeColor = System.Drawing.Color.FromArgb(((int) (((byte) (51)))),
                                                                                    ((int) (((byte) (51)))),

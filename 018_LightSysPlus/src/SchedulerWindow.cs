@@ -31,6 +31,7 @@ using GLVCommon = GlacialComponents.Controls.GLVCommon;
 using Services = TeldaNix.Configuration.Services;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Resources = LightSysPlus.Properties.Resources;
+using VacationsWindow = ProsysPlus.VacationsWindow;
 
 namespace LightSysPlus
 {
@@ -2248,19 +2249,19 @@ namespace LightSysPlus
             columnHolidayDay.ItemComparerType = GLVCommon.ItemComparerTypes.String;
             columnHolidayDay.Name = "ColumnDay";
             columnHolidayDay.Width = 80;
-            columnHolidayStartTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnHolidayStartTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnHolidayStartTime1.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnHolidayStartTime1.ImageIndex = -1;
             columnHolidayStartTime1.Name = "ColumnStartTime1";
-            columnHolidayStopTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnHolidayStopTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnHolidayStopTime1.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnHolidayStopTime1.ImageIndex = -1;
             columnHolidayStopTime1.Name = "ColumnStopTime1";
-            columnHolidayStartTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnHolidayStartTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnHolidayStartTime2.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnHolidayStartTime2.ImageIndex = -1;
             columnHolidayStartTime2.Name = "ColumnStartTime2";
-            columnHolidayStopTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnHolidayStopTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnHolidayStopTime2.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnHolidayStopTime2.ImageIndex = -1;
             columnHolidayStopTime2.ItemComparerType = GLVCommon.ItemComparerTypes.String;
@@ -2460,19 +2461,19 @@ namespace LightSysPlus
             columnTimeDay.ItemComparerType = GLVCommon.ItemComparerTypes.String;
             columnTimeDay.Name = "ColumnDay";
             columnTimeDay.Width = 110;
-            columnTimeStartTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnTimeStartTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnTimeStartTime1.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnTimeStartTime1.ImageIndex = -1;
             columnTimeStartTime1.Name = "ColumnStartTime1";
-            columnTimeStopTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnTimeStopTime1.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnTimeStopTime1.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnTimeStopTime1.ImageIndex = -1;
             columnTimeStopTime1.Name = "ColumnStopTime1";
-            columnTimeStartTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnTimeStartTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnTimeStartTime2.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnTimeStartTime2.ImageIndex = -1;
             columnTimeStartTime2.Name = "ColumnStartTime2";
-            columnTimeStopTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.DateTimePicker;
+            columnTimeStopTime2.EmbeddedControlType = GLVCommon.GEmbeddedControlTypes.Template;
             columnTimeStopTime2.EmbeddedDisplayConditions = GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             columnTimeStopTime2.ImageIndex = -1;
             columnTimeStopTime2.ItemComparerType = GLVCommon.ItemComparerTypes.String;

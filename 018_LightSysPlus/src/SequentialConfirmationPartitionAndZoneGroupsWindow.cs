@@ -1900,7 +1900,7 @@ namespace LightSysPlus
             glvColumn4,
             glvColumn5});
             this.glacialListViewConfirmedZone.ContextMenuStrip = this.contextMenuStripGridConfirmedZoneBased;
-            this.glacialListViewConfirmedZone.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellSelect;
+            this.glacialListViewConfirmedZone.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
             resources.ApplyResources(this.glacialListViewConfirmedZone, "glacialListViewConfirmedZone");
             this.glacialListViewConfirmedZone.DrawSortArrows = false;
             this.glacialListViewConfirmedZone.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
@@ -2121,7 +2121,7 @@ namespace LightSysPlus
             glvColumn7,
             glvColumn8});
             this.glListViewConfirmedPartitionsGroups.ContextMenuStrip = this.contextMenuStripGridConfirmedPartitionsGroupsBased;
-            this.glListViewConfirmedPartitionsGroups.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellSelect;
+            this.glListViewConfirmedPartitionsGroups.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
             resources.ApplyResources(this.glListViewConfirmedPartitionsGroups, "glListViewConfirmedPartitionsGroups");
             this.glListViewConfirmedPartitionsGroups.DrawSortArrows = false;
             this.glListViewConfirmedPartitionsGroups.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
@@ -2259,7 +2259,7 @@ namespace LightSysPlus
             glvColumn10,
             glvColumn11});
             this.glacialListViewConfirmedZoneGroups.ContextMenuStrip = this.contextMenuStripGridConfirmedZoneGroupsBased;
-            this.glacialListViewConfirmedZoneGroups.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.CellSelect;
+            this.glacialListViewConfirmedZoneGroups.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
             resources.ApplyResources(this.glacialListViewConfirmedZoneGroups, "glacialListViewConfirmedZoneGroups");
             this.glacialListViewConfirmedZoneGroups.DrawSortArrows = false;
             this.glacialListViewConfirmedZoneGroups.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));

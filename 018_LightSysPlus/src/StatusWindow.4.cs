@@ -19,6 +19,7 @@ using LightSysPlus.Properties;
 using GlacialComponents.Controls.GlacialListView;
 using System.Drawing;
 using Resources = LightSysPlus.Properties.Resources;
+using DetectorsWindow = WiCommPro.DetectorsWindow;
 
 namespace LightSysPlus
 {

@@ -23,6 +23,7 @@ using LightSysPlus.Properties;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Resources = LightSysPlus.Properties.Resources;
+using UDWindow = ProsysPlus.UDWindow;
 
 namespace LightSysPlus
 {

@@ -89,8 +89,8 @@ namespace LightSysPlus
             GlacialListViewSubItem1.Name = "ColumnId";
             GlacialListViewSubItem1.Width = 45;
             GlacialListViewSubItem2.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.DateTimePicker)));
-            GlacialListViewSubItem2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EmbedOnClick;
+                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem2.ImageIndex = -1;
             GlacialListViewSubItem2.Name = "ColumnLabel";
             GlacialListViewSubItem2.Width = 120;
@@ -103,26 +103,26 @@ namespace LightSysPlus
             GlacialListViewSubItem5.ImageIndex = -1;
             GlacialListViewSubItem5.Name = "ColumnFirstZone";
             GlacialListViewSubItem5.Width = 90;
-            GlacialListViewSubItem6.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.DateTimePicker)));
-            GlacialListViewSubItem6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EmbedOnClick;
+            GlacialListViewSubItem6.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem6.ImageIndex = -1;
             GlacialListViewSubItem6.Name = "ColumnResistance";
             GlacialListViewSubItem6.Width = 240;
             GlacialListViewSubItem7.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.DateTimePicker)));
-            GlacialListViewSubItem7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EmbedOnClick;
+                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem7.ImageIndex = -1;
             GlacialListViewSubItem7.Name = "ColumnEOL";
             GlacialListViewSubItem7.Width = 90;
             GlacialListViewSubItem8.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.DateTimePicker)));
-            GlacialListViewSubItem8.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EmbedOnClick;
+                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem8.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem8.ImageIndex = -1;
             GlacialListViewSubItem8.Name = "ColumnDEOL";
             GlacialListViewSubItem8.Width = 90;
             GlacialListViewSubItem9.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.DateTimePicker)));
-            GlacialListViewSubItem9.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.EmbedOnClick;
+                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem9.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem9.ImageIndex = -1;
             GlacialListViewSubItem9.Name = "ColumnTEOL";
             GlacialListViewSubItem9.Width = 90;
@@ -137,7 +137,7 @@ namespace LightSysPlus
             GlacialListViewSubItem8,
             GlacialListViewSubItem9});
             this.glacialListViewZonesExpanders.ContextMenuStrip = this.contextMenuStripGridBased;
-            this.glacialListViewZonesExpanders.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.ClassicAlternative;
+            this.glacialListViewZonesExpanders.ControlStyle = GlacialComponents.Controls.GlacialListView.GLVControlStyles.Grid;
             resources.ApplyResources(this.glacialListViewZonesExpanders, "glacialListViewZonesExpanders");
             this.glacialListViewZonesExpanders.DrawSortArrows = false;
             this.glacialListViewZonesExpanders.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
