@@ -12,9 +12,8 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
-using Agility;
 
-namespace Agility
+namespace WiCommPro
 {
 	//*****************************************************************************************************************************
 	//
@@ -511,8 +510,8 @@ namespace Agility
                 }
                 else
                 {
-                    ExMessageBox.Show(Agility.Properties.Resources.INVALID_DATA_TEXT,
-                                      Agility.Properties.Resources.APP_TITLE,
+                    ExMessageBox.Show(WiCommPro.Properties.Resources.INVALID_DATA_TEXT,
+                                      WiCommPro.Properties.Resources.APP_TITLE,
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Exclamation);
                 }
@@ -834,7 +833,7 @@ namespace Agility
                                 comboBox2WayBtn2.Visible = false;
                                 comboBox2WayBtn3.Visible = false;
 
-                                label4.Text = Agility.Properties.Resources.STAR_BUTTON_TEXT;
+                                label4.Text = WiCommPro.Properties.Resources.STAR_BUTTON_TEXT;
                                 // Button 1's label and combo take the positions of the PIN code
                                 // label and box. This must run before label1 and
                                 // textBox2WayPinCode are moved anywhere else.

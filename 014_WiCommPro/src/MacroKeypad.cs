@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 
-namespace Agility
+namespace WiCommPro
 {
     /// <summary>
     /// Edits the macro text of a keypad cell: opens with the cell's text and, on OK, hands the

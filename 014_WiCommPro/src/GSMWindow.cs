@@ -17,7 +17,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Services;
 
-namespace Agility
+namespace WiCommPro
 {
     public partial class GSMWindow : FormEx, IScreen, IWindowIdentifier
     {

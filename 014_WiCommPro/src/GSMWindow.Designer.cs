@@ -1,4 +1,4 @@
-namespace Agility
+namespace WiCommPro
 {
     partial class GSMWindow
     {

@@ -29,7 +29,7 @@ using Panel = System.Windows.Forms.Panel;
 using AdvancedKeyPadWindow = WiCommPro.AdvancedKeyPadWindow;
 
 #nullable disable
-namespace Agility;
+namespace WiCommPro;
 
 public class KeyPadsWindow : FormEx, 
   IScreen,
@@ -176,7 +176,7 @@ public class KeyPadsWindow : FormEx,
     // Column 2, the serial code, is read-only in the keypad grid.
     this.glacialListViewKeyPads.AddReadOnlyColumn(2);
     this.glacialListViewKeyPads.ActivateTransparentSelection();
-    this.glacialListViewKeyPads.SetResourceExtension(Agility.Globals.GlacialExtension.ResourceManager);
+    this.glacialListViewKeyPads.SetResourceExtension(WiCommPro.Globals.GlacialExtension.ResourceManager);
     this.glacialListViewMacro.WordWrap = false;
     this.glacialListViewMacro.AlternatingColors = false;
     this.glacialListViewMacro.ActivateRowHeader = true;
@@ -185,7 +185,7 @@ public class KeyPadsWindow : FormEx,
     this.glacialListViewMacro.AddEditOnlyColumn(2);
     this.glacialListViewMacro.AddNotReadWriteColumn(1);
     this.glacialListViewMacro.ActivateTransparentSelection();
-    this.glacialListViewMacro.SetResourceExtension(Agility.Globals.GlacialExtension.ResourceManager);
+    this.glacialListViewMacro.SetResourceExtension(WiCommPro.Globals.GlacialExtension.ResourceManager);
   }
 
   private void InitializeContextMenus()
@@ -947,7 +947,7 @@ public class KeyPadsWindow : FormEx,
       List<DropDownItem> dropDownItemList = new List<DropDownItem>();
       // Drop-down value 0 means the main panel. Repeaters follow as values 1..Repeaters and are
       // labelled from the bank. For example, with 2 repeaters the choices are 0, 1 and 2.
-      dropDownItemList.Add(new DropDownItem((object) 0, Agility.Globals.DropDownText.ASSIGN_TO_MAIN_PANEL_TEXT));
+      dropDownItemList.Add(new DropDownItem((object) 0, WiCommPro.Globals.DropDownText.ASSIGN_TO_MAIN_PANEL_TEXT));
       for (int index = 0; index < this._device.Panel.Quantities.Repeaters; ++index)
       {
         VariantItem item = Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1));
@@ -1373,7 +1373,7 @@ public class KeyPadsWindow : FormEx,
           items1.Add(dropDownItem);
         }
         List<DropDownItem> items2 = new List<DropDownItem>();
-        items2.Add(new DropDownItem((object) 0, Agility.Globals.DropDownText.ASSIGN_TO_MAIN_PANEL_TEXT));
+        items2.Add(new DropDownItem((object) 0, WiCommPro.Globals.DropDownText.ASSIGN_TO_MAIN_PANEL_TEXT));
         for (int index6 = 0; index6 < this._device.Panel.Quantities.Repeaters; ++index6)
         {
           VariantItem variantItem = this._bank.GetItem(VariantNames.Repeater.GetLabel(index6 + 1));

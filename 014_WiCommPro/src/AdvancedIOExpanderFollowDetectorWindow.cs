@@ -15,10 +15,10 @@ using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.Dialogs;
 
-using Agility.Globals; 
+using WiCommPro.Globals; 
 using Panel = System.Windows.Forms.Panel;
 
-namespace Agility
+namespace WiCommPro
 {
     /// <summary>
     /// Dialog binding one I/O expander output to up to five zones and its activation and
@@ -321,7 +321,7 @@ namespace Agility
             if (_device != null)
             {
                 List<DropDownItem> ddZones = new List<DropDownItem>();
-                ddZones.Add(new DropDownItem(0, Agility.Globals.DropDownText.IOEXP_FOLLOW_ZONE_NONE_TEXT));
+                ddZones.Add(new DropDownItem(0, WiCommPro.Globals.DropDownText.IOEXP_FOLLOW_ZONE_NONE_TEXT));
                 for (int item = 0; item < (_device.Panel.Quantities.Zones + _device.Panel.Quantities.UOs); item++)
                 {
                     VariantItem itemZone = Bank.GetItem(VariantNames.Zone.GetLabel(item + 1));

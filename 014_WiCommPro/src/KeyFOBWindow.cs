@@ -21,13 +21,13 @@ using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Forms.Dialogs;
-using Agility.Globals;
+using WiCommPro.Globals;
 using GlacialComponents.Controls.GlacialListView;
 using GlacialComponents.Controls.GLVCommon;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
-namespace Agility
+namespace WiCommPro
 {
     public class KeyFOBWindow : FormEx, IScreen, IWindowIdentifier, ITransferEventFireProvider, IOperationEventNotification
     {
