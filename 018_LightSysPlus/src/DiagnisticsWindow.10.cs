@@ -250,9 +250,9 @@ namespace LightSysPlus
                 switch (detector)
                 {
                     // pir, pir
-                    case tagDetectorTypeSerialNumber.CDT912ZL_DETECTOR:
-                    case tagDetectorTypeSerialNumber.KDT532IA_DETECTOR:
-                    case tagDetectorTypeSerialNumber.KDT532IAS_DETECTOR:
+                    case tagDetectorTypeSerialNumber.iQUG2:
+                    case tagDetectorTypeSerialNumber.BQUG2:
+                    case tagDetectorTypeSerialNumber.ILun3:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(detectorId)), parametersCount[index++]);
@@ -260,9 +260,9 @@ namespace LightSysPlus
                         break;
 
                     // pir, pir, mm, mm
-                    case tagDetectorTypeSerialNumber.CDT912ZLS_DETECTOR:
-                    case tagDetectorTypeSerialNumber.CDT932AM_DETECTOR:
-                    case tagDetectorTypeSerialNumber.KDT532AY_DETECTOR:
+                    case tagDetectorTypeSerialNumber.ODT15:
+                    case tagDetectorTypeSerialNumber.ODT50:
+                    case tagDetectorTypeSerialNumber.WatIN:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(detectorId)), parametersCount[index++]);
@@ -274,7 +274,7 @@ namespace LightSysPlus
                         break;
 
                     // pir, pir, pir, mm, am, am, am
-                    case tagDetectorTypeSerialNumber.KDT532AMB_DETECTOR:
+                    case tagDetectorTypeSerialNumber.DT107:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(detectorId)), parametersCount[index++]);
@@ -289,8 +289,8 @@ namespace LightSysPlus
                         break;
 
                     // pir, mm, am
-                    case tagDetectorTypeSerialNumber.KDT532AM_DETECTOR:
-                    case tagDetectorTypeSerialNumber.KDT932IAM_DETECTOR:
+                    case tagDetectorTypeSerialNumber.iDTG3:
+                    case tagDetectorTypeSerialNumber.BDTG3:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorMm1Level(detectorId)), parametersCount[index++]);
@@ -299,8 +299,8 @@ namespace LightSysPlus
                         break;
 
                     // pir, pir, am
-                    case tagDetectorTypeSerialNumber.KDT932AMX_DETECTOR:
-                    case tagDetectorTypeSerialNumber.KDT532AMX_DETECTOR:
+                    case tagDetectorTypeSerialNumber.iQUG3:
+                    case tagDetectorTypeSerialNumber.BQUG3:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(detectorId)), parametersCount[index++]);
@@ -309,8 +309,8 @@ namespace LightSysPlus
                         break;
 
                     // pir, mm
-                    case tagDetectorTypeSerialNumber.KDT932I_DETECTOR:
-                    case tagDetectorTypeSerialNumber.KDT532I_DETECTOR:
+                    case tagDetectorTypeSerialNumber.iDTG2:
+                    case tagDetectorTypeSerialNumber.BDTG2:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorMm1Level(detectorId)), parametersCount[index++]);
@@ -318,7 +318,7 @@ namespace LightSysPlus
                         break;
 
                     // pir, mm, mm
-                    case tagDetectorTypeSerialNumber.KX15DTI_DETECTOR:
+                    case tagDetectorTypeSerialNumber.OPR12:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorMm1Level(detectorId)), parametersCount[index++]);
@@ -328,7 +328,7 @@ namespace LightSysPlus
                         break;
 
                     // seismic
-                    case tagDetectorTypeSerialNumber.KST_DETECTOR:
+                    case tagDetectorTypeSerialNumber.SEISM:
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorSeismicTemperature(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorSeismicSignalVoltage(detectorId)), parametersCount[index++]);
                         SetItemsToBusDetectorGlListViewFromBundle(index, bundle.GetItem(VariantNames.Diagnostics.BusDetectorSeismicNoiseLevel(detectorId)), parametersCount[index++]);

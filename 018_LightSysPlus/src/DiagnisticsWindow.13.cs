@@ -29,21 +29,21 @@ namespace LightSysPlus
             Dictionary<object, string> data = new Dictionary<object, string>();
             try
             {
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_OPR12, DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_ODT15, DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_WatIN, DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_ILun3, DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_IDTG3, DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BDTG3, DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_IQUG3, DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BQUG3, DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_IDTG2, DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BDTG2, DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_IQUG2, DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_BQUG2, DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_SEISMIC, DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_ODT50, DropDownText.BUS_DETECTOR_TYPE_ODT50_TEXT);
-                data.Add(tagDetectorTypeSerialNumber.BUS_DETECTOR_TYPE_DT107, DropDownText.BUS_DETECTOR_TYPE_DT107_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.OPR12, DropDownText.BUS_DETECTOR_TYPE_OPR12_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.ODT15, DropDownText.BUS_DETECTOR_TYPE_ODT15_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.WatIN, DropDownText.BUS_DETECTOR_TYPE_WatIN_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.ILun3, DropDownText.BUS_DETECTOR_TYPE_ILun3_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.iDTG3, DropDownText.BUS_DETECTOR_TYPE_iDTG3_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.BDTG3, DropDownText.BUS_DETECTOR_TYPE_BDTG3_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.iQUG3, DropDownText.BUS_DETECTOR_TYPE_iQUG3_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.BQUG3, DropDownText.BUS_DETECTOR_TYPE_BQUG3_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.iDTG2, DropDownText.BUS_DETECTOR_TYPE_iDTG2_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.BDTG2, DropDownText.BUS_DETECTOR_TYPE_BDTG2_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.iQUG2, DropDownText.BUS_DETECTOR_TYPE_iQUG2_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.BQUG2, DropDownText.BUS_DETECTOR_TYPE_BQUG2_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.SEISM, DropDownText.BUS_DETECTOR_TYPE_SEISMIC_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.ODT50, DropDownText.BUS_DETECTOR_TYPE_ODT50_TEXT);
+                data.Add(tagDetectorTypeSerialNumber.DT107, DropDownText.BUS_DETECTOR_TYPE_DT107_TEXT);
             }
             catch (Exception e)
             {

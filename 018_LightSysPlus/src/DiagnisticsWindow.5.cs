@@ -59,18 +59,18 @@ namespace LightSysPlus
                 // Adding a new type needs its own case here, or it falls into the default branch.
                 switch (reportedBusDetectorType)
                 {
-                    case tagDetectorTypeSerialNumber.PIR100PET:
-                    case tagDetectorTypeSerialNumber.WirelessPir:
-                    case tagDetectorTypeSerialNumber.SixthDetectorPir:
+                    case tagDetectorTypeSerialNumber.iQUG2:
+                    case tagDetectorTypeSerialNumber.BQUG2:
+                    case tagDetectorTypeSerialNumber.ILun3:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir2Noise(busDetectorNumber)));
                         break;
 
-                    case tagDetectorTypeSerialNumber.DoubleTechDD:
-                    case tagDetectorTypeSerialNumber.DoubleTechDDPet:
-                    case tagDetectorTypeSerialNumber.FifthDetectorPir:
+                    case tagDetectorTypeSerialNumber.ODT15:
+                    case tagDetectorTypeSerialNumber.ODT50:
+                    case tagDetectorTypeSerialNumber.WatIN:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber)));
@@ -81,7 +81,7 @@ namespace LightSysPlus
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorMm2Noise(busDetectorNumber)));
                         break;
 
-                    case tagDetectorTypeSerialNumber.TriTech:
+                    case tagDetectorTypeSerialNumber.DT107:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber)));
@@ -95,8 +95,8 @@ namespace LightSysPlus
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorAm3Signal(busDetectorNumber)));
                         break;
 
-                    case tagDetectorTypeSerialNumber.ShockPir:
-                    case tagDetectorTypeSerialNumber.ShockPirCont:
+                    case tagDetectorTypeSerialNumber.iDTG3:
+                    case tagDetectorTypeSerialNumber.BDTG3:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorMm1Level(busDetectorNumber)));
@@ -104,8 +104,8 @@ namespace LightSysPlus
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorAm1Signal(busDetectorNumber)));
                         break;
 
-                    case tagDetectorTypeSerialNumber.ShockTech:
-                    case tagDetectorTypeSerialNumber.ShockTechCont:
+                    case tagDetectorTypeSerialNumber.iQUG3:
+                    case tagDetectorTypeSerialNumber.BQUG3:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir2Level(busDetectorNumber)));
@@ -113,15 +113,15 @@ namespace LightSysPlus
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorAm1Signal(busDetectorNumber)));
                         break;
 
-                    case tagDetectorTypeSerialNumber.DualTech:
-                    case tagDetectorTypeSerialNumber.DualTechCont:
+                    case tagDetectorTypeSerialNumber.iDTG2:
+                    case tagDetectorTypeSerialNumber.BDTG2:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorMm1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorMm1Noise(busDetectorNumber)));
                         break;
 
-                    case tagDetectorTypeSerialNumber.QuadTech:
+                    case tagDetectorTypeSerialNumber.OPR12:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Level(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorPir1Noise(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorMm1Level(busDetectorNumber)));
@@ -130,7 +130,7 @@ namespace LightSysPlus
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorMm2Noise(busDetectorNumber)));
                         break;
 
-                    case tagDetectorTypeSerialNumber.Seismic:
+                    case tagDetectorTypeSerialNumber.SEISM:
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSeismicTemperature(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSeismicSignalVoltage(busDetectorNumber)));
                         bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSeismicNoiseLevel(busDetectorNumber)));

@@ -309,17 +309,17 @@ namespace LightSysPlus
                 tagDetectorTypeSerialNumber detector = (tagDetectorTypeSerialNumber)Enum.Parse(typeof(tagDetectorTypeSerialNumber), secondHexa);
                 switch (detector)
                 {
-                    case tagDetectorTypeSerialNumber.WLT204AM:
-                    case tagDetectorTypeSerialNumber.WLTB204AMGM:
-                    case tagDetectorTypeSerialNumber.WLTB204AMSGNP:
+                    case tagDetectorTypeSerialNumber.iQUG2:
+                    case tagDetectorTypeSerialNumber.BQUG2:
+                    case tagDetectorTypeSerialNumber.ILun3:
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir2Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir2Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         break;
-                    case tagDetectorTypeSerialNumber.WLT204P:
-                    case tagDetectorTypeSerialNumber.WLT204PGM:
-                    case tagDetectorTypeSerialNumber.WLTB204PSGNP:
+                    case tagDetectorTypeSerialNumber.ODT15:
+                    case tagDetectorTypeSerialNumber.ODT50:
+                    case tagDetectorTypeSerialNumber.WatIN:
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir2Level(diagnosticCountType), parametersCount[offsetRow++]);
@@ -329,7 +329,7 @@ namespace LightSysPlus
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm2Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm2Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         break;
-                    case tagDetectorTypeSerialNumber.WLT234AM:
+                    case tagDetectorTypeSerialNumber.DT107:
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir2Level(diagnosticCountType), parametersCount[offsetRow++]);
@@ -343,30 +343,30 @@ namespace LightSysPlus
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorAm3Signal(diagnosticCountType), parametersCount[offsetRow++]);
 
                         break;
-                    case tagDetectorTypeSerialNumber.WLT204GM:
-                    case tagDetectorTypeSerialNumber.WLT204GMNP:
+                    case tagDetectorTypeSerialNumber.iDTG3:
+                    case tagDetectorTypeSerialNumber.BDTG3:
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorAm1Signal(diagnosticCountType), parametersCount[offsetRow++]);
                         break;
-                    case tagDetectorTypeSerialNumber.WLTB204GM:
-                    case tagDetectorTypeSerialNumber.WLTB204GMNP:
+                    case tagDetectorTypeSerialNumber.iQUG3:
+                    case tagDetectorTypeSerialNumber.BQUG3:
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir2Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir2Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorAm1Signal(diagnosticCountType), parametersCount[offsetRow++]);
                         break;
-                    case tagDetectorTypeSerialNumber.WLT204:
-                    case tagDetectorTypeSerialNumber.WLT204NP:
+                    case tagDetectorTypeSerialNumber.iDTG2:
+                    case tagDetectorTypeSerialNumber.BDTG2:
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         break;
-                    case tagDetectorTypeSerialNumber.INT_BACKUP_RF_1:
+                    case tagDetectorTypeSerialNumber.OPR12:
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorPir1Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm1Level(diagnosticCountType), parametersCount[offsetRow++]);
@@ -374,7 +374,7 @@ namespace LightSysPlus
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm2Level(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorMm2Noise(diagnosticCountType), parametersCount[offsetRow++]);
                         break;
-                    case tagDetectorTypeSerialNumber.WLT204GDT:
+                    case tagDetectorTypeSerialNumber.SEISM:
 
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorSeismicTemperature(diagnosticCountType), parametersCount[offsetRow++]);
                         SetItemsToBusDetectorGlListView(offsetRow, VariantNames.Diagnostics.BusDetectorSeismicSignalVoltage(diagnosticCountType), parametersCount[offsetRow++]);
