@@ -48,7 +48,7 @@ namespace LightSysPlus
 
                 // The serial number is trimmed here but not in the input-1 handler, so padded
                 // values may parse differently between the two.
-                var deviceSerialCode = new SerialCode(_bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(_index)).Value.ToString().Trim(), tagSerialLogic.SERIAL_LOGIC_LIGHT);
+                var deviceSerialCode = new SerialCode(_bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(_index)).Value.ToString().Trim(), tagSerialLogic.Accessories);
                 if (deviceSerialCode.Category == X73F_SHUTTER_CATEGORY_ID)
                 {
                     if (((DropDownItem)comboBoxX73Input2Termination.SelectedItem).Value.ToString() == "4")
@@ -118,7 +118,7 @@ namespace LightSysPlus
                     return;
                 }
                 
-                var deviceSerialCode = new SerialCode(_bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(_index)).Value.ToString(), tagSerialLogic.SERIAL_LOGIC_LIGHT);
+                var deviceSerialCode = new SerialCode(_bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(_index)).Value.ToString(), tagSerialLogic.Accessories);
                     if (deviceSerialCode.Category == 2)
                     {
                         if (((DropDownItem)this.comboBoxX73Input1Termination.SelectedItem).Value.ToString() == "4")

@@ -771,12 +771,12 @@ namespace LightSysPlus
 					}
 					else
 					{
-						list2 = this._assistant.GetItems(TagItemFilter.Readable, false);
+						list2 = this._assistant.GetItems(TagItemFilter.All, false);
 					}
 				}
 				else
 				{
-					list2 = this._assistant.GetItems(TagItemFilter.Readable, false);
+					list2 = this._assistant.GetItems(TagItemFilter.All, false);
 				}
 				result2 = list2;
 			}
@@ -785,7 +785,7 @@ namespace LightSysPlus
 
 		public Registration Populate(BankStorage bank)
 		{
-			return this.Populate(bank, false, tagPopulationDispatch.pdOffline);
+			return this.Populate(bank, false, tagPopulationDispatch.Unknown);
 		}
 
 		/// <summary>

@@ -525,7 +525,7 @@ namespace LightSysPlus
                     args.Add(busAccessoriesDiagnosticArgs);
 
                     // raise event request the execute an Operation
-                    FireRequestExecuteEvent(tagOperationType.TestBusDeviceSirenOperation, args);
+                    FireRequestExecuteEvent(tagOperationType.SirenDiagnostic, args);
 
                     ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, "");
                     DialogResult dialogResult = executingOperationsWindow.ShowDialog();
@@ -537,7 +537,7 @@ namespace LightSysPlus
                     // cancel.
                     if (dialogResult == DialogResult.Cancel) //the user has cancel the operation
                     {
-                        FireRequestExecuteEvent(tagOperationType.CancellingOperation, null); // cancel the current Operation
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null); // cancel the current Operation
                         ExMessageBox.Show(global::LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT,
                                           global::LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK,
                                           MessageBoxIcon.Exclamation);
@@ -578,7 +578,7 @@ namespace LightSysPlus
                 args.Add(busAccessoriesDiagnosticArgs);
 
                 // raise event request the execute an Operation
-                FireRequestExecuteEvent(tagOperationType.TestBusDevicePowerSupplyOperation, args);
+                FireRequestExecuteEvent(tagOperationType.PowerSupplyDiagnostic, args);
 
                 ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, "");
                 DialogResult dialogResult = executingOperationsWindow.ShowDialog();
@@ -587,7 +587,7 @@ namespace LightSysPlus
                 // still checked, and the bundle is sent if the flag is true.
                 if (dialogResult == DialogResult.Cancel) //the user has cancel the operation
                 {
-                    FireRequestExecuteEvent(tagOperationType.CancellingOperation, null); // cancel the current Operation
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null); // cancel the current Operation
                     ExMessageBox.Show(global::LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT,
                                       global::LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK,
                                       MessageBoxIcon.Exclamation);
@@ -634,7 +634,7 @@ namespace LightSysPlus
                 // still checked after a cancel.
                 if (dialogResult == DialogResult.Cancel) //the user has cancel the operation
                 {
-                    FireRequestExecuteEvent(tagOperationType.CancellingOperation, null); // cancel the current Operation
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null); // cancel the current Operation
                     ExMessageBox.Show(global::LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT,
                                       global::LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK,
                                       MessageBoxIcon.Exclamation);
@@ -681,7 +681,7 @@ namespace LightSysPlus
                 // still checked after a cancel.
                 if (dialogResult == DialogResult.Cancel) //the user has cancel the operation
                 {
-                    FireRequestExecuteEvent(tagOperationType.CancellingOperation, null); // cancel the current Operation
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null); // cancel the current Operation
                     ExMessageBox.Show(global::LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT,
                                       global::LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK,
                                       MessageBoxIcon.Exclamation);

@@ -21,7 +21,7 @@ namespace LightSysPlus
         {
             try
             {
-                Bundle busTest = Bundle.Generate(this, (int)ConfigurationGroup.BusTest, tagProtocol.Txrx, tagOperationDirection.Poll);
+                Bundle busTest = Bundle.Generate(this, (int)ConfigurationGroup.BusTest, tagProtocol.LightSys, tagOperationDirection.Poll);
                 busTest.Sorting = false;
 
                 AllocationAccessory busDeviceAllocationAccessory = new AllocationAccessory();
@@ -167,7 +167,7 @@ namespace LightSysPlus
         {
             try
             {
-                Bundle busTest = Bundle.Generate(this, (int)ConfigurationGroup.BusTestNew, tagProtocol.Txrx, tagOperationDirection.Poll);
+                Bundle busTest = Bundle.Generate(this, (int)ConfigurationGroup.BusTestNew, tagProtocol.LightSys, tagOperationDirection.Poll);
                 busTest.Sorting = false;
               
                 for (int i = 0; i < _busDeviceQuantity; i++)

@@ -720,7 +720,7 @@ namespace LightSysPlus
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.none;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
 
@@ -730,13 +730,13 @@ namespace LightSysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
             // No items are offered for this direction. Callers get null, not an empty list.
-            if (direction == tagOperationDirection.detectNotPersistWrite)
+            if (direction == tagOperationDirection.Receive)
                 return null;
 
             List<VariantItem> _list = null;
             // Storing uses the screen assistant, which holds the values as edited. Every other
             // direction reads from _firstOnceReceiveAssistant, kept separately in the constructor.
-            if (direction == tagOperationDirection.store)
+            if (direction == tagOperationDirection.Send)
                 _list = _screenAssistant.GetItems(TagItemFilter.All, false);
             else
                 _list = _firstOnceReceiveAssistant.GetItems(TagItemFilter.All, false);

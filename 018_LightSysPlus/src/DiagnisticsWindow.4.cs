@@ -526,7 +526,7 @@ namespace LightSysPlus
                 // All bus device reading requests use the DIAGNOSTIC_BUS_DEVICES group with the
                 // integrator protocol and no direction.
                 PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
-                        tagProtocol.eIntegrator,
+                        tagProtocol.LightSys,
                         tagOperationDirection.eNone);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Sounders.GetTypes(sirenNumber)));
@@ -554,7 +554,7 @@ namespace LightSysPlus
             {
                 Bundle PanelBundle;
                 PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
-                        tagProtocol.eIntegrator,
+                        tagProtocol.LightSys,
                         tagOperationDirection.eNone);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
@@ -605,7 +605,7 @@ namespace LightSysPlus
             {
                 Bundle PanelBundle;
                 PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
-                        tagProtocol.eIntegrator,
+                        tagProtocol.LightSys,
                         tagOperationDirection.eNone);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.DoorOpenerCurrent(dooropenerNumber)));
@@ -626,7 +626,7 @@ namespace LightSysPlus
             {
                 Bundle PanelBundle;
                 PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
-                        tagProtocol.eIntegrator,
+                        tagProtocol.LightSys,
                         tagOperationDirection.eNone);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.OutputExpanderCurrent(outputExpanderNumber)));
@@ -648,7 +648,7 @@ namespace LightSysPlus
             {
                 Bundle PanelBundle;
                 PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
-                        tagProtocol.eIntegrator,
+                        tagProtocol.LightSys,
                         tagOperationDirection.eNone);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));

@@ -43,7 +43,7 @@ namespace LightSysPlus
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.M, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.LightSys, tagOperationDirection.Send);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));
@@ -567,7 +567,7 @@ namespace LightSysPlus
                 int wirelessNo = glListViewRepeater.Items.IndexOf(item);
                 
                 _repeaterNumber = wirelessNo; // Global value to save number clicked
-                int opp = (int)tagOperationType.CPGREPWIFIPER; // Operation to execute
+                int opp = (int)tagOperationType.CalibrateRepeater; // Operation to execute
                 List<Object> args = new List<object>();// for send a message to show in window
                 args.Add(wirelessNo);
                 // The request goes out before the dialog opens, so the dialog is only a wait

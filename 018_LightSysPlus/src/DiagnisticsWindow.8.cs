@@ -66,7 +66,7 @@ namespace LightSysPlus
                                     return;
                                 }
                             }
-                            Bundle bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 2, tagProtocol.SharedMemory, tagOperationDirection.Receive);
+                            Bundle bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                             string allocationBytes = _screenBankStorage.GetItem(VariantNames.Zone.WirelessDetectorsAllocation).Value.ToString().Trim();
                             AllocationAccessory zonesAloc = new AllocationAccessory { Value = allocationBytes };
                             // IsExists takes the zero-based slot, while the variant names are
@@ -119,7 +119,7 @@ namespace LightSysPlus
                             }
                         // This follows the same steps as the zone case, but with the key fob
                         // allocation and the KeyFOBs quantity.
-                        Bundle bundle1 = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 2, tagProtocol.SharedMemory, tagOperationDirection.Receive);
+                        Bundle bundle1 = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                         string allocationBytes1 = _screenBankStorage.GetItem(VariantNames.KeyFOB.Allocated).Value.ToString().Trim();
                         AllocationAccessory KeyfobsAloc = new AllocationAccessory { Value = allocationBytes1 };
                         for (int i = 0; i < _screenDevice.Panel.Quantities.KeyFOBs; i++)
@@ -161,7 +161,7 @@ namespace LightSysPlus
                             }
                             // This follows the same steps as the zone case, but with the keypad
                             // allocation and the KeyPads quantity.
-                            Bundle bundle2 = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 2, tagProtocol.SharedMemory, tagOperationDirection.Receive);
+                            Bundle bundle2 = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 2, tagProtocol.LightSys, tagOperationDirection.Receive);
                             string allocationBytes2 = _screenBankStorage.GetItem(VariantNames.Keypad.WirelessKeypadsAllocation).Value.ToString().Trim();
                             AllocationAccessory keypadAloc = new AllocationAccessory { Value = allocationBytes2 };
                             for (int i = 0; i < _screenDevice.Panel.Quantities.KeyPads; i++)
@@ -453,7 +453,7 @@ namespace LightSysPlus
         {
             try
             {
-                tagOperationType testingWirelessReceiverCalibration = tagOperationType.TestingWirelessReceiverCalibration;
+                tagOperationType testingWirelessReceiverCalibration = tagOperationType.CalibrateWirelessReceiver;
 
                 List<object> args = new List<object>();
                 // Although named zoneNumber, this holds the one-based receiver number taken from
@@ -474,7 +474,7 @@ namespace LightSysPlus
                 // do.
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.CancelTestingWirelessReceiverCalibration, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
@@ -497,7 +497,7 @@ namespace LightSysPlus
                 int wirelessRiseverNumber = Convert.ToInt32(comboBoxReceiver.Text);
                 Bundle bundle =
                     TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 2,
-                        tagProtocol.SharedMemory, tagOperationDirection.Receive);
+                        tagProtocol.LightSys, tagOperationDirection.Receive);
                 bundle.Add(
                     _screenAssistant.GetItem(
                         VariantNames.Diagnostics.GetWirelessReceiverNoiseLevel(wirelessRiseverNumber)));
@@ -646,7 +646,7 @@ namespace LightSysPlus
             {
                 Bundle bundle =
                     TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 3,
-                        tagProtocol.SharedMemory, tagOperationDirection.Receive);
+                        tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 string serviceValue =
                     _screenAssistant.GetBusDeviceType(_screenBankStorage.GetItem(VariantNames.GSM.GetType));
@@ -684,7 +684,7 @@ namespace LightSysPlus
             {
                 Bundle bundle =
                     TeldaNix.Configuration.Data.Device.Bundle.Generate(this, 3,
-                        tagProtocol.SharedMemory, tagOperationDirection.Receive);
+                        tagProtocol.LightSys, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.IP.MACAddress));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.RealIPAddress));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.IP.WifiSsid));

@@ -121,7 +121,7 @@ namespace LightSysPlus
         {
             // Nothing is received into this screen, so a receive request returns null.
             if (Direction == tagOperationDirection.Receive) return null;
-            return _assistant.GetItems(TagItemFilter.deviceVariable, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
@@ -155,7 +155,7 @@ namespace LightSysPlus
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.populateByNavigator);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         public void Populate(Bundle Bundle, bool need_save)
@@ -620,7 +620,7 @@ namespace LightSysPlus
                         Properties.Resources.APP_TITLE,
                         Text)
                     {
-                        TableStyle = tagTableStyle.withHeader
+                        TableStyle = tagTableStyle.Gray
                     };
 
                     var dataTable = GetDataTable();

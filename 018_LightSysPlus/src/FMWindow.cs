@@ -1032,7 +1032,7 @@ namespace LightSysPlus
             if (null != controlBasedLeadControl)
             {
                 var lead = GetLeadByGlacialListView((GLListView)controlBasedLeadControl);
-                var bundle = _assistant.GenerateBandle(this, lead, controlBasedLeadControl, tagOperationDirection.Default);
+                var bundle = _assistant.GenerateBandle(this, lead, controlBasedLeadControl, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)controlBasedLeadControl).ClearCellSelection();
             }
@@ -1097,7 +1097,7 @@ namespace LightSysPlus
             var controlBasedLeadControl = GetControlBased();
             if (null != controlBasedLeadControl)
             {
-                var bundle = _assistant.GenerateBandle(this, controlBasedLeadControl, tagOperationDirection.Default);
+                var bundle = _assistant.GenerateBandle(this, controlBasedLeadControl, tagOperationDirection.RestoreDefaults);
                 FireRequestTransferEvent(bundle);
             }
         }
@@ -1726,7 +1726,7 @@ namespace LightSysPlus
         /// </summary>
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.PopulateUi);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>

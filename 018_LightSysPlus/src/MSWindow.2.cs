@@ -333,13 +333,13 @@ namespace LightSysPlus
                 // The checksum request is sent only when online, when the screen has focus, and
                 // when the populate came through the default dispatch. Other dispatch kinds only
                 // reload the values without asking the panel.
-                if (_online && (IsScreenInFocus && (dispatcher == tagPopulationDispatch.Default)))
+                if (_online && (IsScreenInFocus && (dispatcher == tagPopulationDispatch.Load)))
                 {
                     _ralnotixLoggingClass.ApplLog.Information("send RCCRC command");
                     // This opens a receive-direction transaction that always opens, carrying just
                     // the RC CRC command item. The reply comes back through the transfer event
                     // rather than in this call.
-                    Device.Bundle transaction = Device.Bundle.Generate(this, eOpenTransactionCondition.Always, tagProtocol.Indirect, tagOperationDirection.Receive);
+                    Device.Bundle transaction = Device.Bundle.Generate(this, eOpenTransactionCondition.Always, tagProtocol.LightSys, tagOperationDirection.Receive);
                     transaction.Add(bank.GetItem(Device.CommandsText.GetRcCrc));
                     FireRequestTransferEvent(transaction);
                 }

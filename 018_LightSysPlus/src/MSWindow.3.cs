@@ -231,7 +231,7 @@ namespace LightSysPlus
 									_ralnotixLoggingClass.ApplLog.Information(
 										"Receive MS screen - selected by user - beacaue RCCRC values are NOT equals");
 									Bundle requestBundle = Bundle.Generate(_device, this, itemsToPost,
-										tagOperationDirection.Receive, tagBundleDestination.Panel);
+										tagOperationDirection.Receive, tagBundleDestination.Screen);
 									FireRequestTransferEvent(requestBundle);
 								}
 							}

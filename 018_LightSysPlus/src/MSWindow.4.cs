@@ -217,7 +217,7 @@ namespace LightSysPlus
             // The method only builds and fires the read request. The list goes out as one bundle
             // in the Read direction, with the panel's replies sent to the variant list rather than
             // straight to the bank.
-            var bundle = Bundle.Generate(_device, this, reportCodesVariants, tagOperationDirection.Receive, tagBundleDestination.VariantList);
+            var bundle = Bundle.Generate(_device, this, reportCodesVariants, tagOperationDirection.Receive, tagBundleDestination.Screen);
             // This raises the transfer event for a listener to run. Any wait for the panel's
             // answers happens outside this method.
             FireRequestTransferEvent(bundle);

@@ -730,13 +730,13 @@ namespace LightSysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
             // A status check returns null, not an empty list, so callers must test for null.
-            if (direction == tagOperationDirection.RECORD_STATUS_CHECK)
+            if (direction == tagOperationDirection.Capture)
             {
                 return null;
             }
             List<VariantItem> items = new List<VariantItem>();
 
-            if (direction == tagOperationDirection.ADD_DATA_PROPERTIES)
+            if (direction == tagOperationDirection.ScreenLocalItems)
             {
                 // Adding data properties sends only the communication format, with its value
                 // overwritten from _format. The shared item is changed, not a copy of it.
@@ -750,7 +750,7 @@ namespace LightSysPlus
             else
             {
                 // Every other direction returns only stored items.
-                items = _assistant.GetItems(TagItemFilter.OnlyStoredTag, false);
+                items = _assistant.GetItems(TagItemFilter.StoredOnly, false);
             }
 
             return items;

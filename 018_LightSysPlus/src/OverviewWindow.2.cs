@@ -46,10 +46,10 @@ namespace LightSysPlus
                     case tagAccessoryType.Siren:
                         SetSirenView((CDICommonLib.ICDI)control, item, index);
                         break;
-                    case tagAccessoryType.KeyFOB:
+                    case tagAccessoryType.KeyFob:
                         SetKeyFOBView((CDICommonLib.ICDI)control, item, index);
                         break;
-                    case tagAccessoryType.KeyPad:
+                    case tagAccessoryType.Keypad:
                         SetKeyPadView((CDICommonLib.ICDI)control, item, index);
                         break;
                 }
@@ -145,7 +145,7 @@ namespace LightSysPlus
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
             tagOperationResult result = tagOperationResult.TimeOut;
-            if (Direction == tagOperationDirection.NormalAndCapture)
+            if (Direction == tagOperationDirection.Capture)
             {
                 // Capture mode also leaves out capture-tagged items, besides customer-tagged ones.
                 return GetItemsNormalAndCapture(Direction, ref result);
@@ -155,17 +155,17 @@ namespace LightSysPlus
 
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            return _assistant.GetItems(TagItemFilter.NonCustomerTag, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         private List<VariantItem> GetItemsNormalAndCapture(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            return _assistant.GetItems(TagItemFilter.NonCustomerTag | TagItemFilter.NonCaptureTag, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly | TagItemFilter.NormalOrForCapture, false);
         }
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.RefreshAll);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         /// <summary>
@@ -285,13 +285,13 @@ namespace LightSysPlus
                         // The control is looked up by the id-and-serial item, but it is linked to
                         // the plain serial code item.
                         VariantItem item = Bank.GetItem(VariantNames.KeyFOB.GetIdAndSerialCode(index + 1));
-                        Control control = GetCDIControl(item, index + 1, tagAccessoryType.KeyFOB);
-                        DisplayDeviceStatus(refresh_device_status, tagAccessoryType.KeyFOB, index + 1);
+                        Control control = GetCDIControl(item, index + 1, tagAccessoryType.KeyFob);
+                        DisplayDeviceStatus(refresh_device_status, tagAccessoryType.KeyFob, index + 1);
                         if (control != null)
                         {
                             Linkage(control,
                                 Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)),
-                                tagAccessoryType.KeyFOB,
+                                tagAccessoryType.KeyFob,
                                 index + 1);
                         }
                         KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetPartitionRelation(index + 1), index + 1);
@@ -309,13 +309,13 @@ namespace LightSysPlus
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetVersion(index + 1)), TagItemBehavior.Stored);
 
                         VariantItem item = Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1));
-                        Control control = GetCDIControl(item, index + 1, tagAccessoryType.KeyPad);
-                        DisplayDeviceStatus(refresh_device_status, tagAccessoryType.KeyPad, index + 1);
+                        Control control = GetCDIControl(item, index + 1, tagAccessoryType.Keypad);
+                        DisplayDeviceStatus(refresh_device_status, tagAccessoryType.Keypad, index + 1);
                         if (control != null)
                         {
                             Linkage(control,
                                 Bank.GetItem(VariantNames.Keypad.GetSerialCode(index + 1)),
-                                tagAccessoryType.KeyPad,
+                                tagAccessoryType.Keypad,
                                 index + 1);
                         }
                         KeypadsVariantNameParameters.Add(VariantNames.Keypad.GetSerialCode(index + 1), index + 1);
@@ -328,14 +328,14 @@ namespace LightSysPlus
                     // The panel version label goes through the ICDI branch only if it implements
                     // ICDI. Its Tag and double-click handler are set afterwards, so those settings
                     // replace what linkage put on the Tag.
-                    Linkage(labelAgilityVersion, Bank.GetItem(VariantNames.Diagnostics.PanelVersion), tagAccessoryType.Panel, 0);
+                    Linkage(labelAgilityVersion, Bank.GetItem(VariantNames.Diagnostics.PanelVersion), tagAccessoryType.Main, 0);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.System.ServiceName));
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.System.SystemLabel));
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.GsmVersion));
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.ModemVersion));
-                    labelAgilityVersion.Tag = type_convert.ToString(tagAccessoryType.Panel);
+                    labelAgilityVersion.Tag = type_convert.ToString(tagAccessoryType.Main);
                     labelAgilityVersion.DoubleClick += new System.EventHandler(this.OnCDIControlDoubleClick);
-                    pictureBoxMainBoard.Tag = type_convert.ToString(tagAccessoryType.Panel);
+                    pictureBoxMainBoard.Tag = type_convert.ToString(tagAccessoryType.Main);
                     pictureBoxMainBoard.DoubleClick += new System.EventHandler(this.OnCDIControlDoubleClick);
 
                     // These RSSI rows are fixed at 32 detectors, 3 keypads, 8 key fobs and 3

@@ -327,21 +327,21 @@ namespace LightSysPlus
             // overwrite another's.
             switch (AccType)
             {
-                case tagAccessoryType.Zones:
+                case tagAccessoryType.Detector:
                     stringList = SetDetectorToolTip(Accessory, index);
                     if (stringList.Count <= 1)
                         break;
                     toolTipDetectors.ToolTipTitle = stringList[0];
                     TeldaNix.Configuration.Forms.Assistant.SetTextTootTip(toolTipDetectors, Accessory, stringList[1]);
                     break;
-                case tagAccessoryType.Sirens:
+                case tagAccessoryType.Siren:
                     List<string> toolTip1 = SetSirenToolTip(Accessory, index);
                     if (toolTip1.Count <= 1)
                         break;
                     toolTipSiren.ToolTipTitle = toolTip1[0];
                     TeldaNix.Configuration.Forms.Assistant.SetTextTootTip(toolTipSiren, Accessory, toolTip1[1]);
                     break;
-                case tagAccessoryType.KeyFOB:
+                case tagAccessoryType.KeyFob:
                     stringList = SetKeyFOBToolTip(Accessory, index);
                     if (stringList.Count <= 1)
                         break;
@@ -432,12 +432,12 @@ namespace LightSysPlus
             string str = new SerializeTypeConvert().ToString((object)accessory_type);
             switch (accessory_type)
             {
-                case tagAccessoryType.Zones:
-                case tagAccessoryType.Sirens:
-                case tagAccessoryType.KeyFOB:
+                case tagAccessoryType.Detector:
+                case tagAccessoryType.Siren:
+                case tagAccessoryType.KeyFob:
                 case tagAccessoryType.Keypad:
-                case tagAccessoryType.Inputs:
-                case tagAccessoryType.Outputs:
+                case tagAccessoryType.IO:
+                case tagAccessoryType.IO_Outputs:
                     str = string.Format("{0}:{1}", (object)str, (object)index);
                     break;
             }
@@ -455,7 +455,7 @@ namespace LightSysPlus
             // clearing the slot and showing a generic icon.
             if (TeldaNix.Configuration.Services.Parsers.SerialCode.Legality(sn) && this._cdi_manager != null)
             {
-                SerialCode serialCode = new TeldaNix.Configuration.Services.Parsers.SerialCode(sn, tagSerialLogic.Standard);
+                SerialCode serialCode = new TeldaNix.Configuration.Services.Parsers.SerialCode(sn, tagSerialLogic.Accessories);
                 if (serialCode.Validate() && this._cdi_manager != null)
                 {
                     Control control = this._cdi_manager.GetControl(sn, false);
@@ -556,13 +556,13 @@ namespace LightSysPlus
             Control newControl = new Control();
             switch (Type)
             {
-                case tagAccessoryType.Zones:
+                case tagAccessoryType.Detector:
                     newControl = GetCDIControlDetectors(logic_item, index);
                     break;
-                case tagAccessoryType.Sirens:
+                case tagAccessoryType.Siren:
                     newControl = GetCDIControlSiren(logic_item, index);
                     break;
-                case tagAccessoryType.KeyFOB:
+                case tagAccessoryType.KeyFob:
                     newControl = GetCDIControlKeyFOB(logic_item, index);
                     break;
                 case tagAccessoryType.Keypad:
@@ -588,7 +588,7 @@ namespace LightSysPlus
             {
                 str = (string)logicItem.Value;
             }
-            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.Zones);
+            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.Detector);
             Control control1 = (Control)null;
             // An empty serial with no matching control means the slot is unassigned. Any icon left
             // from earlier is removed, and null is returned so the caller knows nothing is placed.
@@ -625,7 +625,7 @@ namespace LightSysPlus
                     Blink = false
                 };
                 ((Control)controlBySerialNumber).Visible = true;
-                ((Control)controlBySerialNumber).Tag = (object)GetCDIID(index, tagAccessoryType.Zones);
+                ((Control)controlBySerialNumber).Tag = (object)GetCDIID(index, tagAccessoryType.Detector);
                 ((Control)controlBySerialNumber).DoubleClick += new EventHandler(OnCDIControlDoubleClick);
             }
             Control control2 = (Control)controlBySerialNumber;
@@ -679,7 +679,7 @@ namespace LightSysPlus
             {
                 str = (string)logic_item.Value;
             }
-            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.Sirens);
+            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.Siren);
             Control control1 = (Control)null;
             if (controlBySerialNumber == null && str == EMPTY_SERIAL_NUMBER)
             {
@@ -708,7 +708,7 @@ namespace LightSysPlus
                     Blink = false
                 };
                 ((Control)controlBySerialNumber).Visible = true;
-                ((Control)controlBySerialNumber).Tag = (object)GetCDIID(index, tagAccessoryType.Sirens);
+                ((Control)controlBySerialNumber).Tag = (object)GetCDIID(index, tagAccessoryType.Siren);
                 ((Control)controlBySerialNumber).DoubleClick += new EventHandler(OnCDIControlDoubleClick);
                 }
             Control control2 = (Control)controlBySerialNumber;
@@ -754,7 +754,7 @@ namespace LightSysPlus
             {
                 str = (string)logic_item.Value;
             }
-            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.KeyFOB);
+            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.KeyFob);
             Control control1 = (Control)null;
             if (controlBySerialNumber == null && str == EMPTY_SERIAL_NUMBER)
             {
@@ -783,7 +783,7 @@ namespace LightSysPlus
                     Blink = false
                 };
                 ((Control)controlBySerialNumber).Visible = true;
-                ((Control)controlBySerialNumber).Tag = (object)GetCDIID(index, tagAccessoryType.KeyFOB);
+                ((Control)controlBySerialNumber).Tag = (object)GetCDIID(index, tagAccessoryType.KeyFob);
                 ((Control)controlBySerialNumber).DoubleClick += new EventHandler(OnCDIControlDoubleClick);
                 }
             Control control2 = (Control)controlBySerialNumber;

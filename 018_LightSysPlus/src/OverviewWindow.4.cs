@@ -788,7 +788,7 @@ namespace LightSysPlus
                 int controlIndex = 0;
                 int accFreeIndex = 0;
 
-                TagLighsysAccessoryType AccType = TagLighsysAccessoryType.tagAccessoryZone;
+                TagLighsysAccessoryType AccType = TagLighsysAccessoryType.WirelessDetector;
                 object itemValue = null;
 
                 if (typeOfSourceControl == typeof(Panel))
@@ -806,7 +806,7 @@ namespace LightSysPlus
 
                 if (_containers_Detectors.Contains(control))
                 {
-                    AccType = TagLighsysAccessoryType.tagAccessoryZone;
+                    AccType = TagLighsysAccessoryType.WirelessDetector;
                     accFreeIndexs = new ArrayList(_containers_Detectors.Count);
 
                     foreach (Control containerZone in _containers_Detectors)
@@ -824,7 +824,7 @@ namespace LightSysPlus
                 else if (_containers_Sirens.Contains(control))
                 {
 
-                    AccType = TagLighsysAccessoryType.tagAccessorySiren;
+                    AccType = TagLighsysAccessoryType.Siren;
                     accFreeIndexs = new ArrayList(_containers_Sirens.Count);
 
                     foreach (Control containerSirens in _containers_Sirens)
@@ -840,7 +840,7 @@ namespace LightSysPlus
 
                 else if (_containers_keyfobs.Contains(control))
                 {
-                    AccType = TagLighsysAccessoryType.tagAccessoryKeyFob;
+                    AccType = TagLighsysAccessoryType.Keyfob;
                     accFreeIndexs = new ArrayList(_containers_keyfobs.Count);
 
                     foreach (Control containerKeyfobs in _containers_keyfobs)
@@ -855,7 +855,7 @@ namespace LightSysPlus
                 }
                 else if (_containersKeypads.Contains(control))
                 {
-                    AccType = TagLighsysAccessoryType.tagAccessoryKeypad;
+                    AccType = TagLighsysAccessoryType.Keypad;
                     accFreeIndexs = new ArrayList(_containersKeypads.Count);
 
                     foreach (Control containerKeypads in _containersKeypads)

@@ -81,7 +81,7 @@ namespace LightSysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
             // The result code is thrown away by this overload.
-            var c = tagOperationResult.None;
+            var c = tagOperationResult.Success;
             return this.GetItems(direction, ref c);
         }
 
@@ -93,12 +93,12 @@ namespace LightSysPlus
             {
                 return null;
             }
-            return _assistant.GetItems(TagItemFilter.Direction, false);
+            return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.Shares);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
@@ -273,7 +273,7 @@ namespace LightSysPlus
 
                 // The CDI panel is only filled when the serial code field holds a code that passes
                 // validation. An empty field is skipped before any SerialCode is built.
-                if ((textBoxAllocateSerialCode.Text.Length > 0) && new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Zero).Validate())
+                if ((textBoxAllocateSerialCode.Text.Length > 0) && new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Accessories).Validate())
                 {
                     PopulateCdiControl(panelCDIAllocation, textBoxAllocateSerialCode.Text, false);
                 }
@@ -439,7 +439,7 @@ namespace LightSysPlus
             // Check the direction of the bundle
             if (bundle.Direction == tagOperationDirection.Receive)
             {
-                if (bundle.Items.Any(s => s.Status == tagVariantStatus.E))
+                if (bundle.Items.Any(s => s.Status == tagVariantStatus.Error))
                 {
                     foreach (VariantItem item in bundle.Items)
                     {

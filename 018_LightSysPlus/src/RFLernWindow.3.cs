@@ -465,7 +465,7 @@ namespace LightSysPlus
 
             GUI.WaitProcess();
 
-            var bundle = Bundle.Generate(this, Action.ActionReceive, tagProtocol.ProtocolVarianst, direction);
+            var bundle = Bundle.Generate(this, Action.ActionReceive, tagProtocol.LightSys, direction);
 
             switch (_currentLernRf.Type)
             {
@@ -717,7 +717,7 @@ namespace LightSysPlus
                 myCommand = CommandsText.CommandExistsRepeater;
             }
 
-            var bundle = Bundle.Generate(this, Action.ActionRequest, tagProtocol.ProtocolVarianst, tagOperationDirection.Send);
+            var bundle = Bundle.Generate(this, Action.ActionRequest, tagProtocol.LightSys, tagOperationDirection.Send);
 
             // An AlocCmd that matches none of the known kinds requests nothing. The bundle
             // generated above is then discarded.

@@ -387,7 +387,7 @@ namespace LightSysPlus
 
                 var bundle = Bundle.Generate(this,
                                              1,
-                                             tagProtocol.Panel2Peripheral,
+                                             tagProtocol.LightSys,
                                              tagOperationDirection.TxOnly);
 
                 string tempCommandKeyText = string.Empty;
@@ -631,7 +631,7 @@ namespace LightSysPlus
 
                 var bundle = Bundle.Generate(this,
                                              12,
-                                             tagProtocol.Panel2Peripheral,
+                                             tagProtocol.LightSys,
                                              tagOperationDirection.TxOnly);
 
                 string commandValue = string.Empty;

@@ -34,7 +34,7 @@ namespace LightSysPlus
 				// The bundle starts with direction ToPanel. It is only switched to ToDevice, and
 				// given Sorting = false, after every entry has been added.
 				Bundle busAutoAllocation = Bundle.Generate(this, ReciveBundleBusAllocationFromScanDevice,
-														   tagProtocol.CDi, tagOperationDirection.ToPanel);
+														   tagProtocol.LightSys, tagOperationDirection.ToPanel);
 
 				// This is a snapshot of each row's Tag. Every filter below runs over this list,
 				// not over the live grid, so all groups see the same set of rows.

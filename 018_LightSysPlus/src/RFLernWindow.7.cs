@@ -32,7 +32,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle =
-                    Bundle.Generate(this, 6, tagProtocol.Crm, tagOperationDirection.Receive);
+                    Bundle.Generate(this, 6, tagProtocol.LightSys, tagOperationDirection.Receive);
                 // The loop index is 0-based, but mapping names take bus numbers 1 to 3.
                 for (var index = 0; index < 3; index++)
                 {
@@ -68,7 +68,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle =
-                    Bundle.Generate(this, 9, tagProtocol.Crm, tagOperationDirection.Receive);
+                    Bundle.Generate(this, 9, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 // One AllocationAccessory is reused for every variant. Its Value is reassigned
                 // before each IsExists check, so no state carries over between variants.
@@ -325,7 +325,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle = 
-                    Bundle.Generate(this, BundleAttributeBusScan, tagProtocol.Crm, tagOperationDirection.Receive);
+                    Bundle.Generate(this, BundleAttributeBusScan, tagProtocol.LightSys, tagOperationDirection.Receive);
                 
                 for (int loop = 0; loop < _busDeviceQuantity; loop++)
                 {
@@ -347,7 +347,7 @@ namespace LightSysPlus
             try
             {
                 var newBundle =
-                    Bundle.Generate(this, BundleAttributeAllocation, tagProtocol.Crm, tagOperationDirection.Receive);
+                    Bundle.Generate(this, BundleAttributeAllocation, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 for (int loop = 0; loop < _busDeviceQuantity; loop++)
                 {

@@ -604,7 +604,7 @@ namespace LightSysPlus
                     {
                         // Sub-item 7 is the eighth, last column, the one left empty when the row
                         // was built.
-                        subItem.SubItems[7].Text =  item.Status == tagVariantStatus.ok ? Properties.Resources.RF_Status_Successed : Properties.Resources.RF_Status_Failed;
+                        subItem.SubItems[7].Text =  item.Status == tagVariantStatus.Success ? Properties.Resources.RF_Status_Successed : Properties.Resources.RF_Status_Failed;
                     }
                 }
             }

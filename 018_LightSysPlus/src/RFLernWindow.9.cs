@@ -51,7 +51,7 @@ namespace LightSysPlus
                 PopulateCdiControl(panelCDIAllocation, textBoxAllocateSerialCode.Text, false);
 
                 //Check Serial Code vs accessory type
-                SerialCode serialCode = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Rf);
+                SerialCode serialCode = new SerialCode(textBoxAllocateSerialCode.Text, tagSerialLogic.Accessories);
                 int groupBt = 0;
                 int numberBt = 0;
                 // The serial text is parsed into a group and a number, which are then resolved
@@ -67,12 +67,12 @@ namespace LightSysPlus
                 {
                     if (serialCode.GroupByte.ToString() == accessoryItem.ToString())
                     {
-                        if (serialCode.Bdirectional == tagGroupBdirectional.Unidirectional)
+                        if (serialCode.Bdirectional == tagGroupBdirectional.OneWay)
                         {
                             isAccessoryFound = true;
                             break;
                         }
-                        if (serialCode.Bdirectional == tagGroupBdirectional.Bidirectional)
+                        if (serialCode.Bdirectional == tagGroupBdirectional.TwoWay)
                         {
                             isAccessoryFound = true;
                             break;
@@ -260,7 +260,7 @@ namespace LightSysPlus
                 // The "allocate non-usages" action lists every index; any other action lists only
                 // the unallocated ones.
                 var option = (TagScanAction)((DropDownItem)comboBoxAllocationOperation.SelectedItem).Value ==
-                                     TagScanAction.AllocateNonUssages
+                                     TagScanAction.Allocate
                     ? AllocationListOption.All
                     : AllocationListOption.Unallocated;
                 string accessoryToSet = Convert.ToString(((DropDownItem)comboBoxWirelessAccessoryType.SelectedItem).Value);
@@ -359,7 +359,7 @@ namespace LightSysPlus
                 if (question != DialogResult.Yes) return;
                 // One transfer bundle is built, and a delete-all command is added to it for each
                 // checked receiver, made of CommandRFDelAll followed by the receiver's value.
-                var bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.DoubleOperation, tagOperationDirection.Send);
+                var bundle = Bundle.Generate(this, DeleteAllWirelesDevices, tagProtocol.LightSys, tagOperationDirection.Send);
 
                 var i = 0;
                 foreach (var itemRow in checkedListBoxDeleteRfDevice.Items)

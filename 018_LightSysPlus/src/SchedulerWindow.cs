@@ -617,7 +617,7 @@ namespace LightSysPlus
       
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.None;
+            tagOperationResult result = tagOperationResult.Success;
             return GetItems(direction, ref result);
         }
 
@@ -630,7 +630,7 @@ namespace LightSysPlus
                 return null;
             }
 
-            List<VariantItem> itemList = _assistant.GetItems(TagItemFilter.OnlyViewsInScreen, false);
+            List<VariantItem> itemList = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 
             // Only a send is pruned. Receive and restore-defaults requests keep every item, so
             // values for the unused relations can still be read back.
@@ -2336,7 +2336,7 @@ namespace LightSysPlus
             this.boxSelectionGroups.ReadOnly = false;
             this.boxSelectionGroups.Selection = ((long)(1));
             this.boxSelectionGroups.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
-            this.boxSelectionGroups.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Letter;
+            this.boxSelectionGroups.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Character;
             this.boxSelectionGroups.ViewBoxSelectionRowCount = 1;
             // 
             // GroupsForSchedulLlabel
@@ -2360,7 +2360,7 @@ namespace LightSysPlus
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = ((long)(1));
             this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
-            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Number;
+            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionPartitions.ViewBoxSelectionRowCount = 1;
             // 
             // comboBoxArmingMode

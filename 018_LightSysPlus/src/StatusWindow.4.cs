@@ -49,7 +49,7 @@ namespace LightSysPlus
 
 			if (Direction == tagOperationDirection.Send)
 			{
-				Items = _assistant.GetItems(TagItemFilter.ON, false);
+				Items = _assistant.GetItems(TagItemFilter.All, false);
 			}
 			else
 			{

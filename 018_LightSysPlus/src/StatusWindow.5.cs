@@ -487,11 +487,11 @@ namespace LightSysPlus
 					// it has to be registered on the line above first.
 					VariantItem ChannelTagItem = _assistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
 					String source = _assistant.GetDetectorSource(ChannelTagItem);
-					if (source == tagDetectorSourceType.Wireless.ToString())
+					if (source == tagDetectorSourceType.W.ToString())
 					{
 						zoneTagItem = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
 					}
-					else if (source == tagDetectorSourceType.Wired.ToString())
+					else if (source == tagDetectorSourceType.I.ToString())
 					{
 						// The detector type value may carry extra text after a comma; only the
 						// part before the first comma is matched against the enum names. For
@@ -516,7 +516,7 @@ namespace LightSysPlus
 							}
 						}
 					}
-					else if (source == tagDetectorSourceType.None.ToString() || source == tagDetectorSourceType.OnBus.ToString())
+					else if (source == tagDetectorSourceType.N.ToString() || source == tagDetectorSourceType.E.ToString())
 					{
 						zoneTagItem = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
 						// Zones with no detector or a bus detector all get the same fixed serial

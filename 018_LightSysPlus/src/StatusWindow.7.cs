@@ -913,24 +913,24 @@ namespace LightSysPlus
                     switch (_buttonSirenMuteWaitFor)
                     {
                         case buttonStatusWaitChange.NotWatting:
-                            item.Status = tagVariantStatus.Updated;
+                            item.Status = tagVariantStatus.Success;
                             break;
                         case buttonStatusWaitChange.WaitForOn:
                         case buttonStatusWaitChange.WaitForOff:
 
                             // The request is still in progress, so the wait state is kept for the
                             // next refresh.
-                            if (item.Status == tagVariantStatus.Updating)
+                            if (item.Status == tagVariantStatus.StandBy)
                             {
                                 return;
                             }
 
-                            if (item.Status == tagVariantStatus.Updated)
+                            if (item.Status == tagVariantStatus.Success)
                             {
                                 ButtonSirenMute.Text = _sirenMuteText; ;
                                 SetStatusText(4, Properties.Resources.ITEM_STATUS_OK_TEXT);
                             }
-                            else if (item.Status == tagVariantStatus.Failed)
+                            else if (item.Status == tagVariantStatus.Error)
                             {
                                 ButtonSirenMute.Text = _sirenMuteText; ;
                                 SetStatusText(4, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
@@ -961,7 +961,7 @@ namespace LightSysPlus
                     // The status is set to Updating before the request is sent, so that
                     // SetSirenMuteBtnText waits for the panel's reply instead of reading an old
                     // result.
-                    _assistant.Bank.SetStatus(VariantNames.Status.SirenTamperMute, tagVariantStatus.Updating);
+                    _assistant.Bank.SetStatus(VariantNames.Status.SirenTamperMute, tagVariantStatus.StandBy);
                 }
 
                 _buttonSirenMuteWaitFor = buttonStatusWaitChange.WaitForOn;

@@ -69,7 +69,7 @@ namespace LightSysPlus
                 Bundle bndl = Bundle.Generate(
                     this
                     , CommandsType.DATA_REQUEST_SINGLE
-                    , tagProtocol.LightSys_V3
+                    , tagProtocol.LightSys
                     , tagOperationDirection.PC_To_Wls);
 
                 // Only the version item of the chosen bus zone expander is requested, as one

@@ -709,7 +709,7 @@ namespace LightSysPlus
             {
                 return GetAllocZoneExpander();
             }
-            List<VariantItem> lists = _assistant.GetItems(TagItemFilter.Basic, false);
+            List<VariantItem> lists = _assistant.GetItems(TagItemFilter.All, false);
             if (direction == tagOperationDirection.Post)
             {
                 ArrayList Windows = new ArrayList();
