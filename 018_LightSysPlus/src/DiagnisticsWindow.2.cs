@@ -268,7 +268,7 @@ namespace LightSysPlus
                                     // battery state.
                                     if ((_statusZoneArgs.IsExists) && !(_statusZoneArgs.Lost))
                                     {
-                                        _glvSubItem.ImageIndex = (_statusZoneArgs.LowBattery) ? (int)batteryIndex.low : (int)batteryIndex.ok;
+                                        _glvSubItem.ImageIndex = (_statusZoneArgs.LowBattery) ? BatteryImageIndexTrouble : BatteryImageIndexOk;
                                         _glvSubItem.ImageAlignment = HorizontalAlignment.Center;
                                     }
                                     break;
@@ -322,7 +322,7 @@ namespace LightSysPlus
                                     // so a lost keyfob still shows a battery icon.
                                     if (_statusKFArgs.IsExists)
                                     {
-                                        _glvSubItem.ImageIndex = (_statusKFArgs.LowBatteryTrouble) ? (int)batteryIndex.low : (int)batteryIndex.ok;
+                                        _glvSubItem.ImageIndex = (_statusKFArgs.LowBatteryTrouble) ? BatteryImageIndexTrouble : BatteryImageIndexOk;
                                         _glvSubItem.ImageAlignment = HorizontalAlignment.Center;
                                     }
                                     break;
@@ -372,7 +372,7 @@ namespace LightSysPlus
 
                                     if ((_statusKPArgs.IsExists) && !(_statusKPArgs.Lost))
                                     {
-                                        _glvSubItem.ImageIndex = (_statusKPArgs.LowBatteryTrouble) ? (int)batteryIndex.low : (int)batteryIndex.ok;
+                                        _glvSubItem.ImageIndex = (_statusKPArgs.LowBatteryTrouble) ? BatteryImageIndexTrouble : BatteryImageIndexOk;
                                         _glvSubItem.ImageAlignment = HorizontalAlignment.Center;
                                     }
                                     break;
@@ -535,7 +535,7 @@ namespace LightSysPlus
 
                             if ((_statusSirenArgsSup.IsExists) && !(_statusSirenArgsSup.Lost))
                             {
-                                _glvSubItem.ImageIndex = (_statusSirenArgsSup.RadioLowBatteryTrouble) ? (int)batteryIndex.low : (int)batteryIndex.ok;
+                                _glvSubItem.ImageIndex = (_statusSirenArgsSup.RadioLowBatteryTrouble) ? BatteryImageIndexTrouble : BatteryImageIndexOk;
                                 _glvSubItem.ImageAlignment = HorizontalAlignment.Center;
                             }
                             break;
@@ -546,7 +546,7 @@ namespace LightSysPlus
 
                             if ((_statusSirenArgsInt.IsExists) && !(_statusSirenArgsInt.Lost))
                             {
-                                _glvSubItem.ImageIndex = (_statusSirenArgsInt.SpeakerLowBatteryTrouble) ? (int)batteryIndex.low : (int)batteryIndex.ok;
+                                _glvSubItem.ImageIndex = (_statusSirenArgsInt.SpeakerLowBatteryTrouble) ? BatteryImageIndexTrouble : BatteryImageIndexOk;
                                 _glvSubItem.ImageAlignment = HorizontalAlignment.Center;
                             }
                             break;

@@ -47,36 +47,36 @@ namespace LightSysPlus
             // Attributes without a case here are ignored.
             switch (Bundle.Header.Attribute)
             {
-                case Bundle.tagAttribute.REQUEST:
+                case BundleAttributeMainTest:
                     PopulateTestMain(Bundle);
                     break;
-                case Bundle.tagAttribute.TEST_ZONE:
+                case BundleAttributeWirelessReceiverTest:
                     {
                         PopulateTestZonePopulateTestZonesKeyfobsKeypadOnWirelessReceiver(Bundle);
                         break;
                     }
 
-                case Bundle.tagAttribute.TEST_COMMUNICATION:
+                case BundleAttributeCommunicationTest:
                     PopulateTestCommunication(Bundle);
                     break;
-                case Bundle.tagAttribute.TEST_BUS_DEVICE:
+                case BundleAttributeBusDeviceTest:
                     PopulateTestBusDevice(Bundle);
                     break;
-                case Bundle.tagAttribute.BUS_TEST:
+                case BundleAttributeBusTest:
                     PopulateTestBusTest(Bundle);
                     break;
-                case Bundle.tagAttribute.TEST_WIRELESS_SIRENS:
+                case BundleWirelessSirenTest:
                     PopulateTestWirelessSirenTest(Bundle);
                     break;
-                case Bundle.tagAttribute.TEST_CW_TEST:
+                case BundleAttributeCobCwTest:
                     PopulateTestCwTest(Bundle);
                     break;
-                case Bundle.tagAttribute.BUS_ACCESSORIES:
+                case BundleAttributeBusTestNewMechanism:
                     {
                         PopulateBusTestNewMechanism(Bundle.Items);
                         break;
                     }
-                case Bundle.tagAttribute.WIRELESS_REPEATER:
+                case BundleWirelessRepeaterTest:
                     {
                         PopulateTestRepeater(Bundle);
                         break;
@@ -302,7 +302,7 @@ namespace LightSysPlus
                 {
                     GlacialComponents.Controls.GlacialListView.GLVItem listItem = new GlacialComponents.Controls.GlacialListView.GLVItem();
                     GlacialComponents.Controls.GlacialListView.GLVSubItem numberOfRepeater = new GlacialComponents.Controls.GlacialListView.GLVSubItem(serializeTypeConvert.ToString(i + 1));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem repeaterLabel = Linkage((int)tagGroups.REPEATER, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem repeaterLabel = Linkage(LeadWirelessRepeater, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
 
                     GlacialComponents.Controls.GlacialListView.GLVSubItem rssi;
                     GlacialComponents.Controls.GlacialListView.GLVSubItem batteryVoltage;
@@ -316,9 +316,9 @@ namespace LightSysPlus
                     if (allocationAccessory.IsExists(i))
                     {
                         //Repeater is allocated
-                        rssi = Linkage((int)tagGroups.REPEATER, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
-                        batteryVoltage = Linkage((int)tagGroups.REPEATER, i, 4, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
-                        firmwareVersion = Linkage((int)tagGroups.REPEATER, i, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
+                        rssi = Linkage(LeadWirelessRepeater, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
+                        batteryVoltage = Linkage(LeadWirelessRepeater, i, 4, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
+                        firmwareVersion = Linkage(LeadWirelessRepeater, i, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
 
                         // The repeater matching _repeaterNumber takes the value just received. Its
                         // flag in _isRepeaterCalib stays set, so later rebuilds keep showing its
@@ -333,17 +333,17 @@ namespace LightSysPlus
                             VariantItem calib = _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(i + 1));
                             calib.Value = serializeTypeConvert.ToString(calibrationValue);
 
-                            noiseLevelOrCalibration = Linkage((int)tagGroups.REPEATER, i, 5, calib);
+                            noiseLevelOrCalibration = Linkage(LeadWirelessRepeater, i, 5, calib);
                         }
                         else
                         {
                             if (_isRepeaterCalib[i])
                             {
-                                noiseLevelOrCalibration = Linkage((int)tagGroups.REPEATER, i, 5, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(i + 1)));
+                                noiseLevelOrCalibration = Linkage(LeadWirelessRepeater, i, 5, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(i + 1)));
                             }
                             else
                             {
-                                noiseLevelOrCalibration = Linkage((int)tagGroups.REPEATER, i, 5, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
+                                noiseLevelOrCalibration = Linkage(LeadWirelessRepeater, i, 5, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
                             }
                         }
 
@@ -352,7 +352,7 @@ namespace LightSysPlus
                         // level; older ones get a blank cell.
                         if (_screenDeviceVer >= new Decimal(301010001, 0, 0, false, 8))
                         {
-                            signalLevel = Linkage((int)tagGroups.REPEATER, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
+                            signalLevel = Linkage(LeadWirelessRepeater, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                         }
                         else
                         {
@@ -367,24 +367,24 @@ namespace LightSysPlus
                         VariantItem rssiDefault = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
                         VariantItem rssiItem = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
                         rssiItem.Value = rssiDefault.Value;
-                        rssi = Linkage((int)tagGroups.REPEATER, i, 3, rssiItem);
+                        rssi = Linkage(LeadWirelessRepeater, i, 3, rssiItem);
 
                         VariantItem batteryVoltageDefault = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
                         VariantItem batteryVoltageItem = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
                         batteryVoltageItem.Value = batteryVoltageDefault.Value;
-                        batteryVoltage = Linkage((int)tagGroups.REPEATER, i, 4, batteryVoltageItem);
+                        batteryVoltage = Linkage(LeadWirelessRepeater, i, 4, batteryVoltageItem);
 
                         VariantItem firmwareVersionDefault = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
                         VariantItem firmwareVersionItem = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
                         firmwareVersionItem.Value = firmwareVersionDefault.Value;
-                        firmwareVersion = Linkage((int)tagGroups.REPEATER, i, 7, firmwareVersionItem);
+                        firmwareVersion = Linkage(LeadWirelessRepeater, i, 7, firmwareVersionItem);
 
                         // Only the noise level item is reset here. A calibration value kept by the
                         // screen assistant for this repeater is left as it is.
                         VariantItem calibrationDefault = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
                         VariantItem calibrationItem = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
                         calibrationItem.Value = calibrationDefault.Value;
-                        noiseLevelOrCalibration = Linkage((int)tagGroups.REPEATER, i, 5, calibrationItem);
+                        noiseLevelOrCalibration = Linkage(LeadWirelessRepeater, i, 5, calibrationItem);
 
                         // An empty subitem is still added so that every row has the same number of
                         // cells and the later cells stay in their columns.
@@ -525,9 +525,9 @@ namespace LightSysPlus
                 Bundle PanelBundle;
                 // All bus device reading requests use the DIAGNOSTIC_BUS_DEVICES group with the
                 // integrator protocol and no direction.
-                PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
+                PanelBundle = Bundle.Generate(this, BundleAttributeBusDeviceTest,
                         tagProtocol.LightSys,
-                        tagOperationDirection.eNone);
+                        tagOperationDirection.Receive);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Sounders.GetTypes(sirenNumber)));
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.SirenBatteryVoltage(sirenNumber)));
@@ -553,9 +553,9 @@ namespace LightSysPlus
             try
             {
                 Bundle PanelBundle;
-                PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
+                PanelBundle = Bundle.Generate(this, BundleAttributeBusDeviceTest,
                         tagProtocol.LightSys,
-                        tagOperationDirection.eNone);
+                        tagOperationDirection.Receive);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyOutputVoltage(powerSupplyNumber)));
@@ -604,9 +604,9 @@ namespace LightSysPlus
             try
             {
                 Bundle PanelBundle;
-                PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
+                PanelBundle = Bundle.Generate(this, BundleAttributeBusDeviceTest,
                         tagProtocol.LightSys,
-                        tagOperationDirection.eNone);
+                        tagOperationDirection.Receive);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.DoorOpenerCurrent(dooropenerNumber)));
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.DoorOpenerVoltage(dooropenerNumber)));
@@ -625,9 +625,9 @@ namespace LightSysPlus
             try
             {
                 Bundle PanelBundle;
-                PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
+                PanelBundle = Bundle.Generate(this, BundleAttributeBusDeviceTest,
                         tagProtocol.LightSys,
-                        tagOperationDirection.eNone);
+                        tagOperationDirection.Receive);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.OutputExpanderCurrent(outputExpanderNumber)));
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.OutputExpanderVoltage(outputExpanderNumber)));
@@ -647,9 +647,9 @@ namespace LightSysPlus
             try
             {
                 Bundle PanelBundle;
-                PanelBundle = Bundle.Generate(this, (int)tagGroups.DIAGNOSTIC_BUS_DEVICES,
+                PanelBundle = Bundle.Generate(this, BundleAttributeBusDeviceTest,
                         tagProtocol.LightSys,
-                        tagOperationDirection.eNone);
+                        tagOperationDirection.Receive);
 
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));
                 PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderVersion(zoneExpanderNumber)));

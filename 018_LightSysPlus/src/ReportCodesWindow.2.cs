@@ -111,34 +111,34 @@ namespace LightSysPlus
                     // An empty name means this cell has no variant for the connected firmware
                     // version. The row then keeps only its designer-defined subitems, and no code
                     // cell is added.
-                    var name = GetVariantNameWithVersionValidation(All_Lead, idx, Column_CID_Code);
+                    var name = GetVariantNameWithVersionValidation(LeadEmergency, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
                     {
                         // Linkage also registers the (lead, row, column) position with the
                         // assistant. Later edits and post notifications are mapped back to this
                         // cell through that position.
-                        subItemCidCode = Linkage(All_Lead, idx, Column_CID_Code, bank.GetItem(name));
+                        subItemCidCode = Linkage(LeadEmergency, idx, ColumnIndexEventCode, bank.GetItem(name));
                         if (subItemCidCode != null)
                         {
                             // The subitem is inserted at its column index, not appended, so later
                             // columns of the designer row shift right. The CID cell has to be
                             // inserted before the SIA cell so each lands in its own column.
-                            item.SubItems.Insert(Column_CID_Code, subItemCidCode);
+                            item.SubItems.Insert(ColumnIndexEventCode, subItemCidCode);
                         }
                     }
 
                     //
                     // Add subItem : SIA CODE
                     //
-                    name = GetVariantNameWithVersionValidation(All_Lead, idx, Column_SIA_Code);
+                    name = GetVariantNameWithVersionValidation(LeadEmergency, idx, ColumnIndexRestoreCode);
                     if (name.Length > 0)
                     {
-                        subItemSiaCode = Linkage(All_Lead, idx, Column_SIA_Code, bank.GetItem(name));
+                        subItemSiaCode = Linkage(LeadEmergency, idx, ColumnIndexRestoreCode, bank.GetItem(name));
                         if (subItemSiaCode != null)
                         {
-                            // This is inserted after the CID cell, so Column_SIA_Code already
+                            // This is inserted after the CID cell, so ColumnIndexRestoreCode already
                             // counts the CID cell that was just placed.
-                            item.SubItems.Insert(Column_SIA_Code, subItemSiaCode);
+                            item.SubItems.Insert(ColumnIndexRestoreCode, subItemSiaCode);
                         }
                     }
                 }
@@ -151,29 +151,29 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewMainTroubles.Items.IndexOf(item);
-                    // These are the same steps as the emergency rows, keyed by MainTroubles_Lead.
+                    // These are the same steps as the emergency rows, keyed by LeadMainTrouble.
                     // The lead must match GetLeadByGlacialListView so that edits in this list find
                     // the same variants.
-                    var name = GetVariantNameWithVersionValidation(MainTroubles_Lead, idx, Column_CID_Code);
+                    var name = GetVariantNameWithVersionValidation(LeadMainTrouble, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
                     {
-                        var subItem = Linkage(MainTroubles_Lead, idx, Column_CID_Code, bank.GetItem(name));
+                        var subItem = Linkage(LeadMainTrouble, idx, ColumnIndexEventCode, bank.GetItem(name));
                         if (subItem != null)
                         {
-                            item.SubItems.Insert(Column_CID_Code, subItem);
+                            item.SubItems.Insert(ColumnIndexEventCode, subItem);
                         }
                     }
 
                     //
                     // Add subItem : SIA CODE
                     //
-                    name = GetVariantNameWithVersionValidation(MainTroubles_Lead, idx, Column_SIA_Code);
+                    name = GetVariantNameWithVersionValidation(LeadMainTrouble, idx, ColumnIndexRestoreCode);
                     if (name.Length > 0)
                     {
-                        var subItem = Linkage(MainTroubles_Lead, idx, Column_SIA_Code, bank.GetItem(name));
+                        var subItem = Linkage(LeadMainTrouble, idx, ColumnIndexRestoreCode, bank.GetItem(name));
                         if (subItem != null)
                         {
-                            item.SubItems.Insert(Column_SIA_Code, subItem);
+                            item.SubItems.Insert(ColumnIndexRestoreCode, subItem);
                         }
                     }
                 }
@@ -191,16 +191,16 @@ namespace LightSysPlus
                     GLVSubItem subItemUser = new GLVSubItem(conv.ToString(i + 1));
                     // The user label is fetched read-only and linked in the CID column position.
                     // That column is the one made read-only for this list in InitializeGui.
-                    GLVSubItem subItemUserLabel = Linkage(ArmDisarmUsers_Lead, i, Column_CID_Code, bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored));
+                    GLVSubItem subItemUserLabel = Linkage(LeadArmDisarmUsers, i, ColumnIndexEventCode, bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored));
 
                     //
                     // CID Code
                     //
-                    var subItemCidCode = Linkage(ArmDisarmUsers_Lead, i, Column_SIA_Code, bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
+                    var subItemCidCode = Linkage(LeadArmDisarmUsers, i, ColumnIndexRestoreCode, bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
                     //
                     // SIA Code
                     //
-                    var subItemSiaCode = Linkage(ArmDisarmUsers_Lead, i, 3, bank.GetItem(VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
+                    var subItemSiaCode = Linkage(LeadArmDisarmUsers, i, 3, bank.GetItem(VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
 
                     // The order of these Add calls sets the column positions. It must stay in step
                     // with the column numbers given to Linkage above.
@@ -223,27 +223,27 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewArmDisarmOther.Items.IndexOf(item);
-                    // Like the emergency rows, but keyed by ArmDisarmOther_Lead.
-                    var name = GetVariantNameWithVersionValidation(ArmDisarmOther_Lead, idx, Column_CID_Code);
+                    // Like the emergency rows, but keyed by LeadArmDisarmOther.
+                    var name = GetVariantNameWithVersionValidation(LeadArmDisarmOther, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
                     {
-                        var subItem = Linkage(ArmDisarmOther_Lead, idx, Column_CID_Code, bank.GetItem(name));
+                        var subItem = Linkage(LeadArmDisarmOther, idx, ColumnIndexEventCode, bank.GetItem(name));
                         if (subItem != null)
                         {
-                            item.SubItems.Insert(Column_CID_Code, subItem);
+                            item.SubItems.Insert(ColumnIndexEventCode, subItem);
                         }
                     }
 
                     //
                     // Add subItem : SIA CODE
                     //
-                    name = GetVariantNameWithVersionValidation(ArmDisarmOther_Lead, idx, Column_SIA_Code);
+                    name = GetVariantNameWithVersionValidation(LeadArmDisarmOther, idx, ColumnIndexRestoreCode);
                     if (name.Length > 0)
                     {
-                        var subItem = Linkage(ArmDisarmOther_Lead, idx, Column_SIA_Code, bank.GetItem(name));
+                        var subItem = Linkage(LeadArmDisarmOther, idx, ColumnIndexRestoreCode, bank.GetItem(name));
                         if (subItem != null)
                         {
-                            item.SubItems.Insert(Column_SIA_Code, subItem);
+                            item.SubItems.Insert(ColumnIndexRestoreCode, subItem);
                         }
                     }
                 }
@@ -262,16 +262,16 @@ namespace LightSysPlus
                     // Columns 1 to 10 are linked in the same order in which they are added below:
                     // label, then alarm, trouble, bypass, tamper and low-battery codes.
                     // Renumbering one of them without the other breaks the edit mapping.
-                    var labelSubItem = Linkage(Detectors_Lead, i, Column_CID_Code, bank.GetItem(VariantNames.Zone.GetLabel(i + 1)));
-                    var cidAlarmEventSubItem = Linkage(Detectors_Lead, i, Column_SIA_Code, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(i + 1)));
-                    var cidAlarmRestoreSubItem = Linkage(Detectors_Lead, i, 3, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(i + 1)));
-                    var cidTroubleEventSubItem = Linkage(Detectors_Lead, i, 4, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(i + 1)));
-                    var cidTroubleRestoreSubItem = Linkage(Detectors_Lead, i, 5, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(i + 1)));
-                    var cidBypassAlarmSubItem = Linkage(Detectors_Lead, i, 6, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(i + 1)));
-                    var cidTamperAlarmSubItem = Linkage(Detectors_Lead, i, 7, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(i + 1)));
-                    var cidTamperRestoreSubItem = Linkage(Detectors_Lead, i, 8, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(i + 1)));
-                    var cidLowBatteryAlarmSubItem = Linkage(Detectors_Lead, i, 9, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(i + 1)));
-                    var cidLowBatteryRestoreSubItem = Linkage(Detectors_Lead, i, 10, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(i + 1)));
+                    var labelSubItem = Linkage(LeadDetectors, i, ColumnIndexEventCode, bank.GetItem(VariantNames.Zone.GetLabel(i + 1)));
+                    var cidAlarmEventSubItem = Linkage(LeadDetectors, i, ColumnIndexRestoreCode, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(i + 1)));
+                    var cidAlarmRestoreSubItem = Linkage(LeadDetectors, i, 3, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(i + 1)));
+                    var cidTroubleEventSubItem = Linkage(LeadDetectors, i, 4, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(i + 1)));
+                    var cidTroubleRestoreSubItem = Linkage(LeadDetectors, i, 5, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(i + 1)));
+                    var cidBypassAlarmSubItem = Linkage(LeadDetectors, i, 6, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(i + 1)));
+                    var cidTamperAlarmSubItem = Linkage(LeadDetectors, i, 7, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(i + 1)));
+                    var cidTamperRestoreSubItem = Linkage(LeadDetectors, i, 8, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(i + 1)));
+                    var cidLowBatteryAlarmSubItem = Linkage(LeadDetectors, i, 9, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(i + 1)));
+                    var cidLowBatteryRestoreSubItem = Linkage(LeadDetectors, i, 10, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(i + 1)));
 
                     // The add order fixes the column positions: 0 number, 1 label, 2 to 10 the
                     // codes. Each must match the column given to Linkage above.
@@ -304,27 +304,27 @@ namespace LightSysPlus
 
                     GLVSubItem subItemCidCode = null;
                     GLVSubItem subItemSiaCode = null;
-                    // Like the emergency rows, but keyed by DetectorsOther_Lead.
-                    var name = GetVariantNameWithVersionValidation(DetectorsOther_Lead, idx, Column_CID_Code);
+                    // Like the emergency rows, but keyed by LeadDetectorsAll.
+                    var name = GetVariantNameWithVersionValidation(LeadDetectorsAll, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
                     {
-                        subItemCidCode = Linkage(DetectorsOther_Lead, idx, Column_CID_Code, bank.GetItem(name));
+                        subItemCidCode = Linkage(LeadDetectorsAll, idx, ColumnIndexEventCode, bank.GetItem(name));
                         if (subItemCidCode != null)
                         {
-                            item.SubItems.Insert(Column_CID_Code, subItemCidCode);
+                            item.SubItems.Insert(ColumnIndexEventCode, subItemCidCode);
                         }
                     }
 
                     //
                     // Add subItem : SIA CODE
                     //
-                    name = GetVariantNameWithVersionValidation(DetectorsOther_Lead, idx, Column_SIA_Code);
+                    name = GetVariantNameWithVersionValidation(LeadDetectorsAll, idx, ColumnIndexRestoreCode);
                     if (name.Length > 0)
                     {
-                        subItemSiaCode = Linkage(DetectorsOther_Lead, idx, Column_SIA_Code, bank.GetItem(name));
+                        subItemSiaCode = Linkage(LeadDetectorsAll, idx, ColumnIndexRestoreCode, bank.GetItem(name));
                         if (subItemSiaCode != null)
                         {
-                            item.SubItems.Insert(Column_SIA_Code, subItemSiaCode);
+                            item.SubItems.Insert(ColumnIndexRestoreCode, subItemSiaCode);
                         }
                     }
                 }
@@ -337,27 +337,27 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewMiscellanaeous.Items.IndexOf(item);
-                    // Like the emergency rows, but keyed by Miscellanaeous_Lead.
-                    var name = GetVariantNameWithVersionValidation(Miscellanaeous_Lead, idx, Column_CID_Code);
+                    // Like the emergency rows, but keyed by LeadMisc.
+                    var name = GetVariantNameWithVersionValidation(LeadMisc, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
                     {
-                        var subitem = Linkage(Miscellanaeous_Lead, idx, Column_CID_Code, bank.GetItem(name));
+                        var subitem = Linkage(LeadMisc, idx, ColumnIndexEventCode, bank.GetItem(name));
                         if (subitem != null)
                         {
-                            item.SubItems.Insert(Column_CID_Code, subitem);
+                            item.SubItems.Insert(ColumnIndexEventCode, subitem);
                         }
                     }
 
                     //
                     // Add subItem : SIA CODE
                     //
-                    name = GetVariantNameWithVersionValidation(Miscellanaeous_Lead, idx, Column_SIA_Code);
+                    name = GetVariantNameWithVersionValidation(LeadMisc, idx, ColumnIndexRestoreCode);
                     if (name.Length > 0)
                     {
-                        var subitem = Linkage(Miscellanaeous_Lead, idx, Column_SIA_Code, bank.GetItem(name));
+                        var subitem = Linkage(LeadMisc, idx, ColumnIndexRestoreCode, bank.GetItem(name));
                         if (subitem != null)
                         {
-                            item.SubItems.Insert(Column_SIA_Code, subitem);
+                            item.SubItems.Insert(ColumnIndexRestoreCode, subitem);
                         }
                     }
                 }
@@ -372,26 +372,26 @@ namespace LightSysPlus
                     var idx = glacialListViewRepeater.Items.IndexOf(item);
                     // Repeater rows are filled even when the repeater tab has been removed above.
                     // The cells are only hidden, not skipped.
-                    var name = GetVariantNameWithVersionValidation(leadRepeaters, idx, Column_CID_Code);
+                    var name = GetVariantNameWithVersionValidation(leadRepeaters, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
                     {
-                        var subItem = Linkage(leadRepeaters, idx, Column_CID_Code, bank.GetItem(name));
+                        var subItem = Linkage(leadRepeaters, idx, ColumnIndexEventCode, bank.GetItem(name));
                         if (subItem != null)
                         {
-                            item.SubItems.Insert(Column_CID_Code, subItem);
+                            item.SubItems.Insert(ColumnIndexEventCode, subItem);
                         }
                     }
                     //
                     // Add subItem : SIA CODE
                     //
-                    name = GetVariantNameWithVersionValidation(leadRepeaters, idx, Column_SIA_Code);
+                    name = GetVariantNameWithVersionValidation(leadRepeaters, idx, ColumnIndexRestoreCode);
                     if (name.Length > 0)
                     {
-                        var subItem = Linkage(leadRepeaters, idx, Column_SIA_Code, bank.GetItem(name));
+                        var subItem = Linkage(leadRepeaters, idx, ColumnIndexRestoreCode, bank.GetItem(name));
                         
                         if (subItem != null)
                         {
-                            item.SubItems.Insert(Column_SIA_Code, subItem);
+                            item.SubItems.Insert(ColumnIndexRestoreCode, subItem);
                         }
                     }
                 }
@@ -467,7 +467,7 @@ namespace LightSysPlus
             glacialListViewArmDisarmUsers.ActivateRowHeader = true;
             // The CID-position column holds the user label, which is fetched read-only, so the
             // cell editor is kept off it.
-            glacialListViewArmDisarmUsers.AddReadOnlyColumn(Column_CID_Code);
+            glacialListViewArmDisarmUsers.AddReadOnlyColumn(ColumnIndexEventCode);
             glacialListViewArmDisarmUsers.ActivateTransparentSelection();
             glacialListViewArmDisarmUsers.SetResourceExtension(GlacialExtension.ResourceManager);
 
@@ -490,7 +490,7 @@ namespace LightSysPlus
             glacialListViewDetectors.ActivateRowHeader = true;
             // In the detectors list the CID-position column holds the zone label, so it is kept
             // read-only here as well.
-            glacialListViewDetectors.AddReadOnlyColumn(Column_CID_Code);
+            glacialListViewDetectors.AddReadOnlyColumn(ColumnIndexEventCode);
             glacialListViewDetectors.ActivateTransparentSelection();
             glacialListViewDetectors.SetResourceExtension(GlacialExtension.ResourceManager);
 
@@ -752,31 +752,31 @@ namespace LightSysPlus
             // Lists are compared by reference. A list not handled here gets lead 0.
             if (glListview.Equals(glacialListViewMiscellanaeous))
             {
-                result = Miscellanaeous_Lead;
+                result = LeadMisc;
             }
             else if (glListview.Equals(glacialListViewEmergency))
             {
-                result = All_Lead;
+                result = LeadEmergency;
             }
             else if (glListview.Equals(glacialListViewMainTroubles))
             {
-                result = MainTroubles_Lead;
+                result = LeadMainTrouble;
             }
             else if (glListview.Equals(glacialListViewArmDisarmUsers))
             {
-                result = ArmDisarmUsers_Lead;
+                result = LeadArmDisarmUsers;
             }
             else if (glListview.Equals(glacialListViewArmDisarmOther))
             {
-                result = ArmDisarmOther_Lead;
+                result = LeadArmDisarmOther;
             }
             else if (glListview.Equals(glacialListViewDetectors))
             {
-                result = Detectors_Lead;
+                result = LeadDetectors;
             }
             else if (glListview.Equals(glacialListViewDetectorsOther))
             {
-                result = DetectorsOther_Lead;
+                result = LeadDetectorsAll;
             }
             else if (glListview.Equals(glacialListViewAccessories))
             {
@@ -803,31 +803,31 @@ namespace LightSysPlus
         {
             // An unknown lead returns null. Callers pass the result on as it is.
             GLListView result = null;
-            if (lead == Miscellanaeous_Lead) // Miscellanaeous Report Codes    
+            if (lead == LeadMisc) // Miscellanaeous Report Codes    
             {
                 result = glacialListViewMiscellanaeous;
             }
-            else if (lead == All_Lead) // All Report Codes
+            else if (lead == LeadEmergency) // All Report Codes
             {
                 result = glacialListViewEmergency;
             }
-            else if (lead == MainTroubles_Lead) // Main Troubles Report Codes
+            else if (lead == LeadMainTrouble) // Main Troubles Report Codes
             {
                 result = glacialListViewMainTroubles;
             }
-            else if (lead == ArmDisarmUsers_Lead) // Arm / Disarm RC, users
+            else if (lead == LeadArmDisarmUsers) // Arm / Disarm RC, users
             {
                 result = glacialListViewArmDisarmUsers;
             }
-            else if (lead == ArmDisarmOther_Lead) // Arm / Disarm RC, other
+            else if (lead == LeadArmDisarmOther) // Arm / Disarm RC, other
             {
                 result = glacialListViewArmDisarmOther;
             }
-            else if (lead == Detectors_Lead) // Detect report codes
+            else if (lead == LeadDetectors) // Detect report codes
             {
                 result = glacialListViewDetectors;
             }
-            else if (lead == DetectorsOther_Lead)
+            else if (lead == LeadDetectorsAll)
             {
                 result = glacialListViewDetectorsOther;
             }
@@ -935,49 +935,49 @@ namespace LightSysPlus
             GLVSubItem glvSub = args.Item.SubItems[col];
             // Every lead reads the text only from a GTextBox. Any other editor leaves eventObject
             // null, which is then passed on to validation.
-            if (lead == Miscellanaeous_Lead) // Miscellanaeous Report Codes
+            if (lead == LeadMisc) // Miscellanaeous Report Codes
             {
                 if (control.GetType() == typeof(GTextBox))
                 {
                     eventObject = control.Text;
                 }
             }
-            else if (lead == All_Lead) // All Report Codes
+            else if (lead == LeadEmergency) // All Report Codes
             {
                 if (control.GetType() == typeof(GTextBox))
                 {
                     eventObject = control.Text;
                 }
             }
-            else if (lead == MainTroubles_Lead) // Main Troubles Report Codes
+            else if (lead == LeadMainTrouble) // Main Troubles Report Codes
             {
                 if (control.GetType() == typeof(GTextBox))
                 {
                     eventObject = control.Text;
                 }
             }
-            else if (lead == ArmDisarmUsers_Lead) // Arm / Disarm RC, users
+            else if (lead == LeadArmDisarmUsers) // Arm / Disarm RC, users
             {
                 if (control.GetType() == typeof(GTextBox))
                 {
                     eventObject = control.Text;
                 }
             }
-            else if (lead == ArmDisarmOther_Lead) // Arm / Disarm RC, other
+            else if (lead == LeadArmDisarmOther) // Arm / Disarm RC, other
             {
                 if (control.GetType() == typeof(GTextBox))
                 {
                     eventObject = control.Text;
                 }
             }
-            else if (lead == Detectors_Lead) // Detect report codes
+            else if (lead == LeadDetectors) // Detect report codes
             {
                 if (control.GetType() == typeof(GTextBox))
                 {
                     eventObject = control.Text;
                 }
             }
-            else if (lead == DetectorsOther_Lead)
+            else if (lead == LeadDetectorsAll)
             {
                 if (control.GetType() == typeof(GTextBox))
                 {
