@@ -255,13 +255,13 @@ namespace LightSysPlus
             // fires the cancelled event.
             switch (Status)
             {
-                case tagPanelStatus.eProtocolIdle:
+                case tagPanelStatus.Ready:
                     {
                         isEventFinished = true;
                         break;
                     }
 
-                case tagPanelStatus.eProtocolCommunicationFailed:
+                case tagPanelStatus.Error:
                     {
                         isEventFinished = false;
                         break;
@@ -421,12 +421,12 @@ namespace LightSysPlus
             // cancels.
             switch (Status)
             {
-                case tagPanelStatus.eProtocolIdle:
+                case tagPanelStatus.Ready:
                     {
                         isEventFinished = true;
                         break;
                     }
-                case tagPanelStatus.eProtocolCommunicationFailed:
+                case tagPanelStatus.Error:
                     break;
             }
 
@@ -453,12 +453,12 @@ namespace LightSysPlus
             // cancelled event.
             switch (Status)
             {
-                case tagPanelStatus.eProtocolIdle:
+                case tagPanelStatus.Ready:
                     {
                         isEventFinished = true;
                         break;
                     }
-                case tagPanelStatus.eProtocolCommunicationFailed:
+                case tagPanelStatus.Error:
                     break;
             }
 

@@ -50,7 +50,7 @@ namespace LightSysPlus
 
             //Bus Allocation
             comboBoxScanDevices.Items.Add(new DropDownItem(TagScanOption.BusScan, DropDownText.ScanDeviceBusScan, Resources.BusScanDescription));
-            comboBoxScanDevices.Items.Add(new DropDownItem(TagScanOption.AddDeleteDevices, DropDownText.AutomaticAddDeleteDevices, Resources.AutomaticAddDeleteDevicesDescription));
+            comboBoxScanDevices.Items.Add(new DropDownItem(TagScanOption.FullAutoInstall, DropDownText.AutomaticAddDeleteDevices, Resources.AutomaticAddDeleteDevicesDescription));
             
             // Automatic add/delete is selected by default, not bus scan.
             comboBoxScanDevices.SelectedIndex = 1;

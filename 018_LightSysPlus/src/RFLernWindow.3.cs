@@ -422,28 +422,28 @@ namespace LightSysPlus
 
             switch(deviceType)
             {
-                case tagAgilityDeviceID.AgilityDeviceIdIoCard:
+                case tagAgilityDeviceID.IOcard:
                     currentDeviceType = Resources.ACCESSORY_TYPE_IO_CARD_TEXT;
                     break;
-                case tagAgilityDeviceID.AgilityDeviceIdKeyFob:
+                case tagAgilityDeviceID.Keyfob:
                     currentDeviceType = Resources.ACCESSORY_TYPE_KEYFOB_TEXT;
                     break;
-                case tagAgilityDeviceID.AgilityDeviceIdKeypad:
+                case tagAgilityDeviceID.Keypad:
                     currentDeviceType = Resources.ACCESSORY_TYPE_KEYPAD_TEXT;
                     break;
-                case tagAgilityDeviceID.AgilityDeviceIdSiren:
+                case tagAgilityDeviceID.Siren:
                     currentDeviceType = Resources.ACCESSORY_TYPE_SIREN_TEXT;
                     break;
-                case tagAgilityDeviceID.AgilityDeviceIdOneWayZone:
+                case tagAgilityDeviceID.OneWayZone:
                     currentDeviceType = Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_TEXT;
                     break;
-                case tagAgilityDeviceID.AgilityDeviceIdOneWayCamera:
+                case tagAgilityDeviceID.OneWayZone01:
                     currentDeviceType = Resources.ACCESSORY_TYPE_ONE_WAY_ZONE_01_TEXT;
                     break;
-                case tagAgilityDeviceID.AgilityDeviceIdTwoWayZone:
+                case tagAgilityDeviceID.TwoWayZone:
                     currentDeviceType = Resources.ACCESSORY_TYPE_TWO_WAY_ZONE_TEXT;
                     break;
-                case tagAgilityDeviceID.AgilityDeviceIdWirlessRepeater:
+                case tagAgilityDeviceID.Repeater:
                     currentDeviceType = Resources.ACCESSORY_TYPE_REPEATER_TEXT;
                     break;            
             }
@@ -469,11 +469,11 @@ namespace LightSysPlus
 
             switch (_currentLernRf.Type)
             {
-                case tagAgilityDeviceID.AgilityDeviceIdIoCard:
+                case tagAgilityDeviceID.IOcard:
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Output.SerialCode));
                     break;
 
-                case tagAgilityDeviceID.AgilityDeviceIdKeyFob:
+                case tagAgilityDeviceID.Keyfob:
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Codes.GetFullName(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.KeyFOB.GetSerialCode(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Codes.GetPartitionRelation(index)));
@@ -487,7 +487,7 @@ namespace LightSysPlus
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetKeyFOBRSSI(index)));
                     break;
 
-                case tagAgilityDeviceID.AgilityDeviceIdKeypad:
+                case tagAgilityDeviceID.Keypad:
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Keypad.GetLabel(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Keypad.GetSerialCode(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Keypad.GetEmergencyKeys(index)));
@@ -498,9 +498,9 @@ namespace LightSysPlus
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetKeyPadRSSI(index)));
                     break;
 
-                case tagAgilityDeviceID.AgilityDeviceIdOneWayZone:
-                case tagAgilityDeviceID.AgilityDeviceIdTwoWayZone:
-                case tagAgilityDeviceID.AgilityDeviceIdOneWayCamera:
+                case tagAgilityDeviceID.OneWayZone:
+                case tagAgilityDeviceID.TwoWayZone:
+                case tagAgilityDeviceID.OneWayZone01:
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Zone.GetLabel(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Zone.GetSerialCode(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Zone.GetPartition(index)));
@@ -516,7 +516,7 @@ namespace LightSysPlus
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetZoneRSSI(index)));
                     break;
 
-                case tagAgilityDeviceID.AgilityDeviceIdSiren:
+                case tagAgilityDeviceID.Siren:
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Sounders.GetLabel(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Sounders.GetSerialCode(index)));
                     bundle.Add(_assistant.GetDefaultVariantItem(VariantNames.Sounders.GetTypes(index)));
@@ -531,10 +531,10 @@ namespace LightSysPlus
                     break;
 
                 // Repeaters and unset types send a bundle with no variants.
-                case tagAgilityDeviceID.AgilityDeviceIdWirlessRepeater:
+                case tagAgilityDeviceID.Repeater:
                     break;
 
-                case tagAgilityDeviceID.AgilityDeviceIdNotSet:
+                case tagAgilityDeviceID.Unknown:
                     break;
             }
 

@@ -131,13 +131,13 @@ namespace LightSysPlus
                 DropDownItem type = (DropDownItem)comboBoxManualType.SelectedItem;
                 // A type value of 0 means "by number" (existing slots). Any other value means "by
                 // address" (bus ID and physical address).
-                AllocationListOption option = Convert.ToInt64(type.Value) == 0 ? AllocationListOption.ByNumber : AllocationListOption.ByAddress;
+                AllocationListOption option = Convert.ToInt64(type.Value) == 0 ? AllocationListOption.NotFree : AllocationListOption.Free;
                 List<DropDownItem> list = _allocationIndexList[commandKeyText].GetList(option);
 
                 // Panels are enabled to match the fields that AllocteBusDeviceByType puts into
                 // each accessory's command value. For example, GSM and modem use a fixed bus "255"
                 // and no address. MAT, voice and COB use a bus ID but no address.
-                if (option == AllocationListOption.ByNumber)
+                if (option == AllocationListOption.NotFree)
                 {
                     panelBusID.Enabled = false;
                     panelPhysicalAddress.Enabled = false;
@@ -163,7 +163,7 @@ namespace LightSysPlus
                     panelManualAllocationChannelId.Enabled = true;
                 }
 
-                if (option == AllocationListOption.ByNumber)
+                if (option == AllocationListOption.NotFree)
                 {
                     if (commandKeyText == CommandsText.SirenAllocation)
                     {
@@ -231,7 +231,7 @@ namespace LightSysPlus
                 }
 
                 // If we are manual allocating stufix (Output expander x10 and x40)
-                if (commandKeyText == CommandsText.OutputExpanderAllocation && option == AllocationListOption.ByAddress)
+                if (commandKeyText == CommandsText.OutputExpanderAllocation && option == AllocationListOption.Free)
                 {
                     // These two output expander types accept only automatic allocation. The list
                     // is cut back to its first entry, and physical addresses are repopulated for
@@ -280,7 +280,7 @@ namespace LightSysPlus
                 TagScanAction event_ = BusSerialAllocationOrDeletion();
                 // Delete lists existing allocations (by number). Insert lists free slots (by
                 // address), with an optional auto entry at the front.
-                AllocationListOption option = (event_ == TagScanAction.Delete ? AllocationListOption.ByNumber : AllocationListOption.ByAddress);
+                AllocationListOption option = (event_ == TagScanAction.Delete ? AllocationListOption.NotFree : AllocationListOption.Free);
                 List<DropDownItem> list = _allocationIndexList[commandKeyText].GetList(option);
 
                 comboBoxManualIndexed.Items.Clear();
@@ -388,7 +388,7 @@ namespace LightSysPlus
                 var bundle = Bundle.Generate(this,
                                              1,
                                              tagProtocol.LightSys,
-                                             tagOperationDirection.TxOnly);
+                                             tagOperationDirection.Send);
 
                 string tempCommandKeyText = string.Empty;
                 if(indexed == null)
@@ -632,7 +632,7 @@ namespace LightSysPlus
                 var bundle = Bundle.Generate(this,
                                              12,
                                              tagProtocol.LightSys,
-                                             tagOperationDirection.TxOnly);
+                                             tagOperationDirection.Send);
 
                 string commandValue = string.Empty;
                 // The serial mode value is cast straight to TagScanAction. Any value other than
@@ -820,7 +820,7 @@ namespace LightSysPlus
                     glacialListViewScan.Columns[7].Visible = false;
                     glacialListViewScan.Dock = DockStyle.None;
                     break;
-                case TagScanOption.AddDeleteDevices:
+                case TagScanOption.FullAutoInstall:
                     glacialListViewScan.Columns[5].Width = _deviceIdOrBusSerialNumberColumnWidth;
                     glacialListViewScan.Columns[6].Visible = true;
                     glacialListViewScan.Columns[7].Visible = true;
@@ -837,7 +837,7 @@ namespace LightSysPlus
                                 item.SubItems[6].Text != string.Empty)
                             {
                                 isExecutedAllocation = true;
-                                buttonSendAllocate.Enabled = (_lastOperationBusScanOrAutoAddDelDevices == TagScanOption.AddDeleteDevices);
+                                buttonSendAllocate.Enabled = (_lastOperationBusScanOrAutoAddDelDevices == TagScanOption.FullAutoInstall);
                                 break;
                             }
                         }
@@ -889,7 +889,7 @@ namespace LightSysPlus
 
                     FireRequestExecuteEvent((TeldaNix.Configuration.Common.tagOperationType)40, argsList);
                 }
-                else if (option == TagScanOption.AddDeleteDevices)
+                else if (option == TagScanOption.FullAutoInstall)
                 {
                     argsOption = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.StartBusAllocation);
                     argsList.Add(argsOption);
@@ -933,7 +933,7 @@ namespace LightSysPlus
                     {
                         SendBusScanBundle();
                     }
-                    else if (option == TagScanOption.AddDeleteDevices)
+                    else if (option == TagScanOption.FullAutoInstall)
                     {
                         SendBusAllocationBundle();
                     }

@@ -454,7 +454,7 @@ namespace LightSysPlus
 
 				// The auto phase filters on ConnectedBusDeviceType, the type reported on the bus,
 				// not on AllocatedBusDeviceType.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "NZE08" ||
 														   it.ConnectedBusDeviceType == "NZE16"))).ToList();
 
@@ -505,7 +505,7 @@ namespace LightSysPlus
 				// group to group.
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														   it.ConnectedBusDeviceType == "BZE32")).ToList();
 
 				if (devicesFilter.Count > 0)
@@ -542,7 +542,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "OPR12" ||
 														   it.ConnectedBusDeviceType == "ODT15" ||
 														   it.ConnectedBusDeviceType == "WatIN" ||
@@ -591,7 +591,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "SIRN" ||
 														   it.ConnectedBusDeviceType == "SIRN2" ||
 														   it.ConnectedBusDeviceType == "LUM8"))).ToList();
@@ -629,7 +629,7 @@ namespace LightSysPlus
 				// Output expanders are keyed in one of two ways. If the row has a bus serial
 				// number, it is keyed by that serial; otherwise it is keyed by dip-switch
 				// position.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "UO02" ||
 														   it.ConnectedBusDeviceType == "UO04" ||
 														   it.ConnectedBusDeviceType == "UO08" ||
@@ -684,7 +684,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "PS01" ||
 														   it.ConnectedBusDeviceType == "PS02" ||
 														   it.ConnectedBusDeviceType == "PS03"))).ToList();
@@ -733,7 +733,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "LCD" ||
 														   it.ConnectedBusDeviceType == "LCDP" ||
 														   it.ConnectedBusDeviceType == "LCDI" ||
@@ -775,7 +775,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "WM" ||
 														   it.ConnectedBusDeviceType == "WVE"))).ToList();
 
@@ -812,7 +812,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "PKR"))).ToList();
 
 				if (devicesFilter.Count > 0)
@@ -847,7 +847,7 @@ namespace LightSysPlus
 
 				// In the auto phase MAT, COB and VOICE keep the bare key with no counter, like
 				// their learned form.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "MAT" ||
 														   it.ConnectedBusDeviceType == "COB" ||
 														   it.ConnectedBusDeviceType == "VOICE"))).ToList();
@@ -883,7 +883,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "G2G3G"))).ToList();
 				if (devicesFilter.Count > 0)
 				{
@@ -916,7 +916,7 @@ namespace LightSysPlus
 
 				busDeviceAllocated = string.Empty;
 
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "PSTN"))).ToList();
 				if (devicesFilter.Count > 0)
 				{
@@ -948,7 +948,7 @@ namespace LightSysPlus
 				// Door units do not reset logicalItems. Their "A" suffix comes from
 				// serialNumberCount instead, so it continues on from the serial-number entries
 				// above.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.AutoAllocDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.ConnectedBusDeviceType == "DOR"))).ToList();
 				if (devicesFilter.Count > 0)
 				{

@@ -209,7 +209,7 @@ namespace LightSysPlus
         {
             switch (status)
             {
-                case tagPanelStatus.changed:
+                case tagPanelStatus.Done:
                     {
                         // The finished event fires before the result is parsed, so it fires even
                         // when the reply turns out to be malformed.
@@ -375,7 +375,7 @@ namespace LightSysPlus
                         selectBusDevices = devices.Where(bd => bd.IsConnected);
                         break;
 
-                    case TagScanOption.AddDeleteDevices:
+                    case TagScanOption.FullAutoInstall:
 
                         // The && binds tighter than ||, so this keeps devices that are connected
                         // but not allocated, or allocated but not connected (an exclusive or).
@@ -391,7 +391,7 @@ namespace LightSysPlus
 
                 int devQuantity = selectBusDevices.Count();
 
-                if (deviceOperation == TagScanOption.AddDeleteDevices && devQuantity == 0)
+                if (deviceOperation == TagScanOption.FullAutoInstall && devQuantity == 0)
                 {
                     ExMessageBox.Show(Properties.Resources.BUS_DEVICES_NO_ADD_DELETE_DEVICES_FOUND_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK);
                     return;
@@ -566,8 +566,8 @@ namespace LightSysPlus
             // Sending needs a row with an action, and both the last run and the current selection
             // must be add/delete devices.
             this.buttonSendAllocate.Enabled = enable && 
-                _lastOperationBusScanOrAutoAddDelDevices == TagScanOption.AddDeleteDevices &&
-                deviceOperation == TagScanOption.AddDeleteDevices;
+                _lastOperationBusScanOrAutoAddDelDevices == TagScanOption.FullAutoInstall &&
+                deviceOperation == TagScanOption.FullAutoInstall;
         }
 
         private void glacialListViewScan_ItemCheck(object source, GLVItemCheckEventArgs args)
@@ -660,7 +660,7 @@ namespace LightSysPlus
         void PopulateReceiverComboBox()
         {
             this.comboBoxWirelessReceiver.Items.Clear();
-            var list = _allocationIndexList[CommandsText.WirelessModuleAllocation].GetList(AllocationListOption.Allocated);
+            var list = _allocationIndexList[CommandsText.WirelessModuleAllocation].GetList(AllocationListOption.NotFree);
 
             this.checkedListBoxDeleteRfDevice.Items.Clear();
             

@@ -262,7 +262,7 @@ namespace LightSysPlus
                 var option = (TagScanAction)((DropDownItem)comboBoxAllocationOperation.SelectedItem).Value ==
                                      TagScanAction.Allocate
                     ? AllocationListOption.All
-                    : AllocationListOption.Unallocated;
+                    : AllocationListOption.Free;
                 string accessoryToSet = Convert.ToString(((DropDownItem)comboBoxWirelessAccessoryType.SelectedItem).Value);
                 // The index list is cleared before the key check, so an accessory type with no
                 // allocation list leaves the combo box empty.

@@ -683,8 +683,8 @@ namespace LightSysPlus
                         }
                     case tagOperationType.remote_reset:
                         // Other panel states leave the remote reset status slot 4 unchanged.
-                        if (Status == tagPanelStatus.ok) { SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT); }
-                        else if (Status == tagPanelStatus.incomplete || Status == tagPanelStatus.installer_menu) { SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT); }
+                        if (Status == tagPanelStatus.Ready) { SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT); }
+                        else if (Status == tagPanelStatus.incomplete || Status == tagPanelStatus.InProgMode) { SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT); }
                         break;
                 }
             }

@@ -70,7 +70,7 @@ namespace LightSysPlus
                     this
                     , CommandsType.DATA_REQUEST_SINGLE
                     , tagProtocol.LightSys
-                    , tagOperationDirection.PC_To_Wls);
+                    , tagOperationDirection.Send);
 
                 // Only the version item of the chosen bus zone expander is requested, as one
                 // single data request. No progress dialog is shown and no test is started.

@@ -223,7 +223,7 @@ namespace LightSysPlus
             // case.
             if ((glacialListViewZonesExpanders.GetCurrentMouseCellColumn() == NumberColumn) | ok)
             {
-                var bundle = GenerateBundleAll(control, tagOperationDirection.Post);
+                var bundle = GenerateBundleAll(control, tagOperationDirection.Send);
                 FireRequestTransferEvent(bundle);
                 ((GLListView)control).ClearCellSelection();
             }
@@ -710,7 +710,7 @@ namespace LightSysPlus
                 return GetAllocZoneExpander();
             }
             List<VariantItem> lists = _assistant.GetItems(TagItemFilter.All, false);
-            if (direction == tagOperationDirection.Post)
+            if (direction == tagOperationDirection.Send)
             {
                 ArrayList Windows = new ArrayList();
                 Windows.Add(glacialListViewZonesExpanders);
