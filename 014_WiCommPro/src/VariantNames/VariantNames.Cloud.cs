@@ -95,5 +95,13 @@ namespace WiCommPro.VariantNames
 				return "ELASENCR";
 			}
 		}
+
+		public static String PanelBackupOnCloud
+		{
+			get
+			{
+				return "ELASPBCK";
+			}
+		}
 	}
 }

@@ -8,6 +8,17 @@ namespace WiCommPro.VariantNames
 	/// </summary>
 	public class GSM
 	{
+		/// <summary>
+		/// The GSM module's allocation type key (read by the cloud screen); hides object.GetType.
+		/// </summary>
+		public static String GetType
+		{
+			get
+			{
+				return "DTYPGSM";
+			}
+		}
+
 		public static String SIMExpirationTime
 		{
 			get

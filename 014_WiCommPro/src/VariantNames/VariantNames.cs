@@ -5,6 +5,14 @@ namespace WiCommPro.VariantNames {
     /// wording would then refer to separate entries.
     /// </summary>
     public class IP {
+        /// <summary>
+        /// The IP module's allocation type key (read by the cloud screen); hides object.GetType.
+        /// </summary>
+        public static string GetType {
+            get {
+                return "DTYPIPC";
+            }
+        }
         public static string DHCPEnabled {
             get {
                 return "DHCP";

@@ -16,7 +16,7 @@ using TeldaNix.Configuration.Services;
 using Panel = System.Windows.Forms.Panel;
 
 
-namespace LightSys
+namespace WiCommPro
 {
     public class CloudWindow : FormEx, IScreen, IWindowIdentifier
     {
@@ -840,7 +840,7 @@ namespace LightSys
                 }
                 else
                 {
-                    ExMessageBox.Show(LightSys.Properties.Resources.INVALID_DATA_TEXT, LightSys.Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    ExMessageBox.Show(WiCommPro.Properties.Resources.INVALID_DATA_TEXT, WiCommPro.Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }
