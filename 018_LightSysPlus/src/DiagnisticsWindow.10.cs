@@ -625,7 +625,7 @@ namespace LightSysPlus
                 args.Add(busAccessoriesDiagnosticArgs);
 
                 // raise event request the execute an Operation
-                FireRequestExecuteEvent(tagOperationType.TestBusDeviceDoorOpener, args);
+                FireRequestExecuteEvent(tagOperationType.DoorOpenerDiagnostic, args);
 
                 ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, "");
                 DialogResult dialogResult = executingOperationsWindow.ShowDialog();

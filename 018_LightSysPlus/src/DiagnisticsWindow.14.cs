@@ -92,7 +92,7 @@ namespace LightSysPlus
                     if (dr == DialogResult.Cancel)
                     {
                         // Usuario cancelo la operacion  
-                        FireRequestExecuteEvent(tagOperationType.OPERATION_ABORT, null);
+                        FireRequestExecuteEvent(tagOperationType.Cancel, null);
                         ExMessageBox.Show(Resources.OPERATION_CANCEL_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     } 
                 }

@@ -212,19 +212,19 @@ namespace LightSysPlus
                         }
                     // Siren test results go to the siren diagnostic screen only while it exists.
                     // Without it they are dropped without a log entry.
-                    case tagOperationType.START_SIREN_TEST:
+                    case tagOperationType.SirenTest:
                         if (_sirenDiagnosticScreen != null)
                         {
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
                         }
                         break;
-                    case tagOperationType.READ_SIREN_DIAG:
+                    case tagOperationType.SirenDiagnostic:
                         if (_sirenDiagnosticScreen != null)
                         {
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
                         }
                         break;
-                    case tagOperationType.REPEATER_CALIB:
+                    case tagOperationType.CalibrateRepeater:
                         {
                             CalibrationRepeaterHandler(status, arguments);
                             break;

@@ -231,7 +231,7 @@ namespace LightSysPlus
             {
                 // Arguments[0] is expected to be an EventLogArgs for one log entry. An empty
                 // argument list is ignored.
-                case tagOperationType.opcUserEVentRead:
+                case tagOperationType.EventLog:
                     if (Arguments.Count > 0)
                     {
                         // Completions may arrive off the UI thread. Invoke runs the handler on the
@@ -248,7 +248,7 @@ namespace LightSysPlus
 
                     break;
 
-                case tagOperationType.opcUserEVentDoorRead:
+                case tagOperationType.EventLogAccessControl:
                     if (Arguments.Count > 0)
                     {
                         if (InvokeRequired)
@@ -452,7 +452,7 @@ namespace LightSysPlus
                 // come back only when the closing row arrives in SyncGuiEventLogHandler.
                 EnableButtons(false);
                 glacialListViewEvens.Items.Clear();
-                FireRequestExecuteEvent(tagOperationType.opcUserEVentRead, paramList);
+                FireRequestExecuteEvent(tagOperationType.EventLog, paramList);
             }
         }
 
@@ -467,7 +467,7 @@ namespace LightSysPlus
 
                 EnableButtonsAccessControl(false);
                 glacialListViewEvensAccessControl.Items.Clear();
-                FireRequestExecuteEvent(tagOperationType.opcUserEVentDoorRead, paramList);
+                FireRequestExecuteEvent(tagOperationType.EventLogAccessControl, paramList);
             }
         }
 

@@ -40,7 +40,7 @@ namespace LightSysPlus
             string serial_number = String.Empty;
             if (logic_item != null)
                 serial_number = (string)logic_item.Value;
-            CDICommonLib.ICDI icdi = GenerateControlBySerialNumber(serial_number, index, tagAccessoryType.tagAccessoryKeypad);
+            CDICommonLib.ICDI icdi = GenerateControlBySerialNumber(serial_number, index, tagAccessoryType.Keypad);
             Control result = null;
             // Only when the stored serial is the empty-slot value is the slot cleared; this method
             // then returns null and adds no control. Any other serial without a matching device
@@ -79,7 +79,7 @@ namespace LightSysPlus
                     Blink = false
                 };
                 gen.Visible = true;
-                gen.Tag = GetCDIID(index, tagAccessoryType.tagAccessoryKeypad);
+                gen.Tag = GetCDIID(index, tagAccessoryType.Keypad);
                 gen.DoubleClick += new EventHandler(OnCDIControlDoubleClick);
                 icdi = gen;
             }
@@ -134,7 +134,7 @@ namespace LightSysPlus
             string serial_number = String.Empty;
             if (logic_item != null)
                 serial_number = (string)logic_item.Value;
-            CDICommonLib.ICDI icdi = GenerateControlBySerialNumber(serial_number, index, tagAccessoryType.tagAccessoryIO);
+            CDICommonLib.ICDI icdi = GenerateControlBySerialNumber(serial_number, index, tagAccessoryType.IO);
             System.Windows.Forms.Control result = null;
             if (icdi == null)
             {
@@ -149,7 +149,7 @@ namespace LightSysPlus
                 gen.Blink = false;
 
                 gen.Visible = true;
-                gen.Tag 							= GetCDIID(index, tagAccessoryType.tagAccessoryIO);
+                gen.Tag 							= GetCDIID(index, tagAccessoryType.IO);
                 gen.DoubleClick						+= new System.EventHandler(OnCDIControlDoubleClick);
                 
                 icdi = gen;
@@ -215,14 +215,14 @@ namespace LightSysPlus
            {
             // The device kind is found by substring match of the enum name in the Tag, so the
             // order of these tests decides which screen opens when two names overlap.
-            if(cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessoryZone)))    // detector
+            if(cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Detector)))    // detector
             {
             	string variantName = LightSysPlus.VariantNames.Zone.GetLabel(index);
                 FireRequestScreenPopupEvent(typeof(DetectorsWindow),
                                                 variantName,
                                                 false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
              }
-            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessorySiren)))    // siren
+            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Siren)))    // siren
             {
             	string variantName = LightSysPlus.VariantNames.Sounders.GetLabel(index);
                 FireRequestScreenPopupEvent(typeof(SoundersWindow),
@@ -230,7 +230,7 @@ namespace LightSysPlus
                                                 false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
              }
 
-            if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessoryKeyFob)))    // KeyFob
+            if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.KeyFob)))    // KeyFob
             {
             	string variantName = LightSysPlus.VariantNames.Codes.GetFullName(index);
                 FireRequestScreenPopupEvent(typeof(KeyFOBWindow),
@@ -238,7 +238,7 @@ namespace LightSysPlus
                                                 false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
              }
 
-            if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessoryKeypad)))  // keypad
+            if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Keypad)))  // keypad
             {
             	string variantName = LightSysPlus.VariantNames.Keypad.GetLabel(index);
                 FireRequestScreenPopupEvent(typeof(KeyPadsWindow),
@@ -246,27 +246,27 @@ namespace LightSysPlus
                                                 false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
              }
             }
-            else if (!cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessoryIO)))
+            else if (!cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.IO)))
             {
-              if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessoryGSM)))  // GSM
+              if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.GSM)))  // GSM
               {
                 FireRequestScreenPopupEvent(typeof(GSMWindow),
                                                 string.Empty,
                                                 false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
               }
-            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagPartition))) // PSTN
+            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Partition))) // PSTN
             {
                 FireRequestScreenPopupEvent(typeof(PSTNWindow),
                                                 string.Empty,
                                                 false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
             }
-            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessoryIP150))) // IP
+            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.IP))) // IP
             {
                 FireRequestScreenPopupEvent(typeof(IPWindow),
                                                 string.Empty,
                                                 false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
             }
-            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.tagAccessorySystem))) // SystemP
+            else if (cntr.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Main))) // SystemP
             {
                 FireRequestScreenPopupEvent(typeof(SystemParametersWindow),
                                                 string.Empty,
@@ -322,7 +322,7 @@ namespace LightSysPlus
             Color color = bStatusIsTrouble?_device.Appearance.Detector.Trouble.Color:Color.FromArgb(224, 224, 244);
             switch (deviceType)
             {
-                case tagAccessoryType.tagAccessoryZone:
+                case tagAccessoryType.Detector:
                     {
                         // devInd is 1-based. A value outside the list's range throws here.
                         Control containerZone = _containers_Detectors[devInd - 1];
@@ -340,7 +340,7 @@ namespace LightSysPlus
                         return;
                     }
 
-                case tagAccessoryType.tagAccessoryKeyFob:
+                case tagAccessoryType.KeyFob:
                     {
                         Control containerKeyFob = _containers_keyfobs[devInd - 1];
                         if (containerKeyFob != null)
@@ -357,7 +357,7 @@ namespace LightSysPlus
                         return;
                     }
 
-                case tagAccessoryType.tagAccessoryKeypad:
+                case tagAccessoryType.Keypad:
                     {
                         Control containerKeypad = _containersKeypads[devInd - 1];
                         if (containerKeypad != null)
@@ -376,7 +376,7 @@ namespace LightSysPlus
                         return;
                     }
 
-                case tagAccessoryType.tagAccessorySiren:
+                case tagAccessoryType.Siren:
                     {
                         Control containerSirens = _containers_Sirens[devInd - 1];
                         if (containerSirens != null)
@@ -393,7 +393,7 @@ namespace LightSysPlus
                         return;
                     }
 
-                case tagAccessoryType.tagAccessoryIO:
+                case tagAccessoryType.IO:
                     {
                         // I/O always uses the first container, whatever devInd is.
                         Control container = _container_io[0];
@@ -411,12 +411,12 @@ namespace LightSysPlus
                         return;
                     }
 
-                case tagAccessoryType.tagAccessoryGSM:
-                case tagAccessoryType.tagAccessoryIP150:
-                case tagAccessoryType.tagPartition:
+                case tagAccessoryType.GSM:
+                case tagAccessoryType.IP:
+                case tagAccessoryType.Partition:
                 case tagAccessoryType.tagSiren1:
                 case tagAccessoryType.tagSiren2:
-                case tagAccessoryType.tagAccessorySystem:
+                case tagAccessoryType.Main:
                 default:
                     return;
             }
@@ -518,28 +518,28 @@ namespace LightSysPlus
                     // Parameters are moved before the icon's Tag is rewritten, because newAccIndex
                     // still holds the source slot read from the old Tag.
                     UpdateAccessoryParametersAfterDragDrop(newAccIndex, destinationPanelControl, DetectorsVariantNameParameters);
-                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.tagAccessoryZone);
+                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.Detector);
 
                 }
                 else if (_containers_Sirens.Contains(destinationPanelControl) && _containers_Sirens.Contains(SourcePanelControl))
                 {
                     moveIcon = true;
                     UpdateAccessoryParametersAfterDragDrop(newAccIndex, destinationPanelControl, SirensVariantNameParameters);
-                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.tagAccessorySiren);
+                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.Siren);
 
                 }
                 else if (_containers_keyfobs.Contains(destinationPanelControl) && _containers_keyfobs.Contains(SourcePanelControl))
                 {
                     moveIcon = true;
                     UpdateAccessoryParametersAfterDragDrop(newAccIndex, destinationPanelControl, KeyfobsVariantNameParameters);
-                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.tagAccessoryKeyFob);
+                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.KeyFob);
 
                 }
                 else if (_containersKeypads.Contains(destinationPanelControl) && _containersKeypads.Contains(SourcePanelControl))
                 {
                     moveIcon = true;
                     UpdateAccessoryParametersAfterDragDrop(newAccIndex, destinationPanelControl, KeypadsVariantNameParameters);
-                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.tagAccessoryKeypad);
+                    newAcc.Tag = GetCDIID((int)destinationPanelControl.Tag, tagAccessoryType.Keypad);
 
                 }
                 // Only a same-group move changes anything; otherwise both panels stay as they

@@ -39,13 +39,13 @@ namespace LightSysPlus
             labelScanDescription.Text = Resources.BusScanDescription;
 
             //Wireless Allocation
-            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.AllocationWirelessByRf, DropDownText.AllocationWirelessByRF));
-            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.AllocationWirelessBySerial, DropDownText.AllocationWirelessBySerial));
+            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.WirelessAllocationByRf, DropDownText.AllocationWirelessByRF));
+            comboBoxWirelessAllocateBy.Items.Add(new DropDownItem(tagOperationType.RFSerialNumberLearn, DropDownText.AllocationWirelessBySerial));
             comboBoxWirelessAllocateBy.SelectedIndex = 0;
 
             //For Identification By SerialNumber
-            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.AllocationWirelessByRf, DropDownText.AllocationWirelessByRF));
-            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.AllocationWirelessBySerial, DropDownText.AllocationWirelessBySerial));
+            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.WirelessAllocationByRf, DropDownText.AllocationWirelessByRF));
+            comboBoxIdentificationBy.Items.Add(new DropDownItem(tagOperationType.RFSerialNumberLearn, DropDownText.AllocationWirelessBySerial));
             comboBoxIdentificationBy.SelectedIndex = 0;
 
             //Bus Allocation

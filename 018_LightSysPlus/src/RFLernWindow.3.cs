@@ -253,12 +253,12 @@ namespace LightSysPlus
                     RfAutomaticLearnHandler(arguments);
                     break;
 
-                case tagOperationType.OperationReceiverIdentification:
+                case tagOperationType.RFIdentification:
                     RfIdentificationHandler(status, arguments);
                     break;
 
-                case tagOperationType.OperationLearnRfAutomatic:
-                case tagOperationType.OperationLearnRfManual:
+                case tagOperationType.RFAutomaticLearn:
+                case tagOperationType.RFSerialNumberLearn:
                     RfAutomaticLearnHandler(arguments);
                     break;
                     

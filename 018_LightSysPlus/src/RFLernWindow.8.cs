@@ -624,7 +624,7 @@ namespace LightSysPlus
                 {
                     // Allocation on air needs only a receiver. Allocation by serial code also
                     // needs a code that PopulateCdiControl accepts.
-                    if ((tagOperationType)((DropDownItem)this.comboBoxWirelessAllocateBy.SelectedItem).Value == tagOperationType.AllocateWirelessDeviceByAOC)
+                    if ((tagOperationType)((DropDownItem)this.comboBoxWirelessAllocateBy.SelectedItem).Value == tagOperationType.WirelessAllocationByRf)
                     {
                         this.buttonWirelessExecute.Enabled = comboBoxWirelessReceiver.Items.Count > 0;
                     }
@@ -716,10 +716,10 @@ namespace LightSysPlus
         {
             var operation = (tagOperationType)((DropDownItem)this.comboBoxWirelessAllocateBy.SelectedItem).Value;
 
-            this.textBoxAllocateSerialCode.Enabled = (operation == tagOperationType.AllocateWirelessDeviceBySN);
+            this.textBoxAllocateSerialCode.Enabled = (operation == tagOperationType.RFSerialNumberLearn);
             this.textBoxAllocateSerialCode.Focus();
 
-            if (operation == tagOperationType.AllocateWirelessDeviceByAOC)
+            if (operation == tagOperationType.WirelessAllocationByRf)
             {
                 this.buttonWirelessExecute.Enabled = (comboBoxWirelessReceiver.Items.Count > 0);
             }

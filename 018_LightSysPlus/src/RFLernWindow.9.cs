@@ -35,7 +35,7 @@ namespace LightSysPlus
             }
             // Only the scan procedure validates the typed serial code; the manual branch sends the
             // literal code "0" and relies on the chosen index alone.
-            if ((tagOperationType)procedure.Value == tagOperationType.ScanDevice)
+            if ((tagOperationType)procedure.Value == tagOperationType.BusScanDiagnostic)
             {
                 //if code is not valid - exit
                 Regex regex = new Regex("^\\d+$");
@@ -96,8 +96,8 @@ namespace LightSysPlus
 
                 // The request is raised before the modal progress window opens, so the window must
                 // be ready to receive a result for an operation that is already running.
-                FireRequestExecuteEvent(tagOperationType.ScanDevice, bundle);
-                var o1 = new RFOperationsWindow(this, tagOperationType.ScanDevice);
+                FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, bundle);
+                var o1 = new RFOperationsWindow(this, tagOperationType.BusScanDiagnostic);
                 var dialogResult = o1.ShowDialog();
                 // The window is disposed right after ShowDialog returns, because a modal form is
                 // not disposed on close. Its result is captured first.
@@ -188,8 +188,8 @@ namespace LightSysPlus
                     rfOpreration.RepeaterDeleteAndMoveDevicesToMainOperation = isDeleteAndMoveDevicesFromRepeaterToMain;
                     var bundle = new List<object> { rfOpreration };
 
-                    FireRequestExecuteEvent(tagOperationType.DeleteDevice, bundle);
-                    var o1 = new RFOperationsWindow(this, tagOperationType.DeleteDevice);
+                    FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, bundle);
+                    var o1 = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);
                     var dialogResult1 = o1.ShowDialog();
                     o1.Dispose();
                     if (dialogResult1 == DialogResult.Cancel)
@@ -338,8 +338,8 @@ namespace LightSysPlus
             ClearCdiControl(panelCDIIdentification);
             _postBack = TagAutoLernPostBack.Identification;
 
-            FireRequestExecuteEvent(tagOperationType.IdentifyDevice);
-            var o2 = new RFOperationsWindow(this, tagOperationType.IdentifyDevice);
+            FireRequestExecuteEvent(tagOperationType.RFIdentification);
+            var o2 = new RFOperationsWindow(this, tagOperationType.RFIdentification);
             var dialogResult = o2.ShowDialog();
             o2.Dispose();
             if (dialogResult == DialogResult.Cancel)
@@ -386,7 +386,7 @@ namespace LightSysPlus
         private void comboBoxIdentificationBy_SelectedIndexChanged(object sender, EventArgs e)
         {
             var selectedOperationType = (tagOperationType) ((DropDownItem) comboBoxIdentificationBy.SelectedItem).Value;
-            textBoxIdentificationSerialCode.Enabled = selectedOperationType == tagOperationType.ScanDevice;
+            textBoxIdentificationSerialCode.Enabled = selectedOperationType == tagOperationType.BusScanDiagnostic;
             textBoxIdentificationSerialCode.Focus();
         }
         private bool VersionEnable(VariantItem vi)

@@ -663,7 +663,7 @@ namespace LightSysPlus
             {
                 switch (Operation)
                 {
-                    case tagOperationType.arm_away:
+                    case tagOperationType.Arm:
                         {
                             ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
                             int partitionId = args.Partition;
@@ -681,7 +681,7 @@ namespace LightSysPlus
                             SetStatusText(1, result);
                             break;
                         }
-                    case tagOperationType.remote_reset:
+                    case tagOperationType.RemoteReset:
                         // Other panel states leave the remote reset status slot 4 unchanged.
                         if (Status == tagPanelStatus.Ready) { SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT); }
                         else if (Status == tagPanelStatus.incomplete || Status == tagPanelStatus.InProgMode) { SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT); }

@@ -539,7 +539,7 @@ namespace LightSysPlus
 
             // The command is sent before the audit entry is written. The audit entry is written
             // whether or not the panel accepts the command.
-            FireRequestExecuteEvent(tagOperationType.BypassZone, args);
+            FireRequestExecuteEvent(tagOperationType.Bypass, args);
 
             // Log bypass event
             string label = string.Empty;
@@ -557,7 +557,7 @@ namespace LightSysPlus
         private void toolStripMenuItemPartitionArmDisarm_Click(object sender, EventArgs e)
         {
             Control control = contextMenuStripPartitionArmDisarm.SourceControl;
-            tagOperationType op = tagOperationType.ArmPartition;
+            tagOperationType op = tagOperationType.Arm;
             // The partition number comes from the source control's Tag and is 1-based.
             int partition = Convert.ToInt32(control.Tag);
 
@@ -572,7 +572,7 @@ namespace LightSysPlus
             // is Arm.
             if (String.IsNullOrEmpty(status))
             {
-                op = tagOperationType.ArmPartition;
+                op = tagOperationType.Arm;
                 actionTag = TagAuditAction.Partition_SetArm;
             }
             else
@@ -582,12 +582,12 @@ namespace LightSysPlus
                 // although the menu text shows Disarm for a partition in alarm.
                 if (statusPartition.Armed || statusPartition.HomeStay)
                 {
-                    op = tagOperationType.DisarmPartition;
+                    op = tagOperationType.Disarm;
                     actionTag = TagAuditAction.Partition_SetDisarm;
                 }
                 else
                 {
-                    op = tagOperationType.ArmPartition;
+                    op = tagOperationType.Arm;
                     actionTag = TagAuditAction.Partition_SetArm;
                 }
             }
@@ -633,7 +633,7 @@ namespace LightSysPlus
                 FireRequestAuditEvent(actionTag, new Partition(partition, label));
             }
             // If no partition exists, an empty argument list is still sent.
-            FireRequestExecuteEvent(tagOperationType.ArmPartition, args);
+            FireRequestExecuteEvent(tagOperationType.Arm, args);
             SetStatusText(1, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
         }
         #endregion
@@ -661,7 +661,7 @@ namespace LightSysPlus
                 }
                 FireRequestAuditEvent(actionTag, new Partition(partition, label));
             }
-            FireRequestExecuteEvent(tagOperationType.DisarmPartition, args);
+            FireRequestExecuteEvent(tagOperationType.Disarm, args);
             SetStatusText(1, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
         }
         #endregion
@@ -696,7 +696,7 @@ namespace LightSysPlus
                 args.Add(dt);
 
                 // Send date time to Panel
-                FireRequestExecuteEvent(tagOperationType.SetSystemDateTime, args);
+                FireRequestExecuteEvent(tagOperationType.Clock, args);
 
                 // Log date time event
                 FireRequestAuditEvent(TagAuditAction.Status_SetSystemDateAndTime, null);
@@ -781,7 +781,7 @@ namespace LightSysPlus
                 // The output number sent to the panel is 1-based.
                 ActiveDeactiveUOArgs adUOArgs = new ActiveDeactiveUOArgs(index + 1, isExp);
                 args.Add(adUOArgs);
-                FireRequestExecuteEvent(tagOperationType.ActiveOutput, args);
+                FireRequestExecuteEvent(tagOperationType.ActivateUO, args);
             }
         }
         #endregion
@@ -807,7 +807,7 @@ namespace LightSysPlus
                 }
                 ActiveDeactiveUOArgs adUOArgs = new ActiveDeactiveUOArgs(index + 1, isExp);
                 args.Add(adUOArgs);
-                FireRequestExecuteEvent(tagOperationType.DeactiveOutput, args);
+                FireRequestExecuteEvent(tagOperationType.DeactivateUO, args);
             }
         }
         #endregion
@@ -892,7 +892,7 @@ namespace LightSysPlus
                 // The reset is always sent with partition 1 as its argument.
                 int partition = 1;
                 args.Add(partition);
-                FireRequestExecuteEvent(tagOperationType.ResetSystem, args);
+                FireRequestExecuteEvent(tagOperationType.RemoteReset, args);
             }
         }
         #endregion
@@ -969,7 +969,7 @@ namespace LightSysPlus
 
                 List<object> args = new List<object>();
                 args.Add("A");
-                FireRequestExecuteEvent(tagOperationType.SirentamperMute, args);
+                FireRequestExecuteEvent(tagOperationType.SirenMute, args);
                 SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 // Log mute siren

@@ -325,7 +325,7 @@ namespace LightSysPlus
                 // Yes.
                 if (dlgRslt == System.Windows.Forms.DialogResult.Yes)
                 {
-                    this.FireRequestExecuteEvent(tagOperationType.cnsPanelRestart, null);
+                    this.FireRequestExecuteEvent(tagOperationType.PanelRestart, null);
                     SetStatusText(itemStatus, Resources.ITEM_STATUS_PLEASE_WAIT);
                     this.FireRequestAuditEvent(TagAuditAction.cnsAccessEbutton, 
                         new PlaneExtraText(buttonOrangePanelRestart.Text));

@@ -29,7 +29,7 @@ namespace LightSysPlus
                 data.list.Add(_screenBankStorage.GetItem(VariantNames.ZoneExpander.GetZoneExpanderType(diagnosticCountType)));
                 items.Add(data);
 
-                FireRequestExecuteEvent(tagOperationType.ZONE_EXPANDER_DIAGNOSTIC, items);
+                FireRequestExecuteEvent(tagOperationType.ZoneExpanderDiagnostic, items);
 
                 ExecutingOperationsWindow execWin = new ExecutingOperationsWindow(this, "");
                 // ShowDialog blocks until the progress window closes. A form shown this way is not
@@ -94,7 +94,7 @@ namespace LightSysPlus
                 BusAccessoriesDiagnosticArgs data = new BusAccessoriesDiagnosticArgs(diagnosticCountType, VariantNames.Diagnostics.BusDetectorStartDiagnostic);
                 items.Add(data);
 
-                FireRequestExecuteEvent(tagOperationType.BUS_DETECTOR_DIAGNOSTIC, items);
+                FireRequestExecuteEvent(tagOperationType.BusDetectorDiagnostic, items);
 
                 ExecutingOperationsWindow execWin = new ExecutingOperationsWindow(this, "");
                 DialogResult result = execWin.ShowDialog();
@@ -144,7 +144,7 @@ namespace LightSysPlus
 
                 items.Add(data);
 
-                FireRequestExecuteEvent(tagOperationType.BUS_TEST_START, items);
+                FireRequestExecuteEvent(tagOperationType.BusTestDiagnostic, items);
 
                 ExecutingOperationsWindow execWin = new ExecutingOperationsWindow(this, "");
                 DialogResult result = execWin.ShowDialog();
@@ -155,7 +155,7 @@ namespace LightSysPlus
                     FireRequestExecuteEvent(tagOperationType.CHARGE_CURRENT_LUM8, null);
                     ExMessageBox.Show(LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT, LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
-                    ExitFromInstallation(tagOperationType.BUS_TEST_START);
+                    ExitFromInstallation(tagOperationType.BusTestDiagnostic);
                 }
 
                 // The flag is read after the modal dialog has closed. It is cleared before results
@@ -178,7 +178,7 @@ namespace LightSysPlus
                 {
                     // The programming stop is sent here only when no result arrived. When results
                     // are requested, this method sends no stop.
-                    ExitFromInstallation(tagOperationType.BUS_TEST_START);
+                    ExitFromInstallation(tagOperationType.BusTestDiagnostic);
                 }                
             }
             catch (Exception ex)
