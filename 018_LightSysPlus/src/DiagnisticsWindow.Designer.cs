@@ -261,7 +261,7 @@ namespace LightSysPlus
             this.textBoxWifiMacAddress = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();
             this.labelWifiMacAddress = new System.Windows.Forms.Label();
             this.textBoxWifiRssi = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();
-            this.ledWifiConnectionStatus = new TeldaNix.Configuration.Forms.Controls.Security.Default.Led();
+            this.ledWifiConnectionStatus = new TeldaNix.Configuration.Forms.Controls.Security.Led();
             this.labelWifiConnectionStatus = new System.Windows.Forms.Label();
             this.labelWifiRssi = new System.Windows.Forms.Label();
             this.textBoxSsid = new TeldaNix.Configuration.Forms.Controls.RangedTextBox();

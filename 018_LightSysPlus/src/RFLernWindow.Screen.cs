@@ -44,5 +44,11 @@ namespace LightSysPlus
             if (Finished != null)
                 Finished(this, EventArgs.Empty);
         }
+    
+        private void FireCanceledEvent()
+        {
+            if (Canceled != null)
+                Canceled(this, EventArgs.Empty);
+        }
     }
 }

@@ -452,7 +452,7 @@ namespace LightSysPlus
 			}
 			else if (instance == null)
 			{
-				TeldaNix.Configuration.Forms.Controls.Security.Default.Detector detector = new TeldaNix.Configuration.Forms.Controls.Security.Default.Detector
+				TeldaNix.Configuration.Forms.Controls.Security.Default.Generic detector = new TeldaNix.Configuration.Forms.Controls.Security.Default.Generic
 				{
 					BackColor = Color.Transparent,
 					Dock = DockStyle.Fill,

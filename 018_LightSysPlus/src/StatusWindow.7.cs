@@ -23,6 +23,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Services;
+using Partition = TeldaNix.Configuration.Data.Audit.Additional.Partition;
 
 namespace LightSysPlus
 {
