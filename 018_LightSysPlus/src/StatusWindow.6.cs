@@ -47,9 +47,9 @@ namespace LightSysPlus
                     GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
                     // The first argument selects the list: 1 is the partitions list and 3 the
                     // outputs list, as GetGlacialViewByLead resolves in Post.
-                    GLVSubItem subValue = Linkage(1, i, 1,
+                    GLVSubItem subValue = (GLVSubItem)Linkage(1, i, 1,
                      Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
-                    GLVSubItem subDefaultStatus = Linkage(1, i, 2,
+                    GLVSubItem subDefaultStatus = (GLVSubItem)Linkage(1, i, 2,
                      Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                     Item.SubItems.Add(subLabel);
                     Item.SubItems.Add(subValue);
@@ -188,12 +188,12 @@ namespace LightSysPlus
 
                     GLVItem Item = new GLVItem();
                     GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
-                    GLVSubItem subValue = Linkage(3, i, 1,
+                    GLVSubItem subValue = (GLVSubItem)Linkage(3, i, 1,
                      Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                     GLVSubItem subStatus = new GLVSubItem();
                     if (0 != isVisible)
                     {
-                        subStatus = Linkage(3, i, 2,
+                        subStatus = (GLVSubItem)Linkage(3, i, 2,
                             Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                     }
 
@@ -246,9 +246,9 @@ namespace LightSysPlus
 
                         GLVItem Item = new GLVItem();
                         GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
-                        GLVSubItem subValue = Linkage(1, i, 1,
+                        GLVSubItem subValue = (GLVSubItem)Linkage(1, i, 1,
                          Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)));
-                        GLVSubItem subStatus = Linkage(1, i, 2,
+                        GLVSubItem subStatus = (GLVSubItem)Linkage(1, i, 2,
                          Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                         Item.SubItems.Add(subLabel);
                         Item.SubItems.Add(subValue);
@@ -408,14 +408,14 @@ namespace LightSysPlus
 
                         GLVItem Item = new GLVItem();
                         GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
-                        GLVSubItem subValue = Linkage(3, i, 1,
+                        GLVSubItem subValue = (GLVSubItem)Linkage(3, i, 1,
                          Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                         GLVSubItem subStatus = new GLVSubItem();
                         // Unallocated outputs keep an empty status sub-item and get no row link,
                         // so Post never updates them.
                         if (isOutputExists)
                         {
-                            subStatus = Linkage(3, i, 2,
+                            subStatus = (GLVSubItem)Linkage(3, i, 2,
                                 Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                         }
                         Item.SubItems.Add(subLabel);
@@ -557,7 +557,7 @@ namespace LightSysPlus
                     _ralnotixLoggingClass.DrvLog.Debug("partition (from post)" + (elementIndex + 1).ToString() + ": " + Item.Value, FunctionName(MethodInfo.GetCurrentMethod().Name));                 
                 }
 
-                GLVSubItem subStatus = Linkage(pResetIndex, elementIndex, subItemIndex, Item);
+                GLVSubItem subStatus = (GLVSubItem)Linkage(pResetIndex, elementIndex, subItemIndex, Item);
   
                 // pResetIndex holds the list selector that was given to Linkage, used here to find
                 // the list view.
