@@ -20,6 +20,9 @@ using PSTNWindow = WiComm.PSTNWindow;
 using RepeaterWindow = WiCommPro.RepeaterWindow;
 using SoundersWindow = WiCommPro.SoundersWindow;
 using SystemParametersWindow = WiCommPro.SystemParametersWindow;
+using KeyFOBWindow = WiCommPro.KeyFOBWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
+using GSMWindow = WiCommPro.GSMWindow;
 
 namespace Agility
 {

@@ -603,12 +603,6 @@ namespace Agility.Properties {
             }
         }
 
-        internal static string STAR_BUTTON_TEXT {
-            get {
-                return ResourceManager.GetString("STAR_BUTTON_TEXT", resourceCulture);
-            }
-        }
-
         internal static string TOOL_TIP_HEADER_DETECTORS {
             get {
                 return ResourceManager.GetString("TOOL_TIP_HEADER_DETECTORS", resourceCulture);
