@@ -63,8 +63,8 @@ namespace LightSysPlus
             comboBoxBusOperationBySerialAllocOrDel.Items.Add(new DropDownItem(TagScanAction.Delete, DropDownText.RfGlacialListViewScanActionDelete));
             comboBoxBusOperationBySerialAllocOrDel.SelectedIndex = 0;
 
-            comboBoxBusAllocateBy.Items.Add(new DropDownItem(tagManualBusAllocation.ALLOC_BY_TYPE, DropDownText.BusByTypeAllocate));
-            comboBoxBusAllocateBy.Items.Add(new DropDownItem(tagManualBusAllocation.ALLOC_BY_SERIAL, DropDownText.BusBySerialAllocate));
+            comboBoxBusAllocateBy.Items.Add(new DropDownItem(tagManualBusAllocation.ScanByIndex, DropDownText.BusByTypeAllocate));
+            comboBoxBusAllocateBy.Items.Add(new DropDownItem(tagManualBusAllocation.ScanBySerial, DropDownText.BusBySerialAllocate));
             comboBoxBusAllocateBy.SelectedIndex = 0;
         }
 
@@ -124,18 +124,18 @@ namespace LightSysPlus
                     // back to list 2.
                     if (_deviceVer >= 3.02000002M)
                     {
-                        comboBoxWirelessAccessoryType.Populate(DropDownResourceManager.GetWirelessAccessoryType4());
+                        Collector.Populate(comboBoxWirelessAccessoryType, DropDownResourceManager.GetWirelessAccessoryType4(), true);
                     }
                     else if (_deviceVer >= 2.000000040M)
                     {
-                        comboBoxWirelessAccessoryType.Populate(DropDownResourceManager.GetWirelessAccessoryType3());
+                        Collector.Populate(comboBoxWirelessAccessoryType, DropDownResourceManager.GetWirelessAccessoryType3(), true);
                     }
                     else
                     {
-                        comboBoxWirelessAccessoryType.Populate(DropDownResourceManager.GetWirelessAccessoryType2());
+                        Collector.Populate(comboBoxWirelessAccessoryType, DropDownResourceManager.GetWirelessAccessoryType2(), true);
                     }
 
-                    comboBoxResistance.Populate(DropDownResourceManager.GetResistance2());
+                    Collector.Populate(comboBoxResistance, DropDownResourceManager.GetResistance2(), true);
 
                     // Every bank item added to the assistant becomes part of the registration
                     // returned at the end. A panel setting that is not added here never reaches
