@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using TeldaNix.Configuration.Forms.Controls;
-using KeyPadsWindow = Agility.KeyPadsWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
 
 namespace LightSys
 {

@@ -23,9 +23,9 @@ using Panel = System.Windows.Forms.Panel;
 using DetectorsWindow = WiCommPro.DetectorsWindow;
 using SoundersWindow = WiCommPro.SoundersWindow;
 using IPWindow = WiCommPro.IPWindow;
-using KeyFOBWindow = Agility.KeyFOBWindow;
-using KeyPadsWindow = Agility.KeyPadsWindow;
-using GSMWindow = Agility.GSMWindow;
+using KeyFOBWindow = WiCommPro.KeyFOBWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
+using GSMWindow = WiCommPro.GSMWindow;
 using PSTNWindow = WiComm.PSTNWindow;
 
 namespace LightSys

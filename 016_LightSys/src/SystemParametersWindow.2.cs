@@ -11,6 +11,7 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
+using CloudWindow = WiCommPro.CloudWindow;
 
 namespace LightSys
 {

@@ -19,6 +19,7 @@ using TeldaNix.Configuration.BaseClass;
 using Panel = System.Windows.Forms.Panel;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Resources = LightSys.Properties.Resources;
+using CloudWindow = WiCommPro.CloudWindow;
 namespace LightSys
 {
 	/// <summary>

@@ -15,6 +15,8 @@ using TeldaNix.Configuration.Forms.GlacialTemplate;
 using TeldaNix.Configuration.Services;
 using LightSysAir.Properties;
 using Resources = LightSysAir.Properties.Resources;
+// ProsysPlus' siren diagnostic dialog; it casts its parent to ProsysPlus.DiagnisticsWindow, so opened from this screen it throws (known limit).
+using AdvancedSirenDiagnostic = ProsysPlus.AdvancedSirenDiagnostic;
 
 namespace LightSysAir
 {

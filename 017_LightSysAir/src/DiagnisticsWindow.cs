@@ -22,6 +22,7 @@ using TeldaNix.Configuration.Forms.GlacialTemplate;
 using LightSysAir.Globals;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using AccessoriesExpression = LightSysAir.AccessoriesRegularExpression.AccessoriesRegularExpression;
+using AdvancedSirenDiagnostic = ProsysPlus.AdvancedSirenDiagnostic;
 namespace LightSysAir
 {
     public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification

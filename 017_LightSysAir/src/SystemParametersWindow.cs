@@ -14,6 +14,7 @@ using TeldaNix.Configuration.BaseClass;
 using VariantNames = LightSysAir.VariantNames;
 using LightSysAir.Globals;
 using Device = TeldaNix.Configuration.Data.Device.Device;
+using CloudWindow = WiCommPro.CloudWindow;
 
 namespace LightSysAir
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ProsysPlus.Properties;
-using KeyPadsWindow = Agility.KeyPadsWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
 
 namespace ProsysPlus
 {

@@ -23,9 +23,9 @@ using Resources = ProsysPlus.Properties.Resources;
 using Panel = System.Windows.Forms.Panel;
 using DetectorsWindow = WiCommPro.DetectorsWindow;
 using SoundersWindow = WiCommPro.SoundersWindow;
-using KeyFOBWindow = Agility.KeyFOBWindow;
-using KeyPadsWindow = Agility.KeyPadsWindow;
-using GSMWindow = Agility.GSMWindow;
+using KeyFOBWindow = WiCommPro.KeyFOBWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
+using GSMWindow = WiCommPro.GSMWindow;
 using PSTNWindow = WiComm.PSTNWindow;
 using IPWindow = WiCommPro.IPWindow;
 namespace ProsysPlus

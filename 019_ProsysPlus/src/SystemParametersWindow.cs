@@ -14,6 +14,7 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
+using CloudWindow = WiCommPro.CloudWindow;
 
 namespace ProsysPlus
 {

@@ -1,17 +1,9 @@
 namespace LightSysAir.VariantNames
 {
     /// <summary>
-    /// The siren keys the LightSys Air screens read; ProsysPlus.VariantNames.Sounders carries the same keys.
+    /// The siren keys the LightSys Air screens read: ProsysPlus' keys, under this part's name.
     /// </summary>
-    public class Sounders
+    public class Sounders : ProsysPlus.VariantNames.Sounders
     {
-        public static string Allocated => "ODSALOC";
-
-        public static string GetLabel(int index)
-        {
-            return index == Common.NoneIndex ? "SLABEL(@INX@)" : $"SLABEL{index}";
-        }
-
-        public static string WirelessSirensAllocation => "WSALOC";
     }
 }
