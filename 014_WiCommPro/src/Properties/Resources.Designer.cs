@@ -1616,5 +1616,107 @@ namespace WiCommPro.Properties {
                 return ResourceManager.GetString("ZONE_STATUS_TROUBLE_TEXT", resourceCulture);
             }
         }
+        
+        internal static string BUS_DETECTOR_BDTG2_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_BDTG2_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_BDTG3_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_BDTG3_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_BQUG2_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_BQUG2_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_BQUG3_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_BQUG3_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_BZ1_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_BZ1_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_DT107_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_DT107_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_ILun3_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_ILun3_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_ODT15_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_ODT15_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_ODT50_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_ODT50_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_OPR12_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_OPR12_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_SEISM_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_SEISM_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_WatIN_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_WatIN_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_iDTG2_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_iDTG2_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_iDTG3_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_iDTG3_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_iQUG2_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_iQUG2_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string BUS_DETECTOR_iQUG3_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_DETECTOR_iQUG3_TYPE_TEXT", resourceCulture);
+            }
+        }
+        
+        internal static string NONE_DEVICE_TYPE_TEXT {
+            get {
+                return ResourceManager.GetString("NONE_DEVICE_TYPE_TEXT", resourceCulture);
+            }
+        }
     }
 }

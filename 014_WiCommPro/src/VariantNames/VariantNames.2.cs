@@ -615,5 +615,199 @@ namespace WiCommPro.VariantNames
             if (index == Common.NoneIndex) { return "ZNREP(@INX@)"; }
             return string.Format("ZNREP{0}", index);
         }
+
+        public static string GetAct(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZACT{index.ToString()}";
+            return "BZACT(@INX@)";
+        }
+
+        public static string GetAlarmLogic(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZALMLG{index.ToString()}";
+            return "BZALMLG(@INX@)";
+        }
+
+        public static string GetAntiMaskBusDetector(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZANTMSK{index.ToString()}";
+            return "BZANTMSK(@INX@)";
+        }
+
+        public static string GetArmDisarm(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZARMDIS{index.ToString()}";
+            return "BZARMDIS(@INX@)";
+        }
+
+        public static string GetAudioMicrowaveBypass(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZAMWBY{index.ToString()}";
+            return "BZAMWBY(@INX@)";
+        }
+
+        public static string GetAuxiliaryRelayMode(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZARMOD{index.ToString()}";
+            return "BZARMOD(@INX@)";
+        }
+
+        public static string GetAuxiliaryRelayTime(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZARTME{index.ToString()}";
+            return "BZARTME(@INX@)";
+        }
+
+        public static string GetBzSeismicExplosionSensitivity(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZEXP{index.ToString()}";
+            return "BZEXP(@INX@)";
+        }
+
+        public static string GetBzSeismicHighTempAlarm(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZHTEMP{index.ToString()}";
+            return "BZHTEMP(@INX@)";
+        }
+
+        public static string GetBzSeismicInterferenceTime(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZINTRF{index.ToString()}";
+            return "BZINTRF(@INX@)";
+        }
+
+        public static string GetBzSeismicLowTempAlarm(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZLTEMP{index.ToString()}";
+            return "BZLTEMP(@INX@)";
+        }
+
+        public static string GetBzSeismicSensitivity(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZSSENS{index.ToString()}";
+            return "BZSSENS(@INX@)";
+        }
+
+        public static string GetBzSeismicTemperature(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZTEMP{index.ToString()}";
+            return "BZTEMP(@INX@)";
+        }
+
+        public static string GetDetectionSensitivityBusZoneDetector(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZSENS{index.ToString()}";
+            return "BZSENS(@INX@)";
+        }
+
+        public static string GetDetectorType(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"DTYPBD{index.ToString()}";
+            return "DTYPBD(@INX@)";
+        }
+
+        public static string GetGreenLine(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZGRNLN{index.ToString()}";
+            return "BZGRNLN(@INX@)";
+        }
+
+        public static string GetLeds(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZLEDS{index.ToString()}";
+            return "BZLEDS(@INX@)";
+        }
+
+        public static string GetLensType(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZLNSTY{index.ToString()}";
+            return "BZLNSTY(@INX@)";
+        }
+
+        public static string GetLoopResponse(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"ZRSPNS{index.ToString()}";
+            return "ZRSPNS(@INX@)";
+        }
+
+        public static string GetMwRange(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZMWRNG{index.ToString()}";
+            return "BZMWRNG(@INX@)";
+        }
+
+        public static string GetProxAntiMask(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZPROXAM{index.ToString()}";
+            return "BZPROXAM(@INX@)";
+        }
+
+        public static string GetPulseCount(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"ZPLSCNT{index.ToString()}";
+            return "ZPLSCNT(@INX@)";
+        }
+
+        public static string GetSecondaryAlarm(int index)
+        {
+            return index == Common.NoneIndex ? "SCNDALRM(@INX@)" : $"SCNDALRM{index}";
+        }
+
+        public static string GetSelfTest(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZSTST{index.ToString()}";
+            return "BZSTST(@INX@)";
+        }
+
+        public static string GetSoundAtDisarm(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"ZSNDDARM{index.ToString()}";
+            return "ZSNDDARM(@INX@)";
+        }
+
+        public static string GetSoundAtStay(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"ZSNDSTY{index.ToString()}";
+            return "ZSNDSTY(@INX@)";
+        }
+
+        public static string GetSway(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"BZSWAY{index.ToString()}";
+            return "BZSWAY(@INX@)";
+        }
+
+        public static string GetWirelessSerialNumber(int index)
+        {
+            if (index != Common.NoneIndex)
+                return $"GETSNZ{index.ToString()}";
+            return "GETSNZ(@INX@)";
+        }
     }
 }

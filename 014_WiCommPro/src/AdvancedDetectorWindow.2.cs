@@ -10,7 +10,7 @@ using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services.Parsers;
 
-namespace LightSysPlus
+namespace WiCommPro
 {
     public partial class AdvancedDetectorWindow : FormEx, IPopup
     {
@@ -72,8 +72,8 @@ namespace LightSysPlus
                 {
                     if (deviceSerialCode.Category == 1 || deviceSerialCode.Category == 2 || deviceSerialCode.Category == 4)
                     {
-                        var detectorType = _assistant.GetMutiTechDetectorType(_bank, _index);
-                        if (detectorType == CDICommonLib.TagMultiDetectorType.MULTI_DET_IR_BEAM_2W_540S)
+                        var detectorType = _assistant.GetMutiTechDetectorType(_bank, _index, _bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(_index)).Value.ToString());
+                        if (detectorType == CDICommonLib.TagMultiDetectorType.Universal)
                         {
                             if (((DropDownItem)this.comboBoxX73Input2Termination.SelectedItem).Value.ToString() == "4")
                             {

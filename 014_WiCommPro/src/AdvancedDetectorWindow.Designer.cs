@@ -1,4 +1,4 @@
-namespace LightSysPlus
+namespace WiCommPro
 {
     partial class AdvancedDetectorWindow
     {
@@ -7,7 +7,7 @@ namespace LightSysPlus
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LightSysPlus.AdvancedDetectorWindow));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WiCommPro.AdvancedDetectorWindow));
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.panel6 = new System.Windows.Forms.Panel();
 			this.buttonOK = new TeldaNix.Configuration.Forms.Controls.ButtonBlack();

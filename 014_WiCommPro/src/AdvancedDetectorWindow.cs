@@ -19,7 +19,7 @@ using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
 #endregion
 
-namespace LightSysPlus
+namespace WiCommPro
 {
 	public partial class AdvancedDetectorWindow : FormEx, IPopup
 	{
@@ -47,7 +47,7 @@ namespace LightSysPlus
 			group.Add(itemIndex, new Filed(itemIndex++, SoundAtDisarmLabel, VariantNames.Zone.GetSoundAtDisarm(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, SoundAtStayLabel, VariantNames.Zone.GetSoundAtStay(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, ForcedArmCheckBox, VariantNames.Zone.GetForceArm(VariantNames.Common.NoneIndex)));
-			group.Add(itemIndex, new Filed(itemIndex++, AbortAlarmCheckBox, VariantNames.Zone.GetAbortAlarm(VariantNames.Common.NoneIndex)));
+			group.Add(itemIndex, new Filed(itemIndex++, AbortAlarmCheckBox, VariantNames.Zone.GetAbortalarm(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, LedsLabel, VariantNames.Zone.GetLeds(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, MwRangeLabel, VariantNames.Zone.GetMwRange(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, AlarmLogicLabel, VariantNames.Zone.GetAlarmLogic(VariantNames.Common.NoneIndex)));
@@ -63,13 +63,13 @@ namespace LightSysPlus
 			group.Add(itemIndex, new Filed(itemIndex++, SensitivityLabel, VariantNames.Zone.GetDetectionSensitivityBusZoneDetector(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, SwayCheckBox, VariantNames.Zone.GetSway(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, ProxAntiMaskCheckBox, VariantNames.Zone.GetProxAntiMask(VariantNames.Common.NoneIndex)));
-			group.Add(itemIndex, new Filed(itemIndex++, checkBoxAntiMask2WayWirelessDetector, VariantNames.Zone.GetAntiMask2WayDetector(VariantNames.Common.NoneIndex)));
+			group.Add(itemIndex, new Filed(itemIndex++, checkBoxAntiMask2WayWirelessDetector, VariantNames.Zone.GetAntiMask(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, label3, VariantNames.Zone.GetDetectionMode(VariantNames.Common.NoneIndex)));
-			group.Add(itemIndex, new Filed(itemIndex++, labelSensitivity, VariantNames.Zone.GetSensitivity2WayDetector(VariantNames.Common.NoneIndex)));
+			group.Add(itemIndex, new Filed(itemIndex++, labelSensitivity, VariantNames.Zone.GetSensitivity(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, checkBoxLedEnabled, VariantNames.Zone.GetLedEnabled(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, labelSmokeDetectorOperationMode, VariantNames.Zone.GetSmokeDetectorOperationMode(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, labelMwSensivity, VariantNames.Zone.GetMwSensitivity(VariantNames.Common.NoneIndex)));
-			group.Add(itemIndex, new Filed(itemIndex++, DispositionSensorCheckBox, VariantNames.Zone.GetDispositionSensor(VariantNames.Common.NoneIndex)));
+			group.Add(itemIndex, new Filed(itemIndex++, DispositionSensorCheckBox, VariantNames.Zone.GetPositionSensor(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, checkBoxX73MagnetEnable, VariantNames.Zone.GetX73MagnetEnable(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, checkBoxX73AlarmHoldOn, VariantNames.Zone.GetX73AlarmHoldOn(VariantNames.Common.NoneIndex)));
 			group.Add(itemIndex, new Filed(itemIndex++, checkBoxX73AntiSabotage, VariantNames.Zone.GetX73AntiSabotage(VariantNames.Common.NoneIndex)));
@@ -195,7 +195,7 @@ namespace LightSysPlus
 			}
 
 			Control control = null;
-			if (_assistant.SearchElement(e.Item, out control))
+			if (_assistant.SearchElement(e.Item, ref control))
 			{
 				Linkage(control, e.Item);
 				_assistant.NeedSave();

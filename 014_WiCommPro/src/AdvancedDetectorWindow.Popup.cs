@@ -10,7 +10,7 @@ using TeldaNix.Configuration.Forms.Article;
 using Device = TeldaNix.Configuration.Data.Device.Device;
 using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 
-namespace LightSysPlus
+namespace WiCommPro
 {
     /// <summary>
     /// The advanced detector popup's state, construction and population, in the form of the other
@@ -78,7 +78,7 @@ namespace LightSysPlus
                     Linkage(SoundAtDisarmComboBox, bank.GetItem(VariantNames.Zone.GetSoundAtDisarm(_index)));
                     Linkage(SoundAtStayComboBox, bank.GetItem(VariantNames.Zone.GetSoundAtStay(_index)));
                     Linkage(ForcedArmCheckBox, bank.GetItem(VariantNames.Zone.GetForceArm(_index)));
-                    Linkage(AbortAlarmCheckBox, bank.GetItem(VariantNames.Zone.GetAbortAlarm(_index)));
+                    Linkage(AbortAlarmCheckBox, bank.GetItem(VariantNames.Zone.GetAbortalarm(_index)));
                     Linkage(LedsComboBox, bank.GetItem(VariantNames.Zone.GetLeds(_index)));
                     Linkage(MwRangeComboBox, bank.GetItem(VariantNames.Zone.GetMwRange(_index)));
                     Linkage(AlarmLogicComboBox, bank.GetItem(VariantNames.Zone.GetAlarmLogic(_index)));
@@ -94,13 +94,13 @@ namespace LightSysPlus
                     Linkage(SensitivityComboBox, bank.GetItem(VariantNames.Zone.GetDetectionSensitivityBusZoneDetector(_index)));
                     Linkage(SwayCheckBox, bank.GetItem(VariantNames.Zone.GetSway(_index)));
                     Linkage(ProxAntiMaskCheckBox, bank.GetItem(VariantNames.Zone.GetProxAntiMask(_index)));
-                    Linkage(checkBoxAntiMask2WayWirelessDetector, bank.GetItem(VariantNames.Zone.GetAntiMask2WayDetector(_index)));
+                    Linkage(checkBoxAntiMask2WayWirelessDetector, bank.GetItem(VariantNames.Zone.GetAntiMask(_index)));
                     Linkage(comboBoxDetectionMode, bank.GetItem(VariantNames.Zone.GetDetectionMode(_index)));
-                    Linkage(comboBoxSensitivity, bank.GetItem(VariantNames.Zone.GetSensitivity2WayDetector(_index)));
+                    Linkage(comboBoxSensitivity, bank.GetItem(VariantNames.Zone.GetSensitivity(_index)));
                     Linkage(checkBoxLedEnabled, bank.GetItem(VariantNames.Zone.GetLedEnabled(_index)));
                     Linkage(comboBoxSmokeDetectorOperationMode, bank.GetItem(VariantNames.Zone.GetSmokeDetectorOperationMode(_index)));
                     Linkage(comboBoxMwSensivity, bank.GetItem(VariantNames.Zone.GetMwSensitivity(_index)));
-                    Linkage(DispositionSensorCheckBox, bank.GetItem(VariantNames.Zone.GetDispositionSensor(_index)));
+                    Linkage(DispositionSensorCheckBox, bank.GetItem(VariantNames.Zone.GetPositionSensor(_index)));
                     Linkage(checkBoxX73MagnetEnable, bank.GetItem(VariantNames.Zone.GetX73MagnetEnable(_index)));
                     Linkage(checkBoxX73AlarmHoldOn, bank.GetItem(VariantNames.Zone.GetX73AlarmHoldOn(_index)));
                     Linkage(checkBoxX73AntiSabotage, bank.GetItem(VariantNames.Zone.GetX73AntiSabotage(_index)));
