@@ -742,7 +742,7 @@ namespace LightSysPlus
 		/// </summary>
 		public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
 		{
-			bool flag = direction == tagOperationDirection.odCollect;
+			bool flag = direction == tagOperationDirection.Receive;
 			List<VariantItem> result2;
 			if (flag)
 			{

@@ -672,7 +672,7 @@ namespace LightSysPlus
                 args.Add(busAccessoriesDiagnosticArgs);
 
                 // raise event request the execute an Operation
-                FireRequestExecuteEvent(tagOperationType.TestBusDeviceOutputExpanderOperation, args);
+                FireRequestExecuteEvent(tagOperationType.BusTestDiagnostic, args);
 
                 ExecutingOperationsWindow executingOperationsWindow = new ExecutingOperationsWindow(this, "");
                 DialogResult dialogResult = executingOperationsWindow.ShowDialog();

@@ -273,7 +273,7 @@ namespace LightSysPlus
                 if (busDeviceAllocAndDetect.Contains("|"))
                 {
                     string[] stringSeparator = busDeviceAllocAndDetect.Split('|');
-                    if (operation == tagOperationType.DetectOperation)
+                    if (operation == tagOperationType.BusScanDiagnostic)
                     {
                         // Only the first ':' counts, so "2:A:B" gives "A:B". The segment is
                         // trimmed before the cut and not after, so any spaces right after the ':'
@@ -290,7 +290,7 @@ namespace LightSysPlus
                             result = stringSeparator[1].Trim();
                         }
                     }
-                    else if (operation == tagOperationType.AllocOperation)
+                    else if (operation == tagOperationType.BusTestDiagnostic)
                     {
                         // The alloc part is the trimmed text before the first '|'. A leading '|'
                         // gives an empty string.

@@ -150,7 +150,7 @@ namespace LightSysPlus
                     FireRequestBundleEvent(busTest);
                 }
 
-                ExitFromInstallation(tagOperationType.Diagnostics);
+                ExitFromInstallation(tagOperationType.BusTestDiagnostic);
             }
             catch (Exception ex)
             {
@@ -180,7 +180,7 @@ namespace LightSysPlus
                     FireRequestBundleEvent(busTest);
                 }
 
-                ExitFromInstallation(tagOperationType.Diagnostics);
+                ExitFromInstallation(tagOperationType.BusTestDiagnostic);
             }
             catch (Exception ex)
             {

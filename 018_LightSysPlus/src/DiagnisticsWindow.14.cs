@@ -57,23 +57,23 @@ namespace LightSysPlus
                 {
                     case global::LightSysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeyfobs:
                         wirelessDeviceTypeArgs = new global::TeldaNix.Configuration.Engine.BusAccessoriesDiagnosticArgs(0, global::LightSysPlus.VariantNames.Diagnostics.WirelessKeyfobStartDiagnostic);
-                        operation = tagOperationType.DiagnosticCommand_0x44;
+                        operation = tagOperationType.BusDetectorDiagnostic;
                         break;
                     case global::LightSysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessZones:
                         wirelessDeviceTypeArgs = new global::TeldaNix.Configuration.Engine.BusAccessoriesDiagnosticArgs(0, global::LightSysPlus.VariantNames.Diagnostics.WirelessZoneStartDiagnostic);
-                        operation = tagOperationType.DiagnosticCommand_0x43;
+                        operation = tagOperationType.BusDetectorDiagnostic;
                         break;
                     case global::LightSysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeypad:
                         wirelessDeviceTypeArgs = new global::TeldaNix.Configuration.Engine.BusAccessoriesDiagnosticArgs(0, global::LightSysPlus.VariantNames.Diagnostics.WirelessKeypadStartDiagnostic);
-                        operation = tagOperationType.DiagnosticCommand_0x45;
+                        operation = tagOperationType.BusDetectorDiagnostic;
                         break;
                     case global::LightSysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessSiren:
                         wirelessDeviceTypeArgs = new global::TeldaNix.Configuration.Engine.BusAccessoriesDiagnosticArgs(0, global::LightSysPlus.VariantNames.Diagnostics.WirelessSirenStartDiagnostic);
-                        operation = tagOperationType.DiagnosticCommand_0x46;
+                        operation = tagOperationType.BusDetectorDiagnostic;
                         break;
                     case global::LightSysPlus.AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessRepeater:
                         wirelessDeviceTypeArgs = new global::TeldaNix.Configuration.Engine.BusAccessoriesDiagnosticArgs(0, global::LightSysPlus.VariantNames.Diagnostics.WirelessRepeaterStartDiagnostic);
-                        operation = tagOperationType.DiagnosticCommand_0x47;
+                        operation = tagOperationType.BusDetectorDiagnostic;
                         break;
                     default:
                         break;

@@ -496,7 +496,7 @@ namespace LightSysPlus
                     {
                         // Bus scan rows show the detected device for the raw value. The siren list
                         // in lead 6 uses allocSiren for the same lookup.
-                        _glvSubItem.Text = _serializeTypeConvert.ToString(GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.detected));
+                        _glvSubItem.Text = _serializeTypeConvert.ToString(GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.BusScanDiagnostic));
                     }
                 }
 
@@ -505,7 +505,7 @@ namespace LightSysPlus
                     switch (column)
                     {
                         case 2:
-                            _glvSubItem.Text = _serializeTypeConvert.ToString(GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.allocSiren));
+                            _glvSubItem.Text = _serializeTypeConvert.ToString(GetDetectedOrAllocBusDevice(((object)item.Value).ToString(), tagOperationType.BusTestDiagnostic));
                             break;
                         case 4:
                             _glvSubItem.Text = _serializeTypeConvert.ToString(item.Value);

@@ -185,27 +185,20 @@ namespace LightSysPlus
                 {
                     // The bus scan, CW, bus test start/stop and siren start/stop operations all
                     // share one handler, which reads Arguments[0] as BusAccessoriesDiagnosticArgs.
-                    case tagOperationType.BUSTEST:
+                    case tagOperationType.BusScanDiagnostic:
                         {
                             BusAccessoriesHandler(status, arguments);
                             break;
                         }
-                    case tagOperationType.BUSTESTD:
+                    case tagOperationType.BusTestDiagnostic:
                         {
                             BusAccessoriesHandler(status, arguments);
                             break;
                         }
-                    case tagOperationType.STARTCW:
-                    case tagOperationType.STOPCW:
-                    case tagOperationType.BUSTEST_START:
-                    case tagOperationType.BUSTEST_STOP:
-                    case tagOperationType.STARTSIREN1:
-                    case tagOperationType.STARTSIREN2:
-                    case tagOperationType.STARTSIREN3:
-                    case tagOperationType.STARTSIREN4:
-                    case tagOperationType.STARTSIREN5:
-                    case tagOperationType.STARTSIREN6:
-                    case tagOperationType.STOPSIREN:
+                    case tagOperationType.ZoneExpanderDiagnostic:
+                    case tagOperationType.BusDetectorDiagnostic:
+                    case tagOperationType.PowerSupplyDiagnostic:
+                    case tagOperationType.DoorOpenerDiagnostic:
                         {
                             BusAccessoriesHandler(status, arguments);
                             break;
@@ -229,7 +222,7 @@ namespace LightSysPlus
                             CalibrationRepeaterHandler(status, arguments);
                             break;
                         }
-                    case tagOperationType.WRX:
+                    case tagOperationType.CalibrateWirelessReceiver:
                         {
                             CalibrationWirelessReceiverHandler(status, arguments);
                             break;

@@ -1711,7 +1711,7 @@ namespace LightSysPlus
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
-            if (direction == tagOperationDirection.ReceiveChunk6)
+            if (direction == tagOperationDirection.Verify)
             {
                 return null;
             }
@@ -1819,7 +1819,7 @@ namespace LightSysPlus
                     var index = i + 1;
                     // For the two default-setup dispatchers the label is re-added from the
                     // assistant's own bank, so those labels do not come from the bank argument.
-                    if (dispatcher == tagPopulationDispatch.ApplyDefaultSetupLightSysUltraPlus || dispatcher == tagPopulationDispatch.ApplyDefaultSetupProSys)
+                    if (dispatcher == tagPopulationDispatch.Send || dispatcher == tagPopulationDispatch.RestoreDefaults)
                     {
                         _assistant.Bank.Add(_assistant.Bank.GetItem(VariantNames.FollowMe.GetLabel(i + 1)));
                     }

@@ -1466,7 +1466,7 @@ namespace LightSysPlus
 
         public List<VariantItem> GetItems(tagOperationDirection direction)
         {
-            tagOperationResult result = tagOperationResult.Fail;
+            tagOperationResult result = tagOperationResult.Cancel;
 
             return GetItems(direction, ref result);
         }
@@ -1477,7 +1477,7 @@ namespace LightSysPlus
         /// <param name="bank"></param>
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.Other);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)

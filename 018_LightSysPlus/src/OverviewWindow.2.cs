@@ -144,7 +144,7 @@ namespace LightSysPlus
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult result = tagOperationResult.TimeOut;
+            tagOperationResult result = tagOperationResult.Cancel;
             if (Direction == tagOperationDirection.Capture)
             {
                 // Capture mode also leaves out capture-tagged items, besides customer-tagged ones.

@@ -89,7 +89,7 @@ namespace LightSysPlus
         {
             // Downloads contribute no items. Only uploads hand back the assistant's items,
             // filtered by direction.
-            if (direction == tagOperationDirection.download)
+            if (direction == tagOperationDirection.SendTest)
             {
                 return null;
             }
@@ -469,7 +469,7 @@ namespace LightSysPlus
                 var list = new List<object>();
                 var stopDiagnostic = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, "2");
                 list.Add(stopDiagnostic);
-                FireRequestExecuteEvent(tagOperationType.BusAccessoriesDiagnostic, list);
+                FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, list);
                 var wireLessReciever = Convert.ToInt32(((DropDownItem)comboBoxWirelessReceiver.SelectedItem).Value);
             }
             //Manual Allocation

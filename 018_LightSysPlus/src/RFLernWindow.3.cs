@@ -249,7 +249,7 @@ namespace LightSysPlus
             {
                 // Entering RF installation mode goes through the same handler as the learn
                 // operations, so its arguments are read the same way.
-                case tagOperationType.OperationInstallationModeRf:
+                case tagOperationType.WirelessAllocationByRf:
                     RfAutomaticLearnHandler(arguments);
                     break;
 
@@ -262,13 +262,12 @@ namespace LightSysPlus
                     RfAutomaticLearnHandler(arguments);
                     break;
                     
-                case tagOperationType.OperationBusScanStatus:
-                case tagOperationType.OperationBusScanAuto:
+                case tagOperationType.BusScanDiagnostic:
                     BusScanHandler(status, arguments);
                     break;
                 // Leaving installation mode closes the window only when the panel reports
                 // "RF_Cancel". Any other first argument is ignored.
-                case tagOperationType.OperationInstallationModeNormal:
+                case tagOperationType.Cancel:
                     {
                         if (arguments[0].ToString() == "RF_Cancel")
                         {

@@ -27,7 +27,7 @@ namespace LightSysPlus
             // with NoneString as device name. ADD rows write the connected device into an existing
             // or a new position. Rows with any other Action produce nothing. The bundle is created
             // as SEND_RECEIVE with the receive callback.
-            TeldaNix.Configuration.Data.Device.Bundle BundleSend = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, ReciveBundleBusAllocationFromScanDevice, TeldaNix.Configuration.Data.Device.tagProtocol.LightSys, TeldaNix.Configuration.Data.Device.tagOperationDirection.SEND_RECEIVE);
+            TeldaNix.Configuration.Data.Device.Bundle BundleSend = TeldaNix.Configuration.Data.Device.Bundle.Generate(this, ReciveBundleBusAllocationFromScanDevice, TeldaNix.Configuration.Data.Device.tagProtocol.LightSys, TeldaNix.Configuration.Data.Device.tagOperationDirection.SendTransaction);
             List<BusDeviceConnectedAllocated> listRows = new List<BusDeviceConnectedAllocated>();
             string alocCommandVariantName = string.Empty;
             string deviceName = string.Empty;

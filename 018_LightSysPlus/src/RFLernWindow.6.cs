@@ -34,7 +34,7 @@ namespace LightSysPlus
 				// The bundle starts with direction ToPanel. It is only switched to ToDevice, and
 				// given Sorting = false, after every entry has been added.
 				Bundle busAutoAllocation = Bundle.Generate(this, ReciveBundleBusAllocationFromScanDevice,
-														   tagProtocol.LightSys, tagOperationDirection.ToPanel);
+														   tagProtocol.LightSys, tagOperationDirection.Send);
 
 				// This is a snapshot of each row's Tag. Every filter below runs over this list,
 				// not over the live grid, so all groups see the same set of rows.
@@ -62,7 +62,7 @@ namespace LightSysPlus
 
 				// Learned MAT/VOICE/COB rows take the plain description key without a position
 				// suffix. Two such rows would therefore produce the same key.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.AllocatedBusDeviceType == "MAT" ||
 														   it.AllocatedBusDeviceType == "VOICE" ||
 														   it.AllocatedBusDeviceType == "COB"))).ToList();
@@ -107,7 +107,7 @@ namespace LightSysPlus
 				busDeviceAllocated = string.Empty;
 
 				// G2G3G keys also carry no position suffix, the same as MAT/VOICE/COB.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  it.AllocatedBusDeviceType == "G2G3G")).ToList();
 
 				if (devicesFilter.Count > 0)
@@ -142,7 +142,7 @@ namespace LightSysPlus
 				busDeviceAllocated = string.Empty;
 
 				// PSTN keys also carry no position suffix.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  it.AllocatedBusDeviceType == "PSTN")).ToList();
 
 				if (devicesFilter.Count > 0)
@@ -178,7 +178,7 @@ namespace LightSysPlus
 
 				// Zone devices append the logic position to the description key. If the key text
 				// is "Z", position 5 gives "Z5".
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.AllocatedBusDeviceType == "OPR12" ||
 														   it.AllocatedBusDeviceType == "ODT15" ||
 														   it.AllocatedBusDeviceType == "WatIN" ||
@@ -231,7 +231,7 @@ namespace LightSysPlus
 
 				// BZE32 follows the same key and value pattern as the zone devices, keyed by logic
 				// position.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														   it.AllocatedBusDeviceType == "BZE32")).ToList();
 
 				if (devicesFilter.Count > 0)
@@ -267,7 +267,7 @@ namespace LightSysPlus
 
 				// NZE08 and NZE16 share one description lookup rule. Each uses its own dictionary
 				// key but is suffixed with its logic position.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.AllocatedBusDeviceType == "NZE08" ||
 														   it.AllocatedBusDeviceType == "NZE16"))).ToList();
 
@@ -303,7 +303,7 @@ namespace LightSysPlus
 				busDeviceAllocated = string.Empty;
 
 				// WM and WVE are learned with the same four-field value as the other groups.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.AllocatedBusDeviceType == "WM" ||
 														   it.AllocatedBusDeviceType == "WVE"))).ToList();
 
@@ -341,7 +341,7 @@ namespace LightSysPlus
 				// Sirens, output expanders, power supplies, keypads and key readers share one
 				// learned rule. OUTPUT_EXPANDER_STU and OUTPUT_EXPANDER_STU2 are constants
 				// compared in the same way as the literal type names.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														  (it.AllocatedBusDeviceType == "SIRN" ||
 														   it.AllocatedBusDeviceType == "SIRN2" ||
 														   it.AllocatedBusDeviceType == "LUM8" ||
@@ -399,7 +399,7 @@ namespace LightSysPlus
 
 				// Learned door units use a different value format: fields are separated by '|'
 				// instead of ','.
-				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.LearnDevice &&
+				devicesFilter = orgLearnItems.Where(it => (it.Action == TagScanAction.Allocate &&
 														   it.AllocatedBusDeviceType == "DOR")).ToList();
 
 				if (devicesFilter.Count > 0)

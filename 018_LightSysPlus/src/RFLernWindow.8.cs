@@ -291,7 +291,7 @@ namespace LightSysPlus
 
             parameters.Add(arguments);
 
-            FireRequestExecuteEvent(tagOperationType.DiagnosticBusAccessories, parameters);
+            FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, parameters);
         }
 
         private void ExitFromInstallation(tagOperationType operation)

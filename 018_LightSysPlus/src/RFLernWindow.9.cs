@@ -120,8 +120,8 @@ namespace LightSysPlus
                 // procedure in the combo box, or the indexer throws.
                 var rfOpreration = new RFOperation("0", alloc) { ReceiverNumber = Convert.ToString(receiver.Value), AlocCmd = accessory.ParametersList[comboBoxWirelessAllocateBy.SelectedIndex] };
                 var bundle = new List<object> { rfOpreration };
-                FireRequestExecuteEvent(tagOperationType.ManualAlloc, bundle);
-                var o1 = new RFOperationsWindow(this, tagOperationType.ManualAlloc);
+                FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, bundle);
+                var o1 = new RFOperationsWindow(this, tagOperationType.WirelessAllocationByRf);
                 var dialogResult = o1.ShowDialog();
                 o1.Dispose();
 

@@ -625,7 +625,7 @@ namespace LightSysPlus
         {
             // Addressing requests get no items at all from this screen. Callers must handle the
             // null.
-            if (direction == tagOperationDirection.Addressing)
+            if (direction == tagOperationDirection.Print)
             {
                 return null;
             }
@@ -727,7 +727,7 @@ namespace LightSysPlus
 
         public Registration Populate(BankStorage bank)
         {
-            return Populate(bank, false, tagPopulationDispatch.LoadRam);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
         {

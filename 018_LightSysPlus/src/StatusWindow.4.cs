@@ -34,7 +34,7 @@ namespace LightSysPlus
 		public Guid ScreenId { get { return _screen_id; } }
 
 		public bool OnlineBinding { get { return true; } }
-		public List<VariantItem> GetItems(tagOperationDirection Direction) { tagOperationResult Result = tagOperationResult.NONE; return GetItems(Direction, ref Result); }
+		public List<VariantItem> GetItems(tagOperationDirection Direction) { tagOperationResult Result = tagOperationResult.Success; return GetItems(Direction, ref Result); }
 		public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
 		{
 			// The status screen is never loaded from a file, so inbound items are null; OUT

@@ -451,7 +451,7 @@ namespace LightSysPlus
 
         public Registration Populate(BankStorage Bank)
         {
-            return Populate(Bank, false, tagPopulationDispatch.need_not_dispatch);
+            return Populate(Bank, false, tagPopulationDispatch.Unknown);
         }
 
         public Registration Populate(BankStorage Bank, Boolean need_save, tagPopulationDispatch dispatcher)
@@ -480,7 +480,7 @@ namespace LightSysPlus
                 {
                     // The bool passed as isLoad is true only for need_dispatch, though
                     // posted_populate does not read it.
-                    registration = posted_populate(Bank, need_save, tagPopulationDispatch.need_dispatch == dispatcher);
+                    registration = posted_populate(Bank, need_save, tagPopulationDispatch.Load == dispatcher);
                 }
                 else
                 {
@@ -684,7 +684,7 @@ namespace LightSysPlus
                     case tagOperationType.RemoteReset:
                         // Other panel states leave the remote reset status slot 4 unchanged.
                         if (Status == tagPanelStatus.Ready) { SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT); }
-                        else if (Status == tagPanelStatus.incomplete || Status == tagPanelStatus.InProgMode) { SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT); }
+                        else if (Status == tagPanelStatus.Error || Status == tagPanelStatus.InProgMode) { SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT); }
                         break;
                 }
             }

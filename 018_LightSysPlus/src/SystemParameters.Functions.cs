@@ -123,7 +123,7 @@ namespace LightSysPlus
         {
 	        // The result code is not returned to the caller. It exists only to satisfy the ref
 	        // parameter.
-	        tagOperationResult result = tagOperationResult.Fail;
+	        tagOperationResult result = tagOperationResult.Cancel;
 	        
 	        
 	        return GetItems(direction, ref result);
@@ -132,14 +132,14 @@ namespace LightSysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
 	        // Backup gets no items from this screen. Callers must handle null.
-	        if (direction == tagOperationDirection.Backup)
+	        if (direction == tagOperationDirection.Print)
 		        return null;
 	        return _assistant.GetItems(TagItemFilter.Compound, false);
         }
 
         public Registration Populate(BankStorage bank)
 		{
-			return Populate(bank, false, tagPopulationDispatch.None);
+			return Populate(bank, false, tagPopulationDispatch.Unknown);
 		}
 		public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
 		{
@@ -317,7 +317,7 @@ namespace LightSysPlus
 				// from the bank and writes it to the device. Other dispatches keep the device's
 				// current count. The partition rows above were already built with the count in
 				// force before this step.
-				if (dispatcher == tagPopulationDispatch.ConfigDevice || dispatcher == tagPopulationDispatch.NewDevice || dispatcher == tagPopulationDispatch.ImportDevice)
+				if (dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Receive)
 				{
 					// Convert.ToInt16 throws on text that is not a whole number from -32768 to
 					// 32767. The catch below then logs the exception and skips every later step of
