@@ -51,11 +51,11 @@ namespace LightSysPlus
             tagZoneExpanderType en1 = (tagZoneExpanderType) Enum.Parse(typeof(tagZoneExpanderType), zoneExpanderVersion, true);
             // Only CS102_EXPANDER yields 8; CS104_EXPANDER and every other type yield
             // CHARGE_CURRENT_LUM8_MAX.
-            if (en1 == tagZoneExpanderType.CS102_EXPANDER)
+            if (en1 == tagZoneExpanderType.NZE08)
             {
                 numberZones = 8;
             }
-            else if (en1 == tagZoneExpanderType.CS104_EXPANDER)
+            else if (en1 == tagZoneExpanderType.NZE16)
             {
                 numberZones = CHARGE_CURRENT_LUM8_MAX;
             }

@@ -769,9 +769,9 @@ namespace LightSysPlus
             this.ledWifiConnectionStatus.Blink = false;
             this.ledWifiConnectionStatus.BlinkColor = System.Drawing.Color.Transparent;
             this.ledWifiConnectionStatus.BlinkRate = 500;
-            this.ledWifiConnectionStatus.ElementSize = CDICommonLib.tagElementSize.E_MS_11;
+            this.ledWifiConnectionStatus.ElementSize = CDICommonLib.tagElementSize.Medium;
             resources.ApplyResources(this.ledWifiConnectionStatus, "ledWifiConnectionStatus");
-            this.ledWifiConnectionStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.E_MOTION;
+            this.ledWifiConnectionStatus.MultiDetectorType = CDICommonLib.TagMultiDetectorType.None;
             this.ledWifiConnectionStatus.Name = "ledWifiConnectionStatus";
             this.ledWifiConnectionStatus.StatusColor = System.Drawing.Color.Lime;
             // 

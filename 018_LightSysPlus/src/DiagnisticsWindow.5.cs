@@ -196,7 +196,7 @@ namespace LightSysPlus
         /// </summary>
         public string Signature { get { return GetType().FullName; } }
 
-        public tagAutoReceive AutoReceive { get { return tagAutoReceive.Complete; } }
+        public tagAutoReceive AutoReceive { get { return tagAutoReceive.Disabled; } }
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, ClientItem clientItem)
         {

@@ -33,7 +33,7 @@ namespace LightSysPlus
         /// </summary>
         private void EnableDisableRemoteUpgradeScreen()
         {
-            FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.EnableDisable, true);
+            FireRequestScreenNavigationChange("Agility.MainUnitUpgradeWindow", tagScreenNavigationChangeOperation.Enabled, true);
         }
 
         /// <summary>

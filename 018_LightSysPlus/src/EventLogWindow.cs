@@ -769,8 +769,8 @@ namespace LightSysPlus
             var orderBy = (string)((DropDownItem)comboBoxOrderBy.SelectedItem).Value;
             // The number column is sorted as a double, so "10" sorts after "9" and not before it
             // as text would.
-            glacialListViewEvens.Columns[ColumnIndexNumber].SortType = SortTypes.Custom;
-            glacialListViewEvens.Columns[ColumnIndexNumber].ItemComparerType = ItemComparerTypes.ValueDouble;
+            glacialListViewEvens.Columns[ColumnIndexNumber].SortType = SortTypes.MergeSort;
+            glacialListViewEvens.Columns[ColumnIndexNumber].ItemComparerType = ItemComparerTypes.Numeric;
 
             // The event stays reset for the whole sort, so rows arriving from another thread wait
             // in WaitOne until the sort is done.
@@ -795,8 +795,8 @@ namespace LightSysPlus
         private void comboBoxOrderByAccessControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             var orderBy = (string)((DropDownItem)comboBoxOrderByAccessControl.SelectedItem).Value;
-            glacialListViewEvensAccessControl.Columns[ColumnIndexNumber].SortType = SortTypes.Custom;
-            glacialListViewEvensAccessControl.Columns[ColumnIndexNumber].ItemComparerType = ItemComparerTypes.ValueDouble;
+            glacialListViewEvensAccessControl.Columns[ColumnIndexNumber].SortType = SortTypes.MergeSort;
+            glacialListViewEvensAccessControl.Columns[ColumnIndexNumber].ItemComparerType = ItemComparerTypes.Numeric;
 
             _manualEventSorting.Reset();
             if (orderBy == @"ASC")
@@ -1107,7 +1107,7 @@ namespace LightSysPlus
             this.glacialListViewEvens.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
             this.glacialListViewEvens.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             glvColumn1.ImageIndex = -1;
-            glvColumn1.ItemComparerType = ItemComparerTypes.ValueDouble;
+            glvColumn1.ItemComparerType = ItemComparerTypes.Numeric;
             glvColumn1.Name = "ColumnNumber";
             glvColumn1.SortType = SortTypes.None;
             glvColumn1.Width = 40;
@@ -1270,7 +1270,7 @@ namespace LightSysPlus
             this.glacialListViewEvensAccessControl.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
             this.glacialListViewEvensAccessControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             glvColumn4.ImageIndex = -1;
-            glvColumn4.ItemComparerType = ItemComparerTypes.ValueDouble;
+            glvColumn4.ItemComparerType = ItemComparerTypes.Numeric;
             glvColumn4.Name = "ColumnNumber";
             glvColumn4.SortType = SortTypes.None;
             glvColumn4.Width = 40;

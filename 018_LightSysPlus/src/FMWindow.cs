@@ -1897,7 +1897,7 @@ namespace LightSysPlus
                     var column = new GLVColumn(_strAll)
                     {
                         CheckBoxes = true,
-                        CheckBoxStyle = GLVCheckBoxTypes.ThreeState,
+                        CheckBoxStyle = GLVCheckBoxTypes.SimpleCheckBox,
                         CheckBoxAlign = HorizontalAlignment.Center,
                         Width = EventFnIndexColumnWidth,
                     };
@@ -1909,7 +1909,7 @@ namespace LightSysPlus
                         var c = new GLVColumn(serializeTypeConvert.ToString(i + 1))
                         {
                             CheckBoxes = true,
-                            CheckBoxStyle = GLVCheckBoxTypes.ThreeState,
+                            CheckBoxStyle = GLVCheckBoxTypes.SimpleCheckBox,
                             CheckBoxAlign = HorizontalAlignment.Center,
                             Width = EventFnIndexColumnWidth,
                         };
@@ -2435,7 +2435,7 @@ namespace LightSysPlus
                     // Refine value
                     if (column == FollowMeColumnIndexPartition)
                     {
-                        value = _assistant.GetPartitionDigitsToHex(value.ToString(), true, TagNumberStyle.HexString);
+                        value = _assistant.GetPartitionDigitsToHex(value.ToString(), true, TagNumberStyle.HexNumber);
                     }
                 }
             }

@@ -1445,11 +1445,11 @@ namespace LightSysPlus
             // false.
             if (direction == tagOperationDirection.Receive)
             {
-                items = _assistant.GetItems(TagItemFilter.Output, true);
+                items = _assistant.GetItems(TagItemFilter.NormalOnly, true);
             }
             else
             {
-                items = _assistant.GetItems(TagItemFilter.Output, false);
+                items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
             }
 
             if (direction == tagOperationDirection.Send)

@@ -452,7 +452,7 @@ namespace LightSysPlus
                     if(attribute != ReciveBundleBusAllocationFromScanDevice) return;
                 }
 
-                if(bundle.Items.Any(s => s.Status == tagVariantStatus.I)) return;
+                if(bundle.Items.Any(s => s.Status == tagVariantStatus.StandBy)) return;
             }
 
             //Default Values For Allocation

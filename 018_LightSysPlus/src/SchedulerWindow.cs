@@ -220,8 +220,8 @@ namespace LightSysPlus
             checkedListBoxUserLimit.NumberStyle = System.Globalization.NumberStyles.HexNumber;
             checkedListBoxDoorOpener.NumberStyle = System.Globalization.NumberStyles.HexNumber;
 
-            boxSelectionPartitions.NumberStyle = TagNumberStyle.Decimal;
-            boxSelectionGroups.NumberStyle = TagNumberStyle.Decimal;
+            boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber;
+            boxSelectionGroups.NumberStyle = TagNumberStyle.HexNumber;
         }
 
         private void InitializeContextMenus()
@@ -2332,7 +2332,7 @@ namespace LightSysPlus
             this.boxSelectionGroups.GridMode = false;
             this.boxSelectionGroups.Minimum = 1;
             this.boxSelectionGroups.Name = "boxSelectionGroups";
-            this.boxSelectionGroups.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Hexadecimal;
+            this.boxSelectionGroups.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
             this.boxSelectionGroups.ReadOnly = false;
             this.boxSelectionGroups.Selection = ((long)(1));
             this.boxSelectionGroups.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
@@ -2356,7 +2356,7 @@ namespace LightSysPlus
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Hexadecimal;
+            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = ((long)(1));
             this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;

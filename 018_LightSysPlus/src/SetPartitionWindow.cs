@@ -106,7 +106,7 @@ namespace LightSysPlus
         }
         private void Populate(string partitionValue)
         {
-            boxSelectionPartitions.BoxColor = TagSelectedBoxColor.Orange;
+            boxSelectionPartitions.BoxColor = TagSelectedBoxColor.Green;
             // The box count follows the panel's partition quantity, replacing the designer default
             // of 32.
             boxSelectionPartitions.BoxCount = _device.Panel.Quantities.Partitions;
@@ -115,13 +115,13 @@ namespace LightSysPlus
             // the first branch that matches.
             if (_partitionItem.VariantName.Contains("KPPART"))
             {
-                boxSelectionPartitions.NumberStyle = TagNumberStyle.NibbleHex;
+                boxSelectionPartitions.NumberStyle = TagNumberStyle.Integer;
                 boxSelectionPartitions.SelectionType = TagSelectionType.Single;
                 checkBoxSelectAllOrRestoreDefaults.Text = Resources.SET_KEYPAD_PARTITION_RESTORE_DEFAULTS_TEXT;
             }
             else
             {
-                boxSelectionPartitions.NumberStyle = TagNumberStyle.Binary;
+                boxSelectionPartitions.NumberStyle = TagNumberStyle.HexNumber;
                 boxSelectionPartitions.SelectionType = TagSelectionType.Multiple;
             }
             
@@ -538,7 +538,7 @@ namespace LightSysPlus
             // boxSelectionPartitions
             // 
             this.boxSelectionPartitions.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Orange;
+            this.boxSelectionPartitions.BoxColor = TeldaNix.Configuration.Forms.Controls.TagSelectedBoxColor.Green;
             this.boxSelectionPartitions.BoxCount = 32;
             this.boxSelectionPartitions.convertSelection = ((long)(1));
             resources.ApplyResources(this.boxSelectionPartitions, "boxSelectionPartitions");
@@ -546,11 +546,11 @@ namespace LightSysPlus
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Decimal;
+            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = ((long)(1));
             this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Multiple;
-            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.None;
+            this.boxSelectionPartitions.TextOnSelectinBox = TeldaNix.Configuration.Forms.Controls.TagTextOnSelectinBox.Numeric;
             this.boxSelectionPartitions.ViewBoxSelectionRowCount = 4;
             // 
             // checkBoxSelectAllOrRestoreDefaults

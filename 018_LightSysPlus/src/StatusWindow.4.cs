@@ -472,7 +472,7 @@ namespace LightSysPlus
 			// Only a non-BASIC type is written, so a control keeps its own default detector type
 			// unless the bank asks for another one.
 			TagMultiDetectorType detector_type = _assistant.GetMutiTechDetectorType(_bank, index);
-			if (detector_type != TagMultiDetectorType.BASIC)
+			if (detector_type != TagMultiDetectorType.None)
 			{
 				instance.MultiDetectorType = detector_type;
 			}

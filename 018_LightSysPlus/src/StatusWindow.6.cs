@@ -96,11 +96,11 @@ namespace LightSysPlus
                     // The serial code picked here chooses the detector control through
                     // GetCDIControl, so each source must end with serial_code set before that
                     // call.
-                    if (detectorSource == tagDetectorSourceType.WirelessDetector.ToString())
+                    if (detectorSource == tagDetectorSourceType.W.ToString())
                     {
                         serial_code = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                     }
-                    else if (detectorSource == tagDetectorSourceType.BusDevice.ToString())
+                    else if (detectorSource == tagDetectorSourceType.I.ToString())
                     {
                         // The detector type text may carry a suffix after a comma; only the part
                         // before it is matched against tagDetectorTypeSerialNumber names.
@@ -126,8 +126,8 @@ namespace LightSysPlus
                             }
                         }
                     }
-                    else if (detectorSource == tagDetectorSourceType.Siren.ToString() ||
-                        detectorSource == tagDetectorSourceType.KeypadConnectedDetector.ToString())
+                    else if (detectorSource == tagDetectorSourceType.N.ToString() ||
+                        detectorSource == tagDetectorSourceType.E.ToString())
                     {
                         serial_code = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                         // Sirens and keypad-connected detectors share one fixed serial code so
@@ -306,12 +306,12 @@ namespace LightSysPlus
 
                         string detectorSource = _assistant.GetDetectorSource(chanel);
 
-                        if (detectorSource == tagDetectorSourceType.WirelessDetector.ToString())
+                        if (detectorSource == tagDetectorSourceType.W.ToString())
                         {
                             serial_code = Bank.GetItem(VariantNames.Zone.GetWirelessSerialNumber(i + 1));
                         }
                         else
-                            if (detectorSource == tagDetectorSourceType.BusDevice.ToString())
+                            if (detectorSource == tagDetectorSourceType.I.ToString())
                             {
                                 // GetBusDeviceType replaces the inline comma parsing done in
                                 // default_populate.
@@ -328,8 +328,8 @@ namespace LightSysPlus
                                 }
                             }
                             else
-                                if (detectorSource == tagDetectorSourceType.Siren.ToString() ||
-                                    detectorSource == tagDetectorSourceType.KeypadConnectedDetector.ToString())
+                                if (detectorSource == tagDetectorSourceType.N.ToString() ||
+                                    detectorSource == tagDetectorSourceType.E.ToString())
                                 {
                                     serial_code = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                                     serial_code.Value = 12800000000.ToString();

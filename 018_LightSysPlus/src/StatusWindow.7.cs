@@ -549,7 +549,7 @@ namespace LightSysPlus
             {
                 label = (string)vi_label.Value;
             }
-            FireRequestAuditEvent(TagAuditAction.Zone_Bypass, new TeldaNix.Configuration.Data.Audit.Additional.Zone(offset + 1, label));
+            FireRequestAuditEvent(TagAuditAction.Bypass, new TeldaNix.Configuration.Data.Audit.Additional.Zone(offset + 1, label));
         }
 
         #endregion
@@ -566,7 +566,7 @@ namespace LightSysPlus
             string status = _bank.GetItem(VariantNames.Status.GetPartition(partition)).Value.ToString().Trim();
             ArmDisarmArgs arrDisarmArgs = new ArmDisarmArgs(partition);
             List<object> args = new List<object>();
-            TagAuditAction actionTag = TagAuditAction.None;
+            TagAuditAction actionTag = TagAuditAction.Unknown;
             args.Add(arrDisarmArgs);
 
             // With an empty status string the partition is treated as disarmed, so the action sent
@@ -574,7 +574,7 @@ namespace LightSysPlus
             if (String.IsNullOrEmpty(status))
             {
                 op = tagOperationType.Arm;
-                actionTag = TagAuditAction.Partition_SetArm;
+                actionTag = TagAuditAction.Arm;
             }
             else
             {
@@ -584,12 +584,12 @@ namespace LightSysPlus
                 if (statusPartition.Armed || statusPartition.HomeStay)
                 {
                     op = tagOperationType.Disarm;
-                    actionTag = TagAuditAction.Partition_SetDisarm;
+                    actionTag = TagAuditAction.Disarm;
                 }
                 else
                 {
                     op = tagOperationType.Arm;
-                    actionTag = TagAuditAction.Partition_SetArm;
+                    actionTag = TagAuditAction.Arm;
                 }
             }
             FireRequestExecuteEvent(op, args);
@@ -608,7 +608,7 @@ namespace LightSysPlus
         #region toolStripMenuItemArmAll_Click
         private void toolStripMenuItemArmAll_Click(object sender, EventArgs e)
         {
-            TagAuditAction actionTag = TagAuditAction.Partition_SetArm;
+            TagAuditAction actionTag = TagAuditAction.Arm;
             List<object> args = new List<object>();
             foreach (GLVItem item in glacialListViewPartitions.Items)
             {
@@ -641,7 +641,7 @@ namespace LightSysPlus
         #region toolStripMenuItemDisarmAll_Click
         private void toolStripMenuItemDisarmAll_Click(object sender, EventArgs e)
         {
-            TagAuditAction actionTag = TagAuditAction.Partition_SetDisarm;
+            TagAuditAction actionTag = TagAuditAction.Disarm;
             List<object> args = new List<object>();
             foreach (GLVItem item in glacialListViewPartitions.Items)
             {
@@ -700,7 +700,7 @@ namespace LightSysPlus
                 FireRequestExecuteEvent(tagOperationType.Clock, args);
 
                 // Log date time event
-                FireRequestAuditEvent(TagAuditAction.Status_SetSystemDateAndTime, null);
+                FireRequestAuditEvent(TagAuditAction.SetClock, null);
             }
         }
         #endregion
@@ -974,7 +974,7 @@ namespace LightSysPlus
                 SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 // Log mute siren
-                FireRequestAuditEvent(TagAuditAction.Output_TurnOnActivity1, new PlaneExtraText(ButtonSirenMute.Text));
+                FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(ButtonSirenMute.Text));
 
             }
         }
