@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Forms.Dialogs;
 using Xunit;
@@ -19,6 +20,10 @@ namespace Tests.TeldaNixConfiguration.Forms
 		public void LoginRefusesABlankUserNameBeforeAskingTheDatabase()
 		{
 			AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Ralnotix);
+			if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+			{
+				AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+			}
 			using (var window = new LoginWindow("Configuration", null))
 			{
 				window.Show();
