@@ -47,18 +47,18 @@ namespace LightSysPlus
                 // report exactly the same readings.
                 switch (detectorType)
                 {
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_OPR12:
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_OPR12B:
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_DT107: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - DT107 device is similar to OPR12 device
+                    case tagDetectorTypeSerialNumber.iQUG2:
+                    case tagDetectorTypeSerialNumber.BQUG2:
+                    case tagDetectorTypeSerialNumber.ILun3: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - DT107 device is similar to OPR12 device
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR2_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR2_NOISE_TEXT);
                         break;
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_ODT15:
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_ODT15B:
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_ODT50B: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - ODT50B device is similar to ODT15 device
+                    case tagDetectorTypeSerialNumber.ODT15:
+                    case tagDetectorTypeSerialNumber.ODT50:
+                    case tagDetectorTypeSerialNumber.WatIN: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - ODT50B device is similar to ODT15 device
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -69,7 +69,7 @@ namespace LightSysPlus
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_MW2_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_MW2_NOISE_TEXT);
                         break;
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_IL3:
+                    case tagDetectorTypeSerialNumber.DT107:
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -83,7 +83,7 @@ namespace LightSysPlus
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_AM2_SIGNAL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_AM3_SIGNAL_TEXT);
                         break;
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_WatIN:
+                    case tagDetectorTypeSerialNumber.iDTG3:
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -93,7 +93,7 @@ namespace LightSysPlus
                         break;
                     // BZ1 uses the BWARE AM1 signal text in place of the plain AM1 text used by
                     // IL3, WatIN and iDT.
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_BZ1:
+                    case tagDetectorTypeSerialNumber.BDTG3:
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -101,7 +101,7 @@ namespace LightSysPlus
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_MW1_NOISE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_BWARE_AM1_SIGNAL_TEXT);
                         break;
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_iDT: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - iDTG2 device is similar to iDT device
+                    case tagDetectorTypeSerialNumber.iQUG3: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - iDTG2 device is similar to iDT device
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -110,7 +110,7 @@ namespace LightSysPlus
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_AM1_SIGNAL_TEXT);
                         break;
                     // iMMO also takes the BWARE AM1 signal text rather than the plain AM1 text.
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_iMMO: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - iQUG2 device is similar to iMMO device
+                    case tagDetectorTypeSerialNumber.BQUG3: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - iQUG2 device is similar to iMMO device
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -118,15 +118,15 @@ namespace LightSysPlus
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR2_NOISE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_BWARE_AM1_SIGNAL_TEXT);
                         break;
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_BDT: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - BDTG2 device is similar to BDT device
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_BQUAD: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - BQUAD2 device is similar to BQUAD device
+                    case tagDetectorTypeSerialNumber.iDTG2: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - BDTG2 device is similar to BDT device
+                    case tagDetectorTypeSerialNumber.BDTG2: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - BQUAD2 device is similar to BQUAD device
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_MW1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_MW1_NOISE_TEXT);
                         break;
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_OPT: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - ODT50 device is similar to OPT device
+                    case tagDetectorTypeSerialNumber.OPR12: // According to document number LTR-MN-LS2-10-UM-01_003_Installation_Manual_v6 - ODT50 device is similar to OPT device
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_PIR1_NOISE_TEXT);
@@ -135,7 +135,7 @@ namespace LightSysPlus
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_MW2_LEVEL_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_MW2_NOISE_TEXT);
                         break;
-                    case tagDetectorTypeSerialNumber.ser_DT_Bus_SEISM:
+                    case tagDetectorTypeSerialNumber.SEISM:
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SUPPLY_VOLTAGE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SEISMIC_TEMPERATURE_TEXT);
                         busDetectorParameters.Add(Properties.Resources.BUS_DETECTOR_SEISMIC_SIGNAL_VOLTAGE_TEXT);

@@ -525,7 +525,7 @@ namespace LightSysPlus
                                         // combobox entirely. Their diagnostic items above are
                                         // still registered, because continue only skips the
                                         // dropdown entry.
-                                        if (busDetectorTypeEnum.ToString() == tagDetectorTypeSerialNumber.DoorContact323.ToString())
+                                        if (busDetectorTypeEnum.ToString() == tagDetectorTypeSerialNumber.BZ1.ToString())
                                         {
                                             continue;
                                         }
