@@ -604,7 +604,7 @@ namespace LightSysPlus
                                 (lead).ToString(),
                                 (row).ToString(),
                                 (column).ToString()),
-                                FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
+                                FunctionName(global::System.Reflection.MethodBase.GetCurrentMethod().Name));
                             break;
                     } // switch row
                 } // if lead
@@ -699,7 +699,7 @@ namespace LightSysPlus
                 // The catch logs the exception and does not rethrow, so a failed lookup looks the
                 // same to callers as an unmapped cell.
                 _ralnotixLoggingClass.ApplLog.Error(
-                    ex, FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
+                    ex, FunctionName(global::System.Reflection.MethodBase.GetCurrentMethod().Name));
             } // catch
 
             return name;

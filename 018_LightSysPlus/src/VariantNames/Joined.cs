@@ -119,6 +119,11 @@ namespace LightSysPlus.VariantNames
             return $"RPSTT{index}";
         }
 
+        public static string GetDoorOpener(int index)
+        {
+            return $"DRSTT{index}";
+        }
+
         public static string PSTN => "PSTNSTT";
     }
     public class System : ProsysPlus.VariantNames.System
