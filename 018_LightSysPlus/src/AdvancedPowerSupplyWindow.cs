@@ -297,7 +297,7 @@ namespace LightSysPlus
 				return;
 			}
 			Control control = null;
-			if( _assistant.SearchElement( e.Item, out control ) )
+			if( _assistant.SearchElement( e.Item, ref control ) )
 			{
 				Linkage( control, e.Item );
 				// A value posted by the parent marks this window as having unsaved changes.

@@ -25,7 +25,7 @@ namespace LightSysPlus
             {
                 _assistant.SuspendLayout(this);
                 _populating = true;
-                Device.VariantItem formatItem = bank.GetItem(VariantNames.MS.CommunicationFormat);
+                VariantItem formatItem = bank.GetItem(VariantNames.MS.CommunicationFormat);
                 if (formatItem.Value == null)
                 {
                     formatItem.Value = 0;
@@ -322,7 +322,7 @@ namespace LightSysPlus
                 // The log wording depends on IsSaved. It reports "updated" when the screen is not
                 // in the saved state.
                 _ralnotixLoggingClass.ApplLog.Information(!IsSaved() ? "MS screen was updated" : "MS screen was NOT updated", "");
-                Device.VariantItem rcCrcItem = bank.GetItem(Device.CommandsText.GetRcCrc);
+                VariantItem rcCrcItem = bank.GetItem(CommandsText.GetRcCrc);
                 // _oldRcCrc keeps its previous value when the bank has no RC CRC item or the
                 // item's value is null. The value stored is the trimmed text form.
                 if ((rcCrcItem != null) && (rcCrcItem.Value != null))
@@ -339,8 +339,8 @@ namespace LightSysPlus
                     // This opens a receive-direction transaction that always opens, carrying just
                     // the RC CRC command item. The reply comes back through the transfer event
                     // rather than in this call.
-                    Device.Bundle transaction = Device.Bundle.Generate(this, eOpenTransactionCondition.Always, tagProtocol.LightSys, tagOperationDirection.Receive);
-                    transaction.Add(bank.GetItem(Device.CommandsText.GetRcCrc));
+                    Bundle transaction = Bundle.Generate(this, BundleAttributeGetRcCrc, tagProtocol.LightSys, tagOperationDirection.Receive);
+                    transaction.Add(bank.GetItem(CommandsText.GetRcCrc));
                     FireRequestTransferEvent(transaction);
                 }
             }
@@ -353,7 +353,7 @@ namespace LightSysPlus
             }
             // The registration is built from whatever the assistant holds at this point, which may
             // be partly filled after a failure.
-            return _assistant.GenerateRegistration(base.ScreenId, base.Hidden);
+            return _assistant.GenerateRegistration(ScreenId, Hidden);
         }
     }
 }

@@ -191,7 +191,7 @@ namespace LightSysPlus
 
 				// Only a bundle whose header attribute equals wS_EXBB is checked for a change in
 				// the report-code checksum; any other bundle is ignored.
-				if (Convert.ToInt16(bundle.Header.Attribute) == (int)tag_wXstate.wS_EXBB)
+				if (Convert.ToInt16(bundle.Header.Attribute) == BundleAttributeGetRcCrc)
 				{
 					VariantItem rcCrcItem = bundle.GetItem(CommandsText.GetRcCrc);
 					if (rcCrcItem != null && rcCrcItem.Value != null)

@@ -785,7 +785,7 @@ namespace LightSysPlus
                 {
                     // The arguments go in the order category, column, row. This differs from
                     // GetVariantName, which takes lead, row, column.
-                    string variantName = this.GetAccessrotyVariantName(categoryIndx, colIndx, rowIndx);
+                    string variantName = GetAccessrotyVariantName(categoryIndx, colIndx, rowIndx);
                     // The variant name may be empty for cells that have no mapping. The bank
                     // lookup then runs with that empty name.
                     VariantItem myVariant = this._bank.GetItem(variantName);

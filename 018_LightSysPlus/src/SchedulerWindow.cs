@@ -894,7 +894,7 @@ namespace LightSysPlus
 
             // A value is first looked up as a plain control and then as a grid cell. Values found
             // in neither place only raise PostFinished.
-            if (_assistant.SearchElement(item, out control))
+            if (_assistant.SearchElement(item, ref control))
             {
                 Linkage(control, item);
 
@@ -903,7 +903,7 @@ namespace LightSysPlus
                 // by Linkage.
                 _assistant.Bank.SetValue(item.VariantName, item.Value);
             }
-            else if (_assistant.SearchElement(item, out lead, out row, out column))
+            else if (_assistant.SearchElement(item, ref lead, ref row, ref column))
             {
                 GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = Linkage(lead, row, column, item);
                 GLListView glListView = GetGlacialListViewByLead(lead);
@@ -1064,7 +1064,7 @@ namespace LightSysPlus
             foreach (string variantName in Parameters.VariantNames)
             {
 
-                if (_assistant.SearchElement(variantName, out lead, out row, out column))
+                if (_assistant.SearchElement(variantName, ref lead, ref row, ref column))
                 {
                     GLListView glListView = GetGlacialListViewByLead(lead);
 
