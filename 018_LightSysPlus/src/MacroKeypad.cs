@@ -1,4 +1,4 @@
-using KeyPadsWindow = Agility.KeyPadsWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
 namespace LightSysPlus
 {
     using System;

@@ -18,10 +18,10 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Panel = System.Windows.Forms.Panel;
 using DetectorsWindow = WiCommPro.DetectorsWindow;
-using GSMWindow = Agility.GSMWindow;
+using GSMWindow = WiCommPro.GSMWindow;
 using IPWindow = WiCommPro.IPWindow;
-using KeyFOBWindow = Agility.KeyFOBWindow;
-using KeyPadsWindow = Agility.KeyPadsWindow;
+using KeyFOBWindow = WiCommPro.KeyFOBWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
 using PSTNWindow = WiComm.PSTNWindow;
 using SoundersWindow = WiCommPro.SoundersWindow;
 

@@ -1,10 +1,10 @@
 ﻿// Designer half of OverviewWindow: creates the fields the screen reads, lays them out as the same screen of LightSys/ProsysPlus does, wires the handlers.
 using CDICommonLib;
 using DetectorsWindow = WiCommPro.DetectorsWindow;
-using GSMWindow = Agility.GSMWindow;
+using GSMWindow = WiCommPro.GSMWindow;
 using IPWindow = WiCommPro.IPWindow;
-using KeyFOBWindow = Agility.KeyFOBWindow;
-using KeyPadsWindow = Agility.KeyPadsWindow;
+using KeyFOBWindow = WiCommPro.KeyFOBWindow;
+using KeyPadsWindow = WiCommPro.KeyPadsWindow;
 using LightSysPlus.Properties;
 using Manager = TeldaNix.Configuration.Data.CDI.Manager;
 using PSTNWindow = WiComm.PSTNWindow;

@@ -1,3 +1,4 @@
+using ExecutingOperationsWindow = TeldaNix.Configuration.Forms.Dialogs.ExecutingOperationsWindow;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,3 +1,4 @@
+using CloudWindow = WiCommPro.CloudWindow;
 using System;
 using System.ComponentModel;
 using System.Reflection;
