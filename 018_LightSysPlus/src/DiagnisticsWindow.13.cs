@@ -308,9 +308,9 @@ namespace LightSysPlus
                 // A null client item skips this check and the test runs. Modem, GSM/SMS and GPRS
                 // connections get a warning, and no request is sent.
                 if (_clientItem != null)
-                    if (_clientItem.Connectivity == TeldaNix.Configuration.Data.Connectivity.tagConnectionType.ConnectionType_Modem ||
-                        _clientItem.Connectivity == TeldaNix.Configuration.Data.Connectivity.tagConnectionType.ConnectionType_GSMSMS ||
-                        _clientItem.Connectivity == TeldaNix.Configuration.Data.Connectivity.tagConnectionType.ConnectionType_Gprs)
+                    if (_clientItem.Connectivity == TeldaNix.Configuration.Data.Connectivity.tagConnectionType.Modem ||
+                        _clientItem.Connectivity == TeldaNix.Configuration.Data.Connectivity.tagConnectionType.SMS ||
+                        _clientItem.Connectivity == TeldaNix.Configuration.Data.Connectivity.tagConnectionType.GPRS)
                     {
                         ExMessageBox.Show(Properties.Resources.CELLULAR_ON_BUS_TX_VOLTAGE_TEST_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;

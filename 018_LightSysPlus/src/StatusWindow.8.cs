@@ -44,9 +44,9 @@ namespace LightSysPlus
                     this._buttonServiceModeWaitFor = buttonStatusWaitChange.WaitForOff;
                 }
 
-                this.FireRequestExecuteEvent(tagOperationType.cnsAccessSetUserCode, oParams);
+                this.FireRequestExecuteEvent(tagOperationType.ServiceMode, oParams);
                 SetStatusText(itemStatus, Resources.ITEM_STATUS_PLEASE_WAIT);
-                this.FireRequestAuditEvent(TagAuditAction.cnsAccessEbutton, 
+                this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, 
                     new PlaneExtraText(buttonServiceMode.Text));
             }
             catch (Exception e1)
@@ -327,7 +327,7 @@ namespace LightSysPlus
                 {
                     this.FireRequestExecuteEvent(tagOperationType.PanelRestart, null);
                     SetStatusText(itemStatus, Resources.ITEM_STATUS_PLEASE_WAIT);
-                    this.FireRequestAuditEvent(TagAuditAction.cnsAccessEbutton, 
+                    this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, 
                         new PlaneExtraText(buttonOrangePanelRestart.Text));
                 }
             }

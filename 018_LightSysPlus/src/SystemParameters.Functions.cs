@@ -134,7 +134,7 @@ namespace LightSysPlus
 	        // Backup gets no items from this screen. Callers must handle null.
 	        if (direction == tagOperationDirection.Print)
 		        return null;
-	        return _assistant.GetItems(TagItemFilter.Compound, false);
+	        return _assistant.GetItems(TagItemFilter.All, false);
         }
 
         public Registration Populate(BankStorage bank)

@@ -357,7 +357,7 @@ namespace LightSysPlus
             // request is fired for it.
             if (screeName.Length > 0)
             {
-                FireRequestScreenNavigationChange(screeName, tagScreenNavigationChangeOperation.soVisible, value);
+                FireRequestScreenNavigationChange(screeName, tagScreenNavigationChangeOperation.Enabled, value);
             }
         }
 
