@@ -9,10 +9,12 @@ namespace Agility
     /// </summary>
     public class MainRemoteUpgradeAcceptMessage : FormEx
     {
+        private readonly Button buttonOK;
+
         public MainRemoteUpgradeAcceptMessage(string message)
         {
             Label labelMessage = new Label { Text = message, AutoSize = true, Left = 12, Top = 15 };
-            Button buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 100, Top = 50 };
+            buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 100, Top = 50 };
             buttonOK.Click += (sender, e) => Close();
 
             Text = "Remote upgrade";
@@ -23,6 +25,14 @@ namespace Agility
             ClientSize = new System.Drawing.Size(275, 85);
             AcceptButton = buttonOK;
             Controls.AddRange(new Control[] { labelMessage, buttonOK });
+        }
+
+        /// <summary>
+        /// Shows or hides the OK button; hidden, the message stays until its owner disposes it.
+        /// </summary>
+        public void VisibleControls(bool visible)
+        {
+            buttonOK.Visible = visible;
         }
     }
 }
