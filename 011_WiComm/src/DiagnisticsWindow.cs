@@ -16,7 +16,7 @@ namespace WiComm
 	/// also responsible to perform the panel polling procedeure 
 	/// of the tool.
 	/// </summary>
-	public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
+	public partial class DiagnisticsWindow : ScreenWindow, IScreen, IWindowIdentifier, IOperationEventNotification
 	{
 		#region Class attributes declares
 

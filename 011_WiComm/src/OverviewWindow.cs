@@ -5,7 +5,7 @@ using System;
 using System.Windows.Forms;
 
 namespace WiComm {
-    public partial class OverviewWindow : FormEx, IScreen, IWindowIdentifier {
+    public partial class OverviewWindow : ScreenWindow, IScreen, IWindowIdentifier {
         /// <summary>
         /// Explicit IScreen implementation that stores nothing itself; reads and writes go straight
         /// to the base form's ExitProgrammingFlag, so both views always share one value.

@@ -6,7 +6,7 @@ using TeldaNix.Configuration.Forms.Controls;
 
 namespace WiComm
 {
-  public partial class StatusWindow : FormEx, IScreen, IWindowIdentifier
+  public partial class StatusWindow : ScreenWindow, IScreen, IWindowIdentifier
   {
     /// <summary>
     /// Explicit IScreen implementation forwards to the FormEx flag, so callers using the screen

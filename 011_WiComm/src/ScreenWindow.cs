@@ -7,14 +7,16 @@ using TeldaNix.Configuration.Data.Audio;
 using TeldaNix.Configuration.Data.Authorization;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
+using TeldaNix.Configuration.Forms.Controls;
 
 namespace WiComm
 {
     /// <summary>
-    /// The IScreen and IWindowIdentifier members of the StatusWindow, written as PSTNWindow writes them.
+    /// The IScreen and IWindowIdentifier members that the Overview, Status and Diagnistics screens share,
+    /// written as PSTNWindow writes them.
     /// The window holds no linked controls of its own, so its assistant finds no items in it.
     /// </summary>
-    public partial class StatusWindow
+    public class ScreenWindow : FormEx, IScreen, IWindowIdentifier
     {
         private readonly Guid _screen_id = Guid.NewGuid();
         private TeldaNix.Configuration.Data.Device.Device _device;
