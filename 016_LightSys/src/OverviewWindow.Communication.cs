@@ -13,32 +13,7 @@ namespace LightSys
         /// </summary>
         private void PopulateCommunication(BankStorage Bank)
         {
-            SerializeTypeConvert serialize = new SerializeTypeConvert();
-            bool indicatorIP = false;
-            bool indicatorModem = false;
-            bool indicatorGSM = false;
-
-            VariantItem configuration = Bank.GetItem(CommandsText.CommandDeviceConfiguration);
-            _assistant.Bank.Add(configuration);
-            if (configuration != null)
-            {
-                TeldaNix.Configuration.Engine.StatusSystemConfigurationArgs args = new TeldaNix.Configuration.Engine.StatusSystemConfigurationArgs((string)configuration.Value);
-                indicatorIP = args.IP;
-                indicatorModem = args.Modem;
-                indicatorGSM = args.GSM;
-            }
-
-            pictureIPIcon.Visible = indicatorIP;
-            pictureIPIcon.Tag = serialize.ToString(tagAccessoryType.IP);
-            pictureIPIcon.DoubleClick += OnCDIControlDoubleClick;
-
-            picturePSTNIcon.Visible = indicatorModem;
-            picturePSTNIcon.Tag = serialize.ToString(tagAccessoryType.Modem);
-            picturePSTNIcon.DoubleClick += OnCDIControlDoubleClick;
-
-            pictureGSMIcon.Visible = indicatorGSM;
-            pictureGSMIcon.Tag = serialize.ToString(tagAccessoryType.GSM);
-            pictureGSMIcon.DoubleClick += OnCDIControlDoubleClick;
+            ProsysPlus.OverviewWindow.PopulateCommunication(Bank, _assistant, pictureIPIcon, picturePSTNIcon, pictureGSMIcon, OnCDIControlDoubleClick);
         }
     }
 }

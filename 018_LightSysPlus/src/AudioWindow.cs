@@ -1185,10 +1185,7 @@ namespace LightSysPlus
 				screen.AddDropDownItems(VariantNames.Audio.GetZoneMessage3(l + 1), this._assistant.GetDropDownResources(4));
 				screen.AddDropDownItems(VariantNames.Audio.GetZoneMessage4(l + 1), this._assistant.GetDropDownResources(5));
 			}
-			screen.AddIgnoredVariantItems(new string[]
-			{
-				VariantNames.Audio.AudioSelect
-			});
+			screen.AddIgnoredVariantItems(VariantNames.Audio.AudioSelect);
 			return screen;
 		}
 

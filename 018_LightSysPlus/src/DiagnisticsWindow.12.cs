@@ -21,7 +21,7 @@ namespace LightSysPlus
         {
             try
             {
-                Bundle busTest = Bundle.Generate(this, (int)ConfigurationGroup.BusTest, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle busTest = Bundle.Generate(this, BundleAttributeBusTest, tagProtocol.LightSys, tagOperationDirection.Receive);
                 busTest.Sorting = false;
 
                 AllocationAccessory busDeviceAllocationAccessory = new AllocationAccessory();
@@ -167,7 +167,7 @@ namespace LightSysPlus
         {
             try
             {
-                Bundle busTest = Bundle.Generate(this, (int)ConfigurationGroup.BusTestNew, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle busTest = Bundle.Generate(this, BundleAttributeBusTestNewMechanism, tagProtocol.LightSys, tagOperationDirection.Receive);
                 busTest.Sorting = false;
               
                 for (int i = 0; i < _busDeviceQuantity; i++)

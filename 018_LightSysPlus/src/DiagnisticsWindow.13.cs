@@ -83,7 +83,7 @@ namespace LightSysPlus
             {
                 // Requests a read of the LRT protocol and version, the same two items
                 // PopulateTestLRT binds.
-                Bundle bundle = Bundle.Generate(this, panelTypeDiagnostics.REQUEST_OPERATION_GENERAL_TEST, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeBusDeviceTest, tagProtocol.LightSys, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtProtocol));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtVersion));
                 FireRequestBundleEvent(bundle);
@@ -135,7 +135,7 @@ namespace LightSysPlus
                             }
                         }
 
-                        Bundle bundle = Bundle.Generate(this, panelTypeDiagnostics.REQUEST_OPERATION_WIRELESS_SIREN_STATUS, tagProtocol.LightSys, tagOperationDirection.Receive);
+                        Bundle bundle = Bundle.Generate(this, BundleWirelessSirenTest, tagProtocol.LightSys, tagOperationDirection.Receive);
                         string allocation = _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value.ToString().Trim();
                         AllocationAccessory allocationAccessories = new AllocationAccessory();
                         allocationAccessories.Value = allocation;
@@ -318,7 +318,7 @@ namespace LightSysPlus
 
                 // Requests a read of the voltage item that PopulateTestCwTest binds to
                 // textBoxCobCwTest.
-                Bundle bundle = Bundle.Generate(this, panelTypeDiagnostics.REQUEST_OPERATION_COB_CW_TEST, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeCobCwTest, tagProtocol.LightSys, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.CobVwTestVoltage));
                 FireRequestBundleEvent(bundle);
             }
@@ -466,7 +466,7 @@ namespace LightSysPlus
             try
             {
                 // Requests a read of the PSTN version item that PopulateTestPstn binds.
-                Bundle bundle = Bundle.Generate(this, panelTypeDiagnostics.REQUEST_OPERATION_PSTN_TEST, tagProtocol.LightSys, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeCommunicationTest, tagProtocol.LightSys, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PstnVersion));
                 FireRequestBundleEvent(bundle);
             }
@@ -501,7 +501,7 @@ namespace LightSysPlus
                             }
                         }
 
-                        Bundle bundle = Bundle.Generate(this, panelTypeDiagnostics.REQUEST_OPERATION_REPEATER_TEST, tagProtocol.LightSys, tagOperationDirection.Receive);
+                        Bundle bundle = Bundle.Generate(this, BundleWirelessRepeaterTest, tagProtocol.LightSys, tagOperationDirection.Receive);
                         string allocation = _screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value.ToString().Trim();
                         AllocationAccessory allocationAccessories = new AllocationAccessory();
                         allocationAccessories.Value = allocation;

@@ -748,7 +748,7 @@ namespace LightSysPlus
         {
             // Populates without the option the second argument enables, which is always false
             // here.
-            return Populate(bank, false);
+            return Populate(bank, false, tagPopulationDispatch.Unknown);
         }
         #endregion
 

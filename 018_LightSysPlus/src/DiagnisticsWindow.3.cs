@@ -100,12 +100,12 @@ namespace LightSysPlus
 
                         VariantItem var = _screenAssistant.GetItem(Names.Zone.GetChannel(indexZone + 1));
                         string detectorSource = _screenAssistant.GetDetectorSource(var);
-                        // Zones whose channel is a bus detector, bus tag asset or bus fire smoke
-                        // source are shown grayed. Their resistance and voltage cells stay
-                        // unlinked, empty sub-items.
-                        if (detectorSource == tagDetectorSourceType.BusDetector.ToString()
-                            || detectorSource == tagDetectorSourceType.BusTagAsset.ToString()
-                            || detectorSource == tagDetectorSourceType.BusFireSmoke.ToString())
+                        // Zones whose channel is a wireless, bus or expander source are shown
+                        // grayed. Their resistance and voltage cells stay unlinked, empty
+                        // sub-items.
+                        if (detectorSource == tagDetectorSourceType.W.ToString()
+                            || detectorSource == tagDetectorSourceType.B.ToString()
+                            || detectorSource == tagDetectorSourceType.E.ToString())
                         {
                             itemZoneOnBoard.BackColor = Color.LightGray;
                             itemZoneOnBoardLabel.BackColor = Color.LightGray;

@@ -569,15 +569,15 @@ namespace LightSysPlus
                 TagPowerSupplay powerSupplayType = (TagPowerSupplay)System.Enum.Parse(typeof(TagPowerSupplay), powerSupplyType);
                 bool isValidSerialCodeOfBusDevices = new SerialCodeBusDevices(_screenBankStorage.GetItem(VariantNames.PowerSupply.GetSerialCode(powerSupplyNumber)).Value.ToString().Trim()).ValidSerialCode;
                 // Input voltage and charge current are requested when the serial code is valid or
-                // the type is LS_2900_PLUS. Otherwise they are requested only for LS_3100.
-                if (isValidSerialCodeOfBusDevices || powerSupplayType == TagPowerSupplay.LS_2900_PLUS)
+                // the type is PS03. Otherwise they are requested only for PS02.
+                if (isValidSerialCodeOfBusDevices || powerSupplayType == TagPowerSupplay.PS03)
                 {
                     PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyInputVoltage(powerSupplyNumber)));
                     PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryChargeCurrent(powerSupplyNumber)));
                 }
                 else
                 {
-                    if (powerSupplayType == TagPowerSupplay.LS_3100)
+                    if (powerSupplayType == TagPowerSupplay.PS02)
                     {
                         PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyInputVoltage(powerSupplyNumber)));
                         PanelBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryChargeCurrent(powerSupplyNumber)));

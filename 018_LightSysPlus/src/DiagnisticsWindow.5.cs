@@ -344,12 +344,12 @@ namespace LightSysPlus
                     GLVSubItem subItemVoltage = new GLVSubItem();
                     VariantItem channel = Bundle.GetItem(VariantNames.Zone.GetChannel(i + 1));
                     string zoneType = _screenAssistant.GetDetectorSource(channel);
-                    // When the channel says the zone is served by a zone, repeater or zone
+                    // When the channel says the zone is served wirelessly, by the bus or by a zone
                     // expander, the on-board resistance and voltage are not used. The row is
                     // greyed out and those two cells stay empty.
-                    if ((zoneType == tagDetectorSourceType.Zone.ToString())
-                      || (zoneType == tagDetectorSourceType.Repeater.ToString())
-                      || (zoneType == tagDetectorSourceType.ZoneExpander.ToString()))
+                    if ((zoneType == tagDetectorSourceType.W.ToString())
+                      || (zoneType == tagDetectorSourceType.B.ToString())
+                      || (zoneType == tagDetectorSourceType.E.ToString()))
                     {
                         subItemNumber.BackColor = Color.LightGray;
                         subItemLabel.BackColor = Color.LightGray;

@@ -328,10 +328,10 @@ namespace LightSysPlus
                     // parameterless overload.
                     VariantItem zoneChannel = Bundle.GetItem(VariantNames.Zone.GetChannel(i + 1));
                     string detectorSource = _screenAssistant.GetDetectorSource(zoneChannel);
-                    // Zones whose detector source is Add, Log or Open get no resistance or voltage
+                    // Zones whose detector source is wireless, bus or expander get no resistance or voltage
                     // link. Their row is greyed, and blank sub-items stay so every row still has
                     // four cells in column order.
-                    if (detectorSource == tagDetectorSourceType.Add.ToString() || detectorSource == tagDetectorSourceType.Log.ToString() || detectorSource == tagDetectorSourceType.Open.ToString())
+                    if (detectorSource == tagDetectorSourceType.W.ToString() || detectorSource == tagDetectorSourceType.B.ToString() || detectorSource == tagDetectorSourceType.E.ToString())
                     {
                         numberSubItem.BackColor = Color.LightGray;
                         descriptionSubItem.BackColor = Color.LightGray;
@@ -590,7 +590,7 @@ namespace LightSysPlus
                     // the other cells.
                     VariantItem zoneChannel = _screenAssistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
                     string detectorSource = _screenAssistant.GetDetectorSource(zoneChannel);
-                    if (detectorSource == tagDetectorSourceType.Add.ToString() || detectorSource == tagDetectorSourceType.Log.ToString() || detectorSource == tagDetectorSourceType.Open.ToString())
+                    if (detectorSource == tagDetectorSourceType.W.ToString() || detectorSource == tagDetectorSourceType.B.ToString() || detectorSource == tagDetectorSourceType.E.ToString())
                     {
                         numberSubItem.BackColor = Color.LightGray;
                         descriptionSubItem.BackColor = Color.LightGray;

@@ -553,7 +553,7 @@ namespace LightSysPlus
                 if (colIndex == ColumnIndexNumber)
                     continue;
 
-                var columnData = new UITableColumn(col.Name, col.Text, col.Width);
+                var columnData = new UITableColumn(col.Name, col.Text, col.Width, tagUITableColumnAlignment.Left);
 
                 columnData.Style.Header.ForeColor = System.Drawing.Color.Black;
                 columnData.Style.Header.BackColor = System.Drawing.Color.White;

@@ -422,6 +422,14 @@ namespace LightSysPlus
             return _assistant.GenerateRegistration(ScreenId, Hidden);
         }
 
+        /// <summary>
+        /// Shows the IP, PSTN and GSM icons as the device configuration item reports those links.
+        /// </summary>
+        private void PopulateCommunication(BankStorage Bank)
+        {
+            ProsysPlus.OverviewWindow.PopulateCommunication(Bank, _assistant, pictureIPIcon, picturePSTNIcon, pictureGSMIcon, OnCDIControlDoubleClick);
+        }
+
         public void Populate(Bundle Bundle, bool need_save)
         {
             Populate(Bundle);

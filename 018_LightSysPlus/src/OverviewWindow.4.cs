@@ -414,8 +414,6 @@ namespace LightSysPlus
                 case tagAccessoryType.GSM:
                 case tagAccessoryType.IP:
                 case tagAccessoryType.Partition:
-                case tagAccessoryType.tagSiren1:
-                case tagAccessoryType.tagSiren2:
                 case tagAccessoryType.Main:
                 default:
                     return;
@@ -898,7 +896,7 @@ namespace LightSysPlus
                 // Opens the radio learning screen with the free slots, the device type, the
                 // default serial and the clicked slot's position in the free list.
                 _device.FireScreen(screenName, true, true, accFreeIndexs, AccType, itemValue, 
-                    tagAccOperationType.tagCopyFromFactory, accFreeIndex);
+                    tagAccOperationType.RFLernAllocate, accFreeIndex);
 
 
 

@@ -55,10 +55,10 @@ namespace LightSysPlus
                                        _container_io_outputs;
 
         /// <summary>
-        /// Detectors and sirens both start from the same eWLZone.START_ADDRESS.
+        /// Detectors and sirens both start from the same address, 0.
         /// </summary>
-        private int BaseOffsetDetectors = (int)eWLZone.START_ADDRESS;
-        private int BaseOffsetSiren = (int)eWLZone.START_ADDRESS;
+        private int BaseOffsetDetectors = 0;
+        private int BaseOffsetSiren = 0;
         private System.Windows.Forms.TreeView treeView1;
         private System.Windows.Forms.Control SourcePanelControl;
         public event RequestExecuteEventHandler RequestExecute;
@@ -316,7 +316,7 @@ namespace LightSysPlus
             if (item != null)
             {
 
-                DropDownItem[] zone_types = DropDownResourceManager.GetZoneTypes();
+                List<DropDownItem> zone_types = DropDownResourceManager.GetZoneTypes();
 
                 // The first matching zone type wins. With no match, or with a null item, the
                 // result is an empty string. The zone type list is fetched again on every call.

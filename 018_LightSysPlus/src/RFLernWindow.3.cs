@@ -464,7 +464,7 @@ namespace LightSysPlus
 
             GUI.WaitProcess();
 
-            var bundle = Bundle.Generate(this, Action.ActionReceive, tagProtocol.LightSys, direction);
+            var bundle = Bundle.Generate(this, BundleAttributeRetrieveAfterLearn, tagProtocol.LightSys, direction);
 
             switch (_currentLernRf.Type)
             {
@@ -716,7 +716,7 @@ namespace LightSysPlus
                 myCommand = CommandsText.CommandExistsRepeater;
             }
 
-            var bundle = Bundle.Generate(this, Action.ActionRequest, tagProtocol.LightSys, tagOperationDirection.Send);
+            var bundle = Bundle.Generate(this, RequestMap, tagProtocol.LightSys, tagOperationDirection.Send);
 
             // An AlocCmd that matches none of the known kinds requests nothing. The bundle
             // generated above is then discarded.

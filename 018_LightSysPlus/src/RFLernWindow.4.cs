@@ -788,10 +788,10 @@ namespace LightSysPlus
             var selectedTypeOption = (tagDetectorTypeSerialNumber)((DropDownItem)comboBoxManualType.SelectedItem).Value;
             // These are inclusive enum ranges, so any values added inside them count as
             // link-capable detectors.
-            if (((selectedTypeOption >= tagDetectorTypeSerialNumber.DG_B501FT_905_the) &&
-                    (selectedTypeOption <= tagDetectorTypeSerialNumber.DG_B501FT_905_the_D)) ||
-                ((selectedTypeOption >= tagDetectorTypeSerialNumber.CO_904_the) &&
-                    (selectedTypeOption <= tagDetectorTypeSerialNumber.CO_904_the_D)))
+            if (((selectedTypeOption >= tagDetectorTypeSerialNumber.OPR12) &&
+                    (selectedTypeOption <= tagDetectorTypeSerialNumber.BQUG2)) ||
+                ((selectedTypeOption >= tagDetectorTypeSerialNumber.ODT50) &&
+                    (selectedTypeOption <= tagDetectorTypeSerialNumber.DT107)))
             {
                 result = true;
             }

@@ -1136,7 +1136,7 @@ namespace LightSysPlus
                 {
                     // The combo box is refilled before every edit so that it shows the current
                     // group labels.
-                    Object[] vs_resources = _assistant.GetDropDownResources(lead, args.Column);
+                    List<DropDownItem> vs_resources = _assistant.GetDropDownResources(lead, args.Column);
                     Collector.Populate((GlacialComponents.Controls.GLVCommon.GComboBox)args.Control, vs_resources, true);
                 }
             }
@@ -1616,7 +1616,7 @@ namespace LightSysPlus
                     {
                         // Partition digits typed by the user are converted to the stored hex form
                         // before validation.
-                        newval = _assistant.GetPartitionDigitsToHex(newval.ToString(), false, TagNumberStyle.Flexible); 
+                        newval = _assistant.GetPartitionDigitsToHex(newval.ToString(), false, TagNumberStyle.HexNumber); 
                     }
                     
                 }

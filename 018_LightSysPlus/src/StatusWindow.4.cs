@@ -349,7 +349,7 @@ namespace LightSysPlus
 			{
 				if (SerialCode.Legality(sn) && _cdi_manager != null)
 				{
-					SerialCode serialcode = new SerialCode(sn);
+					SerialCode serialcode = new SerialCode(sn, tagSerialLogic.Accessories);
 
 					if (serialcode.Validate())
 					{
@@ -471,7 +471,7 @@ namespace LightSysPlus
 
 			// Only a non-BASIC type is written, so a control keeps its own default detector type
 			// unless the bank asks for another one.
-			TagMultiDetectorType detector_type = _assistant.GetMutiTechDetectorType(_bank, index);
+			TagMultiDetectorType detector_type = _assistant.GetMutiTechDetectorType(_bank, index, sn);
 			if (detector_type != TagMultiDetectorType.None)
 			{
 				instance.MultiDetectorType = detector_type;

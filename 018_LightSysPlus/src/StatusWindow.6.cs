@@ -258,7 +258,7 @@ namespace LightSysPlus
                         Linkage(1, i, -1,
                          Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                         VariantItem vi = Bank.GetItem(VariantNames.Status.GetPartition(i + 1));
-                        PartitionStatus parStatus = GetPartitionStatus(vi);
+                        StatusPartitionArgs parStatus = GetPartitionStatus(vi);
                         // One partition requiring reset is enough to enable the remote reset
                         // button for all.
                         if (parStatus.ResetRequired)
@@ -667,13 +667,13 @@ namespace LightSysPlus
                         {
                             ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
                             int partitionId = args.Partition;
-                            // Any non-null LastError counts as failure; slot 1 shows the arm
-                            // result for both arm modes.
+                            // Any non-null LastError counts as failure; slot 1 shows the result
+                            // of both arming and disarming.
                             String result = (args.LastError == null) ? Resources.ITEM_STATUS_OK_TEXT : Resources.ITEM_STATUS_ERROR_TEXT;
                             SetStatusText(1, result);
                             break;
                         }
-                    case tagOperationType.arm_stay:
+                    case tagOperationType.Disarm:
                         {
                             ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
                             int partitionId = args.Partition;

@@ -780,7 +780,7 @@ namespace LightSysPlus
                     }
                 }
                 // The output number sent to the panel is 1-based.
-                ActiveDeactiveUOArgs adUOArgs = new ActiveDeactiveUOArgs(index + 1, isExp);
+                ActiveDeactiveUOArgs adUOArgs = new ActiveDeactiveUOArgs(index + 1, isExp, null);
                 args.Add(adUOArgs);
                 FireRequestExecuteEvent(tagOperationType.ActivateUO, args);
             }
@@ -806,7 +806,7 @@ namespace LightSysPlus
                         isExp = true;
                     }
                 }
-                ActiveDeactiveUOArgs adUOArgs = new ActiveDeactiveUOArgs(index + 1, isExp);
+                ActiveDeactiveUOArgs adUOArgs = new ActiveDeactiveUOArgs(index + 1, isExp, null);
                 args.Add(adUOArgs);
                 FireRequestExecuteEvent(tagOperationType.DeactivateUO, args);
             }

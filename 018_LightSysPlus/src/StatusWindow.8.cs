@@ -22,6 +22,10 @@ namespace LightSysPlus
 {
     public partial class StatusWindow :  FormEx, IScreen, IWindowIdentifier
     {
+        /// <summary>
+        /// The service-mode and restart results show in the actions status slot (SetStatusText's 4).
+        /// </summary>
+        private const int itemStatus = 4;
 
         //--------------------------------------------------------------------------------
         private void buttonServiceMode_Click(object sender, EventArgs e)
@@ -117,8 +121,8 @@ namespace LightSysPlus
                 if (item != null)
                     iSelectedIndex = glacialListViewPartitions.Items.IndexOf(item) + 1;
 
-                // Detectors are marked only when switching to the Zones tab.
-                if (e.TabPageIndex == (int)tagFormStatusTabPage.Zones)
+                // Detectors are marked only when switching to the first tab, the one with the zones.
+                if (e.TabPageIndex == 0)
                 {
                     MarkPartitionRelatedDetectors(iSelectedIndex);
                 }

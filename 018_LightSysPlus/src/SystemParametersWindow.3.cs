@@ -34,7 +34,7 @@ namespace LightSysPlus
                 Command c =
                        _device.GetCommand(VariantNames.System.PartitionQuantity);
 
-                RegularExpressionClass regularExpressionPartitionQuantity = c.RegularExpression;
+                RegularExpression regularExpressionPartitionQuantity = c.RegularExpression;
 
                 Int16 currentPartitionQuantity =
                        Convert.ToInt16(_bank.GetItem(VariantNames.System.PartitionQuantity).Value.ToString().Trim());

@@ -41,7 +41,7 @@ namespace LightSysPlus
                 // flag check below still runs.
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.CHARGE_CURRENT_LUM8, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT, LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
@@ -68,7 +68,7 @@ namespace LightSysPlus
 
                 Bundle bndl = Bundle.Generate(
                     this
-                    , CommandsType.DATA_REQUEST_SINGLE
+                    , BundleAttributeBusDeviceTest
                     , tagProtocol.LightSys
                     , tagOperationDirection.Send);
 
@@ -102,7 +102,7 @@ namespace LightSysPlus
 
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.CHARGE_CURRENT_LUM8, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT, LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
@@ -152,7 +152,7 @@ namespace LightSysPlus
 
                 if (result == DialogResult.Cancel)
                 {
-                    FireRequestExecuteEvent(tagOperationType.CHARGE_CURRENT_LUM8, null);
+                    FireRequestExecuteEvent(tagOperationType.Cancel, null);
                     ExMessageBox.Show(LightSysPlus.Properties.Resources.OPERATION_CANCEL_TEXT, LightSysPlus.Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     ExitFromInstallation(tagOperationType.BusTestDiagnostic);

@@ -705,7 +705,7 @@ namespace LightSysPlus
         {
             // Linkage data is a separate list built from the allocation mask and does not include
             // the screen's own items.
-            if (direction == tagOperationDirection.PostLinkageData)
+            if (direction == tagOperationDirection.SendTransactionWithSN)
             {
                 return GetAllocZoneExpander();
             }

@@ -800,6 +800,14 @@ namespace ProsysPlus
         /// </summary>
         private void PopulateCommunication(BankStorage Bank)
         {
+            PopulateCommunication(Bank, _assistant, pictureIPIcon, picturePSTNIcon, pictureGSMIcon, OnCDIControlDoubleClick);
+        }
+
+        /// <summary>
+        /// The same for the LightSys and LightSys Plus overviews, which have the same three icons.
+        /// </summary>
+        internal static void PopulateCommunication(BankStorage Bank, Assistant _assistant, Control pictureIPIcon, Control picturePSTNIcon, Control pictureGSMIcon, EventHandler OnCDIControlDoubleClick)
+        {
             SerializeTypeConvert serialize = new SerializeTypeConvert();
             bool indicatorIP = false;
             bool indicatorModem = false;

@@ -12,6 +12,9 @@ namespace TeldaNix.Configuration.Common
         PS01 = 1,
 
         [DBValue("33600000002")]
-        PS02 = 2
+        PS02 = 2,
+
+        [DBValue("33600000003")]
+        PS03 = 3
     }
 }

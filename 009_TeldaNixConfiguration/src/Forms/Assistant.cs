@@ -3204,6 +3204,51 @@ namespace TeldaNix.Configuration.Forms
         }
 
         /// <summary>
+        /// The bus, expander and UO number of output i as the LightSys Plus output screen shows
+        /// them, each in one drop-down item whose value is i. itemValue is the output's channel
+        /// list: field 0 is the bus, shown plus one or "--" for 255; field 3 the expander and
+        /// field 1 the UO number, shown as two digits or "--" for 0 (and for expander 128).
+        /// </summary>
+        public List<DropDownItem> GetUoBusIdForScreenArticle(int i, string itemValue)
+        {
+            return GetUoFieldForScreenArticle(i, itemValue, 0);
+        }
+
+        public List<DropDownItem> GetUoExpanderIdForScreenArticle(int i, string itemValue)
+        {
+            return GetUoFieldForScreenArticle(i, itemValue, 3);
+        }
+
+        public List<DropDownItem> GetUoNumberForScreenArticle(int i, string itemValue)
+        {
+            return GetUoFieldForScreenArticle(i, itemValue, 1);
+        }
+
+        private List<DropDownItem> GetUoFieldForScreenArticle(int i, string itemValue, int field)
+        {
+            List<DropDownItem> result = new List<DropDownItem>();
+            try
+            {
+                string value = itemValue.Split(',')[field].Trim();
+                string text;
+                if (field == 0)
+                {
+                    text = (value == BUS_ID_NOT_DEFINE) ? "--" : (Convert.ToInt16(value) + 1).ToString();
+                }
+                else
+                {
+                    text = (value == "0" || (field == 3 && value == "128")) ? "--" : value.PadLeft(2, '0');
+                }
+                result.Add(new DropDownItem(i, text));
+            }
+            catch (Exception e)
+            {
+                _RalnotixLoggingClass.ApplLog.Error(e, FunctionName(MethodBase.GetCurrentMethod().Name));
+            }
+            return result;
+        }
+
+        /// <summary>
         /// Same split as GetBusDeviceType, without trimming, wrapped in one drop-down item whose
         /// value is i.
         /// </summary>

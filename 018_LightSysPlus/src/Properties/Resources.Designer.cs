@@ -13,7 +13,11 @@ namespace LightSysPlus.Properties {
                 return resourceMan;
             }
         }
-            internal static string AUDIO_MACRO_TEXT => ResourceManager.GetString("AUDIO_MACRO_TEXT", Culture);
+            internal static string ACCESSORY_RECEIVER_COLUMN_LOST => ResourceManager.GetString("ACCESSORY_RECEIVER_COLUMN_LOST", Culture);
+
+        internal static string ACCESSORY_RECEIVER_COLUMN_LOSTRESTORE => ResourceManager.GetString("ACCESSORY_RECEIVER_COLUMN_LOSTRESTORE", Culture);
+
+        internal static string AUDIO_MACRO_TEXT => ResourceManager.GetString("AUDIO_MACRO_TEXT", Culture);
 
         internal static string AutomaticAddDeleteDevicesDescription => ResourceManager.GetString("AutomaticAddDeleteDevicesDescription", Culture);
 
@@ -105,6 +109,10 @@ namespace LightSysPlus.Properties {
 
         internal static string KEYPAD_LCD_TYPE_TEXT => ResourceManager.GetString("KEYPAD_LCD_TYPE_TEXT", Culture);
 
+        internal static string KEYPAD_LOST_ROW => ResourceManager.GetString("KEYPAD_LOST_ROW", Culture);
+
+        internal static string KEYPAD_LOW_BATTERY_ROW => ResourceManager.GetString("KEYPAD_LOW_BATTERY_ROW", Culture);
+
         internal static string KEYPAD_RCPKP_TYPE_TEXT => ResourceManager.GetString("KEYPAD_RCPKP_TYPE_TEXT", Culture);
 
         internal static string KEYPAD_RCTKP_TYPE_TEXT => ResourceManager.GetString("KEYPAD_RCTKP_TYPE_TEXT", Culture);
@@ -142,6 +150,8 @@ namespace LightSysPlus.Properties {
         internal static string PROXIMITY_KEY_READER_PKR_TYPE_TEXT => ResourceManager.GetString("PROXIMITY_KEY_READER_PKR_TYPE_TEXT", Culture);
 
         internal static string PSTN_PSTN_TYPE_TEXT => ResourceManager.GetString("PSTN_PSTN_TYPE_TEXT", Culture);
+
+        internal static string RECEIVER_LOST_ROW => ResourceManager.GetString("RECEIVER_LOST_ROW", Culture);
 
         internal static string RFActionCanceledByUser => ResourceManager.GetString("RFActionCanceledByUser", Culture);
 

@@ -48,6 +48,8 @@ namespace LightSysPlus.VariantNames
     {
         public static string GetExpanderId(int index) => index == Common.NoneIndex ? "OLNKEID(@INX@)" : $"OLNKEID{index}";
 
+        public static string GetUoNumber(int index) => index == Common.NoneIndex ? "OLNKUON(@INX@)" : $"OLNKUON{index}";
+
         public static string GetOutputFollowZoneAnyZone(int index)
         {
             if (index != Common.NoneIndex)
@@ -92,6 +94,14 @@ namespace LightSysPlus.VariantNames
 
         public static string GetRepeaterRestoreCodeTamper() { return "RCRTMPRR"; }
 
+        public static string AccessoryReceiverColumnLost => Properties.Resources.ACCESSORY_RECEIVER_COLUMN_LOST;
+
+        public static string AccessoryReceiverColumnLostRestore => Properties.Resources.ACCESSORY_RECEIVER_COLUMN_LOSTRESTORE;
+
+        public static string Get_Receiver_Lost() { return "RCWMLOST"; }
+
+        public static string Get_Receiver_LostRestore() { return "RCWMLOSTR"; }
+
         public static string Get_Keypad_Loss() { return "RCKTR"; }
 
         public static string Get_Keypad_LossRestore() { return "RCKTRR"; }
@@ -108,7 +118,13 @@ namespace LightSysPlus.VariantNames
 
         public static string MonitoringStationRestoreCodeMSTrouble(int station) { return string.Format("RCMSTRR{0}", station); }
     }
-    public class Scheduler : ProsysPlus.VariantNames.Scheduler { }
+    public class Scheduler : ProsysPlus.VariantNames.Scheduler
+    {
+        public static string GetDoorOpenerEnabled(int index)
+        {
+            return index == Common.NoneIndex ? "SCDOORS(@INX@)" : $"SCDOORS{index}";
+        }
+    }
     public class Sounders : ProsysPlus.VariantNames.Sounders { }
     public class Status : ProsysPlus.VariantNames.Status
     {
@@ -130,11 +146,19 @@ namespace LightSysPlus.VariantNames
     {
         public static string ArmWithTampers => "ARMWTMP";
 
+        public static string BypassBellTamper => "BYPTMPBELL";
+
         public static string BypassBoxTamper => "BYPTMPBOX";
+
+        public static string DoorOpenTooLong => "DROPNTL";
 
         public static string ExternalCom => "EXCOMEN";
 
+        public static string GetBus3Speed => "BUSSPEED3";
+
         public static string JammingDetection => "JAMEN";
+
+        public static string SirenMode => "SRNMODE";
 
         public static string TimeoutBeeps => "TOBEEPS";
 
@@ -143,6 +167,26 @@ namespace LightSysPlus.VariantNames
     public class VoiceModule : ProsysPlus.VariantNames.VoiceModule { }
     public class Zone : ProsysPlus.VariantNames.Zone
     {
+        public static string GetConfirmedPartitionGroup(int index)
+        {
+            return index == Common.NoneIndex ? "PCONFGRP(@INX@)" : $"PCONFGRP{index}";
+        }
+
+        public static string GetConfirmedPartitionGroupLabel(int index)
+        {
+            return index == Common.NoneIndex ? "PCONFGLBL(@INX@)" : $"PCONFGLBL{index}";
+        }
+
+        public static string GetConfirmedZoneGroup(int index)
+        {
+            return index == Common.NoneIndex ? "ZCONFGRP(@INX@)" : $"ZCONFGRP{index}";
+        }
+
+        public static string GetConfirmedZoneGroupLabel(int index)
+        {
+            return index == Common.NoneIndex ? "ZCONFGLBL(@INX@)" : $"ZCONFGLBL{index}";
+        }
+
         public static string GetInputProtectionTamper(int index)
         {
             return index == Common.NoneIndex ? "ZNSHINPR(@INX@)" : $"ZNSHINPR{index}";

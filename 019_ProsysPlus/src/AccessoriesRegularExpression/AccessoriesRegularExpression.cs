@@ -50,6 +50,7 @@ namespace ProsysPlus.AccessoriesRegularExpression
             WirelessKeyfobs,
             WirelessKeypad,
             WirelessSiren,
+            WirelessRepeater,
         }
         
         public enum DiagnosticBusDeviceAccessories
@@ -59,12 +60,16 @@ namespace ProsysPlus.AccessoriesRegularExpression
             Siren,
             PowerSupply,
             Lrt,
+            DoorOpener,
+            BusZoneExpander,
+            OutputExpander,
         }
 
         public enum DiagnosticCommunicationType
         {
             Ip,
             Gsm,
+            Pstn,
         }
 
         public enum ExplosionSensitivity

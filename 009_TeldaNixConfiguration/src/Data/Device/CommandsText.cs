@@ -235,7 +235,7 @@ namespace TeldaNix.Configuration.Data.Device
         }
 
         /// <summary>
-        /// "ALOCRF" is a prefix of the four "ALOCRF" codes in the wireless region, so a StartsWith
+        /// "ALOCRF" is a prefix of the five "ALOCRF" codes in the wireless region, so a StartsWith
         /// test on it accepts all of them.
         /// </summary>
         public static string CommandAllocationRF
@@ -249,7 +249,7 @@ namespace TeldaNix.Configuration.Data.Device
         }
 
         /// <summary>
-        /// "ALOCSN" is a prefix of "ALOCSNA" and of the four "ALOCSN" codes in the wireless region,
+        /// "ALOCSN" is a prefix of "ALOCSNA" and of the five "ALOCSN" codes in the wireless region,
         /// so a StartsWith test on it accepts all of them.
         /// </summary>
         public static string CommandAllocationBySerialNumber
@@ -701,6 +701,16 @@ namespace TeldaNix.Configuration.Data.Device
         public static string WirelessSnSirenAllocation
         {
             get { return "ALOCSNS"; }
+        }
+
+        public static string WirelessRfRepeaterAllocation
+        {
+            get { return "ALOCRFR"; }
+        }
+
+        public static string WirelessSnRepeaterAllocation
+        {
+            get { return "ALOCSNR"; }
         }
 
         public static string BusDetectorDiagnosticIsFinishedDiagnostic
