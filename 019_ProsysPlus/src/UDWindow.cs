@@ -883,7 +883,7 @@ namespace ProsysPlus
             controlGroup.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxUserInitiateCall, VariantNames.UploadDownload.UserInitiateCall));
 
             fieldIndex = 1;
-            Group modemProtocolGroup = new Group(fieldIndex++, assistant.TrimLabelText(this.modemProtocolLabel.Text));
+            Group modemProtocolGroup = new Group(++groupIndex, assistant.TrimLabelText(this.modemProtocolLabel.Text));
             modemProtocolGroup.Add(fieldIndex, new Filed(fieldIndex++, this.labelProtocolType, VariantNames.PSTN.ModemProtocol));
 
             screenArticle.Add(securityGroup.Index, securityGroup);

@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using ProsysPlus;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Forms.Controls;
+using Xunit;
+using Names = ProsysPlus.VariantNames;
+
+namespace Tests.ProsysPlusTests
+{
+    /// <summary>
+    /// ProsysPlus screens as NUD drives them: SetDevice, Populate from a bank of the panel's keys,
+    /// the user's edits, GetItems for a direction and the screen article. These make windows: run
+    /// under xvfb-run.
+    /// </summary>
+    public class ScreenTests
+    {
+        public ScreenTests()
+        {
+            if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+            {
+                AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+            }
+        }
+
+        // A panel with one of each accessory and a plain command for every key given.
+        private static Device PanelWith(params string[] names)
+        {
+            var xml = new StringBuilder("<Device><Information><Name>ProsysPlus</Name><Signature>RW132</Signature></Information>");
+            xml.Append("<Panel><Quantities/></Panel><Commands>");
+            foreach (string name in names)
+            {
+                xml.Append("<Command><VariantName>").Append(name).Append("</VariantName></Command>");
+            }
+            xml.Append("</Commands></Device>");
+            var document = new XmlDocument();
+            document.LoadXml(xml.ToString());
+            return new Device(document.DocumentElement);
+        }
+
+        private static BankStorage BankOf(Device device, params object[] pairs)
+        {
+            var bank = new BankStorage(0, device, false);
+            for (int i = 0; i < pairs.Length; i += 2)
+            {
+                bank.Add(new VariantItem((string)pairs[i], pairs[i + 1], false));
+            }
+            return bank;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static object[] UploadDownloadValues()
+        {
+            return new object[]
+            {
+                Names.UploadDownload.GetPhone(1), "0311111", Names.UploadDownload.GetPhone(2), "0322222", Names.UploadDownload.GetPhone(3), "0333333",
+                Names.UploadDownload.AccessCode, "1234", Names.UploadDownload.RemoteIdCode, "5678", Names.UploadDownload.MSLock, "0000",
+                Names.UploadDownload.CallBack, false, Names.UploadDownload.CSGPRSIP, "host", Names.UploadDownload.CSGPRSPort, 10,
+                Names.UploadDownload.UserInitiateCall, true, Names.PSTN.ModemProtocol, 0,
+            };
+        }
+
+        private static Device UploadDownloadPanel()
+        {
+            object[] values = UploadDownloadValues();
+            return PanelWith(Enumerable.Range(0, values.Length / 2).Select(i => (string)values[2 * i]).ToArray());
+        }
+
+        [Fact]
+        public void UploadDownloadShowsTheCallbackPhonesAndStoresTheUsersChoices()
+        {
+            Device device = UploadDownloadPanel();
+            BankStorage bank = BankOf(device, UploadDownloadValues());
+            using (var window = new UDWindow())
+            {
+                window.SetDevice(device);
+                window.Show();
+                window.Populate(bank, false, tagPopulationDispatch.Receive);
+
+                var phones = Find<GLListView>(window, "glacialListViewPhone");
+                Assert.Equal(3, phones.Items.Count);
+                Assert.Equal("0322222", phones.Items[1].SubItems[1].Text);
+                // The phones can be edited only while call back is on.
+                Assert.False(phones.Enabled);
+                Find<CheckBox>(window, "checkBoxCallBack").Checked = true;
+                Assert.True(phones.Enabled);
+
+                // The modem protocol is kept as the position picked in the list.
+                Assert.Equal(0, bank.GetValue(Names.PSTN.ModemProtocol));
+                Find<ComboBox>(window, "comboBoxModemProtocolType").SelectedIndex = 1;
+                Assert.Equal(1, bank.GetValue(Names.PSTN.ModemProtocol));
+
+                Assert.Contains(window.GetItems(tagOperationDirection.Send), item => item.VariantName == Names.UploadDownload.AccessCode);
+                Assert.Null(window.GetItems(tagOperationDirection.Print));
+            }
+        }
+
+        [Fact]
+        public void UploadDownloadReportKeepsEveryGroupUnderItsOwnNumber()
+        {
+            using (var window = new UDWindow())
+            {
+                window.SetDevice(UploadDownloadPanel());
+
+                var article = window.GetScreenArticle();
+
+                Assert.Equal(4, article.Groups.Count);
+                Assert.NotNull(article.GetGroup(Names.UploadDownload.AccessCode));
+                Assert.NotNull(article.GetGroup(Names.UploadDownload.UserInitiateCall));
+                Assert.NotNull(article.GetGroup(Names.PSTN.ModemProtocol));
+            }
+        }
+
+        [Fact]
+        public void LrtCaptureTakesTheLrtTypeOnlyWhenAnLrtIsFitted()
+        {
+            object[] values =
+            {
+                Names.MAT.Account, "1234", Names.MAT.System, "01", Names.MAT.PeriodicTestHour, 5, Names.MAT.PeriodicTestMin, 30,
+                Names.MAT.NoCommTimeout, 10, Names.MAT.BypassLowBatteryTrouble, false, Names.MAT.LrtType, "NONE",
+            };
+            Device device = PanelWith(Enumerable.Range(0, values.Length / 2).Select(i => (string)values[2 * i]).ToArray());
+            BankStorage bank = BankOf(device, values);
+            using (var window = new LRTWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(bank);
+
+                Assert.Empty(window.GetItems(tagOperationDirection.Capture));
+                Assert.Contains(window.GetItems(tagOperationDirection.Send), item => item.VariantName == Names.MAT.Account);
+
+                bank.SetValue(Names.MAT.LrtType, "LRT,1");
+                Assert.Equal(Names.MAT.LrtType, window.GetItems(tagOperationDirection.Capture).Single().VariantName);
+            }
+        }
+
+        [Fact]
+        public void MonitoringStationFormatChosenByTheUserRestoresTheReportCodesOnScreen()
+        {
+            // Every monitoring station key, stations 1 to 3: texts for phones and addresses, 0 (CID, voice) for the rest.
+            var values = new List<object>();
+            foreach (var key in typeof(Names.MS).GetProperties().Where(p => p.PropertyType == typeof(string)))
+            {
+                values.AddRange(new[] { key.GetValue(null), 0 });
+            }
+            foreach (var key in typeof(Names.MS).GetMethods().Where(m => m.ReturnType == typeof(string) && m.GetParameters().Length == 1))
+            {
+                for (int station = 1; station <= 3; station++)
+                {
+                    values.AddRange(new[] { key.Invoke(null, new object[] { station }), key.Name == "GetPhone" || key.Name == "GetIPAddress" ? (object)string.Empty : 0 });
+                }
+            }
+            string panic = Names.ReportCodes.Emergency_EventCode_Panic();
+            Device device = PanelWith(values.Where((value, i) => i % 2 == 0).Cast<string>().Concat(new[] { panic }).ToArray());
+            BankStorage bank = BankOf(device, values.ToArray());
+            bank.SetValue(Names.MS.CommunicationFormat, 1);
+            using (var window = new MSWindow())
+            {
+                Bundle restored = null;
+                window.RequestTransfer += (sender, e) => restored = e.Bundle;
+                window.SetDevice(device);
+                window.Show();
+                window.Populate(bank, false, tagPopulationDispatch.Receive);
+
+                // Showing the received format (SIA) is no choice of the user's.
+                Assert.Null(restored);
+                Assert.Equal(1, window.GetItems(tagOperationDirection.SendTransaction).Single().Value);
+
+                Find<ComboBox>(window, "comboBoxCommunicationFormat").SelectedIndex = 0;
+
+                Assert.Equal(0, window.GetItems(tagOperationDirection.SendTransaction).Single().Value);
+                Assert.Equal(tagOperationDirection.RestoreDefaults, restored.Direction);
+                Assert.Equal(tagBundleDestination.Screen, restored.Destination);
+                Assert.Equal(panic, restored.Items.Single().VariantName);
+            }
+        }
+
+        [Fact]
+        public void ReportCodesPutEachCodeInTheRowAndColumnOfItsEvent()
+        {
+            string[] names =
+            {
+                Names.ReportCodes.Emergency_EventCode_Panic(), Names.ReportCodes.Emergency_RestoreCode_Panic(),
+                Names.ReportCodes.Emergency_EventCode_Fire(), Names.ReportCodes.Emergency_RestoreCode_Fire(),
+                Names.ReportCodes.MonitoringStation_EventCode_LowBattery(), Names.ReportCodes.MonitoringStation_RestoreCode_LowBattery(),
+                Names.ReportCodes.Get_Detectors_AlarmEvent(1), Names.ReportCodes.Get_Detectors_AlarmRestore(1),
+            };
+            Device device = PanelWith(names);
+            BankStorage bank = BankOf(device, names.SelectMany((name, i) => new object[] { name, "C" + i }).ToArray());
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
+            {
+                window.SetDevice(device);
+                window.Populate(bank);
+
+                var emergency = Find<GLListView>(window, "glacialListViewEmergency");
+                Assert.Equal("C0", emergency.Items[0].SubItems[1].Text);
+                Assert.Equal("C1", emergency.Items[0].SubItems[2].Text);
+                Assert.Equal("C2", emergency.Items[1].SubItems[1].Text);
+                Assert.Equal("C3", emergency.Items[1].SubItems[2].Text);
+                var troubles = Find<GLListView>(window, "glacialListViewMainTroubles");
+                Assert.Equal("C4", troubles.Items[0].SubItems[1].Text);
+                Assert.Equal("C5", troubles.Items[0].SubItems[2].Text);
+                var detectors = Find<GLListView>(window, "glacialListViewDetectors");
+                Assert.Equal("C6", detectors.Items[0].SubItems[2].Text);
+                Assert.Equal("C7", detectors.Items[0].SubItems[3].Text);
+
+                Assert.Equal(names.OrderBy(n => n), window.GetItems().Select(item => item.VariantName).OrderBy(n => n));
+            }
+        }
+    }
+}
