@@ -771,7 +771,6 @@ namespace NUD
 			this.tabPageOperation.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.tabPageOperation.Controls.Add(this.panel30);
 			this.tabPageOperation.Controls.Add(this.panel11);
-			this.tabPageOperation.ImageKey = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
 			resources.ApplyResources(this.tabPageOperation, "tabPageOperation");
 			this.tabPageOperation.Name = "tabPageOperation";
 			this.tabPageOperation.ToolTipText = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
@@ -916,7 +915,6 @@ namespace NUD
 			// 
 			this.tabPageConnect.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.tabPageConnect.Controls.Add(this.panel21);
-			this.tabPageConnect.ImageKey = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
 			resources.ApplyResources(this.tabPageConnect, "tabPageConnect");
 			this.tabPageConnect.Name = "tabPageConnect";
 			this.tabPageConnect.ToolTipText = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
@@ -1007,7 +1005,6 @@ namespace NUD
 			this.tabPageDataTransfer.Controls.Add(this.panel18);
 			this.tabPageDataTransfer.Controls.Add(this.panel10);
 			this.tabPageDataTransfer.Controls.Add(this.panel7);
-			this.tabPageDataTransfer.ImageKey = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
 			resources.ApplyResources(this.tabPageDataTransfer, "tabPageDataTransfer");
 			this.tabPageDataTransfer.Name = "tabPageDataTransfer";
 			this.tabPageDataTransfer.ToolTipText = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
@@ -1124,7 +1121,6 @@ namespace NUD
 			// 
 			this.tabPageUser.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
 			this.tabPageUser.Controls.Add(this.panel29);
-			this.tabPageUser.ImageKey = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
 			resources.ApplyResources(this.tabPageUser, "tabPageUser");
 			this.tabPageUser.Name = "tabPageUser";
 			this.tabPageUser.ToolTipText = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
@@ -1240,7 +1236,6 @@ namespace NUD
 			this.tabPageScreens.Controls.Add(this.comboBoxDevices);
 			this.tabPageScreens.Controls.Add(this.panel16);
 			this.tabPageScreens.Controls.Add(this.label5);
-			this.tabPageScreens.ImageKey = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;
 			resources.ApplyResources(this.tabPageScreens, "tabPageScreens");
 			this.tabPageScreens.Name = "tabPageScreens";
 			this.tabPageScreens.ToolTipText = global::NUD.Properties.Resources.COMM_CONFIG_PARITY_SPACE_TEXT;

@@ -597,7 +597,6 @@ namespace LightSys
             resources.ApplyResources(tabPage, name);
             tabPage.BackColor = Color.FromArgb(240, 240, 240);
             tabPage.Controls.Add(content);
-            tabPage.ImageKey = Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             tabPage.Name = name;
             if (tag != null)
                 tabPage.Tag = tag;

@@ -447,7 +447,6 @@ namespace LightSys
             // 
             this.tabPageMain.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.tabPageMain.Controls.Add(this.panel13);
-            this.tabPageMain.ImageKey = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageMain, "tabPageMain");
             this.tabPageMain.Name = "tabPageMain";
             this.tabPageMain.ToolTipText = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -731,7 +730,6 @@ namespace LightSys
             // tabPageBusDevice
             // 
             this.tabPageBusDevice.Controls.Add(this.panel23);
-            this.tabPageBusDevice.ImageKey = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageBusDevice, "tabPageBusDevice");
             this.tabPageBusDevice.Name = "tabPageBusDevice";
             this.tabPageBusDevice.ToolTipText = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -1859,7 +1857,6 @@ namespace LightSys
             // tabPageCommunication
             // 
             this.tabPageCommunication.Controls.Add(this.panel82);
-            this.tabPageCommunication.ImageKey = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageCommunication, "tabPageCommunication");
             this.tabPageCommunication.Name = "tabPageCommunication";
             this.tabPageCommunication.ToolTipText = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -2327,7 +2324,6 @@ namespace LightSys
             // tabPageWireless
             // 
             this.tabPageWireless.Controls.Add(this.panel10);
-            this.tabPageWireless.ImageKey = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageWireless, "tabPageWireless");
             this.tabPageWireless.Name = "tabPageWireless";
             this.tabPageWireless.ToolTipText = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -2709,7 +2705,6 @@ namespace LightSys
             // tabPageBusTest
             // 
             this.tabPageBusTest.Controls.Add(this.panelBusTest__);
-            this.tabPageBusTest.ImageKey = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageBusTest, "tabPageBusTest");
             this.tabPageBusTest.Name = "tabPageBusTest";
             this.tabPageBusTest.ToolTipText = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

@@ -225,7 +225,6 @@ namespace LightSys
             // 
             this.tabPageFollowMe.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
             this.tabPageFollowMe.Controls.Add(this.panel21);
-            this.tabPageFollowMe.ImageKey = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageFollowMe, "tabPageFollowMe");
             this.tabPageFollowMe.Name = "tabPageFollowMe";
             this.tabPageFollowMe.ToolTipText = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -777,7 +776,6 @@ namespace LightSys
             this.tabPageEvents.Controls.Add(this.panelRestoreEvents);
             this.tabPageEvents.Controls.Add(this.panelEvents);
             this.tabPageEvents.Controls.Add(this.panel30);
-            this.tabPageEvents.ImageKey = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageEvents, "tabPageEvents");
             this.tabPageEvents.Name = "tabPageEvents";
             this.tabPageEvents.ToolTipText = global::LightSys.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

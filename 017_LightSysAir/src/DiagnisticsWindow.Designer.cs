@@ -254,7 +254,6 @@ namespace LightSysAir
             // 
             this.tabPageMain.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageMain.Controls.Add(this.panel13);
-            this.tabPageMain.ImageKey = global::LightSysAir.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageMain, "tabPageMain");
             this.tabPageMain.Name = "tabPageMain";
             this.tabPageMain.ToolTipText = global::LightSysAir.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -449,7 +448,6 @@ namespace LightSysAir
             // tabPageCommunication
             // 
             this.tabPageCommunication.Controls.Add(this.panel82);
-            this.tabPageCommunication.ImageKey = global::LightSysAir.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageCommunication, "tabPageCommunication");
             this.tabPageCommunication.Name = "tabPageCommunication";
             this.tabPageCommunication.ToolTipText = global::LightSysAir.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -963,7 +961,6 @@ namespace LightSysAir
             // tabPageWireless
             // 
             this.tabPageWireless.Controls.Add(this.panel10);
-            this.tabPageWireless.ImageKey = global::LightSysAir.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageWireless, "tabPageWireless");
             this.tabPageWireless.Name = "tabPageWireless";
             this.tabPageWireless.ToolTipText = global::LightSysAir.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

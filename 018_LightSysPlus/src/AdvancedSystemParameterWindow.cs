@@ -873,7 +873,6 @@ namespace LightSysPlus
             resources.ApplyResources(this.tabPageAdvanced, "tabPageAdvanced");
             this.tabPageAdvanced.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageAdvanced.Controls.Add(this.panel3);
-            this.tabPageAdvanced.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             this.tabPageAdvanced.Name = "tabPageAdvanced";
             this.tabPageAdvanced.Tag = "@AGL:G3";
             this.tabPageAdvanced.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -1200,7 +1199,6 @@ namespace LightSysPlus
             resources.ApplyResources(this.tabPageEN50131, "tabPageEN50131");
             this.tabPageEN50131.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageEN50131.Controls.Add(this.panel5);
-            this.tabPageEN50131.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             this.tabPageEN50131.Name = "tabPageEN50131";
             this.tabPageEN50131.Tag = "@AGL:G4";
             this.tabPageEN50131.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -1296,7 +1294,6 @@ namespace LightSysPlus
             resources.ApplyResources(this.tabPageUKDD243, "tabPageUKDD243");
             this.tabPageUKDD243.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageUKDD243.Controls.Add(this.panel7);
-            this.tabPageUKDD243.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             this.tabPageUKDD243.Name = "tabPageUKDD243";
             this.tabPageUKDD243.Tag = "@AGL:G5";
             this.tabPageUKDD243.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -1384,7 +1381,6 @@ namespace LightSysPlus
             resources.ApplyResources(this.tabPageCP01, "tabPageCP01");
             this.tabPageCP01.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageCP01.Controls.Add(this.panel8);
-            this.tabPageCP01.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             this.tabPageCP01.Name = "tabPageCP01";
             this.tabPageCP01.Tag = "@AGL:G6";
             this.tabPageCP01.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

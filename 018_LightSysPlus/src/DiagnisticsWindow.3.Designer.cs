@@ -558,7 +558,6 @@ namespace LightSysPlus
             // tabPageCommunication
             // 
             this.tabPageCommunication.Controls.Add(this.panel82);
-            this.tabPageCommunication.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageCommunication, "tabPageCommunication");
             this.tabPageCommunication.Name = "tabPageCommunication";
             this.tabPageCommunication.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

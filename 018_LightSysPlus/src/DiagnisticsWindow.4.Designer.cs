@@ -150,7 +150,6 @@ namespace LightSysPlus
             ((Label)label21).ImageKey = Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             label21.Name = "label21";
             tabPageWireless.Controls.Add(panel10);
-            ((TabPage)tabPageWireless).ImageKey = Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(tabPageWireless, "tabPageWireless");
             tabPageWireless.Name = "tabPageWireless";
             tabPageWireless.ToolTipText = Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -555,7 +554,6 @@ namespace LightSysPlus
             ((Label)labelAccessoriesCategory).ImageKey = Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             labelAccessoriesCategory.Name = "labelAccessoriesCategory";
             tabPageBusTest.Controls.Add(panelBusTest__);
-            ((TabPage)tabPageBusTest).ImageKey = Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(tabPageBusTest, "tabPageBusTest");
             tabPageBusTest.Name = "tabPageBusTest";
             tabPageBusTest.ToolTipText = Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

@@ -572,7 +572,6 @@ namespace LightSysPlus
             // 
             this.tabPageMain.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.tabPageMain.Controls.Add(this.panel13);
-            this.tabPageMain.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageMain, "tabPageMain");
             this.tabPageMain.Name = "tabPageMain";
             this.tabPageMain.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -870,7 +869,6 @@ namespace LightSysPlus
             // tabPageBusDevice
             // 
             this.tabPageBusDevice.Controls.Add(this.panel23);
-            this.tabPageBusDevice.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageBusDevice, "tabPageBusDevice");
             this.tabPageBusDevice.Name = "tabPageBusDevice";
             this.tabPageBusDevice.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

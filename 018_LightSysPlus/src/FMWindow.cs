@@ -3296,7 +3296,6 @@ namespace LightSysPlus
             // 
             tabPageFollowMe.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
             tabPageFollowMe.Controls.Add(panel21);
-            tabPageFollowMe.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(tabPageFollowMe, "tabPageFollowMe");
             tabPageFollowMe.Name = "tabPageFollowMe";
             tabPageFollowMe.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -3767,7 +3766,6 @@ namespace LightSysPlus
             tabPageEvents.Controls.Add(panelRestoreEvents);
             tabPageEvents.Controls.Add(panelEvents);
             tabPageEvents.Controls.Add(panel30);
-            tabPageEvents.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(tabPageEvents, "tabPageEvents");
             tabPageEvents.Name = "tabPageEvents";
             tabPageEvents.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

@@ -463,6 +463,11 @@ namespace LightSysPlus
             this.panel10.Height = 200;
             this.glacialListViewScan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.glacialListViewScan.Name = "glacialListViewScan";
+            // Eight columns, titled from GlacialExtension; the screen reads 5 to 7 (serial/device id, action, status).
+            for (int column = 1; column <= 8; column++)
+            {
+                this.glacialListViewScan.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "glvColumn" + column, Width = 100 });
+            }
             this.panel10.Controls.Add(this.glacialListViewScan);
             this.panel10.Name = "panel10";
             this.panelManualAllocationType.Dock = System.Windows.Forms.DockStyle.Top;

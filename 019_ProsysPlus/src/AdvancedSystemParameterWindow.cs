@@ -739,7 +739,6 @@ namespace ProsysPlus
             // 
             this.tabPageAdvanced.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageAdvanced.Controls.Add(this.panel3);
-            this.tabPageAdvanced.ImageKey = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageAdvanced, "tabPageAdvanced");
             this.tabPageAdvanced.Name = "tabPageAdvanced";
             this.tabPageAdvanced.Tag = "@AGL:G3";
@@ -1059,7 +1058,6 @@ namespace ProsysPlus
             // 
             this.tabPageEN50131.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageEN50131.Controls.Add(this.panel5);
-            this.tabPageEN50131.ImageKey = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageEN50131, "tabPageEN50131");
             this.tabPageEN50131.Name = "tabPageEN50131";
             this.tabPageEN50131.Tag = "@AGL:G4";
@@ -1156,7 +1154,6 @@ namespace ProsysPlus
             // 
             this.tabPageUKDD243.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageUKDD243.Controls.Add(this.panel7);
-            this.tabPageUKDD243.ImageKey = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageUKDD243, "tabPageUKDD243");
             this.tabPageUKDD243.Name = "tabPageUKDD243";
             this.tabPageUKDD243.Tag = "@AGL:G5";
@@ -1234,7 +1231,6 @@ namespace ProsysPlus
             // 
             this.tabPageCP01.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabPageCP01.Controls.Add(this.panel8);
-            this.tabPageCP01.ImageKey = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageCP01, "tabPageCP01");
             this.tabPageCP01.Name = "tabPageCP01";
             this.tabPageCP01.Tag = "@AGL:G6";

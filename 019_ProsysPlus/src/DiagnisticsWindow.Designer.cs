@@ -475,7 +475,6 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		tabControlDiagnostics.SelectedTabLineColor = System.Drawing.Color.DarkOrange;
 		tabPageMain.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
 		tabPageMain.Controls.Add(panel13);
-		tabPageMain.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		resources.ApplyResources(tabPageMain, "tabPageMain");
 		tabPageMain.Name = "tabPageMain";
 		tabPageMain.ToolTipText = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -698,7 +697,6 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		resources.ApplyResources(panel31, "panel31");
 		panel31.Name = "panel31";
 		tabPageBusDevice.Controls.Add(panel23);
-		tabPageBusDevice.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		resources.ApplyResources(tabPageBusDevice, "tabPageBusDevice");
 		tabPageBusDevice.Name = "tabPageBusDevice";
 		tabPageBusDevice.ToolTipText = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -1486,7 +1484,6 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		label35.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		label35.Name = "label35";
 		tabPageCommunication.Controls.Add(panel82);
-		tabPageCommunication.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		resources.ApplyResources(tabPageCommunication, "tabPageCommunication");
 		tabPageCommunication.Name = "tabPageCommunication";
 		tabPageCommunication.ToolTipText = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -1888,7 +1885,6 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		label21.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		label21.Name = "label21";
 		tabPageWireless.Controls.Add(panel10);
-		tabPageWireless.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		resources.ApplyResources(tabPageWireless, "tabPageWireless");
 		tabPageWireless.Name = "tabPageWireless";
 		tabPageWireless.ToolTipText = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -2177,7 +2173,6 @@ public partial class DiagnisticsWindow : FormEx, IScreen, IWindowIdentifier, IOp
 		labelAccessoriesCategory.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		labelAccessoriesCategory.Name = "labelAccessoriesCategory";
 		tabPageBusTest.Controls.Add(panelBusTest__);
-		tabPageBusTest.ImageKey = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
 		resources.ApplyResources(tabPageBusTest, "tabPageBusTest");
 		tabPageBusTest.Name = "tabPageBusTest";
 		tabPageBusTest.ToolTipText = ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;

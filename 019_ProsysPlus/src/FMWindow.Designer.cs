@@ -211,7 +211,6 @@ namespace ProsysPlus
             // 
             this.tabPageFollowMe.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
             this.tabPageFollowMe.Controls.Add(this.panel21);
-            this.tabPageFollowMe.ImageKey = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageFollowMe, "tabPageFollowMe");
             this.tabPageFollowMe.Name = "tabPageFollowMe";
             this.tabPageFollowMe.ToolTipText = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
@@ -749,7 +748,6 @@ namespace ProsysPlus
             this.tabPageEvents.Controls.Add(this.panelRestoreEvents);
             this.tabPageEvents.Controls.Add(this.panelEvents);
             this.tabPageEvents.Controls.Add(this.panel30);
-            this.tabPageEvents.ImageKey = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabPageEvents, "tabPageEvents");
             this.tabPageEvents.Name = "tabPageEvents";
             this.tabPageEvents.ToolTipText = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
