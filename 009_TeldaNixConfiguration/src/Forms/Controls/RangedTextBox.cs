@@ -11,6 +11,15 @@ namespace TeldaNix.Configuration.Forms.Controls {
     public class RangedTextBox : UserControl {
         public event EventHandler EnterKeyClick;
 
+        /// <summary>
+        /// Raised by the inner text box, which subscribers get as the sender: the screens' handlers
+        /// read and set it as a TextBox.
+        /// </summary>
+        public new event EventHandler TextChanged {
+            add { textBox1.TextChanged += value; }
+            remove { textBox1.TextChanged -= value; }
+        }
+
         private Color _range_color;
         private float _percent;
         private bool _auto_size_hight;
@@ -178,7 +187,7 @@ namespace TeldaNix.Configuration.Forms.Controls {
 
         private void textBox_TextChanged(object sender, EventArgs e) {
             UpdatePercent();
-            // Subscribers see this control as the sender.
+            // Code that holds this control as a Control (the assistant's linkage) sees it as the sender.
             OnTextChanged(e);
         }
 
