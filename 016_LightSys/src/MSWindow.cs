@@ -826,7 +826,7 @@ namespace LightSys
 
             catch (System.Exception ex)
             {
-                _ralnotixLoggingClass.ApplLog.Error(ex, functionName); System.IO.File.WriteAllText("/tmp/t016.ex", ex.ToString());
+                _ralnotixLoggingClass.ApplLog.Error(ex, functionName);
             }
 
             return _assistant.GenerateRegistration(ScreenId, Hidden);
