@@ -532,9 +532,9 @@ namespace LightSysAir
                     Command command = _assistant.GetColumnCommand(args.Column);
                     Collector.SetControlRange(textBox, command);
                     break;
-                case ColumnIndexBackup:// 1:
+                case ColumnIndexChannel:// 1:
                     // Read back as current_tabe by OnComboBoxChannelSelectedIndexChanged; 0 makes
-                    // the Channel column the one that follows the backup choice.
+                    // the Backup column the one that follows the channel choice.
                     args.Item.Tag = (object)0;
                     Collector.Populate((ComboBox)args.Control, _assistant.GetDropDownResources(MainLead, args.Column), true);
                     // Hands the edit arguments to the SelectedIndexChanged handler so it can find
@@ -542,8 +542,8 @@ namespace LightSysAir
                     args.Control.Tag = args;
                     ((ComboBox)args.Control).SelectedIndexChanged += OnComboBoxChannelSelectedIndexChanged;
                     break;
-                case ColumnIndexChannel:// 2:
-                    // Channel options depend on the Backup value already chosen in column 1 of the
+                case ColumnIndexBackup:// 2:
+                    // Backup options depend on the Channel value already chosen in column 1 of the
                     // same row, so that column must hold a drop-down item whose Value is an int.
                     int backup_value = GetDropDownItemValue(rowInd, 1);//Backup channel == 1
                     Collector.Populate((ComboBox)args.Control, _assistant.GetDropDownResources(MainLead, args.Column, backup_value), true);
@@ -554,9 +554,9 @@ namespace LightSysAir
         }
 
         /// <summary>
-        /// Runs while the Backup cell's combo is open. It finds its row through cb.Tag and reads
+        /// Runs while the Channel cell's combo is open. It finds its row through cb.Tag and reads
         /// the row's Item.Tag, both set in OnGlacialListViewBeforeCellEdit. Only a tag of 0 targets
-        /// the Channel column; any other tag leaves the row untouched.
+        /// the Backup column; any other tag leaves the row untouched.
         /// </summary>
         private void OnComboBoxChannelSelectedIndexChanged(object sender, EventArgs e)
         {
@@ -568,7 +568,7 @@ namespace LightSysAir
 
             if (current_tabe == 0)
             {
-                enabledEmbeddedControl = ColumnIndexChannel;
+                enabledEmbeddedControl = ColumnIndexBackup;
             }
 
             if (enabledEmbeddedControl != -1)
@@ -576,7 +576,7 @@ namespace LightSysAir
                 GLVSubItem subItem = args.Item.SubItems[enabledEmbeddedControl];
                 int rowInd = ((GLListView)glacialListViewMonitoringStation).Items.IndexOf(args.Item);
 
-                // Backup values 0, 1 and 3 enable the Channel cell and refill its text from the
+                // Channel values 0, 1 and 3 enable the Backup cell and refill its text from the
                 // backup item stored in _bank for this station. Any other value blanks the cell
                 // and disables its editor.
                 if (backup_value == 0 || backup_value == 1 || backup_value == 3)
@@ -592,8 +592,8 @@ namespace LightSysAir
                     subItem.DisableEmbeddedControl = true;
                 }
 
-                // Stores the Channel option whose text matches the cell's current text. If the
-                // cell was blanked, or no option for this backup value matches, nothing is stored.
+                // Stores the Backup option whose text matches the cell's current text. If the
+                // cell was blanked, or no option for this channel value matches, nothing is stored.
                 foreach (DropDownItem dd_item in _assistant.GetDropDownResources(MainLead, enabledEmbeddedControl, backup_value))
                 {
                     if (dd_item.Text == subItem.Text)

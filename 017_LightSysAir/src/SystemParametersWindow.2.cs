@@ -34,7 +34,7 @@ namespace LightSysAir
             // Populating pushes data into the screen, so there is nothing to hand back. Every
             // other direction returns all items held by the assistant, including the ones
             // registered without a control further down.
-            if (direction == tagOperationDirection.Receive) return null;
+            if (direction == tagOperationDirection.ScreenLocalItems) return null;
             return _assistant.GetItems(TeldaNix.Configuration.Data.TagItemFilter.All, false);
         }
 

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Linq;
+using LightSysAir;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Device;
+using Xunit;
+using Names = LightSysAir.VariantNames;
+
+namespace Tests.LightSysAirTests
+{
+    /// <summary>
+    /// The audio screen: what a receive asks the panel for depends on the voice module it reports.
+    /// </summary>
+    public class AudioWindowTests
+    {
+        public AudioWindowTests()
+        {
+            Panel.UseTestLog();
+        }
+
+        [Fact]
+        public void WithoutAVoiceModuleAReceiveAsksOnlyForTheClock()
+        {
+            Device device = Panel.Device(8, 2, 2, typeof(Names.Audio), typeof(Names.VoiceModule), typeof(CommandsText));
+            BankStorage bank = Panel.Bank(device, Names.VoiceModule.GetTypes, " NONE ", CommandsText.CommandClock, "12:00",
+                                          Names.Audio.FireAlarm, true);
+            using (var window = new AudioWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(bank, false, tagPopulationDispatch.Load);
+
+                List<VariantItem> items = window.GetItems(tagOperationDirection.Receive);
+                Assert.Equal(CommandsText.CommandClock, items.Single().VariantName);
+
+                bank.SetValue(Names.VoiceModule.GetTypes, "VM,1");
+                items = window.GetItems(tagOperationDirection.Receive);
+                Assert.Contains(items, i => i.VariantName == Names.Audio.FireAlarm);
+                Assert.DoesNotContain(items, i => i.VariantName == CommandsText.CommandClock);
+            }
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using LightSysAir;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Device;
+using Xunit;
+using Names = LightSysAir.VariantNames;
+
+namespace Tests.LightSysAirTests
+{
+    /// <summary>
+    /// The monitoring-station screen: the station grid filled from the bank, and a change of the
+    /// report format resetting the report codes on the panel.
+    /// </summary>
+    public class MSWindowTests
+    {
+        public MSWindowTests()
+        {
+            Panel.UseTestLog();
+        }
+
+        private static Device NewDevice()
+        {
+            return Panel.Device(8, 2, 2, typeof(Names.MS), typeof(Names.ReportCodes), typeof(Names.Zone), typeof(Names.Codes),
+                                typeof(Names.Partition), typeof(CommandsText));
+        }
+
+        // Station 1 reports by voice (channel 0) with backup 1, station 2 by IP (channel 1) with backup 1.
+        private static BankStorage NewBank(Device device)
+        {
+            var values = new List<object> { Names.MS.CommunicationFormat, 0 };
+            for (int station = 1; station <= 3; station++)
+            {
+                values.AddRange(new object[]
+                {
+                    Names.MS.GetChannel(station), station == 2 ? 1 : 0, Names.MS.GetBackup(station), 1,
+                    Names.MS.GetPhone(station), "035551234", Names.MS.GetIPAddress(station), "10.0.0.1",
+                    Names.MS.GetIPPort(station), 5000
+                });
+            }
+            return Panel.Bank(device, values.ToArray());
+        }
+
+        [Fact]
+        public void AVoiceStationCannotBackUpOnVoiceOrIp()
+        {
+            Device device = NewDevice();
+            using (var window = new MSWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(NewBank(device), false, tagPopulationDispatch.Load);
+
+                List<VariantItem> items = window.GetItems(tagOperationDirection.Send);
+                Assert.Equal(2, items.First(i => i.VariantName == Names.MS.GetBackup(1)).Value);
+                Assert.Equal(1, items.First(i => i.VariantName == Names.MS.GetBackup(2)).Value);
+            }
+        }
+
+        [Fact]
+        public void ChangingTheReportFormatSendsTheReportCodesDefaults()
+        {
+            Device device = NewDevice();
+            var bundles = new List<Bundle>();
+            using (var window = new MSWindow())
+            {
+                window.RequestTransfer += (sender, e) => bundles.Add(e.Bundle);
+                window.SetDevice(device);
+                window.Populate(NewBank(device), false, tagPopulationDispatch.Load);
+                Assert.Empty(bundles);
+
+                var format = (ComboBox)window.Controls.Find("comboBoxCommunicationFormat", true).Single();
+                format.SelectedIndex = 1;
+
+                Bundle bundle = bundles.Single();
+                Assert.Equal(tagOperationDirection.Send, bundle.Direction);
+                Assert.NotNull(bundle.GetItem(Names.ReportCodes.Get_Detectors_AlarmEvent(2)));
+                Assert.NotNull(bundle.GetItem(Names.ReportCodes.GetRepeaterEventCodeTamper()));
+                Assert.Equal(1, window.GetItems(tagOperationDirection.ScreenLocalItems).Single().Value);
+            }
+        }
+    }
+}
