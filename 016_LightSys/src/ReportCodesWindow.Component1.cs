@@ -586,7 +586,7 @@ namespace LightSys
 
             tab_group_index = 1;
             this.PopulateAccessoriesListView(6);
-            Group tab_Accessories_RemoteControl = new Group(startGroupIndex++, assistant.TrimLabelText(LightSys.Properties.Resources.ACCESSORY_RECEIVER_CATEGORY + " " + format));
+            Group tab_Accessories_RemoteControl = new Group(startGroupIndex++, assistant.TrimLabelText(LightSys.Properties.Resources.ACCESSORY_REMOTECONTROL_CATEGORY + " " + format));
             tab_Accessories_RemoteControl.Add(tab_group_index, new Grid(tab_group_index, this.glacialListViewAccessories, _assistant.GetVariantNames(LeadRemoteControlCategory, this.glacialListViewAccessories)));
 
             tab_group_index = 1;

@@ -266,6 +266,18 @@ namespace LightSys
             this.labelAccessories.AutoSize = true;
             this.panel95.Name = "panel95";
             this.glacialListViewAccessories.Name = "glacialListViewAccessories";
+            // Columns: the row caption (or number and label), then the codes edited in place; the
+            // fixed grids hold one row per code, in the order of the row constants. Texts come from
+            // the Glacial extension (InitializeGui).
+            foreach (GLListView grid in new[] { this.glacialListViewEmergency, this.glacialListViewMainTroubles, this.glacialListViewArmDisarmOther, this.glacialListViewDetectorsOther, this.glacialListViewMiscellanaeous })
+                grid.Columns.AddRange(new[] { new GLVColumn(), CodeColumn(), CodeColumn() });
+            this.glacialListViewArmDisarmUsers.Columns.AddRange(new[] { new GLVColumn(), new GLVColumn(), CodeColumn(), CodeColumn() });
+            this.glacialListViewDetectors.Columns.AddRange(new[] { new GLVColumn(), new GLVColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn() });
+            this.glacialListViewEmergency.Items.AddRange(Rows(9));
+            this.glacialListViewMainTroubles.Items.AddRange(Rows(10));
+            this.glacialListViewArmDisarmOther.Items.AddRange(Rows(6));
+            this.glacialListViewDetectorsOther.Items.AddRange(Rows(3));
+            this.glacialListViewMiscellanaeous.Items.AddRange(Rows(12));
             this.contextMenuStripGridBased.Items.Add(this.sendGridBasedtoolStripMenuItem);
             this.contextMenuStripGridBased.Items.Add(this.receiveGridBasedtoolStripMenuItem);
             this.contextMenuStripGridBased.Items.Add(this.toolStripSeparator1);
@@ -304,6 +316,7 @@ namespace LightSys
             this.glacialListViewMiscellanaeous.Dock = System.Windows.Forms.DockStyle.Top;
             this.tabPageAccessories.Controls.Add(this.glacialListViewMiscellanaeous);
             this.glacialListViewDetectorsOther.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tabPageDetectors.Controls.Add(this.glacialListViewDetectorsOther);
             this.glacialListViewAccessories.Dock = System.Windows.Forms.DockStyle.Top;
             this.labelAccessories.Dock = System.Windows.Forms.DockStyle.Top;
             this.tabPageMain.Controls.Add(this.labelAccessories);
@@ -366,6 +379,19 @@ namespace LightSys
             this.glacialListViewAccessories.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
             this.ResumeLayout(false);
         
+        }
+
+        private static GLVColumn CodeColumn()
+        {
+            return new GLVColumn { EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected, Width = 113 };
+        }
+
+        private static GLVItem[] Rows(int count)
+        {
+            GLVItem[] rows = new GLVItem[count];
+            for (int i = 0; i < count; i++)
+                rows[i] = new GLVItem(string.Empty);
+            return rows;
         }
     }
 }
