@@ -167,7 +167,7 @@ namespace Agility
         {
             // A full receive has nothing to collect from this screen, so null is returned. Callers
             // must accept null for that direction.
-            if (Direction == tagOperationDirection.Bank)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
                 return null;
 
             return _assistant.GetItems(TagItemFilter.All, false);

@@ -666,7 +666,7 @@ namespace Agility
         {
             // A backup gets no items from this screen, because diagnostics are live readings and
             // not settings. Callers must accept null here.
-            if (Direction == tagOperationDirection.Bank)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
                 return null;
             // Only items not held in the bank are returned, which are the live diagnostic values.
             return IScreen_Assistant.GetItems(TagItemFilter.NormalOnly, false);

@@ -652,7 +652,7 @@ namespace Agility
         /// </summary>
         public List<VariantItem>	GetItems( tagOperationDirection Direction, ref tagOperationResult Result )
         {            
-            if (Direction == tagOperationDirection.Bank)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
                 return null;
             List<VariantItem> items = new List<VariantItem>();
             if (Direction == tagOperationDirection.Verify)

@@ -192,7 +192,7 @@ namespace Agility
         {
             // No items are exposed for Protection operations. All other directions expose every
             // bank item the assistant holds.
-            if (tagOperationDirection.Bank == Direction)
+            if (tagOperationDirection.ScreenLocalItems == Direction)
             {
                 return null;
             }

@@ -564,7 +564,7 @@ namespace Agility
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (Direction == tagOperationDirection.Bank)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
                 return null;
             return _assistant.GetItems(TagItemFilter.All, false);
         }

@@ -421,7 +421,7 @@ namespace Agility
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (Direction == tagOperationDirection.Bank) return null;
+            if (Direction == tagOperationDirection.ScreenLocalItems) return null;
             List<VariantItem> result = null;
             switch (Direction)
             {

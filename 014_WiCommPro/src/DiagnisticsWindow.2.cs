@@ -42,7 +42,7 @@ namespace WiCommPro
         {
             // A local file gives no diagnostic values to send, so returning null keeps this screen
             // out of the incoming file stages.
-            if (Direction == tagOperationDirection.Bank)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
             {
                 return null;
             }

@@ -178,7 +178,7 @@ namespace WiCommPro
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // SmartTransfer supplies no items.
-            if (Direction == tagOperationDirection.Bank)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
                 return null;
             return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }

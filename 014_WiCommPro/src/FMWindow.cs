@@ -1467,7 +1467,7 @@ namespace WiCommPro
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (tagOperationDirection.Bank == Direction)
+            if (tagOperationDirection.ScreenLocalItems == Direction)
             {
                 return null;
             }

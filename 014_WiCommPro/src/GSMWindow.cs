@@ -292,7 +292,7 @@ namespace WiCommPro
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
             // Audit requests get null rather than an empty list; callers must allow for that.
-            if (Direction == tagOperationDirection.Bank) return (null);
+            if (Direction == tagOperationDirection.ScreenLocalItems) return (null);
             return (_assistant.GetItems(TagItemFilter.NormalOnly, false));
         }
 

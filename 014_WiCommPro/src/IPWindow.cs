@@ -1563,7 +1563,7 @@ namespace WiCommPro
 		public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
 		{
 			// Offline requests receive no items.
-			if (Direction == tagOperationDirection.Bank)
+			if (Direction == tagOperationDirection.ScreenLocalItems)
 				return null;
             return this._assistant.GetItems(TagItemFilter.NormalOnly, false);
 		}

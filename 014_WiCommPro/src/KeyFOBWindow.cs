@@ -230,7 +230,7 @@ namespace WiCommPro
 		{
 			// RF auto-solicit asks only for serial codes: one per fob, in fob order 1..KeyFOBs,
 			// taken from the populated bank rather than from the assistant.
-			if ( Direction == tagOperationDirection.Bank )
+			if ( Direction == tagOperationDirection.SendTransactionWithSN )
 			{
 				List<VariantItem> all = new List<VariantItem>();
 				for ( int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++ )

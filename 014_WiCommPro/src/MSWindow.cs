@@ -558,7 +558,7 @@ namespace WiCommPro
 		public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
 		{
 			// Import is not handled by this screen and yields null, not an empty list.
-			if (Direction == tagOperationDirection.Bank)
+			if (Direction == tagOperationDirection.ScreenLocalItems)
 			{
 				return null;
 			}

@@ -560,7 +560,7 @@ namespace WiCommPro
         {
             // Filtering by detector does not apply to this screen, so null is returned instead of
             // a list.
-            if (Direction == tagOperationDirection.Bank)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
             {
                 return null;
             }

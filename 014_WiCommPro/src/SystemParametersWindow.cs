@@ -351,7 +351,7 @@ namespace WiCommPro
         {
             // Generate yields null rather than an empty list, so callers must handle null. Every
             // other direction returns the assistant's non-empty items.
-            if (Direction == tagOperationDirection.Bank) return null;
+            if (Direction == tagOperationDirection.ScreenLocalItems) return null;
             return _assistant.GetItems(TagItemFilter.NormalOnly, false);
         }
 

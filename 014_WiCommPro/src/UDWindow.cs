@@ -513,7 +513,7 @@ namespace WiCommPro
     {
       // PANEL_TO_PC gives null, meaning this screen contributes no items in that direction. Every
       // other direction returns all items.
-      if (Direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.Bank)
+      if (Direction == TeldaNix.Configuration.Data.Device.tagOperationDirection.ScreenLocalItems)
       {
         return null;
       }

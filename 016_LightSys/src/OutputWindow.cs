@@ -1237,7 +1237,7 @@ namespace LightSys
 
 		public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
 		{
-		    if (direction == tagOperationDirection.Bank)
+		    if (direction == tagOperationDirection.SendTransactionWithSN)
 		    {
 		        List<VariantItem> list2   = new List<VariantItem>();
 
