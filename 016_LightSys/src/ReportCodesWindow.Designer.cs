@@ -318,6 +318,7 @@ namespace LightSys
             this.glacialListViewDetectorsOther.Dock = System.Windows.Forms.DockStyle.Top;
             this.tabPageDetectors.Controls.Add(this.glacialListViewDetectorsOther);
             this.glacialListViewAccessories.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tabPageAccessories.Controls.Add(this.glacialListViewAccessories);
             this.labelAccessories.Dock = System.Windows.Forms.DockStyle.Top;
             this.tabPageMain.Controls.Add(this.labelAccessories);
             this.labelAccessoriesCategory.Dock = System.Windows.Forms.DockStyle.Top;

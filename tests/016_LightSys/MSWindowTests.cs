@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using LightSys;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
@@ -20,6 +18,7 @@ namespace Tests.LightSysTests
     /// the report codes with the format the screen holds, and the report that adds the report-code
     /// window's groups (one per accessory category, COB from firmware 5.75).
     /// </summary>
+    [Collection("LightSys screens")]
     public class MSWindowTests
     {
         public MSWindowTests()
@@ -28,22 +27,6 @@ namespace Tests.LightSysTests
             {
                 AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
             }
-        }
-
-        // A panel whose commands (in the LightSys command layout, after the base group) carry the
-        // names the bank holds.
-        private static Device NewDevice(BankStorage bank)
-        {
-            var commands = new StringBuilder("<Command><VariantName>BASE_GROUP</VariantName><Quantity>1</Quantity></Command>");
-            foreach (VariantItem item in bank.Items)
-            {
-                commands.AppendFormat("<Command><VariantName>{0}</VariantName></Command>", item.VariantName);
-            }
-            var document = new XmlDocument();
-            document.LoadXml("<Device><Information><Name>LightSys</Name><Signature>RP432</Signature></Information>" +
-                             "<Panel><Quantities><Zones>2</Zones><Users>2</Users><Partitions>3</Partitions></Quantities></Panel>" +
-                             "<Commands>" + commands + "</Commands></Device>");
-            return new Device(document.DocumentElement);
         }
 
         // The screen's controls' items; station n: the given channel, backup 0, account as given.
@@ -83,7 +66,7 @@ namespace Tests.LightSysTests
         private static MSWindow Populated(BankStorage bank, decimal version = 0m)
         {
             var window = new MSWindow();
-            window.SetDevice(NewDevice(bank));
+            window.SetDevice(Panel.NewDevice(bank, "<Zones>2</Zones><Users>2</Users><Partitions>3</Partitions>"));
             window.SetDeviceVersion(version);
             window.Populate(bank, false, tagPopulationDispatch.Receive);
             return window;
@@ -131,7 +114,12 @@ namespace Tests.LightSysTests
             {
                 using (var window = Populated(NewBank(0, new[] { 0, 0, 0 }, new[] { "1", "2", "3" }), version))
                 {
-                    return window.GetScreenArticle().Groups.Select(g => g.Text).ToArray();
+                    string[] texts = window.GetScreenArticle().Groups.Select(g => g.Text).ToArray();
+                    // The report's own report-code window is left to the finalizer: let it run
+                    // now, while no other window is being made (Mono's drawing is not thread-safe).
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    return texts;
                 }
             };
 
