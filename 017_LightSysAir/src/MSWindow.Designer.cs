@@ -18,6 +18,8 @@ using Screen = TeldaNix.Configuration.Data.Authorization.Screen;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms.Dialogs;
+using GlacialComponents.Controls.GlacialListView;
+using GlacialComponents.Controls.GLVCommon;
 
 namespace LightSysAir
 {
@@ -192,6 +194,17 @@ namespace LightSysAir
             this.panel18.Name = "panel18";
             this.panel19.Name = "panel19";
             this.glacialListViewMonitoringStation.Name = "glacialListViewMonitoringStation";
+            // Columns in the order of the ColumnIndex constants: the station caption, channel and
+            // backup picked from lists, phone, IP address and port typed in. Titles come from the
+            // Glacial extension (InitializeGui).
+            this.glacialListViewMonitoringStation.Columns.AddRange(new GLVColumn[] {
+                new GLVColumn { Name = "ColumnMonitoringStation", Width = 175 },
+                new GLVColumn { Name = "ColumnChannel", EmbeddedControlType = GEmbeddedControlTypes.ComboBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick },
+                new GLVColumn { Name = "ColumnBackup", EmbeddedControlType = GEmbeddedControlTypes.ComboBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick },
+                new GLVColumn { Name = "ColumnPhone", EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick },
+                new GLVColumn { Name = "ColumnIP", EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick, Width = 117 },
+                new GLVColumn { Name = "ColumnIPPort", EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick, Width = 84 } });
+            this.glacialListViewMonitoringStation.ContextMenuStrip = this.contextMenuStripGridBased;
             this.panel20.Name = "panel20";
             this.label1.Name = "label1";
             this.label1.AutoSize = true;
@@ -374,7 +387,21 @@ namespace LightSysAir
             this.contextMenuStripControlBased.Items.Add(this.restoreDefaultsControlBasedToolStripMenuItem);
             this.contextMenuStripControlBased.Items.Add(this.toolStripSeparator2);
             this.contextMenuStripControlBased.Items.Add(this.copyTextControlBasedToolStripMenuItem);
+            this.glacialListViewMonitoringStation.AfterCellEdit += this.OnGlacialListViewAfterCellEdit;
+            this.glacialListViewMonitoringStation.BeforeCellEdit += this.OnGlacialListViewBeforeCellEdit;
             this.glacialListViewMonitoringStation.Validating += this.OnGlacialListViewValidating;
+            // The send/receive/restore menu of each control bound to a panel setting.
+            foreach (Control control in new Control[] {
+                this.ms1_encryptionKeyTextBox, this.ms2_encryptionKeyTextBox, this.ms3_encryptionKeyTextBox,
+                this.ms1_ReceiverNumberTextBox, this.ms2_ReceiverNumberTextBox, this.ms3_ReceiverNumberTextBox,
+                this.ms1_ReceiverLineNumberTextBox, this.ms2_ReceiverLineNumberTextBox, this.ms3_ReceiverLineNumberTextBox,
+                this.comboBoxCommunicationFormat, this.comboBoxArmDisarm, this.comboBoxMSUrgent, this.comboBoxMSNoneUrgent,
+                this.numericUpDownMSRetries, this.comboBoxAlarmRestore, this.comboBoxPeriodicDays, this.numericUpDownHour,
+                this.numericUpDownMinute, this.numericUpDownReportDelay, this.numericUpDownAbortAlarm, this.numericUpDownListenIn,
+                this.numericUpDownConfirmTimeWindow, this.numericUpDownConfirmDelay, this.checkBoxHandshake, this.checkBoxKissOff,
+                this.checkBoxCallSave, this.checkBoxAudibleKissOff, this.checkBoxSIAwithText, this.checkBoxRandomMSText,
+                this.checkBoxSIAwithPartition, this.checkBoxSIAChannelInformation })
+                control.ContextMenuStrip = this.contextMenuStripControlBased;
             this.buttonOrangeReportCodes.MouseDown += this.buttonOrangeReportCodes_MouseDown;
             this.comboBoxCommunicationFormat.SelectedIndexChanged += this.comboBoxCommunicationFormat_SelectedIndexChanged;
             this.buttonOrangeMsAccounts.MouseDown += this.buttonOrangeMsAccounts_MouseDown;

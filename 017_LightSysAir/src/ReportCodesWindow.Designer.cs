@@ -15,6 +15,8 @@ using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Services;
+using GlacialComponents.Controls.GlacialListView;
+using GlacialComponents.Controls.GLVCommon;
 using LightSysAir.Properties;
 using Resources = LightSysAir.Properties.Resources;
 
@@ -291,6 +293,31 @@ namespace LightSysAir
             this.label14.Name = "label14";
             this.label14.AutoSize = true;
             this.panel85.Name = "panel85";
+            // Columns in the order of the screen's column constants: the row caption (or number and
+            // label), then the codes typed in. The fixed grids hold one row per code, in the order
+            // of their row constants, and get their code cells on populate. Titles come from the
+            // Glacial extension (InitializeGui); the accessories grid makes its own columns.
+            foreach (GLListView grid in new GLListView[] { this.glacialListViewEmergency, this.glacialListViewMainTroubles, this.glacialListViewArmDisarmOther, this.glacialListViewDetectorsOther, this.glacialListViewMiscellanaeous, this.glacialListViewRepeater })
+                grid.Columns.AddRange(new GLVColumn[] { new GLVColumn { Name = "ColumnEvent", Width = 201 }, CodeColumn("ColumnEventCode", 110), CodeColumn("ColumnRestoreCode", 110) });
+            this.glacialListViewArmDisarmUsers.Columns.AddRange(new GLVColumn[] { new GLVColumn { Name = "ColumnNumber", Width = 40 }, new GLVColumn { Name = "ColumnLabel", Width = 120 },
+                CodeColumn("ColumnEventCode", 130), CodeColumn("ColumnRestoreCode", 181) });
+            this.glacialListViewDetectors.Columns.AddRange(new GLVColumn[] { new GLVColumn { Name = "ColumnNo", Width = 40 }, new GLVColumn { Name = "ColumnLabel", Width = 120 },
+                CodeColumn("ColumnAlarmEvent", 90), CodeColumn("ColumnAlarmRestore", 105), CodeColumn("ColumnTroubleEvent", 105), CodeColumn("ColumnTroubleRestore", 115),
+                CodeColumn("ColumnBypassAlarm", 100), CodeColumn("ColumnTamperAlarm", 110), CodeColumn("ColumnTamperRestore", 120), CodeColumn("ColumnLowBatteryAlarm", 130),
+                CodeColumn("ColumnLowBatteryRestore", 140) });
+            this.glacialListViewEmergency.Items.AddRange(Rows(8));
+            this.glacialListViewMainTroubles.Items.AddRange(Rows(11));
+            this.glacialListViewArmDisarmOther.Items.AddRange(Rows(6));
+            this.glacialListViewDetectorsOther.Items.AddRange(Rows(3));
+            this.glacialListViewMiscellanaeous.Items.AddRange(Rows(12));
+            this.glacialListViewRepeater.Items.AddRange(Rows(6));
+            foreach (GLListView grid in new GLListView[] { this.glacialListViewEmergency, this.glacialListViewMainTroubles, this.glacialListViewArmDisarmUsers, this.glacialListViewArmDisarmOther,
+                this.glacialListViewDetectors, this.glacialListViewDetectorsOther, this.glacialListViewMiscellanaeous, this.glacialListViewAccessories, this.glacialListViewRepeater })
+            {
+                grid.ContextMenuStrip = this.contextMenuStripGridBased;
+                grid.AfterCellEdit += this.OnGlacialListViewAfterCellEdit;
+                grid.BeforeCellEdit += this.OnGlacialListViewBeforeCellEdit;
+            }
             this.contextMenuStripGridBased.Items.Add(this.sendGridBasedtoolStripMenuItem);
             this.contextMenuStripGridBased.Items.Add(this.receiveGridBasedtoolStripMenuItem);
             this.contextMenuStripGridBased.Items.Add(this.toolStripSeparator1);
@@ -383,6 +410,19 @@ namespace LightSysAir
             this.ClientSize = new System.Drawing.Size(800, 600);
             this.Name = "ReportCodesWindow";
             this.ResumeLayout(false);
+        }
+
+        private static GLVColumn CodeColumn(string name, int width)
+        {
+            return new GLVColumn { Name = name, Width = width, EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick };
+        }
+
+        private static GLVItem[] Rows(int count)
+        {
+            GLVItem[] rows = new GLVItem[count];
+            for (int i = 0; i < count; i++)
+                rows[i] = new GLVItem(string.Empty);
+            return rows;
         }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GlacialListView;
+using GlacialComponents.Controls.GLVCommon;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
@@ -317,6 +318,13 @@ namespace LightSysAir
             this.panel11.Name = "panel11";
             this.panel21.Name = "panel21";
             this.glacialListViewPartitions.Name = "glacialListViewPartitions";
+            // Columns in the order of the ColumnIndex constants: the partition number, its label
+            // typed in and its chime ticked. Titles come from the Glacial extension (InitializeGui).
+            this.glacialListViewPartitions.Columns.AddRange(new GLVColumn[] {
+                new GLVColumn { Name = "ColumnNo", Width = 40 },
+                new GLVColumn { Name = "ColumnPartition", EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick, Width = 160 },
+                new GLVColumn { Name = "Door Chime", CheckBoxes = true, CheckBoxAlign = HorizontalAlignment.Center, Width = 105 } });
+            this.glacialListViewPartitions.ContextMenuStrip = this.contextMenuStripGridBased;
             this.textBoxSystemLable.Name = "textBoxSystemLable";
             this.labelSystem.Name = "labelSystem";
             this.labelSystem.Text = "System";
@@ -562,7 +570,31 @@ namespace LightSysAir
             this.contextMenuStripControlBased.Items.Add(this.copyTextControlBasedToolStripMenuItem);
             this.contextMenuStripControlBased.Items.Add(this.toolStripSeparator3);
             this.contextMenuStripGridBased.Items.Add(this.copyTextGridBasedtoolStripMenuItem);
+            this.glacialListViewPartitions.AfterCellEdit += this.OnGlacialListViewAfterCellEdit;
+            this.glacialListViewPartitions.BeforeCellEdit += this.OnGlacialListViewBeforeCellEdit;
             this.glacialListViewPartitions.Validating += this.OnGlacialListViewValidating;
+            // The send/receive/restore menu of each control bound to a panel setting.
+            foreach (Control control in new Control[] {
+                this.numericUpDownEntryDelay1, this.numericUpDownExitDelay1, this.numericUpDownEntryDelay2,
+                this.numericUpDownExitDelay2, this.numericUpDownBellTimeout, this.numericUpDownBellDelay,
+                this.numericUpDownSwitchAuxiliaryBrake, this.numericUpDownACOffDelay, this.numericUpDownGuardDelay,
+                this.numericUpDownSwingerLimitShutDown, this.numericUpDownRedialWait, this.numericUpDownLastExitBeeps,
+                this.numericUpDownBuzzerAtStay, this.numericUpDownStatusTimer, this.numericUpDownServiceTimer,
+                this.rangedUpDownPulseTimer, this.rangedUpDownInActiveTimer, this.comboBoxBellDelayMinSec,
+                this.numericUpDownTXSupervision, this.numericNumericUpDownServiceTime, this.numericUpDownTimeoutBeeps,
+                this.numericUpDownRXSupervision, this.checkBoxQuickArm, this.checkBoxQuickUo, this.checkBoxAllowBypass,
+                this.checkBoxQuickBypass, this.checkBoxFalseCodeTrouble, this.checkBoxBellStrobeSquawk, this.checkBoxAudiblePanic,
+                this.checkBoxBuzzerBell, this.checkBoxAudibleJamming, this.checkBoxJammingDetection, this.checkBoxExitBeepAtStay,
+                this.checkBoxForceDeviceArming, this.checkBoxArmPreWarnning, this.checkBoxBypassBoxTamper, this.checkBoxMSEnable,
+                this.checkBoxUDEnable, this.checkBoxFollowMeEnable, this.checkBoxCloudEnable, this.checkBoxExternalCom,
+                this.comboBoxLanguage, this.textBoxNTPHost, this.numericUpDownNTPPort, this.comboBoxTimeZone,
+                this.comboBoxProtocol, this.comboBoxTamperSoundAtArm, this.comboBoxTamperSoundAtDisarm,
+                this.numericUpDownSpeakerTrouble, this.numericUpDownSpeakerChime, this.numericUpDownSpeakerEntryExit,
+                this.numericUpDownSpeakerAlarm, this.numericUpDownSquawkSpeakerVolume, this.textBoxSystemLable,
+                this.textBoxServiceName, this.textBoxServicePhone, this.textBoxMainRemoteUpgradeHost,
+                this.textBoxMainRemoteUpgradePort, this.textBoxMainRemoteUpgradeFileName,
+                this.rangedNumericUpDownlabelMaximumPartitions, this.rangedTextBoxMaximumZones })
+                control.ContextMenuStrip = this.contextMenuStripControlBased;
             this.buttonAdditional.MouseDown += this.buttonAdditional_MouseDown;
             this.Load += this.SystemParametersWindow_Load;
             this.rangedNumericUpDownlabelMaximumPartitions.ValueChanged += this.rangedNumericUpDownlabelMaximumPartitions_ValueChanged;

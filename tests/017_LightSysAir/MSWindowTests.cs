@@ -1,17 +1,20 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LightSysAir;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
+using GlacialComponents.Controls.GLVCommon;
+using GlacialComponents.Controls.GlacialListView;
 using Xunit;
 using Names = LightSysAir.VariantNames;
 
 namespace Tests.LightSysAirTests
 {
     /// <summary>
-    /// The monitoring-station screen: the station grid filled from the bank, and a change of the
+    /// The monitoring-station screen: the station grid filled from the bank and edited in its cells, and a change of the
     /// report format resetting the report codes on the panel.
     /// </summary>
     public class MSWindowTests
@@ -56,6 +59,34 @@ namespace Tests.LightSysAirTests
                 Assert.Equal(2, items.First(i => i.VariantName == Names.MS.GetBackup(1)).Value);
                 Assert.Equal(1, items.First(i => i.VariantName == Names.MS.GetBackup(2)).Value);
             }
+        }
+
+        // A double click opens the phone cell's text box; Enter writes the typed number back to the panel item.
+        [Fact]
+        public void APhoneTypedIntoTheStationGridIsSent()
+        {
+            Device device = NewDevice();
+            using (var window = new MSWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(NewBank(device), false, tagPopulationDispatch.Load);
+                window.Show();
+                var grid = (GlacialListView)window.Controls.Find("glacialListViewMonitoringStation", true).Single();
+                System.Drawing.Rectangle cell = grid.GetSubItemRect(3, grid.Items[1]);
+
+                Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
+                GTextBox editor = grid.Controls.OfType<GTextBox>().Single();
+                editor.Text = "0355";
+                Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+
+                Assert.Equal("0355", grid.Items[1].SubItems[3].Text);
+                Assert.Equal("0355", window.GetItems(tagOperationDirection.Send).First(i => i.VariantName == Names.MS.GetPhone(2)).Value);
+            }
+        }
+
+        private static void Raise(Control control, string method, System.EventArgs args)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
         }
 
         [Fact]
