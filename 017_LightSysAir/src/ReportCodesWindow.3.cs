@@ -1062,9 +1062,10 @@ namespace LightSysAir
             var colIdx = 0;
             foreach (string colText in colTexts)
             {
-                // Column 0 is a blank, always-shown header. The event and restore columns show an
-                // 8-item drop-down only while their cell is selected.
-                var etc = colIdx == 0 ? GEmbeddedControlTypes.None : GEmbeddedControlTypes.ComboBox;
+                // Column 0 is a blank, always-shown header. The event and restore columns show their
+                // text editor (the one the edit handlers read, as ProsysPlus's same grid has) only
+                // while their cell is selected.
+                var etc = colIdx == 0 ? GEmbeddedControlTypes.None : GEmbeddedControlTypes.TextBox;
                 var edc = colIdx == 0
                     ? GEmbeddedDisplayConditions.Always
                     : GEmbeddedDisplayConditions.WhenSelected;
