@@ -793,7 +793,7 @@ namespace LightSys
             // device.
             if (VersionEnable(_bank.GetItem(VariantNames.PSTN.ModemProtocol)))
             {
-                server = new Group(indexItem++, assistant.TrimLabelText(modemProtocolLabel.Text));
+                server = new Group(++index, assistant.TrimLabelText(modemProtocolLabel.Text));
                 server.Add(indexItem, new Filed(indexItem++, labelProtocolType, VariantNames.PSTN.ModemProtocol));
             }
             #endregion
