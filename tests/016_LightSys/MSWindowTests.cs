@@ -78,28 +78,17 @@ namespace Tests.LightSysTests
         }
 
         [Fact]
-        public void BackupOpensOnlyForVoiceAndIpChannelsAndNoAccountShowsEmpty()
+        public void StationsOpenBackupOnlyForVoiceAndIpAndReportCodesSendTheFormatAlone()
         {
-            // voice, SMS, IP
-            using (var window = Populated(NewBank(0, new[] { 0, 2, 1 }, new[] { "000000", "1234", "000000" })))
+            // SIA; stations on voice, SMS and IP
+            using (var window = Populated(NewBank(1, new[] { 0, 2, 1 }, new[] { "000000", "1234", "000000" })))
             {
                 var grid = Grid(window);
                 Assert.Equal(3, grid.Items.Count);
-                Assert.False(grid.Items[0].SubItems[2].DisableEmbeddedControl);
-                Assert.True(grid.Items[1].SubItems[2].DisableEmbeddedControl);
-                Assert.False(grid.Items[2].SubItems[2].DisableEmbeddedControl);
-                Assert.Equal(string.Empty, grid.Items[0].SubItems[3].Text);
-                Assert.Equal("1234", grid.Items[1].SubItems[3].Text);
-            }
-        }
+                Assert.Equal(new[] { false, true, false }, grid.Items.Cast<GlacialComponents.Controls.GlacialListView.GLVItem>().Select(row => row.SubItems[2].DisableEmbeddedControl));
+                Assert.Equal(new[] { string.Empty, "1234" }, new[] { grid.Items[0].SubItems[3].Text, grid.Items[1].SubItems[3].Text });
 
-        [Fact]
-        public void ReportCodesSendTheFormatItemAloneWithTheScreensFormat()
-        {
-            using (var window = Populated(NewBank(1, new[] { 0, 0, 0 }, new[] { "1", "2", "3" })))
-            {
-                var items = window.GetItems(tagOperationDirection.SendTransaction);
-                var format = Assert.Single(items);
+                var format = Assert.Single(window.GetItems(tagOperationDirection.SendTransaction));
                 Assert.Equal(Names.MS.CommunicationFormat, format.VariantName);
                 Assert.Equal((int)ProsysPlus.TagReportCodesCommunicationFormat.SIA, format.Value);
                 Assert.True(window.GetItems(tagOperationDirection.Send).Count > 1);
