@@ -185,7 +185,7 @@ namespace LightSysPlus
 
             PopulateAccessoriesListView(6);
             var groupRemoteControl = new Group(startGroupIndex++,
-                assistant.TrimLabelText(Resources.ACCESSORY_RECEIVER_CATEGORY + " " + format));
+                assistant.TrimLabelText(Resources.ACCESSORY_REMOTECONTROL_CATEGORY + " " + format));
             groupRemoteControl.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
                 _assistant.GetVariantNames(LeadRemoteControlCategory, glacialListViewAccessories)));
 
