@@ -71,7 +71,7 @@ namespace Tests.AgilityTests
                 VariantItem format = Assert.Single(window.GetItems(tagOperationDirection.Verify));
                 Assert.Equal(Names.MS.CommunicationFormat, format.VariantName);
                 Assert.Equal(1, format.Value);
-                Assert.Null(window.GetItems(tagOperationDirection.Bank));
+                Assert.Contains(window.GetItems(tagOperationDirection.Bank), item => item.VariantName == Names.MS.GetAccountNumber(1));
                 Assert.Contains(window.GetItems(tagOperationDirection.Send), item => item.VariantName == Names.MS.GetAccountNumber(1) && (string)item.Value == "000000");
             }
         }
