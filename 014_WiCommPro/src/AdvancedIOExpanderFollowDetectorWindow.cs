@@ -30,11 +30,11 @@ namespace WiCommPro
         /// Null until SetDevice. Populate, the context menu handlers and Editable's setter all use
         /// it without a check, so SetDevice must be called first.
         /// </summary>
-        Assistant _assistant = null;
+        protected Assistant _assistant = null;
 
-        private TeldaNix.Configuration.Data.Device.Device _device = null;
+        protected TeldaNix.Configuration.Data.Device.Device _device = null;
         private TeldaNix.Configuration.Common.IScreen _parent_ui = null;
-        private int _index = -1;
+        protected int _index = -1;
         private bool _online = false;
         private bool _editable = false;
         private TeldaNix.Configuration.Data.Authorization.Screen _authorize_screen;
@@ -263,7 +263,7 @@ namespace WiCommPro
         /// applied before the value, so the value is set within the command's limits. A value that
         /// cannot be shown is painted invalid.
         /// </summary>
-        private void Linkage(Control control, VariantItem item)
+        protected void Linkage(Control control, VariantItem item)
         {
             if (item == null)
             {
@@ -313,7 +313,7 @@ namespace WiCommPro
         /// 1. For example, 8 zones and 2 UOs give 11 entries with values 0 to 10. Each entry's text
         /// is that number's zone label from the bank.
         /// </summary>
-        public void Populate(BankStorage Bank)
+        public virtual void Populate(BankStorage Bank)
         {
              _assistant.SuspendLayout(this);
              
@@ -372,7 +372,7 @@ namespace WiCommPro
         /// 7 inside the group, zones first and then the two modes. NoneIndex gives the generic
         /// names that are not tied to one output.
         /// </summary>
-        public List<Group> GetGroupsArticle(ref int StartGroupIndex)
+        public virtual List<Group> GetGroupsArticle(ref int StartGroupIndex)
         {
             Assistant assistant = new Assistant();
             List<Group> _groups = new List<Group>();
@@ -830,24 +830,24 @@ namespace WiCommPro
         private GPanel gpanel1;
         private Panel panel6;
 
-        private Label label3;
-        private Label label2;
+        protected Label label3;
+        protected Label label2;
 
-        private Label label6;
-        private Label label5;
-        private Label label4;
+        protected Label label6;
+        protected Label label5;
+        protected Label label4;
 
-        private ComboBox comboBox5Zone;
-        private ComboBox comboBox4Zone;
-        private ComboBox comboBox3Zone;
-        private ComboBox comboBox2Zone;
-        private ComboBox comboBox1Zone;
+        protected ComboBox comboBox5Zone;
+        protected ComboBox comboBox4Zone;
+        protected ComboBox comboBox3Zone;
+        protected ComboBox comboBox2Zone;
+        protected ComboBox comboBox1Zone;
 
-		private ComboBox comboBoxActivation;
-        private ComboBox comboBoxDeactivation;
+		protected ComboBox comboBoxActivation;
+        protected ComboBox comboBoxDeactivation;
 
-        private Label label7;
-        private Label label1;
+        protected Label label7;
+        protected Label label1;
         private ContextMenuStrip contextMenuStripControlBased;
         private ToolStripMenuItem sendControlBasedToolStripMenuItem;
         private ToolStripMenuItem receiveControlBasedToolStripMenuItem;
