@@ -823,9 +823,7 @@ namespace SYVIVIO
                 else
                 {
                     deviceItem = _parentUi.GetDevice(clientItemSelected.DeviceSignature);
-                    // The cache is refreshed even when the lookup returns null, so a following
-                    // client with the same key receives a copy of that empty result.
-                    prevDeviceItem = new DeviceItem(deviceItem);
+                    prevDeviceItem = deviceItem;
                     deviceSignature = clientItemSelected.DeviceSignature;
                     customerId = clientItemSelected.CustomerId;
                 }
