@@ -620,7 +620,8 @@ namespace NUD
             // The function name is built by hand here, not through FunctionName.
             string functionName = _className + ".JoineAuditThreadLoop";
             Audit _audit = DatabaseEngineProvider.AuditInstance;
-            while (!this._disposed)
+            // Entries joined while the window closes (a log out) are still written.
+            while (!this._disposed || _joined_audit_queue.Count > 0)
             {
                 TeldaNix.Configuration.Data.Audit.Entry e = this.GetJoinedAudit();
                 if (e != null)

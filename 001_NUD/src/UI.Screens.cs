@@ -888,12 +888,14 @@ namespace NUD
         #endregion
 
         /// <summary>
-        /// Closing is cancelled whenever FreeClient returns false.
+        /// Closing is cancelled whenever FreeClient returns false. A log out that closes is audited.
         /// </summary>
         private void UI_FormClosing(object sender, FormClosingEventArgs e)
         {
             bool result = FreeClient();
             e.Cancel = !result;
+            if (result && _logout)
+                JoinAudit(TagAuditAction.Logout, new TeldaNix.Configuration.Data.Audit.Additional.User(_logged_user.Id, _logged_user.UID, _logged_user.FullName));
         }
 
         public void AddRegistration(Registration registration)
