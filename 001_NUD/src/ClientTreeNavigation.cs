@@ -582,6 +582,20 @@ namespace NUD
        }
 
         /// <summary>
+        /// A screen type by its full name, in the device's own plug-in assembly or in a plug-in it
+        /// references (a window that several plug-ins open lives in the lowest part that opens it).
+        /// </summary>
+        internal static Type GetScreenType(DeviceItem device_item, string screen_type_name)
+        {
+            Type screen_type = device_item.Assembly.GetType(screen_type_name);
+            foreach (AssemblyName reference in device_item.Assembly.GetReferencedAssemblies())
+            {
+                screen_type = screen_type ?? Assembly.Load(reference).GetType(screen_type_name);
+            }
+            return screen_type;
+        }
+
+        /// <summary>
         /// Creates, wires and populates the form for one screen node, and registers it in
         /// _screens_table. It returns true only when the screen was created and its registration is
         /// not hidden. In every other case it returns false: the screen is invisible, unauthorized,
@@ -615,7 +629,7 @@ namespace NUD
                         {
                             if (!screenAuthorize.NoAccess)
                             {
-                                Type screen_type = device_item.Assembly.GetType(screen_item.ScreenTypeName);
+                                Type screen_type = GetScreenType(device_item, screen_item.ScreenTypeName);
 
                                 if (screen_type != null)
                                 {

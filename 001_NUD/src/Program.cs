@@ -87,7 +87,8 @@ namespace NUD
             }
 
             MessageNotifier errorNotifier = new MessageNotifier(Properties.Resources.APP_TITLE);
-            DeviceManager deviceManager = LoadDevices(Path.Combine(Application.StartupPath, DevicesFolder));
+            Dictionary<string, ClientData> clientData = new Dictionary<string, ClientData>();
+            DeviceManager deviceManager = LoadDevices(Path.Combine(Application.StartupPath, DevicesFolder), clientData);
 
             // A log out closes the main window and asks for a login again.
             bool logout = true;
@@ -107,6 +108,7 @@ namespace NUD
 
                 UI ui = new UI(userId, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(),
                     deviceManager, LoadClients(), Names.Main, errorNotifier);
+                ui.dicClientData = clientData;
                 ui.JoinAudit(TagAuditAction.Login, new TeldaNix.Configuration.Data.Audit.Additional.User(userId, userName, string.Empty));
                 Application.Run(ui);
                 logout = ui.Logout;
@@ -139,10 +141,12 @@ namespace NUD
 
         /// <summary>
         /// Reads every device definition file in the folder, loading the plug-in assembly each one
-        /// names beside the program, with its resources and command defaults. A file that cannot
-        /// be loaded is logged and skipped.
+        /// names beside the program, with its resources and command defaults. The folder named as
+        /// the file (without .xml) is the device's source path: it holds DeviceSpecific.xml,
+        /// Defaults.xml and ClientData.xml, whose client data is kept under that name. A file that
+        /// cannot be loaded is logged and skipped.
         /// </summary>
-        internal static DeviceManager LoadDevices(string folder)
+        internal static DeviceManager LoadDevices(string folder, Dictionary<string, ClientData> clientData)
         {
             DeviceManager deviceManager = new DeviceManager();
             if (!Directory.Exists(folder))
@@ -155,8 +159,12 @@ namespace NUD
                 try
                 {
                     Device device = new Device(XMLE.ReadFromFile(file));
+                    device.SourcePath = Path.Combine(folder, Path.GetFileNameWithoutExtension(file));
                     Assembly assembly = Assembly.LoadFrom(Path.Combine(Application.StartupPath, device.Assembly.FileName));
-                    deviceManager.Add(new DeviceItem(device, assembly, device.GetResourceProvider(assembly), new CommandDefaults(device, _RalnotixLoggingClass)));
+                    CommandDefaults defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(device.SourcePath, "Defaults.xml")), _RalnotixLoggingClass);
+                    string clientDataFile = Path.Combine(device.SourcePath, "ClientData.xml");
+                    clientData[Path.GetFileNameWithoutExtension(file)] = new ClientData(XMLE.ReadFromFile(clientDataFile)) { PathName = clientDataFile };
+                    deviceManager.Add(new DeviceItem(device, assembly, device.GetResourceProvider(assembly), defaults));
                 }
                 catch (Exception ex)
                 {

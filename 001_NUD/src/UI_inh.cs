@@ -690,7 +690,7 @@ namespace NUD
                             if (screenCaptureSave.LoadBank(deviceItem.Device, 0))
                             {
                                 //get screen
-                                Type screenType = deviceItem.Assembly.GetType(screenCaptureSave.ScreenTypeName);
+                                Type screenType = ClientTreeNavigation.GetScreenType(deviceItem, screenCaptureSave.ScreenTypeName);
                                 if (screenType != null)
                                 {
                                     IScreen screen = (IScreen)Activator.CreateInstance(screenType);

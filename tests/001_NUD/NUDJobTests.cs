@@ -97,7 +97,7 @@ namespace Tests.NUDTests
 		private static UI OpenMainWindow(int userId)
 		{
 			return new UI(userId, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(),
-				NUD.Program.LoadDevices(Path.Combine(Path.GetTempPath(), "no devices here")), new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS"));
+				NUD.Program.LoadDevices(Path.Combine(Path.GetTempPath(), "no devices here"), new Dictionary<string, TeldaNix.Configuration.Data.Device.ClientData>()), new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS"));
 		}
 
 		[Fact]
