@@ -41,15 +41,12 @@ namespace NUD
             AddRow(table, "Account", _account, client.Account);
             AddRow(table, "Customer id", _customerId, client.CustomerId);
             table.Controls.Add(new Label { Text = "Panel", AutoSize = true });
-            foreach (string name in Enum.GetNames(typeof(TagSignature)))
+            foreach (DeviceItem item in parent.DeviceManager.GetEnumeration())
             {
-                if (name != TagSignature.NONE.ToString())
-                {
-                    _signature.Items.Add(name);
-                }
+                _signature.Items.Add(item.Device.Signature);
             }
             _signature.SelectedItem = client.DeviceSignature;
-            if (_signature.SelectedIndex < 0)
+            if (_signature.SelectedIndex < 0 && _signature.Items.Count > 0)
             {
                 _signature.SelectedIndex = 0;
             }
@@ -84,12 +81,12 @@ namespace NUD
         public bool DisplayLoadAfterCreateOption
         {
             get { return _loadAfterCreate.Visible; }
-            set { _loadAfterCreate.Visible = value; }
+            set { _loadAfterCreate.Visible = value; _loadAfterCreate.Checked = value; }
         }
 
         public bool LoadAfterCreate
         {
-            get { return _loadAfterCreate.Visible && _loadAfterCreate.Checked; }
+            get { return _loadAfterCreate.Checked; }
         }
 
         public ClientItem ClientInformation
