@@ -54,6 +54,8 @@ namespace LightSysPlus
             // status, even when it matches the default snapshot.
             _captured_system_status_detectors = false;
             _captured_system_status_partitions = false;
+            _assistant = new Assistant();
+            _assistantFirstItems = new List<VariantItem>();
 
             // The designer controls must exist before InitializeGUI configures them and before the
             // arrays below take references to them.
