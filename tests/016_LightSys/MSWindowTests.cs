@@ -66,7 +66,7 @@ namespace Tests.LightSysTests
         private static MSWindow Populated(BankStorage bank, decimal version = 0m)
         {
             var window = new MSWindow();
-            window.SetDevice(Panel.NewDevice(bank, "<Zones>2</Zones><Users>2</Users><Partitions>3</Partitions>"));
+            window.SetDevice(Panel.NewDevice("<Zones>2</Zones><Users>2</Users><Partitions>3</Partitions>"));
             window.SetDeviceVersion(version);
             window.Populate(bank, false, tagPopulationDispatch.Receive);
             return window;

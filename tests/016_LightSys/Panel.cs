@@ -1,27 +1,23 @@
-using System.Text;
+using System;
+using System.IO;
 using System.Xml;
-using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Services;
 
 namespace Tests.LightSysTests
 {
-    /// <summary>A LightSys panel definition for the screens under test.</summary>
+    /// <summary>The shipped LightSys panel definition for the screens under test.</summary>
     internal static class Panel
     {
-        // Commands (in the LightSys command layout, after the base group) carry the names the bank
-        // holds; the quantities are the XML elements given.
-        public static Device NewDevice(BankStorage bank, string quantities)
+        // The definition beside the program, with the quantities given as the XML elements of one
+        // Quantities (the others take their defaults).
+        public static Device NewDevice(string quantities)
         {
-            var commands = new StringBuilder("<Command><VariantName>BASE_GROUP</VariantName><Quantity>1</Quantity></Command>");
-            foreach (VariantItem item in bank.Items)
-            {
-                commands.AppendFormat("<Command><VariantName>{0}</VariantName></Command>", item.VariantName);
-            }
+            var device = new Device(XMLE.ReadFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices", "LightSys.xml")));
             var document = new XmlDocument();
-            document.LoadXml("<Device><Information><Name>LightSys</Name><Signature>RP432</Signature></Information>" +
-                             "<Panel><Quantities>" + quantities + "</Quantities></Panel>" +
-                             "<Commands>" + commands + "</Commands></Device>");
-            return new Device(document.DocumentElement);
+            document.LoadXml("<Quantities>" + quantities + "</Quantities>");
+            device.Panel.QuantitiesList[device.Panel.key] = new Quantities(document.DocumentElement);
+            return device;
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Tests.LightSysTests
             using (var parent = new MSWindow())
             using (var window = new ReportCodesWindow(parent, ProsysPlus.TagReportCodesCommunicationFormat.CID))
             {
-                window.SetDevice(Panel.NewDevice(bank, "<Zones>3</Zones><Users>2</Users>"));
+                window.SetDevice(Panel.NewDevice("<Zones>3</Zones><Users>2</Users>"));
                 window.SetDeviceVersion(version);
                 window.Populate(bank);
                 return read(window);

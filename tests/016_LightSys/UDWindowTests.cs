@@ -45,7 +45,7 @@ namespace Tests.LightSysTests
             bank.Add(new VariantItem(Names.PSTN.ModemProtocol, 0, true));
 
             var window = new UDWindow();
-            window.SetDevice(Panel.NewDevice(bank, string.Empty));
+            window.SetDevice(Panel.NewDevice(string.Empty));
             window.Populate(bank, false, tagPopulationDispatch.Receive);
             return window;
         }

@@ -22,7 +22,7 @@ namespace Tests.LightSysAirTests
         [Fact]
         public void WithoutAVoiceModuleAReceiveAsksOnlyForTheClock()
         {
-            Device device = Panel.Device(8, 2, 2, typeof(Names.Audio), typeof(Names.VoiceModule), typeof(CommandsText));
+            Device device = Panel.Device(8, 2, 2);
             BankStorage bank = Panel.Bank(device, Names.VoiceModule.GetTypes, " NONE ", CommandsText.CommandClock, "12:00",
                                           Names.Audio.FireAlarm, true);
             using (var window = new AudioWindow())

@@ -26,8 +26,7 @@ namespace Tests.LightSysAirTests
 
         private static Device NewDevice()
         {
-            return Panel.Device(8, 2, 2, typeof(Names.MS), typeof(Names.ReportCodes), typeof(Names.Zone), typeof(Names.Codes),
-                                typeof(Names.Partition), typeof(CommandsText));
+            return Panel.Device(8, 2, 2);
         }
 
         // Station 1 reports by voice (channel 0) with backup 1, station 2 by IP (channel 1) with backup 1.

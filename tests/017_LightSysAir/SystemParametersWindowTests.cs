@@ -22,7 +22,7 @@ namespace Tests.LightSysAirTests
 
         private static Device NewDevice()
         {
-            return Panel.Device(8, 2, 2, typeof(Names.System), typeof(Names.Partition), typeof(Names.Cloud), typeof(Names.Diagnostics));
+            return Panel.Device(8, 2, 2);
         }
 
         // The partition grid reads a label and a chime for each partition.
