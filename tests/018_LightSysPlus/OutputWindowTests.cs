@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using LightSysPlus;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
@@ -30,29 +28,10 @@ namespace Tests.LightSysPlusTests
             }
         }
 
-        private static readonly string[] PerOutput = { "OLBL", "DTYPO", "OLNKEID", "OLNKUON", "OTYPE", "OPULSE", "OGROP", "OFLLOW", "SETCHUO", "OPART" };
-
-        // A panel of five outputs whose commands carry the names the screen reads.
+        // A panel of five outputs, from the shipped definition.
         private static Device NewDevice()
         {
-            var commands = new StringBuilder();
-            foreach (string name in PerOutput)
-            {
-                for (int i = 1; i <= 5; i++)
-                {
-                    commands.AppendFormat("<Command><VariantName>{0}{1}</VariantName></Command>", name, i);
-                }
-            }
-            for (int i = 1; i <= 8; i++)
-            {
-                commands.AppendFormat("<Command><VariantName>UOASSIGN{0}</VariantName></Command>", i);
-            }
-            commands.Append("<Command><VariantName>UOCALOC</VariantName></Command>");
-            var document = new XmlDocument();
-            document.LoadXml("<Device><Information><Name>Panel</Name><Signature>RW132</Signature></Information>" +
-                             "<Panel><Quantities><Outputs>5</Outputs><Zones>0</Zones></Quantities></Panel>" +
-                             "<Commands>" + commands + "</Commands></Device>");
-            var device = new Device(document.DocumentElement);
+            var device = Panel.NewDevice("<Outputs>5</Outputs><Zones>0</Zones>");
             device.SetDefaultDelegateHandler((panel, name) => string.Empty);
             return device;
         }

@@ -28,8 +28,7 @@ namespace Tests.LightSysPlusTests
         // The rows of the receivers' sheet as the monitoring station screen shows the dialog.
         private static string[][] ReceiverRows(decimal version)
         {
-            var device = new Device();
-            device.Panel.QuantitiesList[device.Panel.key] = new Quantities();
+            var device = Panel.NewDevice(string.Empty);
             var bank = new BankStorage();
             bank.Add(new VariantItem("RCWMLOST", "A5", true));
             bank.Add(new VariantItem("RCWMLOSTR", "A6", true));

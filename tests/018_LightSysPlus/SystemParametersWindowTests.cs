@@ -28,8 +28,7 @@ namespace Tests.LightSysPlusTests
         // Whether the voice language can be chosen, and among which values.
         private static Tuple<bool, object[]> VoiceLanguage(string voiceModule, string languages)
         {
-            var device = new Device();
-            device.Panel.QuantitiesList[device.Panel.key] = new Quantities();
+            var device = Panel.NewDevice(string.Empty);
             var bank = new BankStorage();
             bank.Add(new VariantItem("DTYPVM", voiceModule, true));
             bank.Add(new VariantItem("VLANGLST", languages, true));
