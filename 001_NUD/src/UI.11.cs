@@ -294,7 +294,7 @@ namespace NUD
                 //so that the user can get information about updates he can download from the server
                 //Currently we only have this messages in LSP and LSA devices
                 if (deviceSignature == TagSignature.RP432MP.ToString() ||
-                    deviceSignature == TagSignature.RP432.ToString())
+                    deviceSignature == TagSignature.LightSysAir.ToString())
                 {
                     //Before displaying the message need to check if the user want to see this message
                     bool isEnabled = false;
@@ -304,7 +304,7 @@ namespace NUD
                     {
                         isEnabled = Settings.Default.EnabledLspCcsMessagesWindow;
                     }
-                    else if (deviceSignature == TagSignature.RP432.ToString())
+                    else if (deviceSignature == TagSignature.LightSysAir.ToString())
                     {
                         isEnabled = Settings.Default.EnabledLsaCcsMessagesWindow;
                     }
