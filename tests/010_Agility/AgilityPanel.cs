@@ -1,19 +1,22 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Defaults;
 using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Services;
 
 namespace Tests.AgilityTests
 {
     /// <summary>
-    /// A panel built from inline XML with one command per bank item, and the bank NUD hands to a
-    /// screen's Populate. The screens read their logger and, for the overview, the application
-    /// point from the AppDomain, as NUD's start sets them.
+    /// The shipped Agility panel, and the bank NUD hands to a screen's Populate. The screens read
+    /// their logger and, for the overview, the application point from the AppDomain, as NUD's start
+    /// sets them.
     /// </summary>
     internal static class AgilityPanel
     {
@@ -26,18 +29,25 @@ namespace Tests.AgilityTests
             AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Ralnotix);
         }
 
+        /// <summary>
+        /// The shipped Agility definition beside the program with its defaults, the quantities given
+        /// as the XML elements of one Quantities (the others take their defaults), and a bank holding
+        /// the items given.
+        /// </summary>
         /// <param name="minimumVersions">Commands valid only from the given panel version.</param>
         public static BankStorage Bank(Dictionary<string, object> items, string quantities, out Device device, Dictionary<string, string> minimumVersions = null)
         {
-            minimumVersions = minimumVersions ?? new Dictionary<string, string>();
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
+            device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "Agility.xml")));
+            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "Agility", "Defaults.xml")), null);
+            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
             var document = new XmlDocument();
-            document.LoadXml("<Device><Information><Name>Agility</Name><Signature>RW132</Signature></Information>" +
-                "<Panel><Quantities>" + quantities + "</Quantities></Panel><Commands>" +
-                string.Concat(items.Keys.Union(minimumVersions.Keys).Select(name => "<Command><VariantName>" + name + "</VariantName>" +
-                    (minimumVersions.ContainsKey(name) ? "<CommandVersionValidation><Minimum>" + minimumVersions[name] + "</Minimum><Maximum>0</Maximum></CommandVersionValidation>" : "") +
-                    "</Command>")) +
-                "</Commands></Device>");
-            device = new Device(document.DocumentElement);
+            document.LoadXml("<Quantities>" + quantities + "</Quantities>");
+            device.Panel.QuantitiesList[device.Panel.key] = new Quantities(document.DocumentElement);
+            foreach (var minimum in minimumVersions ?? new Dictionary<string, string>())
+            {
+                device.GetCommand(minimum.Key).VersionValidation = new CommandVersionValidation(minimum.Value, "0");
+            }
             var bank = new BankStorage(0, device, false);
             foreach (var item in items)
             {
