@@ -477,8 +477,8 @@ namespace NUD
         }
 
         /// <summary>
-        /// Listeners are notified before the communication engine is disconnected. Connected,
-        /// Disconnected and Aborted all end the engine session.
+        /// Listeners are notified before the communication engine is disconnected. Error and
+        /// NoResponse end the engine session.
         /// </summary>
         private void FireDeviceConnectedNotifyEvent(tagConnectStatus status)
         {
@@ -489,7 +489,6 @@ namespace NUD
 
             switch (status)
             {
-                case tagConnectStatus.Connected:
                 case tagConnectStatus.Error:
                 case tagConnectStatus.NoResponse:
                     DisconnectComEngine();
@@ -622,6 +621,7 @@ namespace NUD
                             RefreshAllScreen(false, screen);
                             break;
                         case TagSignature.RP432MP:
+                        case TagSignature.RP512:
                             RefreshAllScreen(false, screen);
                             break;
                         default:
@@ -660,6 +660,7 @@ namespace NUD
                             break;
                         case TagSignature.RP432:
                         case TagSignature.RP432MP:
+                        case TagSignature.RP512:
                             if (viVersion.Value != null)
                             {
                                 _verison = _cmd_version_validtion.ConvertLighsysVersionText2decimal(viVersion.Value.ToString());
@@ -785,6 +786,7 @@ namespace NUD
                             break;
                         case TagSignature.RP432:
                         case TagSignature.RP432MP:
+                        case TagSignature.RP512:
                             // LightSys-family panels report the file system version as a separate
                             // item. When it is absent, a placeholder with value 0 is used and a
                             // warning is logged.

@@ -294,6 +294,8 @@ namespace NUD
 
                 if (bRet)
                 {
+                    if (_device_connect_win != null)
+                        _device_connect_win.DialogResult = DialogResult.OK;
                     // Zone status reporting on the panel is switched on only for devices where
                     // this read check passes.
                     if (CheckSetPanelZoneStatusesOffOrOn(di, tagOperationDirection.Receive, tagBundleDestination.Screen))
@@ -703,7 +705,7 @@ namespace NUD
             DeviceItem di = GetDevice();             
             Bundle ret = new Bundle();
             ret.Direction = tagOperationDirection.Receive;
-            ret.Destination = tagBundleDestination.CommunicationInternal;
+            ret.Destination = tagBundleDestination.Connect;
 
             foreach (string d in di.Device.ExtraBundling.ConnectList)
             {
