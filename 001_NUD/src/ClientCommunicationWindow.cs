@@ -290,7 +290,7 @@ namespace NUD
 
         public tagWindowIdentifier Identifier
         {
-            get { return tagWindowIdentifier.DeviceDataWindow; }
+            get { return tagWindowIdentifier.FrameOwnerWindow; }
         }
 
         #endregion Live Time Manipulation
