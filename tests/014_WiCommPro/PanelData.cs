@@ -1,15 +1,19 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Xml;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Defaults;
 using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Services;
 
 namespace Tests.WiCommProTests
 {
     /// <summary>
-    /// A panel definition with the given quantities and one command per key (typed by its value),
-    /// and a bank holding those values, as NUD hands them to a screen.
+    /// The shipped WiComm Pro definition beside the program with its defaults, the quantities given
+    /// as the XML elements of one Quantities (the others take their defaults), and a bank holding
+    /// the values given, as NUD hands them to a screen.
     /// </summary>
     internal static class PanelData
     {
@@ -24,16 +28,13 @@ namespace Tests.WiCommProTests
         public static BankStorage Bank(out Device device, string quantities, params object[] keysAndValues)
         {
             UseTestLog();
-            string commands = string.Empty;
-            for (int i = 0; i < keysAndValues.Length; i += 2)
-            {
-                commands += "<Command><VariantName>" + keysAndValues[i] + "</VariantName><ValueType>" +
-                    keysAndValues[i + 1].GetType().FullName + "</ValueType></Command>";
-            }
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
+            device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "WiCommPro.xml")));
+            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "WiCommPro", "Defaults.xml")), null);
+            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
             var document = new XmlDocument();
-            document.LoadXml("<Device><Information><Name>WiComm Pro</Name><Signature>RW332</Signature></Information>" +
-                "<Panel><Quantities>" + quantities + "</Quantities></Panel><Commands>" + commands + "</Commands></Device>");
-            device = new Device(document.DocumentElement);
+            document.LoadXml("<Quantities>" + quantities + "</Quantities>");
+            device.Panel.QuantitiesList[device.Panel.key] = new Quantities(document.DocumentElement);
 
             var bank = new BankStorage(0, device, false);
             for (int i = 0; i < keysAndValues.Length; i += 2)
