@@ -160,7 +160,7 @@ namespace NUD
                 {
                     Device device = new Device(XMLE.ReadFromFile(file));
                     device.SourcePath = Path.Combine(folder, Path.GetFileNameWithoutExtension(file));
-                    Assembly assembly = Assembly.LoadFrom(Path.Combine(Application.StartupPath, device.Assembly.FileName));
+                    Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, device.Assembly.FileName));
                     CommandDefaults defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(device.SourcePath, "Defaults.xml")), _RalnotixLoggingClass);
                     string clientDataFile = Path.Combine(device.SourcePath, "ClientData.xml");
                     clientData[Path.GetFileNameWithoutExtension(file)] = new ClientData(XMLE.ReadFromFile(clientDataFile)) { PathName = clientDataFile };

@@ -101,6 +101,38 @@ namespace Tests.NUDTests
 		}
 
 		[Fact]
+		public void AProsysPlusClientCreatedFromTheShippedDefinitionOpensWithEveryScreenOfItsTree()
+		{
+			// Main gives the start its logger before it loads the devices.
+			typeof(NUD.Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
+			// The shipped ProsysPlus files alone, as the build places them in the devices folder.
+			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder);
+			string folder = Path.Combine(_folder, NUD.Program.DevicesFolder);
+			Directory.CreateDirectory(Path.Combine(folder, "ProsysPlus"));
+			File.Copy(Path.Combine(shipped, "ProsysPlus.xml"), Path.Combine(folder, "ProsysPlus.xml"));
+			foreach (string file in Directory.GetFiles(Path.Combine(shipped, "ProsysPlus")))
+			{
+				File.Copy(file, Path.Combine(folder, "ProsysPlus", Path.GetFileName(file)));
+			}
+			var clientData = new Dictionary<string, TeldaNix.Configuration.Data.Device.ClientData>();
+			DeviceManager devices = NUD.Program.LoadDevices(folder, clientData);
+			DeviceItem prosysPlus = devices.GetDevice("RP512");
+			var client = new ClientItem { Name = "Shop", DeviceSignature = "RP512", Installed = DateTime.Now, Address1 = string.Empty, Address2 = string.Empty, Comments = string.Empty };
+			int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+
+			using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), devices, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")))
+			{
+				ui.dicClientData = clientData;
+				ui.LoadClient(client, id);
+
+				var screens = Field<Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>>(ui._tree_nav, "_screens_table");
+				Assert.Equal(prosysPlus.Device.Screens.Select(screen => screen.ScreenTypeName), screens.Keys.Select(screen => screen.ScreenTypeName));
+				Assert.Same(clientData["ProsysPlus"], ui.ClientData);
+			}
+		}
+
+		[Fact]
 		public void AWrongPasswordIsRefusedAndTheRightOneOpensTheMainWindowWithTheUsersName()
 		{
 			using (var wrong = Login("installer", "wrong"))
