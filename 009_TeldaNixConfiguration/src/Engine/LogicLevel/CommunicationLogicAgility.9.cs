@@ -408,9 +408,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                 // for a later reply.
                                 if (bundle.Destination == tagBundleDestination.Connect)
                                 {
-                                    // A connect bundle completes only at a bundle percent of 100.
-                                    // Reaching 100 on the total percent alone is not enough.
-                                    if ((ProtocolConnected) && (bundlePercent == 100))
+                                    // A connect bundle completes only when none of its commands is
+                                    // left to send (the connect sequence's replies count down its
+                                    // items too, so the percent reaches 100 early).
+                                    if ((ProtocolConnected) && (cmdForSend.GetbyBundleID(bundle.Id) == null))
                                     {
                                         SendConnected(bundle);
                                         endedBndl.Add(bundle);
