@@ -55,10 +55,11 @@ namespace Tests.WiCommProTests
 
 		protected static void LoadsAClientWithEveryScreen(string key, string signature)
 		{
+			// Main gives the start its logger before it loads the devices.
+			typeof(Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
 			var clientData = new Dictionary<string, ClientData>();
 			DeviceManager devices = Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"), clientData);
 			Device device = devices.GetDevice(signature).Device;
-			Assert.True(clientData.ContainsKey(key));
 
 			var client = new ClientItem { Name = key + " client", DeviceSignature = signature, Connectivity = tagConnectionType.Direct };
 			int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
@@ -71,6 +72,7 @@ namespace Tests.WiCommProTests
 				object navigation = typeof(UI).GetField("_tree_nav", BindingFlags.Instance | BindingFlags.Public).GetValue(ui);
 				var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)navigation.GetType().GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(navigation);
 				Assert.Equal(device.Screens.Select(s => s.ScreenTypeName).OrderBy(n => n), screens.Values.Select(s => s.GetType().FullName).OrderBy(n => n));
+				Assert.Same(clientData[key], ui.ClientData);
 			}
 		}
 	}
