@@ -56,10 +56,20 @@ namespace Tests.AgilityTests
         [Fact]
         public void AnAgilityClientOpensWithEveryScreenOfItsTree()
         {
+            // Main gives the start its logger before it loads the devices.
+            typeof(Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
+            // The shipped Agility files alone, as the build places them in the devices folder.
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Program.DevicesFolder);
+            string folder = Path.Combine(_folder, Program.DevicesFolder);
+            Directory.CreateDirectory(Path.Combine(folder, "Agility"));
+            File.Copy(Path.Combine(shipped, "Agility.xml"), Path.Combine(folder, "Agility.xml"));
+            foreach (string file in Directory.GetFiles(Path.Combine(shipped, "Agility")))
+            {
+                File.Copy(file, Path.Combine(folder, "Agility", Path.GetFileName(file)));
+            }
             var clientData = new Dictionary<string, ClientData>();
-            DeviceManager devices = Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"), clientData);
+            DeviceManager devices = Program.LoadDevices(folder, clientData);
             Device device = devices.GetDevice("RW132").Device;
-            Assert.True(clientData.ContainsKey("Agility"));
 
             var client = new ClientItem { Name = "Agility client", DeviceSignature = "RW132", Connectivity = tagConnectionType.Direct };
             int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
@@ -67,11 +77,12 @@ namespace Tests.AgilityTests
             using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), devices, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")))
             {
                 ui.dicClientData = clientData;
-                ui.StartLoadClient(client, id);
+                ui.LoadClient(client, id);
 
                 object navigation = typeof(UI).GetField("_tree_nav", BindingFlags.Instance | BindingFlags.Public).GetValue(ui);
                 var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)navigation.GetType().GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(navigation);
                 Assert.Equal(device.Screens.Select(s => s.ScreenTypeName).OrderBy(n => n), screens.Values.Select(s => s.GetType().FullName).OrderBy(n => n));
+                Assert.Same(clientData["Agility"], ui.ClientData);
             }
         }
     }
