@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
+using System.IO;
 using System.Windows.Forms;
-using System.Xml;
 using ProsysPlus;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Defaults;
 using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Services;
 using TeldaNix.Configuration.Forms.Controls;
 using Xunit;
 using Names = ProsysPlus.VariantNames;
@@ -30,19 +31,14 @@ namespace Tests.ProsysPlusTests
             }
         }
 
-        // A panel with one of each accessory and a plain command for every key given.
-        private static Device PanelWith(params string[] names)
+        // The shipped ProsysPlus definition, with its defaults as NUD's start reads them.
+        private static Device Shipped()
         {
-            var xml = new StringBuilder("<Device><Information><Name>ProsysPlus</Name><Signature>RW132</Signature></Information>");
-            xml.Append("<Panel><Quantities/></Panel><Commands>");
-            foreach (string name in names)
-            {
-                xml.Append("<Command><VariantName>").Append(name).Append("</VariantName></Command>");
-            }
-            xml.Append("</Commands></Device>");
-            var document = new XmlDocument();
-            document.LoadXml(xml.ToString());
-            return new Device(document.DocumentElement);
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
+            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus.xml")));
+            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus", "Defaults.xml")), null);
+            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
+            return device;
         }
 
         private static BankStorage BankOf(Device device, params object[] pairs)
@@ -71,16 +67,10 @@ namespace Tests.ProsysPlusTests
             };
         }
 
-        private static Device UploadDownloadPanel()
-        {
-            object[] values = UploadDownloadValues();
-            return PanelWith(Enumerable.Range(0, values.Length / 2).Select(i => (string)values[2 * i]).ToArray());
-        }
-
         [Fact]
         public void UploadDownloadShowsTheCallbackPhonesAndStoresTheUsersChoices()
         {
-            Device device = UploadDownloadPanel();
+            Device device = Shipped();
             BankStorage bank = BankOf(device, UploadDownloadValues());
             using (var window = new UDWindow())
             {
@@ -111,7 +101,7 @@ namespace Tests.ProsysPlusTests
         {
             using (var window = new UDWindow())
             {
-                window.SetDevice(UploadDownloadPanel());
+                window.SetDevice(Shipped());
 
                 var article = window.GetScreenArticle();
 
@@ -130,7 +120,7 @@ namespace Tests.ProsysPlusTests
                 Names.MAT.Account, "1234", Names.MAT.System, "01", Names.MAT.PeriodicTestHour, 5, Names.MAT.PeriodicTestMin, 30,
                 Names.MAT.NoCommTimeout, 10, Names.MAT.BypassLowBatteryTrouble, false, Names.MAT.LrtType, "NONE",
             };
-            Device device = PanelWith(Enumerable.Range(0, values.Length / 2).Select(i => (string)values[2 * i]).ToArray());
+            Device device = Shipped();
             BankStorage bank = BankOf(device, values);
             using (var window = new LRTWindow())
             {
@@ -162,7 +152,7 @@ namespace Tests.ProsysPlusTests
                 }
             }
             string panic = Names.ReportCodes.Emergency_EventCode_Panic();
-            Device device = PanelWith(values.Where((value, i) => i % 2 == 0).Cast<string>().Concat(new[] { panic }).ToArray());
+            Device device = Shipped();
             BankStorage bank = BankOf(device, values.ToArray());
             bank.SetValue(Names.MS.CommunicationFormat, 1);
             using (var window = new MSWindow())
@@ -182,7 +172,7 @@ namespace Tests.ProsysPlusTests
                 Assert.Equal(0, window.GetItems(tagOperationDirection.SendTransaction).Single().Value);
                 Assert.Equal(tagOperationDirection.RestoreDefaults, restored.Direction);
                 Assert.Equal(tagBundleDestination.Screen, restored.Destination);
-                Assert.Equal(panic, restored.Items.Single().VariantName);
+                Assert.Contains(restored.Items, item => item.VariantName == panic);
             }
         }
 
@@ -196,7 +186,7 @@ namespace Tests.ProsysPlusTests
                 Names.ReportCodes.MonitoringStation_EventCode_LowBattery(), Names.ReportCodes.MonitoringStation_RestoreCode_LowBattery(),
                 Names.ReportCodes.Get_Detectors_AlarmEvent(1), Names.ReportCodes.Get_Detectors_AlarmRestore(1),
             };
-            Device device = PanelWith(names);
+            Device device = Shipped();
             BankStorage bank = BankOf(device, names.SelectMany((name, i) => new object[] { name, "C" + i }).ToArray());
             using (var parent = new MSWindow())
             using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
@@ -216,7 +206,7 @@ namespace Tests.ProsysPlusTests
                 Assert.Equal("C6", detectors.Items[0].SubItems[2].Text);
                 Assert.Equal("C7", detectors.Items[0].SubItems[3].Text);
 
-                Assert.Equal(names.OrderBy(n => n), window.GetItems().Select(item => item.VariantName).OrderBy(n => n));
+                Assert.Subset(new HashSet<string>(window.GetItems().Select(item => item.VariantName)), new HashSet<string>(names));
             }
         }
     }
