@@ -1,12 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using TeldaNix.Configuration.Common;
 
 namespace NUD
 {
     /// <summary>
     /// Shown while the main window connects to a panel; the main window closes it with OK once
-    /// the panel answers. Cancel gives up the wait.
+    /// the panel answers, a status that ends the session closes it with Abort. Cancel gives up the wait.
     /// </summary>
     public class DeviceConnectingWindow : Form
     {
@@ -27,6 +28,25 @@ namespace NUD
             Controls.Add(cancel);
             Controls.Add(label);
             CancelButton = cancel;
+            _parent.DeviceConnectedNotify += OnDeviceConnectedNotify;
+        }
+
+        /// <summary>
+        /// A status that ends the session (no answer, an error) gives up the wait: Abort, as the
+        /// main window reads a failed connect.
+        /// </summary>
+        private void OnDeviceConnectedNotify(object sender, DeviceConnectedNotifyEventArgs e)
+        {
+            if (e.Status == tagConnectStatus.Error || e.Status == tagConnectStatus.NoResponse)
+            {
+                BeginInvoke(new MethodInvoker(() => DialogResult = DialogResult.Abort));
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            _parent.DeviceConnectedNotify -= OnDeviceConnectedNotify;
+            base.OnFormClosed(e);
         }
 
         /// <summary>

@@ -831,7 +831,7 @@ namespace NUD
                 tagWindowIdentifier dispwindow_id = disp_window.Identifier;
                 // Only FRAME windows are refreshed. Other identifiers and _NON fall straight
                 // through to the bank save.
-                if (dispwindow_id != tagWindowIdentifier.FrameOwnerWindow)
+                if (dispwindow_id != tagWindowIdentifier.DeviceDataWindow)
                 {
                     switch (dispwindow_id)
                     {

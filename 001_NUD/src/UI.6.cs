@@ -477,8 +477,9 @@ namespace NUD
         }
 
         /// <summary>
-        /// Listeners are notified before the communication engine is disconnected. Error and
-        /// NoResponse end the engine session.
+        /// Listeners are notified before the communication engine is disconnected. Error,
+        /// NoResponse and CallBack (the panel calls back, answered by a new host connection) end
+        /// the engine session.
         /// </summary>
         private void FireDeviceConnectedNotifyEvent(tagConnectStatus status)
         {
@@ -491,6 +492,7 @@ namespace NUD
             {
                 case tagConnectStatus.Error:
                 case tagConnectStatus.NoResponse:
+                case tagConnectStatus.CallBack:
                     DisconnectComEngine();
                     break;
                 default:
