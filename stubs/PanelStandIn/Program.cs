@@ -231,15 +231,15 @@ namespace PanelStandIn
             {
                 return; // the PC's ACK of a push
             }
-            Reply(id, Handle(body));
+            Reply(id, Handle(body, id == "49"));
         }
 
         /// <summary>
         /// X? reads (refused for a name the store lacks), X=v writes, a bare X is a command (the
-        /// idle poll reads its value; connect, disconnect and the like are acknowledged);
-        /// NAME*from:to groups read or write NAMEfrom..NAMEto.
+        /// idle poll, packet id 49, reads its value; connect, disconnect and the like are
+        /// acknowledged); NAME*from:to groups read or write NAMEfrom..NAMEto.
         /// </summary>
-        private static string Handle(string body)
+        private static string Handle(string body, bool idle)
         {
             bool read = body.EndsWith("?");
             int equals = body.IndexOf('=');
@@ -254,9 +254,13 @@ namespace PanelStandIn
                 }
                 return "ACK";
             }
+            if (!read && !idle)
+            {
+                return "ACK";
+            }
             if (!keys.TrueForAll(Store.ContainsKey))
             {
-                return read ? _unknownCommandError : "ACK";
+                return _unknownCommandError;
             }
             return name + "=" + string.Join("\t", keys.ConvertAll(key => Store[key]).ToArray());
         }
