@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DatabaseInterface;
+using GlacialComponents.Controls.GlacialListView;
+using NUD;
+using NUD.Backup;
+using SYVIVIO;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Application;
+using TeldaNix.Configuration.Data.Audit;
+using TeldaNix.Configuration.Data.Connectivity;
+using TeldaNix.Configuration.Data.Defaults;
+using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Services;
+using TeldaNix.Configuration.Forms.Dialogs;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Tests.NUDTests
+{
+	// NUD's client jobs with the shipped Agility definition: a backup file exported and imported
+	// back, a screen printed to its report table, a log out in the audit trail. On a database in a
+	// temporary folder made by SystemOrganizer's own initialise; run under xvfb-run.
+	[Collection("Stored database configuration")]
+	public class ClientJobTests : IDisposable
+	{
+		private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+		private readonly string _configuration = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConnectionDatabseConfiguration.FileName);
+		private readonly string _shipped;
+		private readonly Timer _confirm = new Timer { Interval = 50 };
+		private readonly List<string> _messages = new List<string>();
+		private readonly Dictionary<string, ClientData> _clientData = new Dictionary<string, ClientData>();
+		private readonly DeviceManager _devices;
+		private readonly RalnotixLoggingClass _log = new RalnotixLoggingClass("TESTS.LOG", "TESTS");
+
+		public ClientJobTests()
+		{
+			if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+			{
+				AppDomain.CurrentDomain.SetData("LOG4NET", _log);
+			}
+			AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Ralnotix);
+			Directory.CreateDirectory(_folder);
+			_shipped = File.ReadAllText(_configuration);
+			var configuration = ConnectionDatabseConfiguration.Read();
+			configuration.SqlCompactEditionConnectionString = "Data Source=" + Path.Combine(_folder, "ConfigurationSoftware.sdf") + ";Max Database Size=4090;Max Buffer Size=1024";
+			configuration.Save();
+			// Message boxes are read and closed.
+			_confirm.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f is ExMessageBox || f is SystemOrganizer.UserChooseWindow).ToList().ForEach(f =>
+			{
+				_messages.Add(string.Join(" ", f.Controls.Find("labelText", true).Select(c => c.Text)));
+				f.Close();
+			});
+			_confirm.Start();
+
+			using (var setup = new SystemOrganizer.UI("[SYSTEM]", DatabaseEngineProvider.GetDatabaseEngineInstance(TagDatabaseEngaineType.SqlCompactEdition), TagDatabaseEngaineType.SqlCompactEdition, "TESTS.LOG"))
+			{
+				setup.GetType().GetMethod("buttonInitializeDatabase_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setup, new object[] { null, EventArgs.Empty });
+			}
+			DatabaseEngineProvider.UserInstance.Add(1, "installer", "secret", "Installer", string.Empty, false);
+			// The Agility definition as NUD's start loads it (its loader looks for the plug-in beside the
+			// running program, which here is the test runner).
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
+			var agility = new Device(XMLE.ReadFromFile(Path.Combine(folder, "Agility.xml"))) { SourcePath = Path.Combine(folder, "Agility") };
+			Assembly assembly = typeof(Agility.OverviewWindow).Assembly;
+			_devices = new DeviceManager();
+			_devices.Add(new DeviceItem(agility, assembly, agility.GetResourceProvider(assembly), new CommandDefaults(agility, XMLE.ReadFromFile(Path.Combine(agility.SourcePath, "Defaults.xml")), _log)));
+			_clientData["Agility"] = new ClientData(XMLE.ReadFromFile(Path.Combine(agility.SourcePath, "ClientData.xml"))) { PathName = Path.Combine(agility.SourcePath, "ClientData.xml") };
+		}
+
+		public void Dispose()
+		{
+			_confirm.Dispose();
+			File.WriteAllText(_configuration, _shipped);
+			Directory.Delete(_folder, true);
+		}
+
+		private UI OpenMainWindow(DeviceManager devices)
+		{
+			return new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), devices, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = _clientData };
+		}
+
+		// A stored Agility client whose bank holds the given label.
+		private ClientItem StoreClient(string name, string labelKey, string label)
+		{
+			var client = new ClientItem { Name = name, CustomerId = "EN", DeviceSignature = TagSignature.RW132.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			client.Id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+			var bank = new BankStorage(client.Id, _devices.GetDevice(client.DeviceSignature).Device, true);
+			bank.SetValue(labelKey, label);
+			Assert.True(bank.Save(client.Id, new List<VariantItem> { bank.GetItem(labelKey) }, null));
+			return client;
+		}
+
+		// As Export does once the file is chosen: each client's stored bank into one backup file.
+		private string Export(params ClientItem[] clients)
+		{
+			string file = Path.Combine(_folder, "clients");
+			var manager = new BackupManager(_log) { FileBackupModeUserSelect = StoreFileMode.Spread };
+			foreach (ClientItem client in clients)
+			{
+				var bank = new BankStorage();
+				Assert.True(bank.Load(client.Id, _devices.GetDevice(client.DeviceSignature).Device));
+				manager.AddClient(new BackupClient(client, bank));
+			}
+			Assert.True(manager.Save(file, false));
+			return file + ".bcx";
+		}
+
+		// Import of the named clients, checked in the list as the user does it.
+		private static void Import(UI ui, string file, params string[] names)
+		{
+			using (var window = new BackupClientsWindow(TagBackupOpp.Import, ui, null, new[] { file }))
+			{
+				foreach (GLVItem item in ((GlacialListView)window.Controls.Find("glacialListViewClients", true).Single()).Items)
+				{
+					item.Checked = names.Contains(((ClientItem)item.Tag).Name);
+				}
+				window.GetType().GetMethod("buttonImport_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+			}
+		}
+
+		[Fact]
+		public void TwoClientsExportedToABackupFileAndOneDeletedComesBackFromTheFile()
+		{
+			ClientItem shop = StoreClient("Shop", "ZLBL1", "Front door");
+			ClientItem office = StoreClient("Office", "ZLBL1", "Back door");
+			string file = Export(shop, office);
+			Assert.True(DatabaseEngineProvider.ClientInstance.Remove(shop.Id));
+
+			using (var ui = OpenMainWindow(_devices))
+			{
+				Import(ui, file, "Shop");
+			}
+
+			var names = DatabaseEngineProvider.ClientInstance.Enumeration().Select(c => c.Name).ToList();
+			Assert.Equal(new[] { "Office", "Shop" }, names.OrderBy(n => n));
+			int restored = DatabaseEngineProvider.ClientInstance.Enumeration().Single(c => c.Name == "Shop").Id;
+			var bank = new BankStorage();
+			Assert.True(bank.Load(restored, _devices.GetDevice(TagSignature.RW132.ToString()).Device));
+			Assert.Equal("Front door", bank.GetValue("ZLBL1"));
+		}
+
+		[Fact]
+		public void ImportingAClientOfAPanelTypeWithNoDefinitionShowsTheImportFailedMessage()
+		{
+			string file = Export(StoreClient("Shop", "ZLBL1", "Front door"));
+			int before = DatabaseEngineProvider.ClientInstance.Enumeration().Count;
+
+			using (var ui = OpenMainWindow(new DeviceManager()))
+			{
+				Import(ui, file, "Shop");
+			}
+
+			Assert.Contains(NUD.Properties.Resources.IMPORT_LOAD_FAILED_TEXT, _messages);
+			Assert.Equal(before, DatabaseEngineProvider.ClientInstance.Enumeration().Count);
+		}
+
+		[Fact]
+		public void PrintingAnOpenClientsScreenGivesTheReportTableOfItsItems()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.LoadClient(shop, shop.Id);
+				var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)typeof(ClientTreeNavigation).GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui._tree_nav);
+				IScreen repeaters = screens.Values.Single(s => s.GetType().Name == "RepeaterWindow");
+				Assert.True(repeaters.Printable);
+
+				using (var report = new TableReportViewer(ui, new List<IScreen> { repeaters }))
+				{
+					var table = (DataTable)typeof(TableReportViewer).GetMethod("GetDataTable", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(report, new object[] { false });
+					var cells = table.Rows.Cast<DataRow>().SelectMany(row => row.ItemArray).Cast<string>().ToList();
+					Assert.Contains(repeaters.GetScreenArticle().Text, cells);
+					Assert.Contains("Garage", cells);
+				}
+			}
+		}
+
+		[Fact]
+		public void LoggingOutWritesALogoutEntryToTheAuditTrail()
+		{
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.Show();
+				ui.GetType().GetMethod("logoutToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+				Assert.True(ui.Logout);
+			}
+
+			List<DatabaseInterface.DatabaseObjectValue.AuditDatabaseValue> entries = null;
+			for (int i = 0; i < 50 && (entries == null || entries.Count == 0); i++)
+			{
+				Thread.Sleep(100);
+				entries = DatabaseEngineProvider.AuditInstance.Enumeration(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), new List<string> { "installer" },
+					new List<TagAuditAction> { TagAuditAction.Logout }, System.Net.Dns.GetHostName());
+			}
+			Assert.Single(entries);
+		}
+	}
+}
