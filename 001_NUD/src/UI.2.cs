@@ -866,8 +866,8 @@ namespace NUD
                     // never triggers a transfer.
                     switch (e.CurrentScreen.AutoReceive)
                     {
-                        // Screens marked HierarchyDemand are not received on selection.
-                        case tagAutoReceive.EveryPopulate:
+                        // Screens marked Disabled are not received on selection.
+                        case tagAutoReceive.Disabled:
                             break;
                         case tagAutoReceive.OnlyOnce:
                             // Visible and VisibleEditable screens are received once per screen
@@ -879,6 +879,7 @@ namespace NUD
                                 SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                             }
                             break;
+                        case tagAutoReceive.EveryPopulate:
                             // Mandatory screens are received on every selection.
                             SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                             break;
@@ -892,6 +893,7 @@ namespace NUD
                                 SilentScreenTransfer(e.CurrentScreen, tagOperationDirection.Receive);
                             }
                             break;
+                        case tagAutoReceive.OnlyOnceWithConditionAndProgressBar:
                             // FirstEntrance screens are considered only once. If the screen is not
                             // saved, the user is asked first, and a Cancel is also final because
                             // the screen is already in the once-only list.

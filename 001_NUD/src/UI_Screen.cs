@@ -650,11 +650,11 @@ namespace NUD
 
             List<IScreen> erase_screens = new List<IScreen>();
 
-            // Receiving (DeviceTransfer) takes InSave and OK screens with no confirmation; sending
+            // Receiving (Receive) takes InSave and OK screens with no confirmation; sending
             // takes only InSave screens and goes on only if the validation dialog returns OK.
             switch (direction)
             {
-                case tagOperationDirection.SendTransaction:
+                case tagOperationDirection.Receive:
                     erase_flag = true;
                     data_type = Properties.Resources.RECEIVE_SCREEN_TEXT;
                     foreach (IScreen screen in screens)
