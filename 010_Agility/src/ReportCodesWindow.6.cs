@@ -321,14 +321,12 @@ namespace Agility
             glvColumn1.ImageIndex = -1;
             glvColumn1.Name = "ColumnEvent";
             glvColumn1.Width = 223;
-            glvColumn2.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn2.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnEventCode";
             glvColumn2.Width = 110;
-            glvColumn3.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn3.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn3.ImageIndex = -1;
             glvColumn3.Name = "ColumnRestoreCode";
@@ -522,14 +520,12 @@ namespace Agility
             glvColumn5.ImageIndex = -1;
             glvColumn5.Name = "ColumnEvent";
             glvColumn5.Width = 240;
-            glvColumn6.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn6.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn6.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn6.ImageIndex = -1;
             glvColumn6.Name = "ColumnEventCode";
             glvColumn6.Width = 160;
-            glvColumn7.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn7.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn7.ImageIndex = -1;
             glvColumn7.Name = "ColumnRestoreCode";
@@ -684,14 +680,12 @@ namespace Agility
             glvColumn9.ImageIndex = -1;
             glvColumn9.Name = "ColumnEvent";
             glvColumn9.Width = 240;
-            glvColumn10.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn10.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn10.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn10.ImageIndex = -1;
             glvColumn10.Name = "ColumnEventCode";
             glvColumn10.Width = 210;
-            glvColumn11.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn11.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn11.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn11.ImageIndex = -1;
             glvColumn11.Name = "ColumnRestoreCode";
@@ -828,14 +822,12 @@ namespace Agility
             glvColumn14.ImageIndex = -1;
             glvColumn14.Name = "ColumnLabel";
             glvColumn14.Width = 205;
-            glvColumn15.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn15.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn15.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn15.ImageIndex = -1;
             glvColumn15.Name = "ColumnEventCode";
             glvColumn15.Width = 205;
-            glvColumn16.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn16.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn16.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn16.ImageIndex = -1;
             glvColumn16.Name = "ColumnRestoreCode";
@@ -942,14 +934,12 @@ namespace Agility
             glvColumn17.ImageIndex = -1;
             glvColumn17.Name = "ColumnEvent";
             glvColumn17.Width = 240;
-            glvColumn18.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn18.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn18.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn18.ImageIndex = -1;
             glvColumn18.Name = "ColumnEventCode";
             glvColumn18.Width = 130;
-            glvColumn19.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn19.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn19.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn19.ImageIndex = -1;
             glvColumn19.Name = "ColumnRestoreCode";
@@ -1070,69 +1060,58 @@ namespace Agility
             glvColumn22.ImageIndex = -1;
             glvColumn22.Name = "ColumnLabel";
             glvColumn22.Width = 120;
-            glvColumn23.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn23.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn23.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn23.ImageIndex = -1;
             glvColumn23.Name = "ColumnAlarmEvent";
             resources.ApplyResources(glvColumn23, "glvColumn15");
             glvColumn23.Width = 90;
-            glvColumn24.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn24.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn24.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn24.ImageIndex = -1;
             glvColumn24.Name = "ColumnAlarmRestore";
             resources.ApplyResources(glvColumn24, "glvColumn16");
             glvColumn24.Width = 105;
-            glvColumn25.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn25.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn25.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn25.ImageIndex = -1;
             glvColumn25.Name = "ColumnTroubleEvent";
             glvColumn25.Width = 105;
-            glvColumn26.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn26.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn26.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn26.ImageIndex = -1;
             glvColumn26.Name = "ColumnTroubleRestore";
             glvColumn26.Width = 115;
-            glvColumn27.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn27.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn27.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn27.ImageIndex = -1;
             glvColumn27.Name = "ColumnBypassAlarm";
-            glvColumn28.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn28.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn28.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn28.ImageIndex = -1;
             glvColumn28.Name = "ColumnTamperAlarm";
             glvColumn28.Width = 110;
-            glvColumn29.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn29.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn29.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn29.ImageIndex = -1;
             glvColumn29.Name = "ColumnTamperRestore";
             glvColumn29.Width = 120;
-            glvColumn30.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn30.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn30.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn30.ImageIndex = -1;
             glvColumn30.Name = "ColumnLowBatteryAlarm";
             glvColumn30.Width = 130;
-            glvColumn31.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn31.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn31.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn31.ImageIndex = -1;
             glvColumn31.Name = "ColumnLowBatteryRestore";
             glvColumn31.Width = 140;
-            glvColumn32.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn32.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn32.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn32.ImageIndex = -1;
             glvColumn32.Name = "ColumnConfirmedAlarm";
             glvColumn32.Width = 130;
-            glvColumn33.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn33.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn33.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn33.ImageIndex = -1;
             glvColumn33.Name = "ColumnConfAlarmRestore";
@@ -1250,35 +1229,29 @@ namespace Agility
             glvColumn34.ImageIndex = -1;
             glvColumn34.Name = "ColumnNumber";
             glvColumn34.Width = 75;
-            glvColumn35.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn35.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn35.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn35.ImageIndex = -1;
             glvColumn35.Name = "ColumnTamper";
-            glvColumn36.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn36.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn36.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn36.ImageIndex = -1;
             glvColumn36.Name = "ColumnTamperRestore";
             resources.ApplyResources(glvColumn36, "glvColumn19");
-            glvColumn37.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn37.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn37.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn37.ImageIndex = -1;
             glvColumn37.Name = "ColumnLowBattery";
             resources.ApplyResources(glvColumn37, "glvColumn20");
-            glvColumn38.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn38.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn38.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn38.ImageIndex = -1;
             glvColumn38.Name = "ColumnLowBatteryResore";
-            glvColumn39.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn39.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn39.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn39.ImageIndex = -1;
             glvColumn39.Name = "ColumnLoss";
-            glvColumn40.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn40.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn40.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn40.ImageIndex = -1;
             glvColumn40.Name = "ColumnLossRestore";
@@ -1396,26 +1369,22 @@ namespace Agility
             glvColumn42.ImageIndex = -1;
             glvColumn42.Name = "ColumnLabel";
             glvColumn42.Width = 120;
-            glvColumn43.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn43.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn43.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn43.ImageIndex = -1;
             glvColumn43.Name = "ColumnArm";
             glvColumn43.Width = 110;
-            glvColumn44.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn44.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn44.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn44.ImageIndex = -1;
             glvColumn44.Name = "ColumnDisarm";
             glvColumn44.Width = 110;
-            glvColumn45.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn45.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn45.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn45.ImageIndex = -1;
             glvColumn45.Name = "ColumnLowBattery";
             glvColumn45.Width = 135;
-            glvColumn46.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn46.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn46.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn46.ImageIndex = -1;
             glvColumn46.Name = "ColumnLowBatteryResore";
@@ -1567,40 +1536,34 @@ namespace Agility
             glvColumn47.ImageIndex = -1;
             glvColumn47.Name = "ColumnNumber";
             glvColumn47.Width = 40;
-            glvColumn48.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn48.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn48.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn48.ImageIndex = -1;
             glvColumn48.Name = "ColumnTamper";
             glvColumn48.Width = 65;
-            glvColumn49.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn49.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn49.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn49.ImageIndex = -1;
             glvColumn49.Name = "ColumnTamperRestore";
             resources.ApplyResources(glvColumn49, "glvColumn32");
             glvColumn49.Width = 90;
-            glvColumn50.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn50.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn50.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn50.ImageIndex = -1;
             glvColumn50.Name = "ColumnLowBattery";
             resources.ApplyResources(glvColumn50, "glvColumn33");
             glvColumn50.Width = 90;
-            glvColumn51.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn51.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn51.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn51.ImageIndex = -1;
             glvColumn51.Name = "ColumnLowBatteryResore";
             glvColumn51.Width = 140;
-            glvColumn52.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn52.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn52.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn52.ImageIndex = -1;
             glvColumn52.Name = "ColumnLoss";
             glvColumn52.Width = 160;
-            glvColumn53.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn53.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn53.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn53.ImageIndex = -1;
             glvColumn53.Name = "ColumnLossRestore";
@@ -1700,14 +1663,12 @@ namespace Agility
             glvColumn54.ImageIndex = -1;
             glvColumn54.Name = "ColumnEvent";
             glvColumn54.Width = 110;
-            glvColumn55.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn55.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn55.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn55.ImageIndex = -1;
             glvColumn55.Name = "ColumnEventCode";
             glvColumn55.Width = 90;
-            glvColumn56.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn56.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn56.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn56.ImageIndex = -1;
             glvColumn56.Name = "ColumnRestoreCode";
@@ -1833,14 +1794,12 @@ namespace Agility
             glvColumn57.ImageIndex = -1;
             glvColumn57.Name = "ColumnEvent";
             glvColumn57.Width = 180;
-            glvColumn58.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn58.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn58.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn58.ImageIndex = -1;
             glvColumn58.Name = "ColumnEventCode";
             glvColumn58.Width = 180;
-            glvColumn59.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn59.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn59.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn59.ImageIndex = -1;
             glvColumn59.Name = "ColumnRestoreCode";
@@ -2051,14 +2010,12 @@ namespace Agility
             glvColumn60.ImageIndex = -1;
             glvColumn60.Name = "ColumnEvent";
             glvColumn60.Width = 160;
-            glvColumn61.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn61.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn61.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn61.ImageIndex = -1;
             glvColumn61.Name = "ColumnEventCode";
             glvColumn61.Width = 110;
-            glvColumn62.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-            | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)));
+            glvColumn62.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn62.EmbeddedDisplayConditions = ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick | GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected)));
             glvColumn62.ImageIndex = -1;
             glvColumn62.Name = "ColumnRestoreCode";
