@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build NUD.sln -v q -nologo || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cd bin
-MONO_IOMAP=all timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow | tee ../TestResults.txt
+MONO_IOMAP=all timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none | tee ../TestResults.txt
 rc=$?
 line=$(grep -E "Total: [0-9]+" ../TestResults.txt | tail -1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
