@@ -52,7 +52,9 @@ namespace NUD
         }
 
         /// <summary>
-        /// Closes the shown screen.
+        /// Takes the shown screen out of the view. A panel screen stays the tree's (it is shown
+        /// again when its node is chosen, and the tree disposes it with the client); a window made
+        /// for one showing is closed.
         /// </summary>
         public void Clear()
         {
@@ -64,8 +66,15 @@ namespace NUD
             _window = null;
             Controls.Remove(window);
             _header.Text = string.Empty;
-            window.Close();
-            window.Dispose();
+            if (window is IScreen)
+            {
+                window.Hide();
+            }
+            else
+            {
+                window.Close();
+                window.Dispose();
+            }
             OnSelectedWindowChanged(string.Empty);
         }
 
