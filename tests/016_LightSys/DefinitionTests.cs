@@ -19,7 +19,7 @@ namespace Tests.LightSysTests
     /// <summary>
     /// A client of a shipped definition (Devices/&lt;Key&gt;.xml beside the program), created and loaded
     /// through NUD's own path on a database in a temporary folder: every screen of its tree is made
-    /// and populated from the new client's bank. Run under xvfb-run.
+    /// and populated from the new client's bank, its values passing the screen's own checks. Run under xvfb-run.
     /// </summary>
     public abstract class ClientOfDefinition : IDisposable
     {
@@ -74,6 +74,8 @@ namespace Tests.LightSysTests
                 object navigation = typeof(UI).GetField("_tree_nav", BindingFlags.Instance | BindingFlags.Public).GetValue(ui);
                 var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)navigation.GetType().GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(navigation);
                 Assert.Equal(device.Screens.Select(s => s.ScreenTypeName).OrderBy(n => n), screens.Values.Select(s => s.GetType().FullName).OrderBy(n => n));
+                // A screen whose values fail its own checks keeps the user on it.
+                Assert.All(screens.Values, screen => Assert.True(screen.IsValidate(), screen.GetType().FullName));
             }
         }
     }
