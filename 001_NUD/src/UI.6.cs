@@ -624,6 +624,7 @@ namespace NUD
                             break;
                         case TagSignature.RP432MP:
                         case TagSignature.RP512:
+                        case TagSignature.LightSysAir:
                             RefreshAllScreen(false, screen);
                             break;
                         default:
@@ -663,6 +664,7 @@ namespace NUD
                         case TagSignature.RP432:
                         case TagSignature.RP432MP:
                         case TagSignature.RP512:
+                        case TagSignature.LightSysAir:
                             if (viVersion.Value != null)
                             {
                                 _verison = _cmd_version_validtion.ConvertLighsysVersionText2decimal(viVersion.Value.ToString());
@@ -789,6 +791,7 @@ namespace NUD
                         case TagSignature.RP432:
                         case TagSignature.RP432MP:
                         case TagSignature.RP512:
+                        case TagSignature.LightSysAir:
                             // LightSys-family panels report the file system version as a separate
                             // item. When it is absent, a placeholder with value 0 is used and a
                             // warning is logged.
