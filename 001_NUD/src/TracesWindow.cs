@@ -93,7 +93,7 @@ namespace NUD
         {
             try
             {
-                if (Bundle.Direction == tagOperationDirection.Receive)
+                if (Bundle.Direction == tagOperationDirection.Send)
                 {
                     return;
                 }
@@ -163,7 +163,7 @@ namespace NUD
                 _operation = BundleAttributeTraceOutput;
                 List<VariantItem> items = new List<VariantItem>(); 
                 items.Add(_assistant.GetItem(CommandsText.GetTraceOutput));
-                SendReceiveBundle(tagOperationDirection.Capture, items);
+                SendReceiveBundle(tagOperationDirection.Receive, items);
             }
             catch (Exception ex)
             {
@@ -189,7 +189,7 @@ namespace NUD
             {
                 List<VariantItem> items = new List<VariantItem>();
                 items.Add(_assistant.GetItem(CommandsText.GetTraceOutput));
-                SendReceiveBundle(tagOperationDirection.Receive, items);
+                SendReceiveBundle(tagOperationDirection.Send, items);
             }
             catch (Exception ex)
             {
@@ -351,7 +351,7 @@ namespace NUD
                 { // comminicate once
                     _operation = BundleAttributeTraceReceiveAll;
                     List<VariantItem> items = assistant2.GetItems(TagItemFilter.All, false);
-                    SendReceiveBundle(tagOperationDirection.Capture, items);
+                    SendReceiveBundle(tagOperationDirection.Receive, items);
                     _parentUi._isReceiveOnceTraceWindow = true;
 
                     // after getting all bundle. save it.
@@ -415,7 +415,7 @@ namespace NUD
         {
             try
             {
-                if (operationDirection == tagOperationDirection.Receive)
+                if (operationDirection == tagOperationDirection.Send)
                 {
                     this.ValidateChildren();
                 }
@@ -428,7 +428,7 @@ namespace NUD
                 // Transfers target the device's RAM.
                 bundle.Destination = tagBundleDestination.CommunicationInternal;
 
-                _parentUi.RequestBundleTransfer(bundle, false);
+                _parentUi.SendBundle(bundle);
 
             }
             catch (Exception ex)
@@ -555,7 +555,7 @@ namespace NUD
                         items.Add(_assistant.GetItem(node.Tag.ToString()));
                     }
                 }
-                SendReceiveBundle(tagOperationDirection.Capture, items);
+                SendReceiveBundle(tagOperationDirection.Receive, items);
 
             }
             catch (Exception ex)
@@ -585,7 +585,7 @@ namespace NUD
                     }
                 }
 
-                SendReceiveBundle(tagOperationDirection.Receive, items);
+                SendReceiveBundle(tagOperationDirection.Send, items);
             }
             catch (Exception ex)
             {
