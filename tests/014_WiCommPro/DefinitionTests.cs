@@ -73,6 +73,11 @@ namespace Tests.WiCommProTests
 				var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)navigation.GetType().GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(navigation);
 				Assert.Equal(device.Screens.Select(s => s.ScreenTypeName).OrderBy(n => n), screens.Values.Select(s => s.GetType().FullName).OrderBy(n => n));
 				Assert.Same(clientData[key], ui.ClientData);
+				// As selecting each screen in the tree populates it again from the client's bank.
+				foreach (IScreen screen in screens.Values)
+				{
+					ui.PopulateScreenOriginBank(screen);
+				}
 			}
 		}
 	}
