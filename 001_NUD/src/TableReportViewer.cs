@@ -152,11 +152,11 @@ namespace NUD
             device_node.Text = client.Name;
             device_node.ImageIndex = IMAGE_INDEX_DEVICE;
             device_node.Font = new Font(glTreeViewPrint.Font, FontStyle.Bold);
+            // The progress maximum is the number of screens. It is incremented once per screen
+            // and once more after the loop.
+            ExProgressBox progress = new ExProgressBox(Resources.APP_TITLE, Resources.REPORT_IN_PROGRESS_TEXT, 0, screens.Count);
             try
             {
-                // The progress maximum is the number of screens. It is incremented once per screen
-                // and once more after the loop.
-                ExProgressBox progress = new ExProgressBox(Resources.APP_TITLE, Resources.REPORT_IN_PROGRESS_TEXT, 0, screens.Count);
                 progress.Show();
                 GUI.WaitProcess();
 
@@ -278,6 +278,7 @@ namespace NUD
             }
             catch (System.Exception ex)
             {
+                progress.Dispose();
                 LoggingObj.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
                 ExMessageBox.Show(Resources.REPORT_EXECUTE_FAILED_TEXT, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
