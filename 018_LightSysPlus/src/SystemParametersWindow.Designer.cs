@@ -845,6 +845,14 @@ namespace LightSysPlus
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.UseVisualStyleBackColor = true;
             this.panel29.Controls.Add(this.panel17);
+            this.panel29.Controls.Add(this.panelBypassTamper);
+            this.panelBypassTamper.Controls.Add(this.checkBoxBypassBoxTamper);
+            this.panelBypassTamper.Controls.Add(this.checkBoxBypassBellTamper);
+            this.panelBypassTamper.Controls.Add(this.labelBypassTampers);
+            resources.ApplyResources(this.panelBypassTamper, "panelBypassTamper");
+            resources.ApplyResources(this.labelBypassTampers, "labelBypassTampers");
+            resources.ApplyResources(this.checkBoxBypassBellTamper, "checkBoxBypassBellTamper");
+            resources.ApplyResources(this.checkBoxBypassBoxTamper, "checkBoxBypassBoxTamper");
             resources.ApplyResources(this.panel29, "panel29");
             this.panel29.Name = "panel29";
             this.panel17.BorderStyle = BorderStyle.FixedSingle;
@@ -873,6 +881,8 @@ namespace LightSysPlus
             this.panel33.Controls.Add(this.checkBoxAllowBypass);
             this.panel33.Controls.Add(this.checkBoxQuickUo);
             this.panel33.Controls.Add(this.checkBoxQuickArm);
+            this.panel33.Controls.Add(this.checkBoxJammingDetection);
+            resources.ApplyResources(this.checkBoxJammingDetection, "checkBoxJammingDetection");
             resources.ApplyResources(this.panel33, "panel33");
             this.panel33.Name = "panel33";
             this.checkBoxArmPreWarnning.ContextMenuStrip = this.contextMenuStripControlBased;
@@ -1053,6 +1063,10 @@ namespace LightSysPlus
             this.panel4.Controls.Add(this.labelTamperSoundAtDisarm);
             this.panel4.Controls.Add(this.labelTamperSoundAtArm);
             this.panel4.Controls.Add(this.comboBoxTamperSoundAtArm);
+            this.panel4.Controls.Add(this.labelSirenMode);
+            this.panel4.Controls.Add(this.comboBoxSirenMode);
+            resources.ApplyResources(this.labelSirenMode, "labelSirenMode");
+            resources.ApplyResources(this.comboBoxSirenMode, "comboBoxSirenMode");
             this.panel4.Controls.Add(this.panelMainSpeakerVolume);
             resources.ApplyResources(this.panel4, "panel4");
             this.panel4.Name = "panel4";
@@ -1222,6 +1236,10 @@ namespace LightSysPlus
             this.labelLabels.Tag = "@AGL:G7";
             this.panel6.BorderStyle = BorderStyle.FixedSingle;
             this.panel6.Controls.Add(this.panel8);
+            this.panel6.Controls.Add(this.comboBoxBus3Speed);
+            this.panel6.Controls.Add(this.labelBus3);
+            resources.ApplyResources(this.labelBus3, "labelBus3");
+            resources.ApplyResources(this.comboBoxBus3Speed, "comboBoxBus3Speed");
             resources.ApplyResources(this.panel6, "panel6");
             this.panel6.Name = "panel6";
             resources.ApplyResources(this.panel8, "panel8");
