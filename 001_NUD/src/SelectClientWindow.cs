@@ -722,10 +722,11 @@ namespace NUD
                         var client_database_object = TeldaNix.Configuration.Data.Application.DatabaseEngineProvider.ClientInstance;
 
                         int current_index = 0;
-                        // Only unchecked rows advance the index. Removing a row shifts the next
-                        // row into the current slot, so that slot is examined again. For example,
-                        // with rows A (checked), B (checked) and C, A and then B are removed at
-                        // index 0, and C is then checked at index 0.
+                        // Rows that stay in the list (unchecked, or not removed from the
+                        // database) advance the index. Removing a row shifts the next row into the
+                        // current slot, so that slot is examined again. For example, with rows A
+                        // (checked), B (checked) and C, A and then B are removed at index 0, and C
+                        // is then checked at index 0.
                         while (current_index < glacialListViewClients.Items.Count)
                         {
                             GLVItem glv_item = glacialListViewClients.Items[current_index];
@@ -739,6 +740,10 @@ namespace NUD
                                 {
                                     // delete from list
                                     glacialListViewClients.Items.Remove(glv_item);
+                                }
+                                else
+                                {
+                                    current_index++;
                                 }
                             }
                             else
