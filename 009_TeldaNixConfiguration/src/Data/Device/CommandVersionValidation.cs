@@ -53,11 +53,12 @@ namespace TeldaNix.Configuration.Data.Device
         }
 
         /// <summary>
-        /// An Agility panel version text such as "AGL 1.75.03": its first "major.minor" number.
+        /// An Agility panel version text such as "AGL 1.75.03" or "RW132 1.75.03": the first
+        /// "major.minor" number after the leading signature word.
         /// </summary>
         public decimal ConvertAgilityVersionText2decimal(string versionText)
         {
-            return ToDecimal(versionText);
+            return ToDecimal(Regex.Replace(versionText ?? string.Empty, @"^[A-Za-z]+\d*\s+", string.Empty));
         }
 
         /// <summary>
