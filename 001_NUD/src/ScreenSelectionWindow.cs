@@ -130,7 +130,7 @@ namespace NUD
                             if (screen.ScreenAutorization.AllowReceive)
                                 addItem = true;
                             break;
-                        case tagOperationDirection.Capture:
+                        case tagOperationDirection.Verify:
                             if (screen.ScreenAutorization.AllowReceive)
                                 addItem = true;
                             break;

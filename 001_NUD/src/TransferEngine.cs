@@ -204,7 +204,7 @@ namespace NUD
                 {
                     case tagOperationDirection.Receive:
                     case tagOperationDirection.Send:
-                    case tagOperationDirection.Capture:
+                    case tagOperationDirection.Verify:
                     case tagOperationDirection.SendTransaction:
                         _parent_ui.JoinBundle(bundle);
                         _RalnotixLoggingClass.ApplLog.Debug("Bundle is related to transfer engine", FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));

@@ -700,7 +700,7 @@ namespace NUD
                     deviceItem.Device.bDoSorting = bSorting;
                     if (Result == tagOperationResult.Success)
                     {
-                        SingleScreenTransfer(iScreen, tagOperationDirection.Send, Items, deviceItem.Device.Protocol, tagBundleDestination.CommunicationInternal, true);
+                        SingleScreenTransfer(iScreen, tagOperationDirection.Send, Items, deviceItem.Device.Protocol, tagBundleDestination.PopupWithProgressBar, true);
                         deviceItem.Device.InitDoSorting();
                     }
                 }
@@ -728,7 +728,7 @@ namespace NUD
                     // count.
                     if (Result == tagOperationResult.Success && Items.Count > 0)
                     {
-                        SingleScreenTransfer(iScreen, tagOperationDirection.Receive, Items, deviceItem.Device.Protocol, tagBundleDestination.CommunicationInternal, true);
+                        SingleScreenTransfer(iScreen, tagOperationDirection.Receive, Items, deviceItem.Device.Protocol, tagBundleDestination.PopupWithProgressBar, true);
                         deviceItem.Device.InitDoSorting();
                     }
                 }

@@ -118,7 +118,7 @@ namespace NUD
                         // the screen is a status or monitoring-station screen. Off is sent before
                         // the bundle and On after it, so the pair must stay matched around the
                         // transfer.
-                        bool bSetStatusesOffOrOn = CheckSetPanelZoneStatusesOffOrOn(di, direction, tagBundleDestination.Connect);
+                        bool bSetStatusesOffOrOn = CheckSetPanelZoneStatusesOffOrOn(di, direction, tagBundleDestination.PopupWithProgressBar);
                         bool bFitForStatusesOfOn = (screen.Signature.Contains("StatusWindow") || screen.Signature.Contains(_STR_SCREEN_MONOTORING_STATION_WINDOW));
 
                         if (bSetStatusesOffOrOn && bFitForStatusesOfOn)
@@ -131,7 +131,7 @@ namespace NUD
                             List<IScreen> screens = new List<IScreen>();
                             screens.Add(screen);
 
-                            List<string> requested_variant_names = GetAllocCommandListForReceiveOptimization(di, direction, tagBundleDestination.Connect, screens);
+                            List<string> requested_variant_names = GetAllocCommandListForReceiveOptimization(di, direction, tagBundleDestination.PopupWithProgressBar, screens);
                             if (requested_variant_names.Count > 0)
                             {
                                 _comm_engine.AllocCommandListForReceiveOptimization(requested_variant_names);
@@ -150,7 +150,7 @@ namespace NUD
                     }
                     else
                     {
-                        Bundle bundle = Bundle.Generate(di.Device, screen, items, direction, tagBundleDestination.Connect);
+                        Bundle bundle = Bundle.Generate(di.Device, screen, items, direction, tagBundleDestination.PopupWithProgressBar);
                         transfer_engine.Add(bundle);
                         transfer_engine.Start();
                     }
@@ -278,7 +278,7 @@ namespace NUD
                         TransferEngine transfer_engine = new TransferEngine(this, _comm_engine, _ralnotixLoggingClass);
                         if (transfer_engine != null)
                         {
-                            SingleScreenTransferWindow ssr_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, bundle.Direction, bundle.Items, bundle.Protocol, tagBundleDestination.Connect, true);
+                            SingleScreenTransferWindow ssr_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, bundle.Direction, bundle.Items, bundle.Protocol, tagBundleDestination.PopupWithProgressBar, true);
                             if (ssr_win != null)
                             {
                                 ssr_win.Text = msg;
@@ -452,7 +452,7 @@ namespace NUD
             string FN = FunctionName(MethodInfo.GetCurrentMethod().Name);
             switch (bundle.Destination)
             {
-                case tagBundleDestination.Connect:
+                case tagBundleDestination.PopupWithProgressBar:
                     ScreenBundleTransferHandlerProgressBarCommandExecute(bundle);
                     break;
 
@@ -574,19 +574,19 @@ namespace NUD
                     {
                         IScreen screen = allowScreenToVerify[0];
                         tagOperationResult op_result = tagOperationResult.Success;
-                        List<VariantItem> items = screen.GetItems(tagOperationDirection.Receive, ref op_result);
+                        List<VariantItem> items = screen.GetItems(tagOperationDirection.Verify, ref op_result);
                         // If GetItems fails for the single screen, transfer_win stays null and the
                         // cast below throws. That is caught by the outer catch.
                         if (op_result == tagOperationResult.Success)
                         {
-                            transfer_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, tagOperationDirection.Receive,
-                            items, di.Device.Protocol, tagBundleDestination.Connect, true);
+                            transfer_win = new SingleScreenTransferWindow(di.Device, transfer_engine, screen, tagOperationDirection.Verify,
+                            items, di.Device.Protocol, tagBundleDestination.PopupWithProgressBar, true);
                             ((Form)transfer_win).Text = Resources.VERIFY_SCREEN_TEXT;
                         }
                     }
                     else
                     {
-                        transfer_win = new MultipleScreensTransferWindow(di.Device, transfer_engine, allowScreenToVerify, tagOperationDirection.Receive,
+                        transfer_win = new MultipleScreensTransferWindow(di.Device, transfer_engine, allowScreenToVerify, tagOperationDirection.Verify,
                                                                          null, 0);
                         ((Form)transfer_win).Text = Resources.VERIFY_SCREEN_TEXT;
                     }
