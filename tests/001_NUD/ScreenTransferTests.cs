@@ -21,7 +21,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.NUDTests
 {
-	// NUD's Communication menu jobs (receive all) with a ProsysPlus client of the
+	// NUD's Communication menu jobs (receive all, verify) with a ProsysPlus client of the
 	// shipped definition connected over TCP/IP to the panel stand-in on a free loopback port; on a
 	// database in a temporary folder made by SystemOrganizer's own initialise. Run under xvfb-run.
 	[Collection("Stored database configuration")]
@@ -108,7 +108,7 @@ namespace Tests.NUDTests
 
 		private static object Call(object target, string method, params object[] args)
 		{
-			return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+			return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
 		}
 
 		// A menu item's job, with its questions answered and its windows closed after the time limit.
@@ -147,6 +147,15 @@ namespace Tests.NUDTests
 			lock (_panelLines) { return _panelLines.Skip(from).ToList(); }
 		}
 
+		private static void WaitFor(Func<bool> done)
+		{
+			for (int i = 0; i < 200 && !done(); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
 		private object BankValue(string name)
 		{
 			return _ui._bank.GetValue(name);
@@ -159,8 +168,29 @@ namespace Tests.NUDTests
 
 			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
 
+			// The received bundles reach the bank through the UI's bundle loop.
+			WaitFor(() => "Front door".Equals(BankValue("ZLBL1")));
 			Assert.Equal("Front door", BankValue("ZLBL1"));
 			Assert.Contains(PanelLinesFrom(0), line => line.StartsWith("<- ") && line.Contains("ZLBL*1:"));
+		}
+
+		// The compare list is filled from the UI's bundle loop after the transfer window closes (the
+		// viewer itself is shown only when that happens before the window's own check).
+		[Fact]
+		public void VerifyingAScreenListsTheValueChangedOnThePanel()
+		{
+			var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)typeof(ClientTreeNavigation).GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui._tree_nav);
+			IScreen detectors = screens.Values.Single(screen => screen.GetType().FullName == "WiCommPro.DetectorsWindow");
+			TypeOnPanel("ZLBL2=Garage");
+
+			Job("VerifyScreensTransfer", new List<IScreen> { detectors });
+
+			var manager = (CompareVerifyManager)typeof(UI).GetField("_compare_verify_manager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
+			WaitFor(() => manager.Items.Count > 0);
+			List<string> listed = manager.Items.SelectMany(screen => screen.Items).Select(item => item.VariantName).ToList();
+			Assert.Contains("ZLBL2", listed);
+			Assert.DoesNotContain("ZLBL1", listed);
+			Assert.Equal(string.Empty, BankValue("ZLBL2"));
 		}
 	}
 }
