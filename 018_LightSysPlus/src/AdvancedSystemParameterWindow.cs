@@ -1414,7 +1414,6 @@ namespace LightSysPlus
             resources.ApplyResources(this.tabDevice, "tabDevice");
             this.tabDevice.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabDevice.Controls.Add(this.panel9);
-            this.tabDevice.ImageKey = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             this.tabDevice.Name = "tabDevice";
             this.tabDevice.ToolTipText = global::LightSysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             this.tabDevice.UseVisualStyleBackColor = true;

@@ -1264,7 +1264,6 @@ namespace ProsysPlus
             // 
             this.tabDevice.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.tabDevice.Controls.Add(this.panel9);
-            this.tabDevice.ImageKey = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
             resources.ApplyResources(this.tabDevice, "tabDevice");
             this.tabDevice.Name = "tabDevice";
             this.tabDevice.ToolTipText = global::ProsysPlus.Properties.Resources.TROUBLE_SYSTEM_OUT_OF_RANGE_TEXT;
