@@ -1,17 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using DatabaseInterface;
 using NUD;
-using TeldaNix.Configuration.BaseClass;
-using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Data.Application;
-using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Forms.Dialogs;
+using Tests.LightSysTests;
 using Xunit;
 
 namespace Tests.AgilityTests
@@ -22,42 +13,11 @@ namespace Tests.AgilityTests
     /// tree is made and populated from the new client's bank.
     /// </summary>
     [Collection("Stored database configuration")]
-    public class DefinitionTests : IDisposable
+    public class DefinitionTests : ClientOfDefinition
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        private readonly string _configuration = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConnectionDatabseConfiguration.FileName);
-        private readonly string _shipped;
-        private readonly Timer _confirm = new Timer { Interval = 50 };
-
-        public DefinitionTests()
-        {
-            AgilityPanel.SetUp();
-            Directory.CreateDirectory(_folder);
-            _shipped = File.ReadAllText(_configuration);
-            var configuration = ConnectionDatabseConfiguration.Read();
-            configuration.SqlCompactEditionConnectionString = "Data Source=" + Path.Combine(_folder, "ConfigurationSoftware.sdf") + ";Max Database Size=4090;Max Buffer Size=1024";
-            configuration.Save();
-            _confirm.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f is ExMessageBox || f is SystemOrganizer.UserChooseWindow).ToList().ForEach(f => f.Close());
-            _confirm.Start();
-            using (var setup = new SystemOrganizer.UI("[SYSTEM]", DatabaseEngineProvider.GetDatabaseEngineInstance(TagDatabaseEngaineType.SqlCompactEdition), TagDatabaseEngaineType.SqlCompactEdition, "TESTS.LOG"))
-            {
-                setup.GetType().GetMethod("buttonInitializeDatabase_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setup, new object[] { null, EventArgs.Empty });
-            }
-            DatabaseEngineProvider.UserInstance.Add(1, "installer", "secret", "Installer", string.Empty, false);
-        }
-
-        public void Dispose()
-        {
-            _confirm.Dispose();
-            File.WriteAllText(_configuration, _shipped);
-            Directory.Delete(_folder, true);
-        }
-
         [Fact]
         public void AnAgilityClientOpensWithEveryScreenOfItsTree()
         {
-            // Main gives the start its logger before it loads the devices.
-            typeof(Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
             // The shipped Agility files alone, as the build places them in the devices folder.
             string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Program.DevicesFolder);
             string folder = Path.Combine(_folder, Program.DevicesFolder);
@@ -67,23 +27,14 @@ namespace Tests.AgilityTests
             {
                 File.Copy(file, Path.Combine(folder, "Agility", Path.GetFileName(file)));
             }
-            var clientData = new Dictionary<string, ClientData>();
-            DeviceManager devices = Program.LoadDevices(folder, clientData);
-            Device device = devices.GetDevice("RW132").Device;
-
-            var client = new ClientItem { Name = "Agility client", DeviceSignature = "RW132", Connectivity = tagConnectionType.Direct };
-            int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
-                DateTime.Now, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
-            using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), devices, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")))
+            WithNewClient(folder, "Agility client", "RW132", (ui, client, id, device, clientData) =>
             {
-                ui.dicClientData = clientData;
                 ui.LoadClient(client, id);
 
-                object navigation = typeof(UI).GetField("_tree_nav", BindingFlags.Instance | BindingFlags.Public).GetValue(ui);
-                var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)navigation.GetType().GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(navigation);
+                var screens = ScreensOfTree(ui);
                 Assert.Equal(device.Screens.Select(s => s.ScreenTypeName).OrderBy(n => n), screens.Values.Select(s => s.GetType().FullName).OrderBy(n => n));
                 Assert.Same(clientData["Agility"], ui.ClientData);
-            }
+            });
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Tests.LightSysTests
     /// </summary>
     public abstract class ClientOfDefinition : IDisposable
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        protected readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         private readonly string _configuration = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConnectionDatabseConfiguration.FileName);
         private readonly string _shipped;
         private readonly Timer _confirm = new Timer { Interval = 50 };
@@ -56,27 +56,48 @@ namespace Tests.LightSysTests
             Directory.Delete(_folder, true);
         }
 
-        protected static void LoadsAClientWithEveryScreen(string key, string signature)
+        /// <summary>
+        /// A new client of the signature added to the database, and NUD's UI on the devices loaded from
+        /// the folder with the client data read beside them: the test loads the client in the UI.
+        /// </summary>
+        protected static void WithNewClient(string folder, string name, string signature, Action<UI, ClientItem, int, Device, Dictionary<string, ClientData>> test)
         {
+            // Main gives the start its logger before it loads the devices.
+            typeof(Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
             var clientData = new Dictionary<string, ClientData>();
-            DeviceManager devices = Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"), clientData);
+            DeviceManager devices = Program.LoadDevices(folder, clientData);
             Device device = devices.GetDevice(signature).Device;
-            Assert.True(clientData.ContainsKey(key));
 
-            var client = new ClientItem { Name = key + " client", DeviceSignature = signature, Connectivity = tagConnectionType.Direct };
+            var client = new ClientItem { Name = name, DeviceSignature = signature, Connectivity = tagConnectionType.Direct };
             int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
                 DateTime.Now, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
             using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), devices, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")))
             {
                 ui.dicClientData = clientData;
+                test(ui, client, id, device, clientData);
+            }
+        }
+
+        /// <summary>
+        /// The screens the tree of the UI's loaded client made.
+        /// </summary>
+        protected static Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen> ScreensOfTree(UI ui)
+        {
+            return (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)typeof(ClientTreeNavigation).GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui._tree_nav);
+        }
+
+        protected static void LoadsAClientWithEveryScreen(string key, string signature)
+        {
+            WithNewClient(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"), key + " client", signature, (ui, client, id, device, clientData) =>
+            {
+                Assert.True(clientData.ContainsKey(key));
                 ui.StartLoadClient(client, id);
 
-                object navigation = typeof(UI).GetField("_tree_nav", BindingFlags.Instance | BindingFlags.Public).GetValue(ui);
-                var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)navigation.GetType().GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(navigation);
+                var screens = ScreensOfTree(ui);
                 Assert.Equal(device.Screens.Select(s => s.ScreenTypeName).OrderBy(n => n), screens.Values.Select(s => s.GetType().FullName).OrderBy(n => n));
                 // A screen whose values fail its own checks keeps the user on it.
                 Assert.All(screens.Values, screen => Assert.True(screen.IsValidate(), screen.GetType().FullName));
-            }
+            });
         }
     }
 

@@ -1,14 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using DatabaseInterface;
-using NUD;
 using TeldaNix.Configuration.Common;
-using TeldaNix.Configuration.Data.Application;
-using TeldaNix.Configuration.Data.Connectivity;
-using TeldaNix.Configuration.Data.Device;
 using Xunit;
 
 namespace Tests.LightSysPlusTests
@@ -24,20 +17,12 @@ namespace Tests.LightSysPlusTests
         [Fact]
         public void ALightSysPlusClientOpensWithEveryScreenOfItsTree()
         {
-            var clientData = new Dictionary<string, ClientData>();
-            DeviceManager devices = Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"), clientData);
-            Device device = devices.GetDevice("RP432MP").Device;
-            Assert.True(clientData.ContainsKey("LightSysPlus"));
-
-            var client = new ClientItem { Name = "LightSys Plus client", DeviceSignature = "RP432MP", Connectivity = tagConnectionType.Direct };
-            int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
-                DateTime.Now, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
-            using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), devices, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")))
+            WithNewClient(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"), "LightSys Plus client", "RP432MP", (ui, client, id, device, clientData) =>
             {
-                ui.dicClientData = clientData;
+                Assert.True(clientData.ContainsKey("LightSysPlus"));
                 ui.StartLoadClient(client, id);
 
-                var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)typeof(ClientTreeNavigation).GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui._tree_nav);
+                var screens = ScreensOfTree(ui);
                 Assert.Equal(device.Screens.Select(s => s.ScreenTypeName).OrderBy(n => n), screens.Values.Select(s => s.GetType().FullName).OrderBy(n => n));
 
                 // Selecting a screen populates it (and the popups it feeds) from the bank again.
@@ -45,7 +30,7 @@ namespace Tests.LightSysPlusTests
                 {
                     ui.PopulateScreenOriginBank(screen);
                 }
-            }
+            });
         }
     }
 }
