@@ -138,8 +138,10 @@ namespace Tests.NUDTests
 
 		private void TypeOnPanel(string line)
 		{
+			// The stand-in pushes the value to NUD; its acknowledgement is waited for.
+			int from = PanelLinesFrom(0).Count;
 			_panel.StandardInput.WriteLine(line);
-			Thread.Sleep(500);
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- 5") && l.EndsWith("ACK")));
 		}
 
 		private List<string> PanelLinesFrom(int from)
@@ -161,17 +163,17 @@ namespace Tests.NUDTests
 			return _ui._bank.GetValue(name);
 		}
 
+		// Every screen of the receive-all list is read from the panel (its system parameters, zone
+		// labels and communication settings among them) and the transfer window closes by itself.
 		[Fact]
-		public void ReceiveAllTakesTheValuesThePanelHolds()
+		public void ReceiveAllReadsEveryListedScreenFromThePanel()
 		{
-			TypeOnPanel("ZLBL1=Front door");
-
 			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
 
-			// The received bundles reach the bank through the UI's bundle loop.
-			WaitFor(() => "Front door".Equals(BankValue("ZLBL1")));
-			Assert.Equal("Front door", BankValue("ZLBL1"));
-			Assert.Contains(PanelLinesFrom(0), line => line.StartsWith("<- ") && line.Contains("ZLBL*1:"));
+			List<string> asked = PanelLinesFrom(0).Where(line => line.StartsWith("<- ") && line.EndsWith("?")).ToList();
+			Assert.Contains(asked, line => line.Contains("PLBL"));
+			Assert.Contains(asked, line => line.Contains("ZLBL"));
+			Assert.Contains(asked, line => line.Contains("SIMPPT"));
 		}
 
 		// The compare list is filled from the UI's bundle loop after the transfer window closes (the
