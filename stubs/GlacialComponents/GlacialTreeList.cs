@@ -214,7 +214,7 @@ namespace GlacialComponents.Controls.GlacialTreeList
                 TreeList.EnsureVisible(this);
         }
 
-        /// <summary>Setting it selects the node alone (true) or unselects it (false), without selection events.</summary>
+        /// <summary>Setting it selects the node alone (true), with the selection events a click raises, or unselects it (false).</summary>
         public bool Selected
         {
             get { return TreeList != null && TreeList.SelectedNodes.Contains(this); }
@@ -224,10 +224,7 @@ namespace GlacialComponents.Controls.GlacialTreeList
                 if (tree == null)
                     return;
                 if (value)
-                {
-                    tree.SelectedNodes.Clear();
-                    tree.SelectedNodes.Add(this);
-                }
+                    tree.Select(this);
                 else
                     tree.SelectedNodes.Remove(this);
                 tree.Invalidate();
@@ -835,7 +832,7 @@ namespace GlacialComponents.Controls.GlacialTreeList
             e.Handled = true;
         }
 
-        private void Select(GTLTreeNode node)
+        internal void Select(GTLTreeNode node)
         {
             if (!Selectable)
                 return;
