@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DatabaseInterface;
+using NUD;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Application;
+using TeldaNix.Configuration.Data.Connectivity;
+using TeldaNix.Configuration.Forms.Dialogs;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Tests.NUDTests
+{
+	// NUD's Communication menu jobs (receive all, verify) with a ProsysPlus client of the
+	// shipped definition connected over TCP/IP to the panel stand-in on a free loopback port; on a
+	// database in a temporary folder made by SystemOrganizer's own initialise. Run under xvfb-run.
+	[Collection("Stored database configuration")]
+	public class StatusPushTests : IDisposable
+	{
+		private const int Limit = 240;
+		private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+		private readonly string _configuration = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConnectionDatabseConfiguration.FileName);
+		private readonly string _shipped;
+		private readonly Timer _answer = new Timer { Interval = 100 };
+		private readonly Stopwatch _job = new Stopwatch();
+		private readonly List<string> _panelLines = new List<string>();
+		private readonly Process _panel;
+		private readonly UI _ui;
+
+		public StatusPushTests()
+		{
+			if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+			{
+				AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+			}
+			AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Ralnotix);
+			typeof(NUD.Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
+			Directory.CreateDirectory(_folder);
+			_shipped = File.ReadAllText(_configuration);
+			var configuration = ConnectionDatabseConfiguration.Read();
+			configuration.SqlCompactEditionConnectionString = "Data Source=" + Path.Combine(_folder, "ConfigurationSoftware.sdf") + ";Max Database Size=4090;Max Buffer Size=1024";
+			configuration.Save();
+			using (var setup = new SystemOrganizer.UI("[SYSTEM]", DatabaseEngineProvider.GetDatabaseEngineInstance(TagDatabaseEngaineType.SqlCompactEdition), TagDatabaseEngaineType.SqlCompactEdition, "TESTS.LOG"))
+			{
+				Call(setup, "buttonInitializeDatabase_Click", null, EventArgs.Empty);
+			}
+			DatabaseEngineProvider.UserInstance.Add(1, "installer", "secret", "Installer", string.Empty, false);
+			_answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(Answer);
+			_answer.Start();
+
+			// The stand-in plays the panel of the shipped definition.
+			string devices = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder);
+			var free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			_panel = Process.Start(new ProcessStartInfo("mono", string.Format("PanelStandIn.exe {0} \"{1}\"", port, Path.Combine(devices, "ProsysPlus.xml")))
+			{
+				WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+				UseShellExecute = false,
+				RedirectStandardInput = true,
+				RedirectStandardOutput = true,
+			});
+			Assert.StartsWith("listening", _panel.StandardOutput.ReadLine());
+			new Thread(() =>
+			{
+				string line;
+				while ((line = _panel.StandardOutput.ReadLine()) != null)
+				{
+					lock (_panelLines) { _panelLines.Add(line); }
+				}
+			}) { IsBackground = true }.Start();
+
+			// A new ProsysPlus client on the TCP/IP link to the stand-in, opened and connected as the user does.
+			var clientData = new Dictionary<string, TeldaNix.Configuration.Data.Device.ClientData>();
+			DeviceManager loaded = NUD.Program.LoadDevices(devices, clientData);
+			var client = new ClientItem { Name = "Shop", CustomerId = "EN", DeviceSignature = "RP512", Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			client.Parameters.TCPIPHost = "127.0.0.1";
+			client.Parameters.TCPIPPort = port;
+			int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+			_ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), loaded, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData };
+			_ui.Show();
+			_ui.LoadClient(client, id);
+			Job("EngineCommunicationToggling");
+			Assert.True(_ui._tree_nav.Online, "not connected");
+		}
+
+		public void Dispose()
+		{
+			_answer.Dispose();
+			_ui.Dispose();
+			_panel.Kill();
+			_panel.Dispose();
+			File.WriteAllText(_configuration, _shipped);
+			Directory.Delete(_folder, true);
+		}
+
+		private static object Call(object target, string method, params object[] args)
+		{
+			return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+		}
+
+		// A menu item's job, with its questions answered and its windows closed after the time limit.
+		private void Job(string method, params object[] args)
+		{
+			_job.Restart();
+			Call(_ui, method, args);
+			_job.Stop();
+			Assert.True(_job.Elapsed.TotalSeconds < Limit, method + " took too long");
+		}
+
+		private void Answer(Form form)
+		{
+			if (form is ExMessageBox)
+			{
+				// Yes to the 'about to send/receive' questions, OK to the rest.
+				Button yes = (Button)typeof(ExMessageBox).GetField("buttonYes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				Button ok = (Button)typeof(ExMessageBox).GetField("buttonOKOnly", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				Call(form, "button_Click", yes.Visible ? yes : ok, EventArgs.Empty);
+			}
+			else if (form != _ui && _job.IsRunning && _job.Elapsed.TotalSeconds > Limit)
+			{
+				form.DialogResult = DialogResult.Abort;
+				form.Close();
+			}
+		}
+
+		private void TypeOnPanel(string line)
+		{
+			// The stand-in pushes the value to NUD; its acknowledgement is waited for.
+			int from = PanelLinesFrom(0).Count;
+			_panel.StandardInput.WriteLine(line);
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- 5") && l.EndsWith("ACK")));
+		}
+
+		private List<string> PanelLinesFrom(int from)
+		{
+			lock (_panelLines) { return _panelLines.Skip(from).ToList(); }
+		}
+
+		private static void WaitFor(Func<bool> done)
+		{
+			for (int i = 0; i < 200 && !done(); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		private object BankValue(string name)
+		{
+			return _ui._bank.GetValue(name);
+		}
+
+		// The engine routes the pushes by the commands' hierarchies: the system status is parsed into
+		// its flags (written back one letter or '-' per flag) and the partition status reaches the
+		// status window, which puts the partitions' state on the status bar.
+		[Fact]
+		public void AStatusPushedByThePanelReachesTheStatusHandling()
+		{
+			Label partitions = (Label)typeof(UI).GetField("labelPartitionStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
+			string before = partitions.Text;
+
+			TypeOnPanel("SSTT=-A------X");
+			TypeOnPanel("PSTT1=E-------R----T");
+
+			WaitFor(() => "-A------X----------------".Equals(BankValue("SSTT")) && partitions.Text != before);
+			Assert.Equal("-A------X----------------", BankValue("SSTT"));
+			Assert.NotEqual(before, partitions.Text);
+		}
+	}
+}
