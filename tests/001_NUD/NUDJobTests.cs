@@ -63,7 +63,7 @@ namespace Tests.NUDTests
 			{
 				form.Close();
 			}
-			else if (_answers != null && form.Controls.Find("ok", true).Length == 1)
+			else if (_answers != null && form.Controls.Find("ok", true).Length == 1 && form.Controls.Find("text0", true).Length == 1)
 			{
 				for (int i = 0; i < _answers.Length; i++)
 				{
