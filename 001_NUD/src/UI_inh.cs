@@ -409,11 +409,9 @@ namespace NUD
         private void verifyAlltoolStripMenuItem_Click(object sender, EventArgs e)
         {
             List<IScreen> filteredScreenList = ScreenListAll();
-            // The authorised list returned here is discarded, so VerifyScreensTransfer receives
-            // the full list from ScreenListAll.
-            GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Verify);
+            List<IScreen> screenList = GetAuthorisedScreens(filteredScreenList, tagOperationDirection.Verify);
             isVerifyOperationStarted = true;
-            VerifyScreensTransfer(filteredScreenList);
+            VerifyScreensTransfer(screenList);
             isVerifyOperationStarted = false;
         }
 
