@@ -229,8 +229,9 @@ namespace NUD
                     }
                     break;
 
-                // Received and RestoreDefaults only update the bank. RestoreDefaults also marks
+                // Bank and RestoreDefaults only update the bank. RestoreDefaults also marks
                 // the device as edited.
+                case tagOperationDirection.Bank:
                     AddVariantItemsToBank(bundle.Items);
                     break;
 
@@ -313,6 +314,7 @@ namespace NUD
                         }
                         break;
 
+                    case tagOperationDirection.Bank:
                         AddVariantItemsToBank(bundle.Items);
                         break;
 
