@@ -145,6 +145,9 @@ namespace NUD
                         case tagOperationType.BusSpeed:
                             BusSpeedMessage(e);
                             break;
+                        case tagOperationType.IntegrationTesting:
+                            ixnezo.ExecuteComplied(tagOperationType.IntegrationTesting, e.PanelStatus, (List<object>)e.Arguments);
+                            break;
                         default:
                             break;
                     }

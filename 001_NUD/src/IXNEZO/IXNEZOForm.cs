@@ -1,9 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Forms;
 
 namespace NUD.IXNEZO
 {
@@ -29,6 +31,23 @@ namespace NUD.IXNEZO
             Controls.Add(_results);
         }
 
+        /// <summary>
+        /// Reads the definition's IXNEZO list (ExtraBundling/IXNEZO) from the panel once the window is shown;
+        /// the engine reports the answers as IntegrationTesting, which the UI hands to ExecuteComplied.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Bundle bundle = new Bundle();
+            bundle.Direction = tagOperationDirection.Receive;
+            bundle.Destination = tagBundleDestination.CommunicationInternal;
+            foreach (string name in _device.Device.ExtraBundling.IXNEZOList)
+            {
+                bundle.Add(_parent._bank.GetItem(name));
+            }
+            _parent.SendBundle(bundle);
+        }
+
         public void ExecuteComplied(tagOperationType operation, tagPanelStatus status, List<object> arguments)
         {
             if (InvokeRequired)
@@ -38,7 +57,10 @@ namespace NUD.IXNEZO
             }
 
             _ralnotixLoggingClass.ApplLog.Debug(string.Format("IXNEZO {0} {1}", operation, status));
-            _results.Items.Add(string.Format("{0}: {1} {2}", operation, status, arguments == null ? string.Empty : string.Join(" ", arguments)));
+            foreach (DropDownItem item in arguments)
+            {
+                _results.Items.Add(string.Format("{0} = {1}", item.Text, item.Value));
+            }
         }
     }
 }
