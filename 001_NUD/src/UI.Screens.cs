@@ -553,9 +553,10 @@ namespace NUD
             {
                 foreach (IScreen screen in screens)
                 {
-                    // Only screens marked Verified are checked. Each one gets its own audit entry
-                    // before any transfer starts.
-                    if (screen.Verified)
+                    // Only screens marked Verified that give items to verify are checked (a screen
+                    // whose verify items are null would hold the transfer window open). Each one
+                    // gets its own audit entry before any transfer starts.
+                    if (screen.Verified && screen.GetItems(tagOperationDirection.Verify) != null)
                     {
                         allowScreenToVerify.Add(screen);
                         JoinAudit(TagAuditAction.VerifyScreen, new TeldaNix.Configuration.Data.Audit.Additional.Screen(screen));
@@ -598,6 +599,11 @@ namespace NUD
                     transfer_engine.Dispose();
                     ((Form)transfer_win).Dispose();
 
+                    // The UI's bundle loop fills the compare list from the verify bundles after the
+                    // window has closed: it is read once the loop has handed on every bundle.
+                    while (_joined_bundles_queue.Count > 0)
+                        GUI.WaitProcess();
+                    GUI.WaitProcess(200);
                     GUI.WaitProcess();
 
                     switch (dr)
