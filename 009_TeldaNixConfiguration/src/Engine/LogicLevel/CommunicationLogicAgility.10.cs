@@ -243,6 +243,9 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             _ralnotixLoggingClass.DrvLog.WriteLogInfo(FunctionNameLocal, 1, string.Format("cmdForSen all bundle commands {0}, bundle screen = {1}", NotEmulateBundle.ItemsCount(), NotEmulateBundle.Tag));
 
                             _ralnotixLoggingClass.DrvLog.WriteLogInfo(FunctionNameLocal, 1, string.Format("LocalBundleList.Count = {0}", LocalBundleList.Count));
+                            // Counts only items queued for the panel, not emulated ones, before
+                            // they are queued: a reply can come in before this call returns.
+                            totalElementsForProcss += NotEmulateBundle.ItemsCount();
                             // The full bundle, emulated items included, is tracked here, while
                             // only the non-emulated part is queued. ReleaseBundleList, Open and
                             // Close clear this list.
@@ -275,8 +278,6 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                     }
                                 }
                             }
-                            // Counts only items queued for the panel, not emulated ones.
-                            totalElementsForProcss += NotEmulateBundle.ItemsCount();
                         }
                     }
                 }
