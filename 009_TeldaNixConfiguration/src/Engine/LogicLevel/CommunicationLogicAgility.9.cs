@@ -415,6 +415,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                     {
                                         SendConnected(bundle);
                                         endedBndl.Add(bundle);
+                                        // The connect is a run of its own: the next bundle's
+                                        // total percent starts from zero.
+                                        totalElementsForProcss = 0;
+                                        totalElementsDoneProcss = 0;
                                     }
                                     break;
                                 }
