@@ -594,7 +594,7 @@ namespace NUD
                     // screen and is bound to online data.
                     IWindowIdentifier _iwid = (IWindowIdentifier)_window;
                     if (_iwid != null 
-                        && _iwid.Identifier == tagWindowIdentifier.FrameOwnerWindow
+                        && _iwid.Identifier == tagWindowIdentifier.DeviceDataWindow
                         && _window != null
                         && ((IScreen)_window).OnlineBinding == true)
                     {

@@ -538,7 +538,7 @@ namespace NUD
                             // Only the General window with online binding is re-enabled. It
                             // follows this form's Enabled state, and the last screen is fired
                             // again only when enabled.
-                            if (identifiable.Identifier == tagWindowIdentifier.FrameOwnerWindow && ((IScreen)window).OnlineBinding) //Dirty logic for identify the
+                            if (identifiable.Identifier == tagWindowIdentifier.DeviceDataWindow && ((IScreen)window).OnlineBinding) //Dirty logic for identify the
                             // account information window binding
                             {
                                  window.Enabled = Enabled;

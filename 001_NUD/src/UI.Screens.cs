@@ -482,7 +482,7 @@ namespace NUD
             // The direct cast throws InvalidCastException if the viewer shows a window that does
             // not implement IWindowIdentifier. It is not turned into null.
             IWindowIdentifier wi1 = (IWindowIdentifier)screenViewerUI.GetWindow();
-            if (wi1 != null && wi1.Identifier == tagWindowIdentifier.FrameOwnerWindow)
+            if (wi1 != null && wi1.Identifier == tagWindowIdentifier.DeviceDataWindow)
             {
                 IScreen screen = (IScreen)wi1;
                 try
@@ -528,7 +528,7 @@ namespace NUD
             if (cworked_win != null)
             {
                 IWindowIdentifier wi1 = (IWindowIdentifier)cworked_win;
-                if (wi1 != null && wi1.Identifier == tagWindowIdentifier.FrameOwnerWindow)
+                if (wi1 != null && wi1.Identifier == tagWindowIdentifier.DeviceDataWindow)
                 {
                     // The type is compared, not the reference, so two instances of one screen
                     // class count as matched.
