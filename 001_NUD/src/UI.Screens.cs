@@ -459,6 +459,7 @@ namespace NUD
                     break;
 
                 case tagBundleDestination.Screen:
+                case tagBundleDestination.RightMenu:
                     RightMenuBundleTransferHandler(bundle,presentScreenName);
                     break;
 
