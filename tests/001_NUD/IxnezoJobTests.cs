@@ -136,6 +136,9 @@ namespace Tests.NUDTests
 		{
 			WaitFor(() => PanelGot("49SSTT"));
 			Assert.True(_ui.IsIxnezoEnabled());
+			// The panel's reading, changed on the stand-in (which pushes it to NUD, acknowledged 50ACK).
+			_panel.StandardInput.WriteLine("LIGHTSNS=57");
+			Assert.True(WaitFor(() => PanelGot("50ACK")));
 			// The menu opens the window modally: a timer inside its loop takes the list once it is filled and closes it.
 			string[] listed = null;
 			var time = Stopwatch.StartNew();
@@ -156,7 +159,7 @@ namespace Tests.NUDTests
 			}
 
 			Assert.True(PanelGot("LIGHTSNS?"), "the test was not sent");
-			Assert.Equal(new[] { "LIGHTSNS = 0" }, listed);
+			Assert.Equal(new[] { "LIGHTSNS = 57" }, listed);
 		}
 	}
 }
