@@ -34,7 +34,7 @@ namespace NUD
                 // ignored.
                 switch (window.Identifier)
                 {
-                    case tagWindowIdentifier.FrameOwnerWindow:
+                    case tagWindowIdentifier.DeviceDataWindow:
                         this.SaveScreen(client_item, (IScreen)window);
                         break;
                 }

@@ -27,8 +27,9 @@ using Timer = System.Windows.Forms.Timer;
 namespace Tests.NUDTests
 {
 	// NUD's client jobs with the shipped Agility definition: a backup file exported and imported
-	// back, a screen printed to its report table, a log out in the audit trail. On a database in a
-	// temporary folder made by SystemOrganizer's own initialise; run under xvfb-run.
+	// back, a screen printed to its report table, the shown screen saved, a log out in the audit
+	// trail. On a database in a temporary folder made by SystemOrganizer's own initialise; run under
+	// xvfb-run.
 	[Collection("Stored database configuration")]
 	public class ClientJobTests : IDisposable
 	{
@@ -183,6 +184,28 @@ namespace Tests.NUDTests
 					Assert.Contains("Garage", cells);
 				}
 			}
+		}
+
+		[Fact]
+		public void SavingTheShownScreenStoresTheValueChangedInIt()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.Show();
+				ui.LoadClient(shop, shop.Id);
+				ui._tree_nav.Popup("WiCommPro.SystemParametersWindow");
+				Application.DoEvents();
+				var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)typeof(ClientTreeNavigation).GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui._tree_nav);
+				IScreen parameters = screens.Values.Single(s => s.GetType().FullName == "WiCommPro.SystemParametersWindow");
+				((Control)parameters.GetType().GetField("textBoxServiceName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(parameters)).Text = "Alpha Service";
+
+				ui.GetType().GetMethod("saveCurrentScreenToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+			}
+
+			var bank = new BankStorage();
+			Assert.True(bank.Load(shop.Id, _devices.GetDevice(TagSignature.RW132.ToString()).Device));
+			Assert.Equal("Alpha Service", bank.GetValue(WiCommPro.VariantNames.System.ServiceName));
 		}
 
 		[Fact]
