@@ -21,9 +21,10 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.NUDTests
 {
-	// NUD's Communication menu jobs (receive all, verify) with a ProsysPlus client of the
-	// shipped definition connected over TCP/IP to the panel stand-in on a free loopback port; on a
-	// database in a temporary folder made by SystemOrganizer's own initialise. Run under xvfb-run.
+	// NUD's transfer jobs (receive all, send all, verify, restore defaults, a control's send) with a
+	// ProsysPlus client of the shipped definition connected over TCP/IP to the panel stand-in on a free
+	// loopback port; on a database in a temporary folder made by SystemOrganizer's own initialise. Run
+	// under xvfb-run.
 	[Collection("Stored database configuration")]
 	public class ScreenTransferTests : IDisposable
 	{
@@ -34,6 +35,7 @@ namespace Tests.NUDTests
 		private readonly Timer _answer = new Timer { Interval = 100 };
 		private readonly Stopwatch _job = new Stopwatch();
 		private readonly List<string> _panelLines = new List<string>();
+		private readonly List<string> _compared = new List<string>();
 		private readonly Process _panel;
 		private readonly UI _ui;
 
@@ -129,6 +131,13 @@ namespace Tests.NUDTests
 				Button ok = (Button)typeof(ExMessageBox).GetField("buttonOKOnly", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 				Call(form, "button_Click", yes.Visible ? yes : ok, EventArgs.Empty);
 			}
+			else if (form is CompareVerifyViewer)
+			{
+				// The compare viewer: the variants its tree lists are kept, then it is closed.
+				object tree = typeof(CompareVerifyViewer).GetField("glTreeViewVerify", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+				Compared((System.Collections.IEnumerable)tree.GetType().GetProperty("Nodes").GetValue(tree));
+				form.Close();
+			}
 			else if (form != _ui && _job.IsRunning && _job.Elapsed.TotalSeconds > Limit)
 			{
 				form.DialogResult = DialogResult.Abort;
@@ -158,6 +167,37 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// The tree's node types are GlacialComponents', which this project does not reference: read by reflection.
+		private void Compared(System.Collections.IEnumerable nodes)
+		{
+			foreach (object node in nodes)
+			{
+				if (node.GetType().GetProperty("Tag").GetValue(node) is CompareVerifyVariantItem item)
+				{
+					_compared.Add(item.VariantName);
+				}
+				Compared((System.Collections.IEnumerable)node.GetType().GetProperty("Nodes").GetValue(node));
+			}
+		}
+
+		private IScreen Screen(string typeName)
+		{
+			var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)typeof(ClientTreeNavigation).GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui._tree_nav);
+			return screens.Values.Single(screen => screen.GetType().FullName == typeName);
+		}
+
+		private Form ShownScreen(string typeName)
+		{
+			_ui._tree_nav.Popup(typeName);
+			Application.DoEvents();
+			return (Form)Screen(typeName);
+		}
+
+		private static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+		}
+
 		private object BankValue(string name)
 		{
 			return _ui._bank.GetValue(name);
@@ -176,23 +216,83 @@ namespace Tests.NUDTests
 			Assert.Contains(asked, line => line.Contains("SIMPPT"));
 		}
 
-		// The compare list is filled from the UI's bundle loop after the transfer window closes (the
-		// viewer itself is shown only when that happens before the window's own check).
+		// A zone label changed on the panel reaches the bank through receive all (the detectors
+		// screen's large bundle is done only after its replies), and one changed in NUD reaches the
+		// panel through send all.
+		[Fact]
+		public void ReceiveAllThenSendAllCarryAZoneLabelBothWays()
+		{
+			TypeOnPanel("ZLBL1=Front door");
+			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
+			WaitFor(() => "Front door".Equals(BankValue("ZLBL1")));
+			Assert.Equal("Front door", BankValue("ZLBL1"));
+
+			// Typed into the detectors screen's label cell: its grid's after-edit handler stores it so.
+			var assistant = Field<TeldaNix.Configuration.Forms.Assistant>(Screen("WiCommPro.DetectorsWindow"), "_assistant");
+			int row = 0, column = 0;
+			Assert.True(assistant.SearchElement("ZLBL1", ref row, ref column));
+			assistant.SetValue(row, column, "Back door");
+			int from = PanelLinesFrom(0).Count;
+			Job("sendAllToolStripMenuItem_Click", null, EventArgs.Empty);
+
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("ZLBL") && line.Contains("Back door"));
+		}
+
+		// The compare viewer opens by itself after the verify (the UI's bundle loop has filled the
+		// compare list by then) and lists the sounder label changed on the panel, not the others;
+		// the bank keeps its value.
 		[Fact]
 		public void VerifyingAScreenListsTheValueChangedOnThePanel()
 		{
-			var screens = (Dictionary<TeldaNix.Configuration.Data.Device.Screen, IScreen>)typeof(ClientTreeNavigation).GetField("_screens_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui._tree_nav);
-			IScreen detectors = screens.Values.Single(screen => screen.GetType().FullName == "WiCommPro.DetectorsWindow");
-			TypeOnPanel("ZLBL2=Garage");
+			TypeOnPanel("SLABEL2=Hall siren");
 
-			Job("VerifyScreensTransfer", new List<IScreen> { detectors });
+			Job("VerifyScreensTransfer", new List<IScreen> { Screen("WiCommPro.SoundersWindow") });
 
-			var manager = (CompareVerifyManager)typeof(UI).GetField("_compare_verify_manager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
-			WaitFor(() => manager.Items.Count > 0);
-			List<string> listed = manager.Items.SelectMany(screen => screen.Items).Select(item => item.VariantName).ToList();
-			Assert.Contains("ZLBL2", listed);
-			Assert.DoesNotContain("ZLBL1", listed);
-			Assert.Equal(string.Empty, BankValue("ZLBL2"));
+			Assert.Contains("SLABEL2", _compared);
+			Assert.DoesNotContain("SLABEL1", _compared);
+			Assert.Equal(string.Empty, BankValue("SLABEL2"));
+		}
+
+		// Verify all ends by itself although the follow-me screen gives no items to verify (it is
+		// left out), and the compare viewer lists the value changed on the panel.
+		[Fact]
+		public void VerifyAllEndsByItselfAndListsTheValueChangedOnThePanel()
+		{
+			TypeOnPanel("SLABEL2=Hall siren");
+
+			Job("verifyAlltoolStripMenuItem_Click", null, EventArgs.Empty);
+
+			Assert.Contains("SLABEL2", _compared);
+		}
+
+		// Restore defaults of the shown screen puts the definition's default into the screen
+		// itself (the UI repopulates the shown screen only when it knows it for a panel screen).
+		[Fact]
+		public void RestoringTheShownScreensDefaultsShowsThemInTheScreen()
+		{
+			Form parameters = ShownScreen("ProsysPlus.SystemParametersWindow");
+			Control name = Field<Control>(parameters, "textBoxServiceName");
+			name.Text = "Alpha Service";
+
+			Job("toolStripButtonRestoreDefaultScreen_Click", null, EventArgs.Empty);
+
+			Assert.Equal(string.Empty, name.Text);
+		}
+
+		// A screen's right-click "send" of one control (as the upload/download screen offers it)
+		// writes that value to the panel.
+		[Fact]
+		public void SendingOneControlFromItsRightClickMenuWritesItToThePanel()
+		{
+			Form parameters = ShownScreen("ProsysPlus.SystemParametersWindow");
+			Control name = Field<Control>(parameters, "textBoxServiceName");
+			name.Text = "Alpha Service";
+			var assistant = Field<TeldaNix.Configuration.Forms.Assistant>(parameters, "_assistant");
+			int from = PanelLinesFrom(0).Count;
+
+			Job("AppendRequestTransfer", assistant.GenerateBandle((IScreen)parameters, name, TeldaNix.Configuration.Data.Device.tagOperationDirection.Send));
+
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.EndsWith("INAME=Alpha Service"));
 		}
 	}
 }
