@@ -253,14 +253,14 @@ namespace Tests.NUDTests
 			Assert.Equal(string.Empty, BankValue("SLABEL2"));
 		}
 
-		// Verify all ends by itself although the follow-me screen gives no items to verify (it is
-		// left out), and the compare viewer lists the value changed on the panel.
+		// A verify of several screens ends by itself although the follow-me screen among them gives
+		// no items to verify (it is left out), and the compare viewer lists the value changed on the panel.
 		[Fact]
-		public void VerifyAllEndsByItselfAndListsTheValueChangedOnThePanel()
+		public void VerifyingSeveralScreensEndsByItselfAndListsTheValueChangedOnThePanel()
 		{
 			TypeOnPanel("SLABEL2=Hall siren");
 
-			Job("verifyAlltoolStripMenuItem_Click", null, EventArgs.Empty);
+			Job("VerifyScreensTransfer", new List<IScreen> { Screen("WiCommPro.SoundersWindow"), Screen("WiCommPro.GSMWindow"), Screen("ProsysPlus.FMWindow") });
 
 			Assert.Contains("SLABEL2", _compared);
 		}
