@@ -133,9 +133,7 @@ namespace Tests.NUDTests
 		[Fact]
 		public void TheTraceWindowReadsTheTracesFromThePanelAndWritesAChangedOneBack()
 		{
-			// As a user opens it: once the connect's own exchange is over and the panel is polled (opened
-			// before the first idle poll, the engine reported the read done with its last item unanswered).
-			WaitFor(() => PanelGot("49SSTT"));
+			// Opened right after the connect, before the first idle poll.
 			using (var window = new TracesWindow(_ui, _ui.GetDevice(), null))
 			{
 				window.Show();
