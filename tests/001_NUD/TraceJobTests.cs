@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DatabaseInterface;
 using NUD;
+using NUD.IXNEZO;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
@@ -21,9 +22,10 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.NUDTests
 {
-	// NUD's trace window and display monitor with a LightSys Air client of the shipped definition
-	// connected over TCP/IP to the panel stand-in on a free loopback port, on a database in a
-	// temporary folder made by SystemOrganizer's own initialise. Run under xvfb-run.
+	// NUD's trace window, display monitor and IXNEZO window (Tools > Ixne zo) with a LightSys Air
+	// client of the shipped definition connected over TCP/IP to the panel stand-in on a free loopback
+	// port, on a database in a temporary folder made by SystemOrganizer's own initialise. Run under
+	// xvfb-run.
 	[Collection("Stored database configuration")]
 	public class TraceJobTests : IDisposable
 	{
@@ -159,6 +161,37 @@ namespace Tests.NUDTests
 			Assert.True(WaitFor(() => text.Text.Contains("[COMM] Panel -->")), "no frame from the panel");
 			Assert.Contains("[COMM] Pc    -->", text.Text);
 			Assert.Contains("PNLVER=LightSysAir", text.Text);
+		}
+
+		[Fact]
+		public void TheIxnezoWindowListsWhatThePanelAnswers()
+		{
+			WaitFor(() => PanelGot("49SSTT"));
+			Assert.True(_ui.IsIxnezoEnabled());
+			// The panel's reading, changed on the stand-in (which pushes it to NUD, acknowledged 50ACK).
+			_panel.StandardInput.WriteLine("LIGHTSNS=57");
+			Assert.True(WaitFor(() => PanelGot("50ACK")));
+			// The menu opens the window modally: a timer inside its loop takes the list once it is filled and closes it.
+			string[] listed = null;
+			var time = Stopwatch.StartNew();
+			using (var watch = new Timer { Interval = 100 })
+			{
+				watch.Tick += (sender, e) =>
+				{
+					IXNEZOForm window = Application.OpenForms.OfType<IXNEZOForm>().FirstOrDefault();
+					ListBox results = window == null ? null : Field<ListBox>(window, "_results");
+					if (results != null && (results.Items.Count > 0 || time.Elapsed.TotalSeconds > 30))
+					{
+						listed = results.Items.Cast<string>().ToArray();
+						window.Close();
+					}
+				};
+				watch.Start();
+				Call(_ui, "ixneZoToolStripMenuItem_Click", null, EventArgs.Empty);
+			}
+
+			Assert.True(PanelGot("LIGHTSNS?"), "the test was not sent");
+			Assert.Equal(new[] { "LIGHTSNS = 57" }, listed);
 		}
 	}
 }
