@@ -9,9 +9,9 @@ namespace NUD
     /// <summary>
     /// The client's personal details (name, account, addresses, phones, installation date,
     /// comments), shown in the main window's screen area. Save writes them to the client store and
-    /// raises SaveSucceed.
+    /// raises SaveSucceed; the main window's save calls it as the shown frame window's ISave.
     /// </summary>
-    public class PersonalInfoWindow : Form, IWindowIdentifier
+    public class PersonalInfoWindow : Form, ISave, IWindowIdentifier
     {
         private readonly UI _parent;
         private readonly string _logger;
@@ -65,9 +65,9 @@ namespace NUD
         }
 
         /// <summary>
-        /// Stores the details shown; raises SaveSucceed when the store took them.
+        /// Stores the details shown; raises SaveSucceed when the store took them, else reports Failed.
         /// </summary>
-        public void Save()
+        public tagSaveStatus Save()
         {
             _client.Name = _name.Text;
             _client.Account = _account.Text;
@@ -78,11 +78,12 @@ namespace NUD
             _client.Installed = _installed.Value;
             _client.Comments = _comments.Text;
 
-            if (DatabaseEngineProvider.ClientInstance.UpdatePersonalInformation(_client.Id, _client.CurrentClientOwner, _client.Name, _client.Account,
-                _client.Address1, _client.Address2, _client.Phone1, _client.Phone2, _client.Installed, _client.Comments) && SaveSucceed != null)
-            {
-                SaveSucceed(this, EventArgs.Empty);
-            }
+            bool result = DatabaseEngineProvider.ClientInstance.UpdatePersonalInformation(_client.Id, _client.CustomerId, _client.Name, _client.Account,
+                _client.Address1, _client.Address2, _client.Phone1, _client.Phone2, _client.Installed, _client.Comments);
+
+            if (result && SaveSucceed != null) SaveSucceed(this, EventArgs.Empty);
+
+            return result ? tagSaveStatus.success : tagSaveStatus.Failed;
         }
     }
 }

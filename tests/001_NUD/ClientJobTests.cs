@@ -209,6 +209,28 @@ namespace Tests.NUDTests
 		}
 
 		[Fact]
+		public void SavingWithThePersonalDetailsShownStoresThemAndKeepsTheCustomerId()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.Show();
+				ui.LoadClient(shop, shop.Id);
+				var tree = (GlacialComponents.Controls.GlacialTreeList.GlacialTreeList)typeof(ClientTreeNavigation).GetField("_tree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui._tree_nav);
+				tree.Nodes[0].Nodes[0].Nodes.Cast<GlacialComponents.Controls.GlacialTreeList.GTLTreeNode>().Single(n => Equals(n.Tag, tagClientTreeNodeIdentifier.PersonalInformation)).Selected = true;
+				Application.DoEvents();
+				var details = (PersonalInfoWindow)((ScreenViewer)typeof(UI).GetField("screenViewerUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui)).GetWindow();
+				((TextBox)typeof(PersonalInfoWindow).GetField("_account", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(details)).Text = "A-1001";
+
+				ui.GetType().GetMethod("toolStripButtonSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+			}
+
+			var stored = DatabaseEngineProvider.ClientInstance.Enumeration().Single(c => c.Id == shop.Id);
+			Assert.Equal("A-1001", stored.Account);
+			Assert.Equal("EN", stored.CustomerId);
+		}
+
+		[Fact]
 		public void LoggingOutWritesALogoutEntryToTheAuditTrail()
 		{
 			using (var ui = OpenMainWindow(_devices))
