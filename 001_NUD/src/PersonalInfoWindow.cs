@@ -38,6 +38,7 @@ namespace NUD
             AddRow(table, "Phone 2", _phone2, client.Phone2);
             table.Controls.Add(new Label { Text = "Installed", AutoSize = true });
             _installed.Value = client.Installed > _installed.MinDate ? client.Installed : DateTime.Now;
+            _installed.ValueChanged += (s, e) => _parent.OnDeviceEditedValueChangedWithoutCurrentScreen(true);
             table.Controls.Add(_installed);
             AddRow(table, "Comments", _comments, client.Comments);
             Button save = new Button { Text = "Save", AutoSize = true };
@@ -56,11 +57,13 @@ namespace NUD
             get { return _client; }
         }
 
-        private static void AddRow(TableLayoutPanel table, string label, TextBox box, string value)
+        // An edit enables the main window's save, as the communication details' boxes do.
+        private void AddRow(TableLayoutPanel table, string label, TextBox box, string value)
         {
             table.Controls.Add(new Label { Text = label, AutoSize = true });
             box.Width = 260;
             box.Text = value;
+            box.TextChanged += (s, e) => _parent.OnDeviceEditedValueChangedWithoutCurrentScreen(true);
             table.Controls.Add(box);
         }
 
