@@ -115,16 +115,16 @@ namespace NUD
             _unsupportedOutputLogicalPositionMessageList = new List<PanelMessage>();
             _removeDetectorFromBusMessageList = new List<PanelMessage>();
 
-            // The first window shows one general message and returns the user's bus choice and the
+            // The first window shows the bus choice message and returns the user's bus choice and the
             // new client name. Its entries are cleared afterwards so later conversion messages
             // start from an empty list.
-            _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.GeneralMessage, null, null, null, null, null, null, Properties.Resources.SELECT_BUS_ID_TEXT, true));
+            _convertPanelError.Add(new ConvertPanelError(tagConvertPanelMessagesOrErrors.SelectBusId, null, null, null, null, null, null, Properties.Resources.SELECT_BUS_ID_TEXT, true));
             ConvertClientTypeMessagesWindow cctmw = new ConvertClientTypeMessagesWindow(TagSignature.RP432MP, _convertPanelError, true, true, false, parentUi, this);
-            if (destinationClientSignature == TagSignature.RP432)
+            if (sourceClientSignature == TagSignature.RP432)
             {
                 cctmw.Text = Properties.Resources.CONVERT_LIGHTSYS_TO_LIGHTSYS_PLUS_TEXT;
             }
-            else if (destinationClientSignature == TagSignature.RP512)
+            else if (sourceClientSignature == TagSignature.RP512)
             {
                 cctmw.Text = Properties.Resources.CONVERT_PROSYSPLUS_TO_LIGHTSYS_PLUS_TEXT;
             }

@@ -227,10 +227,10 @@ namespace NUD
                 decimal byServerFSVersionDecimal;
                 byServerFSVersionDecimal = default;
 
-                if (deviceItem.Device.Signature == TagSignature.RP432MP.ToString())
+                if (deviceItem.Device.Signature == TagSignature.RP512.ToString())
                 {
                     byServerFSVersionDecimal = 1.04040002m;
-                } else if (deviceItem.Device.Signature == TagSignature.RP512.ToString())
+                } else if (deviceItem.Device.Signature == TagSignature.RP432MP.ToString())
                 {
                     byServerFSVersionDecimal = (decimal)1.0000002;
                 }
@@ -465,7 +465,7 @@ namespace NUD
                 // Traces appear only for ZonexPlus or ProsysPlus, while online, at or above this
                 // version.
                 tracesToolStripMenuItem.Visible = (((deviceSignature == TagSignature.LightSysAir)
-                                           || (deviceSignature == TagSignature.RP512))
+                                           || (deviceSignature == TagSignature.RP432MP))
                                             && (FileSystemVersion >= 3.00020001m) && _tree_nav.Online);
             }
             catch (Exception ex)
@@ -704,9 +704,9 @@ namespace NUD
                 // Conversion is offered only offline and only for LightSys or CentaurPlus clients.
                 // The separator follows the same rule.
                 this.convertToLightSysPlusToolStripMenuItem.Visible = ((deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432
-                                ||(deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432MP)) && !_tree_nav.Online);
+                                ||(deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP512)) && !_tree_nav.Online);
                 this.toolStripSeparator15.Visible = ((deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432
-                                || (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432MP)) && !_tree_nav.Online);
+                                || (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP512)) && !_tree_nav.Online);
             }
             catch (Exception ex)
             {
@@ -720,7 +720,7 @@ namespace NUD
             {
                 DeviceItem device = GetDevice();
                 TeldaNix.Configuration.Data.Device.TagSignature currentSignature = (TagSignature)Enum.Parse(typeof(TagSignature), device.Device.Signature);
-                _convertClientType = new ConvertClientType(this, _tree_nav.GetClient(), currentSignature, TeldaNix.Configuration.Data.Device.TagSignature.RP512, _ralnotixLoggingClass);
+                _convertClientType = new ConvertClientType(this, _tree_nav.GetClient(), currentSignature, TeldaNix.Configuration.Data.Device.TagSignature.RP432MP, _ralnotixLoggingClass);
             }
             catch (Exception ex)
             {
@@ -767,7 +767,7 @@ namespace NUD
                 if (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.NONE)
                     this.BusDevicesHexOrDecimalPresentationToolStripMenuItem.Visible = false;
                 else
-                    this.BusDevicesHexOrDecimalPresentationToolStripMenuItem.Visible = (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP512);
+                    this.BusDevicesHexOrDecimalPresentationToolStripMenuItem.Visible = (deviceSignature == TeldaNix.Configuration.Data.Device.TagSignature.RP432MP);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DatabaseInterface;
+using NUD;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Application;
+using TeldaNix.Configuration.Data.Connectivity;
+using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Forms.Dialogs;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace Tests.NUDTests
+{
+	// Application > Convert to LightSys Plus on a LightSys client of the shipped definitions, on a
+	// database in a temporary folder made by SystemOrganizer's own initialise; run under xvfb-run.
+	[Collection("Stored database configuration")]
+	public class ConvertClientJobTests : IDisposable
+	{
+		private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+		private readonly string _configuration = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConnectionDatabseConfiguration.FileName);
+		private readonly string _shipped;
+		private readonly Timer _answer = new Timer { Interval = 100 };
+
+		public ConvertClientJobTests()
+		{
+			if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+			{
+				AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+			}
+			AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Ralnotix);
+			typeof(NUD.Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
+			Directory.CreateDirectory(_folder);
+			_shipped = File.ReadAllText(_configuration);
+			var configuration = ConnectionDatabseConfiguration.Read();
+			configuration.SqlCompactEditionConnectionString = "Data Source=" + Path.Combine(_folder, "ConfigurationSoftware.sdf") + ";Max Database Size=4090;Max Buffer Size=1024";
+			configuration.Save();
+			using (var setup = new SystemOrganizer.UI("[SYSTEM]", DatabaseEngineProvider.GetDatabaseEngineInstance(TagDatabaseEngaineType.SqlCompactEdition), TagDatabaseEngaineType.SqlCompactEdition, "TESTS.LOG"))
+			{
+				Call(setup, "buttonInitializeDatabase_Click", null, EventArgs.Empty);
+			}
+			DatabaseEngineProvider.UserInstance.Add(1, "installer", "secret", "Installer", string.Empty, false);
+		}
+
+		public void Dispose()
+		{
+			_answer.Dispose();
+			File.WriteAllText(_configuration, _shipped);
+			Directory.Delete(_folder, true);
+		}
+
+		private static object Call(object target, string method, params object[] args)
+		{
+			return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+		}
+
+		[Fact]
+		public void ALightSysClientConvertedIsStoredAsALightSysPlusClientWithTheTypedNameAndItsValues()
+		{
+			string devices = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder);
+			var clientData = new Dictionary<string, ClientData>();
+			DeviceManager loaded = NUD.Program.LoadDevices(devices, clientData);
+			var client = new ClientItem { Name = "Lite Delta", CustomerId = "EN", DeviceSignature = TagSignature.RP432.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			client.Id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+			var bank = new BankStorage(client.Id, loaded.GetDevice(client.DeviceSignature).Device, true);
+			bank.SetValue("ZLBL1", "Kitchen");
+			Assert.True(bank.Save(client.Id, new List<VariantItem> { bank.GetItem("ZLBL1") }, null));
+
+			// The convert window gets the new name and Convert; the notes window and the messages are closed.
+			_answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f =>
+			{
+				if (f is ConvertClientTypeMessagesWindow && (bool)f.GetType().GetField("_selectBusIdGui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f))
+				{
+					f.Controls.Find("textBoxClientName", true).Single().Text = "Lite Delta Plus";
+					Call(f, "buttonConvert_Click", null, EventArgs.Empty);
+				}
+				else if (f is ConvertClientTypeMessagesWindow || f is ExMessageBox || f is CCSMessagesWindow)
+				{
+					f.Close();
+				}
+			});
+			_answer.Start();
+			using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), loaded, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData })
+			{
+				ui.Show();
+				ui.LoadClient(client, client.Id);
+				Call(ui, "convertToLightSysPlusToolStripMenuItem_Click", null, EventArgs.Empty);
+			}
+
+			var stored = DatabaseEngineProvider.ClientInstance.Enumeration().Single(c => c.Id != client.Id);
+			Assert.Equal("Lite Delta Plus", stored.Name);
+			Assert.Equal(TagSignature.RP432MP.ToString(), stored.DeviceSignature);
+			var converted = new BankStorage();
+			Assert.True(converted.Load(stored.Id, loaded.GetDevice(stored.DeviceSignature).Device));
+			Assert.Equal("Kitchen", converted.GetValue("ZLBL1"));
+		}
+	}
+}
