@@ -22,15 +22,17 @@ namespace GlacialComponents.Controls.GLVCommon
         IComparer Comparer { get; }
     }
 
-    /// <summary>Which editor a column's cells open: a stock one, or (Custom, Template) the column's EmbeddedControlTemplateType.</summary>
+    /// <summary>Which editor a column's cells open: a stock one, or (Custom, Template) the column's EmbeddedControlTemplateType.
+    /// The shipped designers also give the kinds by number, as their screens' edit code reads them: 1 on the
+    /// columns that set a template, 3 the text columns, 4 the drop-downs.</summary>
     public enum GEmbeddedControlTypes
     {
         None,
+        Custom,
+        NumericUpDown,
         TextBox,
         ComboBox,
-        NumericUpDown,
         Label,
-        Custom,
         Template,
     }
 
