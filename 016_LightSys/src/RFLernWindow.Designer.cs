@@ -282,7 +282,7 @@ namespace LightSys
             // 
             this.panel6.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel6.Height = 64;
-            this.buttonWirelessExecute.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonWirelessExecute.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonWirelessExecute.Width = 140;
             this.buttonWirelessExecute.Text = "Wireless execute";
             this.buttonWirelessExecute.Name = "buttonWirelessExecute";
@@ -292,6 +292,7 @@ namespace LightSys
             this.panelCDIAllocation.Name = "panelCDIAllocation";
             this.panel6.Controls.Add(this.panelCDIAllocation);
             this.textBoxAllocateSerialCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.textBoxAllocateSerialCode.AutoSizeHeight = false;
             this.textBoxAllocateSerialCode.Width = 160;
             this.textBoxAllocateSerialCode.Name = "textBoxAllocateSerialCode";
             this.panel6.Controls.Add(this.textBoxAllocateSerialCode);
@@ -319,7 +320,7 @@ namespace LightSys
             // 
             this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel7.Height = 64;
-            this.buttonReadCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonReadCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonReadCode.Width = 140;
             this.buttonReadCode.Text = "Read code";
             this.buttonReadCode.Name = "buttonReadCode";
@@ -336,6 +337,7 @@ namespace LightSys
             this.labelAccessoryType.Name = "labelAccessoryType";
             this.panel7.Controls.Add(this.labelAccessoryType);
             this.textBoxIdentificationSerialCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.textBoxIdentificationSerialCode.AutoSizeHeight = false;
             this.textBoxIdentificationSerialCode.Width = 160;
             this.textBoxIdentificationSerialCode.Name = "textBoxIdentificationSerialCode";
             this.panel7.Controls.Add(this.textBoxIdentificationSerialCode);
@@ -356,7 +358,7 @@ namespace LightSys
             // 
             this.panel8.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel8.Height = 64;
-            this.buttonDelete.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonDelete.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonDelete.Width = 140;
             this.buttonDelete.Text = "Delete";
             this.buttonDelete.Name = "buttonDelete";
@@ -380,6 +382,7 @@ namespace LightSys
             this.labelDeleteAccessoryType.Name = "labelDeleteAccessoryType";
             this.panel8.Controls.Add(this.labelDeleteAccessoryType);
             this.textBoxDeleteSerialCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.textBoxDeleteSerialCode.AutoSizeHeight = false;
             this.textBoxDeleteSerialCode.Width = 160;
             this.textBoxDeleteSerialCode.Name = "textBoxDeleteSerialCode";
             this.panel8.Controls.Add(this.textBoxDeleteSerialCode);
@@ -403,16 +406,25 @@ namespace LightSys
             this.labelDeleteAllStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteAllStatus.Name = "labelDeleteAllStatus";
             this.panel9.Controls.Add(this.labelDeleteAllStatus);
-            this.buttonDeleteAll.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonDeleteAll.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonDeleteAll.Width = 140;
             this.buttonDeleteAll.Text = "Delete all";
             this.buttonDeleteAll.Name = "buttonDeleteAll";
             this.panel9.Controls.Add(this.buttonDeleteAll);
-            this.panel9.Controls.Add(this.radioButtonDeleteAllDevice1);
-            this.panel9.Controls.Add(this.radioButtonDeleteAllDevice2);
             this.panel9.Controls.Add(this.radioButtonDeleteAllDevice1And2);
+            this.panel9.Controls.Add(this.radioButtonDeleteAllDevice2);
+            this.panel9.Controls.Add(this.radioButtonDeleteAllDevice1);
+            this.radioButtonDeleteAllDevice1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.radioButtonDeleteAllDevice1.Width = 140;
+            this.radioButtonDeleteAllDevice1.Text = "Receiver 1";
             this.radioButtonDeleteAllDevice1.Name = "radioButtonDeleteAllDevice1";
+            this.radioButtonDeleteAllDevice2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.radioButtonDeleteAllDevice2.Width = 140;
+            this.radioButtonDeleteAllDevice2.Text = "Receiver 2";
             this.radioButtonDeleteAllDevice2.Name = "radioButtonDeleteAllDevice2";
+            this.radioButtonDeleteAllDevice1And2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.radioButtonDeleteAllDevice1And2.Width = 140;
+            this.radioButtonDeleteAllDevice1And2.Text = "Receivers 1 and 2";
             this.radioButtonDeleteAllDevice1And2.Name = "radioButtonDeleteAllDevice1And2";
             this.radioButtonDeleteAllDevice1.CheckedChanged += new System.EventHandler(this.radioButtonDeleteAllDevice_CheckedChanged);
             this.radioButtonDeleteAllDevice2.CheckedChanged += new System.EventHandler(this.radioButtonDeleteAllDevice_CheckedChanged);
@@ -438,8 +450,8 @@ namespace LightSys
             // panelScan
             // 
             this.panelScan.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelScan.Height = 28;
-            this.buttonSendAllocate.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panelScan.Height = 44;
+            this.buttonSendAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonSendAllocate.Width = 140;
             this.buttonSendAllocate.Text = "Send allocate";
             this.buttonSendAllocate.Name = "buttonSendAllocate";
@@ -454,7 +466,7 @@ namespace LightSys
             this.checkBoxScanConnect.Text = "Scan connect";
             this.checkBoxScanConnect.Name = "checkBoxScanConnect";
             this.panelScan.Controls.Add(this.checkBoxScanConnect);
-            this.buttonScanDevices.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonScanDevices.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonScanDevices.Width = 140;
             this.buttonScanDevices.Text = "Scan devices";
             this.buttonScanDevices.Name = "buttonScanDevices";
@@ -600,6 +612,7 @@ namespace LightSys
             this.panelCustomResistance.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCustomResistance.Height = 28;
             this.rangedCustomResistanceTEOL.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rangedCustomResistanceTEOL.AutoSizeHeight = false;
             this.rangedCustomResistanceTEOL.Width = 160;
             this.rangedCustomResistanceTEOL.Name = "rangedCustomResistanceTEOL";
             this.panelCustomResistance.Controls.Add(this.rangedCustomResistanceTEOL);
@@ -611,6 +624,7 @@ namespace LightSys
             this.labelCustomResistanceTEOL.Name = "labelCustomResistanceTEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceTEOL);
             this.rangedCustomResistanceDEOL.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rangedCustomResistanceDEOL.AutoSizeHeight = false;
             this.rangedCustomResistanceDEOL.Width = 160;
             this.rangedCustomResistanceDEOL.Name = "rangedCustomResistanceDEOL";
             this.panelCustomResistance.Controls.Add(this.rangedCustomResistanceDEOL);
@@ -622,6 +636,7 @@ namespace LightSys
             this.labelCustomResistanceDEOL.Name = "labelCustomResistanceDEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceDEOL);
             this.rangedCustomResistanceEOL.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rangedCustomResistanceEOL.AutoSizeHeight = false;
             this.rangedCustomResistanceEOL.Width = 160;
             this.rangedCustomResistanceEOL.Name = "rangedCustomResistanceEOL";
             this.panelCustomResistance.Controls.Add(this.rangedCustomResistanceEOL);
@@ -638,7 +653,7 @@ namespace LightSys
             // 
             this.panel13.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel13.Height = 64;
-            this.buttonManualAllocate.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonManualAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonManualAllocate.Width = 140;
             this.buttonManualAllocate.Text = "Manual allocate";
             this.buttonManualAllocate.Name = "buttonManualAllocate";

@@ -270,7 +270,7 @@ namespace ProsysPlus
             // 
             this.panel6.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel6.Height = 64;
-            this.buttonWirelessExecute.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonWirelessExecute.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonWirelessExecute.Width = 140;
             this.buttonWirelessExecute.Text = "Wireless execute";
             this.buttonWirelessExecute.Name = "buttonWirelessExecute";
@@ -280,6 +280,7 @@ namespace ProsysPlus
             this.panelCDIAllocation.Name = "panelCDIAllocation";
             this.panel6.Controls.Add(this.panelCDIAllocation);
             this.textBoxAllocateSerialCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.textBoxAllocateSerialCode.AutoSizeHeight = false;
             this.textBoxAllocateSerialCode.Width = 160;
             this.textBoxAllocateSerialCode.Name = "textBoxAllocateSerialCode";
             this.panel6.Controls.Add(this.textBoxAllocateSerialCode);
@@ -307,7 +308,7 @@ namespace ProsysPlus
             // 
             this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel7.Height = 64;
-            this.buttonReadCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonReadCode.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonReadCode.Width = 140;
             this.buttonReadCode.Text = "Read code";
             this.buttonReadCode.Name = "buttonReadCode";
@@ -324,6 +325,7 @@ namespace ProsysPlus
             this.labelAccessoryType.Name = "labelAccessoryType";
             this.panel7.Controls.Add(this.labelAccessoryType);
             this.textBoxIdentificationSerialCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.textBoxIdentificationSerialCode.AutoSizeHeight = false;
             this.textBoxIdentificationSerialCode.Width = 160;
             this.textBoxIdentificationSerialCode.Name = "textBoxIdentificationSerialCode";
             this.panel7.Controls.Add(this.textBoxIdentificationSerialCode);
@@ -344,7 +346,7 @@ namespace ProsysPlus
             // 
             this.panel8.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel8.Height = 64;
-            this.buttonDelete.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonDelete.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonDelete.Width = 140;
             this.buttonDelete.Text = "Delete";
             this.buttonDelete.Name = "buttonDelete";
@@ -368,6 +370,7 @@ namespace ProsysPlus
             this.labelDeleteAccessoryType.Name = "labelDeleteAccessoryType";
             this.panel8.Controls.Add(this.labelDeleteAccessoryType);
             this.textBoxDeleteSerialCode.Dock = System.Windows.Forms.DockStyle.Left;
+            this.textBoxDeleteSerialCode.AutoSizeHeight = false;
             this.textBoxDeleteSerialCode.Width = 160;
             this.textBoxDeleteSerialCode.Name = "textBoxDeleteSerialCode";
             this.panel8.Controls.Add(this.textBoxDeleteSerialCode);
@@ -391,7 +394,7 @@ namespace ProsysPlus
             this.labelDeleteAllStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteAllStatus.Name = "labelDeleteAllStatus";
             this.panel9.Controls.Add(this.labelDeleteAllStatus);
-            this.buttonDeleteAll.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonDeleteAll.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonDeleteAll.Width = 140;
             this.buttonDeleteAll.Text = "Delete all";
             this.buttonDeleteAll.Name = "buttonDeleteAll";
@@ -426,8 +429,8 @@ namespace ProsysPlus
             // panelScan
             // 
             this.panelScan.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelScan.Height = 28;
-            this.buttonSendAllocate.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panelScan.Height = 44;
+            this.buttonSendAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonSendAllocate.Width = 140;
             this.buttonSendAllocate.Text = "Send allocate";
             this.buttonSendAllocate.Name = "buttonSendAllocate";
@@ -442,7 +445,7 @@ namespace ProsysPlus
             this.checkBoxScanConnect.Text = "Scan connect";
             this.checkBoxScanConnect.Name = "checkBoxScanConnect";
             this.panelScan.Controls.Add(this.checkBoxScanConnect);
-            this.buttonScanDevices.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonScanDevices.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonScanDevices.Width = 140;
             this.buttonScanDevices.Text = "Scan devices";
             this.buttonScanDevices.Name = "buttonScanDevices";
@@ -630,6 +633,7 @@ namespace ProsysPlus
             this.panelCustomResistance.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelCustomResistance.Height = 28;
             this.rangedCustomResistanceTEOL.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rangedCustomResistanceTEOL.AutoSizeHeight = false;
             this.rangedCustomResistanceTEOL.Width = 160;
             this.rangedCustomResistanceTEOL.Name = "rangedCustomResistanceTEOL";
             this.panelCustomResistance.Controls.Add(this.rangedCustomResistanceTEOL);
@@ -641,6 +645,7 @@ namespace ProsysPlus
             this.labelCustomResistanceTEOL.Name = "labelCustomResistanceTEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceTEOL);
             this.rangedCustomResistanceDEOL.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rangedCustomResistanceDEOL.AutoSizeHeight = false;
             this.rangedCustomResistanceDEOL.Width = 160;
             this.rangedCustomResistanceDEOL.Name = "rangedCustomResistanceDEOL";
             this.panelCustomResistance.Controls.Add(this.rangedCustomResistanceDEOL);
@@ -652,6 +657,7 @@ namespace ProsysPlus
             this.labelCustomResistanceDEOL.Name = "labelCustomResistanceDEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceDEOL);
             this.rangedCustomResistanceEOL.Dock = System.Windows.Forms.DockStyle.Left;
+            this.rangedCustomResistanceEOL.AutoSizeHeight = false;
             this.rangedCustomResistanceEOL.Width = 160;
             this.rangedCustomResistanceEOL.Name = "rangedCustomResistanceEOL";
             this.panelCustomResistance.Controls.Add(this.rangedCustomResistanceEOL);
@@ -668,7 +674,7 @@ namespace ProsysPlus
             // 
             this.panel13.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel13.Height = 64;
-            this.buttonManualAllocate.Dock = System.Windows.Forms.DockStyle.Left;
+            this.buttonManualAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonManualAllocate.Width = 140;
             this.buttonManualAllocate.Text = "Manual allocate";
             this.buttonManualAllocate.Name = "buttonManualAllocate";
