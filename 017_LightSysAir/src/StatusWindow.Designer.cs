@@ -90,7 +90,7 @@ namespace LightSysAir
             this.labelActionStatus.Name = "labelActionStatus";
             this.labelActionStatus.Size = new System.Drawing.Size(180, 23);
             // 
-            // flowLayoutPanelDetectors: one container a zone, each holding that zone's detector control
+            // flowLayoutPanelDetectors: one container a zone, each holding that zone's detector control (25x25, the size a detector control docked in it keeps)
             // 
             this.flowLayoutPanelDetectors.AutoScroll = true;
             this.flowLayoutPanelDetectors.Location = new System.Drawing.Point(410, 80);
@@ -100,7 +100,7 @@ namespace LightSysAir
             {
                 Panel container = new Panel();
                 container.Name = "panelDetector" + zone;
-                container.Size = new System.Drawing.Size(40, 40);
+                container.Size = new System.Drawing.Size(25, 25);
                 this._containers.Add(container);
                 this.flowLayoutPanelDetectors.Controls.Add(container);
             }
