@@ -96,6 +96,24 @@ namespace Tests.ProsysPlusTests
             }
         }
 
+        // The outputs screen reads each output's channel as the panel's "bus,...,..." text; as a
+        // number the populate threw and the grid stayed empty.
+        [Fact]
+        public void OutputsListOneRowAnOutputFromTheDefinitionsDefaults()
+        {
+            Device device = Shipped();
+            using (var window = new OutputWindow())
+            {
+                window.SetDevice(device);
+                window.Show();
+                window.Populate(new BankStorage(0, device, true), false, tagPopulationDispatch.Load);
+
+                var grid = Find<GLListView>(window, "glacialListViewOutputParameters");
+                Assert.Equal(device.Panel.Quantities.Outputs, grid.Items.Count);
+                Assert.Equal("0:00:00", grid.Items[0].SubItems[2].Text);
+            }
+        }
+
         [Fact]
         public void UploadDownloadReportKeepsEveryGroupUnderItsOwnNumber()
         {
