@@ -514,9 +514,6 @@ namespace LightSys
             this.comboBoxManualType.Width = 160;
             this.comboBoxManualType.Name = "comboBoxManualType";
             this.panelManualAllocationType.Controls.Add(this.comboBoxManualType);
-            this.panelManualAllocationType.Controls.Add(this.comboBoxChannelId);
-            this.comboBoxChannelId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxChannelId.Name = "comboBoxChannelId";
             this.labelManualType.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualType.AutoSize = false;
             this.labelManualType.Width = 140;
@@ -570,6 +567,11 @@ namespace LightSys
             // 
             this.panelManualAllocationChannelId.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelManualAllocationChannelId.Height = 28;
+            this.comboBoxChannelId.Dock = System.Windows.Forms.DockStyle.Left;
+            this.comboBoxChannelId.Width = 160;
+            this.comboBoxChannelId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxChannelId.Name = "comboBoxChannelId";
+            this.panelManualAllocationChannelId.Controls.Add(this.comboBoxChannelId);
             this.labelChannelId.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelChannelId.AutoSize = false;
             this.labelChannelId.Width = 140;
