@@ -114,7 +114,7 @@ namespace NUD
                 // add subitem according to user permission
                 bool addItem = false;
                 // A screen with no authorization object, or with NoAccess set, is never listed,
-                // not even for DirSyncFlash, which otherwise adds every screen.
+                // not even for Print, which otherwise adds every screen.
                 if ((screen.ScreenAutorization != null) && (!screen.ScreenAutorization.NoAccess))
                 {
                     // A direction not handled below leaves addItem false, so nothing is listed for
@@ -138,7 +138,7 @@ namespace NUD
                             if (screen.ScreenAutorization.AllowRestoreDefaults)
                                 addItem = true;
                             break;
-                        case tagOperationDirection.Bank:
+                        case tagOperationDirection.Print:
                             addItem = true;
                             break;
                     }

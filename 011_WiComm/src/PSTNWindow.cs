@@ -300,12 +300,12 @@ namespace WiComm
         }
 
         /// <summary>
-        /// A Print direction returns null, not an empty list, so callers must allow for null.
+        /// The screen-local direction returns null, not an empty list, so callers must allow for null.
         /// Result is not changed on either path.
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
         {
-            if (Direction == tagOperationDirection.Print)
+            if (Direction == tagOperationDirection.ScreenLocalItems)
                 return null;
 
             return _assistant.GetItems(TagItemFilter.All, false);

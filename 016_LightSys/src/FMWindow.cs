@@ -1557,9 +1557,9 @@ namespace LightSys
         /// <returns>List of VariantItems</returns>
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
-            // Printing supplies no items. Other directions return the original-filter items from
+            // The screen-local direction gets no items. Other directions return the original-filter items from
             // the assistant.
-            if (direction == tagOperationDirection.Print)
+            if (direction == tagOperationDirection.ScreenLocalItems)
                 return null;
             return _assistant.GetItems(TagItemFilter.All, false);
         }

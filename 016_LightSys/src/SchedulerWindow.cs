@@ -1477,7 +1477,7 @@ namespace LightSys
         {
             // Control operations carry no screen items and return null. Every other direction
             // returns only the items the assistant marks as modified.
-            if (direction == tagOperationDirection.Print)
+            if (direction == tagOperationDirection.ScreenLocalItems)
             {
                 return (null);
             }

@@ -625,7 +625,7 @@ namespace LightSysPlus
         {
             // Addressing requests get no items at all from this screen. Callers must handle the
             // null.
-            if (direction == tagOperationDirection.Print)
+            if (direction == tagOperationDirection.ScreenLocalItems)
             {
                 return null;
             }

@@ -132,7 +132,7 @@ namespace LightSysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
 	        // Backup gets no items from this screen. Callers must handle null.
-	        if (direction == tagOperationDirection.Print)
+	        if (direction == tagOperationDirection.ScreenLocalItems)
 		        return null;
 	        return _assistant.GetItems(TagItemFilter.All, false);
         }

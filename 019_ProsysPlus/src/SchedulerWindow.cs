@@ -591,7 +591,7 @@ namespace ProsysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
             // A restore-all request returns null instead of a list. Callers must handle null.
-            if (direction == tagOperationDirection.Print)
+            if (direction == tagOperationDirection.ScreenLocalItems)
                 return null;
             // Every other direction returns the same list, regardless of direction.
             return _assistant.GetItems(TagItemFilter.NormalOnly, false);

@@ -152,9 +152,9 @@ namespace ProsysPlus
         /// <returns>Collection of validated items.</returns>
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
-            // Report direction returns null rather than an empty list, so callers must check for
+            // The screen-local direction returns null rather than an empty list, so callers must check for
             // null.
-            if (direction == tagOperationDirection.Print)
+            if (direction == tagOperationDirection.ScreenLocalItems)
             {
                 return null;
             }

@@ -503,9 +503,9 @@ namespace ProsysPlus
         /// <returns></returns>
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
-            // Print yields null rather than an empty list. Every other direction returns the
+            // The screen-local direction yields null rather than an empty list. Every other direction returns the
             // scoped items.
-            if (direction == tagOperationDirection.Print)
+            if (direction == tagOperationDirection.ScreenLocalItems)
                 return null;
 
             return this._assistant.GetItems(TagItemFilter.NormalOnly, false);

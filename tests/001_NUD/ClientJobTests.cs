@@ -27,7 +27,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Tests.NUDTests
 {
 	// NUD's client jobs with the shipped Agility definition: a backup file exported and imported
-	// back, a screen printed to its report table, the shown screen saved, a log out in the audit
+	// back, a screen printed to its report table (and a ProsysPlus client printed whole), the shown screen saved, a log out in the audit
 	// trail. On a database in a temporary folder made by SystemOrganizer's own initialise; run under
 	// xvfb-run.
 	[Collection("Stored database configuration")]
@@ -183,6 +183,47 @@ namespace Tests.NUDTests
 					Assert.Contains(repeaters.GetScreenArticle().Text, cells);
 					Assert.Contains("Garage", cells);
 				}
+			}
+		}
+
+		[Fact]
+		public void PrintingAllOfAProsysPlusClientGivesTheReportTableOfEachPrintableScreen()
+		{
+			// The shipped definitions as NUD's start loads them, and a ProsysPlus client with a value
+			// stored on its system parameters and its upload/download screen.
+			typeof(NUD.Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, _log);
+			var clientData = new Dictionary<string, ClientData>();
+			DeviceManager devices = NUD.Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder), clientData);
+			var client = new ClientItem { Name = "Shop", CustomerId = "EN", DeviceSignature = "RP512", Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			client.Id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+			var bank = new BankStorage(client.Id, devices.GetDevice("RP512").Device, true);
+			bank.SetValue(ProsysPlus.VariantNames.System.ServiceName, "SvcAlpha");
+			bank.SetValue(ProsysPlus.VariantNames.UploadDownload.AccessCode, "4321");
+			Assert.True(bank.Save(client.Id, new List<VariantItem> { bank.GetItem(ProsysPlus.VariantNames.System.ServiceName), bank.GetItem(ProsysPlus.VariantNames.UploadDownload.AccessCode) }, null));
+
+			var cells = new List<string>();
+			using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), devices, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData })
+			using (var read = new Timer { Interval = 50 })
+			{
+				ui.LoadClient(client, client.Id);
+				// The report viewer opens modal: its table is read and it is closed.
+				read.Tick += (sender, e) => Application.OpenForms.OfType<TableReportViewer>().ToList().ForEach(report =>
+				{
+					var table = (DataTable)typeof(TableReportViewer).GetMethod("GetDataTable", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(report, new object[] { false });
+					cells.AddRange(table.Rows.Cast<DataRow>().SelectMany(row => row.ItemArray).Cast<string>());
+					report.Close();
+				});
+				read.Start();
+				ui.GetType().GetMethod("printAllToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+
+				Assert.DoesNotContain(NUD.Properties.Resources.REPORT_EXECUTE_FAILED_TEXT, _messages);
+				foreach (IScreen screen in ui._tree_nav.GetScreens(tagScreenTraffic.All).Where(screen => screen.Printable))
+				{
+					Assert.Contains(screen.GetScreenArticle().Text, cells);
+				}
+				Assert.Contains("SvcAlpha", cells);
+				Assert.Contains("4321", cells);
 			}
 		}
 

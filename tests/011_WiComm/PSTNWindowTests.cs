@@ -13,8 +13,8 @@ using Xunit;
 namespace Tests.WiCommTests
 {
     /// <summary>
-    /// The PSTN screen's item list: printing asks for none, every other direction gets the linked
-    /// items.
+    /// The PSTN screen's item list: the screen-local direction gets none, every other direction
+    /// (printing too) gets the linked items.
     /// </summary>
     public class PSTNWindowTests
     {
@@ -27,7 +27,7 @@ namespace Tests.WiCommTests
         }
 
         [Fact]
-        public void PrintGetsNoItemListWhileOtherDirectionsGetOne()
+        public void ScreenLocalDirectionGetsNoItemListWhileOtherDirectionsGetOne()
         {
             // The shipped WiComm definition beside the program, and a new client's bank of its defaults.
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
@@ -40,7 +40,7 @@ namespace Tests.WiCommTests
                 window.SetDevice(device);
                 window.Populate(new BankStorage(0, device, true));
 
-                Assert.Null(window.GetItems(tagOperationDirection.Print));
+                Assert.Null(window.GetItems(tagOperationDirection.ScreenLocalItems));
                 Assert.Equal(new[] { "ANSMCHN", "AREACODE", "DTWTIME", "PBX", "PHAL", "PHDLY", "RINGS" },
                     window.GetItems(tagOperationDirection.Send).Select(item => item.VariantName).OrderBy(name => name));
             }

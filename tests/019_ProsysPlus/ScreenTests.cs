@@ -92,7 +92,7 @@ namespace Tests.ProsysPlusTests
                 Assert.Equal(1, bank.GetValue(Names.PSTN.ModemProtocol));
 
                 Assert.Contains(window.GetItems(tagOperationDirection.Send), item => item.VariantName == Names.UploadDownload.AccessCode);
-                Assert.Null(window.GetItems(tagOperationDirection.Print));
+                Assert.Null(window.GetItems(tagOperationDirection.ScreenLocalItems));
             }
         }
 
