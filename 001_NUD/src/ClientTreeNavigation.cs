@@ -1631,7 +1631,7 @@ namespace NUD
                         screens.Add(kp.Value);
                 }
             }
-            else if (traffic == tagScreenTraffic.SaveAsScreenList)
+            else if (traffic == tagScreenTraffic.All)
             {
                 foreach (KeyValuePair<TeldaNix.Configuration.Data.Device.Screen, IScreen> kp in _screens_table)
                 {

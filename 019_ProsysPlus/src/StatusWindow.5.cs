@@ -191,6 +191,7 @@ namespace ProsysPlus
             SerializeTypeConvert stc = new SerializeTypeConvert();
             if ((object)_device != null)
             {
+                _bank = Bank;
                 glacialListViewPartitions.Items.Clear();
                 // Clear dictionary 3 - Status
                 _assistant.Clear3dArrayDic();

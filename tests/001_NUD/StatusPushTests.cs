@@ -179,5 +179,23 @@ namespace Tests.NUDTests
 			Assert.Equal("-A------X----------------", BankValue("SSTT"));
 			Assert.NotEqual(before, partitions.Text);
 		}
+
+		// A pushed armed partition turns the status bar's text to armed; the LED opens the status
+		// screen, which is online and lists the partition as the panel holds it.
+		[Fact]
+		public void APushedArmedPartitionReachesTheStatusBarAndTheStatusScreen()
+		{
+			Label partitions = (Label)typeof(UI).GetField("labelPartitionStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
+			string armed = ProsysPlus.Properties.Resources.PARTITION_STATUS_ARM_TEXT;
+
+			TypeOnPanel("PSTT1=EA---------------");
+			WaitFor(() => partitions.Text == armed);
+			Assert.Equal(armed, partitions.Text);
+
+			Call(_ui, "OnStatusControlClick", typeof(UI).GetField("ledSystemStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui), EventArgs.Empty);
+			var status = (GlacialComponents.Controls.GlacialListView.GlacialListView)typeof(ProsysPlus.StatusWindow).GetField("glacialListViewPartitions", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui._tree_nav.GetScreen("ProsysPlus.StatusWindow"));
+			WaitFor(() => status.Items.Count > 0 && status.Items[0].SubItems[2].Text == armed);
+			Assert.Equal(armed, status.Items[0].SubItems[2].Text);
+		}
 	}
 }
