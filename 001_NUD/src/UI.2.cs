@@ -192,10 +192,10 @@ namespace NUD
                     return value;
                 }
 
-                // Parent commands pick their default node by the MS format value. It is read from
+                // Report codes pick their default node by the MS format value. It is read from
                 // the demo items of the monitoring station screen when that screen exists,
                 // otherwise from the bank, and it stays 0 if neither provides it.
-                if (command.Hierarchy == tagHierarchy.Normal)
+                if (command.Hierarchy == tagHierarchy.ReportCode)
                 {
                     int sub_value = 0;
                     IScreen screen = _tree_nav.GetScreen(_STR_SCREEN_MONOTORING_STATION_WINDOW);

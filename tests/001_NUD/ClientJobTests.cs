@@ -28,7 +28,7 @@ namespace Tests.NUDTests
 {
 	// NUD's client jobs with the shipped Agility definition: a backup file exported and imported
 	// back, a screen printed to its report table, the shown screen saved, a log out in the audit
-	// trail. On a database in a temporary folder made by SystemOrganizer's own initialise; run under
+	// trail; a WiComm client's PSTN screen saved. On a database in a temporary folder made by SystemOrganizer's own initialise; run under
 	// xvfb-run.
 	[Collection("Stored database configuration")]
 	public class ClientJobTests : IDisposable
@@ -226,6 +226,43 @@ namespace Tests.NUDTests
 					new List<TagAuditAction> { TagAuditAction.Logout }, System.Net.Dns.GetHostName());
 			}
 			Assert.Single(entries);
+		}
+
+		// With each system status the engine reports the panel's programming mode, which NUD posts as
+		// a nameless item: a WiComm client's PSTN screen (no monitoring-station screen in its tree)
+		// still shows its defaults, and the rings before answering set in it are saved and reloaded.
+		[Fact]
+		public void RingsBeforeAnsweringSetInThePSTNScreenAreSavedAndReloaded()
+		{
+			var clientData = new Dictionary<string, ClientData>();
+			DeviceManager devices = NUD.Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder), clientData);
+			var kiosk = new ClientItem { Name = "Kiosk", CustomerId = "EN", DeviceSignature = TagSignature.RW232.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			kiosk.Id = DatabaseEngineProvider.ClientInstance.Add(kiosk.CustomerId, kiosk.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				kiosk.Installed, kiosk.DeviceSignature, kiosk.Connectivity, kiosk.Parameters, string.Empty);
+			var stored = new BankStorage(kiosk.Id, devices.GetDevice(kiosk.DeviceSignature).Device, true);
+			stored.SetValue(WiComm.VariantNames.PSTN.PSTNLossDelay, 1);
+			Assert.True(stored.Save(kiosk.Id, new List<VariantItem> { stored.GetItem(WiComm.VariantNames.PSTN.PSTNLossDelay) }, null));
+			using (var ui = OpenMainWindow(devices))
+			{
+				ui.dicClientData = clientData;
+				ui.Show();
+				ui.LoadClient(kiosk, kiosk.Id);
+				ui.GetType().GetMethod("OnCommunicationEngineNotification", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null,
+					new TeldaNix.Configuration.Engine.CommunicationPanelNotificationEventHandlerArgs(Guid.Empty, tagOperationType.PanelStatus, tagPanelStatus.InProgMode, new List<object> { new TeldaNix.Configuration.Engine.PanelInProgArgs(true) }) });
+				for (int i = 0; i < 50 && !ui._bank.Exists(string.Empty); i++)
+				{
+					Thread.Sleep(100);
+				}
+				ui._tree_nav.Popup("WiComm.PSTNWindow");
+				Application.DoEvents();
+				IScreen pstn = ui._tree_nav.GetScreen("WiComm.PSTNWindow");
+				((TeldaNix.Configuration.Forms.Controls.RangedNumericUpDown)pstn.GetType().GetField("numericUpDownRingsBeforeAnswer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pstn)).Value = 3;
+				ui.GetType().GetMethod("saveCurrentScreenToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+			}
+
+			var bank = new BankStorage();
+			Assert.True(bank.Load(kiosk.Id, devices.GetDevice(kiosk.DeviceSignature).Device));
+			Assert.Equal("3", bank.GetValue(WiComm.VariantNames.PSTN.RingsBeforeAnswering).ToString());
 		}
 	}
 }
