@@ -197,5 +197,33 @@ namespace Tests.NUDTests
 			WaitFor(() => status.Items.Count > 0 && status.Items[0].SubItems[2].Text == armed);
 			Assert.Equal(armed, status.Items[0].SubItems[2].Text);
 		}
+
+		// A partition's trouble sets the status bar's trouble icon, which opens the status screen;
+		// a pushed system trouble is listed in its trouble list, which lies just under the zones
+		// the panel has (the boxes of the zones it lacks are hidden and take no room).
+		[Fact]
+		public void APushedTroubleReachesTheTroubleIconAndTheStatusScreensTroubleList()
+		{
+			PictureBox icon = (PictureBox)typeof(UI).GetField("pictureBoxTrouble", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
+			TypeOnPanel("PSTT1=E-------R----T");
+			WaitFor(() => icon.Image != null);
+			Assert.NotNull(icon.Image);
+
+			Call(_ui, "OnStatusControlClick", icon, EventArgs.Empty);
+			var status = (ProsysPlus.StatusWindow)_ui._tree_nav.GetScreen("ProsysPlus.StatusWindow");
+			Func<string, Control> control = name => (Control)typeof(ProsysPlus.StatusWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status);
+			var troubles = (GlacialComponents.Controls.GlacialTreeList.GlacialTreeList)control("glacialTreeTroubles");
+			TypeOnPanel("SSTT=B--------");
+			WaitFor(() => troubles.Nodes.Count > 0);
+			Assert.Equal(ProsysPlus.Properties.Resources.TROUBLE_LOW_BATTERY_TEXT, troubles.Nodes[0].Nodes[0].SubItems[1].Text);
+			Func<Control, int> top = null;
+			top = c => c == status ? 0 : c.Top + top(c.Parent);
+			Control lastZone = control("panelDetector32").Parent;
+			Assert.InRange(top(troubles) - top(lastZone), 0, 200);
+
+			TypeOnPanel("PSTT1=E-------R--------");
+			WaitFor(() => icon.Image == null);
+			Assert.Null(icon.Image);
+		}
 	}
 }
