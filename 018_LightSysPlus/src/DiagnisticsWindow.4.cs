@@ -244,11 +244,11 @@ namespace LightSysPlus
         {
             bool isEventFinished = false;
 
-            // Only eProtocolIdle counts as finished. A failed communication, and any other status,
+            // Only Done counts as finished. A failed communication, and any other status,
             // fires the cancelled event.
             switch (Status)
             {
-                case tagPanelStatus.Ready:
+                case tagPanelStatus.Done:
                     {
                         isEventFinished = true;
                         break;
@@ -410,11 +410,11 @@ namespace LightSysPlus
         {
             bool isEventFinished = false;
 
-            // As with the other handlers, only eProtocolIdle gives a result; every other status
+            // As with the other handlers, only Done gives a result; every other status
             // cancels.
             switch (Status)
             {
-                case tagPanelStatus.Ready:
+                case tagPanelStatus.Done:
                     {
                         isEventFinished = true;
                         break;
@@ -442,11 +442,11 @@ namespace LightSysPlus
         {
             bool isEventFinished = false;
 
-            // Any status other than eProtocolIdle, including a failed communication, ends in the
+            // Any status other than Done, including a failed communication, ends in the
             // cancelled event.
             switch (Status)
             {
-                case tagPanelStatus.Ready:
+                case tagPanelStatus.Done:
                     {
                         isEventFinished = true;
                         break;
