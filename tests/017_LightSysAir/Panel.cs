@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Defaults;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Services;
 
@@ -27,6 +28,16 @@ namespace Tests.LightSysAirTests
             device.Panel.Quantities.Partitions = partitions;
             device.Panel.Quantities.Zones = zones;
             device.Panel.Quantities.Users = users;
+            return device;
+        }
+
+        // The shipped definition with its defaults, as NUD's start reads them.
+        public static Device Shipped()
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
+            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "LightSysAir.xml")));
+            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "LightSysAir", "Defaults.xml")), null);
+            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
             return device;
         }
 
