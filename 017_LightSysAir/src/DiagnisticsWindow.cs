@@ -811,9 +811,10 @@ namespace LightSysAir
 
             List<VariantItem> items = null;
 
-            // Send reads from _screenAssistant, which Linkage fills. Every other non-transfer
-            // direction reads from _firstOnceReceiveAssistant.
-            if (direction == tagOperationDirection.Send)
+            // Send and Receive (the read once when the screen is first selected online) read from
+            // _screenAssistant, which Linkage fills. Every other non-transfer direction reads from
+            // _firstOnceReceiveAssistant, which this screen never fills.
+            if (direction == tagOperationDirection.Send || direction == tagOperationDirection.Receive)
             {
                 items = _screenAssistant.GetItems(TagItemFilter.All, false);
             }

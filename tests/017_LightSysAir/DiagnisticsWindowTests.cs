@@ -36,5 +36,20 @@ namespace Tests.LightSysAirTests
                 Assert.Equal(7, ((RSSI)window.Controls.Find("rssiWirelessReceiver", true).Single()).Value);
             }
         }
+
+        // Selected online, NUD reads the screen's receive list once; an empty list went out as an empty bundle ("No Items in bundle").
+        [Fact]
+        public void OnlineTheScreenAsksThePanelForWhatItShows()
+        {
+            Device device = Panel.Shipped();
+            using (var window = new DiagnisticsWindow())
+            {
+                window.SetDevice(device);
+                window.SetOnline(true);
+                window.Populate(new BankStorage(0, device, true), false, tagPopulationDispatch.Load);
+
+                Assert.Contains(window.GetItems(tagOperationDirection.Receive), i => i.VariantName == Names.Diagnostics.MainBattery);
+            }
+        }
     }
 }
