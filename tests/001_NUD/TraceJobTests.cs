@@ -22,7 +22,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.NUDTests
 {
-	// NUD's trace window, display monitor and IXNEZO window (Tools > Ixne zo) with a LightSys Air
+	// NUD's trace window, display monitor and IXNEZO window (Tools > IXNEZO) with a LightSys Air
 	// client of the shipped definition connected over TCP/IP to the panel stand-in on a free loopback
 	// port, on a database in a temporary folder made by SystemOrganizer's own initialise. Run under
 	// xvfb-run.
