@@ -294,6 +294,25 @@ namespace TeldaNix.Configuration.Services
         }
 
         /// <summary>
+        /// Mono's NumericUpDown can leave its typed text out of Value until Enter (an edit right
+        /// after its own text update is not marked as the user's), so a number typed and left with
+        /// Tab or a click was read as the one before; each box (the control or the ones inside it)
+        /// takes its text here as Enter does, within Minimum..Maximum. Where Value already took
+        /// the text (.NET) it reads the same number again.
+        /// </summary>
+        private static void TakeTypedNumber(Control control)
+        {
+            if (control is NumericUpDown)
+            {
+                typeof(UpDownBase).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null);
+            }
+            foreach (Control child in control.Controls)
+            {
+                TakeTypedNumber(child);
+            }
+        }
+
+        /// <summary>
         /// Returns the control value
         /// </summary>
         /// <param name="control"></param>
@@ -312,14 +331,17 @@ namespace TeldaNix.Configuration.Services
             {
                 if (control.GetType() == typeof(RangedKeepAliveUpDown))
                 {
+                    TakeTypedNumber(control);
                     result = ((RangedKeepAliveUpDown)control).Value;
                 }
                 else if (control.GetType() == typeof(RangedNumericUpDown))
                 {
+                    TakeTypedNumber(control);
                     result = ((RangedNumericUpDown)control).Value;
                 }
                 else if (control.GetType() == typeof(NumericUpDown))
                 {
+                    TakeTypedNumber(control);
                     result = ((NumericUpDown)control).Value;
                 }
                 else if (control.GetType() == typeof(ComboBox))
