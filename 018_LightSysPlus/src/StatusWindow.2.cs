@@ -54,6 +54,9 @@ namespace LightSysPlus
             // status, even when it matches the default snapshot.
             _captured_system_status_detectors = false;
             _captured_system_status_partitions = false;
+            _screen_id = Guid.NewGuid();
+            _system_status_zones = new StatusZoneArgs();
+            _system_status_partitions = new StatusPartitionArgs();
             _assistant = new Assistant();
             _assistantFirstItems = new List<VariantItem>();
 

@@ -21,9 +21,9 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.NUDTests
 {
-	// NUD's Communication menu jobs (receive all, verify) with a ProsysPlus client of the
-	// shipped definition connected over TCP/IP to the panel stand-in on a free loopback port; on a
-	// database in a temporary folder made by SystemOrganizer's own initialise. Run under xvfb-run.
+	// NUD's Communication menu jobs (receive all, verify) with a ProsysPlus or LightSys Plus client
+	// of the shipped definition connected over TCP/IP to the panel stand-in on a free loopback port;
+	// on a database in a temporary folder made by SystemOrganizer's own initialise. Run under xvfb-run.
 	[Collection("Stored database configuration")]
 	public class StatusPushTests : IDisposable
 	{
@@ -34,8 +34,8 @@ namespace Tests.NUDTests
 		private readonly Timer _answer = new Timer { Interval = 100 };
 		private readonly Stopwatch _job = new Stopwatch();
 		private readonly List<string> _panelLines = new List<string>();
-		private readonly Process _panel;
-		private readonly UI _ui;
+		private Process _panel;
+		private UI _ui;
 
 		public StatusPushTests()
 		{
@@ -57,14 +57,17 @@ namespace Tests.NUDTests
 			DatabaseEngineProvider.UserInstance.Add(1, "installer", "secret", "Installer", string.Empty, false);
 			_answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(Answer);
 			_answer.Start();
+		}
 
+		private void Connect(string key, string signature)
+		{
 			// The stand-in plays the panel of the shipped definition.
 			string devices = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder);
 			var free = new TcpListener(IPAddress.Loopback, 0);
 			free.Start();
 			int port = ((IPEndPoint)free.LocalEndpoint).Port;
 			free.Stop();
-			_panel = Process.Start(new ProcessStartInfo("mono", string.Format("PanelStandIn.exe {0} \"{1}\"", port, Path.Combine(devices, "ProsysPlus.xml")))
+			_panel = Process.Start(new ProcessStartInfo("mono", string.Format("PanelStandIn.exe {0} \"{1}\"", port, Path.Combine(devices, key + ".xml")))
 			{
 				WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
 				UseShellExecute = false,
@@ -81,10 +84,10 @@ namespace Tests.NUDTests
 				}
 			}) { IsBackground = true }.Start();
 
-			// A new ProsysPlus client on the TCP/IP link to the stand-in, opened and connected as the user does.
+			// A new client of the family on the TCP/IP link to the stand-in, opened and connected as the user does.
 			var clientData = new Dictionary<string, TeldaNix.Configuration.Data.Device.ClientData>();
 			DeviceManager loaded = NUD.Program.LoadDevices(devices, clientData);
-			var client = new ClientItem { Name = "Shop", CustomerId = "EN", DeviceSignature = "RP512", Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			var client = new ClientItem { Name = "Shop", CustomerId = "EN", DeviceSignature = signature, Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
 			client.Parameters.TCPIPHost = "127.0.0.1";
 			client.Parameters.TCPIPPort = port;
 			int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
@@ -129,6 +132,11 @@ namespace Tests.NUDTests
 				Button ok = (Button)typeof(ExMessageBox).GetField("buttonOKOnly", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 				Call(form, "button_Click", yes.Visible ? yes : ok, EventArgs.Empty);
 			}
+			else if (form is CCSMessagesWindow)
+			{
+				// The notice shown after a LightSys Plus client is loaded.
+				form.Close();
+			}
 			else if (form != _ui && _job.IsRunning && _job.Elapsed.TotalSeconds > Limit)
 			{
 				form.DialogResult = DialogResult.Abort;
@@ -169,6 +177,7 @@ namespace Tests.NUDTests
 		[Fact]
 		public void AStatusPushedByThePanelReachesTheStatusHandling()
 		{
+			Connect("ProsysPlus", "RP512");
 			Label partitions = (Label)typeof(UI).GetField("labelPartitionStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
 			string before = partitions.Text;
 
@@ -185,6 +194,7 @@ namespace Tests.NUDTests
 		[Fact]
 		public void APushedArmedPartitionReachesTheStatusBarAndTheStatusScreen()
 		{
+			Connect("ProsysPlus", "RP512");
 			Label partitions = (Label)typeof(UI).GetField("labelPartitionStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
 			string armed = ProsysPlus.Properties.Resources.PARTITION_STATUS_ARM_TEXT;
 
@@ -204,6 +214,7 @@ namespace Tests.NUDTests
 		[Fact]
 		public void APushedTroubleReachesTheTroubleIconAndTheStatusScreensTroubleList()
 		{
+			Connect("ProsysPlus", "RP512");
 			PictureBox icon = (PictureBox)typeof(UI).GetField("pictureBoxTrouble", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
 			TypeOnPanel("PSTT1=E-------R----T");
 			WaitFor(() => icon.Image != null);
@@ -224,6 +235,23 @@ namespace Tests.NUDTests
 			TypeOnPanel("PSTT1=E-------R--------");
 			WaitFor(() => icon.Image == null);
 			Assert.Null(icon.Image);
+		}
+
+		// A LightSys Plus client's pushed armed partition turns the status bar's text to armed too,
+		// and the LED opens the status screen (the status window has an id of its own).
+		[Fact]
+		public void APushedArmedPartitionOfALightSysPlusClientReachesTheStatusBar()
+		{
+			Connect("LightSysPlus", "RP432MP");
+			Label partitions = (Label)typeof(UI).GetField("labelPartitionStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
+			string armed = LightSysPlus.Properties.Resources.PARTITION_STATUS_ARM_TEXT;
+
+			TypeOnPanel("PSTT1=EA---------------");
+			WaitFor(() => partitions.Text == armed);
+			Assert.Equal(armed, partitions.Text);
+
+			Call(_ui, "OnStatusControlClick", typeof(UI).GetField("ledSystemStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui), EventArgs.Empty);
+			Assert.IsType<LightSysPlus.StatusWindow>(((ScreenViewer)typeof(UI).GetField("screenViewerUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui)).GetWindow());
 		}
 	}
 }
