@@ -346,14 +346,14 @@ namespace NUD
                 {
                     case tagWindowIdentifier.DeviceDataWindow:
                         {
-                            EnabledDataTransfer(((IScreen)e.Window).Status);
+                            EnabledDataTransfer(((IScreen)e.Window).Status, (IScreen)e.Window);
                             ChangeRestorScreenCapture(((IScreen)e.Window).CanCapture);
                             ChangeVerifyNavigation(((IScreen)e.Window).Verified);
                         }
                         break;
                     case tagWindowIdentifier.FrameOwnerWindow:
                         {
-                            EnabledDataTransfer(tagWindowStatus.NotReady);
+                            EnabledDataTransfer(tagWindowStatus.NotReady, null);
                             ChangeRestorScreenCapture(false);
                             ChangeVerifyNavigation(false);
                         }
@@ -362,7 +362,7 @@ namespace NUD
             }
             else
             {
-                EnabledDataTransfer(tagWindowStatus.NotReady);
+                EnabledDataTransfer(tagWindowStatus.NotReady, null);
             }
         }
 

@@ -90,15 +90,15 @@ namespace NUD
         /// While the engine is Operating, the send and receive navigation is forced to Ready
         /// whatever status was asked for.
         /// </summary>
-        void EnabledDataTransfer(tagWindowStatus window_status)
+        void EnabledDataTransfer(tagWindowStatus window_status, IScreen screen)
         {
             if (_comm_engine.GetStatus() == TeldaNix.Configuration.Engine.tagStatus.Connected)
             {
-                ChangeSendReceiveNavigation(tagWindowStatus.Operational, null);
+                ChangeSendReceiveNavigation(tagWindowStatus.Operational, screen);
             }
             else
             {
-                ChangeSendReceiveNavigation(window_status, null);
+                ChangeSendReceiveNavigation(window_status, screen);
             } 
         }
 

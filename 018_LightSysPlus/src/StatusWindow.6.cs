@@ -766,6 +766,7 @@ namespace LightSysPlus
                     MultipleReceive = false,
                     MultipleSend = false,
                     SingleSend = false,
+                    SingleReceive = false,
                     SaveAsCopyClient = false
                 };
             }

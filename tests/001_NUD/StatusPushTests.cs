@@ -253,5 +253,22 @@ namespace Tests.NUDTests
 			Call(_ui, "OnStatusControlClick", typeof(UI).GetField("ledSystemStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui), EventArgs.Empty);
 			Assert.IsType<LightSysPlus.StatusWindow>(((ScreenViewer)typeof(UI).GetField("screenViewerUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui)).GetWindow());
 		}
+
+		// Connected, the receive-screen items follow the shown screen's traffic: off on the
+		// diagnostics screen, which receives nothing, on on the zones screen.
+		[Fact]
+		public void TheReceiveScreenItemsFollowTheShownScreensTraffic()
+		{
+			Connect("LightSysPlus", "RP432MP");
+			Func<string, ToolStripItem> item = name => (ToolStripItem)typeof(UI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui);
+
+			_ui._tree_nav.Popup("LightSysPlus.DiagnisticsWindow");
+			Application.DoEvents();
+			Assert.False(item("receiveScreenToolStripMenuItem").Enabled || item("toolStripButtonUploadScreen").Enabled);
+
+			_ui._tree_nav.Popup("WiCommPro.DetectorsWindow");
+			Application.DoEvents();
+			Assert.True(item("receiveScreenToolStripMenuItem").Enabled && item("toolStripButtonUploadScreen").Enabled);
+		}
 	}
 }
