@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using Xunit;
 
@@ -40,6 +41,22 @@ namespace Tests.TeldaNixConfiguration.Forms
 			Assert.Equal(50, new RSSI_SystemView { Value = 50 }.GetPercentRssi());
 			Assert.Equal(100, new RSSI_SystemView { Value = 150 }.GetPercentRssi());
 			Assert.Equal(0, new RSSI_SystemView { Value = -5 }.GetPercentRssi());
+		}
+
+		[Fact]
+		public void KeepAliveOverItsIntervalStepsDownOncePerStepItWasOver()
+		{
+			// As on the GSM screen: tens of seconds, the definition's maximum 10, so 100 s.
+			var box = new RangedKeepAliveUpDown { Offset = 10, Interval = 10 };
+			int errors = 0;
+			box.ErrorInterval += (s, e) => errors++;
+			var minutes = (NumericUpDown)box.Controls.Find("numericUpDownMinute", true)[0];
+
+			// Six minutes is five steps over; each step used to walk the rest twice (31 errors).
+			minutes.Value = 6;
+			Assert.Equal(1m, minutes.Value);
+			Assert.Equal(6, box.Value);
+			Assert.Equal(5, errors);
 		}
 	}
 }

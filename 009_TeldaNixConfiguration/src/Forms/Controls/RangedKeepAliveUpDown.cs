@@ -214,7 +214,7 @@ namespace TeldaNix.Configuration.Forms.Controls
       else
       {
         NumericUpDown _num_control = (NumericUpDown)sender;
-        _num_control.Value = --_num_control.Value;
+        _num_control.Value--;
         FireErrorIntervalEvent();
       }
     }
