@@ -254,6 +254,28 @@ namespace Tests.NUDTests
 			Assert.IsType<LightSysPlus.StatusWindow>(((ScreenViewer)typeof(UI).GetField("screenViewerUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui)).GetWindow());
 		}
 
+		// A LightSys Plus client whose zones 1 and 9 are allocated (ZALOC, one hex digit per four
+		// zones): the zone statuses the panel pushes reach the status screen, whose tiles of those
+		// zones then read them (the definition routes ZSTT by its StatusZone hierarchy).
+		[Fact]
+		public void ZoneStatusesPushedForALightSysPlusClientReachTheirStatusScreenTiles()
+		{
+			Connect("LightSysPlus", "RP432MP");
+			_ui._bank.SetValue("ZALOC", "101");
+			_ui._tree_nav.Popup("LightSysPlus.StatusWindow");
+			Application.DoEvents();
+			var status = (LightSysPlus.StatusWindow)_ui._tree_nav.GetScreen("LightSysPlus.StatusWindow");
+			Func<string, object> field = name => typeof(LightSysPlus.StatusWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status);
+			Func<string, string> tile = name => ((ToolTip)field("toolTipDetectors")).GetToolTip(((Control)field(name)).Controls[0]);
+
+			TypeOnPanel("ZSTT1=--a------------");
+			TypeOnPanel("ZSTT9=-------Y-------");
+
+			WaitFor(() => tile("panelDetector09").Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_BYPASS_TEXT));
+			Assert.Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_ALARM_TEXT, tile("panelDetector01"));
+			Assert.Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_BYPASS_TEXT, tile("panelDetector09"));
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
