@@ -77,6 +77,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel391, "panel391");
             this.panelDetector256 = new Panel();
             resources.ApplyResources(this.panelDetector256, "panelDetector256");
+            this.panelDetector256.Name = "panelDetector256";
             this.panel393 = new Panel();
             resources.ApplyResources(this.panel393, "panel393");
             this.label137 = new Label();
@@ -85,6 +86,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel394, "panel394");
             this.panelDetector255 = new Panel();
             resources.ApplyResources(this.panelDetector255, "panelDetector255");
+            this.panelDetector255.Name = "panelDetector255";
             this.panel396 = new Panel();
             resources.ApplyResources(this.panel396, "panel396");
             this.label138 = new Label();
@@ -93,6 +95,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel397, "panel397");
             this.panelDetector254 = new Panel();
             resources.ApplyResources(this.panelDetector254, "panelDetector254");
+            this.panelDetector254.Name = "panelDetector254";
             this.panel399 = new Panel();
             resources.ApplyResources(this.panel399, "panel399");
             this.label139 = new Label();
@@ -101,6 +104,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel400, "panel400");
             this.panelDetector253 = new Panel();
             resources.ApplyResources(this.panelDetector253, "panelDetector253");
+            this.panelDetector253.Name = "panelDetector253";
             this.panel402 = new Panel();
             resources.ApplyResources(this.panel402, "panel402");
             this.label140 = new Label();
@@ -109,6 +113,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel403, "panel403");
             this.panelDetector252 = new Panel();
             resources.ApplyResources(this.panelDetector252, "panelDetector252");
+            this.panelDetector252.Name = "panelDetector252";
             this.panel405 = new Panel();
             resources.ApplyResources(this.panel405, "panel405");
             this.label141 = new Label();
@@ -117,6 +122,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel406, "panel406");
             this.panelDetector251 = new Panel();
             resources.ApplyResources(this.panelDetector251, "panelDetector251");
+            this.panelDetector251.Name = "panelDetector251";
             this.panel408 = new Panel();
             resources.ApplyResources(this.panel408, "panel408");
             this.label142 = new Label();
@@ -125,6 +131,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel409, "panel409");
             this.panelDetector250 = new Panel();
             resources.ApplyResources(this.panelDetector250, "panelDetector250");
+            this.panelDetector250.Name = "panelDetector250";
             this.panel411 = new Panel();
             resources.ApplyResources(this.panel411, "panel411");
             this.label143 = new Label();
@@ -133,6 +140,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel412, "panel412");
             this.panelDetector249 = new Panel();
             resources.ApplyResources(this.panelDetector249, "panelDetector249");
+            this.panelDetector249.Name = "panelDetector249";
             this.panel414 = new Panel();
             resources.ApplyResources(this.panel414, "panel414");
             this.label144 = new Label();
@@ -141,6 +149,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel415, "panel415");
             this.panelDetector248 = new Panel();
             resources.ApplyResources(this.panelDetector248, "panelDetector248");
+            this.panelDetector248.Name = "panelDetector248";
             this.panel417 = new Panel();
             resources.ApplyResources(this.panel417, "panel417");
             this.label145 = new Label();
@@ -149,6 +158,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel418, "panel418");
             this.panelDetector247 = new Panel();
             resources.ApplyResources(this.panelDetector247, "panelDetector247");
+            this.panelDetector247.Name = "panelDetector247";
             this.panel420 = new Panel();
             resources.ApplyResources(this.panel420, "panel420");
             this.label146 = new Label();
@@ -157,6 +167,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel421, "panel421");
             this.panelDetector246 = new Panel();
             resources.ApplyResources(this.panelDetector246, "panelDetector246");
+            this.panelDetector246.Name = "panelDetector246";
             this.panel423 = new Panel();
             resources.ApplyResources(this.panel423, "panel423");
             this.label147 = new Label();
@@ -165,6 +176,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel424, "panel424");
             this.panelDetector245 = new Panel();
             resources.ApplyResources(this.panelDetector245, "panelDetector245");
+            this.panelDetector245.Name = "panelDetector245";
             this.panel426 = new Panel();
             resources.ApplyResources(this.panel426, "panel426");
             this.label148 = new Label();
@@ -173,6 +185,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel427, "panel427");
             this.panelDetector244 = new Panel();
             resources.ApplyResources(this.panelDetector244, "panelDetector244");
+            this.panelDetector244.Name = "panelDetector244";
             this.panel429 = new Panel();
             resources.ApplyResources(this.panel429, "panel429");
             this.label149 = new Label();
@@ -181,6 +194,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel430, "panel430");
             this.panelDetector243 = new Panel();
             resources.ApplyResources(this.panelDetector243, "panelDetector243");
+            this.panelDetector243.Name = "panelDetector243";
             this.panel432 = new Panel();
             resources.ApplyResources(this.panel432, "panel432");
             this.label150 = new Label();
@@ -189,6 +203,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel433, "panel433");
             this.panelDetector242 = new Panel();
             resources.ApplyResources(this.panelDetector242, "panelDetector242");
+            this.panelDetector242.Name = "panelDetector242";
             this.panel435 = new Panel();
             resources.ApplyResources(this.panel435, "panel435");
             this.label151 = new Label();
@@ -197,6 +212,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel436, "panel436");
             this.panelDetector241 = new Panel();
             resources.ApplyResources(this.panelDetector241, "panelDetector241");
+            this.panelDetector241.Name = "panelDetector241";
             this.panel438 = new Panel();
             resources.ApplyResources(this.panel438, "panel438");
             this.label152 = new Label();
@@ -205,6 +221,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel439, "panel439");
             this.panelDetector240 = new Panel();
             resources.ApplyResources(this.panelDetector240, "panelDetector240");
+            this.panelDetector240.Name = "panelDetector240";
             this.panel441 = new Panel();
             resources.ApplyResources(this.panel441, "panel441");
             this.label153 = new Label();
@@ -213,6 +230,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel442, "panel442");
             this.panelDetector239 = new Panel();
             resources.ApplyResources(this.panelDetector239, "panelDetector239");
+            this.panelDetector239.Name = "panelDetector239";
             this.panel444 = new Panel();
             resources.ApplyResources(this.panel444, "panel444");
             this.label154 = new Label();
@@ -221,6 +239,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel445, "panel445");
             this.panelDetector238 = new Panel();
             resources.ApplyResources(this.panelDetector238, "panelDetector238");
+            this.panelDetector238.Name = "panelDetector238";
             this.panel447 = new Panel();
             resources.ApplyResources(this.panel447, "panel447");
             this.label155 = new Label();
@@ -229,6 +248,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel448, "panel448");
             this.panelDetector237 = new Panel();
             resources.ApplyResources(this.panelDetector237, "panelDetector237");
+            this.panelDetector237.Name = "panelDetector237";
             this.panel450 = new Panel();
             resources.ApplyResources(this.panel450, "panel450");
             this.label156 = new Label();
@@ -237,6 +257,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel451, "panel451");
             this.panelDetector236 = new Panel();
             resources.ApplyResources(this.panelDetector236, "panelDetector236");
+            this.panelDetector236.Name = "panelDetector236";
             this.panel453 = new Panel();
             resources.ApplyResources(this.panel453, "panel453");
             this.label157 = new Label();
@@ -245,6 +266,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel454, "panel454");
             this.panelDetector235 = new Panel();
             resources.ApplyResources(this.panelDetector235, "panelDetector235");
+            this.panelDetector235.Name = "panelDetector235";
             this.panel456 = new Panel();
             resources.ApplyResources(this.panel456, "panel456");
             this.label158 = new Label();
@@ -253,6 +275,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel457, "panel457");
             this.panelDetector234 = new Panel();
             resources.ApplyResources(this.panelDetector234, "panelDetector234");
+            this.panelDetector234.Name = "panelDetector234";
             this.panel459 = new Panel();
             resources.ApplyResources(this.panel459, "panel459");
             this.label159 = new Label();
@@ -261,6 +284,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel460, "panel460");
             this.panelDetector233 = new Panel();
             resources.ApplyResources(this.panelDetector233, "panelDetector233");
+            this.panelDetector233.Name = "panelDetector233";
             this.panel462 = new Panel();
             resources.ApplyResources(this.panel462, "panel462");
             this.label160 = new Label();
@@ -269,6 +293,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel463, "panel463");
             this.panelDetector232 = new Panel();
             resources.ApplyResources(this.panelDetector232, "panelDetector232");
+            this.panelDetector232.Name = "panelDetector232";
             this.panel775 = new Panel();
             this.panelDetector512 = new Panel();
             this.panel777 = new Panel();
@@ -402,6 +427,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel871, "panel871");
             this.panelDetector480 = new Panel();
             resources.ApplyResources(this.panelDetector480, "panelDetector480");
+            this.panelDetector480.Name = "panelDetector480";
             this.panel873 = new Panel();
             resources.ApplyResources(this.panel873, "panel873");
             this.label297 = new Label();
@@ -410,6 +436,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel874, "panel874");
             this.panelDetector479 = new Panel();
             resources.ApplyResources(this.panelDetector479, "panelDetector479");
+            this.panelDetector479.Name = "panelDetector479";
             this.panel876 = new Panel();
             resources.ApplyResources(this.panel876, "panel876");
             this.label298 = new Label();
@@ -418,6 +445,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel877, "panel877");
             this.panelDetector478 = new Panel();
             resources.ApplyResources(this.panelDetector478, "panelDetector478");
+            this.panelDetector478.Name = "panelDetector478";
             this.panel879 = new Panel();
             resources.ApplyResources(this.panel879, "panel879");
             this.label299 = new Label();
@@ -426,6 +454,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel880, "panel880");
             this.panelDetector477 = new Panel();
             resources.ApplyResources(this.panelDetector477, "panelDetector477");
+            this.panelDetector477.Name = "panelDetector477";
             this.panel882 = new Panel();
             resources.ApplyResources(this.panel882, "panel882");
             this.label300 = new Label();
@@ -434,6 +463,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel883, "panel883");
             this.panelDetector476 = new Panel();
             resources.ApplyResources(this.panelDetector476, "panelDetector476");
+            this.panelDetector476.Name = "panelDetector476";
             this.panel885 = new Panel();
             resources.ApplyResources(this.panel885, "panel885");
             this.label301 = new Label();
@@ -442,6 +472,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel886, "panel886");
             this.panelDetector475 = new Panel();
             resources.ApplyResources(this.panelDetector475, "panelDetector475");
+            this.panelDetector475.Name = "panelDetector475";
             this.panel888 = new Panel();
             resources.ApplyResources(this.panel888, "panel888");
             this.label302 = new Label();
@@ -450,6 +481,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel889, "panel889");
             this.panelDetector474 = new Panel();
             resources.ApplyResources(this.panelDetector474, "panelDetector474");
+            this.panelDetector474.Name = "panelDetector474";
             this.panel891 = new Panel();
             resources.ApplyResources(this.panel891, "panel891");
             this.label303 = new Label();
@@ -458,6 +490,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel892, "panel892");
             this.panelDetector473 = new Panel();
             resources.ApplyResources(this.panelDetector473, "panelDetector473");
+            this.panelDetector473.Name = "panelDetector473";
             this.panel894 = new Panel();
             resources.ApplyResources(this.panel894, "panel894");
             this.label304 = new Label();
@@ -466,6 +499,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel895, "panel895");
             this.panelDetector472 = new Panel();
             resources.ApplyResources(this.panelDetector472, "panelDetector472");
+            this.panelDetector472.Name = "panelDetector472";
             this.panel897 = new Panel();
             resources.ApplyResources(this.panel897, "panel897");
             this.label305 = new Label();
@@ -474,6 +508,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel898, "panel898");
             this.panelDetector471 = new Panel();
             resources.ApplyResources(this.panelDetector471, "panelDetector471");
+            this.panelDetector471.Name = "panelDetector471";
             this.panel900 = new Panel();
             resources.ApplyResources(this.panel900, "panel900");
             this.label306 = new Label();
@@ -482,6 +517,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel901, "panel901");
             this.panelDetector470 = new Panel();
             resources.ApplyResources(this.panelDetector470, "panelDetector470");
+            this.panelDetector470.Name = "panelDetector470";
             this.panel903 = new Panel();
             resources.ApplyResources(this.panel903, "panel903");
             this.label307 = new Label();
@@ -490,6 +526,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel904, "panel904");
             this.panelDetector469 = new Panel();
             resources.ApplyResources(this.panelDetector469, "panelDetector469");
+            this.panelDetector469.Name = "panelDetector469";
             this.panel906 = new Panel();
             resources.ApplyResources(this.panel906, "panel906");
             this.label308 = new Label();
@@ -498,6 +535,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel907, "panel907");
             this.panelDetector468 = new Panel();
             resources.ApplyResources(this.panelDetector468, "panelDetector468");
+            this.panelDetector468.Name = "panelDetector468";
             this.panel909 = new Panel();
             resources.ApplyResources(this.panel909, "panel909");
             this.label309 = new Label();
@@ -506,6 +544,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel910, "panel910");
             this.panelDetector467 = new Panel();
             resources.ApplyResources(this.panelDetector467, "panelDetector467");
+            this.panelDetector467.Name = "panelDetector467";
             this.panel912 = new Panel();
             resources.ApplyResources(this.panel912, "panel912");
             this.label310 = new Label();
@@ -514,6 +553,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel913, "panel913");
             this.panelDetector466 = new Panel();
             resources.ApplyResources(this.panelDetector466, "panelDetector466");
+            this.panelDetector466.Name = "panelDetector466";
             this.panel915 = new Panel();
             resources.ApplyResources(this.panel915, "panel915");
             this.label311 = new Label();
@@ -522,6 +562,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel916, "panel916");
             this.panelDetector465 = new Panel();
             resources.ApplyResources(this.panelDetector465, "panelDetector465");
+            this.panelDetector465.Name = "panelDetector465";
             this.panel918 = new Panel();
             resources.ApplyResources(this.panel918, "panel918");
             this.label312 = new Label();
@@ -530,6 +571,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel919, "panel919");
             this.panelDetector464 = new Panel();
             resources.ApplyResources(this.panelDetector464, "panelDetector464");
+            this.panelDetector464.Name = "panelDetector464";
             this.panel921 = new Panel();
             resources.ApplyResources(this.panel921, "panel921");
             this.label313 = new Label();
@@ -538,6 +580,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel922, "panel922");
             this.panelDetector463 = new Panel();
             resources.ApplyResources(this.panelDetector463, "panelDetector463");
+            this.panelDetector463.Name = "panelDetector463";
             this.panel924 = new Panel();
             resources.ApplyResources(this.panel924, "panel924");
             this.label314 = new Label();
@@ -546,6 +589,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel925, "panel925");
             this.panelDetector462 = new Panel();
             resources.ApplyResources(this.panelDetector462, "panelDetector462");
+            this.panelDetector462.Name = "panelDetector462";
             this.panel927 = new Panel();
             resources.ApplyResources(this.panel927, "panel927");
             this.label315 = new Label();
@@ -554,6 +598,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel928, "panel928");
             this.panelDetector461 = new Panel();
             resources.ApplyResources(this.panelDetector461, "panelDetector461");
+            this.panelDetector461.Name = "panelDetector461";
             this.panel930 = new Panel();
             resources.ApplyResources(this.panel930, "panel930");
             this.label316 = new Label();
@@ -562,6 +607,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel931, "panel931");
             this.panelDetector460 = new Panel();
             resources.ApplyResources(this.panelDetector460, "panelDetector460");
+            this.panelDetector460.Name = "panelDetector460";
             this.panel933 = new Panel();
             resources.ApplyResources(this.panel933, "panel933");
             this.label317 = new Label();
@@ -570,6 +616,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel934, "panel934");
             this.panelDetector459 = new Panel();
             resources.ApplyResources(this.panelDetector459, "panelDetector459");
+            this.panelDetector459.Name = "panelDetector459";
             this.panel936 = new Panel();
             resources.ApplyResources(this.panel936, "panel936");
             this.label318 = new Label();
@@ -578,6 +625,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel937, "panel937");
             this.panelDetector458 = new Panel();
             resources.ApplyResources(this.panelDetector458, "panelDetector458");
+            this.panelDetector458.Name = "panelDetector458";
             this.panel939 = new Panel();
             resources.ApplyResources(this.panel939, "panel939");
             this.label319 = new Label();
@@ -586,6 +634,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel940, "panel940");
             this.panelDetector457 = new Panel();
             resources.ApplyResources(this.panelDetector457, "panelDetector457");
+            this.panelDetector457.Name = "panelDetector457";
             this.panel942 = new Panel();
             resources.ApplyResources(this.panel942, "panel942");
             this.label320 = new Label();
@@ -594,6 +643,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel943, "panel943");
             this.panelDetector456 = new Panel();
             resources.ApplyResources(this.panelDetector456, "panelDetector456");
+            this.panelDetector456.Name = "panelDetector456";
             this.panel945 = new Panel();
             resources.ApplyResources(this.panel945, "panel945");
             this.label321 = new Label();
@@ -602,6 +652,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel946, "panel946");
             this.panelDetector455 = new Panel();
             resources.ApplyResources(this.panelDetector455, "panelDetector455");
+            this.panelDetector455.Name = "panelDetector455";
             this.panel948 = new Panel();
             resources.ApplyResources(this.panel948, "panel948");
             this.label322 = new Label();
@@ -610,6 +661,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel949, "panel949");
             this.panelDetector454 = new Panel();
             resources.ApplyResources(this.panelDetector454, "panelDetector454");
+            this.panelDetector454.Name = "panelDetector454";
             this.panel951 = new Panel();
             resources.ApplyResources(this.panel951, "panel951");
             this.label323 = new Label();
@@ -618,6 +670,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel952, "panel952");
             this.panelDetector453 = new Panel();
             resources.ApplyResources(this.panelDetector453, "panelDetector453");
+            this.panelDetector453.Name = "panelDetector453";
             this.panel954 = new Panel();
             resources.ApplyResources(this.panel954, "panel954");
             this.label324 = new Label();
@@ -626,6 +679,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel955, "panel955");
             this.panelDetector452 = new Panel();
             resources.ApplyResources(this.panelDetector452, "panelDetector452");
+            this.panelDetector452.Name = "panelDetector452";
             this.panel957 = new Panel();
             resources.ApplyResources(this.panel957, "panel957");
             this.label325 = new Label();
@@ -634,6 +688,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel958, "panel958");
             this.panelDetector451 = new Panel();
             resources.ApplyResources(this.panelDetector451, "panelDetector451");
+            this.panelDetector451.Name = "panelDetector451";
             this.panel960 = new Panel();
             resources.ApplyResources(this.panel960, "panel960");
             this.label326 = new Label();
@@ -642,6 +697,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel961, "panel961");
             this.panelDetector450 = new Panel();
             resources.ApplyResources(this.panelDetector450, "panelDetector450");
+            this.panelDetector450.Name = "panelDetector450";
             this.panel963 = new Panel();
             resources.ApplyResources(this.panel963, "panel963");
             this.label327 = new Label();
@@ -650,6 +706,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel964, "panel964");
             this.panelDetector449 = new Panel();
             resources.ApplyResources(this.panelDetector449, "panelDetector449");
+            this.panelDetector449.Name = "panelDetector449";
             this.panel966 = new Panel();
             resources.ApplyResources(this.panel966, "panel966");
             this.label328 = new Label();
@@ -658,6 +715,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel967, "panel967");
             this.panelDetector448 = new Panel();
             resources.ApplyResources(this.panelDetector448, "panelDetector448");
+            this.panelDetector448.Name = "panelDetector448";
             this.panel969 = new Panel();
             resources.ApplyResources(this.panel969, "panel969");
             this.label329 = new Label();
@@ -666,6 +724,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel970, "panel970");
             this.panelDetector447 = new Panel();
             resources.ApplyResources(this.panelDetector447, "panelDetector447");
+            this.panelDetector447.Name = "panelDetector447";
             this.panel972 = new Panel();
             resources.ApplyResources(this.panel972, "panel972");
             this.label330 = new Label();
@@ -674,6 +733,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel973, "panel973");
             this.panelDetector446 = new Panel();
             resources.ApplyResources(this.panelDetector446, "panelDetector446");
+            this.panelDetector446.Name = "panelDetector446";
             this.panel975 = new Panel();
             resources.ApplyResources(this.panel975, "panel975");
             this.label331 = new Label();
@@ -682,6 +742,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel976, "panel976");
             this.panelDetector445 = new Panel();
             resources.ApplyResources(this.panelDetector445, "panelDetector445");
+            this.panelDetector445.Name = "panelDetector445";
             this.panel978 = new Panel();
             resources.ApplyResources(this.panel978, "panel978");
             this.label332 = new Label();
@@ -690,6 +751,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel979, "panel979");
             this.panelDetector444 = new Panel();
             resources.ApplyResources(this.panelDetector444, "panelDetector444");
+            this.panelDetector444.Name = "panelDetector444";
             this.panel981 = new Panel();
             resources.ApplyResources(this.panel981, "panel981");
             this.label333 = new Label();
@@ -698,6 +760,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel982, "panel982");
             this.panelDetector443 = new Panel();
             resources.ApplyResources(this.panelDetector443, "panelDetector443");
+            this.panelDetector443.Name = "panelDetector443";
             this.panel984 = new Panel();
             resources.ApplyResources(this.panel984, "panel984");
             this.label334 = new Label();
@@ -706,6 +769,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel985, "panel985");
             this.panelDetector442 = new Panel();
             resources.ApplyResources(this.panelDetector442, "panelDetector442");
+            this.panelDetector442.Name = "panelDetector442";
             this.panel987 = new Panel();
             resources.ApplyResources(this.panel987, "panel987");
             this.label335 = new Label();
@@ -714,6 +778,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel988, "panel988");
             this.panelDetector441 = new Panel();
             resources.ApplyResources(this.panelDetector441, "panelDetector441");
+            this.panelDetector441.Name = "panelDetector441";
             this.panel990 = new Panel();
             resources.ApplyResources(this.panel990, "panel990");
             this.label336 = new Label();
@@ -722,6 +787,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel991, "panel991");
             this.panelDetector440 = new Panel();
             resources.ApplyResources(this.panelDetector440, "panelDetector440");
+            this.panelDetector440.Name = "panelDetector440";
             this.panel993 = new Panel();
             resources.ApplyResources(this.panel993, "panel993");
             this.label337 = new Label();
@@ -730,6 +796,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel994, "panel994");
             this.panelDetector439 = new Panel();
             resources.ApplyResources(this.panelDetector439, "panelDetector439");
+            this.panelDetector439.Name = "panelDetector439";
             this.panel996 = new Panel();
             resources.ApplyResources(this.panel996, "panel996");
             this.label338 = new Label();
@@ -738,6 +805,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel997, "panel997");
             this.panelDetector438 = new Panel();
             resources.ApplyResources(this.panelDetector438, "panelDetector438");
+            this.panelDetector438.Name = "panelDetector438";
             this.panel999 = new Panel();
             resources.ApplyResources(this.panel999, "panel999");
             this.label339 = new Label();
@@ -746,6 +814,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1000, "panel1000");
             this.panelDetector437 = new Panel();
             resources.ApplyResources(this.panelDetector437, "panelDetector437");
+            this.panelDetector437.Name = "panelDetector437";
             this.panel1002 = new Panel();
             resources.ApplyResources(this.panel1002, "panel1002");
             this.label340 = new Label();
@@ -754,6 +823,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1003, "panel1003");
             this.panelDetector436 = new Panel();
             resources.ApplyResources(this.panelDetector436, "panelDetector436");
+            this.panelDetector436.Name = "panelDetector436";
             this.panel1005 = new Panel();
             resources.ApplyResources(this.panel1005, "panel1005");
             this.label341 = new Label();
@@ -762,6 +832,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1006, "panel1006");
             this.panelDetector435 = new Panel();
             resources.ApplyResources(this.panelDetector435, "panelDetector435");
+            this.panelDetector435.Name = "panelDetector435";
             this.panel1008 = new Panel();
             resources.ApplyResources(this.panel1008, "panel1008");
             this.label342 = new Label();
@@ -770,6 +841,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1009, "panel1009");
             this.panelDetector434 = new Panel();
             resources.ApplyResources(this.panelDetector434, "panelDetector434");
+            this.panelDetector434.Name = "panelDetector434";
             this.panel1011 = new Panel();
             resources.ApplyResources(this.panel1011, "panel1011");
             this.label343 = new Label();
@@ -778,6 +850,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1012, "panel1012");
             this.panelDetector433 = new Panel();
             resources.ApplyResources(this.panelDetector433, "panelDetector433");
+            this.panelDetector433.Name = "panelDetector433";
             this.panel1014 = new Panel();
             resources.ApplyResources(this.panel1014, "panel1014");
             this.label344 = new Label();
@@ -786,6 +859,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1015, "panel1015");
             this.panelDetector432 = new Panel();
             resources.ApplyResources(this.panelDetector432, "panelDetector432");
+            this.panelDetector432.Name = "panelDetector432";
             this.panel1017 = new Panel();
             resources.ApplyResources(this.panel1017, "panel1017");
             this.label345 = new Label();
@@ -794,6 +868,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1018, "panel1018");
             this.panelDetector431 = new Panel();
             resources.ApplyResources(this.panelDetector431, "panelDetector431");
+            this.panelDetector431.Name = "panelDetector431";
             this.panel1020 = new Panel();
             resources.ApplyResources(this.panel1020, "panel1020");
             this.label346 = new Label();
@@ -802,6 +877,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1021, "panel1021");
             this.panelDetector430 = new Panel();
             resources.ApplyResources(this.panelDetector430, "panelDetector430");
+            this.panelDetector430.Name = "panelDetector430";
             this.panel1023 = new Panel();
             resources.ApplyResources(this.panel1023, "panel1023");
             this.label347 = new Label();
@@ -810,6 +886,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1024, "panel1024");
             this.panelDetector429 = new Panel();
             resources.ApplyResources(this.panelDetector429, "panelDetector429");
+            this.panelDetector429.Name = "panelDetector429";
             this.panel1026 = new Panel();
             resources.ApplyResources(this.panel1026, "panel1026");
             this.label348 = new Label();
@@ -818,6 +895,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1027, "panel1027");
             this.panelDetector428 = new Panel();
             resources.ApplyResources(this.panelDetector428, "panelDetector428");
+            this.panelDetector428.Name = "panelDetector428";
             this.panel1029 = new Panel();
             resources.ApplyResources(this.panel1029, "panel1029");
             this.label349 = new Label();
@@ -826,6 +904,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1030, "panel1030");
             this.panelDetector427 = new Panel();
             resources.ApplyResources(this.panelDetector427, "panelDetector427");
+            this.panelDetector427.Name = "panelDetector427";
             this.panel1032 = new Panel();
             resources.ApplyResources(this.panel1032, "panel1032");
             this.label350 = new Label();
@@ -834,6 +913,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1033, "panel1033");
             this.panelDetector426 = new Panel();
             resources.ApplyResources(this.panelDetector426, "panelDetector426");
+            this.panelDetector426.Name = "panelDetector426";
             this.panel1035 = new Panel();
             resources.ApplyResources(this.panel1035, "panel1035");
             this.label351 = new Label();
@@ -842,6 +922,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1036, "panel1036");
             this.panelDetector425 = new Panel();
             resources.ApplyResources(this.panelDetector425, "panelDetector425");
+            this.panelDetector425.Name = "panelDetector425";
             this.panel1038 = new Panel();
             resources.ApplyResources(this.panel1038, "panel1038");
             this.label352 = new Label();
@@ -850,6 +931,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1039, "panel1039");
             this.panelDetector424 = new Panel();
             resources.ApplyResources(this.panelDetector424, "panelDetector424");
+            this.panelDetector424.Name = "panelDetector424";
             this.panel1041 = new Panel();
             resources.ApplyResources(this.panel1041, "panel1041");
             this.label353 = new Label();
@@ -858,6 +940,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1042, "panel1042");
             this.panelDetector423 = new Panel();
             resources.ApplyResources(this.panelDetector423, "panelDetector423");
+            this.panelDetector423.Name = "panelDetector423";
             this.panel1044 = new Panel();
             resources.ApplyResources(this.panel1044, "panel1044");
             this.label354 = new Label();
@@ -866,6 +949,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1045, "panel1045");
             this.panelDetector422 = new Panel();
             resources.ApplyResources(this.panelDetector422, "panelDetector422");
+            this.panelDetector422.Name = "panelDetector422";
             this.panel1047 = new Panel();
             resources.ApplyResources(this.panel1047, "panel1047");
             this.label355 = new Label();
@@ -874,6 +958,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1048, "panel1048");
             this.panelDetector421 = new Panel();
             resources.ApplyResources(this.panelDetector421, "panelDetector421");
+            this.panelDetector421.Name = "panelDetector421";
             this.panel1050 = new Panel();
             resources.ApplyResources(this.panel1050, "panel1050");
             this.label356 = new Label();
@@ -882,6 +967,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1051, "panel1051");
             this.panelDetector420 = new Panel();
             resources.ApplyResources(this.panelDetector420, "panelDetector420");
+            this.panelDetector420.Name = "panelDetector420";
             this.panel1053 = new Panel();
             resources.ApplyResources(this.panel1053, "panel1053");
             this.label357 = new Label();
@@ -890,6 +976,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1054, "panel1054");
             this.panelDetector419 = new Panel();
             resources.ApplyResources(this.panelDetector419, "panelDetector419");
+            this.panelDetector419.Name = "panelDetector419";
             this.panel1056 = new Panel();
             resources.ApplyResources(this.panel1056, "panel1056");
             this.label358 = new Label();
@@ -898,6 +985,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1057, "panel1057");
             this.panelDetector418 = new Panel();
             resources.ApplyResources(this.panelDetector418, "panelDetector418");
+            this.panelDetector418.Name = "panelDetector418";
             this.panel1059 = new Panel();
             resources.ApplyResources(this.panel1059, "panel1059");
             this.label359 = new Label();
@@ -906,6 +994,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1060, "panel1060");
             this.panelDetector417 = new Panel();
             resources.ApplyResources(this.panelDetector417, "panelDetector417");
+            this.panelDetector417.Name = "panelDetector417";
             this.panel1062 = new Panel();
             resources.ApplyResources(this.panel1062, "panel1062");
             this.label360 = new Label();
@@ -914,6 +1003,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1063, "panel1063");
             this.panelDetector416 = new Panel();
             resources.ApplyResources(this.panelDetector416, "panelDetector416");
+            this.panelDetector416.Name = "panelDetector416";
             this.panel1065 = new Panel();
             resources.ApplyResources(this.panel1065, "panel1065");
             this.label361 = new Label();
@@ -922,6 +1012,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1066, "panel1066");
             this.panelDetector415 = new Panel();
             resources.ApplyResources(this.panelDetector415, "panelDetector415");
+            this.panelDetector415.Name = "panelDetector415";
             this.panel1068 = new Panel();
             resources.ApplyResources(this.panel1068, "panel1068");
             this.label362 = new Label();
@@ -930,6 +1021,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1069, "panel1069");
             this.panelDetector414 = new Panel();
             resources.ApplyResources(this.panelDetector414, "panelDetector414");
+            this.panelDetector414.Name = "panelDetector414";
             this.panel1071 = new Panel();
             resources.ApplyResources(this.panel1071, "panel1071");
             this.label363 = new Label();
@@ -938,6 +1030,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1072, "panel1072");
             this.panelDetector413 = new Panel();
             resources.ApplyResources(this.panelDetector413, "panelDetector413");
+            this.panelDetector413.Name = "panelDetector413";
             this.panel1074 = new Panel();
             resources.ApplyResources(this.panel1074, "panel1074");
             this.label364 = new Label();
@@ -946,6 +1039,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1075, "panel1075");
             this.panelDetector412 = new Panel();
             resources.ApplyResources(this.panelDetector412, "panelDetector412");
+            this.panelDetector412.Name = "panelDetector412";
             this.panel1077 = new Panel();
             resources.ApplyResources(this.panel1077, "panel1077");
             this.label365 = new Label();
@@ -954,6 +1048,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1078, "panel1078");
             this.panelDetector411 = new Panel();
             resources.ApplyResources(this.panelDetector411, "panelDetector411");
+            this.panelDetector411.Name = "panelDetector411";
             this.panel1080 = new Panel();
             resources.ApplyResources(this.panel1080, "panel1080");
             this.label366 = new Label();
@@ -962,6 +1057,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1081, "panel1081");
             this.panelDetector410 = new Panel();
             resources.ApplyResources(this.panelDetector410, "panelDetector410");
+            this.panelDetector410.Name = "panelDetector410";
             this.panel1083 = new Panel();
             resources.ApplyResources(this.panel1083, "panel1083");
             this.label367 = new Label();
@@ -970,6 +1066,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1084, "panel1084");
             this.panelDetector409 = new Panel();
             resources.ApplyResources(this.panelDetector409, "panelDetector409");
+            this.panelDetector409.Name = "panelDetector409";
             this.panel1086 = new Panel();
             resources.ApplyResources(this.panel1086, "panel1086");
             this.label368 = new Label();
@@ -978,6 +1075,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1087, "panel1087");
             this.panelDetector408 = new Panel();
             resources.ApplyResources(this.panelDetector408, "panelDetector408");
+            this.panelDetector408.Name = "panelDetector408";
             this.panel1089 = new Panel();
             resources.ApplyResources(this.panel1089, "panel1089");
             this.label369 = new Label();
@@ -986,6 +1084,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1090, "panel1090");
             this.panelDetector407 = new Panel();
             resources.ApplyResources(this.panelDetector407, "panelDetector407");
+            this.panelDetector407.Name = "panelDetector407";
             this.panel1092 = new Panel();
             resources.ApplyResources(this.panel1092, "panel1092");
             this.label370 = new Label();
@@ -994,6 +1093,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1093, "panel1093");
             this.panelDetector406 = new Panel();
             resources.ApplyResources(this.panelDetector406, "panelDetector406");
+            this.panelDetector406.Name = "panelDetector406";
             this.panel1095 = new Panel();
             resources.ApplyResources(this.panel1095, "panel1095");
             this.label371 = new Label();
@@ -1002,6 +1102,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1096, "panel1096");
             this.panelDetector405 = new Panel();
             resources.ApplyResources(this.panelDetector405, "panelDetector405");
+            this.panelDetector405.Name = "panelDetector405";
             this.panel1098 = new Panel();
             resources.ApplyResources(this.panel1098, "panel1098");
             this.label372 = new Label();
@@ -1010,6 +1111,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1099, "panel1099");
             this.panelDetector404 = new Panel();
             resources.ApplyResources(this.panelDetector404, "panelDetector404");
+            this.panelDetector404.Name = "panelDetector404";
             this.panel1101 = new Panel();
             resources.ApplyResources(this.panel1101, "panel1101");
             this.label373 = new Label();
@@ -1018,6 +1120,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1102, "panel1102");
             this.panelDetector403 = new Panel();
             resources.ApplyResources(this.panelDetector403, "panelDetector403");
+            this.panelDetector403.Name = "panelDetector403";
             this.panel1104 = new Panel();
             resources.ApplyResources(this.panel1104, "panel1104");
             this.label374 = new Label();
@@ -1332,6 +1435,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1336, "panel1336");
             this.panelDetector325 = new Panel();
             resources.ApplyResources(this.panelDetector325, "panelDetector325");
+            this.panelDetector325.Name = "panelDetector325";
             this.panel1338 = new Panel();
             resources.ApplyResources(this.panel1338, "panel1338");
             this.label452 = new Label();
@@ -1340,6 +1444,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1339, "panel1339");
             this.panelDetector324 = new Panel();
             resources.ApplyResources(this.panelDetector324, "panelDetector324");
+            this.panelDetector324.Name = "panelDetector324";
             this.panel1341 = new Panel();
             resources.ApplyResources(this.panel1341, "panel1341");
             this.label453 = new Label();
@@ -1348,6 +1453,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1342, "panel1342");
             this.panelDetector323 = new Panel();
             resources.ApplyResources(this.panelDetector323, "panelDetector323");
+            this.panelDetector323.Name = "panelDetector323";
             this.panel1344 = new Panel();
             resources.ApplyResources(this.panel1344, "panel1344");
             this.label454 = new Label();
@@ -1356,6 +1462,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1345, "panel1345");
             this.panelDetector322 = new Panel();
             resources.ApplyResources(this.panelDetector322, "panelDetector322");
+            this.panelDetector322.Name = "panelDetector322";
             this.panel1347 = new Panel();
             resources.ApplyResources(this.panel1347, "panel1347");
             this.label455 = new Label();
@@ -1364,6 +1471,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1348, "panel1348");
             this.panelDetector321 = new Panel();
             resources.ApplyResources(this.panelDetector321, "panelDetector321");
+            this.panelDetector321.Name = "panelDetector321";
             this.panel1350 = new Panel();
             resources.ApplyResources(this.panel1350, "panel1350");
             this.label456 = new Label();
@@ -1372,6 +1480,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1351, "panel1351");
             this.panelDetector320 = new Panel();
             resources.ApplyResources(this.panelDetector320, "panelDetector320");
+            this.panelDetector320.Name = "panelDetector320";
             this.panel1353 = new Panel();
             resources.ApplyResources(this.panel1353, "panel1353");
             this.label457 = new Label();
@@ -1380,6 +1489,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1354, "panel1354");
             this.panelDetector319 = new Panel();
             resources.ApplyResources(this.panelDetector319, "panelDetector319");
+            this.panelDetector319.Name = "panelDetector319";
             this.panel1356 = new Panel();
             resources.ApplyResources(this.panel1356, "panel1356");
             this.label458 = new Label();
@@ -1388,6 +1498,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1357, "panel1357");
             this.panelDetector318 = new Panel();
             resources.ApplyResources(this.panelDetector318, "panelDetector318");
+            this.panelDetector318.Name = "panelDetector318";
             this.panel1359 = new Panel();
             resources.ApplyResources(this.panel1359, "panel1359");
             this.label459 = new Label();
@@ -1396,6 +1507,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1360, "panel1360");
             this.panelDetector317 = new Panel();
             resources.ApplyResources(this.panelDetector317, "panelDetector317");
+            this.panelDetector317.Name = "panelDetector317";
             this.panel1362 = new Panel();
             resources.ApplyResources(this.panel1362, "panel1362");
             this.label460 = new Label();
@@ -1404,6 +1516,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1363, "panel1363");
             this.panelDetector316 = new Panel();
             resources.ApplyResources(this.panelDetector316, "panelDetector316");
+            this.panelDetector316.Name = "panelDetector316";
             this.panel1365 = new Panel();
             resources.ApplyResources(this.panel1365, "panel1365");
             this.label461 = new Label();
@@ -1412,6 +1525,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1366, "panel1366");
             this.panelDetector315 = new Panel();
             resources.ApplyResources(this.panelDetector315, "panelDetector315");
+            this.panelDetector315.Name = "panelDetector315";
             this.panel1368 = new Panel();
             resources.ApplyResources(this.panel1368, "panel1368");
             this.label462 = new Label();
@@ -1420,6 +1534,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1369, "panel1369");
             this.panelDetector314 = new Panel();
             resources.ApplyResources(this.panelDetector314, "panelDetector314");
+            this.panelDetector314.Name = "panelDetector314";
             this.panel1371 = new Panel();
             resources.ApplyResources(this.panel1371, "panel1371");
             this.label463 = new Label();
@@ -1428,6 +1543,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1372, "panel1372");
             this.panelDetector313 = new Panel();
             resources.ApplyResources(this.panelDetector313, "panelDetector313");
+            this.panelDetector313.Name = "panelDetector313";
             this.panel1374 = new Panel();
             resources.ApplyResources(this.panel1374, "panel1374");
             this.label464 = new Label();
@@ -1436,6 +1552,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1375, "panel1375");
             this.panelDetector312 = new Panel();
             resources.ApplyResources(this.panelDetector312, "panelDetector312");
+            this.panelDetector312.Name = "panelDetector312";
             this.panel1377 = new Panel();
             resources.ApplyResources(this.panel1377, "panel1377");
             this.label465 = new Label();
@@ -1444,6 +1561,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1378, "panel1378");
             this.panelDetector311 = new Panel();
             resources.ApplyResources(this.panelDetector311, "panelDetector311");
+            this.panelDetector311.Name = "panelDetector311";
             this.panel1380 = new Panel();
             resources.ApplyResources(this.panel1380, "panel1380");
             this.label466 = new Label();
@@ -1452,6 +1570,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1381, "panel1381");
             this.panelDetector310 = new Panel();
             resources.ApplyResources(this.panelDetector310, "panelDetector310");
+            this.panelDetector310.Name = "panelDetector310";
             this.panel1383 = new Panel();
             resources.ApplyResources(this.panel1383, "panel1383");
             this.label467 = new Label();
@@ -1460,6 +1579,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1384, "panel1384");
             this.panelDetector309 = new Panel();
             resources.ApplyResources(this.panelDetector309, "panelDetector309");
+            this.panelDetector309.Name = "panelDetector309";
             this.panel1386 = new Panel();
             resources.ApplyResources(this.panel1386, "panel1386");
             this.label468 = new Label();
@@ -1468,6 +1588,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1387, "panel1387");
             this.panelDetector308 = new Panel();
             resources.ApplyResources(this.panelDetector308, "panelDetector308");
+            this.panelDetector308.Name = "panelDetector308";
             this.panel1389 = new Panel();
             resources.ApplyResources(this.panel1389, "panel1389");
             this.label469 = new Label();
@@ -1476,6 +1597,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1390, "panel1390");
             this.panelDetector307 = new Panel();
             resources.ApplyResources(this.panelDetector307, "panelDetector307");
+            this.panelDetector307.Name = "panelDetector307";
             this.panel1392 = new Panel();
             resources.ApplyResources(this.panel1392, "panel1392");
             this.label470 = new Label();
@@ -1484,6 +1606,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1393, "panel1393");
             this.panelDetector306 = new Panel();
             resources.ApplyResources(this.panelDetector306, "panelDetector306");
+            this.panelDetector306.Name = "panelDetector306";
             this.panel1395 = new Panel();
             resources.ApplyResources(this.panel1395, "panel1395");
             this.label471 = new Label();
@@ -1492,6 +1615,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1396, "panel1396");
             this.panelDetector305 = new Panel();
             resources.ApplyResources(this.panelDetector305, "panelDetector305");
+            this.panelDetector305.Name = "panelDetector305";
             this.panel1398 = new Panel();
             resources.ApplyResources(this.panel1398, "panel1398");
             this.label472 = new Label();
@@ -1500,6 +1624,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1399, "panel1399");
             this.panelDetector304 = new Panel();
             resources.ApplyResources(this.panelDetector304, "panelDetector304");
+            this.panelDetector304.Name = "panelDetector304";
             this.panel1401 = new Panel();
             resources.ApplyResources(this.panel1401, "panel1401");
             this.label473 = new Label();
@@ -1508,6 +1633,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1402, "panel1402");
             this.panelDetector303 = new Panel();
             resources.ApplyResources(this.panelDetector303, "panelDetector303");
+            this.panelDetector303.Name = "panelDetector303";
             this.panel1404 = new Panel();
             resources.ApplyResources(this.panel1404, "panel1404");
             this.label474 = new Label();
@@ -1516,6 +1642,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1405, "panel1405");
             this.panelDetector302 = new Panel();
             resources.ApplyResources(this.panelDetector302, "panelDetector302");
+            this.panelDetector302.Name = "panelDetector302";
             this.panel1407 = new Panel();
             resources.ApplyResources(this.panel1407, "panel1407");
             this.label475 = new Label();
@@ -1524,6 +1651,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1408, "panel1408");
             this.panelDetector301 = new Panel();
             resources.ApplyResources(this.panelDetector301, "panelDetector301");
+            this.panelDetector301.Name = "panelDetector301";
             this.panel1410 = new Panel();
             resources.ApplyResources(this.panel1410, "panel1410");
             this.label476 = new Label();
@@ -1532,6 +1660,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1411, "panel1411");
             this.panelDetector300 = new Panel();
             resources.ApplyResources(this.panelDetector300, "panelDetector300");
+            this.panelDetector300.Name = "panelDetector300";
             this.panel1413 = new Panel();
             resources.ApplyResources(this.panel1413, "panel1413");
             this.label477 = new Label();
@@ -1540,6 +1669,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1414, "panel1414");
             this.panelDetector299 = new Panel();
             resources.ApplyResources(this.panelDetector299, "panelDetector299");
+            this.panelDetector299.Name = "panelDetector299";
             this.panel1416 = new Panel();
             resources.ApplyResources(this.panel1416, "panel1416");
             this.label478 = new Label();
@@ -1548,6 +1678,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1417, "panel1417");
             this.panelDetector298 = new Panel();
             resources.ApplyResources(this.panelDetector298, "panelDetector298");
+            this.panelDetector298.Name = "panelDetector298";
             this.panel1419 = new Panel();
             resources.ApplyResources(this.panel1419, "panel1419");
             this.label479 = new Label();
@@ -1556,6 +1687,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1420, "panel1420");
             this.panelDetector297 = new Panel();
             resources.ApplyResources(this.panelDetector297, "panelDetector297");
+            this.panelDetector297.Name = "panelDetector297";
             this.panel1422 = new Panel();
             resources.ApplyResources(this.panel1422, "panel1422");
             this.label480 = new Label();
@@ -1564,6 +1696,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1423, "panel1423");
             this.panelDetector296 = new Panel();
             resources.ApplyResources(this.panelDetector296, "panelDetector296");
+            this.panelDetector296.Name = "panelDetector296";
             this.panel1425 = new Panel();
             resources.ApplyResources(this.panel1425, "panel1425");
             this.label481 = new Label();
@@ -1572,6 +1705,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1426, "panel1426");
             this.panelDetector295 = new Panel();
             resources.ApplyResources(this.panelDetector295, "panelDetector295");
+            this.panelDetector295.Name = "panelDetector295";
             this.panel1428 = new Panel();
             resources.ApplyResources(this.panel1428, "panel1428");
             this.label482 = new Label();
@@ -1580,6 +1714,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1429, "panel1429");
             this.panelDetector294 = new Panel();
             resources.ApplyResources(this.panelDetector294, "panelDetector294");
+            this.panelDetector294.Name = "panelDetector294";
             this.panel1431 = new Panel();
             resources.ApplyResources(this.panel1431, "panel1431");
             this.label483 = new Label();
@@ -1588,6 +1723,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1432, "panel1432");
             this.panelDetector293 = new Panel();
             resources.ApplyResources(this.panelDetector293, "panelDetector293");
+            this.panelDetector293.Name = "panelDetector293";
             this.panel1434 = new Panel();
             resources.ApplyResources(this.panel1434, "panel1434");
             this.label484 = new Label();
@@ -1596,6 +1732,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1435, "panel1435");
             this.panelDetector292 = new Panel();
             resources.ApplyResources(this.panelDetector292, "panelDetector292");
+            this.panelDetector292.Name = "panelDetector292";
             this.panel1437 = new Panel();
             resources.ApplyResources(this.panel1437, "panel1437");
             this.label485 = new Label();
@@ -1604,6 +1741,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1438, "panel1438");
             this.panelDetector291 = new Panel();
             resources.ApplyResources(this.panelDetector291, "panelDetector291");
+            this.panelDetector291.Name = "panelDetector291";
             this.panel1440 = new Panel();
             resources.ApplyResources(this.panel1440, "panel1440");
             this.label486 = new Label();
@@ -1612,6 +1750,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1441, "panel1441");
             this.panelDetector290 = new Panel();
             resources.ApplyResources(this.panelDetector290, "panelDetector290");
+            this.panelDetector290.Name = "panelDetector290";
             this.panel1443 = new Panel();
             resources.ApplyResources(this.panel1443, "panel1443");
             this.label487 = new Label();
@@ -1620,6 +1759,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1444, "panel1444");
             this.panelDetector289 = new Panel();
             resources.ApplyResources(this.panelDetector289, "panelDetector289");
+            this.panelDetector289.Name = "panelDetector289";
             this.panel1446 = new Panel();
             resources.ApplyResources(this.panel1446, "panel1446");
             this.label488 = new Label();
@@ -1628,6 +1768,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1447, "panel1447");
             this.panelDetector288 = new Panel();
             resources.ApplyResources(this.panelDetector288, "panelDetector288");
+            this.panelDetector288.Name = "panelDetector288";
             this.panel1449 = new Panel();
             resources.ApplyResources(this.panel1449, "panel1449");
             this.label489 = new Label();
@@ -1636,6 +1777,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1450, "panel1450");
             this.panelDetector287 = new Panel();
             resources.ApplyResources(this.panelDetector287, "panelDetector287");
+            this.panelDetector287.Name = "panelDetector287";
             this.panel1452 = new Panel();
             resources.ApplyResources(this.panel1452, "panel1452");
             this.label490 = new Label();
@@ -1644,6 +1786,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1453, "panel1453");
             this.panelDetector286 = new Panel();
             resources.ApplyResources(this.panelDetector286, "panelDetector286");
+            this.panelDetector286.Name = "panelDetector286";
             this.panel1455 = new Panel();
             resources.ApplyResources(this.panel1455, "panel1455");
             this.label491 = new Label();
@@ -1652,6 +1795,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1456, "panel1456");
             this.panelDetector285 = new Panel();
             resources.ApplyResources(this.panelDetector285, "panelDetector285");
+            this.panelDetector285.Name = "panelDetector285";
             this.panel1458 = new Panel();
             resources.ApplyResources(this.panel1458, "panel1458");
             this.label492 = new Label();
@@ -1660,6 +1804,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1459, "panel1459");
             this.panelDetector284 = new Panel();
             resources.ApplyResources(this.panelDetector284, "panelDetector284");
+            this.panelDetector284.Name = "panelDetector284";
             this.panel1461 = new Panel();
             resources.ApplyResources(this.panel1461, "panel1461");
             this.label493 = new Label();
@@ -1668,6 +1813,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1462, "panel1462");
             this.panelDetector283 = new Panel();
             resources.ApplyResources(this.panelDetector283, "panelDetector283");
+            this.panelDetector283.Name = "panelDetector283";
             this.panel1464 = new Panel();
             resources.ApplyResources(this.panel1464, "panel1464");
             this.label494 = new Label();
@@ -1676,6 +1822,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1465, "panel1465");
             this.panelDetector282 = new Panel();
             resources.ApplyResources(this.panelDetector282, "panelDetector282");
+            this.panelDetector282.Name = "panelDetector282";
             this.panel1467 = new Panel();
             resources.ApplyResources(this.panel1467, "panel1467");
             this.label495 = new Label();
@@ -1684,6 +1831,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1468, "panel1468");
             this.panelDetector281 = new Panel();
             resources.ApplyResources(this.panelDetector281, "panelDetector281");
+            this.panelDetector281.Name = "panelDetector281";
             this.panel1470 = new Panel();
             resources.ApplyResources(this.panel1470, "panel1470");
             this.label496 = new Label();
@@ -1692,6 +1840,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1471, "panel1471");
             this.panelDetector280 = new Panel();
             resources.ApplyResources(this.panelDetector280, "panelDetector280");
+            this.panelDetector280.Name = "panelDetector280";
             this.panel1473 = new Panel();
             resources.ApplyResources(this.panel1473, "panel1473");
             this.label497 = new Label();
@@ -1700,6 +1849,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1474, "panel1474");
             this.panelDetector279 = new Panel();
             resources.ApplyResources(this.panelDetector279, "panelDetector279");
+            this.panelDetector279.Name = "panelDetector279";
             this.panel1476 = new Panel();
             resources.ApplyResources(this.panel1476, "panel1476");
             this.label498 = new Label();
@@ -1708,6 +1858,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1477, "panel1477");
             this.panelDetector278 = new Panel();
             resources.ApplyResources(this.panelDetector278, "panelDetector278");
+            this.panelDetector278.Name = "panelDetector278";
             this.panel1479 = new Panel();
             resources.ApplyResources(this.panel1479, "panel1479");
             this.label499 = new Label();
@@ -1716,6 +1867,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1480, "panel1480");
             this.panelDetector277 = new Panel();
             resources.ApplyResources(this.panelDetector277, "panelDetector277");
+            this.panelDetector277.Name = "panelDetector277";
             this.panel1482 = new Panel();
             resources.ApplyResources(this.panel1482, "panel1482");
             this.label500 = new Label();
@@ -1724,6 +1876,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1483, "panel1483");
             this.panelDetector276 = new Panel();
             resources.ApplyResources(this.panelDetector276, "panelDetector276");
+            this.panelDetector276.Name = "panelDetector276";
             this.panel1485 = new Panel();
             resources.ApplyResources(this.panel1485, "panel1485");
             this.label501 = new Label();
@@ -1732,6 +1885,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1486, "panel1486");
             this.panelDetector275 = new Panel();
             resources.ApplyResources(this.panelDetector275, "panelDetector275");
+            this.panelDetector275.Name = "panelDetector275";
             this.panel1488 = new Panel();
             resources.ApplyResources(this.panel1488, "panel1488");
             this.label502 = new Label();
@@ -1740,6 +1894,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1489, "panel1489");
             this.panelDetector274 = new Panel();
             resources.ApplyResources(this.panelDetector274, "panelDetector274");
+            this.panelDetector274.Name = "panelDetector274";
             this.panel1491 = new Panel();
             resources.ApplyResources(this.panel1491, "panel1491");
             this.label503 = new Label();
@@ -1748,6 +1903,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1492, "panel1492");
             this.panelDetector273 = new Panel();
             resources.ApplyResources(this.panelDetector273, "panelDetector273");
+            this.panelDetector273.Name = "panelDetector273";
             this.panel1494 = new Panel();
             resources.ApplyResources(this.panel1494, "panel1494");
             this.label504 = new Label();
@@ -1756,6 +1912,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1495, "panel1495");
             this.panelDetector272 = new Panel();
             resources.ApplyResources(this.panelDetector272, "panelDetector272");
+            this.panelDetector272.Name = "panelDetector272";
             this.panel1497 = new Panel();
             resources.ApplyResources(this.panel1497, "panel1497");
             this.label505 = new Label();
@@ -1764,6 +1921,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1498, "panel1498");
             this.panelDetector271 = new Panel();
             resources.ApplyResources(this.panelDetector271, "panelDetector271");
+            this.panelDetector271.Name = "panelDetector271";
             this.panel1500 = new Panel();
             resources.ApplyResources(this.panel1500, "panel1500");
             this.label506 = new Label();
@@ -1772,6 +1930,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1501, "panel1501");
             this.panelDetector270 = new Panel();
             resources.ApplyResources(this.panelDetector270, "panelDetector270");
+            this.panelDetector270.Name = "panelDetector270";
             this.panel1503 = new Panel();
             resources.ApplyResources(this.panel1503, "panel1503");
             this.label507 = new Label();
@@ -1780,6 +1939,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1504, "panel1504");
             this.panelDetector269 = new Panel();
             resources.ApplyResources(this.panelDetector269, "panelDetector269");
+            this.panelDetector269.Name = "panelDetector269";
             this.panel1506 = new Panel();
             resources.ApplyResources(this.panel1506, "panel1506");
             this.label508 = new Label();
@@ -1788,6 +1948,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1507, "panel1507");
             this.panelDetector268 = new Panel();
             resources.ApplyResources(this.panelDetector268, "panelDetector268");
+            this.panelDetector268.Name = "panelDetector268";
             this.panel1509 = new Panel();
             resources.ApplyResources(this.panel1509, "panel1509");
             this.label509 = new Label();
@@ -1796,6 +1957,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1510, "panel1510");
             this.panelDetector267 = new Panel();
             resources.ApplyResources(this.panelDetector267, "panelDetector267");
+            this.panelDetector267.Name = "panelDetector267";
             this.panel1512 = new Panel();
             resources.ApplyResources(this.panel1512, "panel1512");
             this.label510 = new Label();
@@ -1804,6 +1966,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1513, "panel1513");
             this.panelDetector266 = new Panel();
             resources.ApplyResources(this.panelDetector266, "panelDetector266");
+            this.panelDetector266.Name = "panelDetector266";
             this.panel1515 = new Panel();
             resources.ApplyResources(this.panel1515, "panel1515");
             this.label511 = new Label();
@@ -1812,6 +1975,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1516, "panel1516");
             this.panelDetector265 = new Panel();
             resources.ApplyResources(this.panelDetector265, "panelDetector265");
+            this.panelDetector265.Name = "panelDetector265";
             this.panel1518 = new Panel();
             resources.ApplyResources(this.panel1518, "panel1518");
             this.label512 = new Label();
@@ -1820,6 +1984,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1519, "panel1519");
             this.panelDetector264 = new Panel();
             resources.ApplyResources(this.panelDetector264, "panelDetector264");
+            this.panelDetector264.Name = "panelDetector264";
             this.panel1521 = new Panel();
             resources.ApplyResources(this.panel1521, "panel1521");
             this.label513 = new Label();
@@ -1828,6 +1993,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1522, "panel1522");
             this.panelDetector263 = new Panel();
             resources.ApplyResources(this.panelDetector263, "panelDetector263");
+            this.panelDetector263.Name = "panelDetector263";
             this.panel1524 = new Panel();
             resources.ApplyResources(this.panel1524, "panel1524");
             this.label514 = new Label();
@@ -1836,6 +2002,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1525, "panel1525");
             this.panelDetector262 = new Panel();
             resources.ApplyResources(this.panelDetector262, "panelDetector262");
+            this.panelDetector262.Name = "panelDetector262";
             this.panel1527 = new Panel();
             resources.ApplyResources(this.panel1527, "panel1527");
             this.label515 = new Label();
@@ -1844,6 +2011,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1528, "panel1528");
             this.panelDetector261 = new Panel();
             resources.ApplyResources(this.panelDetector261, "panelDetector261");
+            this.panelDetector261.Name = "panelDetector261";
             this.panel1530 = new Panel();
             resources.ApplyResources(this.panel1530, "panel1530");
             this.label516 = new Label();
@@ -1852,6 +2020,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1531, "panel1531");
             this.panelDetector260 = new Panel();
             resources.ApplyResources(this.panelDetector260, "panelDetector260");
+            this.panelDetector260.Name = "panelDetector260";
             this.panel1533 = new Panel();
             resources.ApplyResources(this.panel1533, "panel1533");
             this.label517 = new Label();
@@ -1860,6 +2029,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1534, "panel1534");
             this.panelDetector259 = new Panel();
             resources.ApplyResources(this.panelDetector259, "panelDetector259");
+            this.panelDetector259.Name = "panelDetector259";
             this.panel1536 = new Panel();
             resources.ApplyResources(this.panel1536, "panel1536");
             this.label518 = new Label();
@@ -1868,6 +2038,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1537, "panel1537");
             this.panelDetector258 = new Panel();
             resources.ApplyResources(this.panelDetector258, "panelDetector258");
+            this.panelDetector258.Name = "panelDetector258";
             this.panel1539 = new Panel();
             resources.ApplyResources(this.panel1539, "panel1539");
             this.label519 = new Label();
@@ -1876,6 +2047,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel1540, "panel1540");
             this.panelDetector257 = new Panel();
             resources.ApplyResources(this.panelDetector257, "panelDetector257");
+            this.panelDetector257.Name = "panelDetector257";
             this.panel1542 = new Panel();
             resources.ApplyResources(this.panel1542, "panel1542");
             this.label520 = new Label();
@@ -1893,6 +2065,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel466, "panel466");
             this.panelDetector231 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector231, "panelDetector231");
+            this.panelDetector231.Name = "panelDetector231";
             this.panel468 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel468, "panel468");
             this.label162 = new System.Windows.Forms.Label();
@@ -1901,6 +2074,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel469, "panel469");
             this.panelDetector230 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector230, "panelDetector230");
+            this.panelDetector230.Name = "panelDetector230";
             this.panel471 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel471, "panel471");
             this.label163 = new System.Windows.Forms.Label();
@@ -1909,6 +2083,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel472, "panel472");
             this.panelDetector229 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector229, "panelDetector229");
+            this.panelDetector229.Name = "panelDetector229";
             this.panel474 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel474, "panel474");
             this.label164 = new System.Windows.Forms.Label();
@@ -1917,6 +2092,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel475, "panel475");
             this.panelDetector228 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector228, "panelDetector228");
+            this.panelDetector228.Name = "panelDetector228";
             this.panel477 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel477, "panel477");
             this.label165 = new System.Windows.Forms.Label();
@@ -1925,6 +2101,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel478, "panel478");
             this.panelDetector227 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector227, "panelDetector227");
+            this.panelDetector227.Name = "panelDetector227";
             this.panel480 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel480, "panel480");
             this.label166 = new System.Windows.Forms.Label();
@@ -1933,6 +2110,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel481, "panel481");
             this.panelDetector226 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector226, "panelDetector226");
+            this.panelDetector226.Name = "panelDetector226";
             this.panel483 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel483, "panel483");
             this.label167 = new System.Windows.Forms.Label();
@@ -1941,6 +2119,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel484, "panel484");
             this.panelDetector225 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector225, "panelDetector225");
+            this.panelDetector225.Name = "panelDetector225";
             this.panel486 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel486, "panel486");
             this.label168 = new System.Windows.Forms.Label();
@@ -1949,6 +2128,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel487, "panel487");
             this.panelDetector224 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector224, "panelDetector224");
+            this.panelDetector224.Name = "panelDetector224";
             this.panel489 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel489, "panel489");
             this.label169 = new System.Windows.Forms.Label();
@@ -1957,6 +2137,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel490, "panel490");
             this.panelDetector223 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector223, "panelDetector223");
+            this.panelDetector223.Name = "panelDetector223";
             this.panel492 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel492, "panel492");
             this.label170 = new System.Windows.Forms.Label();
@@ -1965,6 +2146,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel493, "panel493");
             this.panelDetector222 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector222, "panelDetector222");
+            this.panelDetector222.Name = "panelDetector222";
             this.panel495 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel495, "panel495");
             this.label171 = new System.Windows.Forms.Label();
@@ -1973,6 +2155,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel496, "panel496");
             this.panelDetector221 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector221, "panelDetector221");
+            this.panelDetector221.Name = "panelDetector221";
             this.panel498 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel498, "panel498");
             this.label172 = new System.Windows.Forms.Label();
@@ -1981,6 +2164,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel499, "panel499");
             this.panelDetector220 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector220, "panelDetector220");
+            this.panelDetector220.Name = "panelDetector220";
             this.panel501 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel501, "panel501");
             this.label173 = new System.Windows.Forms.Label();
@@ -1989,6 +2173,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel502, "panel502");
             this.panelDetector219 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector219, "panelDetector219");
+            this.panelDetector219.Name = "panelDetector219";
             this.panel504 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel504, "panel504");
             this.label174 = new System.Windows.Forms.Label();
@@ -1997,6 +2182,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel505, "panel505");
             this.panelDetector218 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector218, "panelDetector218");
+            this.panelDetector218.Name = "panelDetector218";
             this.panel507 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel507, "panel507");
             this.label175 = new System.Windows.Forms.Label();
@@ -2005,6 +2191,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel508, "panel508");
             this.panelDetector217 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector217, "panelDetector217");
+            this.panelDetector217.Name = "panelDetector217";
             this.panel510 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel510, "panel510");
             this.label176 = new System.Windows.Forms.Label();
@@ -2013,6 +2200,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel511, "panel511");
             this.panelDetector216 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector216, "panelDetector216");
+            this.panelDetector216.Name = "panelDetector216";
             this.panel513 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel513, "panel513");
             this.label177 = new System.Windows.Forms.Label();
@@ -2021,6 +2209,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel514, "panel514");
             this.panelDetector215 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector215, "panelDetector215");
+            this.panelDetector215.Name = "panelDetector215";
             this.panel516 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel516, "panel516");
             this.label178 = new System.Windows.Forms.Label();
@@ -2029,6 +2218,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel517, "panel517");
             this.panelDetector214 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector214, "panelDetector214");
+            this.panelDetector214.Name = "panelDetector214";
             this.panel519 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel519, "panel519");
             this.label179 = new System.Windows.Forms.Label();
@@ -2037,6 +2227,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel520, "panel520");
             this.panelDetector213 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector213, "panelDetector213");
+            this.panelDetector213.Name = "panelDetector213";
             this.panel522 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel522, "panel522");
             this.label180 = new System.Windows.Forms.Label();
@@ -2045,6 +2236,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel523, "panel523");
             this.panelDetector212 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector212, "panelDetector212");
+            this.panelDetector212.Name = "panelDetector212";
             this.panel525 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel525, "panel525");
             this.label181 = new System.Windows.Forms.Label();
@@ -2053,6 +2245,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel526, "panel526");
             this.panelDetector211 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector211, "panelDetector211");
+            this.panelDetector211.Name = "panelDetector211";
             this.panel528 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel528, "panel528");
             this.label182 = new System.Windows.Forms.Label();
@@ -2061,6 +2254,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel529, "panel529");
             this.panelDetector210 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector210, "panelDetector210");
+            this.panelDetector210.Name = "panelDetector210";
             this.panel531 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel531, "panel531");
             this.label183 = new System.Windows.Forms.Label();
@@ -2069,6 +2263,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel532, "panel532");
             this.panelDetector209 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector209, "panelDetector209");
+            this.panelDetector209.Name = "panelDetector209";
             this.panel534 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel534, "panel534");
             this.label184 = new System.Windows.Forms.Label();
@@ -2077,6 +2272,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel535, "panel535");
             this.panelDetector208 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector208, "panelDetector208");
+            this.panelDetector208.Name = "panelDetector208";
             this.panel537 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel537, "panel537");
             this.label185 = new System.Windows.Forms.Label();
@@ -2085,6 +2281,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel538, "panel538");
             this.panelDetector207 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector207, "panelDetector207");
+            this.panelDetector207.Name = "panelDetector207";
             this.panel540 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel540, "panel540");
             this.label186 = new System.Windows.Forms.Label();
@@ -2093,6 +2290,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel541, "panel541");
             this.panelDetector206 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector206, "panelDetector206");
+            this.panelDetector206.Name = "panelDetector206";
             this.panel543 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel543, "panel543");
             this.label187 = new System.Windows.Forms.Label();
@@ -2101,6 +2299,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel544, "panel544");
             this.panelDetector205 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector205, "panelDetector205");
+            this.panelDetector205.Name = "panelDetector205";
             this.panel546 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel546, "panel546");
             this.label188 = new System.Windows.Forms.Label();
@@ -2109,6 +2308,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel547, "panel547");
             this.panelDetector204 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector204, "panelDetector204");
+            this.panelDetector204.Name = "panelDetector204";
             this.panel549 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel549, "panel549");
             this.label189 = new System.Windows.Forms.Label();
@@ -2117,6 +2317,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel550, "panel550");
             this.panelDetector203 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector203, "panelDetector203");
+            this.panelDetector203.Name = "panelDetector203";
             this.panel552 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel552, "panel552");
             this.label190 = new System.Windows.Forms.Label();
@@ -2125,6 +2326,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel553, "panel553");
             this.panelDetector202 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector202, "panelDetector202");
+            this.panelDetector202.Name = "panelDetector202";
             this.panel555 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel555, "panel555");
             this.label191 = new System.Windows.Forms.Label();
@@ -2133,6 +2335,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel556, "panel556");
             this.panelDetector201 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector201, "panelDetector201");
+            this.panelDetector201.Name = "panelDetector201";
             this.panel558 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel558, "panel558");
             this.label192 = new System.Windows.Forms.Label();
@@ -2141,6 +2344,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel559, "panel559");
             this.panelDetector200 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector200, "panelDetector200");
+            this.panelDetector200.Name = "panelDetector200";
             this.panel561 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel561, "panel561");
             this.label193 = new System.Windows.Forms.Label();
@@ -2149,6 +2353,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel562, "panel562");
             this.panelDetector199 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector199, "panelDetector199");
+            this.panelDetector199.Name = "panelDetector199";
             this.panel564 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel564, "panel564");
             this.label194 = new System.Windows.Forms.Label();
@@ -2157,6 +2362,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel565, "panel565");
             this.panelDetector198 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector198, "panelDetector198");
+            this.panelDetector198.Name = "panelDetector198";
             this.panel567 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel567, "panel567");
             this.label195 = new System.Windows.Forms.Label();
@@ -2165,6 +2371,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel568, "panel568");
             this.panelDetector197 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector197, "panelDetector197");
+            this.panelDetector197.Name = "panelDetector197";
             this.panel570 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel570, "panel570");
             this.label196 = new System.Windows.Forms.Label();
@@ -2173,6 +2380,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel571, "panel571");
             this.panelDetector196 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector196, "panelDetector196");
+            this.panelDetector196.Name = "panelDetector196";
             this.panel573 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel573, "panel573");
             this.label197 = new System.Windows.Forms.Label();
@@ -2181,6 +2389,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel574, "panel574");
             this.panelDetector195 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector195, "panelDetector195");
+            this.panelDetector195.Name = "panelDetector195";
             this.panel576 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel576, "panel576");
             this.label198 = new System.Windows.Forms.Label();
@@ -2189,6 +2398,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel577, "panel577");
             this.panelDetector194 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector194, "panelDetector194");
+            this.panelDetector194.Name = "panelDetector194";
             this.panel579 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel579, "panel579");
             this.label199 = new System.Windows.Forms.Label();
@@ -2197,6 +2407,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel580, "panel580");
             this.panelDetector193 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector193, "panelDetector193");
+            this.panelDetector193.Name = "panelDetector193";
             this.panel582 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel582, "panel582");
             this.label200 = new System.Windows.Forms.Label();
@@ -2205,6 +2416,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel583, "panel583");
             this.panelDetector192 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector192, "panelDetector192");
+            this.panelDetector192.Name = "panelDetector192";
             this.panel585 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel585, "panel585");
             this.label201 = new System.Windows.Forms.Label();
@@ -2213,6 +2425,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel586, "panel586");
             this.panelDetector191 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector191, "panelDetector191");
+            this.panelDetector191.Name = "panelDetector191";
             this.panel588 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel588, "panel588");
             this.label202 = new System.Windows.Forms.Label();
@@ -2221,6 +2434,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel589, "panel589");
             this.panelDetector190 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector190, "panelDetector190");
+            this.panelDetector190.Name = "panelDetector190";
             this.panel591 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel591, "panel591");
             this.label203 = new System.Windows.Forms.Label();
@@ -2229,6 +2443,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel592, "panel592");
             this.panelDetector189 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector189, "panelDetector189");
+            this.panelDetector189.Name = "panelDetector189";
             this.panel594 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel594, "panel594");
             this.label204 = new System.Windows.Forms.Label();
@@ -2237,6 +2452,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel595, "panel595");
             this.panelDetector188 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector188, "panelDetector188");
+            this.panelDetector188.Name = "panelDetector188";
             this.panel597 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel597, "panel597");
             this.label205 = new System.Windows.Forms.Label();
@@ -2245,6 +2461,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel598, "panel598");
             this.panelDetector187 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector187, "panelDetector187");
+            this.panelDetector187.Name = "panelDetector187";
             this.panel600 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel600, "panel600");
             this.label206 = new System.Windows.Forms.Label();
@@ -2253,6 +2470,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel601, "panel601");
             this.panelDetector186 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector186, "panelDetector186");
+            this.panelDetector186.Name = "panelDetector186";
             this.panel603 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel603, "panel603");
             this.label207 = new System.Windows.Forms.Label();
@@ -2261,6 +2479,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel604, "panel604");
             this.panelDetector185 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector185, "panelDetector185");
+            this.panelDetector185.Name = "panelDetector185";
             this.panel606 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel606, "panel606");
             this.label208 = new System.Windows.Forms.Label();
@@ -2269,6 +2488,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel607, "panel607");
             this.panelDetector184 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector184, "panelDetector184");
+            this.panelDetector184.Name = "panelDetector184";
             this.panel609 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel609, "panel609");
             this.label209 = new System.Windows.Forms.Label();
@@ -2277,6 +2497,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel610, "panel610");
             this.panelDetector183 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector183, "panelDetector183");
+            this.panelDetector183.Name = "panelDetector183";
             this.panel612 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel612, "panel612");
             this.label210 = new System.Windows.Forms.Label();
@@ -2285,6 +2506,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel613, "panel613");
             this.panelDetector182 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector182, "panelDetector182");
+            this.panelDetector182.Name = "panelDetector182";
             this.panel615 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel615, "panel615");
             this.label211 = new System.Windows.Forms.Label();
@@ -2293,6 +2515,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel616, "panel616");
             this.panelDetector181 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector181, "panelDetector181");
+            this.panelDetector181.Name = "panelDetector181";
             this.panel618 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel618, "panel618");
             this.label212 = new System.Windows.Forms.Label();
@@ -2301,6 +2524,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel619, "panel619");
             this.panelDetector180 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector180, "panelDetector180");
+            this.panelDetector180.Name = "panelDetector180";
             this.panel621 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel621, "panel621");
             this.label213 = new System.Windows.Forms.Label();
@@ -2309,6 +2533,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel622, "panel622");
             this.panelDetector179 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector179, "panelDetector179");
+            this.panelDetector179.Name = "panelDetector179";
             this.panel624 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel624, "panel624");
             this.label214 = new System.Windows.Forms.Label();
@@ -2317,6 +2542,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel625, "panel625");
             this.panelDetector178 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector178, "panelDetector178");
+            this.panelDetector178.Name = "panelDetector178";
             this.panel627 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel627, "panel627");
             this.label215 = new System.Windows.Forms.Label();
@@ -2325,6 +2551,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel628, "panel628");
             this.panelDetector177 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector177, "panelDetector177");
+            this.panelDetector177.Name = "panelDetector177";
             this.panel630 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel630, "panel630");
             this.label216 = new System.Windows.Forms.Label();
@@ -2333,6 +2560,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel631, "panel631");
             this.panelDetector176 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector176, "panelDetector176");
+            this.panelDetector176.Name = "panelDetector176";
             this.panel633 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel633, "panel633");
             this.label217 = new System.Windows.Forms.Label();
@@ -2341,6 +2569,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel634, "panel634");
             this.panelDetector175 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector175, "panelDetector175");
+            this.panelDetector175.Name = "panelDetector175";
             this.panel636 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel636, "panel636");
             this.label218 = new System.Windows.Forms.Label();
@@ -2349,6 +2578,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel637, "panel637");
             this.panelDetector174 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector174, "panelDetector174");
+            this.panelDetector174.Name = "panelDetector174";
             this.panel639 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel639, "panel639");
             this.label219 = new System.Windows.Forms.Label();
@@ -2357,6 +2587,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel640, "panel640");
             this.panelDetector173 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector173, "panelDetector173");
+            this.panelDetector173.Name = "panelDetector173";
             this.panel642 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel642, "panel642");
             this.label220 = new System.Windows.Forms.Label();
@@ -2365,6 +2596,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel643, "panel643");
             this.panelDetector172 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector172, "panelDetector172");
+            this.panelDetector172.Name = "panelDetector172";
             this.panel645 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel645, "panel645");
             this.label221 = new System.Windows.Forms.Label();
@@ -2373,6 +2605,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel646, "panel646");
             this.panelDetector171 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector171, "panelDetector171");
+            this.panelDetector171.Name = "panelDetector171";
             this.panel648 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel648, "panel648");
             this.label222 = new System.Windows.Forms.Label();
@@ -2381,6 +2614,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel649, "panel649");
             this.panelDetector170 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector170, "panelDetector170");
+            this.panelDetector170.Name = "panelDetector170";
             this.panel651 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel651, "panel651");
             this.label223 = new System.Windows.Forms.Label();
@@ -2389,6 +2623,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel652, "panel652");
             this.panelDetector169 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector169, "panelDetector169");
+            this.panelDetector169.Name = "panelDetector169";
             this.panel654 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel654, "panel654");
             this.label224 = new System.Windows.Forms.Label();
@@ -2397,6 +2632,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel655, "panel655");
             this.panelDetector168 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector168, "panelDetector168");
+            this.panelDetector168.Name = "panelDetector168";
             this.panel657 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel657, "panel657");
             this.label225 = new System.Windows.Forms.Label();
@@ -2405,6 +2641,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel658, "panel658");
             this.panelDetector167 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector167, "panelDetector167");
+            this.panelDetector167.Name = "panelDetector167";
             this.panel660 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel660, "panel660");
             this.label226 = new System.Windows.Forms.Label();
@@ -2413,6 +2650,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel661, "panel661");
             this.panelDetector166 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector166, "panelDetector166");
+            this.panelDetector166.Name = "panelDetector166";
             this.panel663 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel663, "panel663");
             this.label227 = new System.Windows.Forms.Label();
@@ -2421,6 +2659,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel664, "panel664");
             this.panelDetector165 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector165, "panelDetector165");
+            this.panelDetector165.Name = "panelDetector165";
             this.panel666 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel666, "panel666");
             this.label228 = new System.Windows.Forms.Label();
@@ -2429,6 +2668,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel667, "panel667");
             this.panelDetector164 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector164, "panelDetector164");
+            this.panelDetector164.Name = "panelDetector164";
             this.panel669 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel669, "panel669");
             this.label229 = new System.Windows.Forms.Label();
@@ -2437,6 +2677,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel670, "panel670");
             this.panelDetector163 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector163, "panelDetector163");
+            this.panelDetector163.Name = "panelDetector163";
             this.panel672 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel672, "panel672");
             this.label230 = new System.Windows.Forms.Label();
@@ -2445,6 +2686,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel673, "panel673");
             this.panelDetector162 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector162, "panelDetector162");
+            this.panelDetector162.Name = "panelDetector162";
             this.panel675 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel675, "panel675");
             this.label231 = new System.Windows.Forms.Label();
@@ -2453,6 +2695,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel676, "panel676");
             this.panelDetector161 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector161, "panelDetector161");
+            this.panelDetector161.Name = "panelDetector161";
             this.panel678 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel678, "panel678");
             this.label232 = new System.Windows.Forms.Label();
@@ -2461,6 +2704,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel679, "panel679");
             this.panelDetector160 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector160, "panelDetector160");
+            this.panelDetector160.Name = "panelDetector160";
             this.panel681 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel681, "panel681");
             this.label233 = new System.Windows.Forms.Label();
@@ -2469,6 +2713,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel682, "panel682");
             this.panelDetector159 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector159, "panelDetector159");
+            this.panelDetector159.Name = "panelDetector159";
             this.panel684 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel684, "panel684");
             this.label234 = new System.Windows.Forms.Label();
@@ -2477,6 +2722,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel685, "panel685");
             this.panelDetector158 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector158, "panelDetector158");
+            this.panelDetector158.Name = "panelDetector158";
             this.panel687 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel687, "panel687");
             this.label235 = new System.Windows.Forms.Label();
@@ -2485,6 +2731,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel688, "panel688");
             this.panelDetector157 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector157, "panelDetector157");
+            this.panelDetector157.Name = "panelDetector157";
             this.panel690 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel690, "panel690");
             this.label236 = new System.Windows.Forms.Label();
@@ -2493,6 +2740,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel691, "panel691");
             this.panelDetector156 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector156, "panelDetector156");
+            this.panelDetector156.Name = "panelDetector156";
             this.panel693 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel693, "panel693");
             this.label237 = new System.Windows.Forms.Label();
@@ -2501,6 +2749,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel694, "panel694");
             this.panelDetector155 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector155, "panelDetector155");
+            this.panelDetector155.Name = "panelDetector155";
             this.panel696 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel696, "panel696");
             this.label238 = new System.Windows.Forms.Label();
@@ -2509,6 +2758,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel697, "panel697");
             this.panelDetector154 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector154, "panelDetector154");
+            this.panelDetector154.Name = "panelDetector154";
             this.panel699 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel699, "panel699");
             this.label239 = new System.Windows.Forms.Label();
@@ -2517,6 +2767,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel700, "panel700");
             this.panelDetector153 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector153, "panelDetector153");
+            this.panelDetector153.Name = "panelDetector153";
             this.panel702 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel702, "panel702");
             this.label240 = new System.Windows.Forms.Label();
@@ -2525,6 +2776,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel703, "panel703");
             this.panelDetector152 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector152, "panelDetector152");
+            this.panelDetector152.Name = "panelDetector152";
             this.panel705 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel705, "panel705");
             this.label241 = new System.Windows.Forms.Label();
@@ -2533,6 +2785,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel706, "panel706");
             this.panelDetector151 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector151, "panelDetector151");
+            this.panelDetector151.Name = "panelDetector151";
             this.panel708 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel708, "panel708");
             this.label242 = new System.Windows.Forms.Label();
@@ -2541,6 +2794,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel709, "panel709");
             this.panelDetector150 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector150, "panelDetector150");
+            this.panelDetector150.Name = "panelDetector150";
             this.panel711 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel711, "panel711");
             this.label243 = new System.Windows.Forms.Label();
@@ -2549,6 +2803,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel712, "panel712");
             this.panelDetector149 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector149, "panelDetector149");
+            this.panelDetector149.Name = "panelDetector149";
             this.panel714 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel714, "panel714");
             this.label244 = new System.Windows.Forms.Label();
@@ -2557,6 +2812,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel715, "panel715");
             this.panelDetector148 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector148, "panelDetector148");
+            this.panelDetector148.Name = "panelDetector148";
             this.panel717 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel717, "panel717");
             this.label245 = new System.Windows.Forms.Label();
@@ -2565,6 +2821,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel718, "panel718");
             this.panelDetector147 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector147, "panelDetector147");
+            this.panelDetector147.Name = "panelDetector147";
             this.panel720 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel720, "panel720");
             this.label246 = new System.Windows.Forms.Label();
@@ -2573,6 +2830,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel721, "panel721");
             this.panelDetector146 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector146, "panelDetector146");
+            this.panelDetector146.Name = "panelDetector146";
             this.panel723 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel723, "panel723");
             this.label247 = new System.Windows.Forms.Label();
@@ -2581,6 +2839,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel724, "panel724");
             this.panelDetector145 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector145, "panelDetector145");
+            this.panelDetector145.Name = "panelDetector145";
             this.panel726 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel726, "panel726");
             this.label248 = new System.Windows.Forms.Label();
@@ -2589,6 +2848,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel727, "panel727");
             this.panelDetector144 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector144, "panelDetector144");
+            this.panelDetector144.Name = "panelDetector144";
             this.panel729 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel729, "panel729");
             this.label249 = new System.Windows.Forms.Label();
@@ -2597,6 +2857,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel730, "panel730");
             this.panelDetector143 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector143, "panelDetector143");
+            this.panelDetector143.Name = "panelDetector143";
             this.panel732 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel732, "panel732");
             this.label250 = new System.Windows.Forms.Label();
@@ -2605,6 +2866,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel733, "panel733");
             this.panelDetector142 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector142, "panelDetector142");
+            this.panelDetector142.Name = "panelDetector142";
             this.panel735 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel735, "panel735");
             this.label251 = new System.Windows.Forms.Label();
@@ -2613,6 +2875,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel736, "panel736");
             this.panelDetector141 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector141, "panelDetector141");
+            this.panelDetector141.Name = "panelDetector141";
             this.panel738 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel738, "panel738");
             this.label252 = new System.Windows.Forms.Label();
@@ -2621,6 +2884,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel739, "panel739");
             this.panelDetector140 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector140, "panelDetector140");
+            this.panelDetector140.Name = "panelDetector140";
             this.panel741 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel741, "panel741");
             this.label253 = new System.Windows.Forms.Label();
@@ -2629,6 +2893,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel742, "panel742");
             this.panelDetector139 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector139, "panelDetector139");
+            this.panelDetector139.Name = "panelDetector139";
             this.panel744 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel744, "panel744");
             this.label254 = new System.Windows.Forms.Label();
@@ -2637,6 +2902,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel745, "panel745");
             this.panelDetector138 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector138, "panelDetector138");
+            this.panelDetector138.Name = "panelDetector138";
             this.panel747 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel747, "panel747");
             this.label255 = new System.Windows.Forms.Label();
@@ -2645,6 +2911,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel748, "panel748");
             this.panelDetector137 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector137, "panelDetector137");
+            this.panelDetector137.Name = "panelDetector137";
             this.panel750 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel750, "panel750");
             this.label256 = new System.Windows.Forms.Label();
@@ -2653,6 +2920,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel751, "panel751");
             this.panelDetector136 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector136, "panelDetector136");
+            this.panelDetector136.Name = "panelDetector136";
             this.panel753 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel753, "panel753");
             this.label257 = new System.Windows.Forms.Label();
@@ -2661,6 +2929,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel754, "panel754");
             this.panelDetector135 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector135, "panelDetector135");
+            this.panelDetector135.Name = "panelDetector135";
             this.panel756 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel756, "panel756");
             this.label258 = new System.Windows.Forms.Label();
@@ -2669,6 +2938,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel757, "panel757");
             this.panelDetector134 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector134, "panelDetector134");
+            this.panelDetector134.Name = "panelDetector134";
             this.panel759 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel759, "panel759");
             this.label259 = new System.Windows.Forms.Label();
@@ -2677,6 +2947,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel760, "panel760");
             this.panelDetector133 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector133, "panelDetector133");
+            this.panelDetector133.Name = "panelDetector133";
             this.panel762 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel762, "panel762");
             this.label260 = new System.Windows.Forms.Label();
@@ -2685,6 +2956,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel763, "panel763");
             this.panelDetector132 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector132, "panelDetector132");
+            this.panelDetector132.Name = "panelDetector132";
             this.panel765 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel765, "panel765");
             this.label261 = new System.Windows.Forms.Label();
@@ -2693,6 +2965,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel766, "panel766");
             this.panelDetector131 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector131, "panelDetector131");
+            this.panelDetector131.Name = "panelDetector131";
             this.panel768 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel768, "panel768");
             this.label262 = new System.Windows.Forms.Label();
@@ -2701,6 +2974,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel769, "panel769");
             this.panelDetector130 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector130, "panelDetector130");
+            this.panelDetector130.Name = "panelDetector130";
             this.panel771 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel771, "panel771");
             this.label263 = new System.Windows.Forms.Label();
@@ -2709,6 +2983,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel772, "panel772");
             this.panelDetector129 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector129, "panelDetector129");
+            this.panelDetector129.Name = "panelDetector129";
             this.panel774 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel774, "panel774");
             this.label264 = new System.Windows.Forms.Label();
@@ -2717,6 +2992,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel199, "panel199");
             this.panelDetector128 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector128, "panelDetector128");
+            this.panelDetector128.Name = "panelDetector128";
             this.panel201 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel201, "panel201");
             this.label73 = new System.Windows.Forms.Label();
@@ -2725,6 +3001,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel202, "panel202");
             this.panelDetector127 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector127, "panelDetector127");
+            this.panelDetector127.Name = "panelDetector127";
             this.panel204 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel204, "panel204");
             this.label74 = new System.Windows.Forms.Label();
@@ -2733,6 +3010,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel205, "panel205");
             this.panelDetector126 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector126, "panelDetector126");
+            this.panelDetector126.Name = "panelDetector126";
             this.panel207 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel207, "panel207");
             this.label75 = new System.Windows.Forms.Label();
@@ -2741,6 +3019,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel208, "panel208");
             this.panelDetector125 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector125, "panelDetector125");
+            this.panelDetector125.Name = "panelDetector125";
             this.panel210 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel210, "panel210");
             this.label76 = new System.Windows.Forms.Label();
@@ -2749,6 +3028,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel211, "panel211");
             this.panelDetector124 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector124, "panelDetector124");
+            this.panelDetector124.Name = "panelDetector124";
             this.panel213 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel213, "panel213");
             this.label77 = new System.Windows.Forms.Label();
@@ -2757,6 +3037,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel214, "panel214");
             this.panelDetector123 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector123, "panelDetector123");
+            this.panelDetector123.Name = "panelDetector123";
             this.panel216 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel216, "panel216");
             this.label78 = new System.Windows.Forms.Label();
@@ -2765,6 +3046,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel217, "panel217");
             this.panelDetector122 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector122, "panelDetector122");
+            this.panelDetector122.Name = "panelDetector122";
             this.panel219 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel219, "panel219");
             this.label79 = new System.Windows.Forms.Label();
@@ -2773,6 +3055,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel220, "panel220");
             this.panelDetector121 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector121, "panelDetector121");
+            this.panelDetector121.Name = "panelDetector121";
             this.panel222 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel222, "panel222");
             this.label80 = new System.Windows.Forms.Label();
@@ -2781,6 +3064,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel223, "panel223");
             this.panelDetector120 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector120, "panelDetector120");
+            this.panelDetector120.Name = "panelDetector120";
             this.panel225 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel225, "panel225");
             this.label81 = new System.Windows.Forms.Label();
@@ -2789,6 +3073,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel226, "panel226");
             this.panelDetector119 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector119, "panelDetector119");
+            this.panelDetector119.Name = "panelDetector119";
             this.panel228 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel228, "panel228");
             this.label82 = new System.Windows.Forms.Label();
@@ -2797,6 +3082,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel229, "panel229");
             this.panelDetector118 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector118, "panelDetector118");
+            this.panelDetector118.Name = "panelDetector118";
             this.panel231 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel231, "panel231");
             this.label83 = new System.Windows.Forms.Label();
@@ -2805,6 +3091,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel232, "panel232");
             this.panelDetector117 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector117, "panelDetector117");
+            this.panelDetector117.Name = "panelDetector117";
             this.panel234 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel234, "panel234");
             this.label84 = new System.Windows.Forms.Label();
@@ -2813,6 +3100,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel235, "panel235");
             this.panelDetector116 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector116, "panelDetector116");
+            this.panelDetector116.Name = "panelDetector116";
             this.panel237 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel237, "panel237");
             this.label85 = new System.Windows.Forms.Label();
@@ -2821,6 +3109,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel238, "panel238");
             this.panelDetector115 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector115, "panelDetector115");
+            this.panelDetector115.Name = "panelDetector115";
             this.panel240 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel240, "panel240");
             this.label86 = new System.Windows.Forms.Label();
@@ -2829,6 +3118,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel241, "panel241");
             this.panelDetector114 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector114, "panelDetector114");
+            this.panelDetector114.Name = "panelDetector114";
             this.panel243 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel243, "panel243");
             this.label87 = new System.Windows.Forms.Label();
@@ -2837,6 +3127,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel244, "panel244");
             this.panelDetector113 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector113, "panelDetector113");
+            this.panelDetector113.Name = "panelDetector113";
             this.panel246 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel246, "panel246");
             this.label88 = new System.Windows.Forms.Label();
@@ -2845,6 +3136,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel247, "panel247");
             this.panelDetector112 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector112, "panelDetector112");
+            this.panelDetector112.Name = "panelDetector112";
             this.panel249 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel249, "panel249");
             this.label89 = new System.Windows.Forms.Label();
@@ -2853,6 +3145,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel250, "panel250");
             this.panelDetector111 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector111, "panelDetector111");
+            this.panelDetector111.Name = "panelDetector111";
             this.panel252 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel252, "panel252");
             this.label90 = new System.Windows.Forms.Label();
@@ -2861,6 +3154,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel253, "panel253");
             this.panelDetector110 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector110, "panelDetector110");
+            this.panelDetector110.Name = "panelDetector110";
             this.panel255 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel255, "panel255");
             this.label91 = new System.Windows.Forms.Label();
@@ -2869,6 +3163,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel256, "panel256");
             this.panelDetector109 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector109, "panelDetector109");
+            this.panelDetector109.Name = "panelDetector109";
             this.panel258 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel258, "panel258");
             this.label92 = new System.Windows.Forms.Label();
@@ -2877,6 +3172,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel259, "panel259");
             this.panelDetector108 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector108, "panelDetector108");
+            this.panelDetector108.Name = "panelDetector108";
             this.panel261 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel261, "panel261");
             this.label93 = new System.Windows.Forms.Label();
@@ -2885,6 +3181,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel262, "panel262");
             this.panelDetector107 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector107, "panelDetector107");
+            this.panelDetector107.Name = "panelDetector107";
             this.panel264 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel264, "panel264");
             this.label94 = new System.Windows.Forms.Label();
@@ -2893,6 +3190,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel265, "panel265");
             this.panelDetector106 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector106, "panelDetector106");
+            this.panelDetector106.Name = "panelDetector106";
             this.panel267 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel267, "panel267");
             this.label95 = new System.Windows.Forms.Label();
@@ -2901,6 +3199,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel268, "panel268");
             this.panelDetector105 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector105, "panelDetector105");
+            this.panelDetector105.Name = "panelDetector105";
             this.panel270 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel270, "panel270");
             this.label96 = new System.Windows.Forms.Label();
@@ -2909,6 +3208,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel271, "panel271");
             this.panelDetector104 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector104, "panelDetector104");
+            this.panelDetector104.Name = "panelDetector104";
             this.panel273 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel273, "panel273");
             this.label97 = new System.Windows.Forms.Label();
@@ -2917,6 +3217,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel274, "panel274");
             this.panelDetector103 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector103, "panelDetector103");
+            this.panelDetector103.Name = "panelDetector103";
             this.panel276 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel276, "panel276");
             this.label98 = new System.Windows.Forms.Label();
@@ -2925,6 +3226,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel277, "panel277");
             this.panelDetector102 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector102, "panelDetector102");
+            this.panelDetector102.Name = "panelDetector102";
             this.panel279 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel279, "panel279");
             this.label99 = new System.Windows.Forms.Label();
@@ -2933,6 +3235,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel280, "panel280");
             this.panelDetector101 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector101, "panelDetector101");
+            this.panelDetector101.Name = "panelDetector101";
             this.panel282 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel282, "panel282");
             this.label100 = new System.Windows.Forms.Label();
@@ -2941,6 +3244,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel283, "panel283");
             this.panelDetector100 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector100, "panelDetector100");
+            this.panelDetector100.Name = "panelDetector100";
             this.panel285 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel285, "panel285");
             this.label101 = new System.Windows.Forms.Label();
@@ -2949,6 +3253,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel286, "panel286");
             this.panelDetector99 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector99, "panelDetector99");
+            this.panelDetector99.Name = "panelDetector99";
             this.panel288 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel288, "panel288");
             this.label102 = new System.Windows.Forms.Label();
@@ -2957,6 +3262,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel289, "panel289");
             this.panelDetector98 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector98, "panelDetector98");
+            this.panelDetector98.Name = "panelDetector98";
             this.panel291 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel291, "panel291");
             this.label103 = new System.Windows.Forms.Label();
@@ -2965,6 +3271,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel292, "panel292");
             this.panelDetector97 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector97, "panelDetector97");
+            this.panelDetector97.Name = "panelDetector97";
             this.panel294 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel294, "panel294");
             this.label104 = new System.Windows.Forms.Label();
@@ -2973,6 +3280,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel295, "panel295");
             this.panelDetector96 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector96, "panelDetector96");
+            this.panelDetector96.Name = "panelDetector96";
             this.panel297 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel297, "panel297");
             this.label105 = new System.Windows.Forms.Label();
@@ -2981,6 +3289,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel298, "panel298");
             this.panelDetector95 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector95, "panelDetector95");
+            this.panelDetector95.Name = "panelDetector95";
             this.panel300 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel300, "panel300");
             this.label106 = new System.Windows.Forms.Label();
@@ -2989,6 +3298,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel301, "panel301");
             this.panelDetector94 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector94, "panelDetector94");
+            this.panelDetector94.Name = "panelDetector94";
             this.panel303 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel303, "panel303");
             this.label107 = new System.Windows.Forms.Label();
@@ -2997,6 +3307,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel304, "panel304");
             this.panelDetector93 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector93, "panelDetector93");
+            this.panelDetector93.Name = "panelDetector93";
             this.panel306 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel306, "panel306");
             this.label108 = new System.Windows.Forms.Label();
@@ -3005,6 +3316,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel307, "panel307");
             this.panelDetector92 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector92, "panelDetector92");
+            this.panelDetector92.Name = "panelDetector92";
             this.panel309 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel309, "panel309");
             this.label109 = new System.Windows.Forms.Label();
@@ -3013,6 +3325,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel310, "panel310");
             this.panelDetector91 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector91, "panelDetector91");
+            this.panelDetector91.Name = "panelDetector91";
             this.panel312 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel312, "panel312");
             this.label110 = new System.Windows.Forms.Label();
@@ -3021,6 +3334,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel313, "panel313");
             this.panelDetector90 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector90, "panelDetector90");
+            this.panelDetector90.Name = "panelDetector90";
             this.panel315 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel315, "panel315");
             this.label111 = new System.Windows.Forms.Label();
@@ -3029,6 +3343,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel316, "panel316");
             this.panelDetector89 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector89, "panelDetector89");
+            this.panelDetector89.Name = "panelDetector89";
             this.panel318 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel318, "panel318");
             this.label112 = new System.Windows.Forms.Label();
@@ -3037,6 +3352,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel319, "panel319");
             this.panelDetector88 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector88, "panelDetector88");
+            this.panelDetector88.Name = "panelDetector88";
             this.panel321 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel321, "panel321");
             this.label113 = new System.Windows.Forms.Label();
@@ -3045,6 +3361,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel322, "panel322");
             this.panelDetector87 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector87, "panelDetector87");
+            this.panelDetector87.Name = "panelDetector87";
             this.panel324 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel324, "panel324");
             this.label114 = new System.Windows.Forms.Label();
@@ -3053,6 +3370,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel325, "panel325");
             this.panelDetector86 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector86, "panelDetector86");
+            this.panelDetector86.Name = "panelDetector86";
             this.panel327 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel327, "panel327");
             this.label115 = new System.Windows.Forms.Label();
@@ -3061,6 +3379,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel328, "panel328");
             this.panelDetector85 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector85, "panelDetector85");
+            this.panelDetector85.Name = "panelDetector85";
             this.panel330 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel330, "panel330");
             this.label116 = new System.Windows.Forms.Label();
@@ -3069,6 +3388,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel331, "panel331");
             this.panelDetector84 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector84, "panelDetector84");
+            this.panelDetector84.Name = "panelDetector84";
             this.panel333 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel333, "panel333");
             this.label117 = new System.Windows.Forms.Label();
@@ -3077,6 +3397,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel334, "panel334");
             this.panelDetector83 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector83, "panelDetector83");
+            this.panelDetector83.Name = "panelDetector83";
             this.panel336 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel336, "panel336");
             this.label118 = new System.Windows.Forms.Label();
@@ -3085,6 +3406,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel337, "panel337");
             this.panelDetector82 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector82, "panelDetector82");
+            this.panelDetector82.Name = "panelDetector82";
             this.panel339 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel339, "panel339");
             this.label119 = new System.Windows.Forms.Label();
@@ -3093,6 +3415,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel340, "panel340");
             this.panelDetector81 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector81, "panelDetector81");
+            this.panelDetector81.Name = "panelDetector81";
             this.panel342 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel342, "panel342");
             this.label120 = new System.Windows.Forms.Label();
@@ -3101,6 +3424,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel343, "panel343");
             this.panelDetector80 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector80, "panelDetector80");
+            this.panelDetector80.Name = "panelDetector80";
             this.panel345 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel345, "panel345");
             this.label121 = new System.Windows.Forms.Label();
@@ -3109,6 +3433,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel346, "panel346");
             this.panelDetector79 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector79, "panelDetector79");
+            this.panelDetector79.Name = "panelDetector79";
             this.panel348 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel348, "panel348");
             this.label122 = new System.Windows.Forms.Label();
@@ -3117,6 +3442,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel349, "panel349");
             this.panelDetector78 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector78, "panelDetector78");
+            this.panelDetector78.Name = "panelDetector78";
             this.panel351 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel351, "panel351");
             this.label123 = new System.Windows.Forms.Label();
@@ -3125,6 +3451,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel352, "panel352");
             this.panelDetector77 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector77, "panelDetector77");
+            this.panelDetector77.Name = "panelDetector77";
             this.panel354 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel354, "panel354");
             this.label124 = new System.Windows.Forms.Label();
@@ -3133,6 +3460,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel355, "panel355");
             this.panelDetector76 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector76, "panelDetector76");
+            this.panelDetector76.Name = "panelDetector76";
             this.panel357 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel357, "panel357");
             this.label125 = new System.Windows.Forms.Label();
@@ -3141,6 +3469,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel358, "panel358");
             this.panelDetector75 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector75, "panelDetector75");
+            this.panelDetector75.Name = "panelDetector75";
             this.panel360 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel360, "panel360");
             this.label126 = new System.Windows.Forms.Label();
@@ -3149,6 +3478,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel361, "panel361");
             this.panelDetector74 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector74, "panelDetector74");
+            this.panelDetector74.Name = "panelDetector74";
             this.panel363 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel363, "panel363");
             this.label127 = new System.Windows.Forms.Label();
@@ -3157,6 +3487,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel364, "panel364");
             this.panelDetector73 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector73, "panelDetector73");
+            this.panelDetector73.Name = "panelDetector73";
             this.panel366 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel366, "panel366");
             this.label128 = new System.Windows.Forms.Label();
@@ -3165,6 +3496,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel367, "panel367");
             this.panelDetector72 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector72, "panelDetector72");
+            this.panelDetector72.Name = "panelDetector72";
             this.panel369 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel369, "panel369");
             this.label129 = new System.Windows.Forms.Label();
@@ -3173,6 +3505,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel370, "panel370");
             this.panelDetector71 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector71, "panelDetector71");
+            this.panelDetector71.Name = "panelDetector71";
             this.panel372 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel372, "panel372");
             this.label130 = new System.Windows.Forms.Label();
@@ -3181,6 +3514,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel373, "panel373");
             this.panelDetector70 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector70, "panelDetector70");
+            this.panelDetector70.Name = "panelDetector70";
             this.panel375 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel375, "panel375");
             this.label131 = new System.Windows.Forms.Label();
@@ -3189,6 +3523,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel376, "panel376");
             this.panelDetector69 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector69, "panelDetector69");
+            this.panelDetector69.Name = "panelDetector69";
             this.panel378 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel378, "panel378");
             this.label132 = new System.Windows.Forms.Label();
@@ -3197,6 +3532,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel379, "panel379");
             this.panelDetector68 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector68, "panelDetector68");
+            this.panelDetector68.Name = "panelDetector68";
             this.panel381 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel381, "panel381");
             this.label133 = new System.Windows.Forms.Label();
@@ -3205,6 +3541,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel382, "panel382");
             this.panelDetector67 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector67, "panelDetector67");
+            this.panelDetector67.Name = "panelDetector67";
             this.panel384 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel384, "panel384");
             this.label134 = new System.Windows.Forms.Label();
@@ -3213,6 +3550,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel385, "panel385");
             this.panelDetector66 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector66, "panelDetector66");
+            this.panelDetector66.Name = "panelDetector66";
             this.panel387 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel387, "panel387");
             this.label135 = new System.Windows.Forms.Label();
@@ -3221,6 +3559,7 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel388, "panel388");
             this.panelDetector65 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector65, "panelDetector65");
+            this.panelDetector65.Name = "panelDetector65";
             this.panel390 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panel390, "panel390");
             this.label136 = new System.Windows.Forms.Label();
@@ -3228,71 +3567,85 @@ namespace LightSysPlus
             this.panel27 = new System.Windows.Forms.Panel();
             this.panelDetector64 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector64, "panelDetector64");
+            this.panelDetector64.Name = "panelDetector64";
             this.panel33 = new System.Windows.Forms.Panel();
             this.label34 = new System.Windows.Forms.Label();
             this.panel36 = new System.Windows.Forms.Panel();
             this.panelDetector63 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector63, "panelDetector63");
+            this.panelDetector63.Name = "panelDetector63";
             this.panel39 = new System.Windows.Forms.Panel();
             this.label35 = new System.Windows.Forms.Label();
             this.panel52 = new System.Windows.Forms.Panel();
             this.panelDetector62 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector62, "panelDetector62");
+            this.panelDetector62.Name = "panelDetector62";
             this.panel67 = new System.Windows.Forms.Panel();
             this.label43 = new System.Windows.Forms.Label();
             this.panel68 = new System.Windows.Forms.Panel();
             this.panelDetector61 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector61, "panelDetector61");
+            this.panelDetector61.Name = "panelDetector61";
             this.panel72 = new System.Windows.Forms.Panel();
             this.label44 = new System.Windows.Forms.Label();
             this.panel73 = new System.Windows.Forms.Panel();
             this.panelDetector60 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector60, "panelDetector60");
+            this.panelDetector60.Name = "panelDetector60";
             this.panel75 = new System.Windows.Forms.Panel();
             this.label45 = new System.Windows.Forms.Label();
             this.panel80 = new System.Windows.Forms.Panel();
             this.panelDetector59 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector59, "panelDetector59");
+            this.panelDetector59.Name = "panelDetector59";
             this.panel85 = new System.Windows.Forms.Panel();
             this.label46 = new System.Windows.Forms.Label();
             this.panel87 = new System.Windows.Forms.Panel();
             this.panelDetector58 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector58, "panelDetector58");
+            this.panelDetector58.Name = "panelDetector58";
             this.panel92 = new System.Windows.Forms.Panel();
             this.label47 = new System.Windows.Forms.Label();
             this.panel95 = new System.Windows.Forms.Panel();
             this.panelDetector57 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector57, "panelDetector57");
+            this.panelDetector57.Name = "panelDetector57";
             this.panel101 = new System.Windows.Forms.Panel();
             this.label48 = new System.Windows.Forms.Label();
             this.panel104 = new System.Windows.Forms.Panel();
             this.panelDetector56 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector56, "panelDetector56");
+            this.panelDetector56.Name = "panelDetector56";
             this.panel110 = new System.Windows.Forms.Panel();
             this.label49 = new System.Windows.Forms.Label();
             this.panel113 = new System.Windows.Forms.Panel();
             this.panelDetector55 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector55, "panelDetector55");
+            this.panelDetector55.Name = "panelDetector55";
             this.panel119 = new System.Windows.Forms.Panel();
             this.label50 = new System.Windows.Forms.Label();
             this.panel122 = new System.Windows.Forms.Panel();
             this.panelDetector54 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector54, "panelDetector54");
+            this.panelDetector54.Name = "panelDetector54";
             this.panel128 = new System.Windows.Forms.Panel();
             this.label51 = new System.Windows.Forms.Label();
             this.panel131 = new System.Windows.Forms.Panel();
             this.panelDetector53 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector53, "panelDetector53");
+            this.panelDetector53.Name = "panelDetector53";
             this.panel137 = new System.Windows.Forms.Panel();
             this.label52 = new System.Windows.Forms.Label();
             this.panel139 = new System.Windows.Forms.Panel();
             this.panelDetector52 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector52, "panelDetector52");
+            this.panelDetector52.Name = "panelDetector52";
             this.panel141 = new System.Windows.Forms.Panel();
             this.label53 = new System.Windows.Forms.Label();
             this.panel142 = new System.Windows.Forms.Panel();
             this.panelDetector51 = new System.Windows.Forms.Panel();
             resources.ApplyResources(this.panelDetector51, "panelDetector51");
+            this.panelDetector51.Name = "panelDetector51";
             this.panel144 = new System.Windows.Forms.Panel();
             this.label54 = new System.Windows.Forms.Label();
             this.panel145 = new System.Windows.Forms.Panel();
