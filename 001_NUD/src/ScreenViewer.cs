@@ -36,11 +36,14 @@ namespace NUD
         {
             Clear();
             _window = (Form)window;
-            _window.TopLevel = false;
-            _window.FormBorderStyle = FormBorderStyle.None;
-            _window.Dock = DockStyle.Fill;
+            if (!Controls.Contains(_window))
+            {
+                _window.TopLevel = false;
+                _window.FormBorderStyle = FormBorderStyle.None;
+                _window.Dock = DockStyle.Fill;
+                Controls.Add(_window);
+            }
             _header.Text = header;
-            Controls.Add(_window);
             _window.BringToFront();
             _window.Show();
             OnSelectedWindowChanged(header);
@@ -52,9 +55,10 @@ namespace NUD
         }
 
         /// <summary>
-        /// Takes the shown screen out of the view. A panel screen stays the tree's (it is shown
-        /// again when its node is chosen, and the tree disposes it with the client); a window made
-        /// for one showing is closed.
+        /// Takes the shown screen out of the view. A panel screen stays the tree's and is only
+        /// hidden, as a child of the view, until its node is chosen again (re-adding a form under
+        /// Mono lets its content cover its own scroll bars; the tree disposes it with the client);
+        /// a window made for one showing is closed.
         /// </summary>
         public void Clear()
         {
@@ -64,14 +68,15 @@ namespace NUD
             }
             Form window = _window;
             _window = null;
-            Controls.Remove(window);
             _header.Text = string.Empty;
             if (window is IScreen)
             {
+                window.AutoScrollPosition = Point.Empty;
                 window.Hide();
             }
             else
             {
+                Controls.Remove(window);
                 window.Close();
                 window.Dispose();
             }
