@@ -84,7 +84,7 @@ namespace NUD
                         case tagOperationType.LighsysConfiguration:
                             PostItemSystemConfigurationMsg(e);
                             break;
-                        case tagOperationType.HandleProgOperation:
+                        case tagOperationType.SendedConnectCommand:
                             // After an operation-mode change, the panel-sent values are written to
                             // the bank first, so PostItemAllocation below reads the updated state.
                             foreach (DropDownItem item in e.Arguments)

@@ -254,14 +254,18 @@ namespace Tests.NUDTests
 			Assert.IsType<LightSysPlus.StatusWindow>(((ScreenViewer)typeof(UI).GetField("screenViewerUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui)).GetWindow());
 		}
 
-		// A LightSys Plus client whose zones 1 and 9 are allocated (ZALOC, one hex digit per four
-		// zones): the zone statuses the panel pushes reach the status screen, whose tiles of those
-		// zones then read them (the definition routes ZSTT by its StatusZone hierarchy).
+		// A LightSys Plus panel whose zones 1 and 9 are allocated (ZALOC, one hex digit per four
+		// zones): receive all takes the allocation into the client (the engine reports it as a
+		// SendedConnectCommand notice), and the zone statuses the panel pushes reach the status
+		// screen, whose tiles of those zones then read them (the definition routes ZSTT by its
+		// StatusZone hierarchy).
 		[Fact]
 		public void ZoneStatusesPushedForALightSysPlusClientReachTheirStatusScreenTiles()
 		{
 			Connect("LightSysPlus", "RP432MP");
-			_ui._bank.SetValue("ZALOC", "101");
+			TypeOnPanel("ZALOC=101");
+			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
+			WaitFor(() => "101".Equals(_ui._bank.GetValue("ZALOC")));
 			_ui._tree_nav.Popup("LightSysPlus.StatusWindow");
 			Application.DoEvents();
 			var status = (LightSysPlus.StatusWindow)_ui._tree_nav.GetScreen("LightSysPlus.StatusWindow");
