@@ -59,7 +59,7 @@ namespace Tests.NUDTests
 			_answer.Start();
 		}
 
-		private void Connect(string key, string signature)
+		private void Connect(string key, string signature, params string[] panelValues)
 		{
 			// The stand-in plays the panel of the shipped definition.
 			string devices = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder);
@@ -83,6 +83,12 @@ namespace Tests.NUDTests
 					lock (_panelLines) { _panelLines.Add(line); }
 				}
 			}) { IsBackground = true }.Start();
+			// Values the panel holds before NUD connects.
+			foreach (string line in panelValues)
+			{
+				_panel.StandardInput.WriteLine(line);
+			}
+			WaitFor(() => PanelLinesFrom(0).Count >= panelValues.Length);
 
 			// A new client of the family on the TCP/IP link to the stand-in, opened and connected as the user does.
 			var clientData = new Dictionary<string, TeldaNix.Configuration.Data.Device.ClientData>();
@@ -278,6 +284,19 @@ namespace Tests.NUDTests
 			WaitFor(() => tile("panelDetector09").Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_BYPASS_TEXT));
 			Assert.Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_ALARM_TEXT, tile("panelDetector01"));
 			Assert.Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_BYPASS_TEXT, tile("panelDetector09"));
+		}
+
+		// A LightSys client's connect reads the panel's receiver allocation, so its diagnostics
+		// screen's Wireless tab lists the panel's receiver.
+		[Fact]
+		public void ALightSysClientsDiagnosticsListTheReceiverItsConnectRead()
+		{
+			Connect("LightSys", "RP432", "WMEALOC=1");
+			WaitFor(() => "1".Equals(BankValue("WMEALOC")));
+			_ui._tree_nav.Popup("LightSys.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSys.DiagnisticsWindow");
+			Assert.Equal(new object[] { 1 }, ((ComboBox)diagnostics.Controls.Find("comboBoxReceiver", true).Single()).Items.Cast<object>());
 		}
 
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
