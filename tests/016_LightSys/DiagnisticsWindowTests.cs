@@ -29,7 +29,7 @@ namespace Tests.LightSysTests
         [Fact]
         public void TheWirelessTabListsTheAllocatedReceiverAndTheCategories()
         {
-            Device device = Panel.Shipped();
+            Device device = LightSysAirTests.Panel.Shipped("LightSys");
             var bank = new BankStorage(0, device, true);
             bank.SetValue(Names.Receiver.Allocated, "1");
             using (var window = new DiagnisticsWindow())

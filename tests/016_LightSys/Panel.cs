@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml;
-using TeldaNix.Configuration.Data.Defaults;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Services;
 
@@ -18,16 +17,6 @@ namespace Tests.LightSysTests
             var document = new XmlDocument();
             document.LoadXml("<Quantities>" + quantities + "</Quantities>");
             device.Panel.QuantitiesList[device.Panel.key] = new Quantities(document.DocumentElement);
-            return device;
-        }
-
-        // The shipped definition with its defaults, as NUD's start reads them.
-        public static Device Shipped()
-        {
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
-            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "LightSys.xml")));
-            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "LightSys", "Defaults.xml")), null);
-            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
             return device;
         }
     }

@@ -31,12 +31,12 @@ namespace Tests.LightSysAirTests
             return device;
         }
 
-        // The shipped definition with its defaults, as NUD's start reads them.
-        public static Device Shipped()
+        // The shipped definition of the family (LightSys Air unless named) with its defaults, as NUD's start reads them.
+        public static Device Shipped(string family = "LightSysAir")
         {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
-            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "LightSysAir.xml")));
-            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "LightSysAir", "Defaults.xml")), null);
+            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, family + ".xml")));
+            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, family, "Defaults.xml")), null);
             device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
             return device;
         }
