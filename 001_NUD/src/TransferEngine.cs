@@ -198,7 +198,7 @@ namespace NUD
             // Bundles from transfers this engine did not queue are ignored.
             if (CheckRelationBundle(bundle) == true)
             {
-                // Only the four read and write directions are joined into the UI; any other
+                // Only the read and write directions are joined into the UI; any other
                 // direction is dropped.
                 switch (bundle.Direction)
                 {
@@ -206,6 +206,7 @@ namespace NUD
                     case tagOperationDirection.Send:
                     case tagOperationDirection.Verify:
                     case tagOperationDirection.SendTransaction:
+                    case tagOperationDirection.SendTransactionWithSN:
                         _parent_ui.JoinBundle(bundle);
                         _RalnotixLoggingClass.ApplLog.Debug("Bundle is related to transfer engine", FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
                         break;

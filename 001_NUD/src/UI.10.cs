@@ -665,6 +665,8 @@ namespace NUD
                             case tagBundleDestination.PopupWithProgressBar:
                                 switch (bundle.Direction)
                                 {
+                                    case tagOperationDirection.SendTransaction:
+                                    case tagOperationDirection.SendTransactionWithSN:
                                     case tagOperationDirection.ScreenLocalItems:
                                     case tagOperationDirection.Receive:
                                     case tagOperationDirection.Bank:

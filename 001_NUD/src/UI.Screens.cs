@@ -173,6 +173,8 @@ namespace NUD
             {
                 case tagOperationDirection.Send:
                 case tagOperationDirection.Receive:
+                case tagOperationDirection.SendTransaction:
+                case tagOperationDirection.SendTransactionWithSN:
                     {
                         // Because of the check here, a silent Receive never opens the dialog. It
                         // only passes its variant names, in item order, for receive optimization.
@@ -384,6 +386,11 @@ namespace NUD
                             _ralnotixLoggingClass.ApplLog.Error("send/recove, screen not found", FN);
                         break;
                     }
+
+                case tagOperationDirection.SendTransaction:
+                case tagOperationDirection.SendTransactionWithSN:
+                    ScreenBundleTransferHandlerProgressBarCommandExecute(bundle);
+                    break;
 
                 case tagOperationDirection.RestoreDefaults:
                     {
