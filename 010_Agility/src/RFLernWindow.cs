@@ -1327,7 +1327,7 @@ namespace Agility
                         {
                             // The serial, RSSI and version are cleared only when resetting. A
                             // store writes settings only.
-                            bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.IOExpander.SerialCode));
+                            bundle.Add(new VariantItem(VariantNames.IOExpander.SerialCode, accessorySerialNumber, false));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.IORSSI));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.IOVersion));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.IOExpander.Supervision));
@@ -1417,7 +1417,7 @@ namespace Agility
                         }
                         else
                         {
-                            bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.KeyFOB.GetSerialCode(index)));
+                            bundle.Add(new VariantItem(VariantNames.KeyFOB.GetSerialCode(index), accessorySerialNumber, false));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetKeyFOBRSSI(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetKeyFobVersion(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.KeyFOB.GetLabel(index)));
@@ -1474,7 +1474,7 @@ namespace Agility
                         }
                         else
                         {
-                            bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetSerialCode(index)));
+                            bundle.Add(new VariantItem(VariantNames.Keypad.GetSerialCode(index), accessorySerialNumber, false));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetKeyPadRSSI(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetKeyPadVersion(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetLabel(index)));
@@ -1678,7 +1678,7 @@ namespace Agility
                             }
                             else
                             {
-                                bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetSerialCode(subIndex)));
+                                bundle.Add(new VariantItem(VariantNames.Zone.GetSerialCode(subIndex), accessorySerialNumber, false));
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetZoneRSSI(subIndex)));
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetZoneVersion(subIndex)));
                                 bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetLabel(subIndex)));
@@ -1820,7 +1820,7 @@ namespace Agility
                         else
                         {
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Sounders.GetPartition(index)));
-                            bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Sounders.GetSerialCode(index)));
+                            bundle.Add(new VariantItem(VariantNames.Sounders.GetSerialCode(index), accessorySerialNumber, false));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetSirenRSSI(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetSirenVersion(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Sounders.GetLabel(index)));
@@ -1869,7 +1869,7 @@ namespace Agility
                         }
                         else
                         {
-                            bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Repeater.GetSerialCode(index)));
+                            bundle.Add(new VariantItem(VariantNames.Repeater.GetSerialCode(index), accessorySerialNumber, false));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Diagnostics.GetRepeaterRSSI(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Repeater.GetLabel(index)));
                             bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Repeater.GetSupervision(index)));
