@@ -195,6 +195,31 @@ namespace Tests.NUDTests
 			Assert.NotEqual(before, partitions.Text);
 		}
 
+		// An Agility client's auto learn on the RF Allocation screen, the stand-in answering as a
+		// panel that learned detector 03312345678 into zone 1: the link stays up (the allocation
+		// answers leave the engine's queue, so the idle polls go on), the learn's store puts the
+		// serial into the client, and the delete by that serial sends the panel's delete.
+		[Fact]
+		public void AnAgilityClientsRFLearnKeepsTheLinkAndItsDetectorCanBeDeleted()
+		{
+			Connect("Agility", "RW132", "ALOCERR=0", "ALOCC=03312345678,32,0", "ZALOC=1", "ZSN1=03312345678", "ALOCDONE=1");
+			_ui._tree_nav.Popup("Agility.RFLernWindow");
+			Application.DoEvents();
+			var screen = (Agility.RFLernWindow)_ui._tree_nav.GetScreen("Agility.RFLernWindow");
+			var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+			Call(screen, "buttonAllocate_MouseDown", null, left);
+			WaitFor(() => "03312345678".Equals(BankValue("ZSN1")));
+			Assert.Equal("03312345678", BankValue("ZSN1"));
+			int learnt = PanelLinesFrom(0).Count;
+			for (int i = 0; i < 4 && !PanelLinesFrom(learnt).Contains("<- 49SSTT"); i++) WaitFor(() => PanelLinesFrom(learnt).Contains("<- 49SSTT"));
+			Assert.Contains("<- 49SSTT", PanelLinesFrom(learnt));
+
+			((Control)typeof(Agility.RFLernWindow).GetField("textBoxDeleteSerialCode", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)).Text = "03312345678";
+			Call(screen, "buttonDelete_MouseDown", null, left);
+			WaitFor(() => PanelLinesFrom(learnt).Any(l => l.EndsWith("ZSN1=00000000000")));
+			Assert.Contains(PanelLinesFrom(learnt), l => l.EndsWith("ZSN1=00000000000"));
+		}
+
 		// A pushed armed partition turns the status bar's text to armed; the LED opens the status
 		// screen, which is online and lists the partition as the panel holds it.
 		[Fact]
