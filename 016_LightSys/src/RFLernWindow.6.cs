@@ -312,9 +312,9 @@ namespace LightSys
 				// The postback marks the next auto-learn result for the identification panel and
 				// not for allocation.
 				_postBack = TagAutoLernPostBack.Identification;
-				FireRequestExecuteEvent(tagOperationType.RFAutomaticLearn);
+				FireRequestExecuteEvent(tagOperationType.RFIdentification);
 
-				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
+				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFIdentification);
 				DialogResult result = window.ShowDialog();
 				window.Dispose();
 
