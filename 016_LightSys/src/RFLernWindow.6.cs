@@ -126,7 +126,7 @@ namespace LightSys
 					AlocCmd = aTypeItem.ParametersList[comboBoxWirelessAllocateBy.SelectedIndex]
 				};
 				List<object> list = new List<object> { op };
-				FireRequestExecuteEvent(tagOperationType.RFAutomaticLearn, list);
+				FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, list);
 
 				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
 				DialogResult result = window.ShowDialog();
@@ -447,7 +447,9 @@ namespace LightSys
 
 		private void RFLernWindow_Load(object sender, EventArgs e)
 		{
-
+			// The allocation maps read at connect reach the screen before its controls exist,
+			// when PopulateWirelessIndex leaves the index list empty; the first showing fills it.
+			PopulateWirelessIndex();
 		}
 
 		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

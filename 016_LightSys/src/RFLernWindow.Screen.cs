@@ -120,18 +120,18 @@ namespace LightSys
         }
 
         /// <summary>
-        /// Shows the accessory picture of a serial code in the container; false when the code is
-        /// not legal or no picture exists for it.
+        /// Shows the accessory picture of a serial code in the container, where one exists; false
+        /// when the code is not legal (the serial-code allocation is offered only for a legal code).
         /// </summary>
         private bool PopulateCdiControl(Control container, string serialCode)
         {
             ClearCdiControl(container);
-            if (_cdiManager == null || !SerialCode.Legality(serialCode) || !new SerialCode(serialCode, tagSerialLogic.Accessories).Validate())
+            if (!SerialCode.Legality(serialCode) || !new SerialCode(serialCode, tagSerialLogic.Accessories).Validate())
                 return false;
 
-            Control control = _cdiManager.GetControl(serialCode, false);
+            Control control = _cdiManager == null ? null : _cdiManager.GetControl(serialCode, false);
             if (control == null)
-                return false;
+                return true;
 
             control.BackColor = System.Drawing.Color.Transparent;
             control.Dock = DockStyle.Fill;

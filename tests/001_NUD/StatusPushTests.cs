@@ -299,6 +299,36 @@ namespace Tests.NUDTests
 			Assert.Equal(new object[] { 1 }, ((ComboBox)diagnostics.Controls.Find("comboBoxReceiver", true).Single()).Items.Cast<object>());
 		}
 
+		// A LightSys client's RF learn screen allocates a wireless zone by its serial number at the
+		// first free index of the zone map its connect read: NUD enters programming and writes the
+		// zone's serial with the receiver; the panel's allocation done closes the dialog.
+		[Fact]
+		public void ALightSysClientsRfLearnAllocatesAZoneBySerialNumber()
+		{
+			Connect("LightSys", "RP432", "WMEALOC=1");
+			WaitFor(() => "0".Equals(BankValue("WZALOC")));
+			_ui._tree_nav.Popup("LightSys.RFLernWindow");
+			Application.DoEvents();
+			var rfLearn = (Control)_ui._tree_nav.GetScreen("LightSys.RFLernWindow");
+			Func<string, Control> control = name => rfLearn.Controls.Find(name, true).Single();
+			((ComboBox)control("comboBoxWirelessAllocateBy")).SelectedIndex = 1;
+			control("textBoxAllocateSerialCode").Text = "03312345678";
+			int from = PanelLinesFrom(0).Count;
+			new Thread(() =>
+			{
+				// The panel reports the allocation done once the serial is written.
+				for (int i = 0; i < 100 && !PanelLinesFrom(from).Any(l => l.Contains("ZSN1=")); i++) Thread.Sleep(100);
+				_panel.StandardInput.WriteLine("ALOCDONE=1");
+			}) { IsBackground = true }.Start();
+
+			_job.Restart();
+			Call(rfLearn, "buttonWirelessExecute_MouseDown", control("buttonWirelessExecute"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			_job.Stop();
+
+			List<string> sent = PanelLinesFrom(from).Where(l => l.StartsWith("<- ")).Select(l => l.Substring(5)).ToList();
+			Assert.Equal(new[] { "PROG=1", "ZSN1=1,03312345678" }, sent.Where(l => l.StartsWith("PROG=1") || l.StartsWith("ZSN")));
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
