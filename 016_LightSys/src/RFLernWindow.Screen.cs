@@ -74,7 +74,13 @@ namespace LightSys
 
             InstalltionMode(succeeded ? 2 : 0);
             if (succeeded)
+            {
                 FireFinishedEvent();
+                // What the panel holds changed: its allocation maps are read again, so the index
+                // lists follow (as LightSys Plus's reply handler does, after the reply's handling
+                // has returned: the read's window waits on the engine that waits for this reply).
+                BeginInvoke((MethodInvoker)(() => RequestAllocationMap(Bundle.Generate(this, RequestMap, tagProtocol.LightSys, tagOperationDirection.Receive))));
+            }
             else
                 FireCanceledEvent();
         }
@@ -105,6 +111,9 @@ namespace LightSys
         private void RequestAllocationMap(Bundle bundle)
         {
             bundle.Header.Attribute = RequestMap;
+            // The maps are read from the panel: a send would write the commands bare (and send
+            // the delete-all command of the bundle it reuses again).
+            bundle.Direction = tagOperationDirection.Receive;
             HashSet<string> commands = new HashSet<string>();
             foreach (AllocationAccessory allocation in _allocationIndexList.Values)
             {
