@@ -22,7 +22,7 @@ namespace NUD
         /// after Load, through timerStartEngine.
         /// </summary>
         public SingleScreenTransferWindow(Device device, TransferEngine transper_engine, TeldaNix.Configuration.Common.IScreen screen, tagOperationDirection direction, List<VariantItem> items,
-                                    tagProtocol protocol, tagBundleDestination destination, bool presentScreenName = true)
+                                    tagProtocol protocol, tagBundleDestination destination, bool presentScreenName = true, object attribute = null)
         {
             _transper_engine = transper_engine;
             _device = device;
@@ -40,7 +40,7 @@ namespace NUD
             _transper_engine.Finished += new System.EventHandler(OnTransperEngineFinished);
             _transper_engine.TransferProgress += new TeldaNix.Configuration.Common.TransferProgressEventHandler(OnTransperEngineTransferProgress);
 
-            InitializeEngine(screen, direction, items, protocol, destination);
+            InitializeEngine(screen, direction, items, protocol, destination, attribute);
         }
 
         /// <summary>
@@ -67,10 +67,13 @@ namespace NUD
             return _transper_engine.GetLastError();
         }
 
-        private void InitializeEngine(TeldaNix.Configuration.Common.IScreen screen, tagOperationDirection direction, List<VariantItem> items, tagProtocol protocol, tagBundleDestination destination)
+        private void InitializeEngine(TeldaNix.Configuration.Common.IScreen screen, tagOperationDirection direction, List<VariantItem> items, tagProtocol protocol, tagBundleDestination destination, object attribute)
         {
             _bundle = Bundle.Generate(_device, screen, items, direction, destination);
             _bundle.Sorting = _device.bDoSorting;
+            // The screen's own attribute goes with the bundle, so its answer is routed back to
+            // the screen's Populate(bundle).
+            _bundle.Header.Attribute = attribute;
 
             _transper_engine.Add(_bundle);
         }

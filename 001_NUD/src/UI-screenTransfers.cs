@@ -495,7 +495,7 @@ namespace NUD
         /// </summary>
         /// <param name="screen"></param>
         /// <param name="direction"></param>
-        public void SingleScreenTransfer(IScreen screen, tagOperationDirection direction, List<VariantItem> items, tagProtocol protocol, tagBundleDestination destination, bool presentScreenName = true)
+        public void SingleScreenTransfer(IScreen screen, tagOperationDirection direction, List<VariantItem> items, tagProtocol protocol, tagBundleDestination destination, bool presentScreenName = true, object attribute = null)
         {
             string functionName;
             //Get the function name
@@ -613,7 +613,7 @@ namespace NUD
                 }
                 //***************End of Prosysplus and lightsysplus temporary fix
 
-                SingleScreenTransferWindow singleScreenTransferWindow = new SingleScreenTransferWindow(deviceItem.Device, transferEngine, screen, direction, items, protocol, destination, presentScreenName);
+                SingleScreenTransferWindow singleScreenTransferWindow = new SingleScreenTransferWindow(deviceItem.Device, transferEngine, screen, direction, items, protocol, destination, presentScreenName, attribute);
                 singleScreenTransferWindow.Text = mainWindowTile;
                 DialogResult dr = singleScreenTransferWindow.ShowDialog();
 

@@ -667,6 +667,7 @@ namespace NUD
                                 {
                                     case tagOperationDirection.ScreenLocalItems:
                                     case tagOperationDirection.Receive:
+                                    case tagOperationDirection.Send:
                                     case tagOperationDirection.Bank:
                                         // The bank is filled before any screen is populated, so
                                         // screens read the received values from it.

@@ -379,7 +379,7 @@ namespace NUD
                             screen = _tree_nav.GetScreen(bundle.Header.ScreenId);
                         }
                         if (screen != null)
-                            SingleScreenTransfer(screen, bundle.Direction, bundle.Items, di.Device.Protocol, tagBundleDestination.Screen, presentScreenName);
+                            SingleScreenTransfer(screen, bundle.Direction, bundle.Items, di.Device.Protocol, tagBundleDestination.Screen, presentScreenName, bundle.Header.Attribute);
                         else
                             _ralnotixLoggingClass.ApplLog.Error("send/recove, screen not found", FN);
                         break;
