@@ -35,7 +35,7 @@ namespace LightSysPlus
             }
             // Only the scan procedure validates the typed serial code; the manual branch sends the
             // literal code "0" and relies on the chosen index alone.
-            if ((tagOperationType)procedure.Value == tagOperationType.BusScanDiagnostic)
+            if ((tagOperationType)procedure.Value == tagOperationType.RFSerialNumberLearn)
             {
                 //if code is not valid - exit
                 Regex regex = new Regex("^\\d+$");
@@ -96,8 +96,8 @@ namespace LightSysPlus
 
                 // The request is raised before the modal progress window opens, so the window must
                 // be ready to receive a result for an operation that is already running.
-                FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, bundle);
-                var o1 = new RFOperationsWindow(this, tagOperationType.BusScanDiagnostic);
+                FireRequestExecuteEvent(tagOperationType.RFSerialNumberLearn, bundle);
+                var o1 = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
                 var dialogResult = o1.ShowDialog();
                 // The window is disposed right after ShowDialog returns, because a modal form is
                 // not disposed on close. Its result is captured first.
@@ -386,7 +386,7 @@ namespace LightSysPlus
         private void comboBoxIdentificationBy_SelectedIndexChanged(object sender, EventArgs e)
         {
             var selectedOperationType = (tagOperationType) ((DropDownItem) comboBoxIdentificationBy.SelectedItem).Value;
-            textBoxIdentificationSerialCode.Enabled = selectedOperationType == tagOperationType.BusScanDiagnostic;
+            textBoxIdentificationSerialCode.Enabled = selectedOperationType == tagOperationType.RFSerialNumberLearn;
             textBoxIdentificationSerialCode.Focus();
         }
         private bool VersionEnable(VariantItem vi)

@@ -253,6 +253,9 @@ namespace LightSysPlus
         private void RequestAllocationMap(Bundle bundle)
         {
             bundle.Header.Attribute = RequestMap;
+            // The map is read from the panel: a send would write the commands bare, and the
+            // items already sent would go out again.
+            bundle.Direction = tagOperationDirection.Receive;
             HashSet<string> commands = new HashSet<string>();
             foreach (AllocationAccessory allocation in _allocationIndexList.Values)
             {
@@ -270,7 +273,7 @@ namespace LightSysPlus
 
         /// <summary>
         /// Shows the accessory picture of a serial code in the container; false when the code is
-        /// not legal or no picture exists for it.
+        /// not legal. A legal code without a picture shows none.
         /// </summary>
         private bool PopulateCdiControl(Control container, string serialCode, bool enabled)
         {
@@ -280,7 +283,7 @@ namespace LightSysPlus
 
             Control control = _cdiManager.GetControl(serialCode, false);
             if (control == null)
-                return false;
+                return true;
 
             control.BackColor = System.Drawing.Color.Transparent;
             control.Dock = DockStyle.Fill;
