@@ -18,6 +18,86 @@ namespace LightSysPlus
 {
     public partial class RFLernWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
     {
+        private void comboBoxManualAccessory_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (comboBoxManualAccessory.Items.Count == 0)
+                    return;
+
+                string commandKeyText = Convert.ToString(((DropDownItem)comboBoxManualAccessory.SelectedItem).Value);
+
+                comboBoxManualType.Items.Clear();
+
+                // Only the extra parameter panel for the chosen accessory is shown.
+                panelManualAllocationChannelId.Visible = (commandKeyText.Equals(CommandsText.BusDetectorsAllocation));
+                panelZoneExpanderParameters.Visible = (commandKeyText.Equals(CommandsText.ZoneExpanderAllocation));
+                panelWirelessModuleParameter.Visible = (commandKeyText.Equals(CommandsText.WirelessModuleAllocation));
+
+                if (commandKeyText.Equals(CommandsText.BusDetectorsAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetDetectorType(), true);
+                    SetChannelBusDetector();
+                }
+                else if (commandKeyText.Equals(CommandsText.KeypadAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetKeypadType3(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.ZoneExpanderAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetZoneExpanderType(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.BusExpanderAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetBusExpanderType(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.SirenAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetSirenType(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.OutputExpanderAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetOutputExpander(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.PowerSupplyAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetPowerSupplay2(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.WirelessModuleAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetWirelessModule(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.KeyReaderAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetKeyReader(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.VoiceModuleAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetVoiceModule(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.GsmModuleAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetGsmModule(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.CobModuleAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetCobModule(), true);
+                }
+                else if (commandKeyText.Equals(CommandsText.MatCardAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetMatType(), true);
+                }
+
+                // Indexes depend on both accessory and type, so they are rebuilt after the type
+                // list changes.
+                SetIndexs(commandKeyText);
+            }
+            catch (Exception ex)
+            {
+                _ralnotixBaseClass.ApplLog.Error(ex, FunctionName(MethodInfo.GetCurrentMethod().Name));
+            }
+        }
+
         /// <summary>
         /// Sets the indexes in manual allocation mode.
         /// </summary>

@@ -618,6 +618,7 @@ namespace LightSysPlus
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndexChanged += this.tabControl1_SelectedIndexChanged;
             this.buttonManualAllocate.Click += this.buttonAllocate_Click;
+            this.comboBoxManualAccessory.SelectedIndexChanged += this.comboBoxManualAccessory_SelectedIndexChanged;
             this.comboBoxManualType.SelectedIndexChanged += this.comboBoxManualType_SelectedIndexChanged;
             this.comboBoxResistance.SelectedIndexChanged += this.comboBoxResistance_SelectedIndexChanged;
             this.comboBoxManualIndexed.SelectedIndexChanged += this.comboBoxManualIndexed_SelectedIndexChanged;
