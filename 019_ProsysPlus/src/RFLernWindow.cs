@@ -470,6 +470,9 @@ namespace ProsysPlus
         private void RequestAllocationMap(Bundle bundle)
         {
             bundle.Header.Attribute = RequestMap;
+            // The map is read from the panel: a send would write the commands bare, and the
+            // items already sent would go out again.
+            bundle.Direction = tagOperationDirection.Receive;
             HashSet<string> commands = new HashSet<string>();
             foreach (AllocationAccessory allocation in _allocationIndexList.Values)
             {
