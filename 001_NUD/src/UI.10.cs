@@ -665,8 +665,11 @@ namespace NUD
                             case tagBundleDestination.PopupWithProgressBar:
                                 switch (bundle.Direction)
                                 {
+                                    case tagOperationDirection.SendTransaction:
+                                    case tagOperationDirection.SendTransactionWithSN:
                                     case tagOperationDirection.ScreenLocalItems:
                                     case tagOperationDirection.Receive:
+                                    case tagOperationDirection.Send:
                                     case tagOperationDirection.Bank:
                                         // The bank is filled before any screen is populated, so
                                         // screens read the received values from it.

@@ -173,6 +173,8 @@ namespace NUD
             {
                 case tagOperationDirection.Send:
                 case tagOperationDirection.Receive:
+                case tagOperationDirection.SendTransaction:
+                case tagOperationDirection.SendTransactionWithSN:
                     {
                         // Because of the check here, a silent Receive never opens the dialog. It
                         // only passes its variant names, in item order, for receive optimization.
@@ -379,11 +381,16 @@ namespace NUD
                             screen = _tree_nav.GetScreen(bundle.Header.ScreenId);
                         }
                         if (screen != null)
-                            SingleScreenTransfer(screen, bundle.Direction, bundle.Items, di.Device.Protocol, tagBundleDestination.Screen, presentScreenName);
+                            SingleScreenTransfer(screen, bundle.Direction, bundle.Items, di.Device.Protocol, tagBundleDestination.Screen, presentScreenName, bundle.Header.Attribute);
                         else
                             _ralnotixLoggingClass.ApplLog.Error("send/recove, screen not found", FN);
                         break;
                     }
+
+                case tagOperationDirection.SendTransaction:
+                case tagOperationDirection.SendTransactionWithSN:
+                    ScreenBundleTransferHandlerProgressBarCommandExecute(bundle);
+                    break;
 
                 case tagOperationDirection.RestoreDefaults:
                     {
