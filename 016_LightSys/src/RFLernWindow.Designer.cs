@@ -503,6 +503,19 @@ namespace LightSys
             this.panel10.Height = 200;
             this.glacialListViewScan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.glacialListViewScan.Name = "glacialListViewScan";
+            // Columns in the order of the scan row's cells: description, type, channel, allocated
+            // and connected (ticks), the action picked from a list, and the send status. Titles
+            // come from the Glacial extension (InitializeGui).
+            this.glacialListViewScan.Columns.AddRange(new GlacialComponents.Controls.GlacialListView.GLVColumn[] {
+                new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "ColumnDescription", Width = 160 },
+                new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "ColumnType", Width = 90 },
+                new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "ColumnChannel", Width = 90 },
+                new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "ColumnAllocated", CheckBoxes = true, Width = 90 },
+                new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "ColumnConnected", CheckBoxes = true, Width = 90 },
+                new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "ColumnAction", Width = 110,
+                    EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox,
+                    EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick },
+                new GlacialComponents.Controls.GlacialListView.GLVColumn { Name = "ColumnStatus", Width = 90 } });
             this.panel10.Controls.Add(this.glacialListViewScan);
             this.panel10.Name = "panel10";
             // 
