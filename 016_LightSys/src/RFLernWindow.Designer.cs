@@ -284,7 +284,7 @@ namespace LightSys
             this.panel6.Height = 64;
             this.buttonWirelessExecute.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonWirelessExecute.Width = 140;
-            this.buttonWirelessExecute.Text = "Wireless execute";
+            this.buttonWirelessExecute.Text = "Execute";
             this.buttonWirelessExecute.Name = "buttonWirelessExecute";
             this.panel6.Controls.Add(this.buttonWirelessExecute);
             this.panelCDIAllocation.Dock = System.Windows.Forms.DockStyle.Left;
@@ -370,14 +370,14 @@ namespace LightSys
             this.labelDeleteIndex.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelDeleteIndex.AutoSize = false;
             this.labelDeleteIndex.Width = 140;
-            this.labelDeleteIndex.Text = "Delete index";
+            this.labelDeleteIndex.Text = "Index";
             this.labelDeleteIndex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteIndex.Name = "labelDeleteIndex";
             this.panel8.Controls.Add(this.labelDeleteIndex);
             this.labelDeleteAccessoryType.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelDeleteAccessoryType.AutoSize = false;
             this.labelDeleteAccessoryType.Width = 140;
-            this.labelDeleteAccessoryType.Text = "Delete accessory type";
+            this.labelDeleteAccessoryType.Text = "Accessory type";
             this.labelDeleteAccessoryType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteAccessoryType.Name = "labelDeleteAccessoryType";
             this.panel8.Controls.Add(this.labelDeleteAccessoryType);
@@ -389,7 +389,7 @@ namespace LightSys
             this.label8.Dock = System.Windows.Forms.DockStyle.Left;
             this.label8.AutoSize = false;
             this.label8.Width = 140;
-            this.label8.Text = "Delete serial code";
+            this.label8.Text = "Serial code";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label8.Name = "label8";
             this.panel8.Controls.Add(this.label8);
@@ -453,17 +453,17 @@ namespace LightSys
             this.panelScan.Height = 44;
             this.buttonSendAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonSendAllocate.Width = 140;
-            this.buttonSendAllocate.Text = "Send allocate";
+            this.buttonSendAllocate.Text = "Send allocation";
             this.buttonSendAllocate.Name = "buttonSendAllocate";
             this.panelScan.Controls.Add(this.buttonSendAllocate);
             this.checkBoxScanAllocate.Dock = System.Windows.Forms.DockStyle.Left;
             this.checkBoxScanAllocate.Width = 140;
-            this.checkBoxScanAllocate.Text = "Scan allocate";
+            this.checkBoxScanAllocate.Text = "Allocated";
             this.checkBoxScanAllocate.Name = "checkBoxScanAllocate";
             this.panelScan.Controls.Add(this.checkBoxScanAllocate);
             this.checkBoxScanConnect.Dock = System.Windows.Forms.DockStyle.Left;
             this.checkBoxScanConnect.Width = 140;
-            this.checkBoxScanConnect.Text = "Scan connect";
+            this.checkBoxScanConnect.Text = "Connected";
             this.checkBoxScanConnect.Name = "checkBoxScanConnect";
             this.panelScan.Controls.Add(this.checkBoxScanConnect);
             this.buttonScanDevices.Dock = System.Windows.Forms.DockStyle.Top;
@@ -530,7 +530,7 @@ namespace LightSys
             this.labelManualType.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualType.AutoSize = false;
             this.labelManualType.Width = 140;
-            this.labelManualType.Text = "Manual type";
+            this.labelManualType.Text = "Type";
             this.labelManualType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelManualType.Name = "labelManualType";
             this.panelManualAllocationType.Controls.Add(this.labelManualType);
@@ -547,7 +547,7 @@ namespace LightSys
             this.labelManualAccessory.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualAccessory.AutoSize = false;
             this.labelManualAccessory.Width = 140;
-            this.labelManualAccessory.Text = "Manual accessory";
+            this.labelManualAccessory.Text = "Accessory";
             this.labelManualAccessory.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelManualAccessory.Name = "labelManualAccessory";
             this.panel11.Controls.Add(this.labelManualAccessory);
@@ -564,7 +564,7 @@ namespace LightSys
             this.labelManualIndexed.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualIndexed.AutoSize = false;
             this.labelManualIndexed.Width = 140;
-            this.labelManualIndexed.Text = "Manual indexed";
+            this.labelManualIndexed.Text = "Index";
             this.labelManualIndexed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelManualIndexed.Name = "labelManualIndexed";
             this.panel12.Controls.Add(this.labelManualIndexed);
@@ -588,7 +588,7 @@ namespace LightSys
             this.labelChannelId.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelChannelId.AutoSize = false;
             this.labelChannelId.Width = 140;
-            this.labelChannelId.Text = "Channel id";
+            this.labelChannelId.Text = "Channel";
             this.labelChannelId.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelChannelId.Name = "labelChannelId";
             this.panelManualAllocationChannelId.Controls.Add(this.labelChannelId);
@@ -634,7 +634,7 @@ namespace LightSys
             this.labelCustomResistanceTEOL.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCustomResistanceTEOL.AutoSize = false;
             this.labelCustomResistanceTEOL.Width = 140;
-            this.labelCustomResistanceTEOL.Text = "Custom resistance TEOL";
+            this.labelCustomResistanceTEOL.Text = "Custom TEOL resistance";
             this.labelCustomResistanceTEOL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelCustomResistanceTEOL.Name = "labelCustomResistanceTEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceTEOL);
@@ -646,7 +646,7 @@ namespace LightSys
             this.labelCustomResistanceDEOL.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCustomResistanceDEOL.AutoSize = false;
             this.labelCustomResistanceDEOL.Width = 140;
-            this.labelCustomResistanceDEOL.Text = "Custom resistance deol";
+            this.labelCustomResistanceDEOL.Text = "Custom DEOL resistance";
             this.labelCustomResistanceDEOL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelCustomResistanceDEOL.Name = "labelCustomResistanceDEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceDEOL);
@@ -658,7 +658,7 @@ namespace LightSys
             this.labelCustomResistanceEOL.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCustomResistanceEOL.AutoSize = false;
             this.labelCustomResistanceEOL.Width = 140;
-            this.labelCustomResistanceEOL.Text = "Custom resistance EOL";
+            this.labelCustomResistanceEOL.Text = "Custom EOL resistance";
             this.labelCustomResistanceEOL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelCustomResistanceEOL.Name = "labelCustomResistanceEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceEOL);
@@ -670,7 +670,7 @@ namespace LightSys
             this.panel13.Height = 64;
             this.buttonManualAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonManualAllocate.Width = 140;
-            this.buttonManualAllocate.Text = "Manual allocate";
+            this.buttonManualAllocate.Text = "Allocate";
             this.buttonManualAllocate.Name = "buttonManualAllocate";
             this.panel13.Controls.Add(this.buttonManualAllocate);
             this.panelManualAllocationIcon.Dock = System.Windows.Forms.DockStyle.Left;
