@@ -126,7 +126,7 @@ namespace LightSys
 					AlocCmd = aTypeItem.ParametersList[comboBoxWirelessAllocateBy.SelectedIndex]
 				};
 				List<object> list = new List<object> { op };
-				FireRequestExecuteEvent(tagOperationType.RFAutomaticLearn, list);
+				FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, list);
 
 				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
 				DialogResult result = window.ShowDialog();
@@ -312,9 +312,9 @@ namespace LightSys
 				// The postback marks the next auto-learn result for the identification panel and
 				// not for allocation.
 				_postBack = TagAutoLernPostBack.Identification;
-				FireRequestExecuteEvent(tagOperationType.RFAutomaticLearn);
+				FireRequestExecuteEvent(tagOperationType.RFIdentification);
 
-				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
+				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFIdentification);
 				DialogResult result = window.ShowDialog();
 				window.Dispose();
 
@@ -447,7 +447,9 @@ namespace LightSys
 
 		private void RFLernWindow_Load(object sender, EventArgs e)
 		{
-
+			// The allocation maps read at connect reach the screen before its controls exist,
+			// when PopulateWirelessIndex leaves the index list empty; the first showing fills it.
+			PopulateWirelessIndex();
 		}
 
 		private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)

@@ -74,7 +74,13 @@ namespace LightSys
 
             InstalltionMode(succeeded ? 2 : 0);
             if (succeeded)
+            {
                 FireFinishedEvent();
+                // What the panel holds changed: its allocation maps are read again, so the index
+                // lists follow (as LightSys Plus's reply handler does, after the reply's handling
+                // has returned: the read's window waits on the engine that waits for this reply).
+                BeginInvoke((MethodInvoker)(() => RequestAllocationMap(Bundle.Generate(this, RequestMap, tagProtocol.LightSys, tagOperationDirection.Receive))));
+            }
             else
                 FireCanceledEvent();
         }
@@ -105,6 +111,9 @@ namespace LightSys
         private void RequestAllocationMap(Bundle bundle)
         {
             bundle.Header.Attribute = RequestMap;
+            // The maps are read from the panel: a send would write the commands bare (and send
+            // the delete-all command of the bundle it reuses again).
+            bundle.Direction = tagOperationDirection.Receive;
             HashSet<string> commands = new HashSet<string>();
             foreach (AllocationAccessory allocation in _allocationIndexList.Values)
             {
@@ -120,18 +129,18 @@ namespace LightSys
         }
 
         /// <summary>
-        /// Shows the accessory picture of a serial code in the container; false when the code is
-        /// not legal or no picture exists for it.
+        /// Shows the accessory picture of a serial code in the container, where one exists; false
+        /// when the code is not legal (the serial-code allocation is offered only for a legal code).
         /// </summary>
         private bool PopulateCdiControl(Control container, string serialCode)
         {
             ClearCdiControl(container);
-            if (_cdiManager == null || !SerialCode.Legality(serialCode) || !new SerialCode(serialCode, tagSerialLogic.Accessories).Validate())
+            if (!SerialCode.Legality(serialCode) || !new SerialCode(serialCode, tagSerialLogic.Accessories).Validate())
                 return false;
 
-            Control control = _cdiManager.GetControl(serialCode, false);
+            Control control = _cdiManager == null ? null : _cdiManager.GetControl(serialCode, false);
             if (control == null)
-                return false;
+                return true;
 
             control.BackColor = System.Drawing.Color.Transparent;
             control.Dock = DockStyle.Fill;
