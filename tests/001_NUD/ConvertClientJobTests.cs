@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DatabaseInterface;
 using NUD;
@@ -100,6 +104,78 @@ namespace Tests.NUDTests
 			var converted = new BankStorage();
 			Assert.True(converted.Load(stored.Id, loaded.GetDevice(stored.DeviceSignature).Device));
 			Assert.Equal("Kitchen", converted.GetValue("ZLBL1"));
+		}
+
+		// The converted client, connected to the stand-in, reads the panel's trace modules in Tools > Traces
+		// (its trace count is LightSys Plus's, 3, not LightSys's empty one).
+		[Fact]
+		public void AConvertedClientsTracesListThePanelsModules()
+		{
+			string devices = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder);
+			var free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			var panel = Process.Start(new ProcessStartInfo("mono", string.Format("PanelStandIn.exe {0} \"{1}\"", port, Path.Combine(devices, "LightSysPlus.xml")))
+			{
+				WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true,
+			});
+			try
+			{
+				Assert.StartsWith("listening", panel.StandardOutput.ReadLine());
+				var clientData = new Dictionary<string, ClientData>();
+				DeviceManager loaded = NUD.Program.LoadDevices(devices, clientData);
+				var client = new ClientItem { Name = "L One", CustomerId = "EN", DeviceSignature = TagSignature.RP432.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+				client.Parameters.TCPIPHost = "127.0.0.1";
+				client.Parameters.TCPIPPort = port;
+				client.Id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+					client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+				_answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f =>
+				{
+					if (f is ConvertClientTypeMessagesWindow && (bool)f.GetType().GetField("_selectBusIdGui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f))
+					{
+						f.Controls.Find("textBoxClientName", true).Single().Text = "L Plus";
+						Call(f, "buttonConvert_Click", null, EventArgs.Empty);
+					}
+					else if (f is ExMessageBox)
+					{
+						// Yes: the converted client is opened.
+						Button yes = (Button)typeof(ExMessageBox).GetField("buttonYes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+						Button ok = (Button)typeof(ExMessageBox).GetField("buttonOKOnly", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+						f.GetType().GetMethod("button_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { yes.Visible ? yes : ok, EventArgs.Empty });
+					}
+					else if (f is ConvertClientTypeMessagesWindow || f is CCSMessagesWindow)
+					{
+						f.Close();
+					}
+				});
+				_answer.Start();
+				// The convert opens the client it stores (Yes to its question).
+				using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), loaded, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData })
+				{
+					ui.Show();
+					ui.LoadClient(client, client.Id);
+					Call(ui, "convertToLightSysPlusToolStripMenuItem_Click", null, EventArgs.Empty);
+					Call(ui, "EngineCommunicationToggling");
+					Assert.True(ui._tree_nav.Online, "not connected");
+					using (var window = new TracesWindow(ui, ui.GetDevice(), null))
+					{
+						window.Show();
+						var traces = (TreeView)typeof(TracesWindow).GetField("treeViewTraces", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+						for (int i = 0; i < 300 && traces.Nodes.Count < 3; i++)
+						{
+							Application.DoEvents();
+							Thread.Sleep(50);
+						}
+						Assert.Equal(new[] { "Module 1", "Module 2", "Module 3" }, traces.Nodes.Cast<TreeNode>().Select(node => node.Text));
+					}
+				}
+			}
+			finally
+			{
+				panel.Kill();
+				panel.Dispose();
+			}
 		}
 	}
 }
