@@ -262,9 +262,9 @@ namespace WiCommPro
         }
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult result)
         {
-            // A RAM read has no items on this screen, so null is returned rather than an empty
-            // list; callers must handle null.
-            if(Direction == tagOperationDirection.Receive)
+            // A screen-local read has no items on this screen, so null is returned rather than an
+            // empty list; callers must handle null.
+            if(Direction == tagOperationDirection.ScreenLocalItems)
             {
                 return null;
             }

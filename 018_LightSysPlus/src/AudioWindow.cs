@@ -736,13 +736,13 @@ namespace LightSysPlus
 		}
 
 		/// <summary>
-		/// Collect returns the voice-module item only if a module is present (bus type other than
-		/// "NONE"). Fetch without a module returns only the clock command, so no audio items are
+		/// A screen-local read returns the voice-module item only if a module is present (bus type other than
+		/// "NONE"). Receive without a module returns only the clock command, so no audio items are
 		/// requested. Every other direction returns all readable items.
 		/// </summary>
 		public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
 		{
-			bool flag = direction == tagOperationDirection.Receive;
+			bool flag = direction == tagOperationDirection.ScreenLocalItems;
 			List<VariantItem> result2;
 			if (flag)
 			{

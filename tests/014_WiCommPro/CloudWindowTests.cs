@@ -40,7 +40,8 @@ namespace Tests.WiCommProTests
         {
             using (CloudWindow window = Populated(online, version))
             {
-                Assert.Null(window.GetItems(tagOperationDirection.Receive));
+                // Opened online, NUD receives what the screen holds (an empty receive went out as an empty bundle).
+                Assert.Contains(window.GetItems(tagOperationDirection.Receive), i => i.VariantName == Names.Cloud.GetElasIPAddress);
                 Assert.Equal("cloud.example", window.GetItems(tagOperationDirection.Send).Single(i => i.VariantName == Names.Cloud.GetElasIPAddress).Value);
                 var channel = (ComboBox)window.Controls.Find("comboBoxCommChannel", true).Single();
                 return channel.Items.Cast<DropDownItem>().Select(i => (int)i.Value).ToArray();
