@@ -320,6 +320,10 @@ namespace NUD
 
                     EnableMenus(tagOPPMenu.Connect);
 
+                    // The panel's trace module count, read at connect, is the one the traces window lists.
+                    if (bundle != null && bundle.Exists(TeldaNix.Configuration.Data.Device.CommandsText.GetTraceQuantity))
+                        _bank.Add(bundle.GetItem(TeldaNix.Configuration.Data.Device.CommandsText.GetTraceQuantity));
+
                     OnDeviceEditedValueChanged(false);
 
                     // The supported-device check runs last, once the UI is already in the online

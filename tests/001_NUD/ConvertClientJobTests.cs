@@ -123,6 +123,7 @@ namespace Tests.NUDTests
 			try
 			{
 				Assert.StartsWith("listening", panel.StandardOutput.ReadLine());
+				panel.StandardInput.WriteLine("TRACEQTY=2");
 				var clientData = new Dictionary<string, ClientData>();
 				DeviceManager loaded = NUD.Program.LoadDevices(devices, clientData);
 				var client = new ClientItem { Name = "L One", CustomerId = "EN", DeviceSignature = TagSignature.RP432.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
@@ -162,12 +163,12 @@ namespace Tests.NUDTests
 					{
 						window.Show();
 						var traces = (TreeView)typeof(TracesWindow).GetField("treeViewTraces", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-						for (int i = 0; i < 300 && traces.Nodes.Count < 3; i++)
+						for (int i = 0; i < 300 && traces.Nodes.Count < 2; i++)
 						{
 							Application.DoEvents();
 							Thread.Sleep(50);
 						}
-						Assert.Equal(new[] { "Module 1", "Module 2", "Module 3" }, traces.Nodes.Cast<TreeNode>().Select(node => node.Text));
+						Assert.Equal(new[] { "Module 1", "Module 2" }, traces.Nodes.Cast<TreeNode>().Select(node => node.Text));
 					}
 				}
 			}
