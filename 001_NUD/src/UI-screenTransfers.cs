@@ -746,6 +746,8 @@ namespace NUD
                             {
                                 foreach (IScreen screen in screens)
                                 {
+                                    result.AddRange(screen.Specific.AllocatedNames);
+
                                     // User and follow-me allocation need the version threshold,
                                     // while scheduler allocation is added on any version.
                                     if (GetDevVersion() >= new Decimal(1.02010002))

@@ -286,6 +286,43 @@ namespace Tests.NUDTests
 			Assert.Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_BYPASS_TEXT, tile("panelDetector09"));
 		}
 
+		// A ProsysPlus panel's zone allocation is read by receive all (from the allocations its
+		// screens name, as LightSys Plus's), and an Agility panel's by the connect reads: the zone
+		// statuses pushed then reach the status screen's tiles of those zones, and no other tile.
+		[Fact]
+		public void ZoneStatusesPushedForAProsysPlusClientReachTheirTilesAfterReceiveAll()
+		{
+			Connect("ProsysPlus", "RP512", "ZALOC=101");
+			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
+			PushedZoneStatusesReachTheirTiles(typeof(ProsysPlus.StatusWindow), ProsysPlus.Properties.Resources.ZONE_STATUS_ALARM_TEXT, ProsysPlus.Properties.Resources.ZONE_STATUS_BYPASS_TEXT);
+		}
+
+		[Fact]
+		public void ZoneStatusesPushedForAnAgilityClientReachTheTilesItsConnectAllocated()
+		{
+			Connect("Agility", "RW132", "ZALOC=101");
+			PushedZoneStatusesReachTheirTiles(typeof(Agility.StatusWindow), Agility.Properties.Resources.ZONE_STATUS_ALARM_TEXT, Agility.Properties.Resources.ZONE_STATUS_BYPASS_TEXT);
+		}
+
+		private void PushedZoneStatusesReachTheirTiles(Type screen, string alarm, string bypass)
+		{
+			_ui._tree_nav.Popup(screen.FullName);
+			Application.DoEvents();
+			object status = _ui._tree_nav.GetScreen(screen.FullName);
+			Func<string, Control> tile = name => (Control)screen.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status);
+			Func<string, string> tip = name => ((ToolTip)screen.GetField("toolTipDetectors", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status)).GetToolTip(tile(name).Controls[0]);
+
+			TypeOnPanel("ZSTT1=--a------------");
+			TypeOnPanel("ZSTT9=-------Y-------");
+			TypeOnPanel("ZSTT2=--a------------");
+
+			WaitFor(() => tile("panelDetector09").Controls.Count > 0 && tip("panelDetector09").Contains(bypass));
+			Assert.Contains(alarm, tip("panelDetector01"));
+			Assert.Contains(bypass, tip("panelDetector09"));
+			// A zone the panel does not allocate shows no detector (some screens hide it).
+			Assert.Equal(new[] { true, false }, new[] { "panelDetector01", "panelDetector02" }.Select(name => tile(name).Controls.Cast<Control>().Any(c => c.Visible)));
+		}
+
 		// A LightSys client's connect reads the panel's receiver allocation, so its diagnostics
 		// screen's Wireless tab lists the panel's receiver.
 		[Fact]
