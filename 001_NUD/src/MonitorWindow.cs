@@ -36,6 +36,13 @@ namespace NUD
                 return;
             }
 
+            // Under Mono TextLength, Select and ScrollToCaret walk the whole text, so on the hidden
+            // monitor each line of a long transfer cost as much as all before it; it only keeps the text.
+            if (!Visible)
+            {
+                _text.AppendText(text + "\n");
+                return;
+            }
             int start = _text.TextLength;
             _text.AppendText(text + "\n");
             foreach (KeyValuePair<string, Color> keyword in _keywords)
