@@ -109,11 +109,34 @@ namespace LightSysAir
                 Validator.SetColor(control, false);
                 return;
             }
+            if (control is ICDI)
+            {
+                // A zone's detector shows its zone status (ZSTTn) in the definition's detector
+                // colours, as the other families' status screens do, on the zones the panel allocates.
+                SetZoneStatus((ICDI)control, item);
+                _assistant.Linkage(control, item);
+                return;
+            }
             Collector.SetControlRange(control, _assistant.GetCommand(item));
             Validator.SetColor(control, Collector.SetControlValue(control, item));
             control.CausesValidation = true;
             control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
             _assistant.Linkage(control, item);
+        }
+
+        private void SetZoneStatus(ICDI detector, VariantItem item)
+        {
+            StatusZoneArgs status = new StatusZoneArgs(Convert.ToString(item.Value));
+            DetectorAppearance appearance = _device.Appearance.Detector;
+            StatusColor color = status.Tamper ? appearance.Tamper : status.Lost ? appearance.Lost : status.Alarm ? appearance.Alarm
+                : status.SoakTest ? appearance.SoakTest : status.Arm ? appearance.Arm : status.CommunicationTrouble ? appearance.CommunicationTrouble
+                : status.Trouble ? appearance.Trouble : status.Bypass ? appearance.Bypass : status.LowBattery ? appearance.LowBattery
+                : status.Open ? appearance.Trip : appearance.Active;
+            detector.StatusColor = color.Color;
+            detector.Blink = color.Blink;
+            AllocationAccessory allocated = new AllocationAccessory() { Value = Convert.ToString(_bank.GetItem(VariantNames.Zone.Allocated).Value) };
+            ((Control)detector).Visible = allocated.IsExists(_assistant.GetCommand(item).Offset - 1);
+            new ToolTip().SetToolTip((Control)detector, Convert.ToString(item.Value));
         }
 
         private object GetGlacialViewByLead(int lead)
