@@ -98,6 +98,11 @@ namespace LightSysAir
             this.flowLayoutPanelDetectors.Size = new System.Drawing.Size(380, 260);
             for (int zone = 1; zone <= MaxZoneContainers; zone++)
             {
+                // The zone's number stands before its container, as the other families' tiles read it.
+                Label number = new Label();
+                number.AutoSize = true;
+                number.Text = zone.ToString();
+                this.flowLayoutPanelDetectors.Controls.Add(number);
                 Panel container = new Panel();
                 container.Name = "panelDetector" + zone;
                 container.Size = new System.Drawing.Size(25, 25);

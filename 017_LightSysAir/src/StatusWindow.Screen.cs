@@ -246,6 +246,8 @@ namespace LightSysAir
             for (int i = 0; i < _containers.Count; i++)
             {
                 _containers[i].Visible = _device != null && i < _device.Panel.Quantities.Zones;
+                // The zone's number stands just before its container.
+                flowLayoutPanelDetectors.Controls[flowLayoutPanelDetectors.Controls.GetChildIndex(_containers[i]) - 1].Visible = _containers[i].Visible;
             }
         }
 
