@@ -299,6 +299,33 @@ namespace Tests.NUDTests
 			Assert.Equal(new object[] { 1 }, ((ComboBox)diagnostics.Controls.Find("comboBoxReceiver", true).Single()).Items.Cast<object>());
 		}
 
+		// A LightSys Plus client's bus scan on the Devices learn screen: once the panel has reported
+		// the scan done, the screen reads the bus maps and then the mapped devices (a keypad and a
+		// zone expander on bus 1, neither allocated), which its scan list shows.
+		[Fact]
+		public void ALightSysPlusBusScanListsTheBusDevicesThePanelReports()
+		{
+			var values = new List<string> { "DMAPZE1=1", "DMAPKP1=1", "DMAPGSM=0", "DMAPDM=0" };
+			for (int bus = 1; bus <= 3; bus++)
+			{
+				values.AddRange(new[] { "BD", "BE", "KP", "KR", "OE", "PS", "SN", "WM", "ZE" }.Select(d => string.Format("DGET{0}B{1}1=0|NONE|NONE", d, bus)));
+				values.AddRange(new[] { "COB", "GSM", "MAT", "VM" }.Select(d => string.Format("DGET{0}B{1}=0|NONE|NONE", d, bus)));
+				values.AddRange(new[] { "F", "S", "T" }.Select(d => string.Format("DGBEZ{0}B{1}1=", d, bus)));
+			}
+			values.AddRange(new[] { "DGETKPB11=1|NONE|LCD", "DGETZEB11=1|NONE|NZE08" });
+			Connect("LightSysPlus", "RP432MP", values.ToArray());
+			_ui._tree_nav.Popup("LightSysPlus.RFLernWindow");
+			Application.DoEvents();
+			var screen = (LightSysPlus.RFLernWindow)_ui._tree_nav.GetScreen("LightSysPlus.RFLernWindow");
+			var list = (GlacialComponents.Controls.GlacialListView.GlacialListView)typeof(LightSysPlus.RFLernWindow).GetField("glacialListViewScan", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+
+			// What the screen does when the panel reports the scan done (DSCNSTT=100).
+			Call(screen, "SendBusScanMappingPerBusBundle");
+
+			WaitFor(() => list.Items.Count == 2);
+			Assert.Equal(2, list.Items.Count);
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
