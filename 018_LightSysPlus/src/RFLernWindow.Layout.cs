@@ -299,7 +299,7 @@ namespace LightSysPlus
             this.panel6.Height = 64;
             this.buttonWirelessExecute.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonWirelessExecute.Width = 140;
-            this.buttonWirelessExecute.Text = "Wireless execute";
+            this.buttonWirelessExecute.Text = "Execute";
             this.buttonWirelessExecute.Name = "buttonWirelessExecute";
             this.panel6.Controls.Add(this.buttonWirelessExecute);
             this.panelCDIAllocation.Dock = System.Windows.Forms.DockStyle.Left;
@@ -376,14 +376,14 @@ namespace LightSysPlus
             this.labelDeleteIndex.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelDeleteIndex.AutoSize = false;
             this.labelDeleteIndex.Width = 140;
-            this.labelDeleteIndex.Text = "Delete index";
+            this.labelDeleteIndex.Text = "";
             this.labelDeleteIndex.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteIndex.Name = "labelDeleteIndex";
             this.panel8.Controls.Add(this.labelDeleteIndex);
             this.labelDeleteAccessoryType.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelDeleteAccessoryType.AutoSize = false;
             this.labelDeleteAccessoryType.Width = 140;
-            this.labelDeleteAccessoryType.Text = "Delete accessory type";
+            this.labelDeleteAccessoryType.Text = "";
             this.labelDeleteAccessoryType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteAccessoryType.Name = "labelDeleteAccessoryType";
             this.panel8.Controls.Add(this.labelDeleteAccessoryType);
@@ -432,7 +432,7 @@ namespace LightSysPlus
             this.panelScan.Height = 32;
             this.buttonSendAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonSendAllocate.Width = 140;
-            this.buttonSendAllocate.Text = "Send allocate";
+            this.buttonSendAllocate.Text = "Allocate selected";
             this.buttonSendAllocate.Name = "buttonSendAllocate";
             this.panelScan.Controls.Add(this.buttonSendAllocate);
             this.buttonScanDevices.Dock = System.Windows.Forms.DockStyle.Top;
@@ -646,7 +646,7 @@ namespace LightSysPlus
             this.panel9.Controls.Add(this.checkedListBoxDeleteRfDevice);
             this.checkBoxDeleteAllRfDevice.Dock = System.Windows.Forms.DockStyle.Left;
             this.checkBoxDeleteAllRfDevice.Width = 140;
-            this.checkBoxDeleteAllRfDevice.Text = "Delete all rf device";
+            this.checkBoxDeleteAllRfDevice.Text = "All receivers";
             this.checkBoxDeleteAllRfDevice.Name = "checkBoxDeleteAllRfDevice";
             this.panel9.Controls.Add(this.checkBoxDeleteAllRfDevice);
             this.panelBusID.Dock = System.Windows.Forms.DockStyle.Top;
