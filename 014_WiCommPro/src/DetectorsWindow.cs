@@ -582,7 +582,7 @@ namespace WiCommPro
 		private void restoreDefaultsGridBasedtoolStripMenuItem_Click(object sender, EventArgs e) {
 			Control control = this.GetGridBased();
 			if (control != null)	{
-				Bundle bundle = this.GenerateBundleAll(control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
+				Bundle bundle = this.GenerateBundleAll(control, TeldaNix.Configuration.Data.Device.tagOperationDirection.RestoreDefaults);
 				this.FireRequestTransferEvent(bundle);
 				((TeldaNix.Configuration.Forms.Controls.GLListView)control).ClearCellSelection();
 			}
@@ -593,7 +593,7 @@ namespace WiCommPro
 			Control control = this.GetGridBased();
 			if (control != null)
 			{
-				Bundle bundle = this.GenerateBundleAll(control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Send);
+				Bundle bundle = this.GenerateBundleAll(control, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
 				this.FireRequestTransferEvent(bundle);
 				((TeldaNix.Configuration.Forms.Controls.GLListView)control).ClearCellSelection();
 			}
