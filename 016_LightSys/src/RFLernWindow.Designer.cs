@@ -402,7 +402,7 @@ namespace LightSys
             this.labelDeleteAllStatus.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelDeleteAllStatus.AutoSize = false;
             this.labelDeleteAllStatus.Width = 140;
-            this.labelDeleteAllStatus.Text = "Delete all status";
+            this.labelDeleteAllStatus.Text = "";
             this.labelDeleteAllStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteAllStatus.Name = "labelDeleteAllStatus";
             this.panel9.Controls.Add(this.labelDeleteAllStatus);
@@ -600,7 +600,7 @@ namespace LightSys
             this.panelBusDetectorLinkParameter.Height = 28;
             this.checkBoxBusDetectorLinkParameter.Dock = System.Windows.Forms.DockStyle.Left;
             this.checkBoxBusDetectorLinkParameter.Width = 140;
-            this.checkBoxBusDetectorLinkParameter.Text = "Bus detector link parameter";
+            this.checkBoxBusDetectorLinkParameter.Text = "Link the detector to a zone";
             this.checkBoxBusDetectorLinkParameter.Name = "checkBoxBusDetectorLinkParameter";
             this.panelBusDetectorLinkParameter.Controls.Add(this.checkBoxBusDetectorLinkParameter);
             this.panelBusDetectorLinkParameter.Name = "panelBusDetectorLinkParameter";

@@ -377,7 +377,7 @@ namespace ProsysPlus
             this.label8.Dock = System.Windows.Forms.DockStyle.Left;
             this.label8.AutoSize = false;
             this.label8.Width = 140;
-            this.label8.Text = "Delete serial code";
+            this.label8.Text = "Serial code";
             this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label8.Name = "label8";
             this.panel8.Controls.Add(this.label8);
@@ -390,7 +390,7 @@ namespace ProsysPlus
             this.labelDeleteAllStatus.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelDeleteAllStatus.AutoSize = false;
             this.labelDeleteAllStatus.Width = 140;
-            this.labelDeleteAllStatus.Text = "Delete all status";
+            this.labelDeleteAllStatus.Text = "";
             this.labelDeleteAllStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDeleteAllStatus.Name = "labelDeleteAllStatus";
             this.panel9.Controls.Add(this.labelDeleteAllStatus);
@@ -509,7 +509,7 @@ namespace ProsysPlus
             this.labelManualType.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualType.AutoSize = false;
             this.labelManualType.Width = 140;
-            this.labelManualType.Text = "Manual type";
+            this.labelManualType.Text = "Type";
             this.labelManualType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelManualType.Name = "labelManualType";
             this.panelManualAllocationType.Controls.Add(this.labelManualType);
@@ -526,7 +526,7 @@ namespace ProsysPlus
             this.labelManualAccessory.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualAccessory.AutoSize = false;
             this.labelManualAccessory.Width = 140;
-            this.labelManualAccessory.Text = "Manual accessory";
+            this.labelManualAccessory.Text = "Accessory";
             this.labelManualAccessory.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelManualAccessory.Name = "labelManualAccessory";
             this.panel11.Controls.Add(this.labelManualAccessory);
@@ -543,7 +543,7 @@ namespace ProsysPlus
             this.labelManualIndexed.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelManualIndexed.AutoSize = false;
             this.labelManualIndexed.Width = 140;
-            this.labelManualIndexed.Text = "Manual indexed";
+            this.labelManualIndexed.Text = "Index";
             this.labelManualIndexed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelManualIndexed.Name = "labelManualIndexed";
             this.panel12.Controls.Add(this.labelManualIndexed);
@@ -560,7 +560,7 @@ namespace ProsysPlus
             this.labelBusID.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelBusID.AutoSize = false;
             this.labelBusID.Width = 140;
-            this.labelBusID.Text = "Bus ID";
+            this.labelBusID.Text = "Bus";
             this.labelBusID.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelBusID.Name = "labelBusID";
             this.panelBusID.Controls.Add(this.labelBusID);
@@ -594,7 +594,7 @@ namespace ProsysPlus
             this.labelChannelId.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelChannelId.AutoSize = false;
             this.labelChannelId.Width = 140;
-            this.labelChannelId.Text = "Channel id";
+            this.labelChannelId.Text = "Channel";
             this.labelChannelId.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelChannelId.Name = "labelChannelId";
             this.panelManualAllocationChannelId.Controls.Add(this.labelChannelId);
@@ -606,7 +606,7 @@ namespace ProsysPlus
             this.panelBusDetectorLinkParameter.Height = 28;
             this.checkBoxBusDetectorLinkParameter.Dock = System.Windows.Forms.DockStyle.Left;
             this.checkBoxBusDetectorLinkParameter.Width = 140;
-            this.checkBoxBusDetectorLinkParameter.Text = "Bus detector link parameter";
+            this.checkBoxBusDetectorLinkParameter.Text = "Link the detector to a zone";
             this.checkBoxBusDetectorLinkParameter.Name = "checkBoxBusDetectorLinkParameter";
             this.panelBusDetectorLinkParameter.Controls.Add(this.checkBoxBusDetectorLinkParameter);
             this.panelBusDetectorLinkParameter.Name = "panelBusDetectorLinkParameter";
@@ -640,7 +640,7 @@ namespace ProsysPlus
             this.labelCustomResistanceTEOL.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCustomResistanceTEOL.AutoSize = false;
             this.labelCustomResistanceTEOL.Width = 140;
-            this.labelCustomResistanceTEOL.Text = "Custom resistance TEOL";
+            this.labelCustomResistanceTEOL.Text = "Custom TEOL resistance";
             this.labelCustomResistanceTEOL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelCustomResistanceTEOL.Name = "labelCustomResistanceTEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceTEOL);
@@ -652,7 +652,7 @@ namespace ProsysPlus
             this.labelCustomResistanceDEOL.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCustomResistanceDEOL.AutoSize = false;
             this.labelCustomResistanceDEOL.Width = 140;
-            this.labelCustomResistanceDEOL.Text = "Custom resistance deol";
+            this.labelCustomResistanceDEOL.Text = "Custom DEOL resistance";
             this.labelCustomResistanceDEOL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelCustomResistanceDEOL.Name = "labelCustomResistanceDEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceDEOL);
@@ -664,7 +664,7 @@ namespace ProsysPlus
             this.labelCustomResistanceEOL.Dock = System.Windows.Forms.DockStyle.Left;
             this.labelCustomResistanceEOL.AutoSize = false;
             this.labelCustomResistanceEOL.Width = 140;
-            this.labelCustomResistanceEOL.Text = "Custom resistance EOL";
+            this.labelCustomResistanceEOL.Text = "Custom EOL resistance";
             this.labelCustomResistanceEOL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelCustomResistanceEOL.Name = "labelCustomResistanceEOL";
             this.panelCustomResistance.Controls.Add(this.labelCustomResistanceEOL);
@@ -676,7 +676,7 @@ namespace ProsysPlus
             this.panel13.Height = 64;
             this.buttonManualAllocate.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonManualAllocate.Width = 140;
-            this.buttonManualAllocate.Text = "Manual allocate";
+            this.buttonManualAllocate.Text = "Allocate";
             this.buttonManualAllocate.Name = "buttonManualAllocate";
             this.panel13.Controls.Add(this.buttonManualAllocate);
             this.panelManualAllocationIcon.Dock = System.Windows.Forms.DockStyle.Left;
