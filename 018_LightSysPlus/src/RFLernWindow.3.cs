@@ -718,14 +718,13 @@ namespace LightSysPlus
 
             var bundle = Bundle.Generate(this, RequestMap, tagProtocol.LightSys, tagOperationDirection.Send);
 
-            // An AlocCmd that matches none of the known kinds requests nothing. The bundle
-            // generated above is then discarded.
-            if(string.IsNullOrEmpty(myCommand))
+            // An AlocCmd that matches none of the known kinds (the engine names a serial
+            // allocation or a delete by its slot command, e.g. ZSN1) adds no command of its own;
+            // the maps are read all the same, so the index lists follow.
+            if(!string.IsNullOrEmpty(myCommand))
             {
-                return;
+                bundle.Add(new VariantItem(myCommand));
             }
-
-            bundle.Add(new VariantItem(myCommand));
 
             RequestAllocationMap(bundle);
         }

@@ -257,12 +257,11 @@ namespace LightSysPlus
                 {
                     return;
                 }
-                // The "allocate non-usages" action lists every index; any other action lists only
-                // the unallocated ones.
+                // The allocate action lists every index; delete lists only the allocated ones.
                 var option = (TagScanAction)((DropDownItem)comboBoxAllocationOperation.SelectedItem).Value ==
                                      TagScanAction.Allocate
                     ? AllocationListOption.All
-                    : AllocationListOption.Free;
+                    : AllocationListOption.NotFree;
                 string accessoryToSet = Convert.ToString(((DropDownItem)comboBoxWirelessAccessoryType.SelectedItem).Value);
                 // The index list is cleared before the key check, so an accessory type with no
                 // allocation list leaves the combo box empty.
