@@ -410,7 +410,9 @@ namespace LightSysPlus
 
         private void RFLernWindow_Load(object sender, EventArgs e)
         {
-            
+            // The allocation maps reach the screen before its controls exist, when
+            // PopulateWirelessIndex leaves the index list empty; the first showing fills it.
+            PopulateWirelessIndex();
         }
         private void PopulateManualBusIdComboBox()
         {
