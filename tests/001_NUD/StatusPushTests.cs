@@ -391,6 +391,33 @@ namespace Tests.NUDTests
 			Assert.Equal(new[] { "PROG=1", "ZSN1=1,03312345678" }, sent.Where(l => l.StartsWith("PROG=1") || l.StartsWith("ZSN")));
 		}
 
+		// A LightSys Plus client's Devices learn screen allocates a wireless zone by its serial number;
+		// once the panel reports the allocation done, the screen reads the allocation maps again, so
+		// its index lists follow what the panel holds.
+		[Fact]
+		public void ALightSysPlusAllocationBySerialNumberIsFollowedByTheMapRead()
+		{
+			Connect("LightSysPlus", "RP432MP", "WMEALOC=1");
+			_ui._tree_nav.Popup("LightSysPlus.RFLernWindow");
+			Application.DoEvents();
+			var rfLearn = (Control)_ui._tree_nav.GetScreen("LightSysPlus.RFLernWindow");
+			Func<string, Control> control = name => rfLearn.Controls.Find(name, true).Single();
+			((ComboBox)control("comboBoxWirelessAllocateBy")).SelectedIndex = 1;
+			control("textBoxAllocateSerialCode").Text = "03212345678";
+			int from = PanelLinesFrom(0).Count;
+			new Thread(() =>
+			{
+				for (int i = 0; i < 100 && !PanelLinesFrom(from).Any(l => l.Contains("ZSN1=")); i++) Thread.Sleep(100);
+				_panel.StandardInput.WriteLine("ALOCDONE=1");
+			}) { IsBackground = true }.Start();
+
+			Call(rfLearn, "buttonWirelessExecute_MouseDown", control("buttonWirelessExecute"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.EndsWith("WZALOC?")));
+			List<string> sent = PanelLinesFrom(from).Where(l => l.StartsWith("<- ")).Select(l => l.Substring(5)).ToList();
+			Assert.Equal(new[] { "ZSN1=1,03212345678", "PROG=2", "WZALOC?" }, sent.Where(l => l.StartsWith("ZSN") || l == "PROG=2" || l == "WZALOC?"));
+		}
+
 		// A LightSys Plus client's bus scan on the Devices learn screen: once the panel has reported
 		// the scan done, the screen reads the bus maps and then the mapped devices (a keypad and a
 		// zone expander on bus 1, neither allocated), which its scan list shows.
