@@ -257,12 +257,11 @@ namespace LightSysPlus
                 {
                     return;
                 }
-                // The "allocate non-usages" action lists every index; any other action lists only
-                // the unallocated ones.
+                // The allocate action lists every index; delete lists only the allocated ones.
                 var option = (TagScanAction)((DropDownItem)comboBoxAllocationOperation.SelectedItem).Value ==
                                      TagScanAction.Allocate
                     ? AllocationListOption.All
-                    : AllocationListOption.Free;
+                    : AllocationListOption.NotFree;
                 string accessoryToSet = Convert.ToString(((DropDownItem)comboBoxWirelessAccessoryType.SelectedItem).Value);
                 // The index list is cleared before the key check, so an accessory type with no
                 // allocation list leaves the combo box empty.
@@ -411,7 +410,9 @@ namespace LightSysPlus
 
         private void RFLernWindow_Load(object sender, EventArgs e)
         {
-            
+            // The allocation maps reach the screen before its controls exist, when
+            // PopulateWirelessIndex leaves the index list empty; the first showing fills it.
+            PopulateWirelessIndex();
         }
         private void PopulateManualBusIdComboBox()
         {
