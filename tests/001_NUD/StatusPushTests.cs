@@ -391,6 +391,27 @@ namespace Tests.NUDTests
 			Assert.Equal(new[] { "PROG=1", "ZSN1=1,03312345678" }, sent.Where(l => l.StartsWith("PROG=1") || l.StartsWith("ZSN")));
 		}
 
+		// A LightSys client's manual allocation of a bus detector on the RF learn screen: the chosen
+		// index offers the zone link, and Allocate writes the detector (type, main bus) at the index.
+		[Fact]
+		public void ALightSysClientsRfLearnAllocatesABusDetectorByHand()
+		{
+			Connect("LightSys", "RP432");
+			_ui._tree_nav.Popup("LightSys.RFLernWindow");
+			Application.DoEvents();
+			var rfLearn = (Control)_ui._tree_nav.GetScreen("LightSys.RFLernWindow");
+			Func<string, ComboBox> combo = name => (ComboBox)rfLearn.Controls.Find(name, true).Single();
+			combo("comboBoxManualAccessory").SelectedItem = combo("comboBoxManualAccessory").Items.Cast<TeldaNix.Configuration.Forms.DropDownItem>().Single(i => "BZALOC".Equals(i.Value));
+			combo("comboBoxManualType").SelectedIndex = 1;
+			combo("comboBoxManualIndexed").SelectedIndex = 4;
+			int from = PanelLinesFrom(0).Count;
+
+			Call(rfLearn, "buttonAllocate_Click", null, EventArgs.Empty);
+
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.EndsWith("ALOCBD5=B,0,5,OPR12")));
+			Assert.Contains(PanelLinesFrom(from), l => l.EndsWith("ALOCBD5=B,0,5,OPR12"));
+		}
+
 		// A LightSys Plus client's bus scan on the Devices learn screen: once the panel has reported
 		// the scan done, the screen reads the bus maps and then the mapped devices (a keypad and a
 		// zone expander on bus 1, neither allocated), which its scan list shows.
