@@ -19,15 +19,15 @@ namespace ProsysPlus
 	public partial class RFLernWindow : FormEx, IScreen, IWindowIdentifier, IOperationEventNotification
 	{
 		/// <summary>
-		/// Builds one write bundle from every scanned row in two passes: rows marked Allocate get a
-		/// clear command (type field set to NoneString), then rows marked ReplaceWithDeallocated
+		/// Builds one write bundle from every scanned row in two passes: rows marked Delete get a
+		/// clear command (type field set to NoneString), then rows marked Allocate
 		/// get an assign command carrying the connected or allocated device type. Order matters
 		/// because both passes can target the same variant name, and the clear items must come
 		/// before the assign items in the bundle.
 		/// </summary>
 		private void buttonSendAllocate_Click(object sender, EventArgs e)
 		{
-			Bundle bundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.ProsysPlus, tagOperationDirection.Receive | tagOperationDirection.Send);
+			Bundle bundle = Bundle.Generate(this, ReciveBundleRfAllocationFromScanDevice, tagProtocol.ProsysPlus, tagOperationDirection.SendTransaction);
 			List<BusDeviceConnectedAllocated> devices = new List<BusDeviceConnectedAllocated>();
 			string deleteCommandVariantName = string.Empty;
 			string deviceType = string.Empty;
@@ -40,7 +40,7 @@ namespace ProsysPlus
 			_ralnotixBaseClass.ApplLog.Debug(string.Format("Aloc:{0} items", devices.Count), FunctionName(MethodBase.GetCurrentMethod().Name));
 			string value = string.Empty;
 			List<BusDeviceConnectedAllocated> selected = (from it in devices
-				where it.Action == TagScanAction.Allocate && (it.AlocCommandVariantName == CommandsText.MatCardAllocation || it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation || it.AlocCommandVariantName == CommandsText.CobModuleAllocation)
+				where it.Action == TagScanAction.Delete && (it.AlocCommandVariantName == CommandsText.MatCardAllocation || it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation || it.AlocCommandVariantName == CommandsText.CobModuleAllocation)
 				select it).ToList();
 			if (selected.Count > 0)
 			{
@@ -64,7 +64,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from it in devices
-				where it.Action == TagScanAction.Allocate && (it.AlocCommandVariantName == CommandsText.IpCardAllocation || it.AlocCommandVariantName == CommandsText.DataModemAllocation)
+				where it.Action == TagScanAction.Delete && (it.AlocCommandVariantName == CommandsText.IpCardAllocation || it.AlocCommandVariantName == CommandsText.DataModemAllocation)
 				select it).ToList();
 			if (selected.Count > 0)
 			{
@@ -84,7 +84,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from it in devices
-				where it.Action == TagScanAction.Allocate && (it.AlocCommandVariantName == CommandsText.GsmModuleAllocation)
+				where it.Action == TagScanAction.Delete && (it.AlocCommandVariantName == CommandsText.GsmModuleAllocation)
 				select it).ToList();
 			if (selected.Count > 0)
 			{
@@ -114,7 +114,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from item in devices
-				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -138,7 +138,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from item in devices
-				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.BusExpanderAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.BusExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -156,7 +156,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from item in devices
-				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -177,7 +177,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from item in devices
-				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation
+				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -197,7 +197,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from item in devices
-				where item.Action == TagScanAction.Allocate && (item.AlocCommandVariantName == CommandsText.SirenAllocation || item.AlocCommandVariantName == CommandsText.OutputExpanderAllocation || item.AlocCommandVariantName == CommandsText.PowerSupplyAllocation || item.AlocCommandVariantName == CommandsText.KeypadAllocation || item.AlocCommandVariantName == CommandsText.KeyReaderAllocation)
+				where item.Action == TagScanAction.Delete && (item.AlocCommandVariantName == CommandsText.SirenAllocation || item.AlocCommandVariantName == CommandsText.OutputExpanderAllocation || item.AlocCommandVariantName == CommandsText.PowerSupplyAllocation || item.AlocCommandVariantName == CommandsText.KeypadAllocation || item.AlocCommandVariantName == CommandsText.KeyReaderAllocation)
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -219,7 +219,7 @@ namespace ProsysPlus
 			// again for each base name.
 			int index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.ZoneExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -261,7 +261,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.BusExpanderAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.BusExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -294,7 +294,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.BusDetectorAllocationProsysPlus
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -327,7 +327,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.SirenAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.SirenAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -360,7 +360,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.OutputExpanderAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.OutputExpanderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -393,7 +393,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.PowerSupplyAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.PowerSupplyAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -426,7 +426,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.KeypadAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.KeypadAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -459,7 +459,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.WirelessModuleAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -488,7 +488,7 @@ namespace ProsysPlus
 			}
 			index = 1;
 			selected = (from item in devices
-				where item.Action == TagScanAction.Delete && item.AlocCommandVariantName == CommandsText.KeyReaderAllocation
+				where item.Action == TagScanAction.Allocate && item.AlocCommandVariantName == CommandsText.KeyReaderAllocation
 				select item).ToList();
 			if (selected.Count > 0)
 			{
@@ -515,7 +515,7 @@ namespace ProsysPlus
 			// Card-type rows have a single fixed slot, so they always use the bare variant name
 			// and the connected type, with no logical-position check.
 			selected = (from it in devices
-				where it.Action == TagScanAction.Delete && (it.AlocCommandVariantName == CommandsText.MatCardAllocation || it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation || it.AlocCommandVariantName == CommandsText.CobModuleAllocation)
+				where it.Action == TagScanAction.Allocate && (it.AlocCommandVariantName == CommandsText.MatCardAllocation || it.AlocCommandVariantName == CommandsText.VoiceModuleAllocation || it.AlocCommandVariantName == CommandsText.CobModuleAllocation)
 				select it).ToList();
 			if (selected.Count > 0)
 			{
@@ -530,7 +530,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from it in devices
-				where it.Action == TagScanAction.Delete && (it.AlocCommandVariantName == CommandsText.IpCardAllocation || it.AlocCommandVariantName == CommandsText.DataModemAllocation)
+				where it.Action == TagScanAction.Allocate && (it.AlocCommandVariantName == CommandsText.IpCardAllocation || it.AlocCommandVariantName == CommandsText.DataModemAllocation)
 				select it).ToList();
 			if (selected.Count > 0)
 			{
@@ -547,7 +547,7 @@ namespace ProsysPlus
 				}
 			}
 			selected = (from it in devices
-				where it.Action == TagScanAction.Delete && it.AlocCommandVariantName == CommandsText.GsmModuleAllocation
+				where it.Action == TagScanAction.Allocate && it.AlocCommandVariantName == CommandsText.GsmModuleAllocation
 				select it).ToList();
 			if (selected.Count > 0)
 			{
