@@ -19,11 +19,11 @@ namespace ProsysPlus
                 new DropDownItem(CommandsText.WirelessDetectorsAllocation, DropDownText.AUDIO_SELECT_ZONE_TEXT, new List<string> { CommandsText.WirelessRfZoneAllocation, CommandsText.WirelessSnZoneAllocation })
                 {
                     // This item also carries a parameter to send and a device-ID list of four RF
-                    // detector kinds, so one category covers zones, repeaters, triple readers and
-                    // alarm triggers. The two strings after the display text are the RF and
+                    // zone kinds, one-way and two-way, as the other families' zone item lists
+                    // them. The two strings after the display text are the RF and
                     // serial-number allocation commands, in that order in every item of this list.
                     ParameterToSend = CommandsText.WirelessDetectorsAllocation,
-                    ObjectList = new List<object> { tagAgilityDeviceID.OneWayZone, tagAgilityDeviceID.Repeater, tagAgilityDeviceID.OneWayZone01, tagAgilityDeviceID.DetecterType }
+                    ObjectList = new List<object> { tagAgilityDeviceID.OneWayZone, tagAgilityDeviceID.OneWayZone01, tagAgilityDeviceID.TwoWayZone, tagAgilityDeviceID.DetectorTwoWayZoneGroupA }
                 },
 
                 new DropDownItem(CommandsText.WirelessKeypadsAllocation , DropDownText.KEYPAD_TEXT, new List<string> { CommandsText.WirelessRfKeypadAllocation, CommandsText.WirelessSnKeypadAllocation })

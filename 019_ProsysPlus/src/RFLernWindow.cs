@@ -427,7 +427,8 @@ namespace ProsysPlus
         /// <summary>
         /// Reply of a learn or allocation request: the panel answers with the allocation done or
         /// error command after the RF operation, or with "RF_Cancel". Installation mode is left
-        /// with 2 after a success and 0 otherwise, and the operations dialog is closed.
+        /// with 2 after a success and 0 otherwise, and the operations dialog is closed; after a
+        /// success the allocation map is read back, so the index lists follow the panel.
         /// </summary>
         private void RfAutomaticLearnHandler(List<object> arguments)
         {
@@ -439,7 +440,12 @@ namespace ProsysPlus
 
             InstalltionMode(succeeded ? 2 : 0);
             if (succeeded)
+            {
                 FireFinishedEvent();
+                // Queued, not run here: the map's transfer ends through the notice thread that
+                // waits for this handler to return.
+                BeginInvoke(new Action(() => RequestAllocationMap(Bundle.Generate(this, RequestMap, tagProtocol.ProsysPlus, tagOperationDirection.Receive))));
+            }
             else
                 FireCanceledEvent();
         }
@@ -489,7 +495,7 @@ namespace ProsysPlus
 
         /// <summary>
         /// Shows the accessory picture of a serial code in the container; false when the code is
-        /// not legal or no picture exists for it.
+        /// not legal. A legal code without a picture shows none.
         /// </summary>
         private bool PopulateCdiControl(Control container, string serialCode)
         {
@@ -499,7 +505,7 @@ namespace ProsysPlus
 
             Control control = _cdiManager.GetControl(serialCode, false);
             if (control == null)
-                return false;
+                return true;
 
             control.BackColor = System.Drawing.Color.Transparent;
             control.Dock = DockStyle.Fill;
