@@ -418,6 +418,35 @@ namespace Tests.NUDTests
 			Assert.Equal(2, list.Items.Count);
 		}
 
+		// A ProsysPlus client's RF learn, bus devices: Allocate selected writes the scanned, not yet
+		// allocated keypad and zone expander into new positions of their bus maps.
+		[Fact]
+		public void AProsysPlusBusScanAllocatesTheScannedDevices()
+		{
+			var values = new List<string> { "DMAPZE1=1", "DMAPKP1=1", "DMAPGSM=0", "DMAPDM=0", "DMAPIPC=0" };
+			for (int bus = 1; bus <= 4; bus++)
+			{
+				values.AddRange(new[] { "BD", "BE", "KP", "KR", "OE", "PS", "SN", "WM", "ZE" }.Select(d => string.Format("DGET{0}B{1}1=0|NONE|NONE", d, bus)));
+				values.AddRange(new[] { "COB", "GSM", "MAT", "VM" }.Select(d => string.Format("DGET{0}B{1}=0|NONE|NONE", d, bus)));
+				values.AddRange(new[] { "F", "S", "T" }.Select(d => string.Format("DGBEZ{0}B{1}1=", d, bus)));
+			}
+			values.AddRange(new[] { "DGETKPB11=1|NONE|LCD", "DGETZEB11=1|NONE|NZE08" });
+			Connect("ProsysPlus", "RP512", values.ToArray());
+			_ui._tree_nav.Popup("ProsysPlus.RFLernWindow");
+			Application.DoEvents();
+			var screen = (ProsysPlus.RFLernWindow)_ui._tree_nav.GetScreen("ProsysPlus.RFLernWindow");
+			var list = (GlacialComponents.Controls.GlacialListView.GlacialListView)typeof(ProsysPlus.RFLernWindow).GetField("glacialListViewScan", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			Call(screen, "SendBusScanMappingPerBusBundle");
+			WaitFor(() => list.Items.Count == 2);
+
+			int from = PanelLinesFrom(0).Count;
+			Call(screen, "buttonSendAllocate_Click", null, EventArgs.Empty);
+
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.Contains("DTYPZEA1=")));
+			List<string> sent = PanelLinesFrom(from).Where(l => l.StartsWith("<- ") && l.Contains("DTYP") && l.Contains("=")).Select(l => l.Substring(5)).ToList();
+			Assert.Equal(new[] { "DTYPKPA1=LCD,0,1,0", "DTYPZEA1=NZE08,0,1,0,0,1000,1000,1000,0" }, sent);
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
