@@ -495,6 +495,21 @@ namespace Tests.NUDTests
 			Assert.Equal(new[] { "DTYPKPA1=LCD,0,1,0", "DTYPZEA1=NZE08,0,1,0,0,1000,1000,1000,0" }, sent);
 		}
 
+		// A ProsysPlus client connected to a panel holding wireless zones 1 and 2: RF learn offers
+		// those two to delete, from the allocation map the connect read.
+		[Fact]
+		public void AProsysPlusClientsRfLearnOffersThePanelsAllocatedZonesToDelete()
+		{
+			Connect("ProsysPlus", "RP512", "WMEALOC=1", "WZALOC=3");
+			_ui._tree_nav.Popup("ProsysPlus.RFLernWindow");
+			Application.DoEvents();
+			var rfLearn = (Control)_ui._tree_nav.GetScreen("ProsysPlus.RFLernWindow");
+			Func<string, ComboBox> combo = name => (ComboBox)rfLearn.Controls.Find(name, true).Single();
+			combo("comboBoxAllocationOperation").SelectedIndex = 1;
+
+			Assert.Equal(new[] { "1", "2" }, combo("comboBoxWirelessAlocateIndex").Items.Cast<object>().Select(i => i.ToString()));
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
