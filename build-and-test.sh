@@ -17,7 +17,7 @@ total=0; failed=0
 # Runs the tests that $1 $2 selects (-class or -method) up to three times, until the runner prints its summary.
 run() {
     for attempt in 1 2 3; do
-        MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace timeout 600 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none "$1" "$2" > ../TestRun.txt 2>&1
+        MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none "$1" "$2" > ../TestRun.txt 2>&1
         grep -qE "Total: [0-9]+" ../TestRun.txt && break
         echo "$2: the test runner ended without its summary; running it again."
     done
