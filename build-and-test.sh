@@ -6,22 +6,25 @@ dotnet build NUD.sln -v q -nologo || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cd bin
 # Mono's WinForms/libgdiplus now and then aborts natively after many windows (heap corruption in GLib, a double free
-# in a font's finalizer, now and then a hang): each test class runs in its own process, and a class whose run ends
-# without the runner's summary is run again, up to three times, then test by test; a test that fails is not run
-# again. The summaries decide the outcome.
+# in a font's finalizer, now and then a hang): each test class runs in its own process; where a class's run ends
+# without the runner's summary, the tests it finished count as it printed them and the others run one by one, each
+# up to three times until its runner prints the summary; a test that fails is not run again.
 tests=$(csharp -e 'foreach (var t in System.Reflection.Assembly.LoadFrom("Tests.dll").GetTypes()) foreach (var m in t.GetMethods()) if (System.Linq.Enumerable.Any(m.CustomAttributes, a => a.AttributeType.Name == "FactAttribute" || a.AttributeType.Name == "TheoryAttribute")) print(t.FullName + "." + m.Name);' | sort -u)
 classes=$(echo "$tests" | sed -E 's/\.[^.]+$//' | sort -u)
 [ -n "$classes" ] || exit 1
 : > ../TestResults.txt
 total=0; failed=0
-# Runs the tests that $1 $2 selects (-class or -method) up to three times, until the runner prints its summary.
+# Runs the tests that $1 $2 selects (a class once, for 10 minutes at most; a test up to three times, 5 minutes each),
+# until the runner prints its summary.
 run() {
+    limit=300; [ "$1" = -class ] && limit=600
     for attempt in 1 2 3; do
-        MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none "$1" "$2" > ../TestRun.txt 2>&1
+        MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace timeout $limit xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none -verbose "$1" "$2" > ../TestRun.txt 2>&1
+        cat ../TestRun.txt >> ../TestResults.txt
         grep -qE "Total: [0-9]+" ../TestRun.txt && break
+        [ "$1" = -class ] && return 1
         echo "$2: the test runner ended without its summary; running it again."
     done
-    cat ../TestRun.txt >> ../TestResults.txt
     line=$(grep -E "Total: [0-9]+" ../TestRun.txt | tail -1)
     [ -n "$line" ] || return 1
     n=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
@@ -32,11 +35,18 @@ run() {
 }
 for class in $classes; do
     run -class "$class" && continue
-    echo "$class: no summary; running its tests one by one."
-    for method in $(echo "$tests" | grep -F "$class." | grep -vE "^$class\.[^.]+\."); do
+    finished=$(grep -E "^ +$class\.[^ (.]+.* \[FINISHED\]" ../TestRun.txt | sed -E 's/^ +([^ (]+).*/\1/')
+    n=$(echo "$finished" | grep -c .); f=$(grep -cE "^ +$class\.[^ (.]+.* \[FAIL\]" ../TestRun.txt)
+    total=$((total + n)); failed=$((failed + f))
+    echo "$class: the test runner ended without its summary after $n tests ($f failed); running the others one by one."
+    [ "$f" -eq 0 ] || cat ../TestRun.txt
+    for method in $(echo "$tests" | grep -F "$class." | grep -vE "^$class\.[^.]+\." | grep -vxF "$finished"); do
         run -method "$method" || { echo "$method: no summary"; cat ../TestRun.txt; failed=$((failed + 1)); }
     done
 done
 rm -f ../TestRun.txt
+# The test classes point the database settings beside the programs at their own database and put them back when they end;
+# a runner that aborted or hung never did: the shipped settings go back, so the programs in bin/ start as after a build.
+cp ../020_DatabaseInterface/ConnectionDatabseConfiguration.xml . && rm -f DatabaseEngineProvider.config
 echo "$((total - failed)) passed, $failed failed"
 [ "$failed" -eq 0 ]

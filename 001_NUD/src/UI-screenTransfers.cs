@@ -283,10 +283,10 @@ namespace NUD
                             // example a zone label ("ZLBL") is kept when another screen that
                             // shares it is restored.
                             if (formatValue == "GETSNK" || formatValue == "GETSNF" || formatValue == "GETSNZ" || formatValue == "GETSNS" ||
-                                    (screen.Signature.ToLower() != "lightsys.detectorswindow" && formatValue == "ZLBL") ||
+                                    (screen.Signature.ToLower() != "wicommpro.detectorswindow" && formatValue == "ZLBL") ||
                                     (screen.Signature.ToLower() != "lightsys.outputwindow" && formatValue == "OLBL") ||
-                                    (screen.Signature.ToLower() != "lightsys.keypadswindow" && formatValue == "KPLABEL") ||
-                                    (screen.Signature.ToLower() != "lightsys.sounderswindow" && formatValue == "SLABEL") ||
+                                    (screen.Signature.ToLower() != "wicommpro.keypadswindow" && formatValue == "KPLABEL") ||
+                                    (screen.Signature.ToLower() != "wicommpro.sounderswindow" && formatValue == "SLABEL") ||
                                     (screen.Signature.ToLower() != "lightsys.codeswindow" && formatValue == "ULBL") ||
                                     (screen.Signature.ToLower() != "lightsys.codeswindow" && formatValue == "UPART") ||
                                     (screen.Signature.ToLower() != "lightsys.systemparameterswindow" && formatValue == "PLBL"))

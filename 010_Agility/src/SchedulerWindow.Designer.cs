@@ -588,7 +588,7 @@ namespace Agility
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Integer;
+            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = 1;
             this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;

@@ -820,7 +820,7 @@ namespace Agility
         {
             get
             {
-                return tagWindowStatus.NotReady;
+                return tagWindowStatus.Operational;
             }
         }
         public void ExecuteComplied(tagOperationType Operation, tagPanelStatus Status, List<object> Arguments)
@@ -1332,6 +1332,9 @@ namespace Agility
 
                     panelArmDisarmParams.Visible = true;
                     panelOutputParams.Visible = false;
+                    // The hidden holiday grid keeps no unlinked row (the designer's), which would
+                    // fail the screen's validation.
+                    glListViewHoliday.Items.Clear();
 
                     Panel_SchedulerPartiotn.Visible = true;
                     panel_BtnUO.Visible = false;

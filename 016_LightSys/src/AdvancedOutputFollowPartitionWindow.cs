@@ -92,7 +92,7 @@ namespace LightSys
 			TeldaNix.Configuration.Services.Collector.SetControlEnabled(comboBoxDeactivation, enableDeactivation);
 			// Replaces the Hunreds style set in InitializeComponent. Moving this line above
 			// InitializeComponent would lose the change.
-			boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Integer;
+			boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
 		}
 		
 		/// <summary>

@@ -2980,7 +2980,7 @@ namespace LightSys
 
                     // Setting GUI view
                     myControl.BoxColor = TagSelectedBoxColor.Blue;
-                    // One box is shown per panel partition, numbered from 1 (OneBaseNumber).
+                    // One box is shown per panel partition, numbered from 1.
                     myControl.BoxCount = _device.Panel.Quantities.Partitions;
                     myControl.AutoSize = false;
                     myControl.GridMode = true;
@@ -2990,7 +2990,7 @@ namespace LightSys
                     myControl.ReadOnly = ((GLListView)source).ReadOnly;
                     myControl.BackColor = args.Item.SubItems[args.Column].BackColor;
 
-                    myControl.NumberStyle = TagNumberStyle.Integer;
+                    myControl.NumberStyle = TagNumberStyle.HexNumber;
                     myControl.SelectionChange += OnBoxSelectionSelectionChange;
                     myControl.GridSelectetChange +=
                         OnBoxSelectionGridSelectetChange;

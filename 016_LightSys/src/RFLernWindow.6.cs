@@ -57,13 +57,14 @@ namespace LightSys
 					bool accFlag = false;
 
 					// The serial number's group must be one of the groups the selected accessory
-					// type accepts. A group marked BdirAll is always accepted, while Bdir85Only is
-					// accepted only when the panel version is 2.40 or later.
+					// type accepts. A two-way group (key fobs and keypads with or without
+					// supervision) is always accepted, while a one-way group is accepted only when
+					// the panel version is 2.40 or later.
 					foreach (object o in aTypeItem.ObjectList)
 					{
 						if (s.GroupByte.ToString() == o.ToString())
 						{
-							if (s.Bdirectional == tagGroupBdirectional.TwoWay)
+							if (s.Bdirectional == tagGroupBdirectional.TwoWay || s.Bdirectional == tagGroupBdirectional.TwoWayWithSupEnamble || s.Bdirectional == tagGroupBdirectional.TwoWayWithSupDisable)
 							{
 								accFlag = true;
 								break;
@@ -92,6 +93,7 @@ namespace LightSys
 					List<object> list = new List<object> { op };
 					// The request is fired before the progress dialog opens, so the dialog waits
 					// on an operation that is already queued.
+					_postBack = TagAutoLernPostBack.Allocation;
 					FireRequestExecuteEvent(tagOperationType.RFSerialNumberLearn, list);
 
 					RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
@@ -126,6 +128,7 @@ namespace LightSys
 					AlocCmd = aTypeItem.ParametersList[comboBoxWirelessAllocateBy.SelectedIndex]
 				};
 				List<object> list = new List<object> { op };
+				_postBack = TagAutoLernPostBack.Allocation;
 				FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, list);
 
 				RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
@@ -183,6 +186,7 @@ namespace LightSys
 
 					List<object> list = new List<object> { op };
 
+					_postBack = TagAutoLernPostBack.Allocation;
 					FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, list);
 
 					RFOperationsWindow window = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);

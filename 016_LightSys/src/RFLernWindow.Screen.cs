@@ -62,13 +62,19 @@ namespace LightSys
         /// <summary>
         /// Reply of a learn or allocation request: the panel answers with the allocation done or
         /// error command after the RF operation, or with "RF_Cancel". Installation mode is left
-        /// with 2 after a success and 0 otherwise, and the operations dialog is closed.
+        /// with 2 after a success and 0 otherwise, and the operations dialog is closed. The engine
+        /// reports every allocation done or error answer (the polls of Read code too, and one
+        /// the panel sends while nothing runs): only the first one after this screen's
+        /// allocation or delete started ends it.
         /// </summary>
         private void RfAutomaticLearnHandler(List<object> arguments)
         {
             bool succeeded = false;
             if (arguments != null && arguments.Count > 0 && arguments[0] is RFOperation)
             {
+                if (_postBack != TagAutoLernPostBack.Allocation)
+                    return;
+                _postBack = TagAutoLernPostBack.Identification;
                 succeeded = arguments.Count > 2 && (arguments[2] as string) == CommandsText.CommandAllocationDone;
             }
 

@@ -17,6 +17,9 @@ namespace LightSysAir
         private Button buttonSetClock;
         private Button buttonRemoteReset;
         private FlowLayoutPanel flowLayoutPanelDetectors;
+        private Label labelPartitions;
+        private Label labelOutputs;
+        private Label labelZones;
         private readonly List<Control> _containers = new List<Control>();
 
         protected override void Dispose(bool disposing)
@@ -41,6 +44,9 @@ namespace LightSysAir
             this.buttonSetClock = new Button();
             this.buttonRemoteReset = new Button();
             this.flowLayoutPanelDetectors = new FlowLayoutPanel();
+            this.labelPartitions = new Label();
+            this.labelOutputs = new Label();
+            this.labelZones = new Label();
             this.SuspendLayout();
             // 
             // glacialListViewPartitions: number, label, status
@@ -49,9 +55,9 @@ namespace LightSysAir
                 new GLVColumn() { Name = "ColumnNo", Text = "No.", Width = 40 },
                 new GLVColumn() { Name = "ColumnLabel", Text = "Label", Width = 160 },
                 new GLVColumn() { Name = "ColumnStatus", Text = "Status", Width = 160 } });
-            this.glacialListViewPartitions.Location = new System.Drawing.Point(12, 12);
+            this.glacialListViewPartitions.Location = new System.Drawing.Point(12, 35);
             this.glacialListViewPartitions.Name = "glacialListViewPartitions";
-            this.glacialListViewPartitions.Size = new System.Drawing.Size(380, 160);
+            this.glacialListViewPartitions.Size = new System.Drawing.Size(380, 137);
             // 
             // glacialListViewOutputsStatus: number, label, status
             // 
@@ -59,9 +65,9 @@ namespace LightSysAir
                 new GLVColumn() { Name = "ColumnNo", Text = "No.", Width = 40 },
                 new GLVColumn() { Name = "ColumnLabel", Text = "Label", Width = 160 },
                 new GLVColumn() { Name = "ColumnStatus", Text = "Status", Width = 160 } });
-            this.glacialListViewOutputsStatus.Location = new System.Drawing.Point(12, 180);
+            this.glacialListViewOutputsStatus.Location = new System.Drawing.Point(12, 203);
             this.glacialListViewOutputsStatus.Name = "glacialListViewOutputsStatus";
-            this.glacialListViewOutputsStatus.Size = new System.Drawing.Size(380, 160);
+            this.glacialListViewOutputsStatus.Size = new System.Drawing.Size(380, 137);
             // 
             // labelDeviceClock
             // 
@@ -93,9 +99,9 @@ namespace LightSysAir
             // flowLayoutPanelDetectors: one container a zone, each holding that zone's detector control (25x25, the size a detector control docked in it keeps)
             // 
             this.flowLayoutPanelDetectors.AutoScroll = true;
-            this.flowLayoutPanelDetectors.Location = new System.Drawing.Point(410, 80);
+            this.flowLayoutPanelDetectors.Location = new System.Drawing.Point(410, 103);
             this.flowLayoutPanelDetectors.Name = "flowLayoutPanelDetectors";
-            this.flowLayoutPanelDetectors.Size = new System.Drawing.Size(380, 260);
+            this.flowLayoutPanelDetectors.Size = new System.Drawing.Size(380, 237);
             for (int zone = 1; zone <= MaxZoneContainers; zone++)
             {
                 // The zone's number stands before its container, as the other families' tiles read it.
@@ -110,6 +116,27 @@ namespace LightSysAir
                 this.flowLayoutPanelDetectors.Controls.Add(container);
             }
             // 
+            // labelPartitions: the heading over its list
+            // 
+            this.labelPartitions.Location = new System.Drawing.Point(12, 12);
+            this.labelPartitions.Name = "labelPartitions";
+            this.labelPartitions.Size = new System.Drawing.Size(180, 20);
+            this.labelPartitions.Text = "Partitions";
+            // 
+            // labelOutputs: the heading over its list
+            // 
+            this.labelOutputs.Location = new System.Drawing.Point(12, 180);
+            this.labelOutputs.Name = "labelOutputs";
+            this.labelOutputs.Size = new System.Drawing.Size(180, 20);
+            this.labelOutputs.Text = "Outputs";
+            // 
+            // labelZones: the heading over its list
+            // 
+            this.labelZones.Location = new System.Drawing.Point(410, 80);
+            this.labelZones.Name = "labelZones";
+            this.labelZones.Size = new System.Drawing.Size(180, 20);
+            this.labelZones.Text = "Zones";
+            // 
             // StatusWindow
             // 
             this.ClientSize = new System.Drawing.Size(800, 360);
@@ -120,6 +147,9 @@ namespace LightSysAir
             this.Controls.Add(this.buttonSetClock);
             this.Controls.Add(this.buttonRemoteReset);
             this.Controls.Add(this.flowLayoutPanelDetectors);
+            this.Controls.Add(this.labelPartitions);
+            this.Controls.Add(this.labelOutputs);
+            this.Controls.Add(this.labelZones);
             this.Name = "StatusWindow";
             this.Text = "Status";
             this.ResumeLayout(false);

@@ -263,6 +263,7 @@ namespace LightSysPlus
                     break;
                     
                 case tagOperationType.BusScanDiagnostic:
+                case tagOperationType.BusAllocaion:
                     BusScanHandler(status, arguments);
                     break;
                 // Leaving installation mode closes the window only when the panel reports
@@ -549,6 +550,12 @@ namespace LightSysPlus
             var o1 = o[0];
             if (o1.GetType() == typeof(RFOperation))
             {
+                // The engine reports every ALOCDONE answer of the panel (Read code's polls, a
+                // stray one) as the end of the last allocation: it ends only an allocation or a
+                // delete this screen started.
+                if (_postBack != ProsysPlus.TagAutoLernPostBack.Allocation)
+                    return;
+                _postBack = ProsysPlus.TagAutoLernPostBack.Identification;
                 var o2 = o[2];
                 // A null reply leaves the status as StatusFailed. Any reply that is neither the
                 // done command nor the error command counts as a cancel.

@@ -83,6 +83,10 @@ namespace LightSysPlus
                 {
                     Collector.Populate(comboBoxManualType, DropDownResourceManager.GetCobModule(), true);
                 }
+                else if (commandKeyText.Equals(CommandsText.DataModemAllocation))
+                {
+                    Collector.Populate(comboBoxManualType, DropDownResourceManager.GetPstn(), true);
+                }
                 else if (commandKeyText.Equals(CommandsText.MatCardAllocation))
                 {
                     Collector.Populate(comboBoxManualType, DropDownResourceManager.GetMatType(), true);
@@ -975,7 +979,7 @@ namespace LightSysPlus
                     argsOption = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.StartBusAllocation);
                     argsList.Add(argsOption);
 
-                    FireRequestExecuteEvent((TeldaNix.Configuration.Common.tagOperationType)66, argsList);
+                    FireRequestExecuteEvent(TeldaNix.Configuration.Common.tagOperationType.BusAllocaion, argsList);
                 }
             }
             else

@@ -72,7 +72,7 @@ namespace LightSysPlus
                             isAccessoryFound = true;
                             break;
                         }
-                        if (serialCode.Bdirectional == tagGroupBdirectional.TwoWay)
+                        if (serialCode.Bdirectional == tagGroupBdirectional.TwoWay || serialCode.Bdirectional == tagGroupBdirectional.TwoWayWithSupEnamble || serialCode.Bdirectional == tagGroupBdirectional.TwoWayWithSupDisable)
                         {
                             isAccessoryFound = true;
                             break;
@@ -96,6 +96,7 @@ namespace LightSysPlus
 
                 // The request is raised before the modal progress window opens, so the window must
                 // be ready to receive a result for an operation that is already running.
+                _postBack = TagAutoLernPostBack.Allocation;
                 FireRequestExecuteEvent(tagOperationType.RFSerialNumberLearn, bundle);
                 var o1 = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
                 var dialogResult = o1.ShowDialog();
@@ -120,6 +121,7 @@ namespace LightSysPlus
                 // procedure in the combo box, or the indexer throws.
                 var rfOpreration = new RFOperation("0", alloc) { ReceiverNumber = Convert.ToString(receiver.Value), AlocCmd = accessory.ParametersList[comboBoxWirelessAllocateBy.SelectedIndex] };
                 var bundle = new List<object> { rfOpreration };
+                _postBack = TagAutoLernPostBack.Allocation;
                 FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, bundle);
                 var o1 = new RFOperationsWindow(this, tagOperationType.WirelessAllocationByRf);
                 var dialogResult = o1.ShowDialog();
@@ -188,6 +190,7 @@ namespace LightSysPlus
                     rfOpreration.RepeaterDeleteAndMoveDevicesToMainOperation = isDeleteAndMoveDevicesFromRepeaterToMain;
                     var bundle = new List<object> { rfOpreration };
 
+                    _postBack = TagAutoLernPostBack.Allocation;
                     FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, bundle);
                     var o1 = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);
                     var dialogResult1 = o1.ShowDialog();

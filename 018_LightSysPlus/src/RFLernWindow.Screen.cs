@@ -77,7 +77,6 @@ namespace LightSysPlus
                 comboBoxManualIndexed.Items.Clear();
 
                 Collector.Populate(comboBoxManualAccessory, DropDownResourceManager.GetAccessoryType(), true);
-                comboBoxManualAccessory.SelectedIndex = 0;
 
                 if (comboBoxManualIndexed.Items.Count > 0)
                     comboBoxManualIndexed.SelectedIndex = 0;

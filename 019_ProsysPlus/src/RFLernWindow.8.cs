@@ -529,13 +529,14 @@ namespace ProsysPlus
 
                     bool foundInTypeList = false;
                     // The code matches when its group byte appears in the accessory type's list
-                    // and its direction is either of the two listed values. Any other direction
-                    // leaves foundInTypeList false.
+                    // and its direction is two-way (a key fob's, keypad's or repeater's with
+                    // supervision on or off) or one-way. Any other direction leaves
+                    // foundInTypeList false.
                     foreach (object objectExepted in (List<Object>)accessoryNameFromComboBox.ObjectList)
                     {
                         if (p.GroupByte.ToString() == objectExepted.ToString())
                         {
-                            if (p.Bdirectional == tagGroupBdirectional.TwoWay)
+                            if (p.Bdirectional == tagGroupBdirectional.TwoWay || p.Bdirectional == tagGroupBdirectional.TwoWayWithSupEnamble || p.Bdirectional == tagGroupBdirectional.TwoWayWithSupDisable)
                             {
                                 foundInTypeList = true;
                                break;
@@ -561,6 +562,7 @@ namespace ProsysPlus
 
                     // The request is raised before the modal progress dialog opens, and the
                     // dialog's result decides whether a cancel is sent.
+                    _postBack = TagAutoLernPostBack.Allocation;
                     this.FireRequestExecuteEvent(tagOperationType.RFSerialNumberLearn, rfOperationsList);
                     var dlg = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
                     var result = dlg.ShowDialog();
@@ -594,6 +596,7 @@ namespace ProsysPlus
                 rfOperation.AlocCmd = accessoryNameFromComboBox.ParametersList[this.comboBoxWirelessAllocateBy.SelectedIndex];
                 List<Object> rfOperationsList = new List<object>() { (Object)rfOperation };
 
+                _postBack = TagAutoLernPostBack.Allocation;
                 this.FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, rfOperationsList);
                 var dlg = new RFOperationsWindow(this, tagOperationType.WirelessAllocationByRf);
                 var result = dlg.ShowDialog();

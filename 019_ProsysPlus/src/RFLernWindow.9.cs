@@ -63,6 +63,7 @@ namespace ProsysPlus
 
                     // The removal is requested first. The modal dialog opened next waits for its
                     // outcome.
+                    _postBack = TagAutoLernPostBack.Allocation;
                     FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, parametersList);
 
                     // Open operations dialog:

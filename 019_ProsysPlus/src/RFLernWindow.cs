@@ -429,9 +429,14 @@ namespace ProsysPlus
         /// error command after the RF operation, or with "RF_Cancel". Installation mode is left
         /// with 2 after a success and 0 otherwise, and the operations dialog is closed; after a
         /// success the allocation map is read back, so the index lists follow the panel.
+        /// The engine reports every allocation done answer with the last allocation, a Read code
+        /// poll's too: only the reply of an allocation or delete this screen started is taken.
         /// </summary>
         private void RfAutomaticLearnHandler(List<object> arguments)
         {
+            if (_postBack != TagAutoLernPostBack.Allocation)
+                return;
+            _postBack = TagAutoLernPostBack.Identification;
             bool succeeded = false;
             if (arguments != null && arguments.Count > 0 && arguments[0] is RFOperation)
             {

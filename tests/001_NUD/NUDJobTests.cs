@@ -93,6 +93,18 @@ namespace Tests.NUDTests
 			return login;
 		}
 
+		// The main window's audit thread writes a queued entry (within 100 ms) on the database connection the
+		// user and group writes share; a user answers the next dialog later than that, the test waits for it.
+		private static void WaitForAudit(UI ui)
+		{
+			var queue = Field<Queue<Entry>>(ui, "_joined_audit_queue");
+			for (int i = 0; i < 100 && queue.Count > 0; i++)
+			{
+				System.Threading.Thread.Sleep(100);
+			}
+			System.Threading.Thread.Sleep(500);
+		}
+
 		// As Main opens it once the login took the user.
 		private static UI OpenMainWindow(int userId)
 		{
@@ -178,6 +190,7 @@ namespace Tests.NUDTests
 
 				_answers = new[] { "Technicians", "Field staff" };
 				Call(window, "OnAddGroup", null, EventArgs.Empty);
+				WaitForAudit(ui);
 				var group = navigation.GetAllGroups().Single(g => g.Name == "Technicians");
 				// As a click on the group node leaves it.
 				typeof(AutorizationTreeNavigation).GetField("_selectedLastGroup", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(navigation, group);
@@ -185,6 +198,7 @@ namespace Tests.NUDTests
 				_answers = new[] { "tech1", "pass1", "Tech One" };
 				Call(window, "OnAddUser", null, EventArgs.Empty);
 				Assert.Equal(group.Id, navigation.GetAllUsers().Single(user => user.Uid == "tech1").GroupId);
+				WaitForAudit(ui);
 			}
 
 			using (var login = Login("tech1", "pass1"))

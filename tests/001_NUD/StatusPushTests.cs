@@ -439,6 +439,34 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), l => l.EndsWith("ALOCBD5=B,0,5,OPR12"));
 		}
 
+		// A LightSys client's RF learn screen allocates a key fob by its serial number (a two-way
+		// key fob with supervision): NUD writes the key fob's serial with the receiver at the first
+		// free index; the panel's allocation done closes the dialog.
+		[Fact]
+		public void ALightSysClientsRfLearnAllocatesAKeyFobBySerialNumber()
+		{
+			Connect("LightSys", "RP432", "WMEALOC=1");
+			WaitFor(() => "0".Equals(BankValue("KFALOC")));
+			_ui._tree_nav.Popup("LightSys.RFLernWindow");
+			Application.DoEvents();
+			var rfLearn = (Control)_ui._tree_nav.GetScreen("LightSys.RFLernWindow");
+			Func<string, Control> control = name => rfLearn.Controls.Find(name, true).Single();
+			var accessory = (ComboBox)control("comboBoxWirelessAccessoryType");
+			accessory.SelectedItem = accessory.Items.Cast<TeldaNix.Configuration.Forms.DropDownItem>().Single(i => "KFALOC".Equals(i.Value));
+			((ComboBox)control("comboBoxWirelessAllocateBy")).SelectedIndex = 1;
+			control("textBoxAllocateSerialCode").Text = "04812345678";
+			int from = PanelLinesFrom(0).Count;
+			new Thread(() =>
+			{
+				for (int i = 0; i < 100 && !PanelLinesFrom(from).Any(l => l.Contains("SNF1=")); i++) Thread.Sleep(100);
+				_panel.StandardInput.WriteLine("ALOCDONE=1");
+			}) { IsBackground = true }.Start();
+
+			Call(rfLearn, "buttonWirelessExecute_MouseDown", control("buttonWirelessExecute"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+			Assert.Contains(PanelLinesFrom(from), l => l.EndsWith("GETSNF1=1,04812345678"));
+		}
+
 		// A LightSys Plus client's bus scan on the Devices learn screen: once the panel has reported
 		// the scan done, the screen reads the bus maps and then the mapped devices (a keypad and a
 		// zone expander on bus 1, neither allocated), which its scan list shows.
@@ -510,6 +538,37 @@ namespace Tests.NUDTests
 			Assert.Equal(new[] { "1", "2" }, combo("comboBoxWirelessAlocateIndex").Items.Cast<object>().Select(i => i.ToString()));
 		}
 
+		// A ProsysPlus client's Read code after an allocation by RF: the panel's "not done" answers to
+		// the done poll end nothing, its done shows the identified serial.
+		[Fact]
+		public void AProsysPlusClientsReadCodeAfterAnAllocationWaitsForThePanelsDone()
+		{
+			Connect("ProsysPlus", "RP512", "WMEALOC=1");
+			_ui._tree_nav.Popup("ProsysPlus.RFLernWindow");
+			Application.DoEvents();
+			var rfLearn = (Control)_ui._tree_nav.GetScreen("ProsysPlus.RFLernWindow");
+			Func<string, Control> control = name => rfLearn.Controls.Find(name, true).Single();
+			((ComboBox)control("comboBoxAllocationOperation")).SelectedIndex = 1;
+			((ComboBox)control("comboBoxAllocationOperation")).SelectedIndex = 0;
+			var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+			Action<Func<bool>, string[]> answer = (seen, lines) => new Thread(() =>
+			{
+				for (int i = 0; i < 200 && !seen(); i++) Thread.Sleep(100);
+				foreach (string line in lines) _panel.StandardInput.WriteLine(line);
+			}) { IsBackground = true }.Start();
+			answer(() => PanelLinesFrom(0).Any(l => l.EndsWith("ALOCRFZ1=1")), new[] { "ALOCDONE=1" });
+			Call(rfLearn, "buttonWirelessExecute_MouseDown", null, left);
+			WaitFor(() => PanelLinesFrom(0).Any(l => l.EndsWith("ZEALOC?")));
+			TypeOnPanel("ALOCDONE=0");
+
+			int from = PanelLinesFrom(0).Count;
+			answer(() => PanelLinesFrom(from).Count(l => l.StartsWith("-> ") && l.EndsWith("ALOCDONE=0")) > 1, new[] { "ALOCC=03212345678,32,0", "ALOCDONE=1" });
+			Call(rfLearn, "buttonReadCode_MouseDown", null, left);
+
+			WaitFor(() => control("textBoxIdentificationSerialCode").Text != string.Empty);
+			Assert.Equal("03212345678", control("textBoxIdentificationSerialCode").Text);
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
@@ -525,6 +584,48 @@ namespace Tests.NUDTests
 			_ui._tree_nav.Popup("WiCommPro.DetectorsWindow");
 			Application.DoEvents();
 			Assert.True(item("receiveScreenToolStripMenuItem").Enabled && item("toolStripButtonUploadScreen").Enabled);
+		}
+
+		// An Agility scheduler row's name edited and Send screen: the screen validates (its
+		// partitions box reads its selection) and the scheduler's items go to the panel.
+		[Fact]
+		public void AnAgilitySchedulerRowEditedAndSentWritesItsItems()
+		{
+			Connect("Agility", "RW132");
+			_ui._tree_nav.Popup("Agility.SchedulerWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("Agility.SchedulerWindow");
+			var assistant = (TeldaNix.Configuration.Forms.Assistant)typeof(Agility.SchedulerWindow).GetField("_assistant", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			int lead = 0, row = 0, column = 0;
+			Assert.True(assistant.SearchElement("SCLABEL1", ref lead, ref row, ref column));
+			assistant.SetValue(lead, row, column, "Night");
+			// Partition 2 ticked in the row's partitions box.
+			((TeldaNix.Configuration.Forms.Controls.BoxSelection)typeof(Agility.SchedulerWindow).GetField("boxSelectionPartitions", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)).Selection = 2;
+			int from = PanelLinesFrom(0).Count;
+
+			Job("toolStripButtonDownloadScreen_Click", null, EventArgs.Empty);
+
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCLABEL*1:4=Night\t"));
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCMASK*1:4=2\t"));
+		}
+
+		// Restore defaults on a LightSys client's detectors screen (WiCommPro's) puts the zone
+		// labels' defaults into the bank, as on the outputs screen, and sends nothing.
+		[Fact]
+		public void ALightSysDetectorsRestoreDefaultsRestoresTheLabels()
+		{
+			Connect("LightSys", "RP432", "ZLBL1=Back door");
+			_ui._tree_nav.Popup("WiCommPro.DetectorsWindow");
+			Application.DoEvents();
+			Job("toolStripButtonUploadScreen_Click", null, EventArgs.Empty);
+			WaitFor(() => "Back door".Equals(BankValue("ZLBL1")));
+			Assert.Equal("Back door", BankValue("ZLBL1"));
+			int from = PanelLinesFrom(0).Count;
+
+			Job("toolStripButtonRestoreDefaultScreen_Click", null, EventArgs.Empty);
+
+			Assert.Equal(string.Empty, BankValue("ZLBL1"));
+			Assert.DoesNotContain(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("ZLBL"));
 		}
 	}
 }
