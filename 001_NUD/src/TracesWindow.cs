@@ -57,7 +57,6 @@ namespace NUD
             InitializeGUI();
             Populate();
 
-            _parentUi._comm_engine.CommunicationTransferDone += new CommunicationDoneEventHandler(_comm_engine_CommunicationTransferDone);
             _parentUi._comm_engine.CommunicationDisconnected += new CommunicationDisconnectedEventHandler(_comm_engine_CommunicationDisconnected);
         }
 

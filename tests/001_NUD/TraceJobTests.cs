@@ -135,10 +135,13 @@ namespace Tests.NUDTests
 		[Fact]
 		public void TheTraceWindowReadsTheTracesFromThePanelAndWritesAChangedOneBack()
 		{
-			// Opened right after the connect, before the first idle poll.
+			// Opened right after the connect, before the first idle poll; the stand-in is held until the window is up, so the
+			// panel answers after it, as a panel on a serial line does.
+			Process.Start("kill", "-STOP " + _panel.Id).WaitForExit();
 			using (var window = new TracesWindow(_ui, _ui.GetDevice(), null))
 			{
 				window.Show();
+				Process.Start("kill", "-CONT " + _panel.Id).WaitForExit();
 				TreeView traces = Field<TreeView>(window, "treeViewTraces");
 				Assert.True(WaitFor(() => traces.Nodes.Count == 3), "no trace list");
 				Assert.True(PanelGot("TRACE1?"));
