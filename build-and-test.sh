@@ -13,13 +13,15 @@ tests=$(csharp -e 'foreach (var t in System.Reflection.Assembly.LoadFrom("Tests.
 classes=$(echo "$tests" | sed -E 's/\.[^.]+$//' | sort -u)
 [ -n "$classes" ] || exit 1
 : > ../TestResults.txt
-total=0; failed=0
+total=0; failed=0; display=99
 # Runs the tests that $1 $2 selects (a class once, for 10 minutes at most; a test up to three times, 5 minutes each),
-# until the runner prints its summary.
+# until the runner prints its summary. Each run takes the next display number: xvfb-run does not wait for the server
+# it stops, and a new one on the same number may meet the old one still going ("Could not open display").
 run() {
     limit=300; [ "$1" = -class ] && limit=600
     for attempt in 1 2 3; do
-        MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace timeout $limit xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none -verbose "$1" "$2" > ../TestRun.txt 2>&1
+        display=$((display + 1))
+        MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace timeout $limit xvfb-run -a -n $display -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none -verbose "$1" "$2" > ../TestRun.txt 2>&1
         cat ../TestRun.txt >> ../TestResults.txt
         grep -qE "Total: [0-9]+" ../TestRun.txt && break
         [ "$1" = -class ] && return 1
