@@ -309,19 +309,19 @@ namespace LightSysAir
         {
             for (int zone = 1; zone <= _device.Panel.Quantities.Zones; zone++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(zone)), TagItemBehavior.Normal);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(zone)), TagItemBehavior.Stored);
             }
             for (int user = 1; user <= _device.Panel.Quantities.Users; user++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(user)), TagItemBehavior.Normal);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(user)), TagItemBehavior.Stored);
             }
             for (int keyFob = 1; keyFob <= _device.Panel.Quantities.KeyFOBs; keyFob++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(keyFob)), TagItemBehavior.Normal);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(keyFob)), TagItemBehavior.Stored);
             }
             for (int partition = 1; partition <= _device.Panel.Quantities.Partitions; partition++)
             {
-                _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partition)), TagItemBehavior.Normal);
+                _assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(partition)), TagItemBehavior.Stored);
             }
             // Account numbers run from 1 to the partition count plus 6. For example, 4 partitions
             // register accounts 1 through 10. Changing the partition quantity changes how many

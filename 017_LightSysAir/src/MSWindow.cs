@@ -626,7 +626,7 @@ namespace LightSysAir
 			}
 			else
 			{
-                items = _assistant.GetItems(TagItemFilter.All, false);
+                items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 			}			
 			return items;
 		}

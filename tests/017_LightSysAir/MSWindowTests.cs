@@ -83,6 +83,26 @@ namespace Tests.LightSysAirTests
             }
         }
 
+        // Send all asks each screen for its items: this screen's copies of the labels and names edited on the
+        // system parameters and other screens must not go with its own (accounts, phones), or they overwrite them.
+        [Fact]
+        public void TheStationScreenSendsItsOwnItemsWithoutTheOtherScreensLabels()
+        {
+            Device device = NewDevice();
+            using (var window = new MSWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(NewBank(device), false, tagPopulationDispatch.Load);
+
+                List<string> sent = window.GetItems(tagOperationDirection.Send).Select(i => i.VariantName).ToList();
+                Assert.Contains(Names.MS.GetAccountNumber(1), sent);
+                Assert.Contains(Names.MS.GetPhone(1), sent);
+                Assert.DoesNotContain(Names.Partition.GetLabel(1), sent);
+                Assert.DoesNotContain(Names.Zone.GetLabel(1), sent);
+                Assert.DoesNotContain(Names.Codes.GetFullName(1), sent);
+            }
+        }
+
         private static void Raise(Control control, string method, System.EventArgs args)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
