@@ -229,9 +229,11 @@ namespace WiCommPro
             this.tabControl1.TabPages.Add(this.tabPage2);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Text = "General";
             this.tabPage1.UseVisualStyleBackColor = true;
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Text = "Communication";
             this.tabPage2.UseVisualStyleBackColor = true;
             this.comboBoxLanguage.Location = new System.Drawing.Point(216, 8);
             this.comboBoxLanguage.Name = "comboBoxLanguage";
@@ -251,13 +253,13 @@ namespace WiCommPro
             this.checkBoxMSEnable.Location = new System.Drawing.Point(8, 68);
             this.checkBoxMSEnable.Name = "checkBoxMSEnable";
             this.checkBoxMSEnable.Size = new System.Drawing.Size(220, 24);
-            this.checkBoxMSEnable.Text = "MSEnable";
+            this.checkBoxMSEnable.Text = "Monitoring stations enable";
             this.checkBoxMSEnable.ContextMenuStrip = this.contextMenuStripControlBased;
             this.tabPage1.Controls.Add(this.checkBoxMSEnable);
             this.checkBoxUDEnable.Location = new System.Drawing.Point(8, 98);
             this.checkBoxUDEnable.Name = "checkBoxUDEnable";
             this.checkBoxUDEnable.Size = new System.Drawing.Size(220, 24);
-            this.checkBoxUDEnable.Text = "UDEnable";
+            this.checkBoxUDEnable.Text = "Upload/download enable";
             this.checkBoxUDEnable.ContextMenuStrip = this.contextMenuStripControlBased;
             this.tabPage1.Controls.Add(this.checkBoxUDEnable);
             this.numericUpDownLastExitTimer.Location = new System.Drawing.Point(216, 128);
@@ -391,7 +393,7 @@ namespace WiCommPro
             this.checkBoxMainButtonStatusYTalk.Location = new System.Drawing.Point(8, 578);
             this.checkBoxMainButtonStatusYTalk.Name = "checkBoxMainButtonStatusYTalk";
             this.checkBoxMainButtonStatusYTalk.Size = new System.Drawing.Size(220, 24);
-            this.checkBoxMainButtonStatusYTalk.Text = "Main Button Status YTalk";
+            this.checkBoxMainButtonStatusYTalk.Text = "Main button voice status";
             this.checkBoxMainButtonStatusYTalk.ContextMenuStrip = this.contextMenuStripControlBased;
             this.tabPage1.Controls.Add(this.checkBoxMainButtonStatusYTalk);
             this.checkBoxDefaultJumperEnable.Location = new System.Drawing.Point(8, 608);
