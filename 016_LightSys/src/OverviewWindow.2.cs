@@ -388,9 +388,7 @@ namespace LightSys
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(n + 1)), TagItemBehavior.Stored);
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(n + 1)), TagItemBehavior.Stored);
 
-						// For key fobs the control is looked up by the ID-and-serial item, but it
-						// is linked to the serial-code item.
-						Control			control = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetIdAndSerialCode(n + 1)),
+						Control			control = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(n + 1)),
 																(n + 1), Common.tagAccessoryType.KeyFob);
 
 						DisplayDeviceStatus(show, Common.tagAccessoryType.KeyFob, n + 1);

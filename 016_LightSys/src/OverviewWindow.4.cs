@@ -730,7 +730,7 @@ namespace LightSys
                     foreach (Control c in this._containers_Detectors)
                     {
                         // Only slots without an icon are free; the list keeps slot-number order.
-                        if (c.Controls.Count == 0) accFreeIndexs.Add((int)c.Tag);
+                        if (c.Controls.Count == 0 || !c.Controls[0].Visible) accFreeIndexs.Add((int)c.Tag);
                     }
                     def_serial_number = this._assistant.GetDefaultVariantItem(VariantNames.Zone.GetDefSnDetector).Value;
                 }
@@ -740,7 +740,7 @@ namespace LightSys
                     accFreeIndexs = new ArrayList(this._containers_Sirens.Count);
                     foreach (Control c in this._containers_Sirens)
                     {
-                        if (c.Controls.Count == 0) accFreeIndexs.Add((int)c.Tag);
+                        if (c.Controls.Count == 0 || !c.Controls[0].Visible) accFreeIndexs.Add((int)c.Tag);
                     }
                     def_serial_number = this._assistant.GetDefaultVariantItem(VariantNames.Sounders.GetDefSnSiren).Value;
                 }
@@ -750,7 +750,7 @@ namespace LightSys
                     accFreeIndexs = new ArrayList(this._containers_keyfobs.Count);
                     foreach (Control c in this._containers_keyfobs)
                     {
-                        if (c.Controls.Count == 0) accFreeIndexs.Add((int)c.Tag);
+                        if (c.Controls.Count == 0 || !c.Controls[0].Visible) accFreeIndexs.Add((int)c.Tag);
                     }
                     def_serial_number = this._assistant.GetDefaultVariantItem(VariantNames.KeyFOB.GetDefSnKeyfob).Value;
                 }
@@ -760,7 +760,7 @@ namespace LightSys
                     accFreeIndexs = new ArrayList(this._containersKeypads.Count);
                     foreach (Control c in this._containersKeypads)
                     {
-                        if (c.Controls.Count == 0) accFreeIndexs.Add((int) c.Tag);
+                        if (c.Controls.Count == 0 || !c.Controls[0].Visible) accFreeIndexs.Add((int) c.Tag);
                     }
                     def_serial_number = this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetDefSnKeypad).Value;
                 }

@@ -87,6 +87,7 @@ namespace LightSys
             this.labelMainBoardZonesResistor = new Label();
             this.comboBoxMainUnitZoneResistance = new ComboBox();
             this.panel13 = new Panel();
+            this.labelMainUnitZoneResistance = new Label();
             this.tabPage1 = new TabPage();
             this.panelTimer = new Panel();
             this.panel2 = new Panel();
@@ -807,11 +808,14 @@ namespace LightSys
             // 
             resources.ApplyResources(this.panel13, "panel13");
             this.panel13.BackColor = Color.FromArgb(218, 228, 238);
+            this.panel13.Controls.Add(this.labelMainUnitZoneResistance);
             this.panel13.Name = "panel13";
             this.toolTipHelpText.SetToolTip(this.panel13, resources.GetString("panel13.ToolTip"));
             // 
             // labelMainUnitZoneResistance
             // 
+            resources.ApplyResources(this.labelMainUnitZoneResistance, "labelMainUnitZoneResistance");
+            this.labelMainUnitZoneResistance.Name = "labelMainUnitZoneResistance";
             // 
             // panelZonesAndPartitions
             // 
@@ -1882,6 +1886,7 @@ namespace LightSys
             this.panel37.Controls.Add(this.checkBoxUDEnable);
             this.panel37.Controls.Add(this.checkBoxExternalCom);
             this.panel37.Name = "panel37";
+            resources.ApplyResources(this.checkBoxExternalCom, "checkBoxExternalCom");
             this.checkBoxExternalCom.Name = "checkBoxExternalCom";
             this.checkBoxExternalCom.Text = "External communicator";
             this.checkBoxExternalCom.UseVisualStyleBackColor = true;

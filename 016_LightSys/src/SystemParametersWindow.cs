@@ -276,6 +276,7 @@ namespace LightSys
 		private Label labelMainBoardZonesResistor;
 		private ComboBox comboBoxMainUnitZoneResistance;
 		private Panel panel13;
+		private Label labelMainUnitZoneResistance;
 		private Label label3;
 		private Panel panel23;
 		private TeldaNix.Configuration.Forms.Controls.TabControl tabControl1;
