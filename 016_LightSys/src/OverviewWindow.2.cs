@@ -291,7 +291,7 @@ namespace LightSys
 
 					// Panel items are numbered from 1, so loop index n maps to item n + 1. For
 					// example, with 32 zones, n runs 0..31 and items 1..32 are read.
-					for (int n = 0; n < _device.Panel.Quantities.Zones; n++)
+					for (int n = 0; n < Math.Min(_device.Panel.Quantities.Zones, _containers_Detectors.Count); n++)
 					{
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetLabel(n + 1)), TagItemBehavior.Stored);
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(n + 1)), TagItemBehavior.Stored);
@@ -384,22 +384,22 @@ namespace LightSys
 					{
 						// Keyfobs also use the Codes elements as Users
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(n + 1)), TagItemBehavior.Stored);
-						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(n + 1)), TagItemBehavior.Stored);
+						_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(n + 1)), TagItemBehavior.Stored);
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(n + 1)), TagItemBehavior.Stored);
 						_assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(n + 1)), TagItemBehavior.Stored);
 
-						Control			control = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(n + 1)),
+						Control			control = GetCDIControl(Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(n + 1)),
 																(n + 1), Common.tagAccessoryType.KeyFob);
 
 						DisplayDeviceStatus(show, Common.tagAccessoryType.KeyFob, n + 1);
 
 						if (control != null)
 						{
-							Linkage(control, Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(n + 1)), Common.tagAccessoryType.KeyFob, n + 1);
+							Linkage(control, Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(n + 1)), Common.tagAccessoryType.KeyFob, n + 1);
 						}
 
 						KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetPartitionRelation(n + 1), (n + 1));
-						KeyfobsVariantNameParameters.Add(VariantNames.KeyFOB.GetSerialCode(n + 1), (n + 1));
+						KeyfobsVariantNameParameters.Add(WiCommPro.VariantNames.KeyFOB.GetSerialCode(n + 1), (n + 1));
 						KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetFullName(n + 1), (n + 1));
 						KeyfobsVariantNameParameters.Add(VariantNames.KeyFOB.GetVersion(n + 1), (n + 1));
 					}

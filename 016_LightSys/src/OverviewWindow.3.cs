@@ -329,7 +329,7 @@ namespace LightSys {
                 if (index >= 0)
                 {
                     VariantItem temp1 = _assistant.GetItem(VariantNames.Codes.GetPartitionRelation(index));
-                    VariantItem temp3 = _assistant.GetItem(VariantNames.KeyFOB.GetSerialCode(index));
+                    VariantItem temp3 = _assistant.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index));
                     VariantItem temp4 = _assistant.GetItem(VariantNames.Codes.GetFullName(index));
                     VariantItem temp5 = _assistant.GetItem(VariantNames.KeyFOB.GetVersion(index));
                     
