@@ -158,6 +158,7 @@ namespace Agility
         {
             try
             {
+                glListViewScheduler.Columns[SCHEDULER_COLUMN_INDEX_NAME].EmbeddedControlTemplateType = typeof(GTextBox);
                 glacialListViewTimeDefine.AutoHeight = false;
                 glacialListViewTimeDefine.Columns[TIME_DEF_COLUMN_INDEX_START_TIME_1].EmbeddedControlTemplateType = typeof(GlacialTemplateDateTimePicker);
                 glacialListViewTimeDefine.Columns[TIME_DEF_COLUMN_INDEX_STOP_TIME_1].EmbeddedControlTemplateType = typeof(GlacialTemplateDateTimePicker);

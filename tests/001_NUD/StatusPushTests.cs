@@ -609,6 +609,27 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCMASK*1:4=2\t"));
 		}
 
+		// A name typed into a scheduler's Name cell (a click on the cell, the text, Enter) is sent with the row.
+		[Fact]
+		public void AnAgilitySchedulerNameTypedIntoItsCellIsSent()
+		{
+			Connect("Agility", "RW132");
+			_ui._tree_nav.Popup("Agility.SchedulerWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("Agility.SchedulerWindow");
+			var grid = (GlacialComponents.Controls.GlacialListView.GlacialListView)typeof(Agility.SchedulerWindow).GetField("glListViewScheduler", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			System.Drawing.Rectangle cell = grid.GetSubItemRect(1, grid.Items[0]);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+			TextBox editor = grid.Controls.OfType<TextBox>().Single();
+			editor.Text = "Night";
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) });
+			int from = PanelLinesFrom(0).Count;
+
+			Job("toolStripButtonDownloadScreen_Click", null, EventArgs.Empty);
+
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCLABEL*1:4=Night\t"));
+		}
+
 		// Restore defaults on a LightSys client's detectors screen (WiCommPro's) puts the zone
 		// labels' defaults into the bank, as on the outputs screen, and sends nothing.
 		[Fact]
