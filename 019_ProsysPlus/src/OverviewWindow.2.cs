@@ -379,9 +379,7 @@ namespace ProsysPlus
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(i + 1)), TagItemBehavior.Stored);
 
-                        // The control is looked up with the Id-and-serial item, but it is bound to
-                        // the serial-code item below.
-                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetIdAndSerialCode(i + 1)), i + 1, tagAccessoryType.KeyFob);
+                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), i + 1, tagAccessoryType.KeyFob);
                         DisplayDeviceStatus(valueExist, tagAccessoryType.KeyFob, i + 1);
 
                         if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), tagAccessoryType.KeyFob, i + 1);

@@ -766,7 +766,7 @@ namespace ProsysPlus
                     // learn screen may fill.
                     foreach (Control container in _containers_Detectors)
                     {
-                        if (container.Controls.Count == 0)
+                        if (container.Controls.Count == 0 || !container.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)container.Tag);
                         }
@@ -779,7 +779,7 @@ namespace ProsysPlus
                     accFreeIndexs = new ArrayList(_containers_Sirens.Count);
                     foreach (Control container in _containers_Sirens)
                     {
-                        if (container.Controls.Count == 0)
+                        if (container.Controls.Count == 0 || !container.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)container.Tag);
                         }
@@ -792,7 +792,7 @@ namespace ProsysPlus
                     accFreeIndexs = new ArrayList(_containers_keyfobs.Count);
                     foreach (Control container in _containers_keyfobs)
                     {
-                        if (container.Controls.Count == 0)
+                        if (container.Controls.Count == 0 || !container.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)container.Tag);
                         }
@@ -805,7 +805,7 @@ namespace ProsysPlus
                     accFreeIndexs = new ArrayList(_containersKeypads.Count);
                     foreach (Control container in _containersKeypads)
                     {
-                        if (container.Controls.Count == 0)
+                        if (container.Controls.Count == 0 || !container.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)container.Tag);
                         }

@@ -569,6 +569,32 @@ namespace Tests.NUDTests
 			Assert.Equal("03212345678", control("textBoxIdentificationSerialCode").Text);
 		}
 
+		// A ProsysPlus client whose panel holds zone 1's detector: after Receive all the overview
+		// shows its icon, whose right-click menu offers Delete; Yes resets the zone and the icon goes.
+		[Fact]
+		public void AProsysPlusOverviewDeletesAReceivedZoneFromItsIconsMenu()
+		{
+			Connect("ProsysPlus", "RP512", "ZSN1=03212345678");
+			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
+			_ui._tree_nav.Popup("ProsysPlus.OverviewWindow");
+			Application.DoEvents();
+			var overview = (Control)_ui._tree_nav.GetScreen("ProsysPlus.OverviewWindow");
+			Control slot = overview.Controls.Find("panelDetector01", true).Single();
+			Control icon = slot.Controls[0];
+			Assert.True(icon.Visible);
+
+			// The right-click's context-menu message, as the window system hands it to the icon.
+			System.Drawing.Point at = icon.PointToScreen(new System.Drawing.Point(2, 2));
+			Call(icon, "WndProc", Message.Create(icon.Handle, 0x7B, icon.Handle, (IntPtr)((at.Y << 16) | at.X)));
+			ToolStripItem delete = icon.ContextMenuStrip.Items["deleteToolStripMenuItem"];
+			Assert.True(delete.Enabled);
+			delete.PerformClick();
+
+			Assert.False(slot.Controls.Count > 0 && slot.Controls[0].Visible, "the icon stays");
+			var screenBank = (BankStorage)typeof(TeldaNix.Configuration.Forms.Assistant).GetProperty("Bank").GetValue(overview.GetType().GetField("_assistant", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(overview));
+			Assert.Equal(string.Empty, screenBank.GetValue("ZSN1"));
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
