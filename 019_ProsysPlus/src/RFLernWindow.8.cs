@@ -598,7 +598,7 @@ namespace ProsysPlus
 
                 _postBack = TagAutoLernPostBack.Allocation;
                 this.FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, rfOperationsList);
-                var dlg = new RFOperationsWindow(this, tagOperationType.WirelessAllocationByRf);
+                var dlg = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
                 var result = dlg.ShowDialog();
                 dlg.Dispose();
                 // Only a successful discovery schedules screens for upload after leaving this
