@@ -375,17 +375,17 @@ namespace ProsysPlus
                         // Key fob partition and name come from the Codes names with the same
                         // number, so fob n is tied to code n.
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(i + 1)), TagItemBehavior.Stored);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(i + 1)), TagItemBehavior.Stored);
 
-                        Control ctrl = GetCDIControl(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), i + 1, tagAccessoryType.KeyFob);
+                        Control ctrl = GetCDIControl(Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(i + 1)), i + 1, tagAccessoryType.KeyFob);
                         DisplayDeviceStatus(valueExist, tagAccessoryType.KeyFob, i + 1);
 
-                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(i + 1)), tagAccessoryType.KeyFob, i + 1);
+                        if (ctrl != null) Linkage(ctrl, Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(i + 1)), tagAccessoryType.KeyFob, i + 1);
 
                         KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetPartitionRelation(i + 1), (i + 1));
-                        KeyfobsVariantNameParameters.Add(VariantNames.KeyFOB.GetSerialCode(i + 1), (i + 1));
+                        KeyfobsVariantNameParameters.Add(WiCommPro.VariantNames.KeyFOB.GetSerialCode(i + 1), (i + 1));
                         KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetFullName(i + 1), (i + 1));
                         KeyfobsVariantNameParameters.Add(VariantNames.KeyFOB.GetVersion(i + 1), (i + 1));
                     }

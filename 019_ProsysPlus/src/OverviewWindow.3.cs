@@ -386,7 +386,7 @@ namespace ProsysPlus
                 if (index >= 0)
                 {
                     VariantItem partitionItem = _assistant.GetItem(VariantNames.Codes.GetPartitionRelation(index));
-                    VariantItem serialItem = _assistant.GetItem(VariantNames.KeyFOB.GetSerialCode(index));
+                    VariantItem serialItem = _assistant.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index));
                     VariantItem nameItem = _assistant.GetItem(VariantNames.Codes.GetFullName(index));
                     VariantItem verItem = _assistant.GetItem(VariantNames.KeyFOB.GetVersion(index));
 
