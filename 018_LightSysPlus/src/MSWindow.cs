@@ -749,8 +749,8 @@ namespace LightSysPlus
             }
             else
             {
-                // Every other direction returns only stored items.
-                items = _assistant.GetItems(TagItemFilter.StoredOnly, false);
+                // Every other direction returns the screen's own items, not the other screens' labels.
+                items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
             }
 
             return items;

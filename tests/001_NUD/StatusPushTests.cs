@@ -311,6 +311,28 @@ namespace Tests.NUDTests
 			Assert.Contains(LightSysPlus.Properties.Resources.ZONE_STATUS_BYPASS_TEXT, tile("panelDetector09"));
 		}
 
+		// A LightSys Plus zone label typed on the detectors screen and Send all: the monitoring-stations
+		// screen, which shows the other screens' labels, does not write its old copy after it.
+		[Fact]
+		public void ALightSysPlusSendAllLeavesAnEditedZoneLabelOnThePanel()
+		{
+			Connect("LightSysPlus", "RP432MP");
+			_ui._tree_nav.Popup("WiCommPro.DetectorsWindow");
+			Application.DoEvents();
+			var assistant = (TeldaNix.Configuration.Forms.Assistant)typeof(WiCommPro.DetectorsWindow).GetField("_assistant", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui._tree_nav.GetScreen("WiCommPro.DetectorsWindow"));
+			int row = 0, column = 0;
+			Assert.True(assistant.SearchElement("ZLBL2", ref row, ref column));
+			assistant.SetValue(row, column, "Kitchen");
+			int from = PanelLinesFrom(0).Count;
+
+			Job("sendAllToolStripMenuItem_Click", null, EventArgs.Empty);
+
+			// Zone 2's label is written once, by the detectors screen: its own or a group from zone 1 or 2.
+			List<string> written = PanelLinesFrom(from).Where(line => line.StartsWith("<- ") && System.Text.RegularExpressions.Regex.IsMatch(line, @"ZLBL(2|\*[12]:\d+)=")).ToList();
+			Assert.Single(written);
+			Assert.EndsWith("ZLBL2=Kitchen", written[0]);
+		}
+
 		// A ProsysPlus panel's zone allocation is read by receive all (from the allocations its
 		// screens name, as LightSys Plus's), and an Agility panel's by the connect reads: the zone
 		// statuses pushed then reach the status screen's tiles of those zones, and no other tile.
