@@ -123,7 +123,7 @@ namespace LightSysPlus
                 var bundle = new List<object> { rfOpreration };
                 _postBack = TagAutoLernPostBack.Allocation;
                 FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, bundle);
-                var o1 = new RFOperationsWindow(this, tagOperationType.WirelessAllocationByRf);
+                var o1 = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
                 var dialogResult = o1.ShowDialog();
                 o1.Dispose();
 

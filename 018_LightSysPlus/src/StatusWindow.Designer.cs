@@ -3902,6 +3902,8 @@ namespace LightSysPlus
             resources.ApplyResources(this.panel30, "panel30");
             this.buttonLegendPartition = new TeldaNix.Configuration.Forms.Controls.ButtonBlue();
             resources.ApplyResources(this.buttonLegendPartition, "buttonLegendPartition");
+            this.buttonLegendPartition.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonLegend_MouseDown);
+            this.buttonLegendPartition.MouseUp += new System.Windows.Forms.MouseEventHandler(this.buttonLegend_MouseUp);
             this.label521 = new System.Windows.Forms.Label();
             resources.ApplyResources(this.label521, "label521");
             this.panel38 = new System.Windows.Forms.Panel();
