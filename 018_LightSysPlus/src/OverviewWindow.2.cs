@@ -278,24 +278,22 @@ namespace LightSysPlus
                         // Key fob partition and name come from the Codes names with the same
                         // 1-based index, not from KeyFOB.
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetPartitionRelation(index + 1)), TagItemBehavior.Stored);
-                        _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)), TagItemBehavior.Stored);
+                        _assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(index + 1)), TagItemBehavior.Stored);
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.KeyFOB.GetVersion(index + 1)), TagItemBehavior.Stored);
 
-                        // The control is looked up by the id-and-serial item, but it is linked to
-                        // the plain serial code item.
-                        VariantItem item = Bank.GetItem(VariantNames.KeyFOB.GetIdAndSerialCode(index + 1));
+                        VariantItem item = Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index + 1));
                         Control control = GetCDIControl(item, index + 1, tagAccessoryType.KeyFob);
                         DisplayDeviceStatus(refresh_device_status, tagAccessoryType.KeyFob, index + 1);
                         if (control != null)
                         {
                             Linkage(control,
-                                Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(index + 1)),
+                                Bank.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index + 1)),
                                 tagAccessoryType.KeyFob,
                                 index + 1);
                         }
                         KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetPartitionRelation(index + 1), index + 1);
-                        KeyfobsVariantNameParameters.Add(VariantNames.KeyFOB.GetSerialCode(index + 1), index + 1);
+                        KeyfobsVariantNameParameters.Add(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index + 1), index + 1);
                         KeyfobsVariantNameParameters.Add(VariantNames.Codes.GetFullName(index + 1), index + 1);
                         KeyfobsVariantNameParameters.Add(VariantNames.KeyFOB.GetVersion(index + 1), index + 1);
 

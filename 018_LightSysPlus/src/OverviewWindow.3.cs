@@ -267,7 +267,7 @@ namespace LightSysPlus
             if (index1 != TeldaNix.Configuration.Forms.Assistant.NoneIndex && index1 >= 0)
             {
                 VariantItem partitionRelation = _assistant.GetItem(VariantNames.Codes.GetPartitionRelation(index1));
-                VariantItem serialCode = _assistant.GetItem(VariantNames.KeyFOB.GetSerialCode(index1));
+                VariantItem serialCode = _assistant.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index1));
                 VariantItem fullName = _assistant.GetItem(VariantNames.Codes.GetFullName(index1));
                 VariantItem version = _assistant.GetItem(VariantNames.KeyFOB.GetVersion(index1));
                 if (partitionRelation != null && serialCode != null && fullName != null)

@@ -809,7 +809,7 @@ namespace LightSysPlus
 
                     foreach (Control containerZone in _containers_Detectors)
                     {
-                        if (containerZone.Controls.Count == 0)
+                        if (containerZone.Controls.Count == 0 || !containerZone.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)containerZone.Tag);
                         }
@@ -827,7 +827,7 @@ namespace LightSysPlus
 
                     foreach (Control containerSirens in _containers_Sirens)
                     {
-                        if (containerSirens.Controls.Count == 0)
+                        if (containerSirens.Controls.Count == 0 || !containerSirens.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)containerSirens.Tag);
                         }
@@ -843,7 +843,7 @@ namespace LightSysPlus
 
                     foreach (Control containerKeyfobs in _containers_keyfobs)
                     {
-                        if (containerKeyfobs.Controls.Count == 0)
+                        if (containerKeyfobs.Controls.Count == 0 || !containerKeyfobs.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)containerKeyfobs.Tag);
                         }
@@ -858,7 +858,7 @@ namespace LightSysPlus
 
                     foreach (Control containerKeypads in _containersKeypads)
                     {
-                        if (containerKeypads.Controls.Count == 0)
+                        if (containerKeypads.Controls.Count == 0 || !containerKeypads.Controls[0].Visible)
                         {
                             accFreeIndexs.Add((int)containerKeypads.Tag);
                         }
