@@ -634,7 +634,7 @@ namespace Tests.NUDTests
 			Assert.True(item("receiveScreenToolStripMenuItem").Enabled && item("toolStripButtonUploadScreen").Enabled);
 		}
 
-		// An Agility scheduler row's name edited and Send screen: the screen validates (its
+		// An Agility scheduler row's name typed into its cell and Send screen: the screen validates (its
 		// partitions box reads its selection) and the scheduler's items go to the panel.
 		[Fact]
 		public void AnAgilitySchedulerRowEditedAndSentWritesItsItems()
@@ -643,10 +643,13 @@ namespace Tests.NUDTests
 			_ui._tree_nav.Popup("Agility.SchedulerWindow");
 			Application.DoEvents();
 			object screen = _ui._tree_nav.GetScreen("Agility.SchedulerWindow");
-			var assistant = (TeldaNix.Configuration.Forms.Assistant)typeof(Agility.SchedulerWindow).GetField("_assistant", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
-			int lead = 0, row = 0, column = 0;
-			Assert.True(assistant.SearchElement("SCLABEL1", ref lead, ref row, ref column));
-			assistant.SetValue(lead, row, column, "Night");
+			// The name typed into row 1's Name cell: a click on the cell, the text, Enter.
+			var grid = (GlacialComponents.Controls.GlacialListView.GlacialListView)typeof(Agility.SchedulerWindow).GetField("glListViewScheduler", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			System.Drawing.Rectangle cell = grid.GetSubItemRect(1, grid.Items[0]);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+			TextBox editor = grid.Controls.OfType<TextBox>().Single();
+			editor.Text = "Night";
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) });
 			// Partition 2 ticked in the row's partitions box.
 			((TeldaNix.Configuration.Forms.Controls.BoxSelection)typeof(Agility.SchedulerWindow).GetField("boxSelectionPartitions", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen)).Selection = 2;
 			int from = PanelLinesFrom(0).Count;
@@ -655,27 +658,6 @@ namespace Tests.NUDTests
 
 			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCLABEL*1:4=Night\t"));
 			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCMASK*1:4=2\t"));
-		}
-
-		// A name typed into a scheduler's Name cell (a click on the cell, the text, Enter) is sent with the row.
-		[Fact]
-		public void AnAgilitySchedulerNameTypedIntoItsCellIsSent()
-		{
-			Connect("Agility", "RW132");
-			_ui._tree_nav.Popup("Agility.SchedulerWindow");
-			Application.DoEvents();
-			object screen = _ui._tree_nav.GetScreen("Agility.SchedulerWindow");
-			var grid = (GlacialComponents.Controls.GlacialListView.GlacialListView)typeof(Agility.SchedulerWindow).GetField("glListViewScheduler", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
-			System.Drawing.Rectangle cell = grid.GetSubItemRect(1, grid.Items[0]);
-			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
-			TextBox editor = grid.Controls.OfType<TextBox>().Single();
-			editor.Text = "Night";
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) });
-			int from = PanelLinesFrom(0).Count;
-
-			Job("toolStripButtonDownloadScreen_Click", null, EventArgs.Empty);
-
-			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCLABEL*1:4=Night\t"));
 		}
 
 		// Restore defaults on a LightSys client's detectors screen (WiCommPro's) puts the zone
