@@ -383,6 +383,19 @@ namespace Tests.NUDTests
 			Assert.Equal(new object[] { 1 }, ((ComboBox)diagnostics.Controls.Find("comboBoxReceiver", true).Single()).Items.Cast<object>());
 		}
 
+		// A LightSys Air client's connect reads the panel's receiver allocation too, so its
+		// diagnostics screen offers the receiver's RSSI and calibration.
+		[Fact]
+		public void ALightSysAirClientsReceiverButtonsFollowTheAllocationItsConnectRead()
+		{
+			Connect("LightSysAir", "LightSysAir", "WMEALOC=1");
+			WaitFor(() => "1".Equals(BankValue("WMEALOC")));
+			_ui._tree_nav.Popup("LightSysAir.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSysAir.DiagnisticsWindow");
+			Assert.Equal(new[] { true, true }, new[] { "buttonOrangeWirelessReceiverRssi", "buttonCalibrationWirelessReceiver" }.Select(name => diagnostics.Controls.Find(name, true).Single().Enabled));
+		}
+
 		// A LightSys client's RF learn screen allocates a wireless zone by its serial number at the
 		// first free index of the zone map its connect read: NUD enters programming and writes the
 		// zone's serial with the receiver; the panel's allocation done closes the dialog.
