@@ -5,7 +5,9 @@
 // store that starts from the family's Defaults.xml, and refuses an unknown command with the error
 // text DeviceSpecific.xml maps to ParamNameNotValid. Frames are checked and built with the engine's
 // own CRC16 and cipher classes. Cloud tunnelling (the "RISCU" handshake) is answered too.
-// A line "NAME=VALUE" typed on its input stores the value and pushes it to the PC (ids 50-99).
+// A line "NAME=VALUE" typed on its input stores the value and pushes it to the PC (ids 50-99);
+// one that names an event log command (Hierarchy EventLog, EventLogAccessControl) adds a row to
+// that log instead, which a log request gets back, one message each, then the end row "<EOF>".
 //
 // Usage: mono PanelStandIn.exe <port> <definition.xml> [remote id, default 0001]
 using System;
@@ -32,6 +34,11 @@ namespace PanelStandIn
         private const byte STX = 0x02, ETX = 0x03, DLE = 0x10, DC1 = 0x11, ETB = 0x17;
 
         private static readonly Dictionary<string, string> Store = new Dictionary<string, string>();
+        private static readonly Dictionary<string, tagHierarchy> LogOf = new Dictionary<string, tagHierarchy>();
+        private static readonly Dictionary<tagHierarchy, List<string>> Logs = new Dictionary<tagHierarchy, List<string>>
+        {
+            { tagHierarchy.EventLog, new List<string>() }, { tagHierarchy.EventLogAccessControl, new List<string>() }
+        };
         private static string _unknownCommandError = string.Empty;
         private static ushort _remoteId = 1;
         private static object _cipher;
@@ -105,6 +112,10 @@ namespace PanelStandIn
                 if (value != null)
                 {
                     Store[command.Text] = Convert.ToString(value, CultureInfo.InvariantCulture);
+                }
+                if (Logs.ContainsKey(command.Hierarchy))
+                {
+                    LogOf[command.Text] = command.Hierarchy;
                 }
             }
 
@@ -231,6 +242,19 @@ namespace PanelStandIn
             {
                 return; // the PC's ACK of a push
             }
+            string name = body.TrimEnd('?').Split('=')[0];
+            if (LogOf.ContainsKey(name))
+            {
+                // A log request (ELOG?, or TLOG=<date> from a date on): acknowledged, then the log's
+                // rows as panel messages under the request's name, and the end row.
+                Reply(id, "ACK");
+                foreach (string row in Logs[LogOf[name]].ToArray())
+                {
+                    Push(name + "=" + row);
+                }
+                Push(name + "=<EOF>");
+                return;
+            }
             Reply(id, Handle(body, id == "49"));
         }
 
@@ -327,8 +351,15 @@ namespace PanelStandIn
             }
         }
 
+        private static void Push(string line)
+        {
+            Reply(_pushId.ToString(), line);
+            _pushId = _pushId == 99 ? 50 : _pushId + 1;
+        }
+
         /// <summary>
-        /// "NAME=VALUE" lines: the value is stored and pushed to the PC as a panel message.
+        /// "NAME=VALUE" lines: the value is stored and pushed to the PC as a panel message; a log
+        /// command's value is a row added to its log.
         /// </summary>
         private static void ReadInput()
         {
@@ -340,9 +371,15 @@ namespace PanelStandIn
                 {
                     continue;
                 }
-                Store[line.Substring(0, equals)] = line.Substring(equals + 1);
-                Reply(_pushId.ToString(), line);
-                _pushId = _pushId == 99 ? 50 : _pushId + 1;
+                string name = line.Substring(0, equals);
+                if (LogOf.ContainsKey(name))
+                {
+                    Logs[LogOf[name]].Add(line.Substring(equals + 1));
+                    Console.WriteLine("log row {0}", line);
+                    continue;
+                }
+                Store[name] = line.Substring(equals + 1);
+                Push(line);
             }
         }
     }
