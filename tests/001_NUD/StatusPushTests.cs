@@ -333,6 +333,30 @@ namespace Tests.NUDTests
 			Assert.EndsWith("ZLBL2=Kitchen", written[0]);
 		}
 
+		// A LightSys Plus panel holding two log rows: Read log on the event log screen sends the
+		// definition's log request, the panel answers each row and then the end row, and the list
+		// holds the two rows (time and description) and gives Read log back.
+		[Fact]
+		public void ALightSysPlusEventLogReadListsThePanelsRowsAndGivesReadLogBack()
+		{
+			Connect("LightSysPlus", "RP432MP", "ELOG=15/12/2026 10:00:01 Arm partition 1", "ELOG=15/12/2026 10:05:00 Disarm partition 1");
+			_ui._tree_nav.Popup("LightSysPlus.EventLogWindow");
+			Application.DoEvents();
+			var screen = (LightSysPlus.EventLogWindow)_ui._tree_nav.GetScreen("LightSysPlus.EventLogWindow");
+			Func<string, object> field = name => typeof(LightSysPlus.EventLogWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			var list = (GlacialComponents.Controls.GlacialListView.GlacialListView)field("glacialListViewEvens");
+			var read = (Control)field("buttonReadLog");
+
+			Call(screen, "buttonReadLog_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			WaitFor(() => read.Enabled);
+
+			Assert.True(read.Enabled);
+			Assert.Equal("15/12/2026 10:00:01", list.Items[0].SubItems[1].Text);
+			Assert.Equal("Arm partition 1", list.Items[0].SubItems[2].Text);
+			Assert.Equal("15/12/2026 10:05:00", list.Items[1].SubItems[1].Text);
+			Assert.Equal("Disarm partition 1", list.Items[1].SubItems[2].Text);
+		}
+
 		// A ProsysPlus panel's zone allocation is read by receive all (from the allocations its
 		// screens name, as LightSys Plus's), and an Agility panel's by the connect reads: the zone
 		// statuses pushed then reach the status screen's tiles of those zones, and no other tile.
