@@ -210,6 +210,7 @@ namespace LightSys
             this.labelSpeakerAlarm = new Label();
             this.labelSpeakerTrouble = new Label();
             this.panel56 = new Panel();
+            this.labelMainSpeakerVolume = new Label();
             this.panel5 = new Panel();
             this.labelSounds = new Label();
             this.tabPage6 = new TabPage();
@@ -2357,11 +2358,14 @@ namespace LightSys
             // 
             resources.ApplyResources(this.panel56, "panel56");
             this.panel56.BackColor = Color.FromArgb(218, 228, 238);
+            this.panel56.Controls.Add(this.labelMainSpeakerVolume);
             this.panel56.Name = "panel56";
             this.toolTipHelpText.SetToolTip(this.panel56, resources.GetString("panel56.ToolTip"));
             // 
             // labelMainSpeakerVolume
             // 
+            resources.ApplyResources(this.labelMainSpeakerVolume, "labelMainSpeakerVolume");
+            this.labelMainSpeakerVolume.Name = "labelMainSpeakerVolume";
             // 
             // panel5
             // 

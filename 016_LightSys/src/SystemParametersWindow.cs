@@ -248,6 +248,7 @@ namespace LightSys
 		private Panel panelMainSpeakerVolume;
 		private Panel panel55;
 		private Panel panel56;
+		private Label labelMainSpeakerVolume;
 		private Label label45;
 		private Panel panel57;
 		private ComboBox comboBoxWirelessLostSound;
