@@ -223,7 +223,7 @@ namespace LightSys
         {
             switch (Operation)
             {
-                case tagOperationType.RemoteUpgradeResault:
+                case tagOperationType.RemoteUpgradeRequest:
                 {
                     string resultMessage = string.Empty;
 

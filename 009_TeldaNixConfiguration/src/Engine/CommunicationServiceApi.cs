@@ -1820,6 +1820,7 @@ namespace TeldaNix.Configuration.Engine
                             OperationPanelDisconnect(inputArgs, screenId);
                         }
                         break;
+                    case tagOperationType.RemoteUpgradeRequest:
                     case tagOperationType.UpgradePanel:
                         {
                             OperationUpgradePanel(inputArgs, screenId);
