@@ -6,14 +6,16 @@ namespace TeldaNix.Configuration.Forms.Controls
 {
     /// <summary>
     /// Signal-strength bar: Value is the raw RSSI reading, drawn as a bar filled to its percentage
-    /// between the RSSI_MINIMUN_LEVEL and RSSI_MAXIMUN_LEVEL settings, with the percentage written
-    /// on it. In grid mode the bar fills its cell without the text.
+    /// between the RSSI_MINIMUN_LEVEL setting and Maximum (the RSSI_MAXIMUN_LEVEL setting unless the
+    /// bar is given a level, e.g. the GSM signal's 0..5), with the percentage written on it. In grid
+    /// mode the bar fills its cell without the text.
     /// </summary>
     public class RSSI : UserControl
     {
         private int _value;
         private bool _gridMode;
         private bool _waitState;
+        private int _maximum = Properties.Settings.Default.RSSI_MAXIMUN_LEVEL;
 
         public RSSI()
         {
@@ -31,6 +33,16 @@ namespace TeldaNix.Configuration.Forms.Controls
             {
                 _value = value;
                 Text = value.ToString();
+                Invalidate();
+            }
+        }
+
+        public int Maximum
+        {
+            get { return _maximum; }
+            set
+            {
+                _maximum = value;
                 Invalidate();
             }
         }
@@ -55,13 +67,13 @@ namespace TeldaNix.Configuration.Forms.Controls
         }
 
         /// <summary>
-        /// Value as a percentage of the configured RSSI range, held to 0..100. For example, with the
-        /// range 0..99 a value of 33 gives 33.
+        /// Value as a percentage of the RSSI range, held to 0..100. For example, with the range 0..99
+        /// a value of 33 gives 33; with 0..5 a level of 3 gives 60.
         /// </summary>
         public int GetPercentRssi()
         {
             int min = Properties.Settings.Default.RSSI_MINIMUN_LEVEL;
-            int max = Properties.Settings.Default.RSSI_MAXIMUN_LEVEL;
+            int max = _maximum;
             if (max <= min)
                 return 0;
             int percent = (_value - min) * 100 / (max - min);
