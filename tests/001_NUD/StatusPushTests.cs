@@ -678,5 +678,35 @@ namespace Tests.NUDTests
 			Assert.Equal(string.Empty, BankValue("ZLBL1"));
 			Assert.DoesNotContain(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("ZLBL"));
 		}
+
+		// A LightSys client's diagnostics, Bus device tab: Test siren on the panel's bus siren 1
+		// sends the siren's indexed test command; once the panel reports the test done, the screen
+		// reads the siren's readings and shows the battery voltage the panel holds (12: 1.2 V).
+		[Fact]
+		public void ALightSysBusSirenTestSendsItsIndexedCommandAndShowsTheAnswer()
+		{
+			Connect("LightSys", "RP432", "ODSALOC=1", "DSSRBV1=12");
+			_ui._tree_nav.Popup("LightSys.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSys.DiagnisticsWindow");
+			// Type: Siren.
+			((ComboBox)diagnostics.Controls.Find("comboBoxBusDeviceType", true).Single()).SelectedIndex = 2;
+			Control voltage = diagnostics.Controls.Find("rangedTextBoxBusDeviceSirenBatteryVoltage", true).Single();
+			int from = PanelLinesFrom(0).Count;
+			new Thread(() =>
+			{
+				// The panel reports the siren test done once it was asked for it.
+				for (int i = 0; i < 100 && !PanelLinesFrom(from).Any(l => l.Contains("DSSRN")); i++) Thread.Sleep(100);
+				_panel.StandardInput.WriteLine("DSSRDN=1");
+			}) { IsBackground = true }.Start();
+
+			_job.Restart();
+			Call(diagnostics, "buttonOrangeTestBusDeviceSiren_Click", null, EventArgs.Empty);
+			_job.Stop();
+
+			WaitFor(() => voltage.Text == "1.2");
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Substring(5) == "DSSRN1");
+			Assert.Equal("1.2", voltage.Text);
+		}
 	}
 }
