@@ -248,7 +248,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__ONLINEUPLOAD, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__ONLINEUPLOAD, tagProtocol.Agility, tagOperationDirection.Receive);
                 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));
@@ -272,7 +272,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.Zone.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_ZONE, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_ZONE, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 // The loop covers every slot in the panel's zone count, from 1 to Zones. For
                 // example, a count of 32 adds 96 items.
@@ -294,7 +294,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.KeyFOB.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_KEYFOB, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_KEYFOB, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.KeyFOBs; index++)
                 {
@@ -314,7 +314,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.Keypad.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_KEYPAD, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_KEYPAD, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.KeyPads; index++)
                 {
@@ -335,7 +335,7 @@ namespace Agility
                 List<string> variantList = new List<string>();
                 variantList.Add(VariantNames.Sounders.Allocated);
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_SIREN, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_SIREN, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.Sirens; index++)
                 {
@@ -355,7 +355,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__EXTGSM3, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__EXTGSM3, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 bundle.Add( IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmRSSI));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.GsmVersion));
@@ -382,7 +382,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_IO, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_IO, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IORSSI));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.IOVersion));
@@ -399,7 +399,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_IP, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_IP, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.IP.MACAddress));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.RealIPAddress));
@@ -425,7 +425,7 @@ namespace Agility
         {
             if (e.Button == MouseButtons.Left)
 			{
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_REPEATER, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__COMLIED_REPEATER, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.Repeaters; index++)
                 {
@@ -457,7 +457,7 @@ namespace Agility
                 // The allocation values are read first in a separate silent bundle, so the replies
                 // for each device can be matched to what is allocated.
                 FireSilentBundle(variantList);
-                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__DUMP, tagProtocol.Agility, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, tagBundleAttribute.ATTR__DUMP, tagProtocol.Agility, tagOperationDirection.Receive);
 
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.PanelVersion));
                 bundle.Add(IScreen_Assistant.GetItem(VariantNames.Diagnostics.MainBattery));

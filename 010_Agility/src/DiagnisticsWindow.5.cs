@@ -18,7 +18,7 @@ namespace Agility {
         private void FireSilentBundle(IEnumerable<string> commands) {
             try {
                 var bundle = new Bundle();
-                bundle.Direction = tagOperationDirection.SendTest;
+                bundle.Direction = tagOperationDirection.Receive;
                 // Silent bundles are sent without the usual user-visible progress. Each command
                 // string becomes its own item. An empty sequence still fires an empty bundle.
                 bundle.SilentBundle = true;

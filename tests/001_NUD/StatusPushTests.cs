@@ -660,6 +660,24 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCMASK*1:4=2\t"));
 		}
 
+		// Agility's diagnostics main test reads the main unit's values from the panel and shows them.
+		[Fact]
+		public void AnAgilityDiagnosticsMainTestReadsTheMainUnitAndShowsIt()
+		{
+			Connect("Agility", "RW132", "MAINBAT=13.2");
+			_ui._tree_nav.Popup("Agility.DiagnisticsWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("Agility.DiagnisticsWindow");
+			var battery = (Control)typeof(Agility.DiagnisticsWindow).GetField("labelMainBatery", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			int from = PanelLinesFrom(0).Count;
+
+			Call(screen, "buttonMainTest_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+			WaitFor(() => battery.Text.Contains("13.2"));
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.EndsWith("MAINBAT?"));
+			Assert.Contains("13.2", battery.Text);
+		}
+
 		// Restore defaults on a LightSys client's detectors screen (WiCommPro's) puts the zone
 		// labels' defaults into the bank, as on the outputs screen, and sends nothing.
 		[Fact]
