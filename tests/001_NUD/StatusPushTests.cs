@@ -678,6 +678,26 @@ namespace Tests.NUDTests
 			Assert.Contains("13.2", battery.Text);
 		}
 
+		// Agility's status Buzzer button, reading off, turns the buzzer on: BUZZER=1 goes to the
+		// panel, and the button reads on once the panel's answer is read back.
+		[Fact]
+		public void AnAgilityBuzzerTurnedOnIsSentAndTheButtonReadsOn()
+		{
+			Connect("Agility", "RW132");
+			_ui._tree_nav.Popup("Agility.StatusWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("Agility.StatusWindow");
+			var buzzer = (Control)typeof(Agility.StatusWindow).GetField("buttonBuzzer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			Assert.Equal(Agility.Properties.Resources.BUZZER_STATUS_OFF, buzzer.Text);
+			int from = PanelLinesFrom(0).Count;
+
+			Call(screen, "buttonBuzzer_MouseDown", buzzer, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+			WaitFor(() => buzzer.Text == Agility.Properties.Resources.BUZZER_STATUS_ON);
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.EndsWith("BUZZER=1"));
+			Assert.Equal(Agility.Properties.Resources.BUZZER_STATUS_ON, buzzer.Text);
+		}
+
 		// Restore defaults on a LightSys client's detectors screen (WiCommPro's) puts the zone
 		// labels' defaults into the bank, as on the outputs screen, and sends nothing.
 		[Fact]
