@@ -190,7 +190,7 @@ namespace Agility
 		{
 			switch (Operation)
 			{
-				case tagOperationType.RemoteUpgradeResault:
+				case tagOperationType.RemoteUpgradeRequest:
 					String str = String.Empty;
 					if (Arguments.Count > 0)
 					{
