@@ -32,7 +32,7 @@ namespace WiCommPro
 
         private static RalnotixLoggingClass _RalnotixLoggingClass;
 
-        private StatusWindow ParentStatusWindow;
+        private dynamic ParentStatusWindow;
         public int ChoosenKeypad;
         public bool OperationSelected;
 
@@ -61,9 +61,10 @@ namespace WiCommPro
             }
 
             _Device = device;
-            // The parent must be a StatusWindow, because the selection is written directly into
-            // it; any other form type throws an InvalidCastException here.
-            ParentStatusWindow = (StatusWindow)parent;
+            // The selection is written directly into the parent's KeypadExEnBeepIdSelected and
+            // KeypadExEnBeepOperationSelected, which this part's and Agility's status windows both
+            // have; the parent is bound at run time, as this part cannot name Agility's window.
+            ParentStatusWindow = parent;
             _cdi_manager = cdi_manager;
 
             // Defaults before any selection: keypad 1 and no operation chosen. OperationSelected
