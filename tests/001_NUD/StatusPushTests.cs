@@ -697,6 +697,44 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("SCMASK*1:4=2\t"));
 		}
 
+		// Agility's diagnostics main test reads the main unit's values from the panel and shows them.
+		[Fact]
+		public void AnAgilityDiagnosticsMainTestReadsTheMainUnitAndShowsIt()
+		{
+			Connect("Agility", "RW132", "MAINBAT=13.2");
+			_ui._tree_nav.Popup("Agility.DiagnisticsWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("Agility.DiagnisticsWindow");
+			var battery = (Control)typeof(Agility.DiagnisticsWindow).GetField("labelMainBatery", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			int from = PanelLinesFrom(0).Count;
+
+			Call(screen, "buttonMainTest_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+			WaitFor(() => battery.Text.Contains("13.2"));
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.EndsWith("MAINBAT?"));
+			Assert.Contains("13.2", battery.Text);
+		}
+
+		// Agility's status Buzzer button, reading off, turns the buzzer on: BUZZER=1 goes to the
+		// panel, and the button reads on once the panel's answer is read back.
+		[Fact]
+		public void AnAgilityBuzzerTurnedOnIsSentAndTheButtonReadsOn()
+		{
+			Connect("Agility", "RW132");
+			_ui._tree_nav.Popup("Agility.StatusWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("Agility.StatusWindow");
+			var buzzer = (Control)typeof(Agility.StatusWindow).GetField("buttonBuzzer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			Assert.Equal(Agility.Properties.Resources.BUZZER_STATUS_OFF, buzzer.Text);
+			int from = PanelLinesFrom(0).Count;
+
+			Call(screen, "buttonBuzzer_MouseDown", buzzer, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+			WaitFor(() => buzzer.Text == Agility.Properties.Resources.BUZZER_STATUS_ON);
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.EndsWith("BUZZER=1"));
+			Assert.Equal(Agility.Properties.Resources.BUZZER_STATUS_ON, buzzer.Text);
+		}
+
 		// Restore defaults on a LightSys client's detectors screen (WiCommPro's) puts the zone
 		// labels' defaults into the bank, as on the outputs screen, and sends nothing.
 		[Fact]
