@@ -634,6 +634,25 @@ namespace Tests.NUDTests
 			Assert.True(item("receiveScreenToolStripMenuItem").Enabled && item("toolStripButtonUploadScreen").Enabled);
 		}
 
+		// A WiComm Pro client's status screen: zone 1's right-click menu, Bypass, sends the panel the
+		// zone bypass (the definition's command of the CommandZoneBypass hierarchy with the zone).
+		[Fact]
+		public void AWiCommProZoneBypassedOnTheStatusScreenIsSentToThePanel()
+		{
+			Connect("WiCommPro", "RW332", "ZALOC=3");
+			_ui._tree_nav.Popup("WiCommPro.StatusWindow");
+			Application.DoEvents();
+			object status = _ui._tree_nav.GetScreen("WiCommPro.StatusWindow");
+			Control detector = ((Control)typeof(WiCommPro.StatusWindow).GetField("panelDetector01", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status)).Controls[0];
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(detector, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0) });
+			int from = PanelLinesFrom(0).Count;
+
+			((ToolStripItem)typeof(WiCommPro.StatusWindow).GetField("bypassToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status)).PerformClick();
+
+			WaitFor(() => PanelLinesFrom(from).Any(line => line.StartsWith("<- ") && line.EndsWith("BYPASS=1")));
+			Assert.Contains(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.EndsWith("BYPASS=1"));
+		}
+
 		// An Agility scheduler row's name typed into its cell and Send screen: the screen validates (its
 		// partitions box reads its selection) and the scheduler's items go to the panel.
 		[Fact]
