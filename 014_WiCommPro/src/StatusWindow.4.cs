@@ -543,8 +543,9 @@ namespace WiCommPro
 				switch (Operation)
 				{
 					case tagOperationType.Arm:
+					case tagOperationType.Disarm:
 						{
-							// Away and stay share status slot 1. Any LastError counts as failure,
+							// Arm and disarm share status slot 1. Any LastError counts as failure,
 							// whatever the panel status.
 							ArmDisarmArgs operationArgs = (ArmDisarmArgs)Arguments[0];
 							//get runtime value of partition
