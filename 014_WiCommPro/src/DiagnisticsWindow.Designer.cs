@@ -317,6 +317,10 @@ namespace WiCommPro
             this.rangedTextBoxGsmNetwork.Name = "rangedTextBoxGsmNetwork";
             this.rangedTextBoxGsmNetwork.Size = new System.Drawing.Size(300, 24);
             this.panel50.Controls.Add(this.rangedTextBoxGsmNetwork);
+            this.TextBoxIpAdd.Location = new System.Drawing.Point(8, 218);
+            this.TextBoxIpAdd.Name = "TextBoxIpAdd";
+            this.TextBoxIpAdd.Size = new System.Drawing.Size(300, 24);
+            this.panel50.Controls.Add(this.TextBoxIpAdd);
             this.buttonGSMTest.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.buttonGSMTest.Name = "buttonGSMTest";
             this.buttonGSMTest.Text = "GSMTest";
@@ -357,15 +361,11 @@ namespace WiCommPro
             this.TextBoxIPVersion.Name = "TextBoxIPVersion";
             this.TextBoxIPVersion.Size = new System.Drawing.Size(300, 24);
             this.panel59.Controls.Add(this.TextBoxIPVersion);
-            this.TextBoxIpAdd.Location = new System.Drawing.Point(8, 38);
-            this.TextBoxIpAdd.Name = "TextBoxIpAdd";
-            this.TextBoxIpAdd.Size = new System.Drawing.Size(300, 24);
-            this.panel59.Controls.Add(this.TextBoxIpAdd);
-            this.textBoxIPAddress.Location = new System.Drawing.Point(8, 68);
+            this.textBoxIPAddress.Location = new System.Drawing.Point(8, 38);
             this.textBoxIPAddress.Name = "textBoxIPAddress";
             this.textBoxIPAddress.Size = new System.Drawing.Size(300, 24);
             this.panel59.Controls.Add(this.textBoxIPAddress);
-            this.panelIpIpActive.Location = new System.Drawing.Point(8, 98);
+            this.panelIpIpActive.Location = new System.Drawing.Point(8, 68);
             this.panelIpIpActive.Name = "panelIpIpActive";
             this.panelIpIpActive.Size = new System.Drawing.Size(300, 60);
             this.panel59.Controls.Add(this.panelIpIpActive);
@@ -374,7 +374,7 @@ namespace WiCommPro
             this.textBoxIpactive.Size = new System.Drawing.Size(280, 20);
             this.panelIpIpActive.Controls.Add(this.textBoxIpactive);
             this.panelIpIpActive.Size = new System.Drawing.Size(300, 32);
-            this.panelIpMacLan.Location = new System.Drawing.Point(8, 136);
+            this.panelIpMacLan.Location = new System.Drawing.Point(8, 106);
             this.panelIpMacLan.Name = "panelIpMacLan";
             this.panelIpMacLan.Size = new System.Drawing.Size(300, 60);
             this.panel59.Controls.Add(this.panelIpMacLan);
@@ -383,7 +383,7 @@ namespace WiCommPro
             this.TextBoxIPMAC.Size = new System.Drawing.Size(280, 20);
             this.panelIpMacLan.Controls.Add(this.TextBoxIPMAC);
             this.panelIpMacLan.Size = new System.Drawing.Size(300, 32);
-            this.panelIpWifi.Location = new System.Drawing.Point(8, 174);
+            this.panelIpWifi.Location = new System.Drawing.Point(8, 144);
             this.panelIpWifi.Name = "panelIpWifi";
             this.panelIpWifi.Size = new System.Drawing.Size(300, 60);
             this.panel59.Controls.Add(this.panelIpWifi);
@@ -458,7 +458,8 @@ namespace WiCommPro
             this.glListViewRepeater.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "ColumnRssi", Width = 100 });
             this.glListViewRepeater.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "ColumnBattery", Width = 100 });
             this.glListViewRepeater.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "ColumnNoiseLevel", Width = 100 });
-            this.glListViewRepeater.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "ColumnCalibration", Width = 100 });
+            this.glListViewRepeater.Columns.Add(new GlacialComponents.Controls.GlacialListView.GLVColumn() { Name = "ColumnCalibration", Width = 100, EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible });
+            this.glListViewRepeater.EmbeddedControlShow += new GlacialComponents.Controls.GlacialListView.GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewEmbeddedControlShow);
             this.tabPageRepeater.Controls.Add(this.glListViewRepeater);
             this.glListViewRepeater.BringToFront();
             this.ClientSize = new System.Drawing.Size(640, 480);
