@@ -408,7 +408,7 @@ namespace LightSysAir.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Diagnostic repeater calibration button.
+        ///   Looks up a localized string similar to Calibration.
         /// </summary>
         internal static string DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT {
             get {
