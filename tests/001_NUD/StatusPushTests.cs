@@ -516,6 +516,37 @@ namespace Tests.NUDTests
 			Assert.Equal(2, list.Items.Count);
 		}
 
+		// A LightSys Plus client's power supply test on the diagnostics screen (power supply 1 in the
+		// allocation the connect read, its type as an allocation leaves it): NUD sends the test with
+		// the power supply's number; once the panel reports it done, the screen reads the readings
+		// and shows them.
+		[Fact]
+		public void ALightSysPlusPowerSupplyTestSendsItsNumberAndShowsTheReadings()
+		{
+			Connect("LightSysPlus", "RP432MP", "PSALOC=1", "DSPSBV1=135");
+			WaitFor(() => "1".Equals(BankValue("PSALOC")));
+			_ui._bank.GetItem("DTYPPS1").Value = "PS02";
+			_ui._tree_nav.Popup("LightSysPlus.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSysPlus.DiagnisticsWindow");
+			var type = (ComboBox)diagnostics.Controls.Find("comboBoxBusDeviceType", true).Single();
+			type.SelectedItem = type.Items.Cast<TeldaNix.Configuration.Forms.DropDownItem>().Single(i => i.Text == "Power supply");
+			int from = PanelLinesFrom(0).Count;
+			new Thread(() =>
+			{
+				// The panel reports the test done once it is sent.
+				for (int i = 0; i < 100 && !PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("DSPSU")); i++) Thread.Sleep(100);
+				_panel.StandardInput.WriteLine("DSPSDN=1");
+			}) { IsBackground = true }.Start();
+
+			Call(diagnostics, "buttonOrangeTestBusDevicePowerSupply_Click", null, EventArgs.Empty);
+
+			Control voltage = diagnostics.Controls.Find("rangedTextBoxBusDevicePowerSupplyBatterryVoltage", true).Single();
+			WaitFor(() => voltage.Text.StartsWith("13"));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("DSPSU1"));
+			Assert.StartsWith("13", voltage.Text);
+		}
+
 		// A ProsysPlus client's RF learn, bus devices: Allocate selected writes the scanned, not yet
 		// allocated keypad and zone expander into new positions of their bus maps.
 		[Fact]
