@@ -195,6 +195,7 @@ namespace LightSysPlus
                             BusAccessoriesHandler(status, arguments);
                             break;
                         }
+                    case tagOperationType.SirenDiagnostic:
                     case tagOperationType.ZoneExpanderDiagnostic:
                     case tagOperationType.BusDetectorDiagnostic:
                     case tagOperationType.PowerSupplyDiagnostic:
@@ -206,12 +207,6 @@ namespace LightSysPlus
                     // Siren test results go to the siren diagnostic screen only while it exists.
                     // Without it they are dropped without a log entry.
                     case tagOperationType.SirenTest:
-                        if (_sirenDiagnosticScreen != null)
-                        {
-                            _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
-                        }
-                        break;
-                    case tagOperationType.SirenDiagnostic:
                         if (_sirenDiagnosticScreen != null)
                         {
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
