@@ -44,7 +44,7 @@ namespace LightSysPlus
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.LightSys, tagOperationDirection.Send);
+                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));
