@@ -617,6 +617,19 @@ namespace Tests.NUDTests
 			Assert.Equal(string.Empty, screenBank.GetValue("ZSN1"));
 		}
 
+		// A ProsysPlus panel whose zone 1 is wireless (its type's last field W): the status screen's
+		// fills (online, then on disconnect) keep the zone's serial that Receive all read.
+		[Fact]
+		public void AProsysPlusStatusScreenKeepsTheSerialOfAWirelessZone()
+		{
+			Connect("ProsysPlus", "RP512", "ZALOC=1", "DTYPZ1=0,0,1,W", "ZSN1=03212345678");
+			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
+			_ui._tree_nav.Popup("ProsysPlus.StatusWindow");
+			Application.DoEvents();
+			Job("EngineCommunicationToggling");
+			Assert.Equal("03212345678", BankValue("ZSN1"));
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
