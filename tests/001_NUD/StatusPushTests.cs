@@ -630,6 +630,26 @@ namespace Tests.NUDTests
 			Assert.Equal("03212345678", BankValue("ZSN1"));
 		}
 
+		// A ProsysPlus status screen's partition menu (right-click on partition 1's LED) Arm
+		// sends the panel the arm of that partition alone.
+		[Fact]
+		public void AProsysPlusStatusScreenArmsOnePartition()
+		{
+			Connect("ProsysPlus", "RP512");
+			_ui._tree_nav.Popup("ProsysPlus.StatusWindow");
+			Application.DoEvents();
+			var status = (ProsysPlus.StatusWindow)_ui._tree_nav.GetScreen("ProsysPlus.StatusWindow");
+			Func<string, object> field = name => typeof(ProsysPlus.StatusWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(status);
+			int from = PanelLinesFrom(0).Count;
+			// The right-click's context-menu message, as the window system hands it to the LED.
+			var led = (Control)field("Partition1Led");
+			System.Drawing.Point at = led.PointToScreen(new System.Drawing.Point(2, 2));
+			Call(led, "WndProc", Message.Create(led.Handle, 0x7B, led.Handle, (IntPtr)((at.Y << 16) | at.X)));
+			((ToolStripItem)field("toolStripMenuItemPartitionArmDisarm")).PerformClick();
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("ARM")));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("ARM=1"));
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
