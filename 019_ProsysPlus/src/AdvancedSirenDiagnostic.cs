@@ -290,7 +290,7 @@ namespace ProsysPlus
                 for (int i = 0; i < this.Device.Panel.Quantities.Sirens; i++)
                 {
                     // Serial numbers are looked up one-based, so loop value i maps to siren i+1.
-                    TeldaNix.Configuration.Data.Device.VariantItem logic_item = this.BankStorageLocal.GetItem(ProsysPlus.VariantNames.Sounders.GetWirelessSerialNumber(i + 1));
+                    TeldaNix.Configuration.Data.Device.VariantItem logic_item = this.BankStorageLocal.GetItem(ProsysPlus.VariantNames.Sounders.GetSerialCode(i + 1));
                     Control cDIControl = this.GetCDIControl(logic_item, i + 1);
                     this.Linkage(cDIControl, logic_item, tagAccessoryType.Siren, i + 1);
                     this.SirenControl(i + 1, logic_item);
@@ -630,7 +630,7 @@ namespace ProsysPlus
             {
                 for (int i = 1; i <= this.Device.Panel.Quantities.Sirens; i++)
                 {
-                    TeldaNix.Configuration.Data.Device.VariantItem item = this.BankStorageLocal.GetItem(ProsysPlus.VariantNames.Sounders.GetWirelessSerialNumber(i));
+                    TeldaNix.Configuration.Data.Device.VariantItem item = this.BankStorageLocal.GetItem(ProsysPlus.VariantNames.Sounders.GetSerialCode(i));
                     if ((item != null) && (this.GetSerialText(item).Length > 0))
                     {
                         // The icon is fetched again through GetCDIControl, which reuses the
