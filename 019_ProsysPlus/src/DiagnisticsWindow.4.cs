@@ -314,15 +314,15 @@ namespace ProsysPlus
         }
 
         /// <summary>
-        /// Every bus device request is an outgoing Chilli bundle tagged BusDeviceTest. Populate
-        /// routes that testing type to PopulateTestBusDevice.
+        /// Every bus device request reads the readings from the panel in a bundle tagged
+        /// BusDeviceTest. Populate routes that testing type to PopulateTestBusDevice.
         /// </summary>
         private void SendSirenBundle(int sirenNumber)
         {
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
-                    tagProtocol.ProsysPlus, tagOperationDirection.Send);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Receive);
 
                 // The siren type item is sent along with the diagnostic readings in the same
                 // request.
@@ -354,7 +354,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
-                    tagProtocol.ProsysPlus, tagOperationDirection.Send);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Receive);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyBatteryVoltage(powerSupplyNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PowerSupplyOutputVoltage(powerSupplyNumber)));
@@ -388,7 +388,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
-                   tagProtocol.ProsysPlus, tagOperationDirection.Send);
+                   tagProtocol.ProsysPlus, tagOperationDirection.Receive);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderAuxVoltage(zoneExpanderNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.ZoneExpanderVersion(zoneExpanderNumber)));
@@ -426,7 +426,7 @@ namespace ProsysPlus
             try
             {
                 Bundle _bundle = TeldaNix.Configuration.Data.Device.Bundle.Generate(this,BundleAttributeBusDeviceTest,
-                    tagProtocol.ProsysPlus, tagOperationDirection.Send);
+                    tagProtocol.ProsysPlus, tagOperationDirection.Receive);
 
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorSupplyVoltage(busDetectorNumber)));
                 _bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusDetectorVersion(busDetectorNumber)));
