@@ -292,6 +292,7 @@ namespace WiCommPro
             this.rssiGSMSignal.Location = new System.Drawing.Point(8, 8);
             this.rssiGSMSignal.Name = "rssiGSMSignal";
             this.rssiGSMSignal.Size = new System.Drawing.Size(300, 24);
+            this.rssiGSMSignal.Maximum = 5;
             this.panel50.Controls.Add(this.rssiGSMSignal);
             this.TextBoxGSMVersion.Location = new System.Drawing.Point(8, 38);
             this.TextBoxGSMVersion.Name = "TextBoxGSMVersion";
