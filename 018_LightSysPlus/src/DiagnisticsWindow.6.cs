@@ -44,7 +44,7 @@ namespace LightSysPlus
         {
             if (e.Button == MouseButtons.Left)
             {
-                Bundle vbundle = Bundle.Generate(this, 1, tagProtocol.LightSys, tagOperationDirection.Send);
+                Bundle vbundle = Bundle.Generate(this, 1, tagProtocol.LightSys, tagOperationDirection.Receive);
                 vbundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelVersion));
                 vbundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.MainBattery));
                 vbundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelDecimalSerialNumber));
