@@ -5,7 +5,8 @@
 // store that starts from the family's Defaults.xml, and refuses an unknown command with the error
 // text DeviceSpecific.xml maps to ParamNameNotValid. Frames are checked and built with the engine's
 // own CRC16 and cipher classes. Cloud tunnelling (the "RISCU" handshake) is answered too.
-// A line "NAME=VALUE" typed on its input stores the value and pushes it to the PC (ids 50-99);
+// A line "NAME=VALUE" typed on its input stores the value and pushes it to the PC (ids 50-99),
+// and the bare command NAME is then answered "NAME=VALUE" (a test's result, e.g. SNCALIB1=45);
 // one that names an event log command (Hierarchy EventLog, EventLogAccessControl) adds a row to
 // that log instead, which a log request gets back, one message each, then the end row "<EOF>".
 //
@@ -34,6 +35,7 @@ namespace PanelStandIn
         private const byte STX = 0x02, ETX = 0x03, DLE = 0x10, DC1 = 0x11, ETB = 0x17;
 
         private static readonly Dictionary<string, string> Store = new Dictionary<string, string>();
+        private static readonly HashSet<string> Typed = new HashSet<string>();
         private static readonly Dictionary<string, tagHierarchy> LogOf = new Dictionary<string, tagHierarchy>();
         private static readonly Dictionary<tagHierarchy, List<string>> Logs = new Dictionary<tagHierarchy, List<string>>
         {
@@ -260,8 +262,8 @@ namespace PanelStandIn
 
         /// <summary>
         /// X? reads (refused for a name the store lacks), X=v writes, a bare X is a command (the
-        /// idle poll, packet id 49, reads its value; connect, disconnect and the like are
-        /// acknowledged); NAME*from:to groups read or write NAMEfrom..NAMEto.
+        /// idle poll, packet id 49, reads its value, as does one typed on the input; connect,
+        /// disconnect and the like are acknowledged); NAME*from:to groups read or write NAMEfrom..NAMEto.
         /// </summary>
         private static string Handle(string body, bool idle)
         {
@@ -278,7 +280,7 @@ namespace PanelStandIn
                 }
                 return "ACK";
             }
-            if (!read && !idle)
+            if (!read && !idle && !Typed.Contains(name))
             {
                 return "ACK";
             }
@@ -379,6 +381,7 @@ namespace PanelStandIn
                     continue;
                 }
                 Store[name] = line.Substring(equals + 1);
+                Typed.Add(name);
                 Push(line);
             }
         }
