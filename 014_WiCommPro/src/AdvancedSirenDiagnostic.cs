@@ -37,7 +37,7 @@ namespace WiCommPro
         /// <remarks >
         /// The Parent Form
         /// </remarks >
-        private DiagnisticsWindow ParentWindow;
+        private dynamic ParentWindow;
         /// <remarks >
         /// Security Screen ID
         /// </remarks >
@@ -91,9 +91,9 @@ namespace WiCommPro
             this.BankStorageLocal = bank;
             if (bank == null) BankStorageLocal = new BankStorage();
             this.Device = device;
-            // The parent form is cast to DiagnisticsWindow. Any other form type throws
-            // InvalidCastException here.
-            this.ParentWindow = (DiagnisticsWindow)parent;
+            // The parent is this part's or Agility's diagnostics window, bound at run time (both
+            // have the two Fire...Public methods this form calls), as this part cannot name Agility's.
+            this.ParentWindow = parent;
             this.Cdi_manager = cdi_manager;
             this.Authorize_screen = null;
 
