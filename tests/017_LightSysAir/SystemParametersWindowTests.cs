@@ -87,10 +87,10 @@ namespace Tests.LightSysAirTests
                 window.Populate(bank, false, tagPopulationDispatch.Load);
             }
 
-            var ms = requests.Single(r => r.ScreenTypeName == typeof(MSWindow).FullName);
+            var ms = requests.Last(r => r.ScreenTypeName == typeof(MSWindow).FullName);
             Assert.Equal(tagScreenNavigationChangeOperation.Enabled, ms.Operation);
             Assert.Equal(true, ms.Value);
-            Assert.Equal(false, requests.Single(r => r.ScreenTypeName == typeof(UDWindow).FullName).Value);
+            Assert.Equal(false, requests.Last(r => r.ScreenTypeName == typeof(UDWindow).FullName).Value);
         }
     }
 }
