@@ -330,7 +330,7 @@ namespace Tests.NUDTests
 			// Zone 2's label is written once, by the detectors screen: its own or a group from zone 1 or 2.
 			List<string> written = PanelLinesFrom(from).Where(line => line.StartsWith("<- ") && System.Text.RegularExpressions.Regex.IsMatch(line, @"ZLBL(2|\*[12]:\d+)=")).ToList();
 			Assert.Single(written);
-			Assert.EndsWith("ZLBL2=Kitchen", written[0]);
+			Assert.Matches(@"ZLBL(2=|\*2:\d+=|\*1:\d+=[^\t]*\t)Kitchen(\t|$)", written[0]);
 		}
 
 		// A LightSys Plus panel holding two log rows: Read log on the event log screen sends the
