@@ -53,18 +53,6 @@ namespace LightSys.Properties {
             }
         }
     
-        internal static string MENU_BYPASS_TEXT {
-            get {
-                return ResourceManager.GetString("MENU_BYPASS_TEXT", resourceCulture);
-            }
-        }
-    
-        internal static string MTNU_UNBYPASS_TEXT {
-            get {
-                return ResourceManager.GetString("MTNU_UNBYPASS_TEXT", resourceCulture);
-            }
-        }
-    
         internal static string AUDIO_MACRO_TEXT {
             get {
                 return ResourceManager.GetString("AUDIO_MACRO_TEXT", resourceCulture);
