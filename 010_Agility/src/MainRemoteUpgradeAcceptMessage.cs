@@ -4,8 +4,8 @@ using TeldaNix.Configuration.Forms.Controls;
 namespace Agility
 {
     /// <summary>
-    /// Shows the panel's answer to a remote upgrade (rejected, wrong password) until the user
-    /// closes it.
+    /// Shows the panel's answer to a remote upgrade until the user closes it: the text it is
+    /// handed (rejected, wrong password), or with no text that the panel accepted the request.
     /// </summary>
     public class MainRemoteUpgradeAcceptMessage : FormEx
     {
@@ -13,7 +13,7 @@ namespace Agility
 
         public MainRemoteUpgradeAcceptMessage(string message)
         {
-            Label labelMessage = new Label { Text = message, AutoSize = true, Left = 12, Top = 15 };
+            Label labelMessage = new Label { Text = string.IsNullOrEmpty(message) ? Properties.Resources.REMOTE_UPGRADE_ACCEPTED : message, AutoSize = true, Left = 12, Top = 15 };
             buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 100, Top = 50 };
             buttonOK.Click += (sender, e) => Close();
 

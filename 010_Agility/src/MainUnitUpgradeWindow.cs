@@ -196,7 +196,7 @@ namespace Agility
 					{
 						// The result is shown only when the first argument is a
 						// tagRemoteUpgradeResault. Any value other than Rejected or WrongPassword
-						// leaves str empty, and the accept message still opens with empty text.
+						// leaves str empty, and the accept message then says the panel accepted.
 						if (Arguments[0].GetType() == typeof(tagRemoteUpgradeResault))
 						{
 							switch ((tagRemoteUpgradeResault)Arguments[0])

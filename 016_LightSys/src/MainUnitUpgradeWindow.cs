@@ -259,8 +259,8 @@ namespace LightSys
 
                             // On the reset path an Accepted result shows nothing, because the user
                             // already saw the "reset started" text. On the direct path every
-                            // result shows a message. For Accepted that message text is empty,
-                            // since resultMessage is not set for that case.
+                            // result shows a message. For Accepted resultMessage stays empty and
+                            // the message says the panel accepted the request.
                             if ((!this.UpgradePanelWithCommandReset()) || (upgradeRejected))
                             {
                                 //call for showing result message

@@ -531,6 +531,12 @@ namespace Agility.Properties {
             }
         }
 
+        internal static string REMOTE_UPGRADE_ACCEPTED {
+            get {
+                return ResourceManager.GetString("REMOTE_UPGRADE_ACCEPTED", resourceCulture);
+            }
+        }
+
         internal static string REMOTE_UPGRADE_LOW_BATTERY_TEXT {
             get {
                 return ResourceManager.GetString("REMOTE_UPGRADE_LOW_BATTERY_TEXT", resourceCulture);
