@@ -319,17 +319,17 @@ namespace LightSys
         }
 
         /// <summary>
-        /// Builds a write bundle for screen 5 with every value the bus test needs, sends it, then
+        /// Builds a read bundle for screen 5 with every value the bus test shows, requests it, then
         /// leaves installation for the bus test operation.
         /// </summary>
         private void SendBusTestBundle()
         {
             try
             {
-                //  Prepare the bundle with all current values
-                Bundle dgBundle = Bundle.Generate(this, 5, tagProtocol.LightSys, tagOperationDirection.Send);
+                //  Prepare the bundle with all values to read
+                Bundle dgBundle = Bundle.Generate(this, 5, tagProtocol.LightSys, tagOperationDirection.Receive);
 
-                // For each zone detector, the device id and expander id are sent along with its
+                // For each zone detector, the device id and expander id are read along with its
                 // alloc/detect value and result. PopulateBusTest later reads these same zone
                 // values to show the detector position.
                 for (int i = 0; i < _screenDevice.Panel.Quantities.Zones; i++)
@@ -350,7 +350,7 @@ namespace LightSys
                 dgBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusTestMatModuleResult));
                 dgBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusScanTestDataModemAllocDetect));
                 dgBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusTestDataModemResult));
-                // Cob values are sent only for version 5.75 and later, matching the version check
+                // Cob values are read only for version 5.75 and later, matching the version check
                 // in both populate methods.
                 if (_screenDeviceVer >= 5.75m)
                 {

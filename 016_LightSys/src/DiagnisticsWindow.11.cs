@@ -277,7 +277,7 @@ namespace LightSys
                 // the matching populate routine when the reply returns, so it must stay consistent
                 // with that routine.
                 Bundle bd = Bundle.Generate(this, 4,
-                    tagProtocol.LightSys, tagOperationDirection.Send);
+                    tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bd.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtProtocol));
                 bd.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtVersion));
@@ -314,7 +314,7 @@ namespace LightSys
                     {
                         #region BUNDLE
                         Bundle bd = Bundle.Generate(this, 6,
-                            tagProtocol.LightSys, tagOperationDirection.Send);
+                            tagProtocol.LightSys, tagOperationDirection.Receive);
 
                         string wipoAlloc = _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value.ToString().Trim();
                         AllocationAccessory ap = new AllocationAccessory();
@@ -499,7 +499,7 @@ namespace LightSys
                 }
 
                 Bundle bd = Bundle.Generate(this, 7,
-                    tagProtocol.LightSys, tagOperationDirection.Send);
+                    tagProtocol.LightSys, tagOperationDirection.Receive);
 
                 bd.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.CobVwTestVoltage));
 

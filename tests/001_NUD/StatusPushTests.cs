@@ -866,5 +866,26 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Substring(5) == "DSSRN1");
 			Assert.Equal("1.2", voltage.Text);
 		}
+
+		// A LightSys client's diagnostics, Bus device tab, LRT (the panel's LRT module): Test LRT
+		// reads the module's protocol and version from the panel and shows the version it holds.
+		[Fact]
+		public void ALightSysLrtTestReadsTheModulesVersionAndShowsIt()
+		{
+			Connect("LightSys", "RP432", "DTYPMAT=MAT", "MATVER=L2.0");
+			_ui._tree_nav.Popup("LightSys.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSys.DiagnisticsWindow");
+			// Type: LRT.
+			((ComboBox)diagnostics.Controls.Find("comboBoxBusDeviceType", true).Single()).SelectedIndex = 4;
+			Control version = diagnostics.Controls.Find("rangedTextBoxBusDeviceLrtVersion", true).Single();
+			int from = PanelLinesFrom(0).Count;
+
+			Call(diagnostics, "buttonOrangeTestBusDeviceLrt_Click", null, EventArgs.Empty);
+
+			WaitFor(() => version.Text == "L2.0");
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Substring(5) == "MATVER?");
+			Assert.Equal("L2.0", version.Text);
+		}
 	}
 }
