@@ -887,5 +887,27 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Substring(5) == "MATVER?");
 			Assert.Equal("L2.0", version.Text);
 		}
+
+		// A LightSys client's diagnostics, Wireless tab, receiver 1 (in the allocation the connect
+		// read): Calibration sends the receiver's indexed calibration command, and the level the
+		// panel answers fills the receiver's bar.
+		[Fact]
+		public void ALightSysReceiverCalibrationSendsItsIndexedCommandAndShowsTheLevel()
+		{
+			Connect("LightSys", "RP432", "WMEALOC=1", "DSWMCL1=40");
+			WaitFor(() => "1".Equals(BankValue("WMEALOC")));
+			_ui._tree_nav.Popup("LightSys.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSys.DiagnisticsWindow");
+			var level = (TeldaNix.Configuration.Forms.Controls.RSSI)diagnostics.Controls.Find("rssiWirelessReceiver", true).Single();
+			int from = PanelLinesFrom(0).Count;
+
+			_job.Restart();
+			Call(diagnostics, "buttonCalibrationWirelessReceiver_Click", null, EventArgs.Empty);
+			_job.Stop();
+
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Substring(5) == "DSWMCL1");
+			Assert.Equal(40, level.Value);
+		}
 	}
 }
