@@ -117,7 +117,7 @@ namespace LightSysPlus
                     {
                         // Panels below this version get neither the noise test nor the
                         // signal-level request. The status request below is still sent for them.
-                        if (_screenDeviceVer >= 30.1010001M)
+                        if (_screenDeviceVer >= 3.01010001M)
                         {
                             // The noise test must finish before the status request is built. On
                             // success the finished flag is cleared again, so the next test starts
@@ -147,7 +147,7 @@ namespace LightSysPlus
                         {
                             if (allocationAccessories.IsExists(i))
                             {
-                                if (_screenDeviceVer >= 30.1010001M)
+                                if (_screenDeviceVer >= 3.01010001M)
                                 {
                                     bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
                                 }
@@ -205,7 +205,7 @@ namespace LightSysPlus
                             {
                                 // Signal level is bound only for panels at or above this version.
                                 // Older panels get a grey, empty cell.
-                                if (_screenDeviceVer >= 30.1010001M)
+                                if (_screenDeviceVer >= 3.01010001M)
                                 {
                                     subItemSireneSignalLevel = Linkage(7, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
                                 }
@@ -487,7 +487,7 @@ namespace LightSysPlus
                     {
                         // Same gate as the siren test. Newer panels run the noise test first, and
                         // the request is dropped if the test did not finish.
-                        if (_screenDeviceVer >= 30.1010001M)
+                        if (_screenDeviceVer >= 3.01010001M)
                         {
                             TestWirelessDevice(AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessRepeater);
                             if (BusAccessoriesDiagnosticFinished == true)
@@ -513,7 +513,7 @@ namespace LightSysPlus
                         {
                             if (allocationAccessories.IsExists(i))
                             {
-                                if (_screenDeviceVer >= 30.1010001M)
+                                if (_screenDeviceVer >= 3.01010001M)
                                 {
                                     bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                                 }
@@ -579,7 +579,7 @@ namespace LightSysPlus
                     subItemRepeaterVersion = Linkage(8, i, 7, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(rptmNum)));
                     // Signal level is bound only for panels at or above this version. Older panels
                     // get an empty cell.
-                    if (_screenDeviceVer >= 30.1010001M)
+                    if (_screenDeviceVer >= 3.01010001M)
                     {
                         subItemRepeaterSignalLevel = Linkage(8, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                     }

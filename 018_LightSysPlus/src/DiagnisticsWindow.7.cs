@@ -95,9 +95,9 @@ namespace LightSysPlus
                                     if (dwka.IsExists(ind))
                                     {
                                         // The signal-level column is filled only when the device
-                                        // version is at least 30.1010001. Older devices get a
+                                        // version is at least 3.01010001. Older devices get a
                                         // blank grey cell, even for allocated rows.
-                                        if (_screenDeviceVer >= 30.1010001m)
+                                        if (_screenDeviceVer >= 3.01010001m)
                                         {
                                             glvVI = Linkage(1, ind, 2,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(ind + 1)));
@@ -206,7 +206,7 @@ namespace LightSysPlus
 
                                     if (dwka.IsExists(ind))
                                     {
-                                        if (_screenDeviceVer >= 30.1010001m)
+                                        if (_screenDeviceVer >= 3.01010001m)
                                         {
                                             glvVI = Linkage(1, ind, 2,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(ind + 1)));
@@ -290,7 +290,7 @@ namespace LightSysPlus
 
                                     if (dwka.IsExists(ind))
                                     {
-                                        if (_screenDeviceVer >= 30.1010001m)
+                                        if (_screenDeviceVer >= 3.01010001m)
                                         {
                                             glvVI = Linkage(1, ind, 2,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(ind + 1)));
@@ -387,7 +387,7 @@ namespace LightSysPlus
                                     // newer versions, signal level. The rest are greyed.
                                     if (tempAllocation.IsExists(ind))
                                     {
-                                        if (_screenDeviceVer >= 30.1010001m)
+                                        if (_screenDeviceVer >= 3.01010001m)
                                         {
                                             glvVI = Linkage(7, ind, 2,
                                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(ind + 1)));
@@ -479,7 +479,7 @@ namespace LightSysPlus
                                     var glvII_C = Linkage(8, ind, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(ind + 1)));
                                     var glvIV = new GLVSubItem();
 
-                                    if (_screenDeviceVer >= 30.1010001m)
+                                    if (_screenDeviceVer >= 3.01010001m)
                                     {
                                         if (tempAllocation.IsExists(ind))
                                         {
