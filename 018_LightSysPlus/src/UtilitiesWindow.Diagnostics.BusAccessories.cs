@@ -70,7 +70,7 @@ namespace LightSysPlus
                     this
                     , BundleAttributeBusDeviceTest
                     , tagProtocol.LightSys
-                    , tagOperationDirection.Send);
+                    , tagOperationDirection.Receive);
 
                 // Only the version item of the chosen bus zone expander is requested, as one
                 // single data request. No progress dialog is shown and no test is started.
