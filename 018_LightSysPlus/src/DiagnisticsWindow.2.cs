@@ -730,7 +730,7 @@ namespace LightSysPlus
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
             // No items are offered for this direction. Callers get null, not an empty list.
-            if (direction == tagOperationDirection.Receive)
+            if (direction == tagOperationDirection.SendTransaction)
                 return null;
 
             List<VariantItem> _list = null;
