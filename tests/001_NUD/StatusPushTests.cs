@@ -584,6 +584,29 @@ namespace Tests.NUDTests
 			Assert.StartsWith("13", voltage.Text);
 		}
 
+		// A LightSys Plus client's diagnostics, Bus device tab, bus zone expander 1 (in the allocation
+		// the connect read): Test reads the expander's version from the panel and shows it.
+		[Fact]
+		public void ALightSysPlusBusZoneExpanderTestReadsItsVersionAndShowsIt()
+		{
+			Connect("LightSysPlus", "RP432MP", "FSVER=3.05", "BZEALOC=1", "BZEVER1=2.05");
+			WaitFor(() => "1".Equals(BankValue("BZEALOC")));
+			_ui._tree_nav.Popup("LightSysPlus.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSysPlus.DiagnisticsWindow");
+			// Type: Bus zone expander.
+			var type = (ComboBox)diagnostics.Controls.Find("comboBoxBusDeviceType", true).Single();
+			type.SelectedItem = type.Items.Cast<TeldaNix.Configuration.Forms.DropDownItem>().Single(i => 6.Equals(i.Value));
+			Control version = diagnostics.Controls.Find("rangedTextBoxBusZoneExpanderVersion", true).Single();
+			int from = PanelLinesFrom(0).Count;
+
+			Call(diagnostics, "buttonOrangeBusDeviceBusZoneExpander_Click", null, EventArgs.Empty);
+
+			WaitFor(() => version.Text == "2.05");
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Contains("BZEVER1"));
+			Assert.Equal("2.05", version.Text);
+		}
+
 		// A ProsysPlus client's RF learn, bus devices: Allocate selected writes the scanned, not yet
 		// allocated keypad and zone expander into new positions of their bus maps.
 		[Fact]
