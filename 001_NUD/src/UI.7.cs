@@ -323,6 +323,10 @@ namespace NUD
                     // The panel's trace module count, read at connect, is the one the traces window lists.
                     if (bundle != null && bundle.Exists(TeldaNix.Configuration.Data.Device.CommandsText.GetTraceQuantity))
                         _bank.Add(bundle.GetItem(TeldaNix.Configuration.Data.Device.CommandsText.GetTraceQuantity));
+                    // The power supplies' types, read at connect with their allocation, are the ones the diagnostics screen tests by.
+                    for (int i = 1; bundle != null && i <= di.Device.Panel.Quantities.PowerSupply; i++)
+                        if (bundle.Exists(TeldaNix.Configuration.Data.Device.CommandsText.PowerSupplyAllocation + i))
+                            _bank.Add(bundle.GetItem(TeldaNix.Configuration.Data.Device.CommandsText.PowerSupplyAllocation + i));
 
                     OnDeviceEditedValueChanged(false);
 
