@@ -465,9 +465,9 @@ namespace ProsysPlus
 
         public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
         {
-            // Nothing is returned once a receive has completed. Callers get null, not an empty
-            // list.
-            if (direction == tagOperationDirection.Receive)
+            // Nothing is returned for the local items, the readings being the panel's. Callers
+            // get null, not an empty list.
+            if (direction == tagOperationDirection.ScreenLocalItems)
             {
                 return default;
             }
