@@ -718,6 +718,80 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("ARM=1"));
 		}
 
+		// A ProsysPlus client's diagnostics, Wireless, Zones, with wireless zone 1 on the panel:
+		// Test reads the zone's signal level and status, and the list shows the level read.
+		[Fact]
+		public void AProsysPlusWirelessZonesTestReadsTheZonesLevelAndShowsIt()
+		{
+			Connect("ProsysPlus", "RP512", "WMEALOC=1", "WZALOC=1", "ZRSSI1=7");
+			WaitFor(() => "1".Equals(BankValue("WZALOC")));
+			_ui._tree_nav.Popup("ProsysPlus.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("ProsysPlus.DiagnisticsWindow");
+			var category = (ComboBox)diagnostics.Controls.Find("comboBoxAccessoriesCategory", true).Single();
+			// Zones.
+			category.SelectedItem = category.Items.Cast<TeldaNix.Configuration.Forms.DropDownItem>().Single(i => (int)i.Value == 1);
+			var list = (GlacialComponents.Controls.GlacialListView.GlacialListView)diagnostics.Controls.Find("glListViewWireless", true).Single();
+			int from = PanelLinesFrom(0).Count;
+
+			Call(diagnostics, "buttonOrangeTestZonesKeypadsKeyfobsOnWirelessReceiver_Click", null, EventArgs.Empty);
+
+			WaitFor(() => list.Items.Count > 0 && list.Items[0].SubItems[2].Text == "7");
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("ZRSSI1?"));
+			Assert.Equal("7", list.Items[0].SubItems[2].Text);
+		}
+
+		// A ProsysPlus panel with a GSM module: the connect reads the module's type, so the
+		// diagnostics' GSM test is offered; it reads the signal level and shows it (50: 40 %).
+		[Fact]
+		public void AProsysPlusGsmTestIsOfferedAndShowsTheSignalLevel()
+		{
+			Connect("ProsysPlus", "RP512", "DTYPGSM=G2G3G", "GETRSSI=50");
+			_ui._tree_nav.Popup("ProsysPlus.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("ProsysPlus.DiagnisticsWindow");
+			var type = (ComboBox)diagnostics.Controls.Find("comboBoxCommunicationType", true).Single();
+			// GSM.
+			type.SelectedItem = type.Items.Cast<TeldaNix.Configuration.Forms.DropDownItem>().Single(i => (int)i.Value == 1);
+			var level = (TeldaNix.Configuration.Forms.Controls.RSSI)diagnostics.Controls.Find("rssiGsmNetworkSignalLevel", true).Single();
+			Assert.True(diagnostics.Controls.Find("buttonOrangeGsmTest", true).Single().Enabled, "GSM test greyed");
+			int from = PanelLinesFrom(0).Count;
+
+			Call(diagnostics, "buttonOrangeGsmTest_Click", null, EventArgs.Empty);
+
+			WaitFor(() => level.GetPercentRssi() == 40);
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("GETRSSI?"));
+			Assert.Equal(40, level.GetPercentRssi());
+		}
+
+		// A ProsysPlus client's diagnostics, Bus test, with bus detector 1 on the panel: once the
+		// panel reports the test done, the detector's result is read and listed as a row.
+		[Fact]
+		public void AProsysPlusBusTestListsTheBusDetector()
+		{
+			Connect("ProsysPlus", "RP512", "BZALOC=1", "DTSRBD1=OPR12,0,1,0,0,OK");
+			WaitFor(() => "1".Equals(BankValue("BZALOC")));
+			_ui._tree_nav.Popup("ProsysPlus.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("ProsysPlus.DiagnisticsWindow");
+			var list = (GlacialComponents.Controls.GlacialListView.GlacialListView)diagnostics.Controls.Find("glListViewBusTest", true).Single();
+			int from = PanelLinesFrom(0).Count;
+			new Thread(() =>
+			{
+				// The panel reports the bus test done once it was started.
+				for (int i = 0; i < 100 && !PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.EndsWith("DTST")); i++) Thread.Sleep(100);
+				_panel.StandardInput.WriteLine("DTSTSTT=100");
+			}) { IsBackground = true }.Start();
+
+			_job.Restart();
+			Call(diagnostics, "buttonOrangeTestBusTest_Click", null, EventArgs.Empty);
+			_job.Stop();
+
+			WaitFor(() => list.Items.Count > 0);
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("DTSRBD1?"));
+			Assert.Equal("OPR12", list.Items.Cast<GlacialComponents.Controls.GlacialListView.GLVItem>().Single().SubItems[2].Text);
+		}
+
 		// Connected, the receive-screen items follow the shown screen's traffic: off on the
 		// diagnostics screen, which receives nothing, on on the zones screen.
 		[Fact]
