@@ -2163,14 +2163,14 @@ namespace WiCommPro
 		private bool ReceiveScreen(BankStorage Bank, bool Online) {
 			bool IsDuplicateSerialCode = DuplicateSerialCode(Bank);
 			// Offline, a duplicate makes the answer "no receive". Online, the screen starts its
-			// own Transmit-direction transfer and answers yes.
+			// own receive of its items from the panel and answers yes.
 			if (Online == false)
 				return !IsDuplicateSerialCode;
 			if (IsDuplicateSerialCode == true) {
 				tagOperationResult temp = new tagOperationResult();
-				List<VariantItem> items = this.GetItems(tagOperationDirection.Send, ref temp);
+				List<VariantItem> items = this.GetItems(tagOperationDirection.Receive, ref temp);
 				if (items.Count > 0) {
-					Bundle bundle = Bundle.Generate(this._device, this, items, tagOperationDirection.Send, tagBundleDestination.Screen);
+					Bundle bundle = Bundle.Generate(this._device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
 					FireRequestTransferEvent(bundle);
 				}
 			}

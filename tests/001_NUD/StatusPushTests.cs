@@ -420,6 +420,29 @@ namespace Tests.NUDTests
 			Assert.Equal(new[] { true, true }, new[] { "buttonOrangeWirelessReceiverRssi", "buttonCalibrationWirelessReceiver" }.Select(name => diagnostics.Controls.Find(name, true).Single().Enabled));
 		}
 
+		// A LightSys client whose zones 1 and 2 are allocated: the status screen gives both wired
+		// zones one serial, so the detectors screen opened after it receives its items from the
+		// panel; it writes nothing, and the panel's zone label stays and is shown.
+		[Fact]
+		public void ALightSysDetectorsScreenOpenedAfterTheStatusScreenReadsThePanelsLabel()
+		{
+			Connect("LightSys", "RP432", "ZALOC=3", "ZLBL1=Garage");
+			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
+			_ui._tree_nav.Popup("LightSys.StatusWindow");
+			Application.DoEvents();
+			int from = PanelLinesFrom(0).Count;
+
+			_ui._tree_nav.Popup("WiCommPro.DetectorsWindow");
+			Application.DoEvents();
+
+			var assistant = (TeldaNix.Configuration.Forms.Assistant)typeof(WiCommPro.DetectorsWindow).GetField("_assistant", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_ui._tree_nav.GetScreen("WiCommPro.DetectorsWindow"));
+			int row = 0, column = 0;
+			Assert.True(assistant.SearchElement("ZLBL1", ref row, ref column));
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("-> ") && l.Contains("ZLBL")) && "Garage".Equals(assistant.GetValue(row, column)));
+			Assert.DoesNotContain(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Contains("="));
+			Assert.Equal("Garage", assistant.GetValue(row, column));
+		}
+
 		// A LightSys client's RF learn screen allocates a wireless zone by its serial number at the
 		// first free index of the zone map its connect read: NUD enters programming and writes the
 		// zone's serial with the receiver; the panel's allocation done closes the dialog.
