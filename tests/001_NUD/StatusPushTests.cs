@@ -420,6 +420,27 @@ namespace Tests.NUDTests
 			Assert.Equal(new[] { true, true }, new[] { "buttonOrangeWirelessReceiverRssi", "buttonCalibrationWirelessReceiver" }.Select(name => diagnostics.Controls.Find(name, true).Single().Enabled));
 		}
 
+		// A LightSys Air client's connect reads the key fob and wireless keypad allocations and the
+		// GSM module's type, so its diagnostics screen enables the key fob, keypad and GSM tests.
+		[Fact]
+		public void ALightSysAirClientsKeyFobKeypadAndGsmTestsFollowWhatItsConnectRead()
+		{
+			Connect("LightSysAir", "LightSysAir", "KFALOC=1", "WKPALOC=1", "DTYPGSM=G2G3G");
+			WaitFor(() => "G2G3G".Equals(BankValue("DTYPGSM")));
+			_ui._tree_nav.Popup("LightSysAir.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSysAir.DiagnisticsWindow");
+			var category = (ComboBox)diagnostics.Controls.Find("comboBoxAccessoriesCategory", true).Single();
+			Control test = diagnostics.Controls.Find("buttonOrangeTestZonesKeypadsKeyfobsOnWirelessReceiver", true).Single();
+			// Categories: key fobs, wireless keypads.
+			Assert.Equal(new[] { true, true }, new[] { 2, 3 }.Select(value =>
+			{
+				category.SelectedItem = category.Items.Cast<TeldaNix.Configuration.Forms.DropDownItem>().Single(item => Convert.ToInt32(item.Value) == value);
+				return test.Enabled;
+			}));
+			Assert.True(diagnostics.Controls.Find("buttonOrangeGsmTest", true).Single().Enabled);
+		}
+
 		// A LightSys client whose zones 1 and 2 are allocated: the status screen gives both wired
 		// zones one serial, so the detectors screen opened after it receives its items from the
 		// panel; it writes nothing, and the panel's zone label stays and is shown.
