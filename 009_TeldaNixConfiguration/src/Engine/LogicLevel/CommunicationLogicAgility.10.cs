@@ -106,6 +106,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             string FunctionNameLocal = FunctionName(MethodBase.GetCurrentMethod().Name);
             long ret = 0;
             string dest;
+            bool lockTaken = false;
 
 
             try
@@ -243,8 +244,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             _ralnotixLoggingClass.DrvLog.WriteLogInfo(FunctionNameLocal, 1, string.Format("cmdForSen all bundle commands {0}, bundle screen = {1}", NotEmulateBundle.ItemsCount(), NotEmulateBundle.Tag));
 
                             _ralnotixLoggingClass.DrvLog.WriteLogInfo(FunctionNameLocal, 1, string.Format("LocalBundleList.Count = {0}", LocalBundleList.Count));
-                            // Counts only items queued for the panel, not emulated ones, before
-                            // they are queued: a reply can come in before this call returns.
+                            // Counts only items queued for the panel, not emulated ones. The
+                            // count and the queueing hold the lock the replies are handled under,
+                            // so neither a reply nor the end-of-run reset comes in between.
+                            lockTaken = Monitor.TryEnter(SyncParam, Timeout.Infinite);
                             totalElementsForProcss += NotEmulateBundle.ItemsCount();
                             // The full bundle, emulated items included, is tracked here, while
                             // only the non-emulated part is queued. ReleaseBundleList, Open and
@@ -287,6 +290,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 StackTrace trace = new StackTrace(new StackFrame(true));
                 StackFrame stackFrame = trace.GetFrame(0);
                 _ralnotixLoggingClass.DrvLog.WriteLogError(FunctionNameLocal, (ulong)stackFrame.GetFileLineNumber(), ex.Message.ToString());
+            }
+            finally
+            {
+                if (lockTaken) Monitor.Exit(SyncParam);
             }
 
             // Also reached after a logged exception, so a return of 0 does not prove the bundle

@@ -445,8 +445,11 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                     {
                                         cmdForSend.Remove(newObj, CommandPacketID);
                                     }
+                                    else
+                                    {
+                                        index++;
+                                    }
                                     newObj = cmdForSend.GetbyBundleID(bundle.Id, index, ref index);
-                                    index++;
                                 }
 
                                 int newObjCount = cmdForSend.Count();
