@@ -576,8 +576,9 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                 (SObj.Owner == SendObj.tagOwner.BusDetectorDiagnostic) ||
                                 (SObj.Owner == SendObj.tagOwner.DoorOpenerDiagnostic))
                     {
-                        // Diagnostic commands that are neither wait-until-success nor one of the
-                        // listed prefixes get no handling and stay queued.
+                        // The start commands of the bus tests and of the wireless noise tests
+                        // are answered with an ACK, taken here. Other diagnostic commands that are
+                        // not wait-until-success get no handling and stay queued.
                         if (SObj.OperationMode == SendObj.tagOperationMode.WaitUntillSuccess)
                         {
                             WaitUntillSuccess(SObj, VarValue, DeviceInUse, 60);
@@ -586,7 +587,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                  SObj.VarName.StartsWith("DSPSU") ||
                                  SObj.VarName.StartsWith("DSZEP") ||
                                  SObj.VarName.StartsWith("DSBZSD") ||
-                                 SObj.VarName.StartsWith("DSDR"))
+                                 SObj.VarName.StartsWith("DSDR") ||
+                                 SObj.VarName.StartsWith("ZNNOISE") ||
+                                 SObj.VarName.StartsWith("KPNOISE") ||
+                                 SObj.VarName.StartsWith("KFNOISE") ||
+                                 SObj.VarName.StartsWith("SRNNOISE") ||
+                                 SObj.VarName.StartsWith("RPTNOISE"))
                         {
                             AckReplay(SObj, VarValue, DeviceInUse);
                         }
