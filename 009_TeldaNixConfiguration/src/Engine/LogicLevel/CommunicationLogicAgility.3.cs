@@ -483,16 +483,16 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             SendObj sobj = this.cmdForSend.GetObjByCommandText(CommandText);
             if (sobj != null)
             {
-                // The direction is reversed relative to the queued object. A pending
-                // SendTransaction means this reply is reported as Receive, and anything else is
-                // reported as Send. Nothing is notified when no matching object is queued.
+                // The reply is reported in the queued object's direction: a write's as Send, so
+                // its ACK stands for the value written, and a read's as Receive. Nothing is
+                // notified when no matching object is queued.
                 if (sobj.SendRecieve == SendObj.tagUplinkDownlink.Send)
                 {
-                    Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Receive, VarValue);
+                    Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Send, VarValue);
                 }
                 else
                 {
-                    Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Send, VarValue);
+                    Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Receive, VarValue);
                 }
             }
         }
@@ -504,10 +504,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         {
             if (so != null)
             {
-                tagOperationDirection td = tagOperationDirection.Send;
+                tagOperationDirection td = tagOperationDirection.Receive;
                 if (so.SendRecieve == SendObj.tagUplinkDownlink.Send)
                 {
-                    td = tagOperationDirection.Receive;
+                    td = tagOperationDirection.Send;
                 }
                 Command2VarKeypadExEnBeepStatus(CommandText, td, VarValue);
             }

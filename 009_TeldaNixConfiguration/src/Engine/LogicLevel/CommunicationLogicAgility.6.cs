@@ -923,8 +923,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                                     else
                                                         if (objTemp.VarName.StartsWith(CommandsText.CommandKeypadExitEntryBeep))
                                                         {
-                                                            cmdForSend.Remove(objTemp, CommandPacketID);
+                                                            // Here the entry is removed after its handler,
+                                                            // which takes the value written for the ACK.
                                                             Command2VarKeypadExEnBeepStatus(VarCmdText, objTemp, VarValue);
+                                                            cmdForSend.Remove(objTemp, CommandPacketID);
                                                         }
                                                         else
                                                             if (objTemp.VarName.StartsWith(CommandsText.CommandTestSiren))
