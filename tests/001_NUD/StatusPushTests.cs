@@ -818,6 +818,95 @@ namespace Tests.NUDTests
 			Assert.Equal(Agility.Properties.Resources.BUZZER_STATUS_ON, buzzer.Text);
 		}
 
+		// A screen the engine ends (its replies counted complete) while five of its writes wait:
+		// none of them stays queued, not every other one.
+		[Fact]
+		public void AScreenEndedByTheEngineLeavesNoneOfItsItemsQueued()
+		{
+			Connect("Agility", "RW132");
+			var logic = _ui._comm_engine._LogicAgility;
+			var bundle = new TeldaNix.Configuration.Data.Device.Bundle();
+			bundle.Direction = TeldaNix.Configuration.Data.Device.tagOperationDirection.Send;
+			bundle.Destination = TeldaNix.Configuration.Data.Device.tagBundleDestination.Screen;
+			for (int i = 1; i <= 6; i++)
+			{
+				bundle.Add(new TeldaNix.Configuration.Data.Device.VariantItem { VariantName = "ZLBL" + i, Value = "Zone " + i });
+			}
+			// Queued not ready to go, so the panel answers none of them.
+			logic.SendBundleTransaction(bundle, false);
+			bundle.ItemCountDown = 1;
+
+			logic.UpdateStatusInSendArray(logic.cmdForSend.GetbyBundleID(bundle.Id).VarCmd, "ACK");
+
+			Assert.Null(logic.cmdForSend.GetbyBundleID(bundle.Id));
+		}
+
+		// LightSys Air's wireless zones test on a panel with zones 1 and 2: the panel's ACK to the
+		// noise test's start is taken (sent once, not retried), and after the panel's done the
+		// zones' RSSI is read and shown (hexadecimal 1F: 31).
+		[Fact]
+		public void ALightSysAirWirelessZonesNoiseTestTakesTheAckAndShowsTheRssi()
+		{
+			Connect("LightSysAir", "LightSysAir", "WZALOC=3", "ZRSSI1=1F");
+			_ui._tree_nav.Popup("LightSysAir.StatusWindow");
+			Application.DoEvents();
+			WaitFor(() => "3".Equals(BankValue("WZALOC")));
+			_ui._tree_nav.Popup("LightSysAir.DiagnisticsWindow");
+			Application.DoEvents();
+			var diagnostics = (Control)_ui._tree_nav.GetScreen("LightSysAir.DiagnisticsWindow");
+			var category = (ComboBox)diagnostics.Controls.Find("comboBoxAccessoriesCategory", true).Single();
+			// Category: wireless zones.
+			category.SelectedIndex = 1;
+			var list = (GlacialComponents.Controls.GlacialListView.GlacialListView)diagnostics.Controls.Find("glListViewWireless", true).Single();
+			int from = PanelLinesFrom(0).Count;
+			new Thread(() =>
+			{
+				// The panel reports the noise test done a second after it acknowledged its start.
+				for (int i = 0; i < 100 && !PanelLinesFrom(from).SkipWhile(l => !l.EndsWith("ZNNOISE")).Any(l => l.StartsWith("-> ") && l.EndsWith("ACK")); i++) Thread.Sleep(100);
+				Thread.Sleep(1000);
+				_panel.StandardInput.WriteLine("DSBZDN=1");
+			}) { IsBackground = true }.Start();
+
+			_job.Restart();
+			Call(diagnostics, "buttonOrangeTestZonesKeypadsKeyfobsOnWirelessReceiver_Click", null, EventArgs.Empty);
+			_job.Stop();
+
+			WaitFor(() => list.Items.Count > 0 && list.Items[0].SubItems[3].Text == "31");
+			Assert.Single(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("ZNNOISE"));
+			Assert.Equal("31", list.Items[0].SubItems[3].Text);
+		}
+
+		// Agility's status screen, Entry/exit beep (WiComm Pro's dialog), keypad 1 clicked on a
+		// panel with keypad 1 enrolled: KPEXENBP1=1 goes to the panel, and once the panel's ACK is
+		// read the stored beep reads on, so the next click on keypad 1 sends 0.
+		[Fact]
+		public void AnAgilityKeypadsEntryExitBeepSetReadsOnAndTheNextClickUnsetsIt()
+		{
+			Connect("Agility", "RW132", "KPSN1=06412345678");
+			Job("receiveAllToolStripMenuItem_Click", null, EventArgs.Empty);
+			_ui._tree_nav.Popup("Agility.StatusWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("Agility.StatusWindow");
+			var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+			// Keypad 1's picture clicked in the dialog the button opens.
+			var click = new Timer { Interval = 100 };
+			click.Tick += (sender, e) => Application.OpenForms.OfType<WiCommPro.KeypadExEnBeepWindowForm>().ToList().ForEach(dialog =>
+				Call(dialog, "OnCDIControlMouseDown", ((Control)typeof(WiCommPro.KeypadExEnBeepWindowForm).GetField("panelKeyPad1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Controls[0], left));
+			click.Start();
+			int from = PanelLinesFrom(0).Count;
+
+			Call(screen, "buttonOrangeKpExEnBeep_MouseDown", null, left);
+			WaitFor(() => true.Equals(BankValue("KPEXENBP1")));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("KPEXENBP1=1"));
+			Assert.Equal(true, BankValue("KPEXENBP1"));
+
+			from = PanelLinesFrom(0).Count;
+			Call(screen, "buttonOrangeKpExEnBeep_MouseDown", null, left);
+			click.Dispose();
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("KPEXENBP1=")));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("KPEXENBP1=0"));
+		}
+
 		// Restore defaults on a LightSys client's detectors screen (WiCommPro's) puts the zone
 		// labels' defaults into the bank, as on the outputs screen, and sends nothing.
 		[Fact]
