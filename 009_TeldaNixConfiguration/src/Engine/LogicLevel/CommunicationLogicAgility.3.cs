@@ -481,19 +481,16 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         private void Command2VarKeypadExEnBeepStatus(String CommandText, String VarValue)
         {
             SendObj sobj = this.cmdForSend.GetObjByCommandText(CommandText);
-            if (sobj != null)
+            // The reply is reported in the queued object's direction: a write's as Send, so its
+            // ACK stands for the value written, and a read's as Receive, as is a panel message
+            // for which nothing is queued (it tells what the panel holds).
+            if (sobj != null && sobj.SendRecieve == SendObj.tagUplinkDownlink.Send)
             {
-                // The reply is reported in the queued object's direction: a write's as Send, so
-                // its ACK stands for the value written, and a read's as Receive. Nothing is
-                // notified when no matching object is queued.
-                if (sobj.SendRecieve == SendObj.tagUplinkDownlink.Send)
-                {
-                    Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Send, VarValue);
-                }
-                else
-                {
-                    Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Receive, VarValue);
-                }
+                Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Send, VarValue);
+            }
+            else
+            {
+                Command2VarKeypadExEnBeepStatus(CommandText, tagOperationDirection.Receive, VarValue);
             }
         }
 
