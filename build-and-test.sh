@@ -8,7 +8,9 @@ cd bin
 # Mono's WinForms/libgdiplus now and then aborts natively after many windows (heap corruption in GLib, a double free
 # in a font's finalizer, now and then a hang): each test class runs in its own process; where a class's run ends
 # without the runner's summary, the tests it finished count as it printed them and the others run one by one, each
-# up to three times until its runner prints the summary; a test that fails is not run again.
+# up to three times until its runner prints the summary; a test that fails is not run again. A run whose virtual display
+# could not be opened ("Could not open display", now and then at a run's start) counts as one without its summary, and
+# all of its tests run one by one.
 tests=$(csharp -e 'foreach (var t in System.Reflection.Assembly.LoadFrom("Tests.dll").GetTypes()) foreach (var m in t.GetMethods()) if (System.Linq.Enumerable.Any(m.CustomAttributes, a => a.AttributeType.Name == "FactAttribute" || a.AttributeType.Name == "TheoryAttribute")) print(t.FullName + "." + m.Name);' | sort -u)
 classes=$(echo "$tests" | sed -E 's/\.[^.]+$//' | sort -u)
 [ -n "$classes" ] || exit 1
@@ -23,7 +25,7 @@ run() {
         display=$((display + 1))
         MONO_IOMAP=all MONO_DEBUG=no-gdb-backtrace timeout $limit xvfb-run -a -n $display -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow -parallel none -verbose "$1" "$2" > ../TestRun.txt 2>&1
         cat ../TestRun.txt >> ../TestResults.txt
-        grep -qE "Total: [0-9]+" ../TestRun.txt && break
+        grep -qE "Total: [0-9]+" ../TestRun.txt && ! grep -q "Could not open display" ../TestRun.txt && break
         [ "$1" = -class ] && return 1
         echo "$2: the test runner ended without its summary; running it again."
     done
@@ -39,6 +41,7 @@ for class in $classes; do
     run -class "$class" && continue
     finished=$(grep -E "^ +$class\.[^ (.]+.* \[FINISHED\]" ../TestRun.txt | sed -E 's/^ +([^ (]+).*/\1/')
     n=$(echo "$finished" | grep -c .); f=$(grep -cE "^ +$class\.[^ (.]+.* \[FAIL\]" ../TestRun.txt)
+    if grep -q "Could not open display" ../TestRun.txt; then finished=; n=0; f=0; fi
     total=$((total + n)); failed=$((failed + f))
     echo "$class: the test runner ended without its summary after $n tests ($f failed); running the others one by one."
     [ "$f" -eq 0 ] || cat ../TestRun.txt
