@@ -1139,5 +1139,31 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Substring(5) == "DSWMCL1");
 			Assert.Equal(40, level.Value);
 		}
+
+		// A LightSys client's status screen: Box tamper bypass, answered with ACK, then Arm of
+		// partition 1 from its menu, answered with ACK: the partitions' status reads OK, not the
+		// bypass left over as an error.
+		[Fact]
+		public void ALightSysArmAfterABoxTamperBypassReadsOk()
+		{
+			Connect("LightSys", "RP432");
+			_ui._tree_nav.Popup("LightSys.StatusWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("LightSys.StatusWindow");
+			Func<string, object> field = name => typeof(LightSys.StatusWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+			var status = (Control)field("labelPartitionStatus");
+			int from = PanelLinesFrom(0).Count;
+			Call(screen, "buttonBypassMainUnitTamper_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("-> ") && l.EndsWith("ACK")));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("BYPBOX=1"));
+
+			from = PanelLinesFrom(0).Count;
+			var partitions = (GlacialComponents.Controls.GlacialListView.GlacialListView)field("glacialListViewPartitions");
+			Call(partitions, "SetItemSelected", partitions.Items[0]);
+			Call(screen, "toolStripMenuItemPartitionArmDisarm_Click", null, EventArgs.Empty);
+			WaitFor(() => status.Text != LightSys.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("ARM=1"));
+			Assert.Equal(LightSys.Properties.Resources.ITEM_STATUS_OK_TEXT, status.Text);
+		}
 	}
 }

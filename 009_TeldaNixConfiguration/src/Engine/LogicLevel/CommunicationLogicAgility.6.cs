@@ -907,31 +907,27 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                                 // :DRRS 0	Restore Sirens	this command will clear all siren tampers in panel.
                                                 if (objTemp.VarName.StartsWith(CommandsText.CommandSirenTamperMute))
                                                 {
-                                                    // In these branches the entry is removed before its
-                                                    // status handler runs. VarValue here is still what
-                                                    // the caller passed in, because nothing above sets
-                                                    // it for these names.
-                                                    cmdForSend.Remove(objTemp, CommandPacketID);
+                                                    // In these branches the status handler runs and the
+                                                    // entry stays queued: UpdateStatusInSendArray takes it
+                                                    // out and ends its bundle, as for any other write.
+                                                    // VarValue here is still what the caller passed in,
+                                                    // because nothing above sets it for these names.
                                                     Command2VarSirenMuteStatus(VarCmdText, VarValue);
                                                 }
                                                 else
                                                     if (objTemp.VarName.StartsWith(CommandsText.CommandBypassBox))  //">SYSBTB0
                                                     {
-                                                        cmdForSend.Remove(objTemp, CommandPacketID);
                                                         Command2VarBypassBoxTamperStatus(VarValue);
                                                     }
                                                     else
                                                         if (objTemp.VarName.StartsWith(CommandsText.CommandKeypadExitEntryBeep))
                                                         {
-                                                            // Here the entry is removed after its handler,
-                                                            // which takes the value written for the ACK.
+                                                            // The handler takes the value written for the ACK.
                                                             Command2VarKeypadExEnBeepStatus(VarCmdText, objTemp, VarValue);
-                                                            cmdForSend.Remove(objTemp, CommandPacketID);
                                                         }
                                                         else
                                                             if (objTemp.VarName.StartsWith(CommandsText.CommandTestSiren))
                                                             {
-                                                                cmdForSend.Remove(objTemp, CommandPacketID);
                                                                 // Convert.ToInt32 returns 0 for a null VarValue and
                                                                 // throws into the catch block for a non-numeric one.
                                                                 Command2VarSirenSoundTest(VarCmdText, VarValue, Convert.ToInt32(objTemp.VarValue));
@@ -939,7 +935,6 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                                             else
                                                                 if (objTemp.VarName.StartsWith(CommandsText.CommandSirenCalibrate))
                                                                 {
-                                                                    cmdForSend.Remove(objTemp, CommandPacketID);
                                                                     Command2VarSirenCalibrateTest(VarCmdText, VarValue, Convert.ToInt32(objTemp.VarValue));
                                                                 }
                                             }
@@ -1149,8 +1144,8 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             {
                                 // This block runs after every branch of the no-'=' path, including
                                 // the callback, learn, siren and error branches, for the names it
-                                // lists.
-                                cmdForSend.Remove(objTemp, CommandPacketID);
+                                // lists. Their entries stay queued for UpdateStatusInSendArray, which
+                                // takes each out and ends its bundle.
                                 Command2VarSirenMuteStatus(VarCmdText, VarValue);
                             }
                             else
@@ -1166,21 +1161,17 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                         VarValue2 = objTemp.VarValue.ToString();
                                     }
 
-                                    cmdForSend.Remove(objTemp, CommandPacketID);
                                     Command2VarBypassBoxTamperStatus(VarValue2);
                                 }
                                 else
                                     if (objTemp.VarName.StartsWith(CommandsText.CommandKeypadExitEntryBeep))
                                     {
-                                        // Here the handler receives objTemp and runs before the
-                                        // entry is removed from the queue.
+                                        // Here the handler receives objTemp.
                                         Command2VarKeypadExEnBeepStatus(VarCmdText, objTemp, VarValue);
-                                        cmdForSend.Remove(objTemp, CommandPacketID);
                                     }
                                     else
                                         if (objTemp.VarName.StartsWith(CommandsText.CommandTestSiren))
                                         {
-                                            cmdForSend.Remove(objTemp, CommandPacketID);
                                             // VarValue may be null at this point, after a known
                                             // error, or the raw reply after an ACK. The handler
                                             // receives it as it is.
@@ -1189,7 +1180,6 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                         else
                                             if (objTemp.VarName.StartsWith(CommandsText.CommandSirenCalibrate))
                                             {
-                                                cmdForSend.Remove(objTemp, CommandPacketID);
                                                 Command2VarSirenCalibrateTest(VarCmdText, VarValue, Convert.ToInt32(objTemp.VarValue));
                                             }
                     }
