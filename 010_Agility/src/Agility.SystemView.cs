@@ -421,7 +421,7 @@ namespace Agility
                                 GetSerialText(serial));
                             toolTipText.Add(s);
                         }
-                        else if (serial_code.Bdirectional == tagGroupBdirectional.TwoWay)
+                        else if (serial_code.Bdirectional == tagGroupBdirectional.TwoWay || serial_code.Bdirectional == tagGroupBdirectional.TwoWayWithSupEnamble || serial_code.Bdirectional == tagGroupBdirectional.TwoWayWithSupDisable)
                         {
                             string s = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n",
                                 Resources.TOOL_TIP_NAME_TEXT,

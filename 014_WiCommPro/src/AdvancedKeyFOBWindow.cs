@@ -820,6 +820,8 @@ namespace WiCommPro
                         }
                         break;
                     case TeldaNix.Configuration.Services.Parsers.tagGroupBdirectional.TwoWay:  // 2-Way
+                    case TeldaNix.Configuration.Services.Parsers.tagGroupBdirectional.TwoWayWithSupEnamble:
+                    case TeldaNix.Configuration.Services.Parsers.tagGroupBdirectional.TwoWayWithSupDisable:
                         {
                             // Group 3 / category 2 device: only the first button is shown,
                             // labelled as the star button at the place of the PIN code.

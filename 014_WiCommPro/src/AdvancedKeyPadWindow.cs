@@ -373,7 +373,7 @@ namespace WiCommPro
 				SerialCode serialCode = new SerialCode(serializeTypeConvert.ToString(item3.Value), tagSerialLogic.Accessories);
 				// Key assignments are bound only for bidirectional keypads. For any other keypad
 				// the three key combo boxes stay unbound.
-				if (serialCode.Bdirectional == tagGroupBdirectional.TwoWay)
+				if (serialCode.Bdirectional == tagGroupBdirectional.TwoWay || serialCode.Bdirectional == tagGroupBdirectional.TwoWayWithSupEnamble || serialCode.Bdirectional == tagGroupBdirectional.TwoWayWithSupDisable)
 				{
 					Linkage(comboBoxUO1, Bank.GetItem(VariantNames.Keypad.GetAssignKey1(_index + 1)));
 					Linkage(comboBoxUO2, Bank.GetItem(VariantNames.Keypad.GetAssignKey2(_index + 1)));

@@ -477,6 +477,8 @@ public class KeyPadsWindow : FormEx,
               switch (this.BdirectionalFromSerialCode(index))
               {
                 case tagGroupBdirectional.TwoWay:
+                case tagGroupBdirectional.TwoWayWithSupEnamble:
+                case tagGroupBdirectional.TwoWayWithSupDisable:
                 case tagGroupBdirectional.Unknown:
                   // Door sound and operation mode are added only as a pair, and only when both
                   // pass the device version check.
@@ -658,7 +660,10 @@ public class KeyPadsWindow : FormEx,
         int index2;
         // Advanced settings open only for rows whose serial code is valid and bidirectional.
         if (selectedItem != null && (index2 = glListView.Items.IndexOf(selectedItem)) > -1)
-          this.additionaltoolStripMenuItem.Enabled = this.BdirectionalFromSerialCode(index2) == tagGroupBdirectional.TwoWay;
+        {
+          tagGroupBdirectional bdirectional = this.BdirectionalFromSerialCode(index2);
+          this.additionaltoolStripMenuItem.Enabled = bdirectional == tagGroupBdirectional.TwoWay || bdirectional == tagGroupBdirectional.TwoWayWithSupEnamble || bdirectional == tagGroupBdirectional.TwoWayWithSupDisable;
+        }
         // Over the serial code column, restore defaults and delete are always turned off, even
         // after BdirectionalFromSerialCode has enabled delete.
         if (index1 == 2)

@@ -487,14 +487,14 @@ namespace WiCommPro
                 if ((item_partition != null) && (item_serialcode != null) && (item_name != null))
                 {                    
                     // The serial code is parsed again here because its bidirectional group decides
-                    // the layout. "Yes" shows name, partition and serial only. "Bdirectional" also
-                    // adds the version. Any other group, or a code that fails validation, leaves
+                    // the layout. A one-way fob shows name, partition and serial only, a two-way one
+                    // also the version. Any other group, or a code that fails validation, leaves
                     // only the header, so no tip is set.
                     SerialCode serialcode = new SerialCode(item_serialcode.Value.ToString(), tagSerialLogic.Accessories);
 
                     if (serialcode.Validate() == true)
                     {
-                        if (serialcode.Bdirectional == tagGroupBdirectional.TwoWay)
+                        if (serialcode.Bdirectional == tagGroupBdirectional.OneWay)
                         {
                             string Property = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}",
                                 Resources.TOOL_TIP_NAME_TEXT, item_name.Value,
@@ -502,7 +502,7 @@ namespace WiCommPro
                                 Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(item_serialcode));
                             toolTip.Add(Property);
                         }
-                        else if (serialcode.Bdirectional == tagGroupBdirectional.TwoWay)
+                        else if (serialcode.Bdirectional == tagGroupBdirectional.TwoWay || serialcode.Bdirectional == tagGroupBdirectional.TwoWayWithSupEnamble || serialcode.Bdirectional == tagGroupBdirectional.TwoWayWithSupDisable)
                         {
                             string Property = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n",
                                                    Resources.TOOL_TIP_NAME_TEXT, item_name.Value,
