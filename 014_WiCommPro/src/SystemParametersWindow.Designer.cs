@@ -386,6 +386,7 @@ namespace WiCommPro
             this.buttonAdditional.Name = "buttonAdditional";
             this.buttonAdditional.Size = new System.Drawing.Size(220, 24);
             this.buttonAdditional.Text = "Additional";
+            this.buttonAdditional.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonAdditional_MouseDown);
             this.tabPage1.Controls.Add(this.buttonAdditional);
             this.checkBoxQuickLearn.Location = new System.Drawing.Point(8, 548);
             this.checkBoxQuickLearn.Name = "checkBoxQuickLearn";

@@ -98,6 +98,20 @@ namespace WiCommPro
                     glacialListViewPartitions.Items.Add(glvItem);
                 }
                 glacialListViewPartitions.Validating += new System.ComponentModel.CancelEventHandler(OnGlacialListViewValidating);
+
+                // The advanced dialog's options have no controls here; they are this screen's items,
+                // sent and received with it, as LightSys's screen keeps them.
+                foreach (string name in new[] { VariantNames.System.PartitionArea, VariantNames.System.GlobalFollower, VariantNames.System.SummerWinter,
+                    VariantNames.System.Hour24Bypass, VariantNames.System.TechnicalTamper, VariantNames.System.TechnicalReset, VariantNames.System.InstallerTamper,
+                    VariantNames.System.LowBatteryArm, VariantNames.System.SirenPreAlarm, VariantNames.System.Bell3010, VariantNames.System.FireAlarmPattern,
+                    VariantNames.System.IMQ, VariantNames.System.BypassUniqueCode, VariantNames.System.SilentRemoteInstall, VariantNames.System.AntiMaskTamper,
+                    VariantNames.System.PowerManagement, VariantNames.System.PresenceEventLogNotification, VariantNames.System.AuthorizationInstaller,
+                    VariantNames.System.OverrideTrouble, VariantNames.System.RestoreAlarm, VariantNames.System.FullEventLog, VariantNames.System.RestoreTrouble,
+                    VariantNames.System.ExitAlarm, VariantNames.System.EntryAlarm, VariantNames.System.Minute20Signal, VariantNames.System.Attenuation,
+                    VariantNames.System.BypassExitEntry, VariantNames.System.EntryDisable, VariantNames.System.RouteDisable, VariantNames.System.InstallerConfirmation,
+                    VariantNames.System.KeysSwitchLock, VariantNames.System.EntryDisarm, VariantNames.System.CP01ExitRestart, VariantNames.System.CP01AutoStay,
+                    VariantNames.System.CP01ExitError, VariantNames.System.CP013MinBypass })
+                    _assistant.Bank.Add(Bank.GetItem(name));
             }
             _assistant.ResumeLayout(this);
             if (need_save) _assistant.NeedSave();

@@ -455,6 +455,24 @@ namespace WiCommPro
             return ctlSelected;
         }
 
+        private void buttonAdditional_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left) return;
+            AdvancedSystemParameterWindow window = new AdvancedSystemParameterWindow(this);
+            window.SetDevice(_device);
+            window.SetDeviceVersion(DeviceVer);
+            window.SetOnline(Online);
+            window.SetAutorization(_authorize_screen);
+            window.Populate(_assistant.Bank);
+            window.Editable = Editable;
+            if (window.ShowDialog() == DialogResult.OK && !window.IsSaved())
+            {
+                _assistant.Bank.AddRange(window.GetItems());
+                _assistant.NeedSave();
+            }
+            window.Dispose();
+        }
+
         private Control GetGridBased()
         {
             return contextMenuStripGridBased.SourceControl;
