@@ -39,7 +39,7 @@ namespace ProsysPlus
         /// button checks for a value above zero before doing anything.
         /// </summary>
         public int ChoosenSiren;
-        private DiagnisticsWindow ParentWindow;
+        private dynamic ParentWindow;
         private Guid Screen_id;
         private Assistant Assistant;
         private BankStorage BankStorageLocal;
@@ -139,8 +139,9 @@ namespace ProsysPlus
         private Panel panelSiren09;
 
         /// <summary>
-        /// Parent must be a DiagnisticsWindow, because the cast below throws for any other form.
-        /// Requests and audit records are raised through that window.
+        /// Parent is this part's or LightSys, LightSys Air or LightSys Plus's diagnostics window, bound at
+        /// run time (each has the two Fire...Public methods this form calls). Requests and audit records
+        /// are raised through that window.
         /// </summary>
         public AdvancedSirenDiagnostic(Form parent, Assistant assistant, Device device, Manager cdi_manager, BankStorage bank)
         {
@@ -168,7 +169,7 @@ namespace ProsysPlus
                 bank = new BankStorage();
             }
             this.Device = device;
-            this.ParentWindow = (DiagnisticsWindow)parent;
+            this.ParentWindow = parent;
             this.Cdi_manager = cdi_manager;
             this.Authorize_screen = null;
             this.ChoosenSiren = 0;
