@@ -204,9 +204,15 @@ namespace LightSysPlus
                             BusAccessoriesHandler(status, arguments);
                             break;
                         }
-                    // Siren test results go to the siren diagnostic screen only while it exists.
+                    // Siren test and calibrate results go to the siren diagnostic screen only while it exists.
                     // Without it they are dropped without a log entry.
                     case tagOperationType.SirenTest:
+                        if (_sirenDiagnosticScreen != null)
+                        {
+                            _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
+                        }
+                        break;
+                    case tagOperationType.SirenCalibrate:
                         if (_sirenDiagnosticScreen != null)
                         {
                             _sirenDiagnosticScreen.ExecuteComplied(operation, status, arguments);
