@@ -80,7 +80,7 @@ namespace Agility {
                         buttonServiceMode.Hide();
                     } else {
                         buttonServiceMode.Show();
-                        if (!_access_rights.User.SirenMute) {
+                        if (!_access_rights.User.ServiceMode) {
                             buttonServiceMode.Enabled = false;
                         }
                     }
