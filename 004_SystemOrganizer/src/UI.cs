@@ -1019,13 +1019,14 @@ namespace SystemOrganizer
         {
             _RalnotixLoggingClass.ApplLog.FunctionEnter(FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
 
-            // When "save without testing" is checked, the || short-circuits and TestConnection is
-            // never called. A failed test shows no message from this handler.
-            var sqlExpressEditionConnectionSucceeded = checkBoxSqlExpressEditionSaveWithoutTesting.Checked || TestConnection(false).Result;
+            // When "save without testing" is checked, TestConnection is never called.
+            var result = checkBoxSqlExpressEditionSaveWithoutTesting.Checked ? new DatabaseEngineException { Result = true } : TestConnection(false);
             try {
-                if (sqlExpressEditionConnectionSucceeded) {
+                if (result.Result) {
                     SaveConnectionString();
                     ExMessageBox.Show(SystemOrganizer.Properties.Resources.CONNECTION_SAVE_CONNECTION_SUCCEEDED, SystemOrganizer.Properties.Resources.CONNECTION_TEXT, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                } else {
+                    ExMessageBox.Show($"{SystemOrganizer.Properties.Resources.CONNECTION_SAVE_CONNECTION_FAILED}\n{result.ErrorMessage}", SystemOrganizer.Properties.Resources.CONNECTION_TEXT, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             } catch (Exception ex) {
                 _RalnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
