@@ -120,7 +120,7 @@ namespace LightSysAir
                                     // The level column is filled only from this device version on.
                                     // Below it, the cell stays grey and blank even for an
                                     // allocated keyfob.
-                                    if (_screenDeviceVer >= 3.01010001E-08m)
+                                    if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         //id : KFS1 to KFS32
                                         subItemLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(i + 1)));
@@ -248,7 +248,7 @@ namespace LightSysAir
                                 {
                                     // This is the same version threshold as for keyfobs. Older
                                     // devices show a grey, blank level cell.
-                                    if (_screenDeviceVer >= 3.01010001E-08m)
+                                    if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         //id : KS1 to KS35
                                         subItemLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(i + 1)));
@@ -350,7 +350,7 @@ namespace LightSysAir
                                 // Unallocated zones are greyed, and their level cell is blanked.
                                 if (allocatedWirelessZones.IsExists(i))
                                 {
-                                    if (_screenDeviceVer >= 3.01010001E-08m)
+                                    if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         //id : ZS1 to ZS35
                                         subItemLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(i + 1)));
@@ -464,7 +464,7 @@ namespace LightSysAir
                                 // Unallocated sirens are greyed, and their level cell is blanked.
                                 if (allocatedSirens.IsExists(i))
                                 {
-                                    if (_screenDeviceVer >= 3.01010001E-08m)
+                                    if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         //#D212
                                         subItemLevel = Linkage(2, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
@@ -585,7 +585,7 @@ namespace LightSysAir
                                 // noise and version cells are linked whether or not the repeater
                                 // is allocated. Only the level cell depends on allocation and on
                                 // the device version.
-                                if (_screenDeviceVer >= 3.01010001E-08m)
+                                if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                 {
                                     if (allocationRepeaters.IsExists(i))
                                     {
