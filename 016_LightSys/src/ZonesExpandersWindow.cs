@@ -905,6 +905,7 @@ namespace LightSys
             resources.ApplyResources(glvColumn4, "glvColumn4");
             glvColumn4.Width = 132;
             glacialListViewZonesExpanders.Columns.AddRange(new GLVColumn[] { glvColumn1, glvColumn2, glvColumn3, glvColumn4 });
+            glacialListViewZonesExpanders.ContextMenuStrip = contextMenuStripGridBased;
             glacialListViewZonesExpanders.ControlStyle = GLVControlStyles.SuperFlat;
             glacialListViewZonesExpanders.DrawSortArrows = false;
             glacialListViewZonesExpanders.ForeColor = Color.FromArgb(51, 51, 51);
