@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using LightSysAir;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
@@ -29,6 +30,9 @@ namespace Tests.LightSysAirTests
             {
                 window.SetDevice(device);
                 window.Populate(bank, false, tagPopulationDispatch.Load);
+                // Each holding panel is tall enough for what it holds: the check boxes and the voice controls show.
+                foreach (Control inner in new[] { "panel14", "panel21", "panel3" }.Select(name => window.Controls.Find(name, true).Single()))
+                    Assert.True(inner.Bottom <= inner.Parent.ClientSize.Height, inner.Name);
 
                 List<VariantItem> items = window.GetItems(tagOperationDirection.Receive);
                 Assert.Equal(CommandsText.CommandClock, items.Single().VariantName);

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Windows.Forms;
+using GlacialComponents.Controls.GlacialListView;
 using LightSysAir;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
@@ -34,6 +36,27 @@ namespace Tests.LightSysAirTests
                 window.Populate(bank, false, tagPopulationDispatch.Load);
 
                 Assert.Equal(7, ((RSSI)window.Controls.Find("rssiWirelessReceiver", true).Single()).Value);
+            }
+        }
+
+        // Below panel version 3.01.01.0001 the wireless zones' level column is not filled: an allocated zone's level cell stays grey and blank.
+        [Fact]
+        public void BelowTheSignalLevelVersionAZonesLevelCellStaysBlank()
+        {
+            Device device = Panel.Shipped();
+            var bank = new BankStorage(0, device, true);
+            bank.SetValue(Names.Zone.WirelessDetectorsAllocation, "1");
+            bank.SetValue(Names.Diagnostics.GetZoneSignalLevel(1), "3");
+            using (var window = new DiagnisticsWindow())
+            {
+                window.SetDevice(device);
+                window.SetDeviceVersion(3.00m);
+                window.SetOnline(true);
+                window.Populate(bank, false, tagPopulationDispatch.Load);
+                // Category: wireless zones.
+                ((ComboBox)window.Controls.Find("comboBoxAccessoriesCategory", true).Single()).SelectedIndex = 1;
+
+                Assert.Equal(string.Empty, ((GlacialListView)window.Controls.Find("glListViewWireless", true).Single()).Items[0].SubItems[2].Text);
             }
         }
 
