@@ -219,6 +219,26 @@ namespace Tests.SystemOrganizerTests
 			Assert.Empty((System.Collections.Generic.List<string>)Call(typeof(UI), "GetAvailableSqlServers"));
 		}
 
+		// Save connection on the SQL Express page with a server that does not answer: the failed test
+		// is reported with its error text and the tried server is not stored.
+		[Fact]
+		public void AnExpressSaveWhoseTestFailsSaysWhyAndStoresNothing()
+		{
+			_confirm.Stop();
+			string shown = null;
+			using (var answer = new Timer { Interval = 50 })
+			using (var ui = OpenMainWindow(TagDatabaseEngaineType.SqlExpressEdition))
+			{
+				answer.Tick += (sender, e) => Application.OpenForms.OfType<ExMessageBox>().ToList().ForEach(box => { shown = box.Message; box.Close(); });
+				answer.Start();
+				Control<ComboBox>(ui, "comboBoxSqlExpressEditionServerName").Text = "127.0.0.1,1";
+				Control<TeldaNix.Configuration.Forms.Controls.RangedNumericUpDown>(ui, "TimeOutNumericUpDownSqlExpressEdition").Value = 1;
+				Call(ui, "buttonSqlExpressEditionSaveConnection_Click", null, EventArgs.Empty);
+			}
+			Assert.StartsWith(Resources.CONNECTION_SAVE_CONNECTION_FAILED + "\n", shown);
+			Assert.DoesNotContain("127.0.0.1,1", ConnectionDatabseConfiguration.Read().SqlExpressEditionConnectionString);
+		}
+
 		[Fact]
 		public void InstallingSqlExpressStopsAtItsMissingSetupFile()
 		{
