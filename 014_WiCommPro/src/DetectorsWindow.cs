@@ -628,7 +628,7 @@ namespace WiCommPro
 		/// </summary>
 		private Bundle GenerateBundleAll(Control control, TeldaNix.Configuration.Data.Device.tagOperationDirection direction)
 		{
-			GlacialListView glacialListView = this.glacialListViewZones;
+			TeldaNix.Configuration.Forms.Controls.GLListView glacialListView = this.glacialListViewZones;
 
 			Bundle bundle;
 			if (glacialListViewZones.GetCurrentMouseCellColumn() != COLUMN_INDEX_NUMBER) {
