@@ -1304,5 +1304,192 @@ namespace WiCommPro
                 };
         }
 
+        // ------------- Zone Properties --------------
+
+        public static List<DropDownItem> GetLoopResponse()
+        {
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_LOOP_RESPONSE_NORMAL_TEXT),
+                new DropDownItem(1, DropDownText.ZONE_LOOP_RESPONSE_SLOW_TEXT),
+                new DropDownItem(2, DropDownText.ZONE_LOOP_RESPONSE_FAST_TEXT),
+                new DropDownItem(3, DropDownText.ZONE_LOOP_RESPONSE_VERY_FAST_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetSoundAtDisarm()
+        {
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_SOUND_AT_DISARM_SILENT_TEXT),
+                new DropDownItem(2, DropDownText.ZONE_SOUND_AT_DISARM_BELL_TEXT),
+                new DropDownItem(4, DropDownText.ZONE_SOUND_AT_DISARM_BUZZER_TEXT),
+                new DropDownItem(6, DropDownText.ZONE_SOUND_AT_DISARM_BELL_AND_BUZZER_TEXT),
+                new DropDownItem(8, DropDownText.ZONE_SOUND_AT_DISARM_DOOR_CHIME_TEXT),
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetSoundAtStay()
+        {
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_SOUND_AT_STAY_SILENT_TEXT),
+                new DropDownItem(2, DropDownText.ZONE_SOUND_AT_STAY_BELL_TEXT),
+                new DropDownItem(4, DropDownText.ZONE_SOUND_AT_STAY_BUZZER_TEXT),
+                new DropDownItem(6, DropDownText.ZONE_SOUND_AT_STAY_BELL_AND_BUZZER_TEXT),
+                new DropDownItem(8, DropDownText.ZONE_SOUND_AT_STAY_DOOR_CHIME_TEXT),
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetLeds1()
+        {
+            // The codes 4 and 5 are stored values, not indexes. 0, 4 and 5 are the only values
+            // this list offers.
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_LEDS_OFF_TEXT),
+                new DropDownItem(4, DropDownText.ZONE_LEDS_THREE_LED_TEXT),
+                new DropDownItem(5, DropDownText.ZONE_LEDS_RED_ONLY_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetMwRange1()
+        {
+            // The list runs from minimum to maximum range for display, but the stored codes do not
+            // follow that order: 7, 6, 5, 2, 1, 0, then 8 for the trimmer setting. A new entry
+            // must keep its stored code, not its position in the list.
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(7, DropDownText.ZONE_MW_RANGE_MIN_TEXT),
+                new DropDownItem(6, DropDownText.ZONE_MW_RANGE_25_PERCENT_TEXT),
+                new DropDownItem(5, DropDownText.ZONE_MW_RANGE_50_PERCENT_TEXT),
+                new DropDownItem(2, DropDownText.ZONE_MW_RANGE_65_PERCENT_TEXT),
+                new DropDownItem(1, DropDownText.ZONE_MW_RANGE_85_PERCENT_TEXT),
+                new DropDownItem(0, DropDownText.ZONE_MW_RANGE_MAX_TEXT),
+                new DropDownItem(8, DropDownText.ZONE_MW_RANGE_TRIMMER_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetAlarmLogic()
+        {
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_ALARM_LOGIC_PIR_AND_MW_TEXT),
+                new DropDownItem(1, DropDownText.ZONE_ALARM_LOGIC_PIR_OR_MW_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetLensType()
+        {
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_LENS_TYPE_WIDE_ENGLE_TEXT),
+                new DropDownItem(1, DropDownText.ZONE_LENS_TYPE_BARRIER_OR_LR_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetAuxiliaryRelayMode()
+        {
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_AUXILIARY_RELAY_MODE_OFF_TEXT),
+                new DropDownItem(1, DropDownText.ZONE_AUXILIARY_RELAY_MODE_24_HOURS_TEXT),
+                new DropDownItem(2, DropDownText.ZONE_AUXILIARY_RELAY_MODE_NIGHT_ONLY_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetAuxiliaryRelayTime()
+        {
+            // The codes are not in order of duration: seconds and minutes alternate between 0 and
+            // 3.
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_AUXILIARY_RELAY_TIME_2_POINT_2_SEC_TEXT),
+                new DropDownItem(1, DropDownText.ZONE_AUXILIARY_RELAY_TIME_2_MIN_TEXT),
+                new DropDownItem(2, DropDownText.ZONE_AUXILIARY_RELAY_TIME_4_SEC_TEXT),
+                new DropDownItem(3, DropDownText.ZONE_AUXILIARY_RELAY_TIME_8_MIN_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetSelfTest()
+        {
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_SELF_TEST_REMOTE_TEXT),
+                new DropDownItem(1, DropDownText.ZONE_SELF_TEST_LOCAL_TEXT),
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetPirSensitivity()
+        {
+            // The codes run from 1 to 4, with no 0 entry, so a stored 0 matches no item in this
+            // list.
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(1, DropDownText.ZONE_PIR_SENSITIVITY_LOW_TEXT),
+                new DropDownItem(2, DropDownText.ZONE_PIR_SENSITIVITY_MEDIUM_TEXT),
+                new DropDownItem(3, DropDownText.ZONE_PIR_SENSITIVITY_NORMAL_TEXT),
+                new DropDownItem(4, DropDownText.ZONE_PIR_SENSITIVITY_HIGH_TEXT)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetSEISMSensitivity()
+        {
+            // The stored codes start at 0, so each level's label number is one higher than its
+            // code.
+            List<DropDownItem> aList = new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_1),
+                new DropDownItem(1, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_2),
+                new DropDownItem(2, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_3),
+                new DropDownItem(3, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_4),
+                new DropDownItem(4, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_5),
+                new DropDownItem(5, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_6),
+                new DropDownItem(6, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_7),
+                new DropDownItem(7, DropDownText.ZONE_SEISM_SENSITIVITY_LEVEL_8)
+            };
+            return aList;
+        }
+
+        public static List<DropDownItem> GetSeismicInterferenceTime()
+        {
+            // Values 0 to 3 select 10, 20, 40 and 80 seconds, so each step doubles the time.
+            return new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_10SEC_TEXT),
+                new DropDownItem(1, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_20SEC_TEXT),
+                new DropDownItem(2, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_40SEC_TEXT),
+                new DropDownItem(3, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_80SEC_TEXT)
+            };
+        }
+
+        public static List<DropDownItem> GetSeismicExplosionSensitivity()
+        {
+            return new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_OFF_TEXT),
+                new DropDownItem(1, DropDownText.BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_ON_TEXT)
+            };
+        }
+
+        public static List<DropDownItem> GetSeismicTemperature()
+        {
+            return new List<DropDownItem>
+            {
+                new DropDownItem(0, DropDownText.BUS_ZONE_SEISMIC_TEMPERATURE_OFF_TEXT),
+                new DropDownItem(1, DropDownText.BUS_ZONE_SEISMIC_TEMPERATURE_ON_TEXT)
+            };
+        }
     }
 }

@@ -366,36 +366,6 @@ namespace ProsysPlus
             };
         }
 
-        public static List<DropDownItem> GetSeismicInterferenceTime()
-        {
-            // Values 0 to 3 select 10, 20, 40 and 80 seconds, so each step doubles the time.
-            return new List<DropDownItem>
-            {
-                new DropDownItem(0, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_10SEC_TEXT),
-                new DropDownItem(1, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_20SEC_TEXT),
-                new DropDownItem(2, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_40SEC_TEXT),
-                new DropDownItem(3, DropDownText.BUS_ZONE_SEISMIC_INTERFERENCE_TIME_80SEC_TEXT)
-            };
-        }
-
-        public static List<DropDownItem> GetSeismicExplosionSensitivity()
-        {
-            return new List<DropDownItem>
-            {
-                new DropDownItem(0, DropDownText.BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_OFF_TEXT),
-                new DropDownItem(1, DropDownText.BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_ON_TEXT)
-            };
-        }
-
-        public static List<DropDownItem> GetSeismicTemperature()
-        {
-            return new List<DropDownItem>
-            {
-                new DropDownItem(0, DropDownText.BUS_ZONE_SEISMIC_TEMPERATURE_OFF_TEXT),
-                new DropDownItem(1, DropDownText.BUS_ZONE_SEISMIC_TEMPERATURE_ON_TEXT)
-            };
-        }
-
         public static List<DropDownItem> GetImageResolution()
         {
             // 0 is QVGA (320x240) and 1 is VGA (640x480).

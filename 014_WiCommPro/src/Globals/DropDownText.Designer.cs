@@ -82,6 +82,54 @@ namespace WiCommPro.Globals {
             }
         }
         
+        public static string BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_OFF_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_OFF_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_ON_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_ON_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_10SEC_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_10SEC_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_20SEC_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_20SEC_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_40SEC_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_40SEC_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_80SEC_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_80SEC_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string BUS_ZONE_SEISMIC_TEMPERATURE_OFF_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_TEMPERATURE_OFF_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string BUS_ZONE_SEISMIC_TEMPERATURE_ON_TEXT {
+            get {
+                return ResourceManager.GetString("BUS_ZONE_SEISMIC_TEMPERATURE_ON_TEXT", resourceCulture);
+            }
+        }
+        
         public static string B_DIRECTIONAL_1_WAY_TEXT {
             get {
                 return ResourceManager.GetString("B_DIRECTIONAL_1_WAY_TEXT", resourceCulture);
@@ -1948,6 +1996,60 @@ namespace WiCommPro.Globals {
             }
         }
         
+        public static string ZONE_ALARM_LOGIC_PIR_AND_MW_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_ALARM_LOGIC_PIR_AND_MW_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_ALARM_LOGIC_PIR_OR_MW_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_ALARM_LOGIC_PIR_OR_MW_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_AUXILIARY_RELAY_MODE_24_HOURS_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_MODE_24_HOURS_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_AUXILIARY_RELAY_MODE_NIGHT_ONLY_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_MODE_NIGHT_ONLY_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_AUXILIARY_RELAY_MODE_OFF_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_MODE_OFF_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_AUXILIARY_RELAY_TIME_2_MIN_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_2_MIN_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_AUXILIARY_RELAY_TIME_2_POINT_2_SEC_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_2_POINT_2_SEC_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_AUXILIARY_RELAY_TIME_4_SEC_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_4_SEC_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_AUXILIARY_RELAY_TIME_8_MIN_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_8_MIN_TEXT", resourceCulture);
+            }
+        }
+        
         public static string ZONE_CHIME_INTERNAL_BUZZER_CHIME_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_CHIME_INTERNAL_BUZZER_CHIME_TEXT", resourceCulture);
@@ -2014,6 +2116,102 @@ namespace WiCommPro.Globals {
             }
         }
         
+        public static string ZONE_LEDS_OFF_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LEDS_OFF_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LEDS_RED_ONLY_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LEDS_RED_ONLY_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LEDS_THREE_LED_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LEDS_THREE_LED_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LENS_TYPE_BARRIER_OR_LR_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LENS_TYPE_BARRIER_OR_LR_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LENS_TYPE_WIDE_ENGLE_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LENS_TYPE_WIDE_ENGLE_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LOOP_RESPONSE_FAST_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_FAST_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LOOP_RESPONSE_NORMAL_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_NORMAL_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LOOP_RESPONSE_SLOW_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_SLOW_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_LOOP_RESPONSE_VERY_FAST_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_VERY_FAST_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_MW_RANGE_25_PERCENT_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_MW_RANGE_25_PERCENT_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_MW_RANGE_50_PERCENT_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_MW_RANGE_50_PERCENT_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_MW_RANGE_65_PERCENT_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_MW_RANGE_65_PERCENT_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_MW_RANGE_85_PERCENT_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_MW_RANGE_85_PERCENT_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_MW_RANGE_MAX_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_MW_RANGE_MAX_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_MW_RANGE_MIN_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_MW_RANGE_MIN_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_MW_RANGE_TRIMMER_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_MW_RANGE_TRIMMER_TEXT", resourceCulture);
+            }
+        }
+        
         public static string ZONE_MW_SENSITIVITY_25_PERCENT {
             get {
                 return ResourceManager.GetString("ZONE_MW_SENSITIVITY_25_PERCENT", resourceCulture);
@@ -2074,6 +2272,90 @@ namespace WiCommPro.Globals {
             }
         }
         
+        public static string ZONE_PIR_SENSITIVITY_HIGH_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_HIGH_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_PIR_SENSITIVITY_LOW_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_LOW_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_PIR_SENSITIVITY_MEDIUM_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_MEDIUM_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_PIR_SENSITIVITY_NORMAL_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_NORMAL_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_1 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_1", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_2 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_2", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_3 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_3", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_4 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_4", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_5 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_5", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_6 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_6", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_7 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_7", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SEISM_SENSITIVITY_LEVEL_8 {
+            get {
+                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_8", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SELF_TEST_LOCAL_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SELF_TEST_LOCAL_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SELF_TEST_REMOTE_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SELF_TEST_REMOTE_TEXT", resourceCulture);
+            }
+        }
+        
         public static string ZONE_SENSITIVITY_225_MS {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_225_MS", resourceCulture);
@@ -2119,6 +2401,66 @@ namespace WiCommPro.Globals {
         public static string ZONE_SENSITIVITY_MEDIUM_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SENSITIVITY_MEDIUM_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_DISARM_BELL_AND_BUZZER_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_BELL_AND_BUZZER_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_DISARM_BELL_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_BELL_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_DISARM_BUZZER_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_BUZZER_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_DISARM_DOOR_CHIME_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_DOOR_CHIME_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_DISARM_SILENT_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_SILENT_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_STAY_BELL_AND_BUZZER_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_BELL_AND_BUZZER_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_STAY_BELL_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_BELL_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_STAY_BUZZER_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_BUZZER_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_STAY_DOOR_CHIME_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_DOOR_CHIME_TEXT", resourceCulture);
+            }
+        }
+        
+        public static string ZONE_SOUND_AT_STAY_SILENT_TEXT {
+            get {
+                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_SILENT_TEXT", resourceCulture);
             }
         }
         

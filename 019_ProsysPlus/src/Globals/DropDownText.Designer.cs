@@ -9,7 +9,7 @@ namespace ProsysPlus.Globals {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class DropDownText {
+    internal class DropDownText : WiCommPro.Globals.DropDownText {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -224,54 +224,6 @@ namespace ProsysPlus.Globals {
         internal static string BUS_EXPANDER_TEXT {
             get {
                 return ResourceManager.GetString("BUS_EXPANDER_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_OFF_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_OFF_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_ON_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_EXPLOSION_SENSITIVITY_ON_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_10SEC_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_10SEC_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_20SEC_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_20SEC_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_40SEC_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_40SEC_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_INTERFERENCE_TIME_80SEC_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_INTERFERENCE_TIME_80SEC_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_TEMPERATURE_OFF_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_TEMPERATURE_OFF_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string BUS_ZONE_SEISMIC_TEMPERATURE_ON_TEXT {
-            get {
-                return ResourceManager.GetString("BUS_ZONE_SEISMIC_TEMPERATURE_ON_TEXT", resourceCulture);
             }
         }
         
@@ -3065,18 +3017,6 @@ namespace ProsysPlus.Globals {
             }
         }
         
-        internal static string ZONE_ALARM_LOGIC_PIR_AND_MW_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_ALARM_LOGIC_PIR_AND_MW_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_ALARM_LOGIC_PIR_OR_MW_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_ALARM_LOGIC_PIR_OR_MW_TEXT", resourceCulture);
-            }
-        }
-        
         internal static string ZONE_ANTI_MASK_SESITIVITY_HIGH_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_ANTI_MASK_SESITIVITY_HIGH_TEXT", resourceCulture);
@@ -3086,48 +3026,6 @@ namespace ProsysPlus.Globals {
         internal static string ZONE_ANTI_MASK_SESITIVITY_LOW_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_ANTI_MASK_SESITIVITY_LOW_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_AUXILIARY_RELAY_MODE_24_HOURS_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_MODE_24_HOURS_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_AUXILIARY_RELAY_MODE_NIGHT_ONLY_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_MODE_NIGHT_ONLY_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_AUXILIARY_RELAY_MODE_OFF_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_MODE_OFF_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_AUXILIARY_RELAY_TIME_2_MIN_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_2_MIN_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_AUXILIARY_RELAY_TIME_2_POINT_2_SEC_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_2_POINT_2_SEC_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_AUXILIARY_RELAY_TIME_4_SEC_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_4_SEC_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_AUXILIARY_RELAY_TIME_8_MIN_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_AUXILIARY_RELAY_TIME_8_MIN_TEXT", resourceCulture);
             }
         }
         
@@ -3203,39 +3101,9 @@ namespace ProsysPlus.Globals {
             }
         }
         
-        internal static string ZONE_LEDS_OFF_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LEDS_OFF_TEXT", resourceCulture);
-            }
-        }
-        
         internal static string ZONE_LEDS_ON_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_LEDS_ON_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_LEDS_RED_ONLY_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LEDS_RED_ONLY_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_LEDS_THREE_LED_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LEDS_THREE_LED_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_LENS_TYPE_BARRIER_OR_LR_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LENS_TYPE_BARRIER_OR_LR_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_LENS_TYPE_WIDE_ENGLE_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LENS_TYPE_WIDE_ENGLE_TEXT", resourceCulture);
             }
         }
         
@@ -3281,33 +3149,9 @@ namespace ProsysPlus.Globals {
             }
         }
         
-        internal static string ZONE_LOOP_RESPONSE_FAST_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_FAST_TEXT", resourceCulture);
-            }
-        }
-        
         internal static string ZONE_LOOP_RESPONSE_HALF_HOUR_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_LOOP_RESPONSE_HALF_HOUR_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_LOOP_RESPONSE_NORMAL_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_NORMAL_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_LOOP_RESPONSE_SLOW_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_SLOW_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_LOOP_RESPONSE_VERY_FAST_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_LOOP_RESPONSE_VERY_FAST_TEXT", resourceCulture);
             }
         }
         
@@ -3317,21 +3161,9 @@ namespace ProsysPlus.Globals {
             }
         }
         
-        internal static string ZONE_MW_RANGE_25_PERCENT_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_MW_RANGE_25_PERCENT_TEXT", resourceCulture);
-            }
-        }
-        
         internal static string ZONE_MW_RANGE_40_PERCENT_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_MW_RANGE_40_PERCENT_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_MW_RANGE_50_PERCENT_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_MW_RANGE_50_PERCENT_TEXT", resourceCulture);
             }
         }
         
@@ -3341,39 +3173,9 @@ namespace ProsysPlus.Globals {
             }
         }
         
-        internal static string ZONE_MW_RANGE_65_PERCENT_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_MW_RANGE_65_PERCENT_TEXT", resourceCulture);
-            }
-        }
-        
         internal static string ZONE_MW_RANGE_80_PERCENT_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_MW_RANGE_80_PERCENT_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_MW_RANGE_85_PERCENT_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_MW_RANGE_85_PERCENT_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_MW_RANGE_MAX_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_MW_RANGE_MAX_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_MW_RANGE_MIN_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_MW_RANGE_MIN_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_MW_RANGE_TRIMMER_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_MW_RANGE_TRIMMER_TEXT", resourceCulture);
             }
         }
         
@@ -3440,90 +3242,6 @@ namespace ProsysPlus.Globals {
         internal static string ZONE_PIR_SENSITIVITY_ACT_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_ACT_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_PIR_SENSITIVITY_HIGH_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_HIGH_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_PIR_SENSITIVITY_LOW_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_LOW_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_PIR_SENSITIVITY_MEDIUM_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_MEDIUM_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_PIR_SENSITIVITY_NORMAL_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_PIR_SENSITIVITY_NORMAL_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_1 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_1", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_2 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_2", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_3 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_3", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_4 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_4", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_5 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_5", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_6 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_6", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_7 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_7", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SEISM_SENSITIVITY_LEVEL_8 {
-            get {
-                return ResourceManager.GetString("ZONE_SEISM_SENSITIVITY_LEVEL_8", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SELF_TEST_LOCAL_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SELF_TEST_LOCAL_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SELF_TEST_REMOTE_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SELF_TEST_REMOTE_TEXT", resourceCulture);
             }
         }
         
@@ -3602,66 +3320,6 @@ namespace ProsysPlus.Globals {
         internal static string ZONE_SOUND_AT_ARM_SILENT_TEXT {
             get {
                 return ResourceManager.GetString("ZONE_SOUND_AT_ARM_SILENT_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_DISARM_BELL_AND_BUZZER_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_BELL_AND_BUZZER_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_DISARM_BELL_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_BELL_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_DISARM_BUZZER_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_BUZZER_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_DISARM_DOOR_CHIME_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_DOOR_CHIME_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_DISARM_SILENT_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_DISARM_SILENT_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_STAY_BELL_AND_BUZZER_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_BELL_AND_BUZZER_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_STAY_BELL_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_BELL_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_STAY_BUZZER_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_BUZZER_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_STAY_DOOR_CHIME_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_DOOR_CHIME_TEXT", resourceCulture);
-            }
-        }
-        
-        internal static string ZONE_SOUND_AT_STAY_SILENT_TEXT {
-            get {
-                return ResourceManager.GetString("ZONE_SOUND_AT_STAY_SILENT_TEXT", resourceCulture);
             }
         }
         
