@@ -678,6 +678,7 @@ namespace NUD
                                             curVer = CmndVersionValidation.ConvertAgilityVersionText2decimal(variant_item_version.Value.ToString());
                                             break;
                                         case TagSignature.RP432:
+                                        case TagSignature.RP432MP:
                                             variant_item_version = Bank.GetItem(device_item.Device.Predefine.FileSystemVersion.VariantName);
 
                                             // Light-family panels read the version from the

@@ -46,7 +46,7 @@ namespace WiCommPro
         private const string Ip2TypeAlloc = "IPC2";
         private const string NoneTypeAlloc = "NONE";        
         /// <summary>
-        /// Versions above this value hide the screen from navigation.
+        /// Versions up to this value hide the screen from navigation; above it the screen is shown.
         /// </summary>
         private static readonly decimal SupportCloudVersion = 2.4M;
 
@@ -718,8 +718,8 @@ namespace WiCommPro
             // Main object to answer requests about screen navigation control
             string screenClassName = typeof(CloudWindow).FullName;
             FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.Enabled, true);
-            // The screen is hidden whenever the device version is above 2.4 and shown at 2.4 or
-            // below; CanLiveWithout is sent first so navigation accepts the screen being absent.
+            // The screen is shown whenever the device version is above 2.4 and hidden at 2.4 or
+            // below (navigation takes the HiddenScreen value as show).
             if (deviceVersion > SupportCloudVersion)
             {
                 FireRequestScreenNavigationChange(screenClassName, tagScreenNavigationChangeOperation.HiddenScreen, true);
