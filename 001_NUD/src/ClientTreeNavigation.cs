@@ -674,11 +674,15 @@ namespace NUD
                                     switch (device_signature)
                                     {
                                         case TagSignature.RW132:
+                                        case TagSignature.RW232:
+                                        case TagSignature.RW332:
                                             variant_item_version = Bank.GetItem(device_item.Device.Predefine.Signature.VariantName);
                                             curVer = CmndVersionValidation.ConvertAgilityVersionText2decimal(variant_item_version.Value.ToString());
                                             break;
                                         case TagSignature.RP432:
                                         case TagSignature.RP432MP:
+                                        case TagSignature.RP512:
+                                        case TagSignature.LightSysAir:
                                             variant_item_version = Bank.GetItem(device_item.Device.Predefine.FileSystemVersion.VariantName);
 
                                             // Light-family panels read the version from the
