@@ -334,7 +334,10 @@ namespace GlacialComponents.Controls.GlacialTreeList
             node.ParentNode = null;
             node._tree = null;
             if (tree != null)
+            {
                 tree.NodeRemoved(node);
+                tree.Changed();
+            }
         }
 
         protected override void OnClear()
