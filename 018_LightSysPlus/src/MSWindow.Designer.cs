@@ -382,6 +382,7 @@ namespace LightSysPlus
             this.panel31.Controls.Add(this.panel33);
             resources.ApplyResources(this.panel31, "panel31");
             this.panel31.Name = "panel31";
+            this.panel32.Controls.Add(this.checkBoxSIAChannelInformation);
             this.panel32.Controls.Add(this.checkBoxSIAwithPartition);
             this.panel32.Controls.Add(this.checkBoxRandomMSText);
             this.panel32.Controls.Add(this.checkBoxSIAwithText);
@@ -391,6 +392,10 @@ namespace LightSysPlus
             this.panel32.Controls.Add(this.checkBoxCallSave);
             resources.ApplyResources(this.panel32, "panel32");
             this.panel32.Name = "panel32";
+            this.checkBoxSIAChannelInformation.ContextMenuStrip = this.contextMenuStripControlBased;
+            resources.ApplyResources(this.checkBoxSIAChannelInformation, "checkBoxSIAChannelInformation");
+            this.checkBoxSIAChannelInformation.Name = "checkBoxSIAChannelInformation";
+            this.checkBoxSIAChannelInformation.UseVisualStyleBackColor = true;
             this.checkBoxSIAwithPartition.ContextMenuStrip = this.contextMenuStripControlBased;
             resources.ApplyResources(this.checkBoxSIAwithPartition, "checkBoxSIAwithPartition");
             this.checkBoxSIAwithPartition.Name = "checkBoxSIAwithPartition";
