@@ -413,15 +413,19 @@ namespace GlacialComponents.Controls.GlacialListView
         private int ColumnWidth(int column)
         {
             GLVColumn col = _columns[column];
-            if (!col.Visible)
-                return 0;
+            return col.Visible ? col.Width : 0;
+        }
+
+        /// <summary>A column's Width as drawn: a snapped last column reaches the rows' right edge.</summary>
+        internal int DrawnWidth(GLVColumn col, int width)
+        {
             if (SnapLastColumn)
             {
                 List<GLVColumn> visible = _columns.VisibleColumns;
-                if (visible[visible.Count - 1] == col)
-                    return Math.Max(col.Width, RowArea.Right - ColumnLeft(column));
+                if (visible.Count > 0 && visible[visible.Count - 1] == col)
+                    return Math.Max(width, RowArea.Right - ColumnLeft(_columns.IndexOf(col)));
             }
-            return col.Width;
+            return width;
         }
 
         private int ColumnAt(int x)
