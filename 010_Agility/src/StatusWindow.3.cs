@@ -162,8 +162,7 @@ namespace Agility
                 bypassToolStripMenuItem.Enabled = _access_rights.User.Bypass;
                 bypassToolStripMenuItem.Tag = owner;
                                
-                // The snapshot item starts hidden on every open; none of the branches below sets
-                // it visible again.
+                // The snapshot item starts hidden on every open; the PIR camera branch below shows it.
                 SnapshotPirCameraToolStripMenuItem.Visible =  false;
 
 
@@ -172,7 +171,7 @@ namespace Agility
                 if (_device.Panel.Quantities.Zones > (index + 1))
                 {
 
-                    VariantItem zone = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1), TagItemBehavior.Stored);
+                    VariantItem zone = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1));
                     
                     SerialCode sc = new SerialCode(zone.Value.ToString(), tagSerialLogic.Accessories);
 
@@ -185,6 +184,7 @@ namespace Agility
                         {
                             SnapshotPirCameraToolStripMenuItem.Text = Resources.PIR_CAMERA_SNAPSHOT_TEXT;
                             SnapshotPirCameraToolStripMenuItem.Tag = owner;
+                            SnapshotPirCameraToolStripMenuItem.Visible = true;
                         }
                         else
                         {
