@@ -25,7 +25,7 @@ namespace Tests.NUDTests
 	// of the shipped definition connected over TCP/IP to the panel stand-in on a free loopback port;
 	// on a database in a temporary folder made by SystemOrganizer's own initialise. Run under xvfb-run.
 	[Collection("Stored database configuration")]
-	public class StatusPushTests : IDisposable
+	public partial class StatusPushTests : IDisposable
 	{
 		private const int Limit = 240;
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
