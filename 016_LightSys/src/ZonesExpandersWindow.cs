@@ -52,6 +52,7 @@ namespace LightSys
         private decimal _deviceVer;
         private tagSecurityOverride _securityOverride;
         private readonly Assistant _assistant;
+        private BankStorage _bank;
         private readonly KeyStroke _keyStroke;
         private readonly string _className;
         private static RalnotixLoggingClass _ralnotixLoggingClass;
@@ -284,8 +285,8 @@ namespace LightSys
             else
             {
                 // In whole-row mode the label, resistance and bypass-tamper items of the selected
-                // row are added explicitly. Variant names are 1-based, so row index 0 maps to
-                // expander 1.
+                // row are added explicitly, from the bank Populate linked the cells to. Variant
+                // names are 1-based, so row index 0 maps to expander 1.
                 bundle = _assistant.GenerateBandleAll(this, control, transaction);
 
                 GLVItem item = glvZoneExpanderZone.SelectedItems[0];
@@ -294,9 +295,9 @@ namespace LightSys
                     int index = glvZoneExpanderZone.Items.IndexOf(item);
                     if (index > -1)
                     {
-                        bundle.Add(_assistant.Bank.GetItem(VariantNames.ZoneExpander.GetLabel(index + 1)));
-                        bundle.Add(_assistant.Bank.GetItem(VariantNames.ZoneExpander.GetResistance(index + 1)));
-                        bundle.Add(_assistant.Bank.GetItem(VariantNames.ZoneExpander.GetBypassTamper(index + 1)));
+                        bundle.Add(_bank.GetItem(VariantNames.ZoneExpander.GetLabel(index + 1)));
+                        bundle.Add(_bank.GetItem(VariantNames.ZoneExpander.GetResistance(index + 1)));
+                        bundle.Add(_bank.GetItem(VariantNames.ZoneExpander.GetBypassTamper(index + 1)));
                     }
                 }
             }
@@ -522,6 +523,7 @@ namespace LightSys
 
                 if (_device != null)
                 {
+                    _bank = bank;
                     glacialListViewZonesExpanders.Items.Clear();
 
                     // One row is created per configured expander. Cell order must match the column
