@@ -871,7 +871,9 @@ namespace LightSysPlus
             this.panelBypassTamper.Controls.Add(this.labelBypassTampers);
             resources.ApplyResources(this.panelBypassTamper, "panelBypassTamper");
             resources.ApplyResources(this.labelBypassTampers, "labelBypassTampers");
+            this.checkBoxBypassBellTamper.ContextMenuStrip = this.contextMenuStripControlBased;
             resources.ApplyResources(this.checkBoxBypassBellTamper, "checkBoxBypassBellTamper");
+            this.checkBoxBypassBoxTamper.ContextMenuStrip = this.contextMenuStripControlBased;
             resources.ApplyResources(this.checkBoxBypassBoxTamper, "checkBoxBypassBoxTamper");
             resources.ApplyResources(this.panel29, "panel29");
             this.panel29.Name = "panel29";
@@ -887,7 +889,6 @@ namespace LightSysPlus
             resources.ApplyResources(this.buttonAdditional, "buttonAdditional");
             this.buttonAdditional.Name = "buttonAdditional";
             this.buttonAdditional.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonAdditional_MouseDown);
-            this.panel33.ContextMenuStrip = this.contextMenuStripControlBased;
             this.panel33.Controls.Add(this.checkBoxArmPreWarnning);
             this.panel33.Controls.Add(this.checkBoxForceDeviceArming);
             this.panel33.Controls.Add(this.checkBoxExitBeepAtStay);
@@ -902,6 +903,7 @@ namespace LightSysPlus
             this.panel33.Controls.Add(this.checkBoxQuickUo);
             this.panel33.Controls.Add(this.checkBoxQuickArm);
             this.panel33.Controls.Add(this.checkBoxJammingDetection);
+            this.checkBoxJammingDetection.ContextMenuStrip = this.contextMenuStripControlBased;
             resources.ApplyResources(this.checkBoxJammingDetection, "checkBoxJammingDetection");
             resources.ApplyResources(this.panel33, "panel33");
             this.panel33.Name = "panel33";
@@ -979,6 +981,7 @@ namespace LightSysPlus
             this.panel37.Controls.Add(this.checkBoxExternalCom);
             resources.ApplyResources(this.panel37, "panel37");
             this.panel37.Name = "panel37";
+            this.checkBoxExternalCom.ContextMenuStrip = this.contextMenuStripControlBased;
             resources.ApplyResources(this.checkBoxExternalCom, "checkBoxExternalCom");
             this.checkBoxExternalCom.Name = "checkBoxExternalCom";
             this.checkBoxExternalCom.Text = "External communicator";
@@ -1086,6 +1089,7 @@ namespace LightSysPlus
             this.panel4.Controls.Add(this.labelSirenMode);
             this.panel4.Controls.Add(this.comboBoxSirenMode);
             resources.ApplyResources(this.labelSirenMode, "labelSirenMode");
+            this.comboBoxSirenMode.ContextMenuStrip = this.contextMenuStripControlBased;
             resources.ApplyResources(this.comboBoxSirenMode, "comboBoxSirenMode");
             this.panel4.Controls.Add(this.panelMainSpeakerVolume);
             resources.ApplyResources(this.panel4, "panel4");
@@ -1259,6 +1263,7 @@ namespace LightSysPlus
             this.panel6.Controls.Add(this.comboBoxBus3Speed);
             this.panel6.Controls.Add(this.labelBus3);
             resources.ApplyResources(this.labelBus3, "labelBus3");
+            this.comboBoxBus3Speed.ContextMenuStrip = this.contextMenuStripControlBased;
             resources.ApplyResources(this.comboBoxBus3Speed, "comboBoxBus3Speed");
             resources.ApplyResources(this.panel6, "panel6");
             this.panel6.Name = "panel6";
