@@ -290,14 +290,13 @@ namespace WiCommPro
         }
         public void Populate(BankStorage Bank)
         {
-            // Rows are appended to whatever the grid already holds. Nothing here clears the items
-            // first.
             _assistant.SuspendLayout(this);
 
             // Without a device nothing is added, but layout is still suspended and resumed as a
             // pair.
             if (_device != null)
             {
+                glacialListViewZones.Items.Clear();
                 SerializeTypeConvert Convert = new SerializeTypeConvert();
 
                 // FirstZone is inclusive and LastZone exclusive, and grid rows are zero-based

@@ -278,6 +278,7 @@ namespace ProsysPlus
 						{
 								var toString = new SerializeTypeConvert();
 								PopulateDropDownResources(bank);
+								glacialListViewDTMF.Items.Clear();
 								//Generate DI
 								for (int number = 0; number < DtnfCount; number++)
 								{
