@@ -354,7 +354,9 @@ namespace LightSysPlus
                 var valid = true;
 
                 // In this grid, cells in read-only columns are coloured as outside the time range,
-                // apart from being coloured by whether they are valid.
+                // apart from being coloured by whether they are valid. Only rows 7 and 11 have a
+                // value in column 2, so the other rows' cells there are neither checked nor
+                // coloured.
                 if (lead == 7)
                 {
                     foreach (GLVItem item in ((GlacialListView)glacialListView).Items)
@@ -363,7 +365,7 @@ namespace LightSysPlus
                         foreach (GLVSubItem subItem in item.SubItems)
                         {
                             var column = item.SubItems.IndexOf(subItem);
-                            if (column != 0)
+                            if (column != 0 && !(column == 2 && row != 7 && row != 11))
                             {
                                 var value = _assistant.GetSubItemValue(subItem);
                                 var itemValid = _assistant.Validate(lead, row, column, value);
@@ -383,9 +385,9 @@ namespace LightSysPlus
                         foreach (GLVSubItem subItem in item.SubItems)
                         {
                             var column = item.SubItems.IndexOf(subItem);
-                            // Rows 5 and 6 have no value in column 2, so those cells are neither
-                            // checked nor coloured.
-                            if (column != 0 && !((row == 5 || row == 6) && column == 2))
+                            // Rows 5, 6 and 8 have no value in column 2, so those cells are
+                            // neither checked nor coloured.
+                            if (column != 0 && !((row == 5 || row == 6 || row == 8) && column == 2))
                             {
                                 var value = _assistant.GetSubItemValue(subItem);
                                 var itemValid = _assistant.Validate(lead, row, column, value);
