@@ -735,14 +735,12 @@ namespace WiCommPro
 						SerializeTypeConvert convert = new SerializeTypeConvert();
 						VariantItem serial = _assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( index + 1 ) );
 						SerialCode serial_code = new SerialCode( convert.ToString( serial.Value ), tagSerialLogic.Accessories );
-						// Two-way fobs carry buttons 1-4 and outputs 3 and 4. One-way fobs carry
+						// One-way fobs carry buttons 1-4 and outputs 3 and 4. Two-way fobs carry
 						// panic, PIN code and assign keys 1-3. Any other family gets only the grid
 						// cells. The default label sits between the cases, which C# allows.
 						switch ( serial_code.Bdirectional )
 						{
-							case tagGroupBdirectional.TwoWay:
-							case tagGroupBdirectional.TwoWayWithSupEnamble:
-							case tagGroupBdirectional.TwoWayWithSupDisable:
+							case tagGroupBdirectional.OneWay:
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetButton1( index + 1 ) ) );
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetButton2( index + 1 ) ) );
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetButton3( index + 1 ) ) );
@@ -752,7 +750,9 @@ namespace WiCommPro
 								break;
 							default:
 								break;
-							case tagGroupBdirectional.OneWay:
+							case tagGroupBdirectional.TwoWay:
+							case tagGroupBdirectional.TwoWayWithSupEnamble:
+							case tagGroupBdirectional.TwoWayWithSupDisable:
 								bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetPanic( index + 1 ) ) );
                                 bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetPinCode( index + 1 ) ) );
                                 bundle.Add( _assistant.Bank.GetItem( VariantNames.KeyFOB.GetAssignKey1( index + 1 ) ) );
