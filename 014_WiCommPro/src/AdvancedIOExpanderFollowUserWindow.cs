@@ -284,10 +284,9 @@ namespace WiCommPro
                     for (int i = 0; i < _device.Panel.Quantities.Users; i++)
                     {
                         GLVItem glvItem = new GLVItem();
-                        // Row 0 shows an empty number cell and row i shows i, while its name comes
-                        // from full name i + 1 and its checkbox stands for value i + 1. The shown
-                        // number is therefore one less than the stored position.
-                        GLVSubItem numItem = new GLVSubItem((i == 0 ? string.Empty : convert.ToString(i)));
+                        // Row i shows user number i + 1, its name comes from full name i + 1 and
+                        // its checkbox stands for value i + 1.
+                        GLVSubItem numItem = new GLVSubItem(convert.ToString(i + 1));
                         GLVSubItem nameItem = Linkage(i, COLUMN_INDEX_FULL_NAME, LocalBank.GetItem(VariantNames.Codes.GetFullName(i + 1)));
                         nameItem.Checked = nibbles.Contains(i + 1);
                         glvItem.SubItems.Add(numItem);
@@ -316,7 +315,7 @@ namespace WiCommPro
                     for (int i = 0; i < _device.Panel.Quantities.Users; i++)
                     {
                         GLVItem glvItem = new GLVItem();
-                        GLVSubItem numItem = new GLVSubItem((i == 0 ? string.Empty : convert.ToString(i)));
+                        GLVSubItem numItem = new GLVSubItem(convert.ToString(i + 1));
                         GLVSubItem nameItem = Linkage(i, COLUMN_INDEX_FULL_NAME, Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)));
                         nameItem.Checked = nibbles.Contains(i + 1);
                         glvItem.SubItems.Add(numItem);
