@@ -876,8 +876,8 @@ namespace GlacialComponents.Controls.GlacialListView
         private void OpenEditor(GLVItem item, int column, bool doubleClick)
         {
             GLVColumn col = _columns[column];
-            GLVSubItem sub = item.SubItems[column];
-            if (sub.DisableEmbeddedControl || !Enabled || ShownAlways(col) || col.EmbeddedDisplayConditions == GEmbeddedDisplayConditions.None)
+            GLVSubItem sub = column < item.SubItems.Count ? item.SubItems[column] : null;
+            if (sub == null || sub.DisableEmbeddedControl || !Enabled || ShownAlways(col) || col.EmbeddedDisplayConditions == GEmbeddedDisplayConditions.None)
                 return;
             if (doubleClick != (col.EmbeddedDisplayConditions == GEmbeddedDisplayConditions.DoubleClick))
                 return;
@@ -988,8 +988,8 @@ namespace GlacialComponents.Controls.GlacialListView
                     Rectangle cell = GetSubItemRect(c, item);
                     if (cell.IsEmpty)
                         break;
-                    GLVSubItem sub = item.SubItems[c];
-                    if (sub.DisableEmbeddedControl)
+                    GLVSubItem sub = c < item.SubItems.Count ? item.SubItems[c] : null;
+                    if (sub == null || sub.DisableEmbeddedControl)
                         continue;
                     Control control;
                     if (!_cellControls.TryGetValue(sub, out control))

@@ -270,7 +270,7 @@ namespace TeldaNix.Configuration.Forms.Controls
           {
             foreach (GlacialComponents.Controls.GlacialListView.GLVItem glvItem in (System.Collections.CollectionBase) this.Items)
             {
-              GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = glvItem.SubItems[index];
+              GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = index < glvItem.SubItems.Count ? glvItem.SubItems[index] : null;
               if (subItem != null)
                 subItem.DisableEmbeddedControl = this._readonly;
             }
