@@ -53,6 +53,16 @@ namespace TeldaNix.Configuration.Forms.Controls {
             base.OnResize(e);
         }
 
+        protected override void WndProc(ref Message m) {
+            // Mono can leave a refused box of another control as this one's ActiveControl; on
+            // WM_SETFOCUS the inner spinner takes the focus instead of that box.
+            if (m.Msg == 0x0007 && ActiveControl != null && !Contains(ActiveControl)) {
+                numericUpDown1.Focus();
+                return;
+            }
+            base.WndProc(ref m);
+        }
+
         public override Color BackColor {
             get{
                 return numericUpDown1.BackColor;

@@ -50,6 +50,16 @@ namespace TeldaNix.Configuration.Forms.Controls {
             base.OnResize(e);
         }
 
+        protected override void WndProc(ref Message m) {
+            // Mono can leave a refused box of another control as this one's ActiveControl; on
+            // WM_SETFOCUS the inner box takes the focus instead of that box.
+            if (m.Msg == 0x0007 && ActiveControl != null && !Contains(ActiveControl)) {
+                textBox1.Focus();
+                return;
+            }
+            base.WndProc(ref m);
+        }
+
         protected override void OnGotFocus(EventArgs e) {
             base.OnGotFocus(e);
             textBox1.Focus();
