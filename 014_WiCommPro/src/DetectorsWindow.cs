@@ -1183,6 +1183,17 @@ namespace WiCommPro
 					// ZoneVersion
 					this._assistant.Bank.Add(Bank.GetItem(VariantNames.Diagnostics.GetZoneVersion(ix + 1)));
 
+					// The detector popup's wired and bus detector items (the families that define them)
+					foreach (string name in new string[] {
+						VariantNames.Zone.GetDetectorType(zone_number), VariantNames.Zone.GetWirelessSerialNumber(zone_number), VariantNames.Zone.GetLoopResponse(zone_number), VariantNames.Zone.GetPulseCount(zone_number),
+						VariantNames.Zone.GetSoundAtDisarm(zone_number), VariantNames.Zone.GetSoundAtStay(zone_number), VariantNames.Zone.GetLeds(zone_number), VariantNames.Zone.GetMwRange(zone_number),
+						VariantNames.Zone.GetAlarmLogic(zone_number), VariantNames.Zone.GetLensType(zone_number), VariantNames.Zone.GetAntiMaskBusDetector(zone_number), VariantNames.Zone.GetArmDisarm(zone_number),
+						VariantNames.Zone.GetAuxiliaryRelayMode(zone_number), VariantNames.Zone.GetAuxiliaryRelayTime(zone_number), VariantNames.Zone.GetAct(zone_number), VariantNames.Zone.GetAudioMicrowaveBypass(zone_number),
+						VariantNames.Zone.GetGreenLine(zone_number), VariantNames.Zone.GetSelfTest(zone_number), VariantNames.Zone.GetDetectionSensitivityBusZoneDetector(zone_number), VariantNames.Zone.GetSway(zone_number),
+						VariantNames.Zone.GetProxAntiMask(zone_number), VariantNames.Zone.GetBzSeismicSensitivity(zone_number), VariantNames.Zone.GetBzSeismicInterferenceTime(zone_number), VariantNames.Zone.GetBzSeismicExplosionSensitivity(zone_number),
+						VariantNames.Zone.GetBzSeismicTemperature(zone_number), VariantNames.Zone.GetBzSeismicHighTempAlarm(zone_number), VariantNames.Zone.GetBzSeismicLowTempAlarm(zone_number), VariantNames.Zone.GetSecondaryAlarm(zone_number) })
+						this._assistant.Bank.Add(Bank.GetItem(name));
+
 
 					// Radio One
 					if (VersionEnable(Bank.GetItem(VariantNames.Zone.GetPositionSensor(zone_number))))
