@@ -568,12 +568,7 @@ namespace LightSysPlus
             glvColumn1.Name = "ColumnEvent";
             resources.ApplyResources(glvColumn1, "glvColumn1");
             glvColumn1.Width = 201;
-            glvColumn2.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn2.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -583,12 +578,7 @@ namespace LightSysPlus
             glvColumn2.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn2, "glvColumn2");
             glvColumn2.Width = 110;
-            glvColumn3.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn3.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn3.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -826,12 +816,7 @@ namespace LightSysPlus
             glvColumn4.Name = "ColumnEvent";
             resources.ApplyResources(glvColumn4, "glvColumn4");
             glvColumn4.Width = 240;
-            glvColumn5.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn5.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn5.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -841,12 +826,7 @@ namespace LightSysPlus
             glvColumn5.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn5, "glvColumn5");
             glvColumn5.Width = 160;
-            glvColumn6.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn6.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn6.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1071,12 +1051,7 @@ namespace LightSysPlus
             glvColumn7.Name = "ColumnEvent";
             resources.ApplyResources(glvColumn7, "glvColumn7");
             glvColumn7.Width = 160;
-            glvColumn8.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn8.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn8.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1086,12 +1061,7 @@ namespace LightSysPlus
             glvColumn8.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn8, "glvColumn8");
             glvColumn8.Width = 130;
-            glvColumn9.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn9.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn9.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1262,12 +1232,7 @@ namespace LightSysPlus
             glvColumn11.Name = "ColumnLabel";
             resources.ApplyResources(glvColumn11, "glvColumn11");
             glvColumn11.Width = 120;
-            glvColumn12.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn12.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn12.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1277,12 +1242,7 @@ namespace LightSysPlus
             glvColumn12.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn12, "glvColumn12");
             glvColumn12.Width = 130;
-            glvColumn13.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn13.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn13.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1434,12 +1394,7 @@ namespace LightSysPlus
             glvColumn14.Name = "ColumnEvent";
             resources.ApplyResources(glvColumn14, "glvColumn14");
             glvColumn14.Width = 240;
-            glvColumn15.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn15.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn15.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1449,12 +1404,7 @@ namespace LightSysPlus
             glvColumn15.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn15, "glvColumn15");
             glvColumn15.Width = 130;
-            glvColumn16.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn16.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn16.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1603,12 +1553,7 @@ namespace LightSysPlus
             glvColumn18.Name = "ColumnLabel";
             resources.ApplyResources(glvColumn18, "glvColumn18");
             glvColumn18.Width = 120;
-            glvColumn19.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn19.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn19.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1618,12 +1563,7 @@ namespace LightSysPlus
             glvColumn19.Name = "ColumnAlarmEvent";
             resources.ApplyResources(glvColumn19, "glvColumn19");
             glvColumn19.Width = 90;
-            glvColumn20.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn20.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn20.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1633,12 +1573,7 @@ namespace LightSysPlus
             glvColumn20.Name = "ColumnAlarmRestore";
             resources.ApplyResources(glvColumn20, "glvColumn20");
             glvColumn20.Width = 105;
-            glvColumn21.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn21.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn21.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1648,12 +1583,7 @@ namespace LightSysPlus
             glvColumn21.Name = "ColumnTroubleEvent";
             resources.ApplyResources(glvColumn21, "glvColumn21");
             glvColumn21.Width = 105;
-            glvColumn22.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn22.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn22.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1663,12 +1593,7 @@ namespace LightSysPlus
             glvColumn22.Name = "ColumnTroubleRestore";
             resources.ApplyResources(glvColumn22, "glvColumn22");
             glvColumn22.Width = 115;
-            glvColumn23.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn23.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn23.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1677,12 +1602,7 @@ namespace LightSysPlus
             glvColumn23.ImageIndex = -1;
             glvColumn23.Name = "ColumnBypassAlarm";
             resources.ApplyResources(glvColumn23, "glvColumn23");
-            glvColumn24.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn24.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn24.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1692,12 +1612,7 @@ namespace LightSysPlus
             glvColumn24.Name = "ColumnTamperAlarm";
             resources.ApplyResources(glvColumn24, "glvColumn24");
             glvColumn24.Width = 110;
-            glvColumn25.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn25.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn25.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1707,12 +1622,7 @@ namespace LightSysPlus
             glvColumn25.Name = "ColumnTamperRestore";
             resources.ApplyResources(glvColumn25, "glvColumn25");
             glvColumn25.Width = 120;
-            glvColumn26.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn26.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn26.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1722,12 +1632,7 @@ namespace LightSysPlus
             glvColumn26.Name = "ColumnLowBatteryAlarm";
             resources.ApplyResources(glvColumn26, "glvColumn26");
             glvColumn26.Width = 130;
-            glvColumn27.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn27.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn27.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1865,12 +1770,7 @@ namespace LightSysPlus
             glvColumn28.Name = "ColumnEvent";
             resources.ApplyResources(glvColumn28, "glvColumn28");
             glvColumn28.Width = 180;
-            glvColumn29.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn29.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn29.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -1880,12 +1780,7 @@ namespace LightSysPlus
             glvColumn29.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn29, "glvColumn29");
             glvColumn29.Width = 103;
-            glvColumn30.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn30.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn30.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -2237,12 +2132,7 @@ namespace LightSysPlus
             glvColumn32.Name = "ColumnEvent";
             resources.ApplyResources(glvColumn32, "glvColumn32");
             glvColumn32.Width = 160;
-            glvColumn33.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn33.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn33.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |
@@ -2252,12 +2142,7 @@ namespace LightSysPlus
             glvColumn33.Name = "ColumnEventCode";
             resources.ApplyResources(glvColumn33, "glvColumn33");
             glvColumn33.Width = 110;
-            glvColumn34.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)
-                                               ((((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox |
-                                                   GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox)
-                                                  | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.
-                                                        None)
-                                                 | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown)));
+            glvColumn34.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn34.EmbeddedDisplayConditions =
                 ((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions)
                  (((GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected |

@@ -88,8 +88,7 @@ namespace LightSysPlus
             GlacialListViewSubItem1.ImageIndex = -1;
             GlacialListViewSubItem1.Name = "ColumnId";
             GlacialListViewSubItem1.Width = 45;
-            GlacialListViewSubItem2.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem2.ImageIndex = -1;
             GlacialListViewSubItem2.Name = "ColumnLabel";
@@ -103,7 +102,7 @@ namespace LightSysPlus
             GlacialListViewSubItem5.ImageIndex = -1;
             GlacialListViewSubItem5.Name = "ColumnFirstZone";
             GlacialListViewSubItem5.Width = 90;
-            GlacialListViewSubItem6.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem6.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
             GlacialListViewSubItem6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem6.ImageIndex = -1;
             GlacialListViewSubItem6.Name = "ColumnResistance";
