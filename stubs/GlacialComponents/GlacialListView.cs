@@ -933,6 +933,13 @@ namespace GlacialComponents.Controls.GlacialListView
             EndEdit(true);
         }
 
+        /// <summary>An open editor's text goes to its cell before the list is validated (a form's ValidateChildren at OK).</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            EndEdit(true);
+            base.OnValidating(e);
+        }
+
         /// <summary>Closes the click editor; with accept, its text goes to the cell and AfterCellEdit is raised.</summary>
         private void EndEdit(bool accept)
         {
