@@ -749,10 +749,8 @@ namespace LightSysPlus
             for (int index = 0; index < columns.Count(); index++)
             {
                 // --- columns
-                GEmbeddedControlTypes columnTypes = (index == 0) ?
-                    GEmbeddedControlTypes.TextBox :
-                    GEmbeddedControlTypes.NumericUpDown;
-                // The numeric editors in the code columns appear only on the selected row. The
+                GEmbeddedControlTypes columnTypes = GEmbeddedControlTypes.TextBox;
+                // The text editors in the code columns appear only on the selected row. The
                 // title column has no editor.
                 GEmbeddedDisplayConditions columnCond = (index == 0) ?
                     GEmbeddedDisplayConditions.None :
