@@ -107,20 +107,17 @@ namespace LightSysPlus
             GlacialListViewSubItem6.ImageIndex = -1;
             GlacialListViewSubItem6.Name = "ColumnResistance";
             GlacialListViewSubItem6.Width = 240;
-            GlacialListViewSubItem7.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem7.ImageIndex = -1;
             GlacialListViewSubItem7.Name = "ColumnEOL";
             GlacialListViewSubItem7.Width = 90;
-            GlacialListViewSubItem8.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem8.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem8.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem8.ImageIndex = -1;
             GlacialListViewSubItem8.Name = "ColumnDEOL";
             GlacialListViewSubItem8.Width = 90;
-            GlacialListViewSubItem9.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem9.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem9.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem9.ImageIndex = -1;
             GlacialListViewSubItem9.Name = "ColumnTEOL";
