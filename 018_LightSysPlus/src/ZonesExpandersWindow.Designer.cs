@@ -88,8 +88,7 @@ namespace LightSysPlus
             GlacialListViewSubItem1.ImageIndex = -1;
             GlacialListViewSubItem1.Name = "ColumnId";
             GlacialListViewSubItem1.Width = 45;
-            GlacialListViewSubItem2.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem2.ImageIndex = -1;
             GlacialListViewSubItem2.Name = "ColumnLabel";
@@ -103,25 +102,22 @@ namespace LightSysPlus
             GlacialListViewSubItem5.ImageIndex = -1;
             GlacialListViewSubItem5.Name = "ColumnFirstZone";
             GlacialListViewSubItem5.Width = 90;
-            GlacialListViewSubItem6.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.NumericUpDown | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem6.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
             GlacialListViewSubItem6.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem6.ImageIndex = -1;
             GlacialListViewSubItem6.Name = "ColumnResistance";
             GlacialListViewSubItem6.Width = 240;
-            GlacialListViewSubItem7.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem7.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem7.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem7.ImageIndex = -1;
             GlacialListViewSubItem7.Name = "ColumnEOL";
             GlacialListViewSubItem7.Width = 90;
-            GlacialListViewSubItem8.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem8.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem8.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem8.ImageIndex = -1;
             GlacialListViewSubItem8.Name = "ColumnDEOL";
             GlacialListViewSubItem8.Width = 90;
-            GlacialListViewSubItem9.EmbeddedControlType = ((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes)(((GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox) 
-                | GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Template)));
+            GlacialListViewSubItem9.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             GlacialListViewSubItem9.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
             GlacialListViewSubItem9.ImageIndex = -1;
             GlacialListViewSubItem9.Name = "ColumnTEOL";
