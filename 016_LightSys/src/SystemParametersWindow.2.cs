@@ -96,7 +96,7 @@ namespace LightSys
             List<VariantItem> items;
             // Only items tagged as settings are returned, which keeps commands out of what gets
             // transferred.
-            items = _assistant.GetItems(TagItemFilter.NormalOrForCapture, false);
+            items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
 
             // Return items that should be taken into account
             return items;

@@ -566,8 +566,8 @@ namespace ProsysPlus {
 
             } else {
 
-                // All other directions return the assistant's capture list.
-                items = _assistant.GetItems(TagItemFilter.NormalOrForCapture, false);
+                // All other directions return the screen's own items, not the other screens' labels.
+                items = _assistant.GetItems(TagItemFilter.NormalOnly, false);
             }
 
             return items;
