@@ -55,8 +55,6 @@ namespace WiCommPro
                 {
                     case 1:
                         {
-                            // The cast assumes the embedded editor for these columns is a TextBox.
-                            // Any other editor type throws an InvalidCastException here.
                             TextBox text_box = (TextBox)args.Control;
                             text_box.BackColor = ColorStylePicker.BackColor;
                             text_box.ForeColor = ColorStylePicker.ForeColor;
