@@ -933,10 +933,16 @@ namespace GlacialComponents.Controls.GlacialListView
             EndEdit(true);
         }
 
-        /// <summary>An open editor's text goes to its cell before the list is validated (a form's ValidateChildren at OK).</summary>
+        /// <summary>An open editor's text, or the focused always-shown control's, goes to its cell before the list is validated (a form's ValidateChildren at OK).</summary>
         protected override void OnValidating(CancelEventArgs e)
         {
             EndEdit(true);
+            foreach (Control control in _cellControls.Values)
+                if (control.ContainsFocus)
+                {
+                    CellControlLeave(control, e);
+                    break;
+                }
             base.OnValidating(e);
         }
 
