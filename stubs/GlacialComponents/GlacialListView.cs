@@ -365,8 +365,9 @@ namespace GlacialComponents.Controls.GlacialListView
             {
                 int last = LastTopRow(rowsHeight);
                 _vscroll.SetBounds(inner.Right - SystemInformation.VerticalScrollBarWidth, inner.Top, SystemInformation.VerticalScrollBarWidth, inner.Height - (needH ? SystemInformation.HorizontalScrollBarHeight : 0));
-                _vscroll.LargeChange = Math.Max(1, _items.Count - last);
-                _vscroll.Maximum = last + _vscroll.LargeChange - 1;
+                int large = Math.Max(1, _items.Count - last);
+                _vscroll.Maximum = last + large - 1;
+                _vscroll.LargeChange = large;
                 if (_vscroll.Value > last)
                     _vscroll.Value = last;
             }
