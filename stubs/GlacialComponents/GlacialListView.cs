@@ -902,6 +902,7 @@ namespace GlacialComponents.Controls.GlacialListView
             PlaceEditor();
             Controls.Add(editor);
             editor.BringToFront();
+            editor.PreviewKeyDown += EditorPreviewKeyDown;
             editor.KeyDown += EditorKeyDown;
             editor.Leave += EditorLeave;
             if (combo != null)
@@ -918,6 +919,13 @@ namespace GlacialComponents.Controls.GlacialListView
                 EndEdit(true);
             else
                 _editor.SetBounds(cell.X + 1, cell.Y + 1, cell.Width - 2, cell.Height - 2);
+        }
+
+        /// <summary>Enter and Escape go to the editor (EditorKeyDown), not to the form's accept or cancel button.</summary>
+        private void EditorPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape)
+                e.IsInputKey = true;
         }
 
         private void EditorKeyDown(object sender, KeyEventArgs e)
@@ -954,6 +962,7 @@ namespace GlacialComponents.Controls.GlacialListView
             if (editor == null)
                 return;
             _editor = null;
+            editor.PreviewKeyDown -= EditorPreviewKeyDown;
             editor.KeyDown -= EditorKeyDown;
             editor.Leave -= EditorLeave;
             if (editor is ComboBox)
