@@ -89,6 +89,7 @@ namespace NUD
             MessageNotifier errorNotifier = new MessageNotifier(Properties.Resources.APP_TITLE);
             Dictionary<string, ClientData> clientData = new Dictionary<string, ClientData>();
             DeviceManager deviceManager = LoadDevices(Path.Combine(Application.StartupPath, DevicesFolder), clientData);
+            TeldaNix.Configuration.Data.Audio.Manager audioManager = LoadGlossaries(Path.Combine(Application.StartupPath, DevicesFolder));
 
             // A log out closes the main window and asks for a login again.
             bool logout = true;
@@ -106,7 +107,7 @@ namespace NUD
                     userName = loginWindow.UserName;
                 }
 
-                UI ui = new UI(userId, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(),
+                UI ui = new UI(userId, audioManager, new TeldaNix.Configuration.Data.CDI.Manager(),
                     deviceManager, LoadClients(), Names.Main, errorNotifier);
                 ui.dicClientData = clientData;
                 ui.JoinAudit(TagAuditAction.Login, new TeldaNix.Configuration.Data.Audit.Additional.User(userId, userName, string.Empty));
@@ -172,6 +173,33 @@ namespace NUD
                 }
             }
             return deviceManager;
+        }
+
+        /// <summary>
+        /// The voice message glossaries: each .vmx file below the device folders (Devices/&lt;name&gt;/Voice/&lt;culture&gt;)
+        /// is read as a glossary and kept under the device signature and culture it names. A file
+        /// that cannot be read is logged and skipped.
+        /// </summary>
+        internal static TeldaNix.Configuration.Data.Audio.Manager LoadGlossaries(string folder)
+        {
+            TeldaNix.Configuration.Data.Audio.Manager audioManager = new TeldaNix.Configuration.Data.Audio.Manager();
+            if (!Directory.Exists(folder))
+            {
+                return audioManager;
+            }
+
+            foreach (string file in Directory.GetFiles(folder, "*.vmx", SearchOption.AllDirectories))
+            {
+                try
+                {
+                    audioManager.Add(new TeldaNix.Configuration.Data.Audio.Glossary(XMLE.ReadFromFile(file)));
+                }
+                catch (Exception ex)
+                {
+                    _RalnotixLoggingClass.ApplLog.Error(ex, string.Format("Program.LoadGlossaries {0}", file));
+                }
+            }
+            return audioManager;
         }
 
         /// <summary>
