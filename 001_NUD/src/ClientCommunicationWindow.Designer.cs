@@ -331,6 +331,7 @@ namespace NUD
             this.panel4.Controls.Add(this.panelGSM);
             resources.ApplyResources(this.panel4, "panel4");
             this.panel4.Name = "panel4";
+            this.panel4.Leave += new System.EventHandler(this.ClientCommunicationWindow_Leave);
             // 
             // panelModem
             // 
@@ -483,7 +484,6 @@ namespace NUD
             this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.Name = "ClientCommunicationWindow";
             this.Load += new System.EventHandler(this.ClientCommunicationWindow_Load);
-            this.Leave += new System.EventHandler(this.ClientCommunicationWindow_Leave);
             this.panelCloud.ResumeLayout(false);
             this.panelCloudInner.ResumeLayout(false);
             this.panelCloudInner.PerformLayout();
