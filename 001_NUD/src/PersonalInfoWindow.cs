@@ -44,6 +44,9 @@ namespace NUD
             Button save = new Button { Text = "Save", AutoSize = true };
             save.Click += (s, e) => Save();
             table.Controls.Add(save);
+            // Focus leaving the details pushes them into the main window's client for its save, as
+            // the communication details do (a hosted form's own Leave is not raised under Mono).
+            table.Leave += (s, e) => { Store(_parent.GetClient()); _parent.NeedSave = true; };
             Controls.Add(table);
         }
 
@@ -72,14 +75,7 @@ namespace NUD
         /// </summary>
         public tagSaveStatus Save()
         {
-            _client.Name = _name.Text;
-            _client.Account = _account.Text;
-            _client.Address1 = _address1.Text;
-            _client.Address2 = _address2.Text;
-            _client.Phone1 = _phone1.Text;
-            _client.Phone2 = _phone2.Text;
-            _client.Installed = _installed.Value;
-            _client.Comments = _comments.Text;
+            Store(_client);
 
             bool result = DatabaseEngineProvider.ClientInstance.UpdatePersonalInformation(_client.Id, _client.CustomerId, _client.Name, _client.Account,
                 _client.Address1, _client.Address2, _client.Phone1, _client.Phone2, _client.Installed, _client.Comments);
@@ -87,6 +83,18 @@ namespace NUD
             if (result && SaveSucceed != null) SaveSucceed(this, EventArgs.Empty);
 
             return result ? tagSaveStatus.success : tagSaveStatus.Failed;
+        }
+
+        private void Store(ClientItem client)
+        {
+            client.Name = _name.Text;
+            client.Account = _account.Text;
+            client.Address1 = _address1.Text;
+            client.Address2 = _address2.Text;
+            client.Phone1 = _phone1.Text;
+            client.Phone2 = _phone2.Text;
+            client.Installed = _installed.Value;
+            client.Comments = _comments.Text;
         }
     }
 }
