@@ -270,7 +270,7 @@ namespace LightSys
             // fixed grids hold one row per code, in the order of the row constants. Texts come from
             // the Glacial extension (InitializeGui).
             foreach (GLListView grid in new[] { this.glacialListViewEmergency, this.glacialListViewMainTroubles, this.glacialListViewArmDisarmOther, this.glacialListViewDetectorsOther, this.glacialListViewMiscellanaeous })
-                grid.Columns.AddRange(new[] { new GLVColumn(), CodeColumn(), CodeColumn() });
+                grid.Columns.AddRange(new[] { new GLVColumn { Width = 201 }, CodeColumn(), CodeColumn() });
             this.glacialListViewArmDisarmUsers.Columns.AddRange(new[] { new GLVColumn(), new GLVColumn(), CodeColumn(), CodeColumn() });
             this.glacialListViewDetectors.Columns.AddRange(new[] { new GLVColumn(), new GLVColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn() });
             this.glacialListViewEmergency.Items.AddRange(Rows(9));
@@ -296,72 +296,61 @@ namespace LightSys
             this.glacialListViewDetectorsOther.Validating += this.OnGlacialListViewValidating;
             this.glacialListViewAccessories.Validating += this.OnGlacialListViewValidating;
             this.comboBoxAccessoriesCategory.SelectedIndexChanged += this.comboBoxAccessoriesCategory_SelectedIndexChanged;
-            this.tabControl1.Controls.Add(this.tabPageMain);
-            this.tabControl1.Controls.Add(this.tabPageArmDisarm);
-            this.tabControl1.Controls.Add(this.tabPageDetectors);
-            this.tabControl1.Controls.Add(this.tabPageAlarms);
-            this.tabControl1.Controls.Add(this.tabPageMisc);
-            this.tabControl1.Controls.Add(this.tabPageAccessories);
-            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.glacialListViewArmDisarmUsers.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.glacialListViewArmDisarmUsers);
-            this.glacialListViewArmDisarmOther.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageArmDisarm.Controls.Add(this.glacialListViewArmDisarmOther);
-            this.glacialListViewMainTroubles.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageDetectors.Controls.Add(this.glacialListViewMainTroubles);
-            this.glacialListViewDetectors.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageAlarms.Controls.Add(this.glacialListViewDetectors);
-            this.glacialListViewEmergency.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMisc.Controls.Add(this.glacialListViewEmergency);
-            this.glacialListViewMiscellanaeous.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageAccessories.Controls.Add(this.glacialListViewMiscellanaeous);
-            this.glacialListViewDetectorsOther.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageDetectors.Controls.Add(this.glacialListViewDetectorsOther);
-            this.glacialListViewAccessories.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageAccessories.Controls.Add(this.glacialListViewAccessories);
-            this.labelAccessories.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.labelAccessories);
-            this.labelAccessoriesCategory.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.labelAccessoriesCategory);
-            this.comboBoxAccessoriesCategory.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.comboBoxAccessoriesCategory);
-            this.label9.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label9);
-            this.label2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label2);
-            this.label5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label5);
-            this.label13.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label13);
-            this.label1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label1);
-            this.label12.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label12);
-            this.label11.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label11);
-            this.labelControls.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.labelControls);
-            this.checkBoxFollowMeEnable.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.checkBoxFollowMeEnable);
-            this.checkBoxDisarmStopFM.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.checkBoxDisarmStopFM);
-            this.label3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label3);
-            this.labelKeepAlive.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.labelKeepAlive);
-            this.numericUpDownFollowMeRetries.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.numericUpDownFollowMeRetries);
-            this.label4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.label4);
-            this.rangedNumericUpDownVoiceMessageReccurrenc.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.rangedNumericUpDownVoiceMessageReccurrenc);
-            this.buttonOK.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.buttonOK);
-            this.buttonCancel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tabPageMain.Controls.Add(this.buttonCancel);
-            this.Controls.Add(this.tabControl1);
-            this.AutoScroll = true;
+            // Laid out as LightSys Plus's same window: each tab's grids in their titled groups, OK and
+            // Cancel in the button row; positions, sizes and captions come from ReportCodesWindow.resx.
+            // The follow-me controls (panel21) are on no form, as there.
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportCodesWindow));
+            this.tabControl1.Controls.AddRange(new Control[] { this.tabPageAlarms, this.tabPageMain, this.tabPageArmDisarm, this.tabPageDetectors, this.tabPageMisc, this.tabPageAccessories });
+            this.panel1.Controls.Add(this.tabControl1);
+            this.tabPageAlarms.Controls.Add(this.panel24);
+            this.panel24.Controls.Add(this.panel26);
+            this.panel26.Controls.Add(this.panel28);
+            this.panel28.Controls.AddRange(new Control[] { this.panel27, this.panel68 });
+            this.panel27.Controls.Add(this.glacialListViewEmergency);
+            this.panel68.Controls.Add(this.panel72);
+            this.panel72.Controls.Add(this.label5);
+            this.tabPageMain.Controls.Add(this.panel23);
+            this.panel23.Controls.Add(this.panel11);
+            this.panel11.Controls.Add(this.panel13);
+            this.panel13.Controls.AddRange(new Control[] { this.panel14, this.panel20 });
+            this.panel14.Controls.Add(this.glacialListViewMainTroubles);
+            this.panel20.Controls.AddRange(new Control[] { this.label1, this.panel69 });
+            this.tabPageArmDisarm.Controls.AddRange(new Control[] { this.panel57, this.panel53 });
+            this.panel57.Controls.Add(this.panel58);
+            this.panel58.Controls.Add(this.panel59);
+            this.panel59.Controls.AddRange(new Control[] { this.panel60, this.panel67 });
+            this.panel60.Controls.Add(this.glacialListViewArmDisarmOther);
+            this.panel67.Controls.AddRange(new Control[] { this.label12, this.panel74 });
+            this.panel53.Controls.Add(this.panel54);
+            this.panel54.Controls.AddRange(new Control[] { this.panel55, this.panel56 });
+            this.panel55.Controls.Add(this.glacialListViewArmDisarmUsers);
+            this.panel56.Controls.AddRange(new Control[] { this.label11, this.panel66 });
+            this.tabPageDetectors.Controls.AddRange(new Control[] { this.panel73, this.panel30 });
+            this.panel73.Controls.Add(this.panel75);
+            this.panel75.Controls.Add(this.panel76);
+            this.panel76.Controls.AddRange(new Control[] { this.panel77, this.panel78 });
+            this.panel77.Controls.Add(this.glacialListViewDetectorsOther);
+            this.panel78.Controls.AddRange(new Control[] { this.label9, this.panel79 });
+            this.panel30.Controls.Add(this.panel43);
+            this.panel43.Controls.AddRange(new Control[] { this.panel52, this.panel61 });
+            this.panel52.Controls.Add(this.glacialListViewDetectors);
+            this.panel61.Controls.AddRange(new Control[] { this.label13, this.panel62 });
+            this.tabPageMisc.Controls.Add(this.panel25);
+            this.panel25.Controls.Add(this.panel63);
+            this.panel63.Controls.AddRange(new Control[] { this.panel64, this.panel65 });
+            this.panel64.Controls.Add(this.glacialListViewMiscellanaeous);
+            this.panel65.Controls.AddRange(new Control[] { this.label2, this.panel70 });
+            this.tabPageAccessories.Controls.AddRange(new Control[] { this.panel92, this.panel90 });
+            this.panel92.Controls.AddRange(new Control[] { this.panel93, this.panel94 });
+            this.panel93.Controls.Add(this.glacialListViewAccessories);
+            this.panel94.Controls.AddRange(new Control[] { this.labelAccessories, this.panel95 });
+            this.panel90.Controls.AddRange(new Control[] { this.comboBoxAccessoriesCategory, this.labelAccessoriesCategory });
+            this.panel2.Controls.AddRange(new Control[] { this.panel6, this.panelButtonRAlign });
+            this.panel6.Controls.AddRange(new Control[] { this.buttonCancel, this.buttonOK });
+            this.panel4.Controls.Add(this.gpanel1);
+            this.Controls.AddRange(new Control[] { this.panel4, this.panel1, this.panel2 });
             this.Name = "ReportCodesWindow";
+            ApplyResources(resources, this, "$this");
             this.glacialListViewArmDisarmUsers.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
             this.glacialListViewArmDisarmUsers.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
             this.glacialListViewArmDisarmOther.AfterCellEdit += new GLVEmbeddedControlEventHandler(this.OnGlacialListViewAfterCellEdit);
@@ -380,6 +369,14 @@ namespace LightSys
             this.glacialListViewAccessories.BeforeCellEdit += new GLVBeforeEditEventHandlerDelegate(this.OnGlacialListViewBeforeCellEdit);
             this.ResumeLayout(false);
         
+        }
+
+        /// <summary>Applies the entries ReportCodesWindow.resx holds for a control (by its name) and for each control on it.</summary>
+        private static void ApplyResources(System.ComponentModel.ComponentResourceManager resources, Control control, string name)
+        {
+            resources.ApplyResources(control, name);
+            foreach (Control child in control.Controls)
+                ApplyResources(resources, child, child.Name);
         }
 
         private static GLVColumn CodeColumn()
