@@ -44,26 +44,26 @@ namespace Agility
             labelStart = new Label { Text = "Start", AutoSize = true };
             labelEnd = new Label { Text = "End", AutoSize = true };
             labelEnabled = new Label { Text = "Enabled", AutoSize = true };
-            labelPartitions = new Label { Text = "Partitions", AutoSize = true, Dock = DockStyle.Bottom };
-            textBoxPartitions = new TextBox { Dock = DockStyle.Bottom };
+            labelPartitions = new Label { Text = "Partitions", AutoSize = true };
+            textBoxPartitions = new TextBox { Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             tableVacations = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 4, AutoScroll = true };
             tableVacations.Controls.Add(labelName, 0, 0);
             tableVacations.Controls.Add(labelStart, 1, 0);
             tableVacations.Controls.Add(labelEnd, 2, 0);
             tableVacations.Controls.Add(labelEnabled, 3, 0);
-            buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            Button buttonCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Bottom };
+            buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            Button buttonCancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+            FlowLayoutPanel panelButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
+            panelButtons.Controls.Add(buttonCancel);
+            panelButtons.Controls.Add(buttonOK);
 
             Text = "Vacations";
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new System.Drawing.Size(520, 360);
+            ClientSize = new System.Drawing.Size(520, 240);
             AcceptButton = buttonOK;
             CancelButton = buttonCancel;
             Controls.Add(tableVacations);
-            Controls.Add(labelPartitions);
-            Controls.Add(textBoxPartitions);
-            Controls.Add(buttonOK);
-            Controls.Add(buttonCancel);
+            Controls.Add(panelButtons);
         }
 
         public bool Editable
@@ -99,6 +99,9 @@ namespace Agility
                 Linkage(end, bank.GetItem(VariantNames.Scheduler.GetVactionData(i + 1, WiCommPro.VariantNames.TagSchedulerStatus.End)));
                 Linkage(enabled, bank.GetItem(VariantNames.Scheduler.GetVactionEnable(i + 1)));
             }
+            tableVacations.Controls.Add(labelPartitions, 0, _device.Panel.Quantities.Vacations + 1);
+            tableVacations.Controls.Add(textBoxPartitions, 1, _device.Panel.Quantities.Vacations + 1);
+            tableVacations.SetColumnSpan(textBoxPartitions, 2);
             Linkage(textBoxPartitions, bank.GetItem(VariantNames.Scheduler.VecationPartition));
             _assistant.ResumeLayout(this);
         }
