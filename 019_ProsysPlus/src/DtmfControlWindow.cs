@@ -506,7 +506,7 @@ namespace ProsysPlus
 						glacialListViewColumnNo.ImageIndex = -1;
 						glacialListViewColumnNo.Name = "ColumnNo";
 						glacialListViewColumnNo.Width = 150;
-						glacialListViewColumnAssign.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+						glacialListViewColumnAssign.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.ComboBox;
 						glacialListViewColumnAssign.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.WhenSelected;
 						glacialListViewColumnAssign.ImageIndex = -1;
 						glacialListViewColumnAssign.Name = "ColumnAssignUO";

@@ -709,13 +709,14 @@ namespace ProsysPlus
 		}
 		private void buttonDTMFControl_Click(object sender, EventArgs e)
 		{
-			// The DTMF popup gets its own bank. Output labels and types are added by reference,
-			// and the MAX_DTMF (8) tone entries are added normally.
+			// The DTMF popup gets its own bank. Output labels are added normally, where the
+			// popup's drop-down reads them, types by reference, and the MAX_DTMF (8) tone entries
+			// normally.
 			var bank = new BankStorage();
 
 			for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
 			{
-				bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
+				bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
 				bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(i + 1)), TagItemBehavior.Stored);
 			}
 
