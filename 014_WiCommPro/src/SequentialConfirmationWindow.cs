@@ -1061,7 +1061,7 @@ namespace WiCommPro
             this.boxSelectionPartitions.GridMode = false;
             this.boxSelectionPartitions.Minimum = 1;
             this.boxSelectionPartitions.Name = "boxSelectionPartitions";
-            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.HexNumber;
+            this.boxSelectionPartitions.NumberStyle = TeldaNix.Configuration.Forms.Controls.TagNumberStyle.Bitwise;
             this.boxSelectionPartitions.ReadOnly = false;
             this.boxSelectionPartitions.Selection = ((long)(1));
             this.boxSelectionPartitions.SelectionType = TeldaNix.Configuration.Forms.Controls.TagSelectionType.Single;
