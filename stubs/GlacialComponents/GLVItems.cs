@@ -41,6 +41,8 @@ namespace GlacialComponents.Controls.GlacialListView
         public string Text { get { return _text; } set { _text = value ?? string.Empty; Changed(); } }
         /// <summary>The last visible column of a list that snaps it is as wide as it is drawn.</summary>
         public int Width { get { return GlacialListView != null ? GlacialListView.DrawnWidth(this, _width) : _width; } set { _width = Math.Max(0, value); Changed(); } }
+        /// <summary>The width set, before a snapped last column widens it: the columns fit when these do.</summary>
+        internal int SetWidth { get { return _width; } }
         /// <summary>A hidden column takes no room and is left out of VisibleColumns.</summary>
         public bool Visible { get { return _visible; } set { _visible = value; Changed(); } }
         public ContentAlignment TextAlignment { get; set; } = ContentAlignment.MiddleLeft;

@@ -320,7 +320,7 @@ namespace GlacialComponents.Controls.GlacialListView
                 int width = 0;
                 foreach (GLVColumn column in _columns)
                     if (column.Visible)
-                        width += column.Width;
+                        width += column.SetWidth;
                 return width;
             }
         }
@@ -356,7 +356,7 @@ namespace GlacialComponents.Controls.GlacialListView
             int total = TotalRowHeight;
             bool needV = total > rowsHeight;
             int width = inner.Width - (needV ? SystemInformation.VerticalScrollBarWidth : 0);
-            bool needH = !SnapLastColumn && TotalColumnWidth > width;
+            bool needH = TotalColumnWidth > width;
             if (needH)
                 rowsHeight -= SystemInformation.HorizontalScrollBarHeight;
             needV = total > rowsHeight;
@@ -893,7 +893,7 @@ namespace GlacialComponents.Controls.GlacialListView
                 EmbeddedControlShow(this, args);
             // A combo filled by the handlers shows the cell's entry.
             ComboBox combo = editor as ComboBox;
-            if (combo != null && combo.SelectedIndex < 0 && combo.FindStringExact(sub.Text) >= 0)
+            if (combo != null && combo.Text != sub.Text && combo.FindStringExact(sub.Text) >= 0)
                 combo.SelectedIndex = combo.FindStringExact(sub.Text);
             _editor = editor;
             _editItem = item;
