@@ -320,7 +320,7 @@ namespace GlacialComponents.Controls.GlacialListView
                 int width = 0;
                 foreach (GLVColumn column in _columns)
                     if (column.Visible)
-                        width += column.SetWidth;
+                        width += column.SetWidth + 1;
                 return width;
             }
         }
@@ -402,12 +402,13 @@ namespace GlacialComponents.Controls.GlacialListView
             OnItemsChanged();
         }
 
+        /// <summary>Each column takes its width and one pixel for its line, as GLListView.GetColumnByX counts.</summary>
         private int ColumnLeft(int column)
         {
             int x = Inner.Left - _hscroll.Value;
             for (int i = 0; i < column; i++)
                 if (_columns[i].Visible)
-                    x += _columns[i].Width;
+                    x += _columns[i].Width + 1;
             return x;
         }
 
