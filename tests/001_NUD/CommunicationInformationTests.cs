@@ -4,61 +4,22 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DatabaseInterface;
 using GlacialComponents.Controls.GlacialTreeList;
 using NUD;
-using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Application;
 using TeldaNix.Configuration.Data.Connectivity;
 using TeldaNix.Configuration.Data.Device;
-using TeldaNix.Configuration.Forms.Dialogs;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 
 namespace Tests.NUDTests
 {
 	// A LightSys client's Communication information edited in NUD's client tree, another node opened, then
-	// Application > Save. On a database in a temporary folder made by SystemOrganizer's own initialise; run
+	// Application > Save. On the database ClientOfDefinition sets up; run
 	// under xvfb-run.
 	[Collection("Stored database configuration")]
-	public class CommunicationInformationTests : IDisposable
+	public class CommunicationInformationTests : Tests.LightSysTests.ClientOfDefinition
 	{
-		private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-		private readonly string _configuration = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConnectionDatabseConfiguration.FileName);
-		private readonly string _shipped;
-		private readonly Timer _confirm = new Timer { Interval = 50 };
-
-		public CommunicationInformationTests()
-		{
-			if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
-			{
-				AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
-			}
-			AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Ralnotix);
-			Directory.CreateDirectory(_folder);
-			_shipped = File.ReadAllText(_configuration);
-			var configuration = ConnectionDatabseConfiguration.Read();
-			configuration.SqlCompactEditionConnectionString = "Data Source=" + Path.Combine(_folder, "ConfigurationSoftware.sdf") + ";Max Database Size=4090;Max Buffer Size=1024";
-			configuration.Save();
-			// Message boxes are closed.
-			_confirm.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f is ExMessageBox || f is SystemOrganizer.UserChooseWindow).ToList().ForEach(f => f.Close());
-			_confirm.Start();
-
-			using (var setup = new SystemOrganizer.UI("[SYSTEM]", DatabaseEngineProvider.GetDatabaseEngineInstance(TagDatabaseEngaineType.SqlCompactEdition), TagDatabaseEngaineType.SqlCompactEdition, "TESTS.LOG"))
-			{
-				setup.GetType().GetMethod("buttonInitializeDatabase_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setup, new object[] { null, EventArgs.Empty });
-			}
-			DatabaseEngineProvider.UserInstance.Add(1, "installer", "secret", "Installer", string.Empty, false);
-		}
-
-		public void Dispose()
-		{
-			_confirm.Dispose();
-			File.WriteAllText(_configuration, _shipped);
-			Directory.Delete(_folder, true);
-		}
-
 		[Fact]
 		public void APortTypedThenAnotherNodeOpenedIsStoredByTheSave()
 		{

@@ -98,7 +98,7 @@ namespace Tests.NUDTests
 			client.Parameters.TCPIPPort = port;
 			int id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
 				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
-			_ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), loaded, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData };
+			_ui = new UI(2, NUD.Program.LoadGlossaries(devices), new TeldaNix.Configuration.Data.CDI.Manager(), loaded, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData };
 			_ui.Show();
 			_ui.LoadClient(client, id);
 			Job("EngineCommunicationToggling");
