@@ -108,5 +108,29 @@ namespace Tests.NUDTests
 			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("SLVLSQ*1:3=")));
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("SLVLSQ*1:3=3\t0\t0"));
 		}
+
+		// WiComm Pro Sounders: 2 typed in the first siren's Alarm volume cell and a click on the
+		// next row: Send screen sends 2.
+		[Fact]
+		public void AWiCommProSoundersTypedAlarmVolumeIsSent()
+		{
+			Connect("WiCommPro", "RW332");
+			_ui._tree_nav.Popup("WiCommPro.SoundersWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("WiCommPro.SoundersWindow");
+			var grid = Field<GlacialListView>(screen, "glListViewSounders");
+			MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+			Rectangle cell = grid.GetSubItemRect(6, grid.Items[0]);
+			mouseDown.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+			grid.Controls.OfType<NumericUpDown>().Single().Text = "2";
+			Rectangle other = grid.GetSubItemRect(0, grid.Items[1]);
+			mouseDown.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, other.X + 2, other.Y + 2, 0) });
+			int from = PanelLinesFrom(0).Count;
+
+			Job("toolStripButtonDownloadScreen_Click", null, EventArgs.Empty);
+
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("SLVLAL*1:3=")));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("SLVLAL*1:3=2\t0\t0"));
+		}
 	}
 }

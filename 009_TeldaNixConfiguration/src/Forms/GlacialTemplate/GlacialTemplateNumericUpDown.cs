@@ -26,8 +26,12 @@ namespace TeldaNix.Configuration.Forms.GlacialTemplate
 			get {return _userdata;}
 		}
 
+		/// <summary>
+		/// Typed text is parsed into Value first: the AfterCellEdit handlers read Value.
+		/// </summary>
 		public string Unload()
 		{
+			ValidateEditText();
 			return this.Text;
 		}
 
