@@ -892,9 +892,11 @@ namespace GlacialComponents.Controls.GlacialListView
                 BeforeCellEdit(this, args);
             if (EmbeddedControlShow != null)
                 EmbeddedControlShow(this, args);
-            // A combo filled by the handlers shows the cell's entry.
+            // A combo filled by the handlers shows the cell's entry; an empty cell selects none.
             ComboBox combo = editor as ComboBox;
-            if (combo != null && combo.Text != sub.Text && combo.FindStringExact(sub.Text) >= 0)
+            if (combo != null && sub.Text.Length == 0)
+                combo.SelectedIndex = -1;
+            else if (combo != null && combo.Text != sub.Text && combo.FindStringExact(sub.Text) >= 0)
                 combo.SelectedIndex = combo.FindStringExact(sub.Text);
             _editor = editor;
             _editItem = item;
@@ -956,7 +958,7 @@ namespace GlacialComponents.Controls.GlacialListView
             base.OnValidating(e);
         }
 
-        /// <summary>Closes the click editor; with accept, its text goes to the cell and AfterCellEdit is raised.</summary>
+        /// <summary>Closes the click editor; with accept, its text goes to the cell and AfterCellEdit is raised (a combo left with no entry chosen keeps the cell).</summary>
         private void EndEdit(bool accept)
         {
             Control editor = _editor;
@@ -972,7 +974,7 @@ namespace GlacialComponents.Controls.GlacialListView
             int column = _editColumn;
             _editItem = null;
             _editColumn = -1;
-            if (accept)
+            if (accept && !(editor is ComboBox && ((ComboBox)editor).SelectedIndex < 0))
                 Commit(editor, item, column);
             Controls.Remove(editor);
             editor.Dispose();
