@@ -18,7 +18,7 @@ namespace NUD
         private readonly ClientItem _client;
         private readonly TextBox _name = new TextBox(), _account = new TextBox(), _address1 = new TextBox(), _address2 = new TextBox(),
             _phone1 = new TextBox(), _phone2 = new TextBox(), _comments = new TextBox();
-        private readonly DateTimePicker _installed = new DateTimePicker();
+        private readonly DateTimePicker _installed = new DateTimePicker { Width = 260 };
 
         public event EventHandler SaveSucceed;
 

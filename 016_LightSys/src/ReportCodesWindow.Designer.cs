@@ -272,7 +272,7 @@ namespace LightSys
             foreach (GLListView grid in new[] { this.glacialListViewEmergency, this.glacialListViewMainTroubles, this.glacialListViewArmDisarmOther, this.glacialListViewDetectorsOther, this.glacialListViewMiscellanaeous })
                 grid.Columns.AddRange(new[] { new GLVColumn { Width = 201 }, CodeColumn(), CodeColumn() });
             this.glacialListViewArmDisarmUsers.Columns.AddRange(new[] { new GLVColumn(), new GLVColumn(), CodeColumn(), CodeColumn() });
-            this.glacialListViewDetectors.Columns.AddRange(new[] { new GLVColumn(), new GLVColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn() });
+            this.glacialListViewDetectors.Columns.AddRange(new[] { new GLVColumn(), new GLVColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(), CodeColumn(130), CodeColumn(140) });
             this.glacialListViewEmergency.Items.AddRange(Rows(9));
             this.glacialListViewMainTroubles.Items.AddRange(Rows(10));
             this.glacialListViewArmDisarmOther.Items.AddRange(Rows(6));
@@ -379,9 +379,9 @@ namespace LightSys
                 ApplyResources(resources, child, child.Name);
         }
 
-        private static GLVColumn CodeColumn()
+        private static GLVColumn CodeColumn(int width = 113)
         {
-            return new GLVColumn { EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected, Width = 113 };
+            return new GLVColumn { EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.WhenSelected, Width = width };
         }
 
         private static GLVItem[] Rows(int count)

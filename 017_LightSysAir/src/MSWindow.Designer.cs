@@ -199,7 +199,7 @@ namespace LightSysAir
             // Glacial extension (InitializeGui).
             this.glacialListViewMonitoringStation.Columns.AddRange(new GLVColumn[] {
                 new GLVColumn { Name = "ColumnMonitoringStation", Width = 175 },
-                new GLVColumn { Name = "ColumnChannel", EmbeddedControlType = GEmbeddedControlTypes.ComboBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick },
+                new GLVColumn { Name = "ColumnChannel", Width = 140, EmbeddedControlType = GEmbeddedControlTypes.ComboBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick },
                 new GLVColumn { Name = "ColumnBackup", EmbeddedControlType = GEmbeddedControlTypes.ComboBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick },
                 new GLVColumn { Name = "ColumnPhone", EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick },
                 new GLVColumn { Name = "ColumnIP", EmbeddedControlType = GEmbeddedControlTypes.TextBox, EmbeddedDisplayConditions = GEmbeddedDisplayConditions.DoubleClick, Width = 117 },
