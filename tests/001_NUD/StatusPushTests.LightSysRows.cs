@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GlacialListView;
+using TeldaNix.Configuration.Forms;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
 
@@ -35,6 +36,33 @@ namespace Tests.NUDTests
 			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("ZeLABEL1=")));
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Contains("ZeLABEL1=Hall exp"));
 			Assert.Equal("Hall exp", grid.Items[0].SubItems[1].Text);
+		}
+
+		// A LightSys scheduler's row 2 made a utility output schedule (its Type cell, UO chosen) for
+		// output 1: the screen stays and Send screen writes the type, the output and the holiday flag.
+		[Fact]
+		public void ALightSysUtilityOutputScheduleIsSent()
+		{
+			Connect("LightSys", "RP432");
+			_ui._tree_nav.Popup("LightSys.SchedulerWindow");
+			Application.DoEvents();
+			object screen = _ui._tree_nav.GetScreen("LightSys.SchedulerWindow");
+			var grid = Field<GlacialListView>(screen, "glListViewScheduler");
+			Rectangle type = grid.GetSubItemRect(2, grid.Items[1]);
+			typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, type.X + 2, type.Y + 2, 0) });
+			ComboBox editor = grid.Controls.OfType<ComboBox>().Single(c => c.Visible);
+			editor.SelectedItem = editor.Items.Cast<DropDownItem>().Single(i => (int)i.Value == 1);
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Enter) });
+			var output = Field<ComboBox>(screen, "comboBoxUOButton1");
+			output.SelectedItem = output.Items.Cast<DropDownItem>().Single(i => (int)i.Value == 1);
+			int from = PanelLinesFrom(0).Count;
+
+			Job("toolStripButtonDownloadScreen_Click", null, EventArgs.Empty);
+
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("SCVACF*1:16=")));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Contains("SCTYPE*1:16=0\t1\t0"));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Contains("SCUO1*1:16=0\t1\t0"));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Contains("SCVACF*1:16=0\t0\t0"));
 		}
 
 		// A LightSys Plus client's monitoring stations screen, received: its Report codes window,

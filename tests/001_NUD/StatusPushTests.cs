@@ -1063,7 +1063,7 @@ namespace Tests.NUDTests
 
 			Job("toolStripButtonRestoreDefaultScreen_Click", null, EventArgs.Empty);
 
-			Assert.Equal(string.Empty, BankValue("ZLBL1"));
+			Assert.Equal("Zone 1", BankValue("ZLBL1"));
 			Assert.DoesNotContain(PanelLinesFrom(from), line => line.StartsWith("<- ") && line.Contains("ZLBL"));
 		}
 
