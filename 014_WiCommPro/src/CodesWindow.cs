@@ -1198,6 +1198,13 @@ namespace WiCommPro
 					// the grid is read-only.
 					box_select.ReadOnly = row == ROW_INDEX_GRAND_MASTER || ((GLListView)source).ReadOnly;
 					box_select.BackColor = args.Item.SubItems[args.Column].BackColor;
+					// Above four partitions the mask is hex text, one digit per four boxes; the cell was
+					// loaded before this, so it is read again in that form.
+					if (_device.Panel.Quantities.Partitions > 4)
+					{
+						box_select.NumberStyle = TagNumberStyle.HexNumber;
+						box_select.Selection = args.Item.SubItems[args.Column].Text;
+					}
 
 					box_select.SelectionChange += new EventHandler(OnBoxSelectionSelectionChange);
 					box_select.GridSelectetChange += new GridSelectetChangeEventHandler(OnBoxSelectionGridSelectetChange); 
@@ -1891,7 +1898,7 @@ namespace WiCommPro
 			glvColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.AlwaysVisible;
 			glvColumn4.ImageIndex = -1;
 			glvColumn4.Name = "ColumnPartition";
-			glvColumn4.Width = 110;
+			glvColumn4.Width = 165;
 			glvColumn5.Font = new System.Drawing.Font("Wingdings", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
 			glvColumn5.ImageIndex = -1;
 			glvColumn5.Name = "ColumnCode";

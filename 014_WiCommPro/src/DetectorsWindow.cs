@@ -1782,6 +1782,13 @@ namespace WiCommPro
 				selection.GridMode = true;
 				selection.ReadOnly = ((TeldaNix.Configuration.Forms.Controls.GLListView)source).ReadOnly;
 				selection.BackColor = args.Item.SubItems[args.Column].BackColor;
+				// Above four partitions the mask is hex text, one digit per four boxes; the cell was
+				// loaded before this, so it is read again in that form.
+				if (_device.Panel.Quantities.Partitions > 4)
+				{
+					selection.NumberStyle = TagNumberStyle.HexNumber;
+					selection.Selection = args.Item.SubItems[args.Column].Text;
+				}
 
 				// Handlers are attached every time the control is shown. If the grid reuses one
 				// control instance, each handler runs once for every show.
@@ -2410,7 +2417,7 @@ namespace WiCommPro
 			glvColumn4.Name = "ColumnPartitions";
 			glvColumn4.SortType = ((SortTypes)(0));
 			resources.ApplyResources(glvColumn4, "glvColumn4");
-			glvColumn4.Width = 80;
+			glvColumn4.Width = 165;
 			glvColumn5.EmbeddedControlType = GEmbeddedControlTypes.ComboBox;
 			glvColumn5.EmbeddedDisplayConditions = ((GEmbeddedDisplayConditions)(2));
 			glvColumn5.ImageIndex = -1;

@@ -1412,6 +1412,13 @@ namespace WiCommPro
 					boxSelection.GridMode = true;
 					boxSelection.ReadOnly = view.ReadOnly;
 					boxSelection.BackColor = args.Item.SubItems[ args.Column ].BackColor;
+					// Above four partitions the mask is hex text, one digit per four boxes; the cell was
+					// loaded before this, so it is read again in that form.
+					if (_device.Panel.Quantities.Partitions > 4)
+					{
+						boxSelection.NumberStyle = TagNumberStyle.HexNumber;
+						boxSelection.Selection = args.Item.SubItems[args.Column].Text;
+					}
 					boxSelection.SelectionChange += new EventHandler( OnBoxSelectionSelectionChange );
 					boxSelection.GridSelectetChange += new GridSelectetChangeEventHandler( OnBoxSelectionGridSelectetChange );
 					boxSelection.Click += new EventHandler( OnBoxSelectionClick );
@@ -1729,7 +1736,7 @@ namespace WiCommPro
 			glvColumn4.ImageIndex = -1;
 			glvColumn4.Name = "ColumnPartition";
 			resources.ApplyResources( glvColumn4, "glvColumn4" );
-			glvColumn4.Width = 130;
+			glvColumn4.Width = 165;
 			glvColumn5.CheckBoxAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			glvColumn5.CheckBoxes = true;
 			glvColumn5.ImageIndex = -1;

@@ -145,7 +145,7 @@ namespace WiCommPro
             glvColumn4.ImageIndex = -1;
             glvColumn4.Name = "ColumnPartition";
             resources.ApplyResources(glvColumn4, "glvColumn4");
-            glvColumn4.Width = 130;
+            glvColumn4.Width = 165;
             glvColumn5.ImageIndex = -1;
             glvColumn5.Name = "ColumnType";
             resources.ApplyResources(glvColumn5, "glvColumn5");

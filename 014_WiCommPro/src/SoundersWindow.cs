@@ -1296,6 +1296,13 @@ namespace WiCommPro
                             control.GridMode = true;
                             control.ReadOnly = (source as GLListView).ReadOnly;
                             control.BackColor = args.Item.SubItems[args.Column].BackColor;
+                            // Above four partitions the mask is hex text, one digit per four boxes; the cell was
+                            // loaded before this, so it is read again in that form.
+                            if (_device.Panel.Quantities.Partitions > 4)
+                            {
+                                control.NumberStyle = TagNumberStyle.HexNumber;
+                                control.Selection = args.Item.SubItems[args.Column].Text;
+                            }
                             // These handlers are attached each time the control is shown. If the
                             // same control is shown again, the handlers are attached again.
                             control.SelectionChange += new EventHandler(OnBoxSelectionSelectionChange);

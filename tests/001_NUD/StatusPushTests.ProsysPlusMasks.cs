@@ -33,6 +33,28 @@ namespace Tests.NUDTests
 			Assert.Equal<object>("10000000", selection);
 		}
 
+		// A new ProsysPlus client's Detectors: zone 1's partition box 5 clicked, Send screen writes
+		// zone 1's mask with partition 5 (the second digit's first box).
+		[Fact]
+		public void AProsysPlusDetectorPartition5ClickedIsSent()
+		{
+			Connect("ProsysPlus", "RP512");
+			_ui._tree_nav.Popup("WiCommPro.DetectorsWindow");
+			Application.DoEvents();
+			var screen = (Control)_ui._tree_nav.GetScreen("WiCommPro.DetectorsWindow");
+			var grid = (GlacialListView)screen.Controls.Find("glacialListViewZones", true).Single();
+			BoxSelection boxes = grid.Controls.OfType<BoxSelection>().Single(b => b.Tag == grid.Items[0]);
+			boxes.Refresh();
+			RectangleF box = ((IEnumerable<RectangleF>)typeof(BoxSelection).GetField("_boxes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(boxes)).ElementAt(4);
+			typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boxes, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)box.X + 2, (int)box.Y + 2, 0) });
+			int from = PanelLinesFrom(0).Count;
+
+			Job("toolStripButtonDownloadScreen_Click", null, EventArgs.Empty);
+
+			WaitFor(() => PanelLinesFrom(from).Any(l => l.StartsWith("<- ") && l.Contains("ZPART*1:")));
+			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.Contains("ZPART*1:") && l.Contains("=01000000\t00000000\t"));
+		}
+
 		// A ProsysPlus panel whose output 1 follows a user code (OGROP1=4): the outputs screen,
 		// received, opens the follow-user window for row 1's Additional.
 		[Fact]
