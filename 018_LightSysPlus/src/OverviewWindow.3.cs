@@ -386,14 +386,14 @@ namespace LightSysPlus
         }
 
         /// <summary>
-        /// The value is a bit mask in which bit 0 is partition 1, bit 1 is partition 2 and bit 2 is
-        /// partition 3. For example, 5 gives "partition 1, partition 3". A value of 0 or anything
-        /// above 7 yields an empty string.
+        /// The value is a hex mask, one digit per four partitions, in which the first digit's bit 0
+        /// is partition 1, bit 1 is partition 2 and bit 2 is partition 3. For example, 50000000
+        /// gives "partition 1, partition 3". A first digit of 0 or above 7 yields an empty string.
         /// </summary>
         private string GetPartitionsRelationText(VariantItem item)
         {
             string empty = string.Empty;
-            switch ((int)item.Value)
+            switch (Convert.ToInt32(((string)item.Value).Substring(0, 1), 16))
             {
                 case 1:
                     empty = string.Format("{0}", (object)Resources.PARTITION_1_TEXT);

@@ -476,11 +476,11 @@ namespace ProsysPlus
         private string GetPartitionsRelationText(VariantItem item)
         {
             var partition = string.Empty;
-            // The value is a bit mask of partitions: bit 0 is partition 1, bit 1 is partition 2
-            // and bit 2 is partition 3. For example, 5 (binary 101) gives partitions 1 and 3, and
-            // 7 gives all three. Any value outside 1 to 7, including 0, falls through and returns
-            // an empty string. The value must be a boxed int, or the cast throws.
-            switch ((int)item.Value)
+            // The value is a hex mask of partitions, one digit per four; the first digit's bit 0 is
+            // partition 1, bit 1 partition 2 and bit 2 partition 3. For example, 50000000 gives
+            // partitions 1 and 3. A first digit outside 1 to 7, including 0, falls through and
+            // returns an empty string.
+            switch (System.Convert.ToInt32(((string)item.Value).Substring(0, 1), 16))
             {
                 case 1:
                     partition = string.Format("{0}", Resources.PARTITION_1_TEXT);

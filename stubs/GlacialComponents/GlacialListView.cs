@@ -44,6 +44,7 @@ namespace GlacialComponents.Controls.GlacialListView
         // Controls that always show in their cells (display condition Always or AlwaysVisible).
         private readonly Dictionary<GLVSubItem, Control> _cellControls = new Dictionary<GLVSubItem, Control>();
         private bool _cellControlsPending;
+        private string _enteredText;
 
         public GlacialListView()
         {
@@ -979,11 +980,16 @@ namespace GlacialComponents.Controls.GlacialListView
             Invalidate();
         }
 
+        private static string EditorText(Control editor)
+        {
+            IGEmbeddedControl embedded = editor as IGEmbeddedControl;
+            return embedded != null ? embedded.Unload() : editor.Text;
+        }
+
         private void Commit(Control editor, GLVItem item, int column)
         {
             GLVSubItem sub = item.SubItems[column];
-            IGEmbeddedControl embedded = editor as IGEmbeddedControl;
-            string text = embedded != null ? embedded.Unload() : editor.Text;
+            string text = EditorText(editor);
             if (!_cellControls.ContainsKey(sub))
                 sub.Text = text;
             else if (sub.Text != text)
@@ -1072,13 +1078,15 @@ namespace GlacialComponents.Controls.GlacialListView
             int column;
             if (FindCellControl((Control)sender, out item, out column) && BeforeCellEdit != null)
                 BeforeCellEdit(this, new GLVBeforeEditEventArgs((Control)sender, item, column));
+            _enteredText = EditorText((Control)sender);
         }
 
+        /// <summary>A control left as it was entered leaves its cell alone (a box selection keeps its value through its own events and has no text).</summary>
         private void CellControlLeave(object sender, EventArgs e)
         {
             GLVItem item;
             int column;
-            if (FindCellControl((Control)sender, out item, out column))
+            if (FindCellControl((Control)sender, out item, out column) && EditorText((Control)sender) != _enteredText)
                 Commit((Control)sender, item, column);
         }
     }
