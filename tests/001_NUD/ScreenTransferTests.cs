@@ -250,7 +250,7 @@ namespace Tests.NUDTests
 
 			Assert.Contains("SLABEL2", _compared);
 			Assert.DoesNotContain("SLABEL1", _compared);
-			Assert.Equal(string.Empty, BankValue("SLABEL2"));
+			Assert.Equal("Siren 2", BankValue("SLABEL2"));
 		}
 
 		// A verify of several screens ends by itself although the follow-me screen among them gives
