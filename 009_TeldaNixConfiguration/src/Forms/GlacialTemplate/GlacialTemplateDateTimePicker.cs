@@ -20,8 +20,12 @@ namespace TeldaNix.Configuration.Forms.GlacialTemplate
 			get {return _userdata;}
 		}
 
+		/// <summary>
+		/// Typed digits are taken into Value first, as on leaving the picker: the AfterCellEdit handlers read Value.
+		/// </summary>
 		public string Unload()
 		{
+			OnLostFocus(EventArgs.Empty);
 			return this.Text;
 		}
 
