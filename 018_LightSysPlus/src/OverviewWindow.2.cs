@@ -530,7 +530,7 @@ namespace LightSysPlus
 
         public string Signature => GetType().FullName;
 
-        public tagAutoReceive AutoReceive => tagAutoReceive.Disabled;
+        public tagAutoReceive AutoReceive => tagAutoReceive.EveryPopulate;
 
         public void SetConnectivity(TeldaNix.Configuration.Data.Connectivity.Manager communication_manager, TeldaNix.Configuration.Common.ClientItem clientItem)
         {
