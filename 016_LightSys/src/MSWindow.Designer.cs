@@ -229,6 +229,7 @@ namespace LightSys
             glacialListViewColumn3.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glacialListViewColumn3.ImageIndex = -1;
             glacialListViewColumn3.Name = "ColumnChannel";
+            glacialListViewColumn3.Width = 110;
             glacialListViewColumn4.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glacialListViewColumn4.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glacialListViewColumn4.ImageIndex = -1;
