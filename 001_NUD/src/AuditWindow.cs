@@ -364,13 +364,14 @@ namespace NUD
                         }
                         catch (Exception)
                         {
-                            continue;
+                            xml = null;
                         }
 
                         IXML additional = null;
 
                         // Only the actions listed here get a details parser. Any other action
                         // keeps an empty details column even when it has extra data.
+                        if (xml != null)
                         switch (action)
                         {
                             case TagAuditAction.Login:
@@ -633,6 +634,7 @@ namespace NUD
                         item.Tag = dataTime;
                         item.SubItems[FilterColumnIndexExpression].Text = dataTime.ToString();
                     }
+                    dlgTime.Dispose();
                     break;
 
                 case RowIndexUsers:
@@ -863,6 +865,7 @@ namespace NUD
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
+                System.IO.StreamWriter file = null;
                 try
                 {
                     // Prepares
@@ -881,7 +884,7 @@ namespace NUD
 
                     // Encoding.Unicode writes UTF-16 with a byte order mark. The file is
                     // overwritten, not appended to.
-                    System.IO.StreamWriter file = new System.IO.StreamWriter(dialog.FileName, false, Encoding.Unicode);
+                    file = new System.IO.StreamWriter(dialog.FileName, false, Encoding.Unicode);
 
                     // Row numbers are turned on before the HTML is generated.
                     htmlTable.DisplayRowNumber = true;
@@ -892,8 +895,16 @@ namespace NUD
                     file.Flush();
                     file.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ExMessageBox.Show(ex.Message, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    if (file != null)
+                    {
+                        file.Dispose();
+                    }
                 }
             }
         }
@@ -911,13 +922,14 @@ namespace NUD
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
+                System.IO.StreamWriter file = null;
                 try
                 {
                     // Prepares
                     DataTable dataTable = this.GetDataTable();
                     UITable tableStyle = this.GetUITable();
 
-                    System.IO.StreamWriter file = new System.IO.StreamWriter(dialog.FileName, false, Encoding.Unicode);
+                    file = new System.IO.StreamWriter(dialog.FileName, false, Encoding.Unicode);
 
                     int colSize = dataTable.Columns.Count;
                     for (int i = 0; i < colSize; i++)
@@ -962,8 +974,16 @@ namespace NUD
                     file.Flush();
                     file.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ExMessageBox.Show(ex.Message, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    if (file != null)
+                    {
+                        file.Dispose();
+                    }
                 }
             }
         }
@@ -981,6 +1001,7 @@ namespace NUD
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
+                System.IO.StreamWriter file = null;
                 try
                 {
                     // Prepares
@@ -988,8 +1009,8 @@ namespace NUD
                     UITable tableStyle = this.GetUITable();
 
                     // The CSV export uses the same UTF-16 encoding as the other exports. Cells are
-                    // joined with commas exactly as they appear in the list.
-                    System.IO.StreamWriter file = new System.IO.StreamWriter(dialog.FileName, false, Encoding.Unicode);
+                    // joined with commas; a cell holding a comma, quote or line break is quoted.
+                    file = new System.IO.StreamWriter(dialog.FileName, false, Encoding.Unicode);
 
                     int colSize = dataTable.Columns.Count;
                     for (int i = 0; i < colSize; i++)
@@ -1014,7 +1035,8 @@ namespace NUD
                         {
                             if (!Convert.IsDBNull(row[i]))
                             {
-                                file.Write(row[i].ToString());
+                                string cell = row[i].ToString();
+                                file.Write(cell.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + cell.Replace("\"", "\"\"") + "\"" : cell);
                             }
 
                             if (i < colSize - 1)
@@ -1029,8 +1051,16 @@ namespace NUD
                     file.Flush();
                     file.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    ExMessageBox.Show(ex.Message, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    if (file != null)
+                    {
+                        file.Dispose();
+                    }
                 }
             }
         }
