@@ -77,6 +77,10 @@ namespace NUD
             {
                 client_item.Parameters.CloudAccessServiceURL = rangedTextBoxCloudAccessServiceURL.Text;
             }
+            else
+            {
+                rangedTextBoxCloudAccessServiceURL.Text = client_item.Parameters.CloudAccessServiceURL;
+            }
 
             this.rangedTextBoxCloudUser.Text = client_item.Parameters.CloudUser;
             this.rangedTextBoxCloudPass.Text = client_item.Parameters.CloudPass;
@@ -344,8 +348,7 @@ namespace NUD
 
         /// <summary>
         /// When focus leaves the page, the edits are pushed into the parent's client without
-        /// validation. NeedSave is then set unconditionally, so the Compare result above has no
-        /// effect on the outcome.
+        /// validation. NeedSave is set only when Compare finds that the parameters changed.
         /// </summary>
         private void ClientCommunicationWindow_Leave(object sender, EventArgs e)
         {
@@ -368,14 +371,12 @@ namespace NUD
 
             ClientItem clientInformation = this._parent_ui.GetClient();
 
-            // Compare returning false marks the page dirty; the unconditional assignment after it
-            // sets the same flag anyway.
+            // Compare returning false marks the page dirty.
             if (!clientInformation.Parameters.Compare(parameters))
             {
                 this._parent_ui.NeedSave = true;
             }
             clientInformation.Parameters = parameters;
-            this._parent_ui.NeedSave = true;
         }
 
         #endregion
