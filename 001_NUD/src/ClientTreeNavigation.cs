@@ -199,10 +199,11 @@ namespace NUD
             Data.Device.Screen screenInformation = GetScreenInformation(screen_id);
             if (screenInformation == null)
                 return;
-            if (IsHiddenScreen(screenInformation))
+            if (IsHiddenScreen(screenInformation) && SearchNode((object)screenInformation, _navigation_node) == null)
             {
                 DeviceItem device = _parent_ui.GetDevice();
                 ShowHiddenScreen(device, screenInformation);
+                _hidden_screens_toggle = false;
             }
             GlacialComponents.Controls.GlacialTreeList.GTLTreeNode instance = SearchNode((object)screenInformation, _navigation_node);
             if (instance == null)
@@ -369,6 +370,11 @@ namespace NUD
             }
             _screens_table.Clear();
             _hidden_screens_items.Clear();
+            _last_screen_node = null;
+            LastLodedSceen = null;
+            _current_nav_node = null;
+            _current_nav_index = 0;
+            _disabled_nodes_list.Clear();
             _tree.Nodes.Clear();
             _root_node.Nodes.Clear();
             _tree.Nodes.Add(_root_node);
@@ -608,6 +614,7 @@ namespace NUD
             _RalnotixLoggingClass.ApplLog.FunctionEnter(fcName);
 
             bool screenHidden = false;
+            IScreen created_screen = null;
 
             try
             {
@@ -634,6 +641,7 @@ namespace NUD
                                 if (screen_type != null)
                                 {
                                     IScreen screen = (IScreen)Activator.CreateInstance(screen_type);
+                                    created_screen = screen;
 
                                     // The data screen item takes its id from the form instance.
                                     // Later lookups by Guid (GetScreen, GetScreenInformation,
@@ -795,6 +803,16 @@ namespace NUD
             catch (Exception ex)
             {
                 _RalnotixLoggingClass.ApplLog.Error(ex, fcName);
+                if (created_screen != null && !_screens_table.ContainsValue(created_screen))
+                {
+                    created_screen.RequestBankSave -= new RequestBankSaveEventHandler(OnScreenRequestBankSave);
+                    created_screen.RequestExecute -= new RequestExecuteEventHandler(OnScreenRequestExecute);
+                    created_screen.RequestTransfer -= new RequestTransferEventHandler(OnScreenRequestTransfer);
+                    created_screen.RequestScreenPopup -= new RequestScreenPopupEventHandler(OnscreenRequestScreenPopup);
+                    created_screen.RequestAudit -= new RequestAuditEventHandler(OnScreenRequestAudit);
+                    created_screen.RequestScreenNavigationChange -= new RequestScreenNavigationChangeEventHandler(OnScreenRequestScreenNavigationChange);
+                    ((Form)created_screen).Dispose();
+                }
             }
 
             _RalnotixLoggingClass.ApplLog.FunctionExit(fcName);
@@ -879,11 +897,11 @@ namespace NUD
             GlacialComponents.Controls.GlacialTreeList.GTLTreeNode node = SearchNode(tag, _navigation_node);
             if (node != null)
             {
+                string str = node.FullPath;
                 node.Remove();
                 if (HiddenScreenHide != null)
                 {
                     IScreen scr = _screens_table[screen_item];
-                    string str = node.FullPath;
                     HiddenScreenHide(this, new ScreenEventArgs(screen_item, scr, str));
                 }
             }
@@ -920,11 +938,19 @@ namespace NUD
             if (FindRelatedHiddenScreenNavigationNode(navigation, screen_item, ref parent_node, ref prev_node))
             {
                 // A top-level screen with no previous sibling makes prev_node null. In that case
-                // the resource lookup receives null.
+                // the new node goes right after the communication information node.
                 if (parent_node == null)
                 {
-                    string parentNodeIndicator = _parent_ui.GetResourceString((IResourceEmbedded)prev_node);
-                    GlacialComponents.Controls.GlacialTreeList.GTLTreeNode gtl_prev_node = SearchNode(parentNodeIndicator, _navigation_node);
+                    GlacialComponents.Controls.GlacialTreeList.GTLTreeNode gtl_prev_node = null;
+                    if (prev_node == null)
+                        gtl_prev_node = SearchNode((object)tagClientTreeNodeIdentifier.CommunicationInformation, _navigation_node);
+                    else if (prev_node.GetType() == typeof(Data.Device.ScreenNode))
+                        gtl_prev_node = SearchNode((object)device_item.Device.GetScreen(((Data.Device.ScreenNode)prev_node).ScreenTypeName), _navigation_node);
+                    else
+                    {
+                        string parentNodeIndicator = _parent_ui.GetResourceString((IResourceEmbedded)prev_node);
+                        gtl_prev_node = SearchNode(parentNodeIndicator, _navigation_node);
+                    }
                     if (gtl_prev_node != null)
                     {
                         int index_gtl_prev_node = _navigation_node.Nodes.IndexOf(gtl_prev_node);
