@@ -378,8 +378,8 @@ namespace NUD
     {
       try
       {
-        // StopBits.None is listed with the others.
-        StopBits[] stop_bits ={ StopBits.None, StopBits.One, StopBits.OnePointFive, StopBits.Two };
+        // StopBits.None is not offered, since the serial port does not accept it.
+        StopBits[] stop_bits ={ StopBits.One, StopBits.OnePointFive, StopBits.Two };
         List< DropDownItem > items = new List< DropDownItem >();
         foreach( StopBits stop_bit in stop_bits )
         {
@@ -1351,7 +1351,7 @@ namespace NUD
 
 	/// <summary>
 	/// Decides whether the chosen dial-up modem type can talk to the panel. It reads
-	/// _modem_conn.ModemType, so a modem type must already be set on the connection when this runs.
+	/// _modem_conn.ModemType; when no modem type is set, no protocol check is made.
 	/// </summary>
 	private bool IsMatchingModemProtocolType()
 	{
@@ -1362,7 +1362,7 @@ namespace NUD
 		if (_modem_conn.BaudRate == 300)
 		{
 			VariantItem item = this._parent_ui._bank.GetItem("MDMPROT");
-			if (item != null)
+			if (item != null && _modem_conn.ModemType != null)
 			{
 				string PanelModemProtocolType = item.Value.ToString();
 				//Get the Modem TYPE protocol from the XML of the PC with the defauls protocol settings information
