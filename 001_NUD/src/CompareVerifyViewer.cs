@@ -271,39 +271,39 @@ namespace NUD
                                     // GetBusDeviceTypeAndChannel shows both.
                                     if (IsAlocCommand(variant_item_name))
                                     {
-                                        id_screen_text = GetBusDeviceTypeAndChannel(compare_item.ScreenItemValue.ToString());
-                                        id_device_text = GetBusDeviceTypeAndChannel(compare_item.DeviceItemValue.ToString());
-                                        id_default_text = GetBusDeviceTypeAndChannel(compare_item.DefaultValue.ToString());
+                                        id_screen_text = compare_item.ScreenItemValue == null ? id_screen_text : GetBusDeviceTypeAndChannel(compare_item.ScreenItemValue.ToString());
+                                        id_device_text = compare_item.DeviceItemValue == null ? id_device_text : GetBusDeviceTypeAndChannel(compare_item.DeviceItemValue.ToString());
+                                        id_default_text = compare_item.DefaultValue == null ? id_default_text : GetBusDeviceTypeAndChannel(compare_item.DefaultValue.ToString());
                                     }
                                     else if (commandformat == "DTYPZ")
                                     {
                                         // When the screen and the device both hold an "N" (no
                                         // entry) value, the row is skipped. No node is added, so
                                         // it cannot be applied or exported.
-                                        if ((compare_item.ScreenItemValue.ToString().Contains("N")) && (compare_item.DeviceItemValue.ToString().Contains("N")))
+                                        if ((Convert.ToString(compare_item.ScreenItemValue).Contains("N")) && (Convert.ToString(compare_item.DeviceItemValue).Contains("N")))
                                         {
                                             continue;
                                         }
                                         else
                                         {
-                                            id_screen_text = GetBusDeviceChannel(compare_item.ScreenItemValue.ToString());
-                                            id_device_text = GetBusDeviceChannel(compare_item.DeviceItemValue.ToString());
-                                            id_default_text = GetBusDeviceChannel(compare_item.DefaultValue.ToString());
+                                            id_screen_text = GetBusDeviceChannel(Convert.ToString(compare_item.ScreenItemValue));
+                                            id_device_text = GetBusDeviceChannel(Convert.ToString(compare_item.DeviceItemValue));
+                                            id_default_text = GetBusDeviceChannel(Convert.ToString(compare_item.DefaultValue));
                                         }
                                     }
                                     else if (commandformat == "DTYPO")
                                     {
                                         // Same rule for DTYPO: when both the screen and the device
                                         // values contain "128", the row is left out.
-                                        if ((compare_item.ScreenItemValue.ToString().Contains("128")) && (compare_item.DeviceItemValue.ToString().Contains("128")))
+                                        if ((Convert.ToString(compare_item.ScreenItemValue).Contains("128")) && (Convert.ToString(compare_item.DeviceItemValue).Contains("128")))
                                         {
                                             continue;
                                         }
                                         else
                                         {
-                                            id_screen_text = GetBusDeviceChannel(compare_item.ScreenItemValue.ToString());
-                                            id_device_text = GetBusDeviceChannel(compare_item.DeviceItemValue.ToString());
-                                            id_default_text = GetBusDeviceChannel(compare_item.DefaultValue.ToString());
+                                            id_screen_text = GetBusDeviceChannel(Convert.ToString(compare_item.ScreenItemValue));
+                                            id_device_text = GetBusDeviceChannel(Convert.ToString(compare_item.DeviceItemValue));
+                                            id_default_text = GetBusDeviceChannel(Convert.ToString(compare_item.DefaultValue));
                                         }
                                     }
                                 }
@@ -311,9 +311,9 @@ namespace NUD
                                     || (variant_item_name.Contains("GETSNP"))
                                     || (variant_item_name.Contains("GETSNU")))
                                 {
-                                    var screenSerialCode = new SerialCodeBusDevices(compare_item.ScreenItemValue.ToString().Trim());
-                                    var deviceSerialCode = new SerialCodeBusDevices(compare_item.DeviceItemValue.ToString().Trim());
-                                    var defaultSerialCode = new SerialCodeBusDevices(compare_item.DefaultValue.ToString().Trim());
+                                    var screenSerialCode = new SerialCodeBusDevices(Convert.ToString(compare_item.ScreenItemValue).Trim());
+                                    var deviceSerialCode = new SerialCodeBusDevices(Convert.ToString(compare_item.DeviceItemValue).Trim());
+                                    var defaultSerialCode = new SerialCodeBusDevices(Convert.ToString(compare_item.DefaultValue).Trim());
 
                                     // The hex or decimal choice comes from _device, the device
                                     // read in the constructor, not the 'device' looked up from the
@@ -670,6 +670,7 @@ namespace NUD
             save_file_dlg.Filter = "Web Page, complete (*.htm; *.html)|*.htm; *.html";
             if (save_file_dlg.ShowDialog() == DialogResult.OK)
             {
+                StreamWriter sw = null;
                 try
                 {
                     // Assumes the root node is still present. After all rows are applied the root
@@ -682,7 +683,7 @@ namespace NUD
                     UITable UITable = GetUITable();
                     // Encoding.Unicode writes UTF-16 with a byte order mark. The same encoding is
                     // used for the text and CSV exports.
-                    StreamWriter sw = new StreamWriter(save_file_dlg.FileName, false, Encoding.Unicode);
+                    sw = new StreamWriter(save_file_dlg.FileName, false, Encoding.Unicode);
                     HTMLTable.DisplayRowNumber = true;
                     String html_text = HTMLTable.GenerateHTMLTableScript(UITable, dt);
                     sw.Write(html_text);
@@ -694,6 +695,13 @@ namespace NUD
                     // Export failures are only logged. The user gets no message.
                     _RalnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
                 }
+                finally
+                {
+                    if (sw != null)
+                    {
+                        sw.Close();
+                    }
+                }
             }
         }
 
@@ -704,11 +712,12 @@ namespace NUD
             save_file_dlg.Filter = "Text Document (*.txt)|*.txt";
             if (save_file_dlg.ShowDialog() == DialogResult.OK)
             {
+                StreamWriter sw = null;
                 try
                 {
                     DataTable dt = GetDataTable();
                     UITable UITable = GetUITable();
-                    StreamWriter sw = new StreamWriter(save_file_dlg.FileName, false, Encoding.Unicode);
+                    sw = new StreamWriter(save_file_dlg.FileName, false, Encoding.Unicode);
                     int Column_Count = dt.Columns.Count;
                     for (int i = 0; i < Column_Count; ++i)
                     {
@@ -745,6 +754,13 @@ namespace NUD
                 {
                     _RalnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
                 }
+                finally
+                {
+                    if (sw != null)
+                    {
+                        sw.Close();
+                    }
+                }
             }
         }
 
@@ -755,11 +771,12 @@ namespace NUD
             save_file_dlg.Filter = "Excel Page, complete (*.csv)|*.csv";
             if (save_file_dlg.ShowDialog() == DialogResult.OK)
             {
+                StreamWriter sw = null;
                 try
                 {
                     DataTable dt = GetDataTable();
                     UITable UITable = GetUITable();
-                    StreamWriter sw = new StreamWriter(save_file_dlg.FileName, false, Encoding.Unicode);
+                    sw = new StreamWriter(save_file_dlg.FileName, false, Encoding.Unicode);
                     int Column_Count = dt.Columns.Count;
                     for (int i = 0; i < Column_Count; ++i)
                     {
@@ -768,7 +785,8 @@ namespace NUD
                         sw.Write(UITable_column.Text);
                         if (i < (Column_Count - 1))
                         {
-                            // Fields are written exactly as they are, separated by commas.
+                            // Header fields are written as they are, separated by commas. Data
+                            // fields holding a comma, quote or line break are written in quotes.
                             sw.Write(",");
                         }
                     }
@@ -779,7 +797,8 @@ namespace NUD
                         {
                             if (!Convert.IsDBNull(row[i]))
                             {
-                                sw.Write(row[i].ToString());
+                                String field = row[i].ToString();
+                                sw.Write(field.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + field.Replace("\"", "\"\"") + "\"" : field);
                             }
                             if (i < (Column_Count - 1))
                             {
@@ -794,6 +813,13 @@ namespace NUD
                 catch (Exception ex)
                 {
                     _RalnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
+                }
+                finally
+                {
+                    if (sw != null)
+                    {
+                        sw.Close();
+                    }
                 }
             }
         }
