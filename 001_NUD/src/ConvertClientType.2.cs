@@ -48,19 +48,19 @@ namespace NUD
                         VariantItem attControl = bank.GetItem(atrribute);
 
                         //ignore NONE CONTROL NOT ADD
-                        if ((attControl == null) ||
-                            (attControl.Value == null) ||
-                            (attControl.Value.ToString().Trim() == busDeviceNotExist))
-                            continue;
-
-                        // The allocation becomes "original,busId,slot,RUN". For example, an
-                        // allocation of "3" in slot index 0 with bus id 2 becomes "3,2,1,"
-                        // followed by the integer value of SFUChoices.RUN. The `continue` above
-                        // also skips the mask padding and default checks below for that reader.
-                        bank.SetValue(atrribute, string.Format("{0},{1},{2},{3}", attControl.Value.ToString().Trim(), _busId, accessoryIndex + 1, (int)SFUChoices.RUN));             
-                        // The bus test result for this reader is removed once its allocation
-                        // carries bus data.
-                        bank.Remove(CommandsText.BusTestKeyReaderResult(accessoryIndex + 1));
+                        if ((attControl != null) &&
+                            (attControl.Value != null) &&
+                            (attControl.Value.ToString().Trim() != busDeviceNotExist))
+                        {
+                            // The allocation becomes "original,busId,slot,RUN". For example, an
+                            // allocation of "3" in slot index 0 with bus id 2 becomes "3,2,1,"
+                            // followed by the integer value of SFUChoices.RUN. A reader skipped
+                            // here still gets the mask padding and default checks below.
+                            bank.SetValue(atrribute, string.Format("{0},{1},{2},{3}", attControl.Value.ToString().Trim(), _busId, accessoryIndex + 1, (int)SFUChoices.RUN));             
+                            // The bus test result for this reader is removed once its allocation
+                            // carries bus data.
+                            bank.Remove(CommandsText.BusTestKeyReaderResult(accessoryIndex + 1));
+                        }
                     }
 
                     //*** CHANGE STMP TO 00000000
