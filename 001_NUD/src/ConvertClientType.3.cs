@@ -167,8 +167,8 @@ namespace NUD
                 bank.Remove("DTYPIPC");
                 bank.Remove("IPCVER");
                 bank.Remove("DGETIPC");
-                // The trailing space is part of the key passed to Remove.
-                bank.Remove("DTSRIPC ");
+                // The key is passed to Remove without any padding.
+                bank.Remove("DTSRIPC");
                 bank.Remove("IPCLED");
                 bank.Remove("PNLSER");
                 bank.Remove("SEMVER");
