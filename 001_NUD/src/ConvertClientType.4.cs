@@ -244,7 +244,7 @@ namespace NUD {
 				CheckLsValueDiffFromLspDefault(bank.GetItem("RCBATSTR"), bank);
 				CheckLsValueDiffFromLspDefault(bank.GetItem("RCBATEND"), bank);
 				CheckLsValueDiffFromLspDefault(bank.GetItem("RCKTMPR"), bank);
-				CheckLsValueDiffFromLspDefault(bank.GetItem("RCKTMPR"), bank);
+				CheckLsValueDiffFromLspDefault(bank.GetItem("RCKTMPRR"), bank);
 				CheckLsValueDiffFromLspDefault(bank.GetItem("RCZETMP"), bank);
 				CheckLsValueDiffFromLspDefault(bank.GetItem("RCZETMPR"), bank);
 				CheckLsValueDiffFromLspDefault(bank.GetItem("RCUOTMP"), bank);
