@@ -33,13 +33,15 @@ namespace NUD
                     // Padding must come before the default comparison further down, so the padded
                     // value is what gets compared. A value that is already 8 or more characters
                     // long is left unchanged, since PadRight never truncates. A missing SCMASK
-                    // item throws here and stops the loop.
-                    bank.SetValue(String.Format("{0}{1}", "SCMASK", schedulerIndex + 1), item.Value.ToString().PadRight(8, '0'));
+                    // item is skipped here.
+                    if (item != null)
+                        bank.SetValue(String.Format("{0}{1}", "SCMASK", schedulerIndex + 1), item.Value.ToString().PadRight(8, '0'));
 
                     item = bank.GetItem("SCUSERS" + (schedulerIndex + 1));
                     // Pads with '0' to 125 characters on the right, so "101" becomes "1" followed
                     // by "01" and 122 more zeros.
-                    bank.SetValue(String.Format("{0}{1}", "SCUSERS", schedulerIndex + 1), item.Value.ToString().PadRight(125, '0'));
+                    if (item != null)
+                        bank.SetValue(String.Format("{0}{1}", "SCUSERS", schedulerIndex + 1), item.Value.ToString().PadRight(125, '0'));
 
                     CheckLsValueDiffFromLspDefault(bank.GetItem(String.Format("{0}{1}", "SCLABEL", schedulerIndex + 1)), bank);
                     CheckLsValueDiffFromLspDefault(bank.GetItem(String.Format("{0}{1}", "SCTYPE", schedulerIndex + 1)), bank);
@@ -89,7 +91,8 @@ namespace NUD
 
                 item = bank.GetItem("VACPART");
                 // Padded the same way as SCMASK before it is compared with the default.
-                bank.SetValue("VACPART", item.Value.ToString().PadRight(8, '0'));
+                if (item != null)
+                    bank.SetValue("VACPART", item.Value.ToString().PadRight(8, '0'));
                 CheckLsValueDiffFromLspDefault(bank.GetItem("VACPART"), bank);
 
                 for (int vacationIndex = 0; vacationIndex < device.Panel.Quantities.Vacations; vacationIndex++)
