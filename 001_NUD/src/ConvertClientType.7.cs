@@ -158,11 +158,9 @@ namespace NUD
                                 }
                                 if (allocCommand == CommandsText.CommandExistsOutputExpander)
                                 {
-                                    // For integer limits this holds only when
-                                    // maxDevicesLightsysPlus is 3 or less. With a larger limit,
-                                    // output expanders past it are left in place and only the log
-                                    // line below is written.
-                                    if ((decimal)maxDevicesLightsysPlus < 3.000021m)
+                                    // This holds for every output expander past
+                                    // maxDevicesLightsysPlus, so each one is removed.
+                                    if (i >= maxDevicesLightsysPlus)
                                     {
                                         // The outputs on the expander are removed while its type
                                         // item still exists, because the helper is given that
@@ -220,8 +218,8 @@ namespace NUD
                                             string tempOeMapAllocTxt = bank.GetItem(CommandsText.CommandExistsOutputExpander).Value.ToString().Trim();
                                             string updateOeMapAllocTxt = RecalculateMapAllocCommand(tempOeMapAllocTxt, outputExpanderNum - 1);
                                             bank.SetValue(CommandsText.CommandExistsOutputExpander, updateOeMapAllocTxt);
-                                            _unsupportedOutputExpanderLogicalPositionMessageList.Add(new PanelMessage(Convert.ToInt32(busId) + 1, i + 1));
-                                            RemoveOutputExpanderItemsCommand(bank, i);
+                                            _unsupportedOutputExpanderLogicalPositionMessageList.Add(new PanelMessage(Convert.ToInt32(busId) + 1, outputExpanderNum));
+                                            RemoveOutputExpanderItemsCommand(bank, outputExpanderNum - 1);
 
                                         }
                                         else
