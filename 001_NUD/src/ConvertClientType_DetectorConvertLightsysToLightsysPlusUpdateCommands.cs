@@ -54,12 +54,14 @@ namespace NUD
 
                             string newDeviceType = oldDevice.Value.ToString().Trim();
                             // For gateway "I" with a type other than BZ1, the type comes from the
-                            // previous value of the item one index lower; for index 0 that name
-                            // ends in 0.
+                            // previous value of the item one index lower; the first zone has none
+                            // and keeps its own type.
                             if (gateway == "I" && !newDeviceType.Equals("BZ1"))
                             {
                                 string oldVariantName = CommandsText.BusDetectorAllocationProsysPlus + (index).ToString();
-                                newDeviceType = bank.GetItem(oldVariantName).PreviousValue.ToString().Trim();
+                                VariantItem oldVariant = bank.GetItem(oldVariantName);
+                                if (oldVariant != null && oldVariant.PreviousValue != null)
+                                    newDeviceType = oldVariant.PreviousValue.ToString().Trim();
                             }
 
                             // Bus zone allocation becomes "type,bus,position,expander,gateway",
