@@ -621,11 +621,12 @@ namespace NUD
             {
                 // A row is closed off either when its bundle reports 100 or when progress starts
                 // arriving for a different screen after an earlier one. In the second case the row
-                // marked done is the new screen's own row, not the previous one.
+                // marked done is the previous screen's row.
                 if ((e.BundlePercent == 100 && lastFinishedScreen != e.ScreenId) || (lastFinishedScreen != e.ScreenId && lastFinishedScreen != default(Guid)))
                 {
+                    Guid finishedScreen = e.BundlePercent == 100 ? e.ScreenId : lastFinishedScreen;
                     lastFinishedScreen = e.ScreenId;
-                    SetScreenItemProgress(e.ScreenId, ValidatePercent(100, 100));
+                    SetScreenItemProgress(finishedScreen, ValidatePercent(100, 100));
                     _ralnotixLoggingClass.ApplLog.Information( $"PBValue={progressBar1.Value}, percent = {e.BundlePercent}, lastFinishedScreen = {lastFinishedScreen}, screen_id = {e.ScreenId}", FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
                     // PVCounter is advanced only by events with TotalPercent of -1, further down,
                     // so this check sees the count from earlier events.
@@ -807,6 +808,7 @@ namespace NUD
             _transper_engine.Error -= new EventHandler(OnTransperEngineError);
             _transper_engine.Finished -= new EventHandler(OnTransperEngineFinished);
             _transper_engine.TransferProgress -= new TransferProgressEventHandler(OnTransperEngineTransferProgress);
+            _transper_engine.Comm_engine.CommunicationDisconnected -= new CommunicationDisconnectedEventHandler(_comm_engine_CommunicationDisconnected);
 
             base.Dispose(disposing);
         }
