@@ -31,11 +31,22 @@ namespace NUD
             try
             {
                 System.Threading.Monitor.Enter(this._linke_by_screen);
+                System.Threading.Monitor.Enter(this._linke_by_variant_name);
                 if (this._linke_by_screen.ContainsKey(id))
                 {
-                   // Replacing a screen drops its old list here only; its id stays under every
-                   // variant it listed before, so a lookup by variant can still return the screen
-                   // for names it no longer covers.
+                   // Replacing a screen removes its id from every variant it listed before.
+                   foreach (string old_name in this._linke_by_screen[id])
+                   {
+                       List<Guid> old_guids;
+                       if (this._linke_by_variant_name.TryGetValue(old_name, out old_guids))
+                       {
+                           old_guids.Remove(id);
+                           if (old_guids.Count == 0)
+                           {
+                               this._linke_by_variant_name.Remove(old_name);
+                           }
+                       }
+                   }
                    this._linke_by_screen.Remove(id);
                 }
 
@@ -43,18 +54,7 @@ namespace NUD
                 // registry outside the lock.
                 _linke_by_screen.Add(id, variant_names);
 
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this._linke_by_screen);
-            }
-
-            // The two maps are locked one after the other, never together, so a reader can see the
-            // new screen entry before its variant entries exist.
-            try
-            {
-                System.Threading.Monitor.Enter(this._linke_by_variant_name);
-
+                // Both maps are locked together, so a reader never sees one updated without the other.
                 foreach (string s in variant_names)
                 {
                     if (this._linke_by_variant_name.ContainsKey(s))
@@ -82,6 +82,7 @@ namespace NUD
             finally
             {
                 System.Threading.Monitor.Exit(this._linke_by_variant_name);
+                System.Threading.Monitor.Exit(this._linke_by_screen);
             }
         }
 
@@ -96,9 +97,8 @@ namespace NUD
                 // the dictionary.
                 if (this._linke_by_variant_name.ContainsKey(variant_name))
                 {
-                    // Hands out the live list, which a later registration may extend while the
-                    // caller reads it without the lock.
-                    retVal = this._linke_by_variant_name[variant_name];
+                    // Hands out a copy, so later registrations do not change what the caller reads.
+                    retVal = new List<Guid>(this._linke_by_variant_name[variant_name]);
                 }
             }
             finally
