@@ -235,9 +235,11 @@ namespace NUD
             }
             catch (Exception exc)
             {
-                // The exception is only logged and not rethrown, so the dialog stays open and the
-                // user gets no message.
+                // The exception is logged and not rethrown, so the dialog stays open, the save
+                // item is enabled again and the user is shown the error.
                 RalnotixLogging.DrvLog.WriteLogError(System.Reflection.MethodBase.GetCurrentMethod().Name, 142, exc.Message.ToString());
+                setAllListToolStripMenuItem.Enabled = true;
+                ExMessageBox.Show(exc.Message, Resources.APP_TITLE);
             }
             finally
             {
