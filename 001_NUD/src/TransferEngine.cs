@@ -168,9 +168,9 @@ namespace NUD
                 _RalnotixLoggingClass.DrvLog.WriteLogDebug(FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name), 119, $"bundle name {e.Bundle.Tag}, id {e.Bundle.Header.ScreenId.ToString()} Items {e.Bundle.Items.Count.ToString()}");
                 bundle = (Bundle)e.Bundle.Clone();
             }
-            // Unlike the other events this one is handled on the calling thread, without
+            // Like the other events this one is marshalled to the UI thread with
             // BeginInvoke.
-            this.FireEventGUISyncBundleTransferred(bundle);
+            _parent_ui.BeginInvoke(new Action<Bundle>(this.FireEventGUISyncBundleTransferred), new object[] { bundle });
         }
 
         private void OnCommunicationEngineStatus(object sender, CommunicationProgressStatusEventHandlerArgs e)
