@@ -413,9 +413,8 @@ namespace NUD
                             findToolStripMenuItem.Enabled = _logged_user.AccessRights.Operation.SearchClient;
                             toolStripButtonSearchClient.Enabled = _logged_user.AccessRights.Operation.SearchClient;
 
-                            // In Idle, delete is enabled regardless of the DeleteClient right;
-                            // only Disconnect consults that right.
-                            deleteToolStripMenuItem.Enabled = true;
+                            // In Idle, delete follows the DeleteClient right, as in Disconnect.
+                            deleteToolStripMenuItem.Enabled = _logged_user.AccessRights.Operation.DeleteClient;
                         }
                         break;
                     case tagOPPMenu.Connect:
