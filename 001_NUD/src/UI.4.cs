@@ -373,10 +373,25 @@ namespace NUD
               break;
           }
         }
-        // The ownership lock is cleared even after Cancel, so a cancelled close leaves the client
-        // open here but unlocked in the database.
+        if (!flag)
+        {
+          if (device != null)
+          {
+            device.Device.SystemStatusDetectorChanged += new SystemStatusChangeDetectorStatusEventHandler(this.OnDeviceSystemStatusDetectorChanged);
+            device.Device.SystemStatusPartitionChanged += new SystemStatusChangePartitionStatusEventHandler(this.OnDeviceSystemStatusPartitionChanged);
+            device.Device.SystemStatusTroublesChanged += new SystemStatusChangeTroublesStatusEventHandler(this.OnDeviceSystemStatusTroublesChanged);
+            device.Device.RequestScreen += new RequestScreenEventHandler(this.device_RequestScreen);
+            device.Device.UpdateStatusPartition += new UpdatePartitionStatusEventHandler(this.OnDeviceUpdatePartitionStatus);
+            device.Device.EditedValueChanged += new FireEditedValueChangedEventHandler(this.OnDeviceEditedValueChanged);
+            device.Device.UpdateBankEventHandlerChange += new UpdateBankEventHandler(this.OnDeviceUpdateBankEventHandlerChange);
+          }
+          this._bank.ItemMonitorChanged += new BankedItemMonitored(this.OnBankItemMonitorChanged);
+          this._bank.BankCurrentProgressNotification += new BankProgressStatus(this.OnBankCurrentProgressNotification);
+        }
+        // The ownership lock is cleared only when the client is released, so a cancelled close
+        // keeps the client locked in the database.
         ClientItem client = this.GetClient();
-        if (client != null)
+        if (client != null && flag)
           DatabaseEngineProvider.ClientInstance.ClearOwnerMachine(client.Id);
       }
       catch (Exception ex)
@@ -678,6 +693,7 @@ namespace NUD
                 string message2 = Resources.CLIENT_LOCKED_BY + " '" + computer + "\\" + user + "'. " + Resources.OVERRIDE;
                 if (ExMessageBox.Show(message2, Resources.APP_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                   return false;
+                clientInstance.UpdateOwnerMachine(clientItem.Id, hostName, fullName);
               }
               else
               {
@@ -717,14 +733,16 @@ namespace NUD
         return;
       if (this.FreeClient())
       {
+        this.CheckClientLock(client_item, new_client_id);
         this.StartUILoading();
         LoadClientWindow loadClientWindow = new LoadClientWindow(this, client_item, new_client_id) { DisplayElapsedTime = true };
         int num = (int) loadClientWindow.ShowDialog();
+        loadClientWindow.Dispose();
         GUI.WaitProcess();
+        // These run only when FreeClient succeeded and the load took place.
+        this.SetBaudRateForDirectConnection(client_item);
+        this.ShowCcsMessage(client_item.DeviceSignature);
       }
-      // These run even when FreeClient returned false and no load took place.
-      this.SetBaudRateForDirectConnection(client_item);
-      this.ShowCcsMessage(client_item.DeviceSignature);
     }
   }
 }
