@@ -370,8 +370,8 @@ namespace NUD
             try
             {
                 // The panel's partition licence is read as a decimal count, for example "4" allows
-                // partitions 1 to 4. Any exception in this method is only logged, and the method
-                // then still returns true.
+                // partitions 1 to 4. Any exception in this method is logged, and the method
+                // then returns false.
                 Int16 partitionQuantity = Convert.ToInt16(bundle.GetItem(TeldaNix.Configuration.Data.Device.CommandsText.GetProsysPlusPartitionLicense).Value.ToString().Trim());
                 
                 DeviceItem di = GetDevice();
@@ -503,6 +503,8 @@ namespace NUD
             catch(Exception ex)
             {
                 _ralnotixLoggingClass.ApplLog.Error(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                _ralnotixLoggingClass.ApplLog.FunctionExit(functionName);
+                return false;
             }
 
             _ralnotixLoggingClass.ApplLog.FunctionExit(functionName);
@@ -746,7 +748,7 @@ namespace NUD
                 }
                 else
                 {
-                    _ralnotixLoggingClass.ApplLog.Warning(string.Format("item '{0}' not found", item),
+                    _ralnotixLoggingClass.ApplLog.Warning(string.Format("item '{0}' not found", item.Key),
                         MethodBase.GetCurrentMethod().Name);
                 }
             }
