@@ -266,12 +266,12 @@ namespace NUD
                                     {
                                         string installer_code = GetInstallerCode() ?? string.Empty;
                                         // This placeholder text is used unless the SMS settings
-                                        // hold both a list IP and a port-related value. It is
+                                        // hold both a list IP and a list port. It is
                                         // built as installer code, "GPRS", host and port.
                                         string gprs_parameters = String.Format("{0}GPRS{1}:{2}", installer_code, "HostIP", "HostPort");
                                         if (device_item.Device != null)
                                         {
-                                            if (!string.IsNullOrEmpty(com_sms_set.sListIP) && !string.IsNullOrEmpty(com_sms_set.sListIP))
+                                            if (com_sms_set != null && !string.IsNullOrEmpty(com_sms_set.sListIP) && !string.IsNullOrEmpty(com_sms_set.sListPort))
                                             {
                                                 // Parameter format is installer code, then "IPC" or
                                                 // "GPRS", then ip:port. "IPC" is used when the panel
