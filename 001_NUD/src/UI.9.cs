@@ -32,14 +32,15 @@ namespace NUD
         /// </summary>
         private void PostItemScrStatusFuncPanelStatusMsg(TeldaNix.Configuration.Engine.CommunicationPanelNotificationEventHandlerArgs e)
         {
-            // Declared outside the loop, so once an unknown type sets it, it stays true for every
-            // later argument in the same notification.
+            // Declared outside the loop and reset for each argument, so an unknown type only
+            // stops that argument from being posted.
             bool error = false;
 
             // The direct cast throws InvalidCastException if Arguments is anything other than a
             // List<object>. An empty list posts nothing and logs nothing.
             foreach (object argument in (List<object>)e.Arguments)
             {
+                error = false;
                 TeldaNix.Configuration.Data.Device.VariantItem vi = new TeldaNix.Configuration.Data.Device.VariantItem();
 
                 // These defaults are set before the type test, so every branch that posts,
