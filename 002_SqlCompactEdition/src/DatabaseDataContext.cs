@@ -25,16 +25,19 @@ namespace SqlCompactEdition
 		public DatabaseDataContext(IDbConnection connection)
 			: base(connection, MappingSource)
 		{
+			_database = new Database(connection.ConnectionString);
 		}
 
 		public DatabaseDataContext(string connection, MappingSource mappingSource)
 			: base(connection, mappingSource)
 		{
+			_database = new Database(connection);
 		}
 
 		public DatabaseDataContext(IDbConnection connection, MappingSource mappingSource)
 			: base(connection, mappingSource)
 		{
+			_database = new Database(connection.ConnectionString);
 		}
 
 		#endregion
