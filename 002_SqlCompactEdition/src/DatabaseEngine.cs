@@ -480,9 +480,8 @@ namespace SqlCompactEdition
         {
             DatabaseInterface.DatabaseEngineException result;
             result = new DatabaseInterface.DatabaseEngineException();
-            // The tested string stays on the data context connection after this call returns. The
-            // builder's ConnectionString is not changed, so the two can point at different files
-            // until ConnectionStringValue is set or the engine is replaced.
+            // The data context connection is set back to the builder's ConnectionString after the
+            // test, so later calls keep using the configured string.
             try
             {
                 // Fecha conexão se estiver aberta
@@ -493,15 +492,19 @@ namespace SqlCompactEdition
                 
                 // Testa conexão
                 _dataContext.Connection.Open();
-                // Result becomes true only after Open succeeds. There is no catch, so a failure to
-                // open reaches the caller as an exception rather than as a false Result. The
-                // finally block still closes any open connection.
+                // Result becomes true only after Open succeeds. A failure to open is reported as
+                // a false Result. The finally block still closes any open connection.
                 result.Result = true;
+            }
+            catch (Exception ex)
+            {
+                result.SetError(ex);
             }
             finally
             {
                 // Fecha conexão se estiver aberta
                 if (_dataContext.Connection.State == System.Data.ConnectionState.Open) _dataContext.Connection.Close();
+                _dataContext.Connection.ConnectionString = ConnectionString;
             }
             return result;
         }
@@ -524,8 +527,7 @@ namespace SqlCompactEdition
         public string LocalSystemGetDatabaseVersion()
         {
             // Repoints the data context at the builder's string first, since
-            // LocalSystemValidateConnection(string) or SetConnectionProperty may have left it on a
-            // different one.
+            // SetConnectionProperty may have left it on a different one.
             _dataContext.Connection.ConnectionString = ConnectionString;
             return _dataContext.LocalSystemGetDatabaseVersion();
         }
@@ -797,9 +799,9 @@ namespace SqlCompactEdition
             // Properties with no keyword for this engine stop here, and nothing is saved.
             if (string.IsNullOrEmpty(propertyId)) return;
                 
-            // A keyword not already in the string is not added, so its value is dropped. The
-            // configuration is still saved again with the unchanged string.
-            if (ContainsKey(propertyId)) this[propertyId] = value;
+            // A keyword not already in the string is added with its value, then the configuration
+            // is saved with the updated string.
+            this[propertyId] = value;
             // Only the builder and the stored configuration change. The data context connection
             // keeps its previous string.
             SetConnectionString = ConnectionString;

@@ -51,7 +51,9 @@ namespace Tests.SqlCompactEditionTests
         public void ValidatingAMissingDatabaseFails()
         {
             File.Delete(_path);
-            Assert.ThrowsAny<Exception>(() => _engine.LocalSystemValidateConnection());
+            var result = _engine.LocalSystemValidateConnection();
+            Assert.False(result.Result);
+            Assert.NotEmpty(result.ErrorMessage);
         }
 
         [Fact]
