@@ -188,6 +188,7 @@ namespace SystemOrganizer
             if (registryKey != null)
             {
                 object pVal = registryKey.GetValue("IsDalvelor");
+                registryKey.Close();
                 if (pVal != null && pVal.ToString() == ((int)1).ToString())
                 {
                     appPointTag = AppPointTag.Dalvelor;
