@@ -494,7 +494,7 @@ namespace SystemOrganizer
             if(!saveResult.Result)
             {
                 ExMessageBox.Show(string.Format(Resources.SaveConnectionConfigurationFailed, saveResult.ErrorMessage), Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+                return;
             }
             // Enum.Parse throws if the main box text is empty or does not spell a
             // TagDatabaseEngaineType member.
