@@ -76,6 +76,25 @@ namespace SystemOrganizer
             return retVal;
         }
 
+        static private int CompareVersions(string versionA, string versionB)
+        {
+            // An empty version is read as the configured version; parts are compared one by one.
+            string[] partsA = (versionA.Length == 0 ? TeldaNix.Configuration.Settings.Database.Version : versionA).Split('.');
+            string[] partsB = (versionB.Length == 0 ? TeldaNix.Configuration.Settings.Database.Version : versionB).Split('.');
+
+            for (int i = 0; i < Math.Max(partsA.Length, partsB.Length); i++)
+            {
+                int a = i < partsA.Length ? Convert.ToInt32(partsA[i]) : 0;
+                int b = i < partsB.Length ? Convert.ToInt32(partsB[i]) : 0;
+                if (a != b)
+                {
+                    return a.CompareTo(b);
+                }
+            }
+
+            return 0;
+        }
+
         private void Populate(DatabaseInformation dbInfo, Relationship relationship)
         {
             // The upgrade option starts as possible only when the stored version differs from the
@@ -96,7 +115,7 @@ namespace SystemOrganizer
 
                     // Upgrade stays possible only if the stored version is at least the engine
                     // base version named by the relationship.
-                    upgradeAvail = (dbVersionAsInt >= engVersionAsInt);
+                    upgradeAvail = (CompareVersions(dbInfo.Version, relationship.EngineBaseVersion) >= 0);
                 }
 
                 if (upgradeAvail)
@@ -108,7 +127,7 @@ namespace SystemOrganizer
 
                     // The configured version must be strictly newer than the stored one. A
                     // downgrade never enables the upgrade panel.
-                    upgradeAvail = (settVersionAsInt > dbVersionAsInt);
+                    upgradeAvail = (CompareVersions(TeldaNix.Configuration.Settings.Database.Version, dbInfo.Version) > 0);
                 }
 
                 // Check that there is an upgrade available for this version in XML
