@@ -39,16 +39,17 @@ namespace SystemOrganizer
 
             try
             {
-                ManagementObjectSearcher searcher= new ManagementObjectSearcher(wmiNameSpace, "select * from SqlServiceAdvancedProperty where SQLServiceType = 1 and PropertyName = 'instanceID'");
-
-                if (searcher.Get().Count == 0)
+                using (ManagementObjectSearcher searcher= new ManagementObjectSearcher(wmiNameSpace, "select * from SqlServiceAdvancedProperty where SQLServiceType = 1 and PropertyName = 'instanceID'"))
+                using (ManagementObjectCollection results = searcher.Get())
+                {
+                if (results.Count == 0)
                 {
                     return;
                 }
 
                 // The query keeps only rows with PropertyName 'instanceID', so each row stands for
                 // one engine service.
-                foreach (ManagementBaseObject queryObj in searcher.Get())
+                foreach (ManagementBaseObject queryObj in results)
                 {
                     SqlInstance sqlInstance = new SqlInstance();
 
@@ -61,6 +62,7 @@ namespace SystemOrganizer
                     sqlInstance.Level = GetWmiPropertyValueForEngineService(sqlInstance.ServiceName, wmiNameSpace, "SPLEVEL");  
 
                     SqlInstances.Add(sqlInstance);
+                }
                 }
             }
             catch
@@ -180,23 +182,23 @@ namespace SystemOrganizer
 
             if (aryNamespaces.Count > 0)
             {
-                // The first match wins in this order, so ComputerManagement10 is chosen even when
-                // 11 or 12 are also present. Any other child namespace name gives an empty result.
-                if (aryNamespaces.Contains("ComputerManagement10"))
+                // The first match wins in this order, so the newest provider present is chosen.
+                // Any other child namespace name gives an empty result.
+                if (aryNamespaces.Contains("ComputerManagement12"))
+                {
+                    wmiNameSpace += "\\ComputerManagement12"; //Sql server 2014.
+                }
+                else if (aryNamespaces.Contains("ComputerManagement11"))
+                {
+                    wmiNameSpace += "\\ComputerManagement11"; //Sql server 2012.
+                }
+                else if (aryNamespaces.Contains("ComputerManagement10"))
                 {
                     wmiNameSpace += "\\ComputerManagement10"; //Sql server 2008.
                 }
                 else if (aryNamespaces.Contains("ComputerManagement"))
                 {
                     wmiNameSpace += "\\ComputerManagement"; //Sql server 2005.
-                }
-                else if (aryNamespaces.Contains("ComputerManagement11"))
-                {
-                    wmiNameSpace += "\\ComputerManagement11"; //Sql server 2012.
-                }
-                else if (aryNamespaces.Contains("ComputerManagement12"))
-                {
-                    wmiNameSpace += "\\ComputerManagement12"; //Sql server 2014.
                 }
                 else
                 {
@@ -252,14 +254,16 @@ namespace SystemOrganizer
             // Both values are escaped so a quote or backslash in them cannot end the WQL string
             // literal early.
             string query = string.Format("select * from SqlServiceAdvancedProperty where SQLServiceType = 1 and PropertyName = '{0}' and ServiceName = '{1}'", EscapeWql(propertyName), EscapeWql(serviceName));
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(wmiNamespace, query);
-
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(wmiNamespace, query))
+            using (ManagementObjectCollection results = searcher.Get())
+            {
             // No row leaves the empty string. If several rows match, the last one wins.
-            foreach(ManagementBaseObject obj in searcher.Get())
+            foreach(ManagementBaseObject obj in results)
             {
                 // SPLEVEL is numeric and comes from PropertyNumValue. Every other property is read
                 // from PropertyStrValue. The name match is case-sensitive.
                 result = propertyName.Equals("SPLEVEL")?obj["PropertyNumValue"].ToString():obj["PropertyStrValue"].ToString();
+            }
             }
 
             return result;
@@ -287,16 +291,24 @@ namespace SystemOrganizer
             bool spValue = false;
 
             try {
-                // This always queries the ComputerManagement namespace and the service
-                // MSSQL$TELDANIX, whatever GetCorrectWmiNameSpace would pick.
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\Microsoft\SqlServer\ComputerManagement", "select * from SqlServiceAdvancedProperty where SQLServiceType = 1 and ServiceName = 'MSSQL$TELDANIX' and (PropertyName = 'SKUNAME' or PropertyName = 'SPLEVEL')");
+                // This queries the namespace that GetCorrectWmiNameSpace picks, for the service
+                // MSSQL$TELDANIX.
+                string wmiNameSpace = GetCorrectWmiNameSpace();
 
-                if (searcher.Get().Count == 0)
+                if (string.Equals(wmiNameSpace, string.Empty))
                 {
                     return false;
                 }
 
-                foreach (ManagementBaseObject queryObj in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(wmiNameSpace, "select * from SqlServiceAdvancedProperty where SQLServiceType = 1 and ServiceName = 'MSSQL$TELDANIX' and (PropertyName = 'SKUNAME' or PropertyName = 'SPLEVEL')"))
+                using (ManagementObjectCollection results = searcher.Get())
+                {
+                if (results.Count == 0)
+                {
+                    return false;
+                }
+
+                foreach (ManagementBaseObject queryObj in results)
                 {
                     if (queryObj["ServiceName"].ToString().Equals("MSSQL$TELDANIX"))
                     {
@@ -322,6 +334,7 @@ namespace SystemOrganizer
                 // Both rows must be present. If either the edition row or the level row is
                 // missing, the result is false.
                 return (exValue && spValue);
+                }
             }
             catch (ManagementException me)
             {
