@@ -190,7 +190,7 @@ namespace DortaTix
 
                 if (status.StartsWith(", "))
                     status = status.Remove(0, 2);
-                else return Properties.Resources.OK_STATUS_TEXT;
+                else if (string.IsNullOrEmpty(status)) return Properties.Resources.OK_STATUS_TEXT;
             }
             catch (Exception ex)
             {
