@@ -254,6 +254,10 @@ namespace BootStrapper
 					bReturn = false;
 					MessageBox.Show(ex.ToString(), productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
+				finally
+				{
+					process.Dispose();
+				}
 
 			return bReturn;
 		}
