@@ -314,6 +314,7 @@ namespace TeldaNix.Configuration.Common
       nodeParent.AppendChild(nodeUpdated);
       nodeParent.AppendChild(nodeParameters);
       nodeParent.AppendChild(nodeComments);
+      nodeParent.AppendChild(nodeIsBankStorageCompressed);
       nodeParent.AppendChild(nodeCurrentClientOwner);
       nodeParent.AppendChild(nodeCurrentClientOwnerExtra);
 
