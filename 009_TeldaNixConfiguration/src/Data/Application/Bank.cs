@@ -72,6 +72,8 @@ namespace TeldaNix.Configuration.Data.Application
             {
                 string temp = XMLE.ToXMLS(xmlObject);
                 string data_enc = EncodeData(temp);
+                if (string.IsNullOrEmpty(data_enc))
+                    return false;
                 int nRet = _databaseEngine.BankSave(clientId, variantName, data_enc);
                 if (nRet >= 0)
 
@@ -104,6 +106,8 @@ namespace TeldaNix.Configuration.Data.Application
                     string temp = XMLE.ToXMLS(item);
                   
                     string data_enc = EncodeData(temp);
+                    if (string.IsNullOrEmpty(data_enc))
+                        return false;
                     int nRet = _databaseEngine.BankSave(clientId, item.VariantName, data_enc);
                         
                     if ( nRet< 0)
