@@ -155,7 +155,7 @@ namespace TeldaNix.Configuration.Data.Application
 						timeInstalled,
 						comments));
 
-                var err =  _databaseEngine.ClientUpdate(clientId,currentOwnerId, name, account, address1, address2, phone1, phone2,
+                var err =  _databaseEngine.ClientUpdate(clientId,customerId, name, account, address1, address2, phone1, phone2,
 					timeInstalled, (short)defaultConnection, xmlParameters, timeStamp, comments);
 
                 return (err < 0) ? false : true;
