@@ -7,6 +7,7 @@ using System.Configuration;
 using System.Xml;
 using System.Xml.Linq;
 using System.Diagnostics;
+using System.Security;
 using System.ServiceProcess;
 
 using DatabaseInterface;
@@ -206,10 +207,11 @@ namespace TeldaNix.Configuration.Data.Application
                     return;
                 }
 
-                // Assigned only after the section was found. A failure before this point leaves
+                // Assigned only after the container was configured. A failure before this point leaves
                 // the previous container, or null, in place.
-                _unityContainer = new UnityContainer();
-                section.Containers[Properties.Settings.Default.UnityConfigurationSectionContainer].Configure(_unityContainer);
+                UnityContainer unityContainer = new UnityContainer();
+                section.Containers[Properties.Settings.Default.UnityConfigurationSectionContainer].Configure(unityContainer);
+                _unityContainer = unityContainer;
             }
             catch (Exception e)
             {
@@ -365,14 +367,14 @@ namespace TeldaNix.Configuration.Data.Application
                 // later ones. A null compact-edition string throws here, and the error is logged
                 // with null returned. A null value in the other replacements removes its
                 // placeholder instead.
-                unityString = unityString.Replace("SqlCompactEditionConnectionString", _sqlCompactEditionConnectionString.Replace('"', ' '));
-                unityString = unityString.Replace("SqlExpressEditionConnectionString", _sqlExpressEditionConnectionString);
-                unityString = unityString.Replace("AuditDatabaseEngine", connectionDatabseConfiguration.AuditDatabaseEngine);
-                unityString = unityString.Replace("BankDatabaseEngine", connectionDatabseConfiguration.BankDatabaseEngine);
-                unityString = unityString.Replace("ClientDatabaseEngine", connectionDatabseConfiguration.ClientDatabaseEngine);
-                unityString = unityString.Replace("GroupDatabaseEngine", connectionDatabseConfiguration.GroupDatabaseEngine);
-                unityString = unityString.Replace("LocalSystemDatabaseEngine", connectionDatabseConfiguration.LocalSystemDatabaseEngine);
-                unityString = unityString.Replace("UserDatabaseEngine", connectionDatabseConfiguration.UserDatabaseEngine);
+                unityString = unityString.Replace("SqlCompactEditionConnectionString", SecurityElement.Escape(_sqlCompactEditionConnectionString.Replace('"', ' ')));
+                unityString = unityString.Replace("SqlExpressEditionConnectionString", SecurityElement.Escape(_sqlExpressEditionConnectionString));
+                unityString = unityString.Replace("AuditDatabaseEngine", SecurityElement.Escape(connectionDatabseConfiguration.AuditDatabaseEngine));
+                unityString = unityString.Replace("BankDatabaseEngine", SecurityElement.Escape(connectionDatabseConfiguration.BankDatabaseEngine));
+                unityString = unityString.Replace("ClientDatabaseEngine", SecurityElement.Escape(connectionDatabseConfiguration.ClientDatabaseEngine));
+                unityString = unityString.Replace("GroupDatabaseEngine", SecurityElement.Escape(connectionDatabseConfiguration.GroupDatabaseEngine));
+                unityString = unityString.Replace("LocalSystemDatabaseEngine", SecurityElement.Escape(connectionDatabseConfiguration.LocalSystemDatabaseEngine));
+                unityString = unityString.Replace("UserDatabaseEngine", SecurityElement.Escape(connectionDatabseConfiguration.UserDatabaseEngine));
 
                 sReader = new StringReader(unityString);
             }
