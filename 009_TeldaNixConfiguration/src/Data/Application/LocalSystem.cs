@@ -298,6 +298,7 @@ namespace TeldaNix.Configuration.Data.Application
             else
             {
                 item.SetStatusSucceed();
+                serverRegKeyInstanceName.Close();
             }
             InvokeInstallProgress(item);
             if (item.Result)
@@ -440,6 +441,10 @@ namespace TeldaNix.Configuration.Data.Application
                 _ralnotixLoggingClass.ApplLog.Error(ex);
                 dataBaseEngineException.ErrorMessage = ex.Message;
                 dataBaseEngineException.Result = false;
+            }
+            finally
+            {
+                serviceController.Dispose();
             }
             return dataBaseEngineException;
         }
@@ -690,6 +695,7 @@ namespace TeldaNix.Configuration.Data.Application
                 int current = 0;
                 int currentPercent = item.Percent;
                 int intPercentToAdd = 100 - (item.Percent);
+                bool passwordsUpdated = false;
                 foreach (string scriptSet in scriptSets)
                 {
                     current++;
@@ -701,14 +707,15 @@ namespace TeldaNix.Configuration.Data.Application
                     item.Percent = currentPercentForDisplay;
                     InvokeInstallProgress(item);
                     string dataBaseVersion = GetDatabaseVersion();
-                    // The password re-save runs only when the stored version is exactly "1.0.18".
-                    // The loop is left at once, so passwords are re-saved at most once per
-                    // upgrade.
-                    if (dataBaseVersion == DataBaseVersion1018)
+                    // The password re-save runs only when the stored version is exactly "1.0.18",
+                    // at most once per upgrade; every script still runs.
+                    if (!passwordsUpdated && dataBaseVersion == DataBaseVersion1018)
                     {
                         UpdateCsUserPasswords();
-                        break;
+                        passwordsUpdated = true;
                     }
+
+                    _databaseEngine.LocalSystemExecuteCommand(scriptSet);
                 }
 
                 item.SetStatusSucceed();
@@ -752,10 +759,11 @@ namespace TeldaNix.Configuration.Data.Application
         private DatabaseEngineException SqlCompactUpgradeDatabase(params object[] param)
         {
             var dataBaseEngineException = new DatabaseEngineException() { Result = true };
+            DatabaseInstallInformation item = null;
             try
             {
                 var databaseInstallInformations = _databaseEngine.LocalSystemGetUpgradeItems();
-                var item = databaseInstallInformations[0];
+                item = databaseInstallInformations[0];
                 item.SetStatusInProgress();
 
 
@@ -766,6 +774,7 @@ namespace TeldaNix.Configuration.Data.Application
                 int current = 0;
                 int currentPercent = item.Percent;
                 int intPercentToAdd = 100 - (item.Percent);
+                bool passwordsUpdated = false;
                 foreach (string scriptSet in scriptSets)
                 {
                     current++;
@@ -777,14 +786,15 @@ namespace TeldaNix.Configuration.Data.Application
                     item.Percent = currentPercentForDisplay;
                     InvokeInstallProgress(item);
                     string dataBaseVersion = GetDatabaseVersion();
-                    // The password re-save runs only when the stored version is exactly "1.0.18".
-                    // The loop is left at once, so passwords are re-saved at most once per
-                    // upgrade.
-                    if (dataBaseVersion == DataBaseVersion1018)
+                    // The password re-save runs only when the stored version is exactly "1.0.18",
+                    // at most once per upgrade; every script still runs.
+                    if (!passwordsUpdated && dataBaseVersion == DataBaseVersion1018)
                     {
                         UpdateCsUserPasswords();
-                        break;
+                        passwordsUpdated = true;
                     }
+
+                    _databaseEngine.LocalSystemExecuteCommand(scriptSet);
                 }
 
                 item.SetStatusSucceed();
@@ -802,7 +812,13 @@ namespace TeldaNix.Configuration.Data.Application
             }
             catch (Exception ex)
             {
+                _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
                 dataBaseEngineException.SetError(ex);
+                if (item != null)
+                {
+                    item.SetStatusFailed(ex.Message);
+                    InvokeInstallProgress(item);
+                }
             }
 
             return dataBaseEngineException;
