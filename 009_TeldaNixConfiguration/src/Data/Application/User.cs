@@ -155,14 +155,14 @@ namespace TeldaNix.Configuration.Data.Application
             try
             {
                 string dataBaseVersion = _databaseEngine.LocalSystemGetDatabaseVersion();
-                // Strips the dots and reads the version as one number, so "1.0.18" becomes 1018
-                // and "1.0.19" becomes 1019.
-                int tmp = Convert.ToInt32(dataBaseVersion.Replace(".", string.Empty));
+                // Reads the version component by component, so "1.0.19", "1.1.0" and "2.0" all
+                // count as newer than "1.0.18".
+                Version tmp = new Version(dataBaseVersion);
 
                 // Newer databases store salted hashes, which are checked here against the stored
                 // value. Older ones store the Base64 of the encrypted password, and the database
                 // does the comparison.
-                if (tmp > 1018) // version > 1.0.18
+                if (tmp.Major > 1 || (tmp.Major == 1 && (tmp.Minor > 0 || tmp.Build > 18))) // version > 1.0.18
                 {
                     PasswordSaltedHash passwordSaltedHasher = new PasswordSaltedHash();
                     
