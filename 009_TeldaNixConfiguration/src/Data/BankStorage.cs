@@ -1039,7 +1039,7 @@ namespace TeldaNix.Configuration.Data
                 TagItemBehavior behavior = GetBehavior(pairItem.Key);
                 bool addFlag = false;
 
-                switch (_filter)
+                switch (filter)
                 {
                     case TagItemFilter.All:               
                         addFlag = true;
@@ -1205,6 +1205,7 @@ namespace TeldaNix.Configuration.Data
                         item.PrepareForSave();      // Prepare the item for saving to the database
 
 
+                        bank.DatabaseBankElementSaveFinishEvent -= new Bank.DatabaseBankElementSaveFinishDelegate(BankDatabaseBankElementSaveFinishEvent);
                         bank.DatabaseBankElementSaveFinishEvent += new Bank.DatabaseBankElementSaveFinishDelegate(BankDatabaseBankElementSaveFinishEvent);
 
                         // UPIN items are kept out of the debug log, so their values are not
@@ -1283,6 +1284,7 @@ namespace TeldaNix.Configuration.Data
             catch (Exception ex)
             {
                 _ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
+                outParam = false;
             }
     
 
@@ -1464,6 +1466,9 @@ namespace TeldaNix.Configuration.Data
 
             Bank bank = DatabaseEngineProvider.BankInstance;
 
+            bank.DatabaseBankElementSaveFinishEvent -=
+                new Bank.DatabaseBankElementSaveFinishDelegate(
+                    BankDatabaseBankElementSaveFinishEvent);
             bank.DatabaseBankElementSaveFinishEvent +=
                 new Bank.DatabaseBankElementSaveFinishDelegate(
                     BankDatabaseBankElementSaveFinishEvent);
@@ -1637,6 +1642,7 @@ namespace TeldaNix.Configuration.Data
                 foreach (VariantItem item in items)
                 {
 
+                    Object plainValue = item.Value;
                     if (encodePasswords && _device != null)
                     {
                         Command cmd = _device.GetCommand(item.VariantName);
@@ -1648,8 +1654,8 @@ namespace TeldaNix.Configuration.Data
                                 //encode password
                                 Bank bank = DatabaseEngineProvider.BankInstance;
                                 // The encoded text is assigned to the item object held in this
-                                // bank, not to a copy. After an export with encodePasswords, the
-                                // in-memory value is the encoded form.
+                                // bank, not to a copy. The plain value is put back once the node
+                                // is written.
                                 if (bank != null)
                                     item.Value = bank.EncodeData(item.Value.ToString());
                             }
@@ -1659,6 +1665,8 @@ namespace TeldaNix.Configuration.Data
 
 
                     XmlNode childnode = item.ToXML(xmldocument);
+                    if (!ReferenceEquals(plainValue, item.Value))
+                        item.Value = plainValue;
                     node.AppendChild(childnode);
                 }
             }
