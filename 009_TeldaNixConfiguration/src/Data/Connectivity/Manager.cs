@@ -77,9 +77,10 @@ namespace TeldaNix.Configuration.Data.Connectivity
 
             if (Directory.Exists(common_path))
             {
-                XmlTextWriter writer_file = new XmlTextWriter(path_name, System.Text.Encoding.Unicode);
+                XmlTextWriter writer_file = null;
                 try
                 {
+                    writer_file = new XmlTextWriter(path_name, System.Text.Encoding.Unicode);
                     XmlDocument xmldocument = new XmlDocument();
                     writer_file.Formatting = Formatting.Indented;
 
@@ -99,7 +100,10 @@ namespace TeldaNix.Configuration.Data.Connectivity
                 }
                 finally
                 {
-                    writer_file.Close();
+                    if (writer_file != null)
+                    {
+                        writer_file.Close();
+                    }
                 }
             }
 
