@@ -103,8 +103,6 @@ namespace TeldaNix.Configuration.Data.Connectivity
                 CallbackPhone = (string)serialize_convert.ToObject(CallbackPhoneNode.InnerText, typeof(string));
             if (IsHalfDuplexNode != null)
                 IsHalfDuplex = (bool)serialize_convert.ToObject(IsHalfDuplexNode.InnerText, typeof(bool));
-
-            IsHalfDuplex = true;
         }
 
         #region IXML Members
