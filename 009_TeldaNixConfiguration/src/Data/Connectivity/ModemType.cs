@@ -170,24 +170,24 @@ namespace TeldaNix.Configuration.Data.Connectivity
             node_model_protocol_type.InnerText = convert.ToString(this.ModemProtocolTypeIn300);
 
             XmlNode node_str0 = xmldocument.CreateNode(XmlNodeType.Element, STR_0_TEXT, string.Empty);
-            node_str0.InnerText = string.Format("<![CDATA[{0}]]>", convert.ToString(this.STR0) );
+            node_str0.AppendChild( xmldocument.CreateCDataSection( convert.ToString(this.STR0) ) );
 
             XmlNode node_str1 = xmldocument.CreateNode(XmlNodeType.Element, STR_1_TEXT, string.Empty);
-            node_str1.InnerText = string.Format( "<![CDATA[{0}]]>", convert.ToString(this.STR1) );
+            node_str1.AppendChild( xmldocument.CreateCDataSection( convert.ToString(this.STR1) ) );
 
 
             XmlNode node_str1lsc = xmldocument.CreateNode(XmlNodeType.Element, STR_1LSC_TEXT, string.Empty);
-            node_str1lsc.InnerText = string.Format("<![CDATA[{0}]]>", convert.ToString(this.STR1LightSysCompatible));
+            node_str1lsc.AppendChild( xmldocument.CreateCDataSection( convert.ToString(this.STR1LightSysCompatible) ) );
 
             XmlNode node_str_gsm = xmldocument.CreateNode(XmlNodeType.Element, STR_GSM_TEXT, string.Empty);
-            node_str_gsm.InnerText = string.Format("<![CDATA[{0}]]>", convert.ToString(this.STR_GSM) );
+            node_str_gsm.AppendChild( xmldocument.CreateCDataSection( convert.ToString(this.STR_GSM) ) );
 
 
             XmlNode node_tone_dail = xmldocument.CreateNode(XmlNodeType.Element, "ToneDail", string.Empty);
-            node_tone_dail.InnerText = string.Format("<![CDATA[{0}]]>", convert.ToString(this.ToneDail) );
+            node_tone_dail.AppendChild( xmldocument.CreateCDataSection( convert.ToString(this.ToneDail) ) );
 
             XmlNode node_pulse_dail = xmldocument.CreateNode(XmlNodeType.Element, "PulseDail", string.Empty);
-            node_pulse_dail.InnerText = string.Format("<![CDATA[{0}]]>", convert.ToString(this.PulseDail) );
+            node_pulse_dail.AppendChild( xmldocument.CreateCDataSection( convert.ToString(this.PulseDail) ) );
 
             XmlNode node_sleep_time = xmldocument.CreateNode(XmlNodeType.Element, "SleepTime", string.Empty);
             node_sleep_time.InnerText = convert.ToString(this.SleepTime);
