@@ -139,6 +139,8 @@ namespace TeldaNix.Configuration.Data.Defaults
 
                     foreach (XmlNode item in xmlstatic)
                     {
+                        try
+                        {
                         node = new VariantNode(null, item);
                         bool IsDynamic = chkDynamicNames.Contains(node.VariantName);
                         if (_device != null && !IsDynamic)
@@ -153,10 +155,15 @@ namespace TeldaNix.Configuration.Data.Defaults
 
                         node.SetBoundStyle((IsDynamic ? tagNodeBoundStyle.Dynamic : tagNodeBoundStyle.Static));
                         variantName = node.VariantName;
-                        // A duplicate name makes Add throw; the catch logs it, and the static
-                        // entries after it are not loaded. variantName is set just before Add so
-                        // the log names the duplicate.
+                        // A duplicate name makes Add throw; the catch logs it and skips that entry,
+                        // and the static entries after it are still loaded. variantName is set just
+                        // before Add so the log names the duplicate.
                         _static_nodes.Add(node.VariantName, node);
+                        }
+                        catch (System.Exception ex)
+                        {
+                            LoggingObj.ApplLog.Error(ex + ". Duplicate variant name in addx file - " + variantName);
+                        }
                     }
                 }
             }
@@ -614,7 +621,7 @@ namespace TeldaNix.Configuration.Data.Defaults
 
         /// <summary>
         /// Passes inText through unless the command is a report code and an attribute name is
-        /// given. In that case the node's attribute value is used, or its main value when the node
+        /// given. In that case the node's attribute value is used, or inText when the node
         /// lacks that attribute. inText is a value parameter, so callers can pass the same variable
         /// as outText. The return value tells whether the attribute path was taken.
         /// </summary>
@@ -633,7 +640,7 @@ namespace TeldaNix.Configuration.Data.Defaults
                         outText = GetNodeAttribute(cmd, vNode, attribute);
                         if (outText == String.Empty) 
                         {
-                            outText = vNode.SerializeValue; 
+                            outText = inText; 
                         }
                     }
                 }
