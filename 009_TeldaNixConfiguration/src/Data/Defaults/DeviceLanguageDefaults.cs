@@ -47,11 +47,13 @@ namespace TeldaNix.Configuration.Data.Defaults
 
             if (xml_values != null)
             {
-                // Every child node of Values is handed to DefaultValue, not only elements.
+                // Only element children of Values are handed to DefaultValue.
                 // Dictionary.Add throws on a repeated VariantName, so a file with a duplicate
                 // fails to load.
                 foreach (XmlNode node in xml_values)
                 {
+                    if (node.NodeType != XmlNodeType.Element)
+                        continue;
                     var defaultValue = new DefaultValue(node);
                     _values_table.Add(defaultValue.VariantName, defaultValue);
                 }
