@@ -506,6 +506,7 @@ namespace TeldaNix.Configuration.Data.Device
                 {
                     vi.Status = status;
                     vi.ErrorID = ErrorID;
+                    vi.InSyncWithDevcie = inSync;
                     Add(vi);
                 }
                 else
