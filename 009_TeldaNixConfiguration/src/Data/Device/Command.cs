@@ -395,6 +395,17 @@ namespace TeldaNix.Configuration.Data.Device
                 XmlNode node_cmdgroupname = xmldocument.CreateNode(XmlNodeType.Element, node_COMMAND_GROUP_NAME, string.Empty);
                 node_cmdgroupname.InnerText = stc.ToString(GroupName);
                 #endregion
+                #region Error Handling
+                XmlNode node_errorHandling = null;
+                if (Errors != null && Errors.Count > 0)
+                {
+                    node_errorHandling = xmldocument.CreateNode(XmlNodeType.Element, node_COMMAND_ERROR_HANDLING, string.Empty);
+                    foreach (var item in Errors)
+                    {
+                        node_errorHandling.AppendChild(item.ToXML(xmldocument));
+                    }
+                }
+                #endregion
                 // Append order sets the element order in the output only, because FromXML finds
                 // elements by name.
                 node_command.AppendChild(node_variantname);
@@ -415,6 +426,10 @@ namespace TeldaNix.Configuration.Data.Device
                 node_command.AppendChild(node_regularexpression);
                 node_command.AppendChild(node_sendastransaction);
                 node_command.AppendChild(node_cmdgroupname);
+                if (node_errorHandling != null)
+                {
+                    node_command.AppendChild(node_errorHandling);
+                }
                 #endregion
 
                 return node_command;
