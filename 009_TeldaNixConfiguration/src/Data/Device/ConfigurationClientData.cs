@@ -137,6 +137,8 @@ namespace TeldaNix.Configuration.Data.Device
         public void SaveListItem()
         {
             XmlTextWriter xtw = new XmlTextWriter(pathName, System.Text.Encoding.Unicode);
+            try
+            {
             XmlDocument xmldoc = new XmlDocument();
             xtw.Formatting = Formatting.Indented;
 
@@ -151,7 +153,11 @@ namespace TeldaNix.Configuration.Data.Device
 
             xmldoc.WriteTo(xtw);
             xtw.Flush();
-            xtw.Close();
+            }
+            finally
+            {
+                xtw.Close();
+            }
         }
         #endregion Public Methods
 
