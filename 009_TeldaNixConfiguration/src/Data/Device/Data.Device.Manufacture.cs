@@ -152,13 +152,14 @@ namespace TeldaNix.Configuration.Data.Device
                 foreach (XmlNode xnode in xLanguageExchange.ChildNodes)
                 {
                     CultureExchange cultureExchange = new CultureExchange(xnode);
-                    LanguageExchange.Add(cultureExchange);
+                    if (cultureExchange.DeviceLanguage != null && cultureExchange.CultureIdentifier != null)
+                        LanguageExchange.Add(cultureExchange);
                 }
             }
         }
 
         /// <summary>
-        /// Writes Id, Name, Language and LanguageExchange in that order. LanguageExchange is always
+        /// Writes Id, Name, SupportedCustomers, Language and LanguageExchange in that order. LanguageExchange is always
         /// written, even when it has no entries.
         /// </summary>
         public XmlNode ToXML(XmlDocument xmldocument)
@@ -185,8 +186,17 @@ namespace TeldaNix.Configuration.Data.Device
                 xLanguageExchange.AppendChild(xnode);
             }
 
+            XmlNode xSupportedCustomers = xmldocument.CreateNode(XmlNodeType.Element, XmlSupportedCustomers, string.Empty);
+            foreach (String customer in SupportedCustomers)
+            {
+                xmlitem = xmldocument.CreateNode(XmlNodeType.Element, "Customer", string.Empty);
+                xmlitem.InnerText = mySerializeTypeConvert.ToString(customer);
+                xSupportedCustomers.AppendChild(xmlitem);
+            }
+
             xmlnode.AppendChild(xId);
             xmlnode.AppendChild(xName);
+            xmlnode.AppendChild(xSupportedCustomers);
             xmlnode.AppendChild(xLanguage);
             xmlnode.AppendChild(xLanguageExchange);
 
