@@ -88,9 +88,10 @@ namespace TeldaNix.Configuration.Data.Device
         public Device(XmlNode xmlnode,Lognet log) : this(xmlnode, log, true)
         { }
         
-        public Device(XmlNode xmlnode, Lognet log, Boolean Sync) : this(xmlnode, Sync)
+        public Device(XmlNode xmlnode, Lognet log, Boolean Sync) : this()
         {
             lognet = log;
+            DeviceLoad(xmlnode, Sync);
         }
         
         public Device(XmlNode xmlnode) : this (xmlnode,true)
@@ -159,7 +160,7 @@ namespace TeldaNix.Configuration.Data.Device
 
         public AssemblyInfo Assembly;
         private Thread DeviceLoadThread = null;
-        private static ManualResetEvent[] DeviceLoadThreadWaitHandles = null;
+        private ManualResetEvent[] DeviceLoadThreadWaitHandles = null;
 
 
         private void DeviceLoad(XmlNode xmlnode, Boolean Sync)
@@ -270,6 +271,8 @@ namespace TeldaNix.Configuration.Data.Device
                     if (panel != null) Panel = new Panel(panel, Signature);
                     if (predefine != null) Predefine = new Predefine(predefine);
                     if (extraBundling != null) ExtraBundling = new ExtraBundling(extraBundling);
+                    if (additionally != null)
+                        Additionally = new Additionally(additionally);
 
                     //New XDC Commands
                     if (Signature == TagSignature.RP512.ToString() ||
@@ -312,7 +315,7 @@ namespace TeldaNix.Configuration.Data.Device
 
                         int counterInner = 0;
                         int counterOuter = 0;
-                        int passstepInOut = (commands.ChildNodes.Count / 10);
+                        int passstepInOut = (commands != null ? commands.ChildNodes.Count / 10 : 0);
 
                         #region Create dictionary command
                         if (_commands != null)
@@ -333,7 +336,7 @@ namespace TeldaNix.Configuration.Data.Device
                                     {
                                         LoaddingDeviceProgress10PrecentNotification(this, new EventArgs());
                                     }
-                                    lognet.Information(string.Format("Loaded {0} Commands", ((counterOuter * passstepInOut) + counterInner).ToString()), funcName);
+                                    lognet.Information(string.Format("Loaded {0} Commands", (((counterOuter - 1) * passstepInOut) + counterInner).ToString()), funcName);
                                     counterInner = 0;
                                 }
 
@@ -343,7 +346,8 @@ namespace TeldaNix.Configuration.Data.Device
                                     {
                                         if (cmd.GroupName.Length > 0)
                                         {
-                                            Command inherent = groups[cmd.GroupName];
+                                            Command inherent;
+                                            groups.TryGetValue(cmd.GroupName, out inherent);
                                             if (inherent != null)
                                             {
                                                 Command ncmd = new Command(inherent);
@@ -379,8 +383,6 @@ namespace TeldaNix.Configuration.Data.Device
                         Routing = new Routing(routing);
                     if (appearance != null)
                         Appearance = new Appearance(appearance);
-                    if (additionally != null)
-                        Additionally = new Additionally(additionally);
                 }
                 lognet.Information("Loading device end", funcName);
             }
@@ -719,7 +721,7 @@ namespace TeldaNix.Configuration.Data.Device
                     {
                         case tagLegality.Numeric:
                             Random r1 = new Random(counter++);
-                            int range = (int)(command.RegularExpression.Maximum - command.RegularExpression.Minimum);
+                            int range = (int)(command.RegularExpression.Maximum - command.RegularExpression.Minimum) + 1;
                             result = (r1.Next() % range) + (System.Convert.ToInt32(command.RegularExpression.Minimum));
                             break;
                         case tagLegality.NumericString:
@@ -885,6 +887,8 @@ namespace TeldaNix.Configuration.Data.Device
                 var xelemComds = xElementCommand.Descendants("Command").Where(command => command.Element("VariantName").Value != "BASE_GROUP").ToList();
                 foreach (var xelement in xelemComds)
                 {
+                    try
+                    {
                     var quantity = xelement.Descendants("Quantity").Any()
                                           ? xelement.Element("Quantity").Value
                                           : bassCommandDef.Element("Quantity").Value;
@@ -909,6 +913,11 @@ namespace TeldaNix.Configuration.Data.Device
                         var command = new Command(baseCommand);
                         command.Inherent(GetXmlNode(xelement).FirstChild);
                         _commands.Add(command.VariantName, command);
+                    }
+                    }
+                    catch (Exception error)
+                    {
+                        lognet.Error(error.ToString(), FunctionName(MethodBase.GetCurrentMethod().Name));
                     }
                 }
             }
