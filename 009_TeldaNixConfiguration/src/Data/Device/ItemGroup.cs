@@ -132,7 +132,7 @@ namespace TeldaNix.Configuration.Data.Device
             name_node.InnerText = converter.ToString(_Name);
 
             XmlNode crc_command_node = xmldocument.CreateNode(XmlNodeType.Element, node_CRC_COMMAND, String.Empty);
-            crc_command_node.InnerText = converter.ToString(_Command_DateTime);
+            crc_command_node.InnerText = converter.ToString(_Command_CRC);
 
             XmlNode crc_node = xmldocument.CreateNode(XmlNodeType.Element, node_CRC, String.Empty);
             crc_node.InnerText = converter.ToString(_CRC);
