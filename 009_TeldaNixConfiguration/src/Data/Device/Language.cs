@@ -109,8 +109,15 @@ namespace TeldaNix.Configuration.Data.Device
         public static bool ValidateIdentifier(string identifier)
         {
             bool retValue = false;
-            CultureInfo ci = CultureInfo.GetCultureInfo(identifier);
-            retValue = (!(ci == null));
+            try
+            {
+                CultureInfo ci = CultureInfo.GetCultureInfo(identifier);
+                retValue = (!(ci == null));
+            }
+            catch (ArgumentException)
+            {
+                retValue = false;
+            }
 
             return retValue;
         }
