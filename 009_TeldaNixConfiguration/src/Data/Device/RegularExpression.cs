@@ -472,6 +472,7 @@ namespace TeldaNix.Configuration.Data.Device
 			}
 			catch (Exception exp)
 			{
+				validText = false;
 				_RalnotixLoggingClass.ApplLog.Error(exp, FunctionName("ValidFloat"));
 			}
 			return validText;
@@ -930,7 +931,7 @@ namespace TeldaNix.Configuration.Data.Device
             }
 
 
-            validText = validateTIME.Length >= 2;
+            validText = validText && validateTIME.Length >= 2;
             if (!validText)
             {
                 return false;
