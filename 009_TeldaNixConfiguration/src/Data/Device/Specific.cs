@@ -21,7 +21,7 @@ namespace TeldaNix.Configuration.Data.Device
         public Specific(Specific Source)
             : this()
         {
-            if (Source != null) { _alloc_names = new List<string>(Source.AllocatedNames); }
+            if (Source != null) { _alloc_names = new List<string>(Source.AllocatedNames); bDoSorting = Source.bDoSorting; }
         }
 
         #region ICloneable Members
