@@ -28,9 +28,9 @@ namespace TeldaNix.Configuration.Data.Device
             {
                 foreach (XmlNode n in node.ChildNodes)
                 {
-                    // InnerXml keeps entities as written, so "a &amp; b" is stored with the
-                    // entity. Blank items are dropped, so empty names do not survive a round trip.
-                    string s = n.InnerXml.Trim();
+                    // InnerText resolves entities, so "a &amp; b" is stored as "a & b".
+                    // Comments and blank items are dropped, so empty names do not survive a round trip.
+                    string s = n is XmlComment ? string.Empty : n.InnerText.Trim();
                     if (s.Length > 0)
                         Add(s);
                 }
