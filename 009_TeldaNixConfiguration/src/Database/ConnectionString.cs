@@ -66,9 +66,11 @@ namespace TeldaNix.Configuration.Database
             {
                 Logger.ErrorLog(null, DateTime.Now + "\tConnectionString -> Deserialize: Enter");
                 XmlSerializer ser = new XmlSerializer(typeof (ConnectionString),string.Empty);
-                TextWriter writer = new StreamWriter(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), FileName));
-                ser.Serialize(writer, this);
-                writer.Close();
+                using (TextWriter writer = new StreamWriter(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), FileName)))
+                {
+                    ser.Serialize(writer, this);
+                    writer.Close();
+                }
                 BuildConnectionString();
                 Logger.ErrorLog(null, DateTime.Now + " ConnectionString -> Deserialize: Exit");
             }
