@@ -138,8 +138,10 @@ namespace TeldaNix.Configuration.Database.SQLEXPRESS
         public bool ValidateSqlExpressInstaceInstalled()
         {
             string key = string.Format(@"Software\Microsoft\Microsoft SQL Server\{0}", GetInstanceName());
-            RegistryKey sqlExpEnumKey = Registry.LocalMachine.OpenSubKey(key);
-            return sqlExpEnumKey != null;
+            using (RegistryKey sqlExpEnumKey = Registry.LocalMachine.OpenSubKey(key))
+            {
+                return sqlExpEnumKey != null;
+            }
         }
 
         public bool CreateCSuser()
@@ -301,6 +303,10 @@ namespace TeldaNix.Configuration.Database.SQLEXPRESS
             {
                 _lognet.Error(e);
                 return false;
+            }
+            finally
+            {
+                eng.Dispose();
             }
             _lognet.FunctionExit(functionName);
             return true;
@@ -467,9 +473,9 @@ namespace TeldaNix.Configuration.Database.SQLEXPRESS
 
                     _lognet.Information(string.Format("database-{0}, GetSqlDataDirectory {3}, SQL dir-{1}, SQL string-{2}", dataBaseName, sqlDataDir, sql, GetSqlDataDirectory()));
 
-                    if (BeginUninstall != null)
+                    if (BeginInstall != null)
                     {
-                        BeginUninstall(this, EventArgs.Empty);
+                        BeginInstall(this, EventArgs.Empty);
                     }
 
                     if (ExecuteSQL(sql))
@@ -561,6 +567,13 @@ namespace TeldaNix.Configuration.Database.SQLEXPRESS
         public bool InstallWorkspace(string userName, string password)
         {
             _lognet.FunctionEnter("InstallWorkspace");
+
+            if (_relationship == null)
+            {
+                _lognet.Error("Relationship object not found");
+                return false;
+            }
+
             bool lbSucceed = false;
 
             if (ValidateSqlExpressInstaceInstalled() && ValidateServicStarted())
