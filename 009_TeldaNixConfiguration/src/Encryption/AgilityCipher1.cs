@@ -6,7 +6,7 @@ namespace TeldaNix.Configuration.Encryption
 
         readonly byte[] PseudoRandomTable = new byte[MAX_PACKET_LEN];
 
-        public void AgililtyCipher1()
+        public AgilityCipher1()
         {
             PopulatePseudoRandomTable(1);
         }
