@@ -70,7 +70,7 @@ namespace TeldaNix.Configuration.Encryption
         _temp_master_key[i] = _master_key[i];
       }
       ICryptoTransform _transform = _rijndael_manage.CreateEncryptor(_temp_master_key, _iv_key);
-      byte[] _text = Encoding.Unicode.GetBytes(text);
+      byte[] _text = _encoding.GetBytes(text);
       byte[] _result = _transform.TransformFinalBlock(_text, 0, _text.Length);
       return _result;
     }
