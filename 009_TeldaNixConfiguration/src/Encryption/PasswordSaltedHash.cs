@@ -52,8 +52,8 @@ namespace TeldaNix.Configuration.Encryption
         private void GetHashAndSalt(byte[] data, out byte[] hash, out byte[] salt)
         {
             salt = new byte[salthLength];
-            RNGCryptoServiceProvider random = new RNGCryptoServiceProvider();
-            random.GetNonZeroBytes(salt);
+            using (RNGCryptoServiceProvider random = new RNGCryptoServiceProvider())
+                random.GetNonZeroBytes(salt);
             hash = ComputeHash(data, salt);
         }
 
