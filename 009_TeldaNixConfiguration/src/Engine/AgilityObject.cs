@@ -160,21 +160,21 @@ namespace TeldaNix.Configuration.Engine
                 {
                     string txt = ClockString.Substring(0, 4);
                     m_yy = Convert.ToInt32(txt);
-                    ClockString.Remove(0, 4);
+                    ClockString = ClockString.Remove(0, 4);
                     txt = ClockString.Substring(0, 2);
                     m_mm = Convert.ToInt32(txt);
-                    ClockString.Remove(0, 2);
+                    ClockString = ClockString.Remove(0, 2);
                     txt = ClockString.Substring(0, 2);
-                    m_yy = Convert.ToInt32(txt);
-                    ClockString.Remove(0, 2);
+                    m_dd = Convert.ToInt32(txt);
+                    ClockString = ClockString.Remove(0, 2);
                 }
                 // 22:59:58:648
-                tmp[2] = tmp[2].Remove(0, 4);
+                string timePart = (tmp.Length == 1) ? ClockString : tmp[2].Remove(0, 4);
                 // With the four year digits removed, " 22:59:58:648" splits into " 22", "59", "58"
                 // and "648". Convert.ToInt32 accepts the leading space, giving 22:59:58.648. With
                 // only "HH:mm" the seconds and milliseconds stay 0; with no colon the time stays
                 // 00:00.
-                tmp = tmp[2].Split(':');
+                tmp = timePart.Split('+')[0].Split(':');
                 if (tmp.Length > 3)
                 {
                     m_MSec = Convert.ToInt32(tmp[3]);
@@ -192,12 +192,13 @@ namespace TeldaNix.Configuration.Engine
                 tmp = PanelClock.Split('+');
                 if (tmp.Length > 1)
                 {
-                    m_GMT = Convert.ToInt32(tmp[0]);
+                    m_GMT = Convert.ToInt32(tmp[1]);
                 }
                 ClockString = PanelClock;
             }
             catch (Exception)
             {
+                ClockString = PanelClock;
                 m_dd = 1;
                 m_mm = 1;
                 m_yy = 2000;
@@ -392,7 +393,7 @@ namespace TeldaNix.Configuration.Engine
             {
                 Error = false;
             }
-            On = StringToBool(Input);
+            On = (Input != null) && StringToBool(Input);
         }
         private bool StringToBool(string BooleanString)
         {
@@ -426,7 +427,7 @@ namespace TeldaNix.Configuration.Engine
             {
                 Error = false;
             }
-            On = StringToBool(Input);
+            On = (Input != null) && StringToBool(Input);
         }
         private bool StringToBool(string BooleanString)
         {
@@ -478,7 +479,7 @@ namespace TeldaNix.Configuration.Engine
             {
                 Error = false;
             }
-            On = StringToBool(Input);
+            On = (Input != null) && StringToBool(Input);
         }
         private bool StringToBool(string BooleanString)
         {
@@ -664,7 +665,7 @@ namespace TeldaNix.Configuration.Engine
             {
                 Error = false;
             }
-            On = StringToBool(Input);
+            On = (Input != null) && StringToBool(Input);
         }
         private bool StringToBool(string BooleanString)
         {
