@@ -43,6 +43,8 @@ namespace TeldaNix.Configuration.Engine
 
         public CommunicationErrorEventHandlerArgs(Bundle Bundle, string sErrText, eSerialComm ErrorID)
         {
+            this.sErrorText = sErrText;
+            this.LastError = new Interruption();
             switch (ErrorID)
             {
                 case eSerialComm.CouldNotOpenPort:
