@@ -125,6 +125,11 @@ namespace TeldaNix.Configuration.Engine
             _disposed = true;
             Close(null);
             DelegateConnectDisconnect(tagDelegateNameConDiscon.ConnectionType, false);
+            if (ConnType != null)
+            {
+                ConnType.Dispose();
+                ConnType = null;
+            }
             if (LogicAgility != null)
             {
                 LogicAgility.Dispose();
@@ -387,7 +392,7 @@ namespace TeldaNix.Configuration.Engine
                                     && rcvArg.BuffArrByte[i] == 3)
                                 {
                                     nDleCounter++;
-                                    for (int j = i; j >= 0; j--)
+                                    for (int j = i; j > 0; j--)
                                     {
                                         if (rcvArg.BuffArrByte[j - 1] != 16)
                                         {
@@ -745,12 +750,13 @@ namespace TeldaNix.Configuration.Engine
         }
 
         /// <summary>
-        /// Closes the link both before and after raising Disconnected. The event is raised only
-        /// when e is non-null.
+        /// Closes the link before raising Disconnected, and again afterwards unless the event was
+        /// raised and the link is gone. The event is raised only when e is non-null.
         /// </summary>
         private void Logic_CommunicationDisconnected(object sender, CommunicationConnectEventHandlerArgs e)
         {
             string strFunName = FunctionName(MethodBase.GetCurrentMethod().Name);
+            bool bRaised = false;
             try
             {
                 // Close runs before the status change and the event, so subscribers see a link
@@ -763,6 +769,7 @@ namespace TeldaNix.Configuration.Engine
                     {
                         CommunicationDisconnected(this, new CommunicationConnectEventHandlerArgs(e.Bundle));
                     }
+                    bRaised = true;
                 }
             }
             catch (Exception ex)
@@ -773,7 +780,10 @@ namespace TeldaNix.Configuration.Engine
             }
             finally
             {
-                Close(null);
+                if (!bRaised || ConnType != null)
+                {
+                    Close(null);
+                }
             }
         }
 
@@ -2093,9 +2103,10 @@ namespace TeldaNix.Configuration.Engine
                     GPRS connection2 = (GPRS)Connectivity;
                     if (this.stConnectionPar.nConnectionStatus == eConnectionStatus.ConnStClose)
                     {
-                        // For GPRS the result of Open only decides whether to close again. It is
-                        // not stored in eRC.
-                        if (this.ConnType.Open(this.stConnectionPar, eConnectionType.ConTypeIPHost, connection2.LocalIP, connection2.TCPPort, false, "", false, "", "", "", false) == GeneralErrorObj.tagAgilityError.Unknown)
+                        // For GPRS the result of Open is stored in eRC and decides whether to
+                        // close again.
+                        eRC = this.ConnType.Open(this.stConnectionPar, eConnectionType.ConTypeIPHost, connection2.LocalIP, connection2.TCPPort, false, "", false, "", "", "", false);
+                        if (eRC != GeneralErrorObj.tagAgilityError.Ok)
                             this.CloseAndSetConnectionStatus(-1);
                     }
                     else
@@ -2633,7 +2644,8 @@ namespace TeldaNix.Configuration.Engine
             string strFunName = FunctionName(MethodBase.GetCurrentMethod().Name);
             try
             {
-                if (e.OperationType == tagOperationType.ConnectionStatus && e.Arguments.GetType() == typeof(tagConnectStatus))
+                if (e.OperationType == tagOperationType.ConnectionStatus && e.Arguments.Count > 0 && e.Arguments[0] is tagConnectStatus
+                    && ((tagConnectStatus)e.Arguments[0] == tagConnectStatus.NoResponse || (tagConnectStatus)e.Arguments[0] == tagConnectStatus.CallBack))
                 {
                     switch ((tagConnectStatus)(e.Arguments[0]))
                     {
