@@ -52,7 +52,7 @@ namespace TeldaNix.Configuration.Engine
         /// <summary>
         /// stops the Display Monitor Thread;
         /// </summary>
-        private static ManualResetEvent[] MonitorThreadWaitHandles;
+        private ManualResetEvent[] MonitorThreadWaitHandles;
         /// <summary>
         /// wait for events to monitor
         /// </summary>
@@ -152,7 +152,7 @@ namespace TeldaNix.Configuration.Engine
             CloseMonitorTherad();
             // Clean up managed objects
             ConnectionsList.Clear();
-            MonitorList.Clear();
+            lock (MonitorList.SyncRoot) MonitorList.Clear();
         }
 
         #endregion
@@ -229,8 +229,7 @@ namespace TeldaNix.Configuration.Engine
                 ConParam = new stConnectionParams(_RalnotixLoggingClass);
             }
             // The array order must match eThreadEvents, because handles are indexed by casting the
-            // enum to int and WaitAny reports that index. The field is static, so constructing
-            // another ConnectionType replaces the handles seen by all instances.
+            // enum to int and WaitAny reports that index. Each instance has its own handles.
             MonitorThreadWaitHandles = new ManualResetEvent[3];
             MonitorThreadWaitHandles[(int)eThreadEvents.Abort] = new ManualResetEvent(false);
             MonitorThreadWaitHandles[(int)eThreadEvents.Process] = new ManualResetEvent(false);
@@ -298,6 +297,7 @@ namespace TeldaNix.Configuration.Engine
             // Entries are matched by IndexOf, that is by Equals on stConnectionParams; an object
             // not yet listed is appended.
             int nIndex = ConnectionsList.IndexOf(ConParam);
+            bool bNewEntry = nIndex < 0;
             if (nIndex < 0)
             {
                 ConnectionsList.Add(ConParam);
@@ -307,7 +307,7 @@ namespace TeldaNix.Configuration.Engine
                     return GeneralErrorObj.tagAgilityError.Unknown;
                 }
             }
-            if (ConParam != null)
+            if (ConParam != null && bNewEntry)
             {
                 // Handlers are attached to all three link objects, whatever eConType is, so events
                 // from any of them reach the forwarding methods.
@@ -353,6 +353,7 @@ namespace TeldaNix.Configuration.Engine
             string sFunctionName = FunctionName(MethodBase.GetCurrentMethod().Name);
             GeneralErrorObj.tagAgilityError eRetVal = GeneralErrorObj.tagAgilityError.Unknown;
             int nIndex = ConnectionsList.IndexOf(ConParam);
+            bool bNewEntry = nIndex < 0;
             if (nIndex < 0)
             {
                 ConnectionsList.Add(ConParam);
@@ -362,7 +363,7 @@ namespace TeldaNix.Configuration.Engine
                     return GeneralErrorObj.tagAgilityError.Unknown;
                 }
             }
-            if (ConParam != null)
+            if (ConParam != null && bNewEntry)
             {
                 ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
                 ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
@@ -399,6 +400,7 @@ namespace TeldaNix.Configuration.Engine
             string sFunctionName = FunctionName(MethodBase.GetCurrentMethod().Name);
             GeneralErrorObj.tagAgilityError eRetVal = GeneralErrorObj.tagAgilityError.Unknown;
             int nIndex = ConnectionsList.IndexOf(ConParam);
+            bool bNewEntry = nIndex < 0;
             if (nIndex < 0)
             {
                 ConnectionsList.Add(ConParam);
@@ -408,7 +410,7 @@ namespace TeldaNix.Configuration.Engine
                     return GeneralErrorObj.tagAgilityError.Unknown;
                 }
             }
-            if (ConParam != null)
+            if (ConParam != null && bNewEntry)
             {
                 ConParam.ConnDirectObj.OnConnectionTypeRcv += new ConnectionOnRcvEvent(OnRcv);
                 ConParam.ConnDirectObj.OnConnectionTypeErr += new ConnectionOnErrorEvent(OnErr);
@@ -775,20 +777,35 @@ namespace TeldaNix.Configuration.Engine
                                     MonitorThreadWaitHandles[eEvent].Reset();
                                     while (MonitorList.Count > 0)
                                     {
-                                        string sMonitorText = (string)MonitorList[0];
-                                        ConnectionType ConnectionT = (ConnectionType)Obj;
-                                        if (OnConnectionTypeMonitorEvent != null)
+                                        string sMonitorText;
+                                        lock (MonitorList.SyncRoot)
                                         {
-                                            // The monitor event is raised on this background
-                                            // thread, not on the thread that queued the text;
-                                            // Windows Forms handlers have to marshal to the UI
-                                            // thread themselves.
-                                            OnConnectionTypeMonitorEvent(this, new MonitorEventArgs(sMonitorText));
+                                            if (MonitorList.Count == 0) break;
+                                            sMonitorText = (string)MonitorList[0];
+                                        }
+                                        ConnectionType ConnectionT = (ConnectionType)Obj;
+                                        try
+                                        {
+                                            if (OnConnectionTypeMonitorEvent != null)
+                                            {
+                                                // The monitor event is raised on this background
+                                                // thread, not on the thread that queued the text;
+                                                // Windows Forms handlers have to marshal to the UI
+                                                // thread themselves.
+                                                OnConnectionTypeMonitorEvent(this, new MonitorEventArgs(sMonitorText));
+                                            }
+                                        }
+                                        catch (Exception exHandler)
+                                        {
+                                            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (uint)0, exHandler.Message.ToString());
                                         }
                                         // The entry is removed only after its handlers return, so
                                         // MonitorList[0] stays the item being shown while the
                                         // event runs.
-                                        MonitorList.RemoveAt(0);
+                                        lock (MonitorList.SyncRoot)
+                                        {
+                                            if (MonitorList.Count > 0) MonitorList.RemoveAt(0);
+                                        }
                                     }
                                     break;
                                 }
@@ -921,7 +938,10 @@ namespace TeldaNix.Configuration.Engine
                 }
             }
             // The text is queued first and Process set after, so the woken thread finds the entry.
-            MonitorList.Add(sTimeStamp);
+            lock (MonitorList.SyncRoot)
+            {
+                MonitorList.Add(sTimeStamp);
+            }
             MonitorThreadWaitHandles[(int)eThreadEvents.Process].Set();
         }
 
@@ -937,10 +957,9 @@ namespace TeldaNix.Configuration.Engine
                 return;
             }
             byte[] ArrInput = GetByteArrayFromString(sTextInput);
-            // The length passed is the string's char count, which can differ from the byte count
-            // of Encoding.Default; the cap in FormatMessageForMonitorEx keeps the loop inside the
-            // array.
-            FormatMessageForMonitor(ArrInput, sTextInput.Length, Type, false, Monadd);
+            // The length passed is the byte count from Encoding.Default; the cap in
+            // FormatMessageForMonitorEx keeps the loop inside the array.
+            FormatMessageForMonitor(ArrInput, ArrInput.Length, Type, false, Monadd);
         }
 
         public void FormatMessageForMonitor(string sTextInput, eMonitorType Type, bool bHideData, eMonitorAddText Monadd)
@@ -991,7 +1010,7 @@ namespace TeldaNix.Configuration.Engine
         {
             string sRetText = sText;
             int nStart = sRetText.IndexOf('=');
-            int nEnd = sRetText.IndexOf((char)0x17);
+            int nEnd = sRetText.IndexOf((char)0x17, nStart + 1);
             // Here the '=' and the ETB are kept and only the text between them is replaced by
             // exactly four stars, so the hidden length is not shown. Example: "PW=123456" plus ETB
             // becomes "PW=****" plus ETB.
