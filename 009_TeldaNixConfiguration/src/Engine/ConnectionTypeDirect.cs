@@ -76,8 +76,8 @@ namespace TeldaNix.Configuration.Engine
 
         Thread MsgLoop;
 
-        static ManualResetEvent[] ThreadWaitHandles;
-        static ManualResetEvent[] ReadWaitHandles;
+        ManualResetEvent[] ThreadWaitHandles;
+        ManualResetEvent[] ReadWaitHandles;
 
         SerialConnection SerialConnPort;
 
@@ -89,6 +89,8 @@ namespace TeldaNix.Configuration.Engine
             if (_disposed)
                 return;
             _disposed = true;
+
+            Close();
 
             if (MsgLoop != null)
                 MsgLoop.Abort();
@@ -121,6 +123,7 @@ namespace TeldaNix.Configuration.Engine
 
             ThreadWaitHandles = new ManualResetEvent[] {new ManualResetEvent(false), 
                                                                             new ManualResetEvent(false), 
+                                                                            new ManualResetEvent(false),
                                                                             new ManualResetEvent(false)};
 
             ReadWaitHandles = new ManualResetEvent[] {new ManualResetEvent(false), 
@@ -157,15 +160,17 @@ namespace TeldaNix.Configuration.Engine
         {
             try
             {
-                if (RcvErg.BuffArrByteLength > 0)
+                if (RcvErg.BuffArrByteLength > 0 || (ReadSync && RcvErg.eEndEvent == SerialConnection.eEventFillterType.TimeOut))
                 {
-                    IoBuff.Add(RcvErg.BuffArrByte, RcvErg.BuffArrByteLength);
+                    if (RcvErg.BuffArrByteLength > 0)
+                        IoBuff.Add(RcvErg.BuffArrByte, RcvErg.BuffArrByteLength);
 
                     if (!ReadSync)
                     {
                         switch (RcvErg.eEndEvent)
                         {
                             case SerialConnection.eEventFillterType.MaxByte:
+                                ThreadWaitHandles[3].Set();
                                 break;
                             case SerialConnection.eEventFillterType.TextIdentified:
                                 ThreadWaitHandles[1].Set();
@@ -227,7 +232,7 @@ namespace TeldaNix.Configuration.Engine
                     SerialConnPort.nParity = nParity;
                     SerialConnPort.nStop = nStop;
                     SerialConnPort.nDataLen = nDataLen;
-                    SerialConnPort._device = _device;
+                    SerialConnPort._device = device ?? _device;
                     Funcret = SerialConnPort.Open();
                     if (Funcret != GeneralErrorObj.tagAgilityError.Ok)
                     {
@@ -273,6 +278,7 @@ namespace TeldaNix.Configuration.Engine
                 System.Diagnostics.StackTrace st = new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true));
                 System.Diagnostics.StackFrame sf = st.GetFrame(0);
                 _RalnotixLoggingClass.DrvLog.WriteLogError(FunctionName(MethodBase.GetCurrentMethod().Name), (ulong)sf.GetFileLineNumber(), e.Message.ToString());
+                return GeneralErrorObj.tagAgilityError.DirectPortNumberNotValid;
             }
 
             return Open(nPortId, nBaudRate, nParity, nStop, nDataLen, null);
@@ -326,6 +332,8 @@ namespace TeldaNix.Configuration.Engine
             int nRcvSize = 0, nIdx;
             try
             {
+                if (SerialConnPort == null)
+                    return 0;
                 ReadSync = true;
                 SetReadFillter(nTimeOut);
 
@@ -339,17 +347,17 @@ namespace TeldaNix.Configuration.Engine
                     case 1:
                         ReadWaitHandles[nIdx].Reset();
                         eEvent = SerialConnection.eEventFillterType.TextIdentified;
-                        nRcvSize = IoBuff.Get(ArrByteReadBuffer, ArrByteReadBuffer.Length);
+                        nRcvSize = IoBuff.Get(ArrByteReadBuffer, Math.Min(ArrByteReadBuffer.Length, nArrByteReadLength));
                         break;
                     case 2:
                         ReadWaitHandles[nIdx].Reset();
                         eEvent = SerialConnection.eEventFillterType.TimeOut;
-                        nRcvSize = IoBuff.Get(ArrByteReadBuffer, ArrByteReadBuffer.Length);
+                        nRcvSize = IoBuff.Get(ArrByteReadBuffer, Math.Min(ArrByteReadBuffer.Length, nArrByteReadLength));
                         break;
                     case 3:
                         ReadWaitHandles[nIdx].Reset();
                         eEvent = SerialConnection.eEventFillterType.MaxByte;
-                        nRcvSize = IoBuff.Get(ArrByteReadBuffer, ArrByteReadBuffer.Length);
+                        nRcvSize = IoBuff.Get(ArrByteReadBuffer, Math.Min(ArrByteReadBuffer.Length, nArrByteReadLength));
                         break;
                 }
 
@@ -371,8 +379,10 @@ namespace TeldaNix.Configuration.Engine
             try
             {
                 nRcvSize = 0;
-                ReadSync = true;
                 sRead = "";
+                if (SerialConnPort == null)
+                    return 0;
+                ReadSync = true;
 
                 SetReadFillter(nTimeOut);
 
