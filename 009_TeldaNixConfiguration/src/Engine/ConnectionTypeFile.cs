@@ -82,7 +82,7 @@ namespace TeldaNix.Configuration.Engine
                 {
                     if (!File.Exists(sTextFileName))
                     {
-                        File.Create(sTextFileName);
+                        File.Create(sTextFileName).Dispose();
                         if (!File.Exists(sTextFileName))
                         {
                             return -1;
