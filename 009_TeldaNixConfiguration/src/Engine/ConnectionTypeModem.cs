@@ -171,12 +171,12 @@ namespace TeldaNix.Configuration.Engine
         #region Fields
         private System.Threading.Thread MsgLoop;
         /// <summary>
-        /// Static, so every constructor call replaces these arrays for all instances. Roles in both
+        /// Per instance, created by the constructor. Roles in both
         /// arrays: 1 text identified, 2 timeout, 3 max bytes. ReadWaitHandles[4] is set by Close to
         /// wake a blocked Read.
         /// </summary>
-        private static System.Threading.ManualResetEvent[] ThreadWaitHandles;
-        private static System.Threading.ManualResetEvent[] ReadWaitHandles;
+        private System.Threading.ManualResetEvent[] ThreadWaitHandles;
+        private System.Threading.ManualResetEvent[] ReadWaitHandles;
         private System.Threading.Thread MainLoop;
         /// <summary>
         /// Main-loop requests, indexed by eConnectWaitHandles.
@@ -325,6 +325,15 @@ namespace TeldaNix.Configuration.Engine
             if (CallbackProc != null)
             {
                 CallbackProc.Abort();
+            }
+            ClosePort();
+            foreach (System.Threading.ManualResetEvent h in ThreadWaitHandles)
+            {
+                h.Close();
+            }
+            foreach (System.Threading.ManualResetEvent h in ReadWaitHandles)
+            {
+                h.Close();
             }
         }
 
@@ -1299,6 +1308,7 @@ namespace TeldaNix.Configuration.Engine
                         break;
                     case System.Threading.WaitHandle.WaitTimeout:
                         eEvent = SerialConnection.eEventFillterType.TimeOut;
+                        ArrByteReadBufferPos = 0;
                         break;
                     default:
                         break;		
@@ -1375,6 +1385,10 @@ namespace TeldaNix.Configuration.Engine
                         ReadWaitHandles[i].Reset();
                         eEvent = SerialConnection.eEventFillterType.MaxByte;
                         ArrByteReadBufferPos = IoBuff.Get(ArrByteReadBuffer, ArrByteReadBuffer.Length);
+                        break;
+                    case System.Threading.WaitHandle.WaitTimeout:
+                        eEvent = SerialConnection.eEventFillterType.TimeOut;
+                        ArrByteReadBufferPos = 0;
                         break;
                     default:
                         break;
@@ -2357,7 +2371,10 @@ namespace TeldaNix.Configuration.Engine
 
                 if (FourceOpen)
                 {
-                    ClosePort();
+                    if (ss.CommObj != null)
+                    {
+                        ss.CommObj.Close();
+                    }
                     System.Threading.Thread.Sleep(100);
                     RC = ss.OpenForModem();
                     if (RC == GeneralErrorObj.tagAgilityError.Ok)
