@@ -33,7 +33,7 @@ namespace TeldaNix.Configuration.Engine
 
         /// <summary>
         /// Static, so every instance shares the logger fetched by the first one. The constructor
-        /// argument is never used for it.
+        /// argument is used for it when given.
         /// </summary>
         private static RalnotixLoggingClass _RalnotixLoggingClass;
 
@@ -55,9 +55,9 @@ namespace TeldaNix.Configuration.Engine
             {
                 if (_RalnotixLoggingClass == null)
                 {
-                    // Read from AppDomain data stored under "LOG4NET". The cast assumes that slot
-                    // holds a RalnotixLoggingClass.
-                    _RalnotixLoggingClass = (RalnotixLoggingClass)System.AppDomain.CurrentDomain.GetData("LOG4NET");
+                    // Uses the passed logger, else reads AppDomain data stored under "LOG4NET". The
+                    // cast assumes that slot holds a RalnotixLoggingClass.
+                    _RalnotixLoggingClass = RLC ?? (RalnotixLoggingClass)System.AppDomain.CurrentDomain.GetData("LOG4NET");
                 }
                 
                 m_mcoreSMS = new SMS();
@@ -92,16 +92,20 @@ namespace TeldaNix.Configuration.Engine
                     {
                         result = false;
                         _RalnotixLoggingClass.DrvLog.WriteLogError(MethodInfo.GetCurrentMethod().Name, 66ul, "Can't SetCommParameters");
+                        return false;
                     }
                     result = m_mcoreSMS.Connect();
                     if (!result)
                     {
                         result = false;
                         _RalnotixLoggingClass.DrvLog.WriteLogError(MethodInfo.GetCurrentMethod().Name, 79ul, "Can't m_mcoreSMS.Connect()");
+                        return false;
                     }
 
-                    // Attached after Connect and detached again in CloseSerialPort. Each pass
-                    // through this branch adds one more subscription.
+                    // Attached after Connect and detached again in CloseSerialPort. Any earlier
+                    // subscription is removed first, so only one stays attached.
+                    m_mcoreSMS.QueueSMSSent -= new mCore.SMS.QueueSMSSentEventHandler(m_mcoreSMS_QueueSMSSent);
+                    m_mcoreSMS.NewDeliveryReport -= new mCore.SMS.NewDeliveryReportEventHandler(m_mcoreSMS_NewDeliveryReport);
                     m_mcoreSMS.QueueSMSSent += new mCore.SMS.QueueSMSSentEventHandler(m_mcoreSMS_QueueSMSSent);
                     m_mcoreSMS.NewDeliveryReport += new mCore.SMS.NewDeliveryReportEventHandler(m_mcoreSMS_NewDeliveryReport);
                     
@@ -130,7 +134,7 @@ namespace TeldaNix.Configuration.Engine
                 _RalnotixLoggingClass.DrvLog.WriteLogError(MethodInfo.GetCurrentMethod().Name, 102ul, ex.ToString());
             }
             // Holds the result of the last step run, which is SetSpecialParameters when
-            // connecting. Failures of earlier steps appear only in the log.
+            // connecting. Failures of earlier steps return false before this point.
             return result;
         }
 
@@ -260,11 +264,12 @@ namespace TeldaNix.Configuration.Engine
             catch (GeneralException ex)
             {
                 result = false;
-                // The disconnect retry sits outside any try block, so an exception thrown here
-                // leaves the method.
+                // The disconnect retry has its own try block, so an exception thrown here is
+                // logged and does not leave the method.
                 if (m_mcoreSMS != null)
                 {
-                    m_mcoreSMS.Disconnect();
+                    try { m_mcoreSMS.Disconnect(); }
+                    catch (Exception retryEx) { _RalnotixLoggingClass.DrvLog.WriteLogError(MethodInfo.GetCurrentMethod().Name, 181ul, retryEx.ToString()); }
                 }
                 _RalnotixLoggingClass.DrvLog.WriteLogError(MethodInfo.GetCurrentMethod().Name, 181ul, ex.ToString());
             }
@@ -273,7 +278,8 @@ namespace TeldaNix.Configuration.Engine
                 result = false;
                 if (m_mcoreSMS != null)
                 {
-                    m_mcoreSMS.Disconnect();
+                    try { m_mcoreSMS.Disconnect(); }
+                    catch (Exception retryEx) { _RalnotixLoggingClass.DrvLog.WriteLogError(MethodInfo.GetCurrentMethod().Name, 189ul, retryEx.ToString()); }
                 }
                 _RalnotixLoggingClass.DrvLog.WriteLogError(MethodInfo.GetCurrentMethod().Name, 189ul, ex.ToString());
             }
