@@ -263,7 +263,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 int crcIdx = Command.IndexOf((char)0x17);
                 if (crcIdx > 0)
                 {
-                    Command.Remove(crcIdx, deleteCRCNumber);
+                    Command = Command.Remove(crcIdx, deleteCRCNumber);
                 }
             }
             return Command;
