@@ -342,7 +342,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                                                     SendObj.tagSentObjStatus.OnHold, //SentStatus
                                                                     ProgEnd.Password);//Password
 
-                                SendObjProgStart.OperationMode = SendObj.tagOperationMode.ContinueOnSuccessOnly;                                       
+                                SendObjProgEnd.OperationMode = SendObj.tagOperationMode.ContinueOnSuccessOnly;                                       
                                 // Queue order is prog on, slot write, save, existence query, prog
                                 // off. The existence query always comes after the save.
                                 this.cmdForSend.Add(SendObjProgStart); // Enter prog mode                                        
@@ -486,7 +486,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                                            _to,
                                                            SendObj.tagSentObjStatus.OnHold,
                                                            MoveDeviceFromRepeaterToMain.Password);
-                                SendObjAloc.OperationMode = SendObj.tagOperationMode.ContinueOnSuccessOnly;
+                                SendObjAlocRepeater.OperationMode = SendObj.tagOperationMode.ContinueOnSuccessOnly;
                             }
                         }
                     }
@@ -567,7 +567,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                                         SendObj.tagSentObjStatus.OnHold, //SentStatus
                                                         ProgEnd.Password);//Password
 
-                    SendObjProgStart.OperationMode = SendObj.tagOperationMode.ContinueOnSuccessOnly;
+                    SendObjProgEnd.OperationMode = SendObj.tagOperationMode.ContinueOnSuccessOnly;
                     // Queue order is prog on, [repeater move], slot write or zone delete, save,
                     // [allocation start], existence query, [zone confirmation], prog off. The
                     // bracketed steps depend on the conditions above.
