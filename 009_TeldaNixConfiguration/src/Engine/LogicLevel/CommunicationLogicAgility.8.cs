@@ -203,7 +203,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 List<Bundle> allbundles = new List<Bundle>();
                 foreach (Bundle bundle in LocalBundleList)
                 {
-                    if (bundle.Header.ScreenId == screenGuid) allbundles.Add(bundle);
+                    if (bundle.Header != null && bundle.Header.ScreenId == screenGuid) allbundles.Add(bundle);
                 }
                 //Build the Message to return:
                 List<object> outputArgs = new List<object>();
@@ -225,7 +225,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 {
                     if (bundle.Id == SObj.VarBundleID)
                     {
-                        screenGuid = bundle.Header.ScreenId;
+                        if (bundle.Header != null) screenGuid = bundle.Header.ScreenId;
                         break;
                     }
                 }
@@ -405,7 +405,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 if (VarValueToErrorRecord.ErrorNum != Engine.Error.Errors.GeneralErrorObj.tagAgilityError.Unknown)
                 {
                     //If we got a transaction request to user mode we check it it's required.
-                    if (((SObj.VarValue.ToString().TrimStart() == "0") ||
+                    if ((SObj.VarValue != null) && ((SObj.VarValue.ToString().TrimStart() == "0") ||
                         (SObj.VarValue.ToString().TrimStart() == "2")) &&
                         (VarValueToErrorRecord.ErrorNum == Engine.Error.Errors.GeneralErrorObj.tagAgilityError.SystemInUserMode))
                     {
@@ -415,7 +415,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         _ralnotixLoggingClass.DrvLog.WriteLogInfo(retVal, 0, "Already in USER mode");
                     }
                     //If we got a transaction request to program mode we check it it's required.
-                    else if ((SObj.VarValue.ToString().TrimStart() == "1") &&
+                    else if ((SObj.VarValue != null) && (SObj.VarValue.ToString().TrimStart() == "1") &&
                         (VarValueToErrorRecord.ErrorNum == Engine.Error.Errors.GeneralErrorObj.tagAgilityError.SystemInProgMode))
                     {
                         // Likewise, already being in programming mode satisfies "1"; the mode is
