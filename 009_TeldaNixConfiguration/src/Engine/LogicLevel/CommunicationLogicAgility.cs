@@ -442,6 +442,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             {
                 _ralnotixLoggingClass.ApplLog.Error(error);
             }
+            finally
+            {
+                cFileReader.Close();
+            }
             _ralnotixLoggingClass.ApplLog.FunctionExit(function);
 
             return loadedDevSpec;
