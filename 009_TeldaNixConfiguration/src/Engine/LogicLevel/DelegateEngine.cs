@@ -87,7 +87,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 
         private static RalnotixLoggingClass _RalnotixLoggingClass;
         private System.Threading.Thread ThreadMain = null;
-        private static ManualResetEvent[] ThreadWaitHandles = null;
+        private ManualResetEvent[] ThreadWaitHandles = null;
         private bool _disposed;
 
         public DelegateEngine()
@@ -144,7 +144,16 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         {
             if (_disposed) return;
             _disposed = true;
+            // A handler that closes the engine runs on MainLoop's own thread: the loop ends once it
+            // returns, and its handles are left to the collector.
+            bool onMainLoop = Thread.CurrentThread == ThreadMain;
+            if (!onMainLoop) CloseMainLoopThread();
             ResetAll();
+            if (ThreadWaitHandles != null && !onMainLoop && (ThreadMain == null || ThreadMain.Join(TimeCount)))
+            {
+                foreach (ManualResetEvent Handle in ThreadWaitHandles)
+                    Handle.Close();
+            }
         }
 
         #endregion
@@ -156,17 +165,17 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         public void ResetAll()
         {
             // Drops every queued event without raising it. Subscriptions are kept.
-            if (HandShakePool != null) HandShakePool.Clear();
-            if (NotificationPool != null) NotificationPool.Clear();
-            if (ConnectedPool != null) ConnectedPool.Clear();
-            if (DisconnectedPool != null) DisconnectedPool.Clear();
-            if (CallbackPool != null) CallbackPool.Clear();
-            if (ErrorPool != null) ErrorPool.Clear();
-            if (FinishPool != null) FinishPool.Clear();
-            if (CommunicationProgressPool != null) CommunicationProgressPool.Clear();
-            if (TransferDonePool != null) TransferDonePool.Clear();
-            if (PartitionStatusPool != null) PartitionStatusPool.Clear();
-            if (MonitorPool != null) MonitorPool.Clear();
+            if (HandShakePool != null) lock (HandShakePool) HandShakePool.Clear();
+            if (NotificationPool != null) lock (NotificationPool) NotificationPool.Clear();
+            if (ConnectedPool != null) lock (ConnectedPool) ConnectedPool.Clear();
+            if (DisconnectedPool != null) lock (DisconnectedPool) DisconnectedPool.Clear();
+            if (CallbackPool != null) lock (CallbackPool) CallbackPool.Clear();
+            if (ErrorPool != null) lock (ErrorPool) ErrorPool.Clear();
+            if (FinishPool != null) lock (FinishPool) FinishPool.Clear();
+            if (CommunicationProgressPool != null) lock (CommunicationProgressPool) CommunicationProgressPool.Clear();
+            if (TransferDonePool != null) lock (TransferDonePool) TransferDonePool.Clear();
+            if (PartitionStatusPool != null) lock (PartitionStatusPool) PartitionStatusPool.Clear();
+            if (MonitorPool != null) lock (MonitorPool) MonitorPool.Clear();
         }
 
         // method NotificationPool
