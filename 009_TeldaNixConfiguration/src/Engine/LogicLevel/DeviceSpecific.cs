@@ -587,12 +587,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                     ErrorList = new BaseCmdParamError(_ErrorList, _ralnotixLoggingClass);
                 }
                 XmlNode _CommEngParamList = xmlnode.SelectSingleNode("CommunicationEngine");
-                if (_ErrorList != null)
+                if (_CommEngParamList != null)
                 {
                     CommEngParamList = new BaseCmdParamCommEng(_CommEngParamList, _ralnotixLoggingClass);
                 }
                 XmlNode _BlocksSignatureList = xmlnode.SelectSingleNode("SignatureCommands");
-                if (_ErrorList != null)
+                if (_BlocksSignatureList != null)
                 {
                     BlocksSignatureList = new BaseCmdParamBlockSignature(_BlocksSignatureList, _ralnotixLoggingClass);
                 }
