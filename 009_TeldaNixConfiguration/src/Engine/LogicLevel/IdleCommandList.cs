@@ -55,8 +55,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 Monitor.Enter(IdleList);
                 for (int i = 0; i < IdleList.Length; i++)
                 {
-                    // Copies the next non-empty entry into this empty slot; the source slot keeps
-                    // its value.
+                    // Moves the next non-empty entry into this empty slot and clears the source slot.
                     if (IdleList[i].Length < 1)
                     {
                         for (int j = i + 1; j < IdleList.Length; j++)
@@ -64,6 +63,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             if (IdleList[j].Length > 0)
                             {
                                 IdleList[i] = IdleList[j];
+                                IdleList[j] = string.Empty;
                                 break;
                             }
                             // Nothing non-empty follows, so end the outer loop too.
@@ -86,13 +86,16 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             try
             {
                 Monitor.Enter(IdleList);
-                // IndexLastPosition only grows, so Add never reuses cleared slots; once 100
-                // commands were added, nothing is stored and 0 is returned.
-                if (IndexLastPosition < IdleCommandList.MAX_IDLE_CMD)
+                // Stores the command in the first free slot; when no slot is free, nothing is
+                // stored and 0 is returned.
+                for (IndexLastPosition = 0; IndexLastPosition < IdleCommandList.MAX_IDLE_CMD; IndexLastPosition++)
                 {
-                    IdleList[IndexLastPosition] = Text;
-                    Result = IndexLastPosition;
-                    IndexLastPosition++;
+                    if (string.IsNullOrEmpty(IdleList[IndexLastPosition]))
+                    {
+                        IdleList[IndexLastPosition] = Text;
+                        Result = IndexLastPosition;
+                        break;
+                    }
                 }
             }
             finally
