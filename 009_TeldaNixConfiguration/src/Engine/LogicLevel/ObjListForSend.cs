@@ -210,7 +210,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             		objCommand = PanelDevice.GetCommand(PanelDevice.Predefine.Transaction.VariantName);
                             		if (objCommand != null)
                             		{
-                                		obj = new SendObj(inBundle.Id, objCommand.VariantName,objCommand.Text, iTransaction.ToString(), command.Format, command.Offset, (int)(objCommand.Timeout.TotalMilliseconds), true, StartStatus,objCommand.Password);
+                                		obj = new SendObj(inBundle.Id, objCommand.VariantName,objCommand.Text, iTransaction.ToString(), objCommand.Format, objCommand.Offset, (int)(objCommand.Timeout.TotalMilliseconds), true, StartStatus,objCommand.Password);
                                			obj.Owner = SendObj.tagOwner.InternalUse;
                                 		obj.OperationMode = SendObj.tagOperationMode.ContinueOnSuccessOnly;
                                         obj.Status = SendObj.tagSentObjStatus.NotReady;
@@ -240,8 +240,8 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                 obj = new SendObj(inBundle.Id, command.VariantName, command.Text, null, command.Format, command.Offset, (int)(command.Timeout.TotalMilliseconds) + OutExtension, true, StartStatus,command.Password);
                             }
 
-                            if (command.ValueType == typeof(DateTime)) { // Send DateTime values in the device date/time format instead of as text
-                                // item.Value must be a boxed DateTime. Null or any other type
+                            if (command.ValueType == typeof(DateTime) && item.Value != null) { // Send DateTime values in the device date/time format instead of as text
+                                // item.Value must be a boxed DateTime when set. Any other type
                                 // throws, and the whole call returns 0.
                                 DateTime t = (DateTime)item.Value;
                                 string d = string.Empty;
@@ -1016,6 +1016,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 					if(obj.MultiCommandID == cmdID){
 						break;
 					}
+					obj = null;
 				}
 			}finally{
 				Monitor.Exit(SyncParam);
@@ -1034,6 +1035,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 					if(obj.Owner == Owner){
 						break;
 					}
+					obj = null;
 				}
 			}finally{
 				Monitor.Exit(SyncParam);
@@ -1862,6 +1864,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 								timeOutFlg = RetrySend(obj);
 							}
 							if(timeOutFlg)break;
+							continue;
 						}
 
 						if(DateTime.Now.CompareTo(obj.LastSendDTime.AddMilliseconds((double)timeOut)) > 0)
@@ -2056,12 +2059,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 										}
 										else
 										{
-											// For writes the in-flight size is reset. The room is
-											// therefore the whole panel buffer less 5 characters.
-											OnTheWaySize = 0;
+											// For writes the in-flight size is not counted here, so
+											// the room is the whole panel buffer less 5 characters.
+											int WriteOnTheWaySize = 0;
 											
 											int maxSendLen = 0;
-											maxSendLen = MaxPanelBufferSize - OnTheWaySize  - 5;
+											maxSendLen = MaxPanelBufferSize - WriteOnTheWaySize  - 5;
 											Command objCommand = this.GetDevice().GetCommand(InUseSendObj.VarName);
 											
 											if(objCommand != null)
