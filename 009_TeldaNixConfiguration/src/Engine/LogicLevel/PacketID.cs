@@ -69,14 +69,15 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             if (_RalnotixLoggingClass == null)
                 _RalnotixLoggingClass = (RalnotixLoggingClass)AppDomain.CurrentDomain.GetData("LOG4NET");
             
-            // Creating an instance replaces the shared array, which drops every packet number held
-            // through other instances.
-            IDArr = new bool[ID_LOOP];   
+            // The shared array is created by the first instance only; later instances keep the
+            // packet numbers already held through other instances.
+            bool created = Interlocked.CompareExchange(ref IDArr, new bool[ID_LOOP], null) == null;
             MinID = Math.Max((int)tagPacketRange._PacketMin, (int)tagPacketRange._PacketMin);
             // MaxID is min(47, 46) = 46, so valid numbers are 1 to 46.
             MaxID = Math.Min((int)tagPacketRange._PacketMax, IDArr.Length);
             FreeStatusOK = true;
-            ResetArr();
+            if (created)
+                ResetArr();
         }
 
         #endregion
@@ -148,17 +149,25 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
        public int 
        GetID()
        {
-           // The search starts one past the last number given out, so numbers are handed out in
-           // rotation rather than lowest first. Base wraps to 1 once it passes 45.
-           Base++;
-           if (Base > (IDArr.Length - 1))
+           try
            {
-               Base = (int)tagPacketRange._PacketMin;
+               Monitor.Enter(IDArr);
+               // The search starts one past the last number given out, so numbers are handed out in
+               // rotation rather than lowest first. Base wraps to 1 once it passes 45.
+               Base++;
+               if (Base > (IDArr.Length - 1))
+               {
+                   Base = (int)tagPacketRange._PacketMin;
+               }
+               // The found number is marked busy and becomes the next starting point. When none is
+               // free, this is the empty command id and FreeStatusOK turns false.
+               Base = GetNextFree(Base, true); 
+               return (Base);
            }
-           // The found number is marked busy and becomes the next starting point. When none is
-           // free, this is the empty command id and FreeStatusOK turns false.
-           Base = GetNextFree(Base, true); 
-           return (Base);
+           finally
+           {
+               Monitor.Exit(IDArr);
+           }
        }
 
        /// <summary>
