@@ -63,6 +63,8 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 			if (_disposed)
 				return;
 			_disposed = true;
+			if (this.ConType != null)
+				this.ConType.OnConnectionModemConnected -= new ConnectionType.ModemConnectDisconnectEventHandler(ConnType_OnConnectionConnectedModem);
 			CloseSendThread();
 		}
 
@@ -263,7 +265,10 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 													}
 												}
 												else
+												{
                                                     LoggingObj.DrvLog.Error("Text == null", procName);
+													cmdForSend.Remove(sObj);
+												}
 												try
 												{
 													// Re-arms Process so the next object is taken
