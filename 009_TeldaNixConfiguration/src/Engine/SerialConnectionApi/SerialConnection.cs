@@ -72,7 +72,7 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
         public eClearType ClearType;
 
         Thread RcvThread;
-        static ManualResetEvent[] ReadThreadWaitHandles;
+        ManualResetEvent[] ReadThreadWaitHandles;
 
         /// <summary>
         /// Public event that notifies the caller a if there is an error.
@@ -263,6 +263,7 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                     if (CommObj == null)
                     {
                         CommObj = new SerialPort(ModemPortName, this.nBaudRate, this.nParity, this.nDataLen, this.nStop);
+                        CommObj.ReadTimeout = nRcvTimeOut;
                     }
 
                     if (ForModem)
@@ -280,8 +281,9 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                         bool bDeviceFound = false;
                         // WMI maps the COM name to its device instance name. The four characters
                         // after "VID_" and after "PID_" are compared with a fixed pair.
-                        ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI","SELECT * FROM MSSerial_PortName");
-                        foreach (var name in searcher.Get())
+                        using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI","SELECT * FROM MSSerial_PortName"))
+                        using (ManagementObjectCollection results = searcher.Get())
+                        foreach (var name in results)
                         {
                             string port = name["PortName"].ToString();
                             if (ModemPortName == port)
@@ -494,11 +496,13 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
             byte[] TempBuf = new byte[UpBuffer.Length];
             int nReadIndex = 0;
             int nReadCnt = 0;
+            bool bTimedOut = false;
 
             // Gives the constructor time to finish before the first wait.
             Thread.Sleep(1000);
             while (_disposed == false)
             {
+                bTimedOut = false;
                 try
                 {
                     // While ThreadRead stays set (manual reset), WaitAny returns at once and every
@@ -527,7 +531,7 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                         {
                             // Reads one byte and blocks up to ReadTimeout. nReadIndex is put back
                             // to 0 once the byte is copied, so TempBuf is filled from its start.
-                            nReadCnt = CommObj.Read(TempBuf, nReadIndex++, 1);
+                            nReadCnt = CommObj.Read(TempBuf, nReadIndex, 1);
                         }
                     }
                 }
@@ -538,6 +542,7 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                     // The cause stays TimeOut until a filter match overwrites it. The else branch
                     // below then raises OnRcv with whatever is buffered.
                     eEventCauseType = eEventFillterType.TimeOut;
+                    bTimedOut = true;
                     _RalnotixLoggingClass.DrvLog.WriteLogError(sExecFuncName, 334, te.ToString());
                 }
                 catch (System.Threading.ThreadAbortException ex)
@@ -601,12 +606,14 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                 }
                 else
                 {
-                    if (eEventCauseType == eEventFillterType.TimeOut)
+                    if (bTimedOut && eEventCauseType == eEventFillterType.TimeOut)
                     {
                         if (ak != null)
                         {
                             ak.Invoke(this, new SerialConnectionOnRcvEventArgs(UpBuffer, nUpBufferIndex, eEventCauseType));
                         }
+                        nUpBufferIndex = 0;
+                        Array.Clear(UpBuffer, 0, UpBuffer.Length);
                     }
                 }
             }
@@ -651,10 +658,10 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                         else//Ignore Sequence (e.g. > echo printout) 
                         {
                             // iPosStart + iCnt - posForIgnoreChar is iPosStart - 1, the byte just
-                            // before the match. The condition holds only when iPosStart is greater
-                            // than 1, so matches at the first two positions are passed over.
+                            // before the match. The condition holds when iPosStart is 1 or more; a
+                            // match at the first position has no byte before it and is reported.
                             int posForIgnoreChar = nRcvFillterOnByteAcualLength + 1;
-                            if (iPosStart + iCnt > posForIgnoreChar)//avoid buffer underrun
+                            if (iPosStart + iCnt >= posForIgnoreChar)//avoid buffer underrun
                             {
                                 if (UpBuffer[iPosStart + iCnt - posForIgnoreChar] != ignoreAfter)
                                 {
@@ -686,6 +693,11 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                                         return true;
                                     }
                                 }
+                            }
+                            else
+                            {
+                                eEventCauseType = eEventFillterType.TextIdentified;
+                                return true;
                             }
                         }
                     }
