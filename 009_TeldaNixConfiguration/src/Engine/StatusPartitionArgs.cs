@@ -181,23 +181,23 @@ namespace TeldaNix.Configuration.Engine
 
         public void SetAll(bool Val)
         {
-			Alarm = false;
-			Duress = false;
-			FalseCode = false;
-			Fire = false;
-			Panic = false;
-			Medic = false;
-			Arm = false;
-			HomeStay = false;
-			ReadyToArm = false;
-			Exists = false;
-			ResetRequired = false;
-			NoActivityAlert = false;
-			GroupAArm = false;
-			GroupBArm = false;
-			GroupCArm = false;
-			GroupDArm = false;
-			Trouble = false;
+			Alarm = Val;
+			Duress = Val;
+			FalseCode = Val;
+			Fire = Val;
+			Panic = Val;
+			Medic = Val;
+			Arm = Val;
+			HomeStay = Val;
+			ReadyToArm = Val;
+			Exists = Val;
+			ResetRequired = Val;
+			NoActivityAlert = Val;
+			GroupAArm = Val;
+			GroupBArm = Val;
+			GroupCArm = Val;
+			GroupDArm = Val;
+			Trouble = Val;
         }
 
         /// <summary>
