@@ -16,8 +16,8 @@ namespace TeldaNix.Configuration.Engine
         public string CommandText;
 
         public bool TestResault;
-		public string VoiceLanguage;
-		public string VoiceVer;
+		public string VoiceLanguage = string.Empty;
+		public string VoiceVer = string.Empty;
 		
 		public VoiceTestArgs()
             :
