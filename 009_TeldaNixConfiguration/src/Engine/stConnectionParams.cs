@@ -88,9 +88,10 @@ namespace TeldaNix.Configuration.Engine
                     ConnModemObj.Close();
                     return;
                 }
+                // File connections are opened on the direct driver.
                 if (eConType == eConnectionType.ConTypeFile)
                 {
-                    ConnFileObj.Close();
+                    ConnDirectObj.Close();
                     return;
                 }
                 if (eConType == eConnectionType.ConTypeIP)
@@ -405,6 +406,7 @@ namespace TeldaNix.Configuration.Engine
                 switch (eConType)
                 {
                     case eConnectionType.ConTypeDirect:
+                    default:
                         this.ConnDirectObj.Close();
                         break;
 
