@@ -162,11 +162,11 @@ namespace TeldaNix.Configuration.Forms.Article
                         string next_variant_name = GetVariantName(j, i);
                         if (next_variant_name.Length > 0 && next_variant_name == variant_name)
                         {
-                            // A non-zero index takes the column text by position j in the sorted
-                            // header values, not from the matched entry.
+                            // A non-zero index takes the column text from the header entry
+                            // stored under key j.
                             if (index != 0)
                             {
-                                s = "(" + row.Value + ") " + this._header_column_text_list.Values[j];
+                                s = "(" + row.Value + ") " + this._header_column_text_list[j];
                                 break;
                             }
                             else
@@ -192,7 +192,7 @@ namespace TeldaNix.Configuration.Forms.Article
                     {
                         if (index != 0)
                         {
-                            s = "(" + commandOffset.ToString() + ") " + this._header_column_text_list.Values[j];
+                            s = "(" + commandOffset.ToString() + ") " + this._header_column_text_list[j];
                             break;
                         }
                         else
@@ -218,7 +218,7 @@ namespace TeldaNix.Configuration.Forms.Article
                             {
                                 if (index != 0)
                                 {
-                                    s = "(" + row.Value + ") " + this._header_column_text_list.Values[j];
+                                    s = "(" + row.Value + ") " + this._header_column_text_list[j];
                                     break;
                                 }
                                 else
