@@ -430,7 +430,7 @@ namespace TeldaNix.Configuration.Forms
         {
             DropDownItem item = null;
 
-            List<DropDownItem> items = GetDropDownResources(lead, column);
+            List<DropDownItem> items = GetDropDownResources(lead, column, dd_parent);
             foreach (DropDownItem dropDownItem in items)
             {
                 if (glv_subitem.Text == dropDownItem.Text)
@@ -2856,6 +2856,7 @@ namespace TeldaNix.Configuration.Forms
             if (item == null)
             {
                 Validator.SetColor(control, false);
+                return;
             }
 
             if (deviceVer > 0)
