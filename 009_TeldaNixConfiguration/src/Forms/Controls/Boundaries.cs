@@ -162,19 +162,30 @@ namespace TeldaNix.Configuration.Forms.Controls
 
             RectangleF rect = new RectangleF(0, 0, coloredWidth, containerHeight);
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(this._range_color), rect);
+            using (SolidBrush brush = new SolidBrush(this._range_color))
+            {
+                e.Graphics.FillRectangle(brush, rect);
+            }
         }
         #endregion
         #region Control events handlers
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
+            base.OnControlAdded(e);
+
             // panelRange is part of this control, never a bound input.
             if (e.Control.Equals(this.panelRange))
                 return;
 
             // Only one control is tracked; each added control replaces the previous one as the
             // source of Percent.
+            TextBox oldTxt = _bound_control as TextBox;
+            if (oldTxt != null)
+                oldTxt.TextChanged -= new EventHandler(OnTextBoxTextChanged);
+            NumericUpDown oldUd = _bound_control as NumericUpDown;
+            if (oldUd != null)
+                oldUd.ValueChanged -= new EventHandler(OnNumericUpDownValueChanged);
             _bound_control = e.Control;
             if (e.Control.GetType() == typeof(TextBox))
             {
@@ -190,6 +201,8 @@ namespace TeldaNix.Configuration.Forms.Controls
 
         protected override void OnControlRemoved(ControlEventArgs e)
         {
+            base.OnControlRemoved(e);
+
             if (e.Control.Equals(this.panelRange))
                 return;
 
