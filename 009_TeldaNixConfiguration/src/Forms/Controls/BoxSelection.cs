@@ -194,7 +194,10 @@ namespace TeldaNix.Configuration.Forms.Controls
 				stringFormat.LineAlignment = StringAlignment.Center;
 
 				e.Graphics.DrawImage(boxImage, position);
-				e.Graphics.DrawString(characterCode, stringFont, new SolidBrush(color), position, stringFormat);
+				using (var brush = new SolidBrush(color))
+					e.Graphics.DrawString(characterCode, stringFont, brush, position, stringFormat);
+				stringFont.Dispose();
+				stringFormat.Dispose();
 
 				// Hit testing in OnMouseUp uses these rectangles, so clicks land only on boxes
 				// from the last paint.
@@ -266,6 +269,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 		
 		protected override void OnKeyUp(KeyEventArgs e)
 		{
+			base.OnKeyUp(e);
 			if(!_gridMode)
 				return;
 			
@@ -281,6 +285,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 		
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
+			base.OnKeyDown(e);
 			// Ctrl and Shift are tracked only in grid mode.
 			if(!_gridMode)
 				return;
@@ -320,7 +325,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 		{
 			if (SelectionType == TagSelectionType.Multiple)
 			{
-				var valueOld = _selectionHex;
+				var valueOld = _selectionHex.PadRight((_boxCount + 3) / 4, '0');
 				var valueBinary = string.Empty;
 				
                 foreach (var c in valueOld.ToCharArray())
@@ -350,7 +355,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 				}
 				newValue = Convert.ToInt32(newValue).ToString("X");
 
-				var stb = new System.Text.StringBuilder(_selectionHex.PadRight(_boxCount / 4, '0'));
+				var stb = new System.Text.StringBuilder(valueOld);
                     
 				// Limited to one character at that position, so equal digits elsewhere stay
 				// untouched.
@@ -362,7 +367,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 				if(Convert.ToInt64(_selectionHex,16) == 0)
 					_selectionHex = Minimum.ToString().PadRight(_boxCount / 4, '0');
 				
-				Selection = _selectionHex;
+				Selection = NumberStyle == TagNumberStyle.Bitwise ? (object)HexToMask(_selectionHex) : _selectionHex;
 			}
 			else if (SelectionType == TagSelectionType.Single)
 			{
@@ -385,6 +390,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 					}
 				}else{
 					_selection = 1 << index;
+					_selectionHex = MaskToHex(_selection);
 				}
 			}
 			Invalidate();
@@ -400,9 +406,8 @@ namespace TeldaNix.Configuration.Forms.Controls
 				switch (NumberStyle)
 				{
 					case TagNumberStyle.Bitwise:
-						// Reading in Bitwise mode also overwrites _selectionHex with the decimal
-						// text of _selection.
-						_selectionHex = _selection.ToString();
+						// Reading in Bitwise mode also refreshes _selectionHex from _selection.
+						_selectionHex = MaskToHex(_selection);
 						return _selection;
 					
 					case TagNumberStyle.HexNumber:
@@ -427,7 +432,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 							var iSelection = Convert.ToInt32(value);
 							// Values below Minimum are raised to Minimum.
 							_selection = iSelection < Minimum ? Minimum : iSelection;
-							_selectionHex = _selection.ToString();
+							_selectionHex = MaskToHex(_selection);
 							break;
 						
 						case TagNumberStyle.HexNumber:
@@ -481,7 +486,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 			// Selection, so the Minimum clamp and SelectionChange apply.
 			if (index > 0 && index <= BoxCount)
 			{
-				var tempSelection = Convert.ToInt32(Selection);
+				var tempSelection = NumberStyle == TagNumberStyle.HexNumber ? (int)HexToMask((string)Selection) : Convert.ToInt32(Selection);
 				if (selected)
 				{
 					var mask = 1 << (index - 1);
@@ -492,7 +497,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 					var mask = ~(1 << (index - 1));
 					tempSelection = tempSelection & mask;
 				}
-				Selection = tempSelection;
+				Selection = NumberStyle == TagNumberStyle.HexNumber ? (object)MaskToHex(tempSelection) : tempSelection;
 			}
 		}
 
@@ -503,9 +508,26 @@ namespace TeldaNix.Configuration.Forms.Controls
 			{
 				var mask = 1 << (index - 1);
 				// Tests _selection, not _selectionHex.
-				selectedIndex = (_selection & mask) > 0;
+				selectedIndex = NumberStyle == TagNumberStyle.Integer ? _selection == index : (_selection & mask) > 0;
 			}
 			return selectedIndex;
+		}
+
+		private string MaskToHex(long mask)
+		{
+			var hex = Convert.ToString(mask, 16).PadLeft((_boxCount + 3) / 4, '0');
+			var chars = hex.ToCharArray();
+			Array.Reverse(chars);
+			return new string(chars);
+		}
+
+		private static long HexToMask(string hex)
+		{
+			if (string.IsNullOrEmpty(hex))
+				return 0;
+			var chars = hex.ToCharArray();
+			Array.Reverse(chars);
+			return Convert.ToInt64(new string(chars), 16);
 		}
         
 		public long convertSelection
