@@ -44,7 +44,7 @@ namespace TeldaNix.Configuration.Forms.Controls
         }
         public Point LocationToScreen
         {
-            get { return this.PointToScreen(this.Location); }
+            get { return this.PointToScreen(Point.Empty); }
         }
 
         public event EventHandler ButtonClick;
