@@ -437,7 +437,8 @@ namespace TeldaNix.Configuration.Forms.Controls
       // keep the bottom border inside the cell.
       --clientRect.Height;
       args.Graphics.FillRectangle((Brush) brush, args.ClientRect);
-      args.Graphics.DrawRectangle(new Pen(color3), clientRect);
+      using (Pen pen = new Pen(color3))
+        args.Graphics.DrawRectangle(pen, clientRect);
       if (selected)
       {
         Image selectedRowArrow = TeldaNix.Configuration.Properties.Resources.grid_seleted_row_arrow;
@@ -449,8 +450,11 @@ namespace TeldaNix.Configuration.Forms.Controls
         float height = (float) selectedRowArrow.Height;
         args.Graphics.DrawImage(selectedRowArrow, x, y, width, height);
       }
-      args.Graphics.DrawString(text, font, (Brush) new SolidBrush(color4), (RectangleF) args.ClientRect, stringFormat);
+      using (SolidBrush textBrush = new SolidBrush(color4))
+        args.Graphics.DrawString(text, font, (Brush) textBrush, (RectangleF) args.ClientRect, stringFormat);
       brush.Dispose();
+      font.Dispose();
+      stringFormat.Dispose();
       args.FinishedDrawing = true;
     }
 
@@ -524,7 +528,7 @@ namespace TeldaNix.Configuration.Forms.Controls
         if (this._key_stroke.Shift)
         {
           GlacialComponents.Controls.GlacialListView.GLVItem itemAt = this.GetItemAt(e.X, e.Y);
-          if (itemAt == null)
+          if (itemAt == null || columnByX < 0)
             return;
           GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = itemAt.SubItems[columnByX];
           this.GroupCellMarked(subItem);
@@ -719,7 +723,8 @@ namespace TeldaNix.Configuration.Forms.Controls
         if (itemAt != null)
         {
           int columnByX = this.GetColumnByX(this._current_cell_point.X);
-          glvSubItem = itemAt.SubItems[columnByX];
+          if (columnByX >= 0)
+            glvSubItem = itemAt.SubItems[columnByX];
         }
       }
       return glvSubItem;
