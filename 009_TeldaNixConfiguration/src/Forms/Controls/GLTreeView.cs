@@ -141,10 +141,12 @@ namespace TeldaNix.Configuration.Forms.Controls
 			rect.Height -= 1;
 			
 			args.Graphics.FillRectangle( brush, args.ClientRect );
-			args.Graphics.DrawRectangle( new Pen(GridColor), rect );
-			args.Graphics.DrawString( s, titleFont, new SolidBrush(TextColor), args.ClientRect, format );
+			using( Pen gridPen = new Pen(GridColor) ) args.Graphics.DrawRectangle( gridPen, rect );
+			using( SolidBrush textBrush = new SolidBrush(TextColor) ) args.Graphics.DrawString( s, titleFont, textBrush, args.ClientRect, format );
 
 			brush.Dispose();
+			titleFont.Dispose();
+			format.Dispose();
 
 			args.FinishedDrawing = true;
 		}
@@ -249,6 +251,7 @@ namespace TeldaNix.Configuration.Forms.Controls
 				// 10 = 188.
 				nRet = rct.X + ((int)sizef.Width + 1) + SystemInformation.HorizontalScrollBarArrowWidth + 10;
 			}
+			gs.Dispose();
 			return nRet;
 		}
 		protected override void Dispose( bool disposing )
