@@ -73,7 +73,7 @@ namespace TeldaNix.Configuration.Forms.Controls
                 Invalidate();
             }
         }
-        [DefaultValue(typeof(LinearGradientMode), "ForwardDiagonal")]
+        [DefaultValue(typeof(LinearGradientMode), "Vertical")]
         [Category("Appearance")]
         [Description("Gradient Mode")]
         public LinearGradientMode GradientMode
@@ -89,7 +89,7 @@ namespace TeldaNix.Configuration.Forms.Controls
             }
         }
         [Category("Appearance")]
-        [DefaultValue(typeof(Border3DStyle), "Bump")]
+        [DefaultValue(typeof(Border3DStyle), "Adjust")]
         [Description("BorderStyle")]
         public Border3DStyle BorderStyle
         {
