@@ -230,7 +230,9 @@ namespace TeldaNix.Configuration.Forms.Controls
 					break;
 			}
 			// Text is drawn in the middle box only, so it is clipped short of the end caps.
-			e.Graphics.DrawString( Text, Font, new SolidBrush(ForeColor), z, stfY );
+			using ( stfY )
+			using ( SolidBrush brush = new SolidBrush(ForeColor) )
+				e.Graphics.DrawString( Text, Font, brush, z, stfY );
 
 		}
 
