@@ -149,6 +149,9 @@ namespace TeldaNix.Configuration.Forms.Controls
           DateTime dtn = DateTime.Now;
           DateTime dt = dtn.AddSeconds(seconds);
           TimeSpan ts = dt.Subtract(dtn);
+          numericUpDownHour.Value = 0;
+          numericUpDownMinute.Value = 0;
+          numericUpDownSecond.Value = 0;
           numericUpDownDay.Value = ts.Days;
           numericUpDownHour.Value = ts.Hours;
           numericUpDownMinute.Value = ts.Minutes;
@@ -221,13 +224,16 @@ namespace TeldaNix.Configuration.Forms.Controls
 
     private void panelRange_Paint(object sender, PaintEventArgs e)
     {
-      if (float.IsInfinity(_percent)) return;
+      if (float.IsInfinity(_percent) || float.IsNaN(_percent)) return;
       float width = panelRange.Width;
       float height = panelRange.Height;
       float wpercent = (width * _percent) / 100;
       RectangleF rectangle = new RectangleF(0, 0, wpercent, height);
       e.Graphics.Clear(this.Parent.BackColor);
-      e.Graphics.FillRectangle(new SolidBrush(_range_color), rectangle);
+      using (SolidBrush brush = new SolidBrush(_range_color))
+      {
+        e.Graphics.FillRectangle(brush, rectangle);
+      }
     }
 
     private void numericUpDown_KeyPress(object sender, KeyPressEventArgs e)
