@@ -188,7 +188,7 @@ namespace TeldaNix.Configuration.Forms.Controls {
 
         private void panelRange_Paint(object sender, PaintEventArgs e) {
 
-            if (float.IsInfinity(_percent)) {
+            if (float.IsInfinity(_percent) || float.IsNaN(_percent)) {
                 return;
             }
 
@@ -204,7 +204,9 @@ namespace TeldaNix.Configuration.Forms.Controls {
             // surroundings. A parent must be set before painting.
             e.Graphics.Clear(this.Parent.BackColor);
 
-            e.Graphics.FillRectangle(new SolidBrush(_range_color), range_rect);
+            using (SolidBrush range_brush = new SolidBrush(_range_color)) {
+                e.Graphics.FillRectangle(range_brush, range_rect);
+            }
 
 
 
