@@ -72,6 +72,7 @@ namespace TeldaNix.Configuration.Forms.Controls
                 labelMessage.Text = value;
                 Graphics grafics = labelMessage.CreateGraphics();
                 SizeF size = grafics.MeasureString(labelMessage.Text, labelMessage.Font);
+                grafics.Dispose();
                 int textwidth = (int)(size.Width);
                 int ScrolledWidth = 1;
                 // The line count is estimated from the ratio of text width to label width, plus
