@@ -114,9 +114,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default
             Rectangle rect = oldView ? new Rectangle(10, 10, 17, 13) : new Rectangle(10, 10, 17, 13);
             // The status fill is drawn first so that the sensor image paints over it. Reversing
             // the order would hide the image.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, rect);
 
-            e.Graphics.DrawImage(global::TeldaNix.Configuration.Properties.Resources.generic_sensor, e.ClipRectangle);
+            e.Graphics.DrawImage(global::TeldaNix.Configuration.Properties.Resources.generic_sensor, this.ClientRectangle);
         }
 
         /// <summary>
@@ -130,6 +131,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default
                 {
                     components.Dispose();
                 }
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }
