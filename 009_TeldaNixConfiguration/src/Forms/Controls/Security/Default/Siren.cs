@@ -24,6 +24,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default {
         #region Controls
         protected override void Dispose(bool disposing){
             if (disposing) {
+                if (_timer != null) {
+                    _timer.Stop();
+                    _timer.Dispose();
+                }
                 if (components != null) {
                     components.Dispose();
                 }
@@ -170,7 +174,9 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default {
             // The lamp rectangle, x 8 to 28 and y 14 to 29, is filled before the image is drawn,
             // so the lamp color shows through the image's transparent parts.
             Rectangle rect = new Rectangle(8, 14, 20, 15);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);
+            using (SolidBrush brush = new SolidBrush(_draw_color)) {
+                e.Graphics.FillRectangle(brush, rect);
+            }
             e.Graphics.DrawImageUnscaled(TeldaNix.Configuration.Properties.Resources.Siren_1, 0, 0);
         }
 
