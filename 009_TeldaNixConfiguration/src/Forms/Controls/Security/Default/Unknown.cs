@@ -136,8 +136,11 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default
             // The colour is filled first so it shows through the transparent parts of the image
             // drawn on top.
             Rectangle rect = new Rectangle(10, 10, 20, 18);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rect);
-            e.Graphics.DrawImage(Resources.Unknown, e.ClipRectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+            {
+                e.Graphics.FillRectangle(brush, rect);
+            }
+            e.Graphics.DrawImage(Resources.Unknown, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)
@@ -145,6 +148,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing && (this._timer != null))
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }
