@@ -37,6 +37,8 @@ namespace TeldaNix.Configuration.Forms.Controls
             ImageLeft = Properties.Resources.Popup_Button_Reg_Left;
             ImageMiddle = Properties.Resources.Popup_Button_Reg_Mid;
             ImageRight = Properties.Resources.Popup_Button_Reg_Right;
+
+            base.OnMouseUp(e);
         }
 
         protected override void OnEnabledChanged(EventArgs e)
