@@ -728,19 +728,23 @@ namespace SqlExpressEdition
 
             try
             {
-                // The data context keeps the tested connection string after this method returns.
-                // There is no catch, so a failed Open throws to the caller and Result is never
-                // false here. Changing the string works only while the connection is closed.
+                // A failed Open is reported as a false Result, and the data context is set back to
+                // the configured string afterwards. Changing the string works only while the connection is closed.
                 _dataContext.Connection.ConnectionString = connectionString;
                 _dataContext.Connection.Open();
 
                 returnInformation.Result = true;
+            }
+            catch (Exception ex)
+            {
+                returnInformation.SetError(ex);
             }
             finally
             {
                 // Close only what was opened; a failed Open leaves the state Closed.
                 if (_dataContext.Connection.State == ConnectionState.Open)
                     _dataContext.Connection.Close();
+                _dataContext.Connection.ConnectionString = ConnectionStringValue;
             }
 
             return returnInformation;
