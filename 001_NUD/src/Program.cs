@@ -73,6 +73,7 @@ namespace NUD
             if (registryKey != null)
             {
                 object pVal = registryKey.GetValue("IsDalvelor");
+                registryKey.Close();
                 if (pVal != null && pVal.ToString() == ((int)1).ToString())
                 {
                     appPointTag = AppPointTag.Dalvelor;

@@ -469,6 +469,7 @@ namespace SystemOrganizer
                                           MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
+                registry.Close();
 
                 var validationResult = _localSystem.ValidateSqlExpressServiceStarted();
                 if (!validationResult.Result)
