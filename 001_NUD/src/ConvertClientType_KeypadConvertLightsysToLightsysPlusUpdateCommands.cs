@@ -32,21 +32,18 @@ namespace NUD
 
                 for (int index = 0; index < device.Panel.Quantities.KeyPads; index++)
                 {
-                    if (alloacationAccessory.IsExists(index))
+                    string variantName = CommandsText.KeypadAllocation + (index + 1).ToString();
+                    VariantItem oldDevice = bank.GetItem(variantName);
+
+                    // An allocated slot with no stored device, or marked as not existing on the
+                    // bus, is not converted, but still gets the mask widening and default checks below.
+                    if (alloacationAccessory.IsExists(index) && (oldDevice != null) && (oldDevice.Value != null) && (oldDevice.Value.ToString().Trim() != busDeviceNotExist))
                     {
                         VariantItem newDevice = new VariantItem(CommandsText.KeypadGetChannel + (index + 1).ToString());
                         // The stored position is read as zero-based and written as position + 1,
                         // so a keypad at position 2 becomes slot 3 on the new bus.
                         int position = Convert.ToInt32(bank.GetItem(CommandsText.GetKeypadPositionOnExpander(index + 1)).Value.ToString().Trim());
                         string expenderId = bank.GetItem(CommandsText.GetKeypadExpanderId(index + 1)).Value.ToString().Trim();
-                        string variantName = CommandsText.KeypadAllocation + (index + 1).ToString();
-                        VariantItem oldDevice = bank.GetItem(variantName);
-
-                        // An allocated slot with no stored device, or marked as not existing on
-                        // the bus, is skipped entirely, including the mask widening and default
-                        // checks below.
-                        if ((oldDevice == null) || (oldDevice.Value == null) || (oldDevice.Value.ToString().Trim() == busDeviceNotExist))
-                            continue;
 
                         // delete the "command not exist"
                         bank.Remove(CommandsText.GetKeypadPositionOnExpander(index + 1));

@@ -24,16 +24,13 @@ namespace NUD
 
                 for (int index = 0; index < device.Panel.Quantities.PowerSupply; index++)
                 {
-                    if (alloacationAccessory.IsExists(index))
+                    string variantName = CommandsText.PowerSupplyAllocation + (index + 1).ToString();
+                    VariantItem oldDevice = bank.GetItem(variantName);
+
+                    // Supplies with no stored device or marked as not existing on the bus are not
+                    // converted, but still get the mask padding and default checks.
+                    if (alloacationAccessory.IsExists(index) && (oldDevice != null) && (oldDevice.Value != null) && (oldDevice.Value.ToString().Trim() != busDeviceNotExist))
                     {
-                        string variantName = CommandsText.PowerSupplyAllocation + (index + 1).ToString();
-                        VariantItem oldDevice = bank.GetItem(variantName);
-
-                        // Supplies with no stored device or marked as not existing on the bus skip
-                        // mask padding and default checks.
-                        if ((oldDevice == null) || (oldDevice.Value == null) || (oldDevice.Value.ToString().Trim() == busDeviceNotExist))
-                            continue;
-
 
                         // The bus position is the one-based index itself rather than a stored
                         // position; supply 1 becomes "type,bus,1,0".

@@ -25,16 +25,14 @@ namespace NUD
 
                 for (int index = 0; index < device.Panel.Quantities.Sirens; index++)
                 {
-                    if (allocationAccessory.IsExists(index))
+                    string variantName = CommandsText.SirenAllocation + (index + 1).ToString();
+                    VariantItem oldSiren = bank.GetItem(variantName);
+
+                    // Sirens with no stored device or marked as not existing on the bus are not
+                    // converted, but still get the partition padding and default checks.
+                    if (allocationAccessory.IsExists(index) && (oldSiren != null) && (oldSiren.Value != null) && (oldSiren.Value.ToString().Trim() != busDeviceNotExist))
                     {
                         VariantItem newSiren = new VariantItem(CommandsText.SirenGetChannel(index + 1));
-                        string variantName = CommandsText.SirenAllocation + (index + 1).ToString();
-                        VariantItem oldSiren = bank.GetItem(variantName);
-
-                        // Sirens with no stored device or marked as not existing on the bus are
-                        // skipped, including partition padding and default checks.
-                        if ((oldSiren == null) || (oldSiren.Value == null) || (oldSiren.Value.ToString().Trim() == busDeviceNotExist))
-                            continue;
 
                         // Unlike the keypad path, the + 1 is applied here once, so position
                         // already holds the new one-based slot.
