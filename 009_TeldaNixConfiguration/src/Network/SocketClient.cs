@@ -80,11 +80,11 @@ namespace TeldaNix.Configuration.Network
         /// In each pair, index 1 is the work signal. Setting it wakes the thread at once instead of
         /// after its timeout.
         /// </summary>
-        private static ManualResetEvent[] _send_threadWaitHandles;
+        private ManualResetEvent[] _send_threadWaitHandles;
         private Thread _receive_thread;
-        private static ManualResetEvent[] _receive_threadWaitHandles;
+        private ManualResetEvent[] _receive_threadWaitHandles;
         private Thread _output_thread;
-        private static ManualResetEvent[] _output_threadWaitHandles;
+        private ManualResetEvent[] _output_threadWaitHandles;
 
         private EndPoint _remote_endpoint;
 

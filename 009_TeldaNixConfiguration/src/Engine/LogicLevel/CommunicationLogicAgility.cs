@@ -40,12 +40,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         private static RalnotixLoggingClass _ralnotixLoggingClass ;
         private BundleList LocalBundleList;
         private Thread IdleThread;
-        private static ManualResetEvent[] IdleThreadWaitHandles;
-        private static ManualResetEvent[] DisconnectEventHandles;
+        private ManualResetEvent[] IdleThreadWaitHandles;
+        private ManualResetEvent[] DisconnectEventHandles;
         private Thread WatchDogThread;
-        private static ManualResetEvent[] WatchDogThreadWaitHandles;
+        private ManualResetEvent[] WatchDogThreadWaitHandles;
         private Thread RemoveUnUsecommandsThread;
-        private static ManualResetEvent[] WorkerThreadStatusHandles;
+        private ManualResetEvent[] WorkerThreadStatusHandles;
         public ObjListForSend cmdForSend;
         private SendEng Send;
         private ConnectionType ConType;

@@ -35,16 +35,15 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 		
 		private Thread SendThread = null;
         /// <summary>
-        /// Indexed by eThreadEvents. This is static, so each new SendEng replaces the handles for
-        /// all instances, including a thread that is already running.
+        /// Indexed by eThreadEvents. Each SendEng has its own.
         /// </summary>
-        public static ManualResetEvent[] SendThreadWaitHandles;
+        public ManualResetEvent[] SendThreadWaitHandles;
 		private const int _DEFAULT_SUSPEND_TIME_OUT = -1;
 		private int nSuspendtimeOut = _DEFAULT_SUSPEND_TIME_OUT;
 		/// <summary>
-		/// Set means running and reset means suspended. This is static, like the handles above.
+		/// Set means running and reset means suspended.
 		/// </summary>
-		public static ManualResetEvent[] SuspendThread;
+		public ManualResetEvent[] SuspendThread;
 
 		/// <summary>
 		/// Starts at 1000 ms; the send loop lowers it to 5 ms once it runs.

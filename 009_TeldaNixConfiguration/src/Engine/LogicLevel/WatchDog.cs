@@ -23,7 +23,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         private const int MAX_WATCH_DOG_DEVICES = 10;
         private string sClassName = "WatchDog";
         private Thread ThreadMain;
-        private static ManualResetEvent[] ThreadWaitHandles;
+        private ManualResetEvent[] ThreadWaitHandles;
         /// <summary>
         /// Serves as both the wait period and the decrement, so TimeOut and Counter are in
         /// milliseconds.
