@@ -92,7 +92,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // Fixed spots for each look. 12,15,15,18 covers x 12–26 and y 15–32. The fill comes
             // first so opaque image pixels cover it.
             var rectangle = (oldView) ? new Rectangle(12, 15, 15, 18) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             // Drawn at native size from the top-left and not stretched to the client area, so in
             // the new look the image keeps its own size whatever size holds.
             e.Graphics.DrawImageUnscaled(Properties.Resources.iWISE_detector_1, 0, 0);
@@ -103,6 +104,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -90,7 +90,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             var rectangle = new Rectangle(12, 13, 16, 14);
             // 12,13,16,14 covers x 12–27 and y 13–26. It is drawn first so the image covers it
             // where the image is opaque.
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             e.Graphics.DrawImage(Properties.Resources.beacon, this.ClientRectangle);
         }
 
@@ -99,6 +100,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

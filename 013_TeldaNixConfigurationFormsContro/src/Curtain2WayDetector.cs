@@ -24,6 +24,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -115,7 +119,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 new Rectangle(13, 10, 12, 18) : new Rectangle(8, 12, 10, 10);
             // The ellipse fills its bounding rectangle. For example, 13,10,12,18 gives an oval 12
             // wide and 18 tall.
-            e.Graphics.FillEllipse(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillEllipse(brush, rectangle);
             e.Graphics.DrawImage(Properties.Resources.Curtain_detector_2way, this.ClientRectangle);
         }
 

@@ -116,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // The ellipse fills the rectangle's bounds. Old view: 0x13 is 19, so a 5 by 9 oval at
             // (20, 19). The image is drawn over it.
             Rectangle rect = oldView ? new Rectangle(20, 0x13, 5, 9) : new Rectangle(8, 10, 10, 12);
-            e.Graphics.FillEllipse(new SolidBrush(this._draw_color), rect);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillEllipse(brush, rect);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Curtain_detector, base.ClientRectangle);
         }
 
@@ -125,6 +126,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -117,7 +117,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // Classic (11, 12, 17, 18) covers x 11–27 and y 12–29. Compact (8, 10, 10, 12) covers
             // x 8–17 and y 10–21.
             Rectangle mount = this.oldView ? new Rectangle(11,12,17,18) : new Rectangle(8,10,10,12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             // Drawn after the square so it lies on top.
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.BWare_detector_1, this.ClientRectangle);

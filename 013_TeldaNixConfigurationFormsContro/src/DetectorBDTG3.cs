@@ -100,7 +100,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle rectangle = this.oldView ? new Rectangle(11, 12, 17, 18) : new Rectangle(8, 10, 10, 12);
-            e.Graphics.FillRectangle((Brush)new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             e.Graphics.DrawImage((Image)Resources.BWare_detector_1, this.ClientRectangle);
         }
 
@@ -108,6 +109,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             if (disposing && this.components != null)
                 this.components.Dispose();
+            if (disposing)
+                this._timer.Dispose();
             base.Dispose(disposing);
         }
 

@@ -141,7 +141,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       Rectangle indicator = (oldView ? new Rectangle(11, 12, 17, 18) : new Rectangle(8, 10, 10, 12));
       // Each view has its own mark rectangle: 17 by 18 at 11,12 in the old view, or 10 by 12 at
       // 8,10. The picture drawn afterwards covers the mark except where it is transparent.
-      e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources.BWare_detector_1, this.ClientRectangle);
@@ -152,6 +153,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

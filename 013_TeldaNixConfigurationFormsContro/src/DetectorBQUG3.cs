@@ -142,7 +142,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // Filled before the picture, which is stretched to the client area, so the picture's
             // opaque pixels cover the LED.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect_LED);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, rect_LED);
 
             // draw the background
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.BWare_detector_1, this.ClientRectangle);

@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // Old view: 15 by 14 pixels at (12, 15). The image drawn afterwards covers the marker
             // except where it is transparent.
             Rectangle rect = oldView ? new Rectangle(12, 15, 15, 14) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rect);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rect);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.iWISE_detector_1, base.ClientRectangle);
         }
 
@@ -127,6 +128,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

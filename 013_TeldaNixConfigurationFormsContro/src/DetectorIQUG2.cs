@@ -115,7 +115,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // The square is placed in image pixels, so it lines up only while the client area
             // keeps the size these were chosen for.
             Rectangle mount = this.oldView ? new Rectangle(12, 15, 15, 14) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.iWISE_detector_1, this.ClientRectangle);
         }

@@ -141,7 +141,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       Rectangle indicator = (oldView ? new Rectangle(12, 15, 15, 14) : new Rectangle(8, 10, 9, 12));
       // Each view has its own mark rectangle: 15 by 14 at 12,15 in the old view, or 9 by 12 at
       // 8,10. The mark is painted under the picture.
-      e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources.WatchOUT_detector_1, this.ClientRectangle);
@@ -152,6 +153,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

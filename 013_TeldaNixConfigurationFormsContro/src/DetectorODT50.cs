@@ -30,6 +30,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -177,7 +181,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // after the led so it lies on top.
             Rectangle led = oldView ? new Rectangle(12, 15, 15, 14) : new Rectangle(8, 10, 9, 12); 
             // Draws Led
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), led);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
             e.Graphics.DrawImage(Properties.Resources.WatchOUT_detector_1, ClientRectangle);
             

@@ -140,7 +140,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // Painted before the picture, which is stretched to ClientRectangle and covers the LED
             // wherever it is opaque.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect_LED);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, rect_LED);
 
             // draw the background
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.WatchOUT_detector_1, this.ClientRectangle);

@@ -138,7 +138,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // The LED goes down first and the image is stretched over it, so the light shows only
             // through the image's transparent parts.
-            e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillEllipse(brush, rect_LED);
 
             // draw the background
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.generic_sensor, this.ClientRectangle);

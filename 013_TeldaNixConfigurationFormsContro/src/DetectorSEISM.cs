@@ -114,7 +114,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // Compact (7, 6, 11, 13) covers x 7–17 and y 6–18 of the image.
             Rectangle mount = this.oldView ? new Rectangle(12, 8, 15, 14) : new Rectangle(7, 6, 11, 13);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             // Painted after the square so it lies on top.
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Seism_detector, this.ClientRectangle);

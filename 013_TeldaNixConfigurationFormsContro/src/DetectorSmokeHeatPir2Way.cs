@@ -26,6 +26,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -143,7 +145,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = (oldView == true) ? new Rectangle(12, 26, 15, 8) : new Rectangle(8, 10, 9, 12);
             // Filled first so the picture is drawn over it. Only the picture's transparent pixels
             // let the colour through.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(Resources.SmokeHeatPir2Way, this.ClientRectangle);
         }
         #endregion

@@ -142,7 +142,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // The fill comes first and the stretched image covers it, so only transparent image
             // pixels show the light.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect_LED);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, rect_LED);
 
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.iWISE_detector_1, this.ClientRectangle);
             

@@ -117,7 +117,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // The marker is painted first and covered by the stretched image. Old view: 15 by 14
             // pixels at (12, 10), spanning x 12 to 26.
             Rectangle r = oldView ? new Rectangle(12, 10, 15, 14) : new Rectangle(8, 10, 9, 12);
-		    e.Graphics.FillRectangle(new SolidBrush(this._draw_color), r);
+		    using (SolidBrush brush = new SolidBrush(this._draw_color))
+		        e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.flood_detector, base.ClientRectangle);
         }
 
@@ -126,6 +127,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -140,7 +140,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       Rectangle indicator = (oldView ? new Rectangle(10, 5, 15, 17) : new Rectangle(8, 4, 9, 12));
       // Each view has its own mark rectangle: 15 by 17 at 10,5 in the old view, or 9 by 12 at 8,4.
       // The mark is filled under the picture.
-      e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources.Beyond_DT_AM, this.ClientRectangle);
@@ -151,6 +152,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

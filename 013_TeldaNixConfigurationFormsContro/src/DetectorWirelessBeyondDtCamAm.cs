@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle mount = this.oldView ? new Rectangle(10, 5, 15, 17) : new Rectangle(8, 3, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             // Drawn after the square, so it lies on top and the square shows only through its
             // transparent parts.

@@ -141,7 +141,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // Old view: a 15x16 patch at (12, 15) in picture pixels. The new-view rectangle stays
             // fixed while DrawImage fits the picture to the client area.
             Rectangle r = (oldView == true) ? new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(Resources.IWAVE_Detector_2ways, this.ClientRectangle);
         }
         #endregion
@@ -154,6 +155,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 		#endregion

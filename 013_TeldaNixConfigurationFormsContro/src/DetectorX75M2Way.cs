@@ -33,6 +33,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -157,7 +161,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle light = oldView == true ? new Rectangle(20, 19, 15, 5) : new Rectangle(8, 10, 9, 12);
             // The light goes down before the picture, which is stretched over the whole client
             // area and covers all but its uncovered parts.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), light);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, light);
             e.Graphics.DrawImage(Resources.MagneticContactX75, ClientRectangle);
         }
 

@@ -137,7 +137,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // Filled before the image, which is stretched over the client area and covers the LED
             // wherever it is opaque.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect_LED);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, rect_LED);
 
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.DoorLock, this.ClientRectangle);
         }

@@ -115,7 +115,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // These are fixed pixel spots on the image. Classic (12, 15, 15, 14) covers x 12–26
             // and y 15–28.
             Rectangle draw_rect = this.oldView ? new Rectangle(12, 15, 15, 14) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), draw_rect);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, draw_rect);
 
             // The image is stretched to the client area and painted over the square.
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.DoorOpener, this.ClientRectangle);

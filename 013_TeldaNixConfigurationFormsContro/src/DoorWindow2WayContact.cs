@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // The image is drawn over the marker, which shows only through its transparent pixels.
             // Old view: 13 by 14 pixels at (12, 10).
             Rectangle rect = oldView ? new Rectangle(12, 10, 13, 14) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rect);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rect);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2way, base.ClientRectangle);
         }
 
@@ -127,6 +128,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -94,7 +94,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // 21. These pixels do not scale with the stretched image.
             r = oldView ? new Rectangle(10, 11, 11, 14) : new Rectangle(8, 10, 9, 12);
 
-            g.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                g.FillRectangle(brush, r);
 
             // Drawn after the fill so the image overlays the colour.
             g.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2, ClientRectangle);
@@ -105,6 +106,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

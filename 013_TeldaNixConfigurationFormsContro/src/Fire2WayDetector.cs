@@ -116,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // Old view: 0x12 is 18, so a 15 by 18 oval at (12, 14). The image is drawn on top, so
             // the marker shows only through its transparent pixels.
             Rectangle rect = oldView ? new Rectangle(12, 14, 15, 0x12) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillEllipse(new SolidBrush(this._draw_color), rect);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillEllipse(brush, rect);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Fire_detector_2way, base.ClientRectangle);
         }
 
@@ -125,6 +126,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -24,6 +24,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -114,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             var rectangle = (oldView) ?
                 new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             e.Graphics.DrawImage(Properties.Resources.fire_2way, this.ClientRectangle);
         }
 

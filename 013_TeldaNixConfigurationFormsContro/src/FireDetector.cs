@@ -65,6 +65,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -159,7 +163,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// With oldView the ellipse fills x 12 to 26 and y 14 to 31. Otherwise it fills x 8 to
 			// 16 and y 10 to 21.
 			Rectangle rect = oldView ? new Rectangle(12, 14, 15, 18) : new Rectangle(8, 10, 9, 12);
-			e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect);			
+			using (SolidBrush brush = new SolidBrush(_draw_color))
+				e.Graphics.FillEllipse(brush, rect);			
 			// Drawn at native size from the origin, ignoring the control size. With oldView the
 			// control matches the image exactly.
 			e.Graphics.DrawImageUnscaled(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Fire_detector_1, 0, 0);

@@ -140,7 +140,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // In the new view the rectangle stays at fixed pixels, while DrawImage fits the
             // picture to whatever size the client area has.
             Rectangle r = (oldView == true) ? new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(Resources.fire, this.ClientRectangle);
         }
         #endregion
@@ -153,6 +154,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 		#endregion

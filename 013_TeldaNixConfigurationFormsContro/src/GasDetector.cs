@@ -97,7 +97,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             var rectangle = (oldView) ?
                 new Rectangle(10, 12, 15, 15) : new Rectangle(8, 10, 9, 12);
             // The fill goes first, so the image covers it except where the image is transparent.
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             e.Graphics.DrawImage(Properties.Resources.gas_detector, this.ClientRectangle);
         }
 
@@ -106,6 +107,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

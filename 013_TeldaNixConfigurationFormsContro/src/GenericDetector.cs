@@ -27,6 +27,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -144,7 +146,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = (oldView == true) ? new Rectangle(10, 10, 17, 13) : new Rectangle(8, 10, 9, 12);
             // Painted under the picture, which is drawn next. The colour shows only through the
             // picture's transparent parts.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(Resources.generic_sensor, this.ClientRectangle);
         }
         #endregion

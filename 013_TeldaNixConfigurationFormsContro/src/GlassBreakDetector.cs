@@ -139,7 +139,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = (oldView == true) ? new Rectangle(10, 12, 18, 13) : new Rectangle(8, 10, 9, 12);
             // Filled before the picture, so the picture covers it and the colour shows only
             // through the picture's transparent areas.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(Resources.glassbreak_detector, this.ClientRectangle);
         }
         #endregion
@@ -152,6 +153,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 		#endregion

@@ -91,7 +91,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // image is stretched to ClientRectangle. Keeping the panel at the bitmap's size keeps
             // the two aligned.
             r = new Rectangle(12, 15, 18, 15);
-            g.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                g.FillRectangle(brush, r);
 
             // Drawn after the fill, so the image sits on top of the status colour.
             g.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_i_o___x10_expander, ClientRectangle);
@@ -102,6 +103,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -27,6 +27,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -144,13 +146,17 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // In the old view the four bars are 11 wide from x = 8 and 2 high, at y = 5, 14, 22
             // and 30. In the new view all four use the same 9x12 rectangle at (8, 10).
             Rectangle r1 = (oldView == true) ? new Rectangle(8, 5, 11, 2) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r1);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r1);
             Rectangle r2 = (oldView == true) ? new Rectangle(8, 14, 11, 2) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r2);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r2);
             Rectangle r3 = (oldView == true) ? new Rectangle(8, 22, 11, 2) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r3);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r3);
             Rectangle r4 = (oldView == true) ? new Rectangle(8, 30, 11, 2) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r4);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r4);
         }
         #endregion
 

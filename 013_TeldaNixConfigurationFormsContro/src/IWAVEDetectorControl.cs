@@ -117,7 +117,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // Classic (12, 15, 15, 16) covers x 12–26 and y 15–30 of the image.
             Rectangle mount = this.oldView ? new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             // Painted after the square so it sits on top.
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.IWAVE_Detector, this.ClientRectangle);

@@ -30,6 +30,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -172,7 +176,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // client area after the led is filled, so it lies on top.
             Rectangle led = oldView ? new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
             // Draws Led
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), led);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
             e.Graphics.DrawImage(Properties.Resources.IWAVE_Detector_2ways, ClientRectangle);
         }

@@ -143,7 +143,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       //Status indicator.
       Rectangle indicator = new Rectangle(12, 9, 13, 18);
       // The mark is filled before the picture, so it shows only where the picture is transparent.
-      e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources._2way_remote_control, this.ClientRectangle);
@@ -154,6 +155,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

@@ -116,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // 14 by 13 pixels at (14, 10); visible only through transparent pixels of the image
             // drawn on top.
             Rectangle r = new Rectangle(14, 10, 14, 13);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), r);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._4button_keyfob, base.ClientRectangle);
         }
 
@@ -125,6 +126,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -116,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // Covers x 14–27 and y 10–22 of the image.
             Rectangle mount = new Rectangle(14, 10, 14, 13);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             // Drawn after the square, so the square shows only through the image's transparent
             // parts.

@@ -115,7 +115,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // Covers x 12–26 and y 10–23 of the image, in the single layout this control has.
             Rectangle mount = new Rectangle(12, 10, 15, 14);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             // Drawn after the square so the keypad image lies on top of it.
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_wl_keypad_white, this.ClientRectangle);

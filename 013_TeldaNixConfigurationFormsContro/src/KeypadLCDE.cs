@@ -31,6 +31,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -156,7 +160,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // The light is filled before the picture is drawn over it, so it shows only where the
             // picture leaves it uncovered.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), light);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, light);
             e.Graphics.DrawImage(Resources.Elegant_keypad, ClientRectangle);
         }
 

@@ -24,6 +24,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -110,7 +114,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle _status_rect = new Rectangle(12, 10, 15, 14);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), _status_rect);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, _status_rect);
             e.Graphics.DrawImage(Resources._1way_wl_keypad_white, this.ClientRectangle);
         }
 

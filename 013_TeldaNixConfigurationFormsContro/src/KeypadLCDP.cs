@@ -88,7 +88,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle _status_rect = new Rectangle(12, 10, 15, 14);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), _status_rect);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, _status_rect);
             e.Graphics.DrawImage(Resources._1way_wl_keypad, this.ClientRectangle);
         }
 
@@ -97,6 +98,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -68,6 +68,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -164,7 +168,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// Filled first so the image covers it except where the image is transparent. The fill
 			// spans x 12 to 26 and y 10 to 23.
 			Rectangle rect = new Rectangle(12, 10, 15, 14);
-			e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);			
+			using (SolidBrush brush = new SolidBrush(_draw_color))
+				e.Graphics.FillRectangle(brush, rect);			
 			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Elegant_keypad, this.ClientRectangle);
 		}
 	}

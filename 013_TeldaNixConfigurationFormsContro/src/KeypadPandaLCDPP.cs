@@ -137,7 +137,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // The LED is painted first and the image drawn over it, stretched to ClientRectangle,
             // so it shows only through transparent image pixels.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect_LED);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, rect_LED);
 
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.KeypadPanda, this.ClientRectangle);
         }

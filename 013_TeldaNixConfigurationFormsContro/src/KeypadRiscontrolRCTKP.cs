@@ -142,7 +142,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       Rectangle indicator = new Rectangle(10, 12, 13, 16);
       // The mark is filled before the picture is drawn over it. It is visible only where the
       // picture is transparent.
-      e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources.RisControlKeypad, this.ClientRectangle);
@@ -153,6 +154,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

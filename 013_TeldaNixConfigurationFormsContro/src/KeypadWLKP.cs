@@ -146,7 +146,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       Rectangle indicator = new Rectangle(12, 10, 15, 14);
       // The mark is filled first and the picture is drawn over it, so the mark shows only through
       // transparent pixels. The picture is stretched to the size fixed in OnResize.
-      e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources._2way_wl_keypad, this.ClientRectangle);
@@ -157,6 +158,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

@@ -27,6 +27,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -143,7 +145,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = new Rectangle(10, 12, 13, 16);
             // Filled before the picture, so the picture covers it apart from its transparent
             // areas.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(Resources._1way_wl_keypad, this.ClientRectangle);
         }
         #endregion

@@ -43,6 +43,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
 
             base.Dispose(disposing);
         }
@@ -194,7 +198,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle indicator = new Rectangle(10, 12, 13, 16);
             // The mark is filled first, so it shows only through transparent pixels of the picture
             // drawn over it.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), indicator);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, indicator);
 
             //Picture.
             var point = (AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT");

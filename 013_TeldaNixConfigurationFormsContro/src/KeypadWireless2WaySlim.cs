@@ -20,6 +20,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             if (disposing && this.components != null)
                 this.components.Dispose();
+            if (disposing)
+                this._timer.Dispose();
             base.Dispose(disposing);
         }
 
@@ -114,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle rectangle = new Rectangle(10, 12, 13, 16);
-            e.Graphics.FillRectangle((Brush)new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             e.Graphics.DrawImage((Image)Resources.WirelessSlimKeypad, this.ClientRectangle);
         }
 

@@ -114,7 +114,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // 0x10 is 16, so the marker is 13 by 16 pixels at (10, 12), visible through the
             // transparent parts of the image drawn over it.
             Rectangle r = new Rectangle(10, 12, 13, 0x10);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), r);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Keypad2WayWicommPro, base.ClientRectangle);
         }
 
@@ -123,6 +124,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

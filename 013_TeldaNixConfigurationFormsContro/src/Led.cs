@@ -125,7 +125,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // On the 32-pixel picture the ellipse spans x 6 to 30 and y 5 to 31; the smaller
             // pictures scale it. It is filled before the unscaled bitmap is drawn over it, so the
             // colour shows only where the image lets it through.
-            g.FillEllipse(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                g.FillEllipse(brush, r);
 
             g.DrawImageUnscaled(picture, 0, 0);
         }
@@ -135,6 +136,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -141,7 +141,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // The LED goes down first and the image is stretched over it, so only transparent
             // image pixels let the light through.
-            e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillEllipse(brush, rect_LED);
 
             // draw the background
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Magnet2wayDetector, this.ClientRectangle);

@@ -163,7 +163,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                     rect_LED = oldView ?
                         new Rectangle(10, 10, 12, 14):
                         new Rectangle(8,12,10,10);
-                    e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
+                    using (SolidBrush brush = new SolidBrush(_draw_color))
+                        e.Graphics.FillEllipse(brush, rect_LED);
                     e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Magnet2wayDetector, this.ClientRectangle);
                     break;
                 case TagMultiDetectorType.Shock:
@@ -171,7 +172,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                         new Rectangle(13, 10, 12, 14):
                         new Rectangle(8,10,9,12);
 
-                    e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
+                    using (SolidBrush brush = new SolidBrush(_draw_color))
+                        e.Graphics.FillEllipse(brush, rect_LED);
                     e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Shock2wayDetector, this.ClientRectangle);
                     break;
                 case TagMultiDetectorType.Universal:
@@ -180,7 +182,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                     rect_LED = oldView ?
                         new Rectangle(13, 5, 12, 22) :
                         new Rectangle(8,12,10,10);
-                    e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
+                    using (SolidBrush brush = new SolidBrush(_draw_color))
+                        e.Graphics.FillEllipse(brush, rect_LED);
                     e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Universal2wayDetector, this.ClientRectangle);                    
                     break;
                 // None and any value not listed above land here.
@@ -188,7 +191,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                     rect_LED = oldView ?
                         new Rectangle(10, 10, 12, 18) :
                         new Rectangle(8, 12, 10, 10);
-                    e.Graphics.FillEllipse(new SolidBrush(_draw_color), rect_LED);
+                    using (SolidBrush brush = new SolidBrush(_draw_color))
+                        e.Graphics.FillEllipse(brush, rect_LED);
                     e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.MagnetShockUniversal2wayDetector, this.ClientRectangle);                    
                     break;
             }

@@ -115,7 +115,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // Classic (12, 10, 13, 14) covers x 12–24 and y 10–23 of the image.
             Rectangle mount = this.oldView ? new Rectangle(12, 10, 13, 14) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), mount);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, mount);
 
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2way, this.ClientRectangle);
         }

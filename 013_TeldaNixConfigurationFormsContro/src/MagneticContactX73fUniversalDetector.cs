@@ -70,6 +70,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -166,7 +170,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// With oldView the indicator spans x 12 to 24 and y 10 to 23. Otherwise it spans x 8
 			// to 16 and y 10 to 21.
 			Rectangle rect = oldView ? new Rectangle(12, 10, 13, 14) : new Rectangle(8, 10, 9, 12);
-			e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);
+			using (SolidBrush brush = new SolidBrush(_draw_color))
+				e.Graphics.FillRectangle(brush, rect);
 			// The image goes on top of the fill and is stretched to the client area.
 			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2way, this.ClientRectangle);
 		}

@@ -27,6 +27,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -144,7 +146,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = (oldView == true) ? new Rectangle(12, 15, 13, 18) : new Rectangle(8, 10, 9, 12);
             // Drawn before the picture, so the picture covers it except where the picture is
             // transparent.
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(Resources._2way_outdoor_detector, this.ClientRectangle);
         }
         #endregion

@@ -27,6 +27,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 		{
 			if(disposing && (this.components != null))
 				this.components.Dispose();
+			if(disposing)
+				this._timer.Dispose();
 			base.Dispose(disposing);
 		}
 
@@ -142,7 +144,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // The patch is painted before the picture, so the picture lies on top and the colour
             // shows through its transparent pixels.
             Rectangle r = (oldView == true) ? new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, r);
             // The picture is placed at the top-left corner without being fitted to the client
             // area, so a smaller control crops it.
             e.Graphics.DrawImageUnscaled(Resources.WatchOUT_detector_1, 0, 0);

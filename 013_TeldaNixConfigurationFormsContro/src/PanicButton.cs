@@ -92,7 +92,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // The old look 10,10,17,16 covers x 10–26 and y 10–25. The fill goes first so opaque
             // image pixels cover it.
             var rectangle = (oldView) ? new Rectangle(10, 10, 17, 16) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             // Drawn at native size from the top-left with no scaling, unlike the icons that
             // stretch to ClientRectangle.
             e.Graphics.DrawImageUnscaled(Properties.Resources.Panic_button_1, 0, 0);
@@ -103,6 +104,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -141,7 +141,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       Rectangle indicator = (oldView ? new Rectangle(13, 17, 12, 18) : new Rectangle(8, 14, 10, 10));
       // The old view uses a 12 by 18 ellipse at 13,17, and the other view a 10 by 10 circle at
       // 8,14. The mark is drawn under the picture.
-      e.Graphics.FillEllipse(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillEllipse(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources.Picolo2wayDetector, this.ClientRectangle);
@@ -152,6 +153,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

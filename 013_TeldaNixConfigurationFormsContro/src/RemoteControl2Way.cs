@@ -32,6 +32,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -175,7 +179,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // image size. The led is filled before the image, so the picture lies on top of it.
             Rectangle led = new Rectangle(14, 10, 14, 13);
             // Draws Led
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), led);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
             e.Graphics.DrawImage(Properties.Resources._2way_remote_control, ClientRectangle);
         }

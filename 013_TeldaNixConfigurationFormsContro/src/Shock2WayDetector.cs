@@ -100,7 +100,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle Rect = this.oldView ? new Rectangle(14, 10, 11, 14) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle((Brush)new SolidBrush(this._draw_color), Rect);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, Rect);
             e.Graphics.DrawImage((Image)Resources.Shock2wayDetector, this.ClientRectangle);
         }
 
@@ -108,6 +109,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             if (disposing && this.components != null)
                 this.components.Dispose();
+            if (disposing)
+                this._timer.Dispose();
             base.Dispose(disposing);
         }
 

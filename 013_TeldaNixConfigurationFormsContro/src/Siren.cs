@@ -32,6 +32,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -175,7 +179,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // the origin, lies on top of it.
             Rectangle led = new Rectangle(8, 14, 20, 15);
             // Draws Led
-            e.Graphics.FillRectangle(new SolidBrush(_draw_color), led);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
 
             e.Graphics.DrawImageUnscaled(Properties.Resources.Siren_1, 0, 0);

@@ -91,7 +91,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             var rectangle = new Rectangle(12, 10, 15, 14);
             // The fill goes before the image so the image's opaque pixels cover it. 12,10,15,14
             // covers x 12–26 and y 10–23.
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             e.Graphics.DrawImage(Properties.Resources.Siren_1, this.ClientRectangle);
         }
 
@@ -100,6 +101,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

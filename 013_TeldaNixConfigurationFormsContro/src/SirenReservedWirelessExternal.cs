@@ -69,6 +69,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -163,7 +167,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// The indicator is filled before the image, so only the image's transparent pixels
 			// reveal it. This one spans x 12 to 26 and y 10 to 23.
 			Rectangle rect = new Rectangle(12, 10, 15, 14);
-			e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);			
+			using (SolidBrush brush = new SolidBrush(_draw_color))
+				e.Graphics.FillRectangle(brush, rect);			
 			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.shock_detector, this.ClientRectangle);
 		}
 	}

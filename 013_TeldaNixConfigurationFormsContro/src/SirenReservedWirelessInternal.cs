@@ -114,7 +114,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // 15 by 14 pixels at (12, 10), shown through the transparent parts of the image drawn
             // on top.
             Rectangle r = new Rectangle(12, 10, 15, 14);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), r);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, r);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.smoke_detector, base.ClientRectangle);
         }
 
@@ -123,6 +124,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

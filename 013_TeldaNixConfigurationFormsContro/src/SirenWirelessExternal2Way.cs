@@ -70,6 +70,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -163,7 +167,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// The indicator covers x 13 to 24 and y 15 to 31. It is filled first so the image lies
 			// over it.
 			Rectangle rect = new Rectangle(13, 15, 12, 17);
-			e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);
+			using (SolidBrush brush = new SolidBrush(_draw_color))
+				e.Graphics.FillRectangle(brush, rect);
 			
 			// APPLICATION_POINT must hold a boxed AppPointTag, since unboxing null throws. Any
 			// value other than the two below draws only the indicator.

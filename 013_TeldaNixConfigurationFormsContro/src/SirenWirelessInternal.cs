@@ -67,6 +67,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -164,7 +168,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// The indicator covers x 12 to 25 and y 15 to 30, and is filled before the image goes
 			// over it.
 			Rectangle rect = new Rectangle(12, 15, 14, 16);
-			e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);
+			using (SolidBrush brush = new SolidBrush(_draw_color))
+				e.Graphics.FillRectangle(brush, rect);
 			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.wireless_internal_sounder, this.ClientRectangle);
 		}
 	}

@@ -76,7 +76,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r;
 
             r = new Rectangle(12, 15, 15, 16);
-            g.FillRectangle(new SolidBrush(_draw_color), r);
+            using (SolidBrush brush = new SolidBrush(_draw_color))
+                g.FillRectangle(brush, r);
 
             g.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_wireless_internal_sounder, ClientRectangle);
         }
@@ -86,6 +87,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _timer.Dispose();
             }
             base.Dispose(disposing);
         }

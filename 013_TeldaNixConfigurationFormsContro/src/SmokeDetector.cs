@@ -69,6 +69,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -162,7 +166,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			// With oldView the indicator covers x 8 to 21 and y 6 to 19. Otherwise it covers x 8
 			// to 16 and y 10 to 21.
 			Rectangle rect = oldView ? new Rectangle(8, 6, 14, 14) : new Rectangle(8, 10, 9, 12);			
-			e.Graphics.FillRectangle(new SolidBrush(_draw_color), rect);
+			using (SolidBrush brush = new SolidBrush(_draw_color))
+				e.Graphics.FillRectangle(brush, rect);
 			// The image is drawn over the fill and stretched to the client area.
 			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.smoke_detector, this.ClientRectangle);
 		}

@@ -113,7 +113,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // Old view: 0x18 is 24, so a 9 by 11 oval at (6, 24), covering rows 24 to 34. It is
             // drawn under the image.
             Rectangle rect = oldView ? new Rectangle(6, 0x18, 9, 11) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillEllipse(new SolidBrush(this._draw_color), rect);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillEllipse(brush, rect);
             e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Temperature_high, base.ClientRectangle);
         }
 
@@ -122,6 +123,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                this._timer.Dispose();
             }
             base.Dispose(disposing);
         }

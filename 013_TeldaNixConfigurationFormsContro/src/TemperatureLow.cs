@@ -140,7 +140,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       // Each view has its own mark rectangle: at 6,24 and 9 by 11 in the old view, or at 8,10 and
       // 9 by 12. The ellipse is drawn under the picture, so it shows only through transparent
       // pixels.
-      e.Graphics.FillEllipse(new SolidBrush(_draw_color), indicator);
+      using (SolidBrush brush = new SolidBrush(_draw_color))
+        e.Graphics.FillEllipse(brush, indicator);
 
       //Picture.
       e.Graphics.DrawImage(Resources.Temperature_low, this.ClientRectangle);
@@ -151,6 +152,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
       if (disposing && (components != null))
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _timer.Dispose();
       }
 
       base.Dispose(disposing);

@@ -24,6 +24,10 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -113,7 +117,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // ClientRectangle, but this fill is not scaled with it.
             var rectangle = (oldView) ?
                 new Rectangle(9, 16, 12, 10) : new Rectangle(8, 10, 9, 12);
-            e.Graphics.FillRectangle(new SolidBrush(this._draw_color), rectangle);
+            using (SolidBrush brush = new SolidBrush(this._draw_color))
+                e.Graphics.FillRectangle(brush, rectangle);
             e.Graphics.DrawImage(Properties.Resources.wristband_wireless_transmitter, this.ClientRectangle);
         }
 
