@@ -249,6 +249,21 @@ namespace Tests.NUDTests
 			Assert.Equal("Alpha Service", bank.GetValue(WiCommPro.VariantNames.System.ServiceName));
 		}
 
+		// The open client opened again (Find, the same client) stays locked by this workstation.
+		[Fact]
+		public void ReopeningTheOpenClientKeepsItLockedByThisWorkstation()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.Show();
+				ui.LoadClient(shop, shop.Id);
+				ui.LoadClient(shop, shop.Id);
+
+				Assert.Equal(System.Net.Dns.GetHostName(), DatabaseEngineProvider.ClientInstance.ClientGetOwnerMachineInformation(shop.Id).OwnerMachineId);
+			}
+		}
+
 		[Fact]
 		public void SavingWithThePersonalDetailsShownStoresThemAndKeepsTheCustomerId()
 		{

@@ -179,6 +179,23 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// A record whose details are not well-formed XML is still listed, with empty details.
+		[Fact]
+		public void TheAuditTrailListsARecordWhoseDetailsAreNotWellFormed()
+		{
+			DatabaseEngineProvider.GetDatabaseEngineInstance(TagDatabaseEngaineType.SqlCompactEdition).AuditAdd(
+				TeldaNix.Configuration.Services.Parsers.DateTime.ToLong(DateTime.Now), "installer", (short)TagAuditAction.Login, System.Net.Dns.GetHostName(), "<User>");
+
+			using (var ui = OpenMainWindow(2))
+			using (var audit = new AuditWindow(ui, "TESTS.LOG"))
+			{
+				Call(audit, "PopulateAudit", DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), new List<string> { "installer" },
+					new List<TagAuditAction> { TagAuditAction.Login }, System.Net.Dns.GetHostName());
+				var row = Field<GlacialListView>(audit, "glacialListViewAudit").Items.Cast<GLVItem>().Single();
+				Assert.Equal(string.Empty, row.SubItems[4].Text);
+			}
+		}
+
 		[Fact]
 		public void UsersAndGroupsAddsAGroupAndAUserWhoCanThenLogIn()
 		{

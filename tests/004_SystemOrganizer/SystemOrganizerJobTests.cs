@@ -122,6 +122,20 @@ namespace Tests.SystemOrganizerTests
 		}
 
 		[Fact]
+		public void AnUpgradeRunsEveryScriptBeforeItStoresTheNewVersion()
+		{
+			Initialise();
+			var engine = new SqlCompactEdition.DatabaseEngine("Data Source=" + DatabaseFile);
+			engine.LocalSystemSetVersion("1.0.18");
+
+			var scripts = new System.Collections.Generic.List<string> { "CREATE TABLE [ut_One] ([Id] int NOT NULL)", "CREATE TABLE [ut_Two] ([Id] int NOT NULL)" };
+			Assert.True(new LocalSystem("LocalSystem", engine).UpgradeDatabase(scripts).Result);
+
+			engine.LocalSystemExecuteCommand("INSERT INTO ut_Two (Id) VALUES (2)");
+			Assert.Equal(TeldaNix.Configuration.Settings.Database.Version, engine.LocalSystemGetDatabaseVersion());
+		}
+
+		[Fact]
 		public void ClosingTheExistingDatabaseChoiceLeavesTheDatabaseAsItIs()
 		{
 			Initialise();

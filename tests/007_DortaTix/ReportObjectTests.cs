@@ -37,5 +37,13 @@ namespace Tests.DortaTix
 			Assert.Equal(Resources.OPEN_TEXT, helpers.GetSystemStatus(new VariantItem("SSTT", "BA------X", false), "BA------X"));
 			Assert.Equal(Resources.NOT_APPLICABLE_TEXT, helpers.GetSystemStatus(null, "BA------X"));
 		}
+
+		[Fact]
+		public void AZoneWithALowBatteryAndATamperListsBothTroubles()
+		{
+			var isError = false;
+			Assert.Equal(Resources.LOW_TEXT + ", " + Resources.ZONE_STATUS_TAMPER_TEXT, new StatusHelpers(null).GetZoneStatus(new VariantItem("ZSTT1", "E--T--B---", false), ref isError, false));
+			Assert.True(isError);
+		}
 	}
 }

@@ -49,5 +49,17 @@ namespace Tests.TeldaNixConfigurationTests
             Assert.Equal("panel.example:1000", item.Parameters.TCPIPAddress);
             Assert.Equal("5550100", item.Parameters.ModemPhone);
         }
+
+        [Fact]
+        public void UpdateStoresTheCustomerIdItIsGiven()
+        {
+            var client = new Client("Client", _engine);
+            int id = client.Add("C1", "Smith", "1234", "Street 1", string.Empty, "5550101", string.Empty,
+                new DateTime(2020, 5, 1), "RW132", tagConnectionType.TCPIP, new Parameters(), "none");
+
+            Assert.True(client.Update(id, "C2", "Smith", "1234", "Street 1", string.Empty, "5550101", string.Empty,
+                new DateTime(2020, 5, 1), tagConnectionType.TCPIP, new Parameters(), "none", string.Empty, string.Empty));
+            Assert.Equal("C2", client.Enumeration().Find(c => c.Id == id).CustomerId);
+        }
     }
 }

@@ -52,5 +52,18 @@ namespace Tests.TeldaNixConfigurationTests
             Assert.True(device.GetCommand("Clock").VersionValidation.IsValid(0m));
             Assert.Null(device.GetCommand("ZoneGroup"));
         }
+
+        [Fact]
+        public void ACommandNamingAMissingGroupLoadsAndTheCommandsAfterItToo()
+        {
+            // The group lookup threw and ended the load, so Clock was never loaded.
+            var document = new XmlDocument();
+            document.LoadXml(DeviceXml.Replace("<InherentFrom>ZoneGroup</InherentFrom>", "<InherentFrom>DoorGroup</InherentFrom>"));
+
+            var device = new Device(document.DocumentElement);
+
+            Assert.Equal("DoorGroup", device.GetCommand("ZoneName").GroupName);
+            Assert.NotNull(device.GetCommand("Clock"));
+        }
     }
 }

@@ -47,6 +47,17 @@ namespace Tests.TeldaNixConfigurationTests
         }
 
         [Fact]
+        public void AVersionAfter1018WithAHigherMinorChecksTheSaltedHash()
+        {
+            _engine.LocalSystemInitialize("1.0.18");
+            _engine.LocalSystemSetVersion("1.1.0");
+            var user = new User("User", _engine);
+            int id = user.Add(1, "op1", "secret", "Operator", "desk", false);
+
+            Assert.Equal(id, user.Login("op1", "secret"));
+        }
+
+        [Fact]
         public void OlderDatabasesCompareTheEncryptedPassword()
         {
             _engine.LocalSystemInitialize("1.0.18");

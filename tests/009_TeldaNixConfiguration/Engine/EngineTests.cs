@@ -1,6 +1,8 @@
+using System;
 using System.Collections;
 using System.Text;
 using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Engine.LogicLevel;
 using TeldaNix.Configuration.Services;
 using Xunit;
@@ -55,6 +57,14 @@ namespace Tests.TeldaNixConfigurationTests.Engine
         public void ApplicationTimesGoToThePanelIn24HourForm(string application, string device)
         {
             Assert.Equal(device, new Convertion().ApplicationTimeToDeviceTime(application));
+        }
+
+        [Theory]
+        [InlineData("07/02/2013 22:59:58 +2")]
+        [InlineData("20130207 22:59:58")]
+        public void APanelClockIsReadWithItsDateAndTime(string clock)
+        {
+            Assert.Equal(new DateTime(2013, 2, 7, 22, 59, 58), new ClockArgs(clock).ToDateTime());
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using TeldaNix.Configuration.Forms.Controls;
 using Xunit;
@@ -32,6 +33,26 @@ namespace Tests.TeldaNixConfiguration.Forms
 			// Hex digits are written low digit first: box 6 is bit 1 of the second digit.
 			box.NumberStyle = TagNumberStyle.HexNumber;
 			Assert.Equal("02", box.Selection);
+		}
+
+		[Fact]
+		public void BitwiseBoxClickedAddsItsBoxToTheSelection()
+		{
+			// Partition 1 set, box 5 of 8 clicked: partitions 1 and 5 (the click threw out of range).
+			var box = new BoxSelection { BoxCount = 8 };
+			box.Selection = 1;
+			typeof(BoxSelection).GetMethod("OnBoxClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { 4 });
+			Assert.Equal(17L, box.Selection);
+		}
+
+		[Fact]
+		public void KeepAliveSetOverAnEarlierValueTakesTheNewValue()
+		{
+			// Minutes, up to an hour: 59 then 60 (one hour over 59 minutes was taken as too long).
+			var box = new RangedKeepAliveUpDown { Offset = 60, Interval = 60 };
+			box.Value = 59;
+			box.Value = 60;
+			Assert.Equal(60, box.Value);
 		}
 
 		[Fact]
