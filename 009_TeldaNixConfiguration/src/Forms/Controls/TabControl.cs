@@ -240,6 +240,7 @@ namespace TeldaNix.Configuration.Forms.Controls
             Pen borderPen = new Pen(_border_color);
 
             e.Graphics.FillRectangle(controlBackgroundBrush, formRectangle);
+            controlBackgroundBrush.Dispose();
 
             // DisplayRectangle is the page area. Growing it by the 3D border width puts the drawn
             // border just outside the pages.
@@ -314,10 +315,12 @@ namespace TeldaNix.Configuration.Forms.Controls
                 // The selected colours override both the enabled and the disabled gradient.
                 if (selected)
                 {
+                    bckBrush.Dispose();
                     bckBrush = new LinearGradientBrush(tabRectangle, _selected_tab_color1, _selected_tab_color2, LinearGradientMode.Vertical);
                 }
                 e.Graphics.FillPolygon(bckBrush, pts);
                 e.Graphics.DrawPolygon(borderPen, pts);
+                bckBrush.Dispose();
 
                 // This draws over the edge shared with the page, two lines for Top and three for
                 // Bottom. With the default Transparent colour nothing shows, and Left or Right
@@ -338,11 +341,12 @@ namespace TeldaNix.Configuration.Forms.Controls
                             e.Graphics.DrawLine(topLine, tabRectangle.Left + 1, tabRectangle.Top - 2, tabRectangle.Right - 1, tabRectangle.Top - 2);
                             break;
                     }
+                    topLine.Dispose();
                 }
 
                 // ImageIndex must also be below the image count, because the ImageList indexer
                 // throws past the end.
-                if (tabPage.ImageIndex >= 0 && ImageList != null && ImageList.Images[tabPage.ImageIndex] != null)
+                if (tabPage.ImageIndex >= 0 && ImageList != null && tabPage.ImageIndex < ImageList.Images.Count && ImageList.Images[tabPage.ImageIndex] != null)
                 {
                     Image tabIcon = this.ImageList.Images[tabPage.ImageIndex];
 
@@ -371,8 +375,11 @@ namespace TeldaNix.Configuration.Forms.Controls
                 // Text is centred both ways in the remaining area, using the page's ForeColor and
                 // the control's Font.
                 e.Graphics.DrawString(tabPage.Text, this.Font, tabTextBrush, tabTextArea, format);
+                tabTextBrush.Dispose();
+                format.Dispose();
             }
 
+            borderPen.Dispose();
             e.Graphics.Clip = origClip;
 
             base.OnPaint(e);
