@@ -468,7 +468,7 @@ namespace TeldaNix.Configuration.Forms.Dialogs
        this.ExButtons = buttons;
        // This runs after ExButtons, so the flag overrides the panel that ExButtons chose. It
        // affects only the OK/Cancel panel, so it matters only when buttons is OKCancel.
-       panelOKCancel.Visible = visable;
+       panelOKCancel.Visible = visable && (_exButtons == MessageBoxButtons.OKCancel);
        this.ControlBox = visable;
      }
 
@@ -488,7 +488,7 @@ namespace TeldaNix.Configuration.Forms.Dialogs
 			this.Caption = caption;
 			this.ExIcon = icon;
 			this.ExButtons = buttons;
-			panelOKCancel.Visible = visable;
+			panelOKCancel.Visible = visable && (_exButtons == MessageBoxButtons.OKCancel);
 			this.ControlBox = visable;
 			buttonOK.Text = text1;
 			buttonCancel.Text = text2;
@@ -607,8 +607,11 @@ namespace TeldaNix.Configuration.Forms.Dialogs
 
 
       // The InitializeComponent() call is required for Windows Forms designer support.
-      InitializeComponent();
-      InitializeGUI();
+      if (this.components == null)
+      {
+        InitializeComponent();
+        InitializeGUI();
+      }
 
 
       this.Message = message;
