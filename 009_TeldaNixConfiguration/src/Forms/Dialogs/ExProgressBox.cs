@@ -107,9 +107,9 @@ namespace TeldaNix.Configuration.Forms.Dialogs
             }
             if (progressBarSaving.Maximum > progressBarSaving.Minimum)
             {
-                // Integer arithmetic runs before the float conversion, and the result is not
+                // Integer arithmetic runs before the float conversion, and the result is
                 // offset by Minimum. For example, range 0..50 at 33 percent gives 50*33/100 = 16.
-                float position = (progressBarSaving.Maximum - progressBarSaving.Minimum) * PercentValue / 100;
+                float position = progressBarSaving.Minimum + (progressBarSaving.Maximum - progressBarSaving.Minimum) * PercentValue / 100;
                 SetCurrentBarPosition((int)position);
             }
         }
