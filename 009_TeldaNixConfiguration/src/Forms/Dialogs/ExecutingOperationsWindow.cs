@@ -49,6 +49,13 @@ namespace TeldaNix.Configuration.Forms.Dialogs
 			// caller can tell the outcomes apart.
 			_parent_ui.Finished += OnFinished;
 			_parent_ui.Canceled += OnCanceled;
+			FormClosed += (s, e) =>
+				{
+					_timer.Stop();
+					_timer.Dispose();
+					_parent_ui.Finished -= OnFinished;
+					_parent_ui.Canceled -= OnCanceled;
+				};
 		}
 
 		private void OnCanceled(object sender, EventArgs e)
