@@ -13,5 +13,9 @@ namespace WindowsInput
         public static void SimulateKeyDown(VirtualKeyCode keyCode)
         {
         }
+
+        public static void SimulateKeyPress(VirtualKeyCode keyCode)
+        {
+        }
     }
 }

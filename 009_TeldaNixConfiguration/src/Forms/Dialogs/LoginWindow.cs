@@ -16,6 +16,7 @@ public partial class LoginWindow : FormEx
 {
 private readonly string _applicationTitle;
 private int _userId;
+private bool _f1Simulated;
 
 public LoginWindow(string applicationTitle, string logger)
 {
@@ -50,7 +51,8 @@ private static string LoadLastUserName()
 const string user = "Admin";
 
 // The key is opened read-only. If the key or value is missing, the name falls back to "Admin".
-RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\RALNOTIX\\NUD");
+using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\RALNOTIX\\NUD"))
+{
 if (key != null)
 {
 object objUserName = key.GetValue("LastUserName");
@@ -62,18 +64,20 @@ string userName = (string)val.ToString(objUserName);
 return (userName);
 }
 }
+}
 return (user);
 }
 
 private static void SaveLastUserName(string userName)
 {
 // The key is opened writable and is created when absent.
-RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\RALNOTIX\\NUD", true) ??
-Registry.CurrentUser.CreateSubKey("Software\\RALNOTIX\\NUD", RegistryKeyPermissionCheck.ReadWriteSubTree);
-
+using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\RALNOTIX\\NUD", true) ??
+Registry.CurrentUser.CreateSubKey("Software\\RALNOTIX\\NUD", RegistryKeyPermissionCheck.ReadWriteSubTree))
+{
 if (key != null)
 {
 key.SetValue("LastUserName", userName, RegistryValueKind.String);
+}
 }
 }
 
@@ -163,7 +167,15 @@ private void LoginWindow_KeyDown(object sender, KeyEventArgs e)
 {
 if (e.KeyCode == System.Windows.Forms.Keys.F1)
 {
-WindowsInput.InputSimulator.SimulateKeyDown(WindowsInput.VirtualKeyCode.F1);
+if (_f1Simulated)
+{
+_f1Simulated = false;
+}
+else
+{
+_f1Simulated = true;
+WindowsInput.InputSimulator.SimulateKeyPress(WindowsInput.VirtualKeyCode.F1);
+}
 }
 //check if caps lock is on
 CheckCapsLock();
