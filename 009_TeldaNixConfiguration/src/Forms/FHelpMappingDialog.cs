@@ -138,7 +138,9 @@ namespace TeldaNix.Configuration.Forms
                     pathMap.HTMLPath = lvi.SubItems[0].Text.Trim();
                 }
             }
-            return dialog.Changed;
+            bool changed = dialog.Changed;
+            dialog.Dispose();
+            return changed;
         }
 
         public FHelpMappingDialog()
