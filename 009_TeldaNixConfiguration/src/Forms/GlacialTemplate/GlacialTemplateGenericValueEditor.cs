@@ -114,7 +114,7 @@ namespace TeldaNix.Configuration.Forms.GlacialTemplate
               if (EditedType == typeof(System.DateTime))
               {
                   string sDateTimeFormat = DateTimeTypeEditor.CustomCultureDateTimeFormat();
-                  objValue = System.DateTime.ParseExact(text, sDateTimeFormat, null);
+                  objValue = System.DateTime.ParseExact(text, sDateTimeFormat, System.Globalization.DateTimeFormatInfo.InvariantInfo);
               }
               else
               {
