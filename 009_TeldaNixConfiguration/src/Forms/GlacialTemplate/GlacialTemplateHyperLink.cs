@@ -78,8 +78,10 @@ namespace TeldaNix.Configuration.Forms.GlacialTemplate
         /// </summary>
         private void linkLabel_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
         {
-            Forms.Dialogs.ZoneChannelWindow win = new Forms.Dialogs.ZoneChannelWindow();
-            win.ShowDialog();
+            using (Forms.Dialogs.ZoneChannelWindow win = new Forms.Dialogs.ZoneChannelWindow())
+            {
+                win.ShowDialog();
+            }
         }
 
         #endregion
