@@ -58,7 +58,7 @@ namespace TeldaNix.Configuration.Forms.GlacialTemplate
 
         public string Unload()
         {
-            return this.Text;
+            return this.Value.ToString();
         }
 
         public bool Load(string text, object userData, object owner)
