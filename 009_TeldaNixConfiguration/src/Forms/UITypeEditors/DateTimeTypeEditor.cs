@@ -82,6 +82,7 @@ namespace TeldaNix.Configuration.Forms.UITypeEditors
           bool pm = false;
           string am = "AM";
           string pm1 = "PM";
+          bool isAm = time.Contains(am);
 
           if (time.Contains(am))
           {
@@ -109,6 +110,10 @@ namespace TeldaNix.Configuration.Forms.UITypeEditors
             if (pm && h < 12)
             {
               h += 12;
+            }
+            else if (isAm && h == 12)
+            {
+              h = 0;
             }
 
             if ((h >= 0) && (h <= 23))
@@ -195,7 +200,9 @@ namespace TeldaNix.Configuration.Forms.UITypeEditors
       // Blocks until the drop-down closes, and the picker value is returned whether or not it
       // changed.
       service.DropDownControl(picker);
-      return picker.Value;
+      DateTime selected = picker.Value;
+      picker.Dispose();
+      return selected;
     }
     
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
