@@ -163,12 +163,18 @@ namespace TeldaNix.Configuration.Network {
       // object and not be still Closed.
       _status = tagNetworkStatus.Closed;
 
+      _disposed = true;
       // Sessions dropped here raise no disconnect event.
-      foreach(DictionaryEntry Item in _session_table) {
-        Session s = (Session)Item.Value;
-        s.Dispose();
+      try {
+        Monitor.Enter(_session_table);
+        foreach(DictionaryEntry Item in _session_table) {
+          Session s = (Session)Item.Value;
+          s.Dispose();
+        }
+        _session_table.Clear();
+      } finally {
+        Monitor.Exit(_session_table);
       }
-      _session_table.Clear();
       // A blocking Accept on the listener thread then throws, and the loop logs it.
       _listener.Close();
     }
@@ -255,6 +261,8 @@ namespace TeldaNix.Configuration.Network {
             Monitor.Enter(_session_table);
             // Hashtable.Add throws on a duplicate endpoint. The catch below logs it, and no
             // connect event is raised.
+            if(_session_table.ContainsKey(remote))
+              ses.Dispose();
             _session_table.Add(remote, ses);
           } finally {
             Monitor.Exit(_session_table);
