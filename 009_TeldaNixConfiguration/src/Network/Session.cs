@@ -153,8 +153,8 @@ namespace TeldaNix.Configuration.Network
                 try
                 {
                     byte[] buffer = new byte[SOCKET_PACKET_LENGTH];
-                    // Blocks until data arrives. A return of 0 (remote side closed gracefully) is
-                    // not forwarded.
+                    // Blocks until data arrives. A return of 0 (remote side closed gracefully) ends
+                    // the session.
                     int len = _socket.Receive(buffer, SOCKET_PACKET_LENGTH, SocketFlags.None);
                     if (len > 0)
                     {
@@ -162,6 +162,11 @@ namespace TeldaNix.Configuration.Network
                         // received, not the full 256.
                         SessionObject so = new SessionObject(_socket.RemoteEndPoint, _listener.Port, buffer, len);
                         _listener.EnqueueInput(so);
+                    }
+                    else if (len == 0)
+                    {
+                        ClientSessionClosed();
+                        Dispose();
                     }
                 }
                 catch (SocketException se)
@@ -171,11 +176,18 @@ namespace TeldaNix.Configuration.Network
                     {
                         // 10054 is the Winsock connection-reset code. The listener is told of the
                         // disconnect, but this loop keeps running until the session is disposed.
-                        // Other socket errors are dropped without logging.
+                        // Other socket errors are logged, and the session is closed once the
+                        // socket is no longer connected.
                         case SOCKET_EXCEPTION_HOST_WAS_CLOSED:
                             ClientSessionClosed();
                             break;
                         default:
+                            _lognet.Error(se);
+                            if (!_disposed && !_socket.Connected)
+                            {
+                                ClientSessionClosed();
+                                Dispose();
+                            }
                             break;
                     }
                 }
