@@ -384,7 +384,8 @@ namespace TeldaNix.Configuration.Network
                             {
                                 // With no handler attached, the dequeued message is discarded and
                                 // not put back.
-                                if (DataReceived != null)
+                                SocketDatapReceivedEventHandler dataReceived = DataReceived;
+                                if (dataReceived != null)
                                 {
                                     //Decrypt data
                                     byte[] InputBuffer = null;
@@ -402,7 +403,7 @@ namespace TeldaNix.Configuration.Network
 
                                     // Handlers run on this input thread, not the UI thread, so
                                     // Windows Forms handlers must marshal back themselves.
-                                    DataReceived(this, new SocketDataEventArgs(messageObject.EndPoint, messageObject.SourcePort, InputBuffer));
+                                    dataReceived(this, new SocketDataEventArgs(messageObject.EndPoint, messageObject.SourcePort, InputBuffer));
                                 }
                             }
 
@@ -430,8 +431,9 @@ namespace TeldaNix.Configuration.Network
                 internal void FireClientConnectionStatusChangeEvent(bool connected, EndPoint remote_endpoint)
                 {
 
-                    if (ClientConnectionStatusChange != null)
-                        ClientConnectionStatusChange(this, new ClientConnectionStatusChangeEventArgs(connected, remote_endpoint));
+                    ClientConnectionStatusChangeEventHandler statusChange = ClientConnectionStatusChange;
+                    if (statusChange != null)
+                        statusChange(this, new ClientConnectionStatusChangeEventArgs(connected, remote_endpoint));
 
                 }
 
