@@ -155,7 +155,7 @@ namespace TeldaNix.Configuration.Reports
                                 string col_name             = table_data_column.ColumnName;
 
                                 TeldaNix.Configuration.Reports.Data.UITableColumn table_column = ui_table.GetColumnByName ( col_name );
-                                string cell_value           = convert.ToString( table_row[col_name] );
+                                string cell_value           = System.Net.WebUtility.HtmlEncode( convert.ToString( table_row[col_name] ) ).Replace( "&amp;nbsp;", "&nbsp;" );
                                 string cell_text            = table_column.Text;
                                 if ( cell_text == null )
                                 { 
