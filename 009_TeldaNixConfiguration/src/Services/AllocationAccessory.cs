@@ -104,12 +104,15 @@ namespace TeldaNix.Configuration.Services
                 }
                 else
                 {
+                    string original = _value;
                     ReverseString();
                     _array = new bool[Quantities];
                     string str = string.Empty;
 
                     foreach (var ch in _value.ToCharArray()) // each char represent 4 bits
                         str += Convert.ToString(Convert.ToInt32(ch.ToString(),16), 2).PadLeft(4, '0');
+
+                    _value = original;
 
                     var charArray = str.ToCharArray();
                     Array.Reverse(charArray);
