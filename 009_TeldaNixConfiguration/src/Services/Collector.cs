@@ -800,6 +800,7 @@ namespace TeldaNix.Configuration.Services
         /// <param name="list"></param>
         public static void Populate(ComboBox combobox, List<DropDownItem> list, bool bChangeSelectedIndex = true)
         {
+            Graphics g = null;
             try
             {
                 // A disposed box is skipped because CreateGraphics would throw.
@@ -815,7 +816,7 @@ namespace TeldaNix.Configuration.Services
 
                 // The graphics object measures item text so the drop-down width can fit the widest
                 // entry.
-                Graphics g = combobox.CreateGraphics();
+                g = combobox.CreateGraphics();
 
                 // Clearing happens before list is read, so a null list leaves the box empty and
                 // the exception is logged.
@@ -855,6 +856,13 @@ namespace TeldaNix.Configuration.Services
             catch (Exception ex)
             {
                 RalnotixLogging.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
+            }
+            finally
+            {
+                if (g != null)
+                {
+                    g.Dispose();
+                }
             }
         }
 
