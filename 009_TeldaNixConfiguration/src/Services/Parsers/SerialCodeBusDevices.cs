@@ -121,9 +121,12 @@ namespace TeldaNix.Configuration.Services.Parsers
                 return;
             }
 
-            _type = Convert.ToInt32(serial.Substring(0, 2));
-            _group = Convert.ToInt32(serial.Substring(2, 2));
-            _subGroup = Convert.ToInt32(serial.Substring(4, 2));
+            if (!Int32.TryParse(serial.Substring(0, 2), out _type) ||
+                !Int32.TryParse(serial.Substring(2, 2), out _group) ||
+                !Int32.TryParse(serial.Substring(4, 2), out _subGroup))
+            {
+                return;
+            }
 
             Validate();
 
@@ -229,15 +232,13 @@ namespace TeldaNix.Configuration.Services.Parsers
 
         public int GetGroupBySerialNumber(string serial)
         {
-            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(serial);  
-            Int16 result = BitConverter.ToInt16(bytes, 2);
+            int result = Convert.ToInt32(serial.Substring(2, 2));
             return result;
         }
 
         public int GetSubGroupBySerialNumber(string serial)
         {
-            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(serial);  
-            Int16 result = BitConverter.ToInt16(bytes, 4);
+            int result = Convert.ToInt32(serial.Substring(4, 2));
             return result;
         }
 
