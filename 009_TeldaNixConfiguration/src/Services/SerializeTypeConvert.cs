@@ -140,11 +140,11 @@ namespace TeldaNix.Configuration.Services
       // Five fields, each padded to five digits, giving 25 characters. Example: 1 day 2 h 3 min 4
       // s 5 ms becomes "0000100002000030000400005".
       return String.Format("{0}{1}{2}{3}{4}",
-                           ts.Days.ToString("00000"),
-                           ts.Hours.ToString("00000"),
-                           ts.Minutes.ToString("00000"),
-                           ts.Seconds.ToString("00000"),
-                           ts.Milliseconds.ToString("00000"));
+                           ts.Days.ToString("00000;-0000"),
+                           ts.Hours.ToString("00000;-0000"),
+                           ts.Minutes.ToString("00000;-0000"),
+                           ts.Seconds.ToString("00000;-0000"),
+                           ts.Milliseconds.ToString("00000;-0000"));
     }
 
     /// <summary>
@@ -280,7 +280,7 @@ namespace TeldaNix.Configuration.Services
     private string ColorToString(Color Color)
     {
       TypeConverter tpc = TypeDescriptor.GetConverter(typeof(Color));
-      return tpc.ConvertToString(Color);
+      return tpc.ConvertToInvariantString(Color);
     }
 
     /// <summary>
@@ -378,7 +378,7 @@ namespace TeldaNix.Configuration.Services
 
       try
       {
-        if ((node != null) && (node.InnerText.GetType() != (typeof(XmlComment))))
+        if ((node != null) && !(node is XmlComment))
         {
           objOut = ToObject(node.InnerText, Type);
         }
