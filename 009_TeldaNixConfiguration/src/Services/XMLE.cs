@@ -169,7 +169,7 @@ namespace TeldaNix.Configuration.Services {
                 XmlNode xdeclaration    = xmldoc.CreateNode(XmlNodeType.XmlDeclaration, string.Empty, string.Empty);
 
                 xmldoc.AppendChild(xdeclaration);
-                xmldoc.AppendChild(xmlnode);
+                xmldoc.AppendChild(xmldoc.ImportNode(xmlnode, true));
                 xmldoc.WriteTo(xmlWriter);
                 xmlWriter.Flush();
 
