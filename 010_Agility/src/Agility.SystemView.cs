@@ -794,9 +794,11 @@ namespace Agility
                         }
                         else
                         {
-                            // The removed control is not disposed, and its DoubleClick handler
-                            // stays attached.
+                            // The removed control is detached from its DoubleClick handler and
+                            // disposed.
                             cont.Controls.Remove(cc);
+                            cc.DoubleClick -= OnCDIControlDoubleClick;
+                            cc.Dispose();
                             cont.Controls.Add(gcc);
                             result = gcc;
                         }
@@ -855,6 +857,7 @@ namespace Agility
                         else
                         {
                             cont.Controls.Remove(cc);
+                            cc.Dispose();
                             cont.Controls.Add(gcc);
                             result = gcc;
                         }
