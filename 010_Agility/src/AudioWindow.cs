@@ -1137,6 +1137,7 @@ namespace Agility
             }
 
             control.CausesValidation = true;
+            control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
             control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
 
             _assistant.Linkage(control, item);
@@ -1764,11 +1765,12 @@ namespace Agility
         /// </summary>
         private int PlayFiles(Dictionary<AudioFileInput, int> fileNamesList)
         {
+            WMPLib.WindowsMediaPlayer audioPlayer = null;
             try
             {      
                 // Creates the Windows Media Player COM object from its class id at run time. No
                 // design-time reference to the player control is needed for this.
-                WMPLib.WindowsMediaPlayer audioPlayer = (WMPLib.WindowsMediaPlayer)Activator.CreateInstance(
+                audioPlayer = (WMPLib.WindowsMediaPlayer)Activator.CreateInstance(
                     Marshal.GetTypeFromCLSID(new Guid("6BF52A52-394A-11D3-B153-00C04F79FAA6")));
 
                 foreach (KeyValuePair<AudioFileInput, int> pair in fileNamesList)
@@ -1788,6 +1790,14 @@ namespace Agility
             catch (Exception exep)
             {
                 _RalnotixLoggingClass.ApplLog.Error(exep.ToString(), FunctionName(MethodBase.GetCurrentMethod().Name));
+            }
+            finally
+            {
+                if (audioPlayer != null)
+                {
+                    audioPlayer.close();
+                    Marshal.ReleaseComObject(audioPlayer);
+                }
             }
             return 0;
         }

@@ -64,5 +64,14 @@ namespace WMPLib
         public IWMPControls controls { get; private set; }
 
         public WMPPlayState playState { get; internal set; }
+
+        /// <summary>
+        /// Closes the current media: the player forgets its URL.
+        /// </summary>
+        public void close()
+        {
+            URL = null;
+            playState = WMPPlayState.wmppsUndefined;
+        }
     }
 }
