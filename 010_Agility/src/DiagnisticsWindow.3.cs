@@ -730,7 +730,7 @@ namespace Agility
             GLListView ret = null;
 
             // This maps a lead number to its list. A lead with no branch here returns null.
-            if (lead == 1) { ret = glListViewZones; } else if (lead == 2) { ret = glListViewKeyFOB; } else if (lead == 3) { ret = glListViewKeyPad; } else if (lead == 4) { ret = glListViewSiren; }
+            if (lead == 1) { ret = glListViewZones; } else if (lead == 2) { ret = glListViewKeyFOB; } else if (lead == 3) { ret = glListViewKeyPad; } else if (lead == 4) { ret = glListViewSiren; } else if (lead == 5) { ret = glListViewRepeater; }
 
             return ret;
         }
