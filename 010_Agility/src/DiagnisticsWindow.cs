@@ -573,6 +573,7 @@ namespace Agility
             if (item == null)
             {
                 Validator.SetColor(control, false);
+                return;
             }
 
             // The range from the item's command is applied to the control before its value is set.
