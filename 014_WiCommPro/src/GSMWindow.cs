@@ -227,7 +227,11 @@ namespace WiCommPro
             if (avail == false) control.Enabled = false;
             else control.Enabled = true;
 
-            if (item == null) Validator.SetColor(control, false);
+            if (item == null)
+            {
+                Validator.SetColor(control, false);
+                return;
+            }
 
             Command command = _assistant.GetCommand(item);
             Collector.SetControlRange(control, command);
@@ -246,6 +250,7 @@ namespace WiCommPro
             // CausesValidation is forced on so OnControlValidating runs when focus leaves the
             // control, even if the designer turned it off.
             control.CausesValidation = true;
+            control.Validating -= OnControlValidating;
             control.Validating += OnControlValidating;
 
             //Linkage handler
