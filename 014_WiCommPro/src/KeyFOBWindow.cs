@@ -1305,6 +1305,8 @@ namespace WiCommPro
 				grid.AddColumnHeader( filed.Text, filed.VariantName );
 			}
 
+			wnd.Dispose();
+
 			group_g.Add( row_id++, grid );
 			screen_obj.Add( group.Index, group );
 			screen_obj.Add( group_g.Index, group_g );
