@@ -706,7 +706,9 @@ public class KeyPadsWindow : FormEx,
     else
       Validator.SetColor(control, false);
     control.CausesValidation = true;
-    // Each Linkage call adds another Validating handler to the control.
+    // The Validating handler is detached before it is attached, so repeated Linkage calls leave
+    // the control with a single handler.
+    control.Validating -= new CancelEventHandler(this.OnControlValidating);
     control.Validating += new CancelEventHandler(this.OnControlValidating);
     this._assistant.Linkage(control, item);
   }
@@ -1360,6 +1362,7 @@ public class KeyPadsWindow : FormEx,
       AdvancedKeyPadWindow advancedKeyPadWindow = new AdvancedKeyPadWindow((IScreen) this, 0);
       foreach (Filed index3 in advancedKeyPadWindow.GetGroupsArticle()[0].Items)
         grid.AddColumnHeader(index3.Text, index3.VariantName);
+      advancedKeyPadWindow.Dispose();
       keyPadsGroup.Add(index2++, (object) grid);
       int index4 = 1;
       Group group1 = new Group(key1++, assistant.TrimLabelText(this.labelMacro.Text));
