@@ -80,7 +80,7 @@ namespace Agility
 				labelNotUsed.Visible = false;
 			}
 			
-			Rectangle rect = e.ClipRectangle;
+			Rectangle rect = ClientRectangle;
 			// DrawRectangle covers Width+1 by Height+1 pixels. Shrinking by one keeps the right
 			// and bottom edges inside the area, so a 200-pixel-wide rectangle spans 200 pixels,
 			// not 201.
