@@ -153,6 +153,7 @@ namespace Agility
                 // CausesValidation must be on for ValidateChildren in IsValidate to raise
                 // Validating on this control.
                 control.CausesValidation = true;
+                control.Validating -= OnControlValidating;
                 control.Validating += OnControlValidating;
                 _assistant.Linkage(control, item);
             }
