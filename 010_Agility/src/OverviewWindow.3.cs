@@ -458,8 +458,8 @@ namespace Agility
             {
                 components.Dispose();
             }
-            // _legend_win is released whatever the value of disposing, and before base.Dispose.
-            if (_legend_win != null)
+            // _legend_win is released only when disposing is true, and before base.Dispose.
+            if (disposing && _legend_win != null)
                 _legend_win.Dispose();
             base.Dispose(disposing);
         }
