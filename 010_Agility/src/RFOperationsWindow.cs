@@ -69,6 +69,13 @@ namespace Agility
 			Close();
 		}
 
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			_parent_ui.Finished -= OnFinished;
+			_parent_ui.Canceled -= OnCanceled;
+			base.OnFormClosed(e);
+		}
+
 
 		private void InitializeGUI()
 		{
