@@ -36,13 +36,14 @@ namespace Agility
             if (_device != null)
             {
                 SerializeTypeConvert converter = new SerializeTypeConvert();
-                // These four tables are rebuilt from the panel quantities on each call, so old
+                // These five tables are rebuilt from the panel quantities on each call, so old
                 // rows are cleared first to avoid duplicates. The other tables have fixed designer
                 // rows and only get sub-items inserted.
                 glacialListViewWirlessSiren.Items.Clear();
                 glacialListViewWirlessKeypad.Items.Clear();
                 glacialListViewKeyfob.Items.Clear();
                 glacialListViewDetectors.Items.Clear();
+                glacialListViewArmDisarmUsers.Items.Clear();
 
                 // repeater tab page
                 if (VersionEnable(Bank.GetItem(VariantNames.Repeater.Allocated)))
@@ -449,6 +450,7 @@ namespace Agility
                     switch (args.Column)
                     {
                         case 1:
+                        case 2:
                             TextBox edit3 = (TextBox)args.Control;
                             edit3.BackColor = ColorStylePicker.BackColor;
                             edit3.ForeColor = ColorStylePicker.ForeColor;
