@@ -388,6 +388,7 @@ namespace Agility
                 Validator.SetColor(control, false);
             }
             control.CausesValidation = true;
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
 
             _assistant.Linkage(control, item);
@@ -576,7 +577,7 @@ namespace Agility
         private List<DropDownItem> GetUOItemList(BankStorage Bank, List<VariantItem> ExcludeVIList)
         {
             List<DropDownItem> schedulers = new List<DropDownItem>(DropDownResourceManager.GetSchedulerOutputBased());
-            for (int outputs_index = 0; outputs_index < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; outputs_index++)
+            for (int outputs_index = 0; _device != null && outputs_index < _device.Panel.Quantities.WiredOutputs + _device.Panel.Quantities.X10Outputs; outputs_index++)
             {
                 VariantItem vi = Bank.GetItem(IOExpander.GetOutputLabel(outputs_index + 1));
                 bool exclude = false;
@@ -716,7 +717,7 @@ namespace Agility
                     }
                     glListViewScheduler.SetSelectedRow(_current_row_index);
                 }
-                // Layout is resumed only on the success path. The save flag and finished event
+                // Layout is resumed here on success and in the catch on failure. The save flag and finished event
                 // come after the grids are complete so listeners see a filled screen.
                 _assistant.ResumeLayout(this);
                 if (need_save)
@@ -731,6 +732,7 @@ namespace Agility
             catch (Exception ex)
             {
                 LoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
+                _assistant.ResumeLayout(this);
             }
             return _assistant.GenerateRegistration(ScreenId, Hidden);
         }
