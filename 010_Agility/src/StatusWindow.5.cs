@@ -384,10 +384,17 @@ namespace Agility
             return node;
         }
 
+        private Font _troubleBoldFont;
+
         private GTLSubItem GenerateTroubleSubItem(string text)
         {
-            // Each call creates a new bold Font from the form font.
-            return new GTLSubItem(text) { ForeColor = ColorStylePicker.TroubleForeColor, Font = new Font(Font, FontStyle.Bold) };
+            // All sub-items share one bold Font made from the form font.
+            if (_troubleBoldFont == null)
+            {
+                _troubleBoldFont = new Font(Font, FontStyle.Bold);
+                Disposed += (s, ev) => _troubleBoldFont.Dispose();
+            }
+            return new GTLSubItem(text) { ForeColor = ColorStylePicker.TroubleForeColor, Font = _troubleBoldFont };
         }
 
         #endregion
@@ -458,8 +465,7 @@ namespace Agility
                 StatusPartitionArgs status = (StatusPartitionArgs)tag;
 
                 // Alarm also offers Disarm here. The click handler chooses the operation from
-                // Armed and HomeStay only, so a partition that is in alarm but not armed is sent
-                // Arm.
+                // Armed, which Alarm also sets, and HomeStay, so a partition in alarm is sent Disarm.
                 if (status.Armed == true || status.HomeStay == true || status.Alarm == true)
                 {
                     toolStripMenuItemPartitionArmDisarm.Text = Resources.DISARM_TEXT;
