@@ -159,12 +159,14 @@ namespace Agility
 			{
 				if (e.Button == MouseButtons.Left)
 				{
-					KeypadExEnBeepWindowForm keypadExEnBeepWindowForm = new KeypadExEnBeepWindowForm(this, this._assistant, this._device, this._cdi_manager);
-					if (keypadExEnBeepWindowForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+					using (KeypadExEnBeepWindowForm keypadExEnBeepWindowForm = new KeypadExEnBeepWindowForm(this, this._assistant, this._device, this._cdi_manager))
 					{
-						// The target keypad and the on or off choice are read from properties that
-						// the dialog sets on this window through the reference passed to it.
-						this.KpExEnBeepSendcommand(this.KeypadExEnBeepIdSelected, this.KeypadExEnBeepOperationSelected);
+						if (keypadExEnBeepWindowForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+						{
+							// The target keypad and the on or off choice are read from properties that
+							// the dialog sets on this window through the reference passed to it.
+							this.KpExEnBeepSendcommand(this.KeypadExEnBeepIdSelected, this.KeypadExEnBeepOperationSelected);
+						}
 					}
 				}
 			}
