@@ -233,7 +233,10 @@ namespace WiComm
         private void Linkage(Control control, VariantItem item)
         {
             if (item == null)
+            {
                 Validator.SetColor(control, false);
+                return;
+            }
 
             Command command = _assistant.GetCommand(item);
             Collector.SetControlRange(control, command);
@@ -250,6 +253,7 @@ namespace WiComm
             // The control gets a Validating handler here, so every edit goes through
             // OnControlValidating before it reaches the assistant.
             control.CausesValidation = true;
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
 
             _assistant.Linkage(control, item);
