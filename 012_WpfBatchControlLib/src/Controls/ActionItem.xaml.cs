@@ -88,7 +88,7 @@ namespace WpfBatchControlLib.Controls {
                 // lookup below valid.
                 _ActionList_SelectedVal = _availableActionParamList.ContainsKey(selectedAction) ? selectedAction : _firstActionaName;
                 _keepSelectedActionName = _ActionList_SelectedVal;
-                _prevelectedActionName = "";
+                _prevelectedActionName = _ActionList_SelectedVal == _firstActionaName ? "" : _ActionList_SelectedVal;
                 if (paramList != null) {
                     foreach (ActionParam param in paramList) {
                         ActionParamList.Add(param);
