@@ -137,7 +137,7 @@ namespace WpfBatchControlLib.Controls
                 // listed.
                 _FilterNames_SelectedVal = selectedFilterName;
                 _keepSelectedFilterValue = selectedFilterName;
-                _prevSelectedFilterValue = "";
+                _prevSelectedFilterValue = selectedFilterName;
             }
 
             FilterValues.Clear();
