@@ -83,8 +83,10 @@ namespace WpfBatchControlLib.Controls
                     newPanelFilterItem.Init(uiFilterName, filterItem.Value);
                     PanelFilterCollection.Add(newPanelFilterItem);
                     // Marked only after the row is built, so the row's own name is in its list
-                    // while later rows are built without it.
-                    ChangeAvailabilityInPanelFilerList(uiFilterName, false, "");
+                    // while later rows are built without it. The panel type stays available, as
+                    // on a new scenario, so the blank-row count below matches.
+                    if (!bPanelTypeFilter)
+                        ChangeAvailabilityInPanelFilerList(uiFilterName, false, "");
                 }
                 PanelFilterCollection.Add(new PanelFilterItem(this, _availablePanelFilerList, false));    //Add extra option(NOT Panel Type)
                 bInitDone = true;
