@@ -19,9 +19,9 @@ namespace WpfBatchControlLib.Controls
         {
             InitializeComponent();
             vm = ViewModelLocator.InstancePanelFilterVM(ViewModelLocator.InstanceFilterLoader.PanelFilerList);
-            // With DataContext set on the control itself, bindings a parent places on this control
-            // resolve against the filter VM.
-            this.DataContext = vm;
+            // With DataContext set on the root content, bindings a parent places on this control
+            // resolve against the host's data context.
+            ((FrameworkElement)this.Content).DataContext = vm;
         }
 
 
