@@ -124,7 +124,7 @@ namespace WpfBatchControlLib.ViewModel
                 if (_Statistics != value)
                 {
                     _Statistics = value;
-                    OnPropertyChanged("Status");
+                    OnPropertyChanged("Statistics");
                 }
             }
         }
