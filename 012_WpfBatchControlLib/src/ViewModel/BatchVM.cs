@@ -121,7 +121,7 @@ namespace WpfBatchControlLib.ViewModel
                     KeyValuePair<string, string> kvp = listParam.FirstOrDefault(x => x.Key == "UDRMTID");
                     // The remote ID has surrounding whitespace trimmed, while the access code
                     // below is kept exactly as stored.
-                    strRemoteID = kvp.Value.Trim();
+                    strRemoteID = kvp.Value != null ? kvp.Value.Trim() : "";
 
                     string strAccessCode = "";
                     kvp = listParam.FirstOrDefault(x => x.Key == "UDACCID");
@@ -186,6 +186,7 @@ namespace WpfBatchControlLib.ViewModel
                 panelDevice.Communication += ", GSM";
             if (panelDevice.Connections.ModemConnection != null)
                 panelDevice.Communication += ", Modem";
+            panelDevice.Communication = panelDevice.Communication.TrimStart(',', ' ');
         }
 
 
