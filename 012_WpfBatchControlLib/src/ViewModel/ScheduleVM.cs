@@ -190,7 +190,16 @@ namespace WpfBatchControlLib.ViewModel
         private void SetDescription()
         {
             // Enum.GetName turns the 0-based Month into a name, e.g. 0 gives "January".
-            Description = string.Format("This batch will be executed on {0}, {1} {2}, {3} at {4}:{5}", ScheduleDateTime.DayOfWeek.ToString(), Enum.GetName(typeof(EnumMonth), Month), Day, Year, Hour, Min);
+            Description = string.Format("This batch will be executed on {0}, {1} {2}, {3} at {4}:{5}", GetDayOfWeekName(), Enum.GetName(typeof(EnumMonth), Month), Day, Year, Hour, Min);
+        }
+
+        private string GetDayOfWeekName()
+        {
+            if (Year < 1 || Year > 9999 || Month < 0 || Month > 11 || Day < 1 || Day > DateTime.DaysInMonth(Year, Month + 1))
+            {
+                return "";
+            }
+            return new DateTime(Year, Month + 1, Day).DayOfWeek.ToString();
         }
 
         public ObservableCollection<string> Monthes { get; set; }
@@ -215,8 +224,13 @@ namespace WpfBatchControlLib.ViewModel
         {
             if (IsExecOnSpecificDateTime)
             {
-                // Seconds are dropped. An impossible date, such as day 31 in a 30-day month, makes
-                // the DateTime constructor throw.
+                // Seconds are dropped. An impossible date, such as day 31 in a 30-day month, is
+                // rejected and the dialog stays open.
+                if (Day > DateTime.DaysInMonth(Year, Month + 1))
+                {
+                    MessageBox.Show("The selected day does not exist in that month.");
+                    return;
+                }
                 ScheduleDateTime = new DateTime(Year, Month + 1, Day, Hour, Min, 0);
             }
             else
