@@ -443,6 +443,8 @@ namespace WpfBatchControlLib.ViewModel
             }
             catch (Exception ex)
             {
+                _batchServiceClient.Abort();
+                _batchServiceClient = new BatchOperationServiceClient(new ServiceModel.NetNamedPipeBinding(), new ServiceModel.EndpointAddress("net.pipe://localhost/BatchOperationPipe"));
                 MessageBox.Show(string.Format("Batch Execute Failed. Error while connecting to batch operation service.\n{0}", ex.Message), "Batch Execute Failed");
             }
         }
