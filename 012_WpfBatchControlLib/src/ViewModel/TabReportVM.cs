@@ -24,6 +24,7 @@ namespace WpfBatchControlLib.ViewModel
         private static readonly string sPath = ".\\BatchOperationsResults\\";
         private static readonly string sFilter = "*.dat";
         private  FileSystemWatcher watcher;
+        private readonly System.Windows.Threading.Dispatcher dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
  
         public ObservableCollection<BatchResultsDataItemEx> ReportCollection { get; set; }
 
@@ -65,23 +66,23 @@ namespace WpfBatchControlLib.ViewModel
         {
             try
             {
+                // If this read throws, the old entry is kept and nothing is
+                // added.
+                XElement xelement = BatchResultsDataFile.Read(filePath);
+                var brdr = new BatchResultsDataItemEx(xelement);
+
                 // create the whole view and then remove and insert it once in collection
                 if (ReportCollection.Count > 0)
                 {
-                    string filename = Path.GetFileName(filePath);
-                    // An entry is replaced when the file name starts with its Name. For example,
-                    // an entry named "Batch1" matches both "Batch1.dat" and "Batch10.dat".
-                    var itemToRemove = ReportCollection.FirstOrDefault(el => filename.StartsWith(el.Name));
+                    // An entry is replaced when its Name equals the Name read from the file, so
+                    // reloading "Batch10" does not replace "Batch1".
+                    var itemToRemove = ReportCollection.FirstOrDefault(el => el.Name == brdr.Name);
                     if (itemToRemove != null)
                     {
                         ReportCollection.Remove(itemToRemove);
                     }
                 }
 
-                // If this read throws, the old entry has already been removed and nothing is
-                // added.
-                XElement xelement = BatchResultsDataFile.Read(filePath);
-                var brdr = new BatchResultsDataItemEx(xelement);
                 // A reloaded file is appended, so it moves to the end of the list.
                 ReportCollection.Add(brdr);
             }
@@ -97,7 +98,7 @@ namespace WpfBatchControlLib.ViewModel
         {
             // FileSystemWatcher raises this on a thread-pool thread, not the UI thread. One save
             // can raise it several times, loading the same file again.
-            LoadDataFromFile(e.FullPath);
+            dispatcher.BeginInvoke(new Action(() => LoadDataFromFile(e.FullPath)));
         }
 
     }
