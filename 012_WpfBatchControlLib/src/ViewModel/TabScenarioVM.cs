@@ -29,7 +29,7 @@ namespace WpfBatchControlLib.ViewModel
         private string _StrSelectedPanels = "";
         private string _ScenarioName = "Enter Scenario Name";
         private string _ScenarioDesc = "Enter Scenario Description";
-        public const string ScenarioCaptionProprtyName = "ScenarioName";
+        public const string ScenarioCaptionProprtyName = "ScenarioCaption";
 
         private WpfBatchControlLib.Model.ScenarioItem _itemForEdit = null;
         private string _ScenarioCaption = "Create New Scenario";
@@ -447,6 +447,9 @@ namespace WpfBatchControlLib.ViewModel
                 _saveScenario.Name = ScenarioName;
                 _saveScenario.Description = ScenarioDesc;
                 _saveScenario.CreationTime = DateTime.Now.ToString("MM/dd/yy H:mm");
+                _itemForEdit.Name = ScenarioName;
+                _itemForEdit.Description = ScenarioDesc;
+                _itemForEdit.CreationTime = _saveScenario.CreationTime;
                 _saveScenario.Operations.Clear();
                 _saveScenario.FilterList.Clear();
                 _saveScenario.Devices.Clear();
@@ -565,7 +568,7 @@ namespace WpfBatchControlLib.ViewModel
             {
                 if (_ScenarioCaption == value) return;
                 _ScenarioCaption = value;
-                RaisePropertyChanged(ScenarioNameProprtyName);
+                RaisePropertyChanged(ScenarioCaptionProprtyName);
             }
         }
 
