@@ -117,11 +117,12 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             {
                 return _multiDetectorType;
             }
-            // The setter does not invalidate, so a new type is drawn only on the next paint, such
-            // as the next blink tick.
+            // The setter invalidates, so a new type is drawn at once.
             set
             {
                 _multiDetectorType = value;
+
+                Invalidate();
             }
         }
 
