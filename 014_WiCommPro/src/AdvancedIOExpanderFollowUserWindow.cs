@@ -110,17 +110,19 @@ namespace WiCommPro
             int collection_index = 0;
             int cell_index = 0;
             // Only an item that the assistant can place in the grid updates that cell and marks
-            // the form unsaved. Populate then runs for every posted item, which rebuilds all rows
-            // whenever the bank holds this output's setting.
+            // the form unsaved. Populate then runs only for this output's follow-user item.
             if (_assistant.SearchElement(e.Item, ref collection_index, ref cell_index))
             {
                 GLVSubItem si = Linkage(collection_index, cell_index, e.Item);
                 _assistant.UpdateGLVSubItem(glacialListViewUsers, collection_index, cell_index, si);
                 _assistant.NeedSave();
             }
-            // Populate casts e.Item.Value to string and passes it to StringToNibble, so a posted
-            // item of another kind must still carry a string value.
-            Populate(e.Item);
+            // Populate casts e.Item.Value to string and passes it to StringToNibble, so it is
+            // called only for this output's follow-user item.
+            if (e.Item != null && e.Item.VariantName == VariantNames.IOExpander.GetOutputExpandUser(_index + 1))
+            {
+                Populate(e.Item);
+            }
         }
 
         void OnParentPopulateFinished(object sender, ScreenPopulasteFinishedArgs e)
