@@ -382,7 +382,10 @@ namespace WiCommPro
         {
             // Commits the value of the focused control through its Validating handler before the
             // dialog closes with OK.
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
