@@ -219,6 +219,7 @@ namespace WiCommPro
             }
 
             control.CausesValidation = true;
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
             _assistant.Linkage(control, item);
         }
