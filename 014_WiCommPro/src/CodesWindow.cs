@@ -415,8 +415,9 @@ namespace WiCommPro
 			}
 
 			control.CausesValidation = true;
-			// A handler is added on every call, so repeated Linkage on the same control attaches
-			// it again.
+			// The handler is detached before it is attached, so repeated Linkage on the same
+			// control keeps a single one.
+			control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
 			control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
 
 			_assistant.Linkage(control, item);
@@ -1371,7 +1372,7 @@ namespace WiCommPro
 					string user_full_name_text = item.SubItems[COLUMN_INDEX_FULL_NAME].Text;
 					VariantItem pass_visible_item = _bank.GetItem(VariantNames.Codes.PassVisible);
 					bool pass_visible = pass_visible_item != null && pass_visible_item.Value.ToString().ToLower() == "true" ? true : false;
-					SetUserPasswordWindow window = new SetUserPasswordWindow( _device, vItem, code_length, user_full_name_text, pass_visible);
+					using(SetUserPasswordWindow window = new SetUserPasswordWindow( _device, vItem, code_length, user_full_name_text, pass_visible))
 					if(window.ShowDialog() == DialogResult.OK)
 					{
 						GUI.WaitProcess();
