@@ -324,6 +324,7 @@ namespace WiCommPro
                 PopulateDropDownResources(Bank);
 
                 // We populate rows for DTMF assignment (8) 
+                glacialListViewDTMF.Items.Clear();
 
                 for (int i = 0; i < DTNF_COUNT; i++)
                 {
