@@ -493,9 +493,9 @@ namespace WiCommPro
 						if (DeviceVer >= OneFirmwareMuliTechShockMagnetDetectorsSupportPanelVersion)
 						{
 							// On 5.30 or later one delete can remove several detectors, so the
-							// list reported by the panel is used. _currentLernRf must have been
-							// set by ExecuteComplied by this point, or this line throws.
-							LoadAccessoryDefaults(detectorNumber, this._currentLernRf.DeleteDetectorList);
+							// list reported by the panel is used. If ExecuteComplied did not set
+							// _currentLernRf, null is passed and nothing is sent.
+							LoadAccessoryDefaults(detectorNumber, this._currentLernRf != null ? this._currentLernRf.DeleteDetectorList : null);
 						}
 						else		//before firmware ver 5.30 (BIG Radio One Support)
 						{
@@ -887,18 +887,18 @@ namespace WiCommPro
 							if(this._assistant.IsNotMainMutiTechDetectorType(this._bank, row + 1, serialCode))
 							{
 								subitem.Text = string.Empty;
-								// During Post, the live cell of the selected row is also updated,
+								// During Post, the live cell of this row is also updated,
 								// because the returned sub-item only replaces the cell's content.
-								// Outside Post, SelectedItem may be null, so it is not touched.
+								// Outside Post, the row may not be in the grid yet, so it is not touched.
 								if(this.fromPost)
-									this.glacialListViewZones.SelectedItem.SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
+									((GlacialListView)this.glacialListViewZones).Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
 								subitem.DisableEmbeddedControl = true;
 							}
 							else
 							{
 								_assistant.AssignSubItemText(subitem, column, (int) item.Value);
 								if(this.fromPost)
-									this.glacialListViewZones.SelectedItem.SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = false;
+									((GlacialListView)this.glacialListViewZones).Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = false;
 								subitem.DisableEmbeddedControl = false;
 							}
 						}
@@ -910,7 +910,7 @@ namespace WiCommPro
 								allowEditing = false;
 							subitem.Text = string.Empty;
 							if(this.fromPost)
-								this.glacialListViewZones.SelectedItem.SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
+								((GlacialListView)this.glacialListViewZones).Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
 							subitem.DisableEmbeddedControl = true;
 						}
 
@@ -1613,6 +1613,7 @@ namespace WiCommPro
                 grd_main_grid.AddColumnHeader(filed.Text, filed.VariantName);
                 GUI.WaitProcess();
 			}
+			AdvancedDetectorWindow.Dispose();
 
 			grp_advanced_detectors.Add(filed_index++, grd_main_grid);
 			
@@ -1625,6 +1626,7 @@ namespace WiCommPro
 			// group_index is passed by ref so that the groups of each popup are numbered after
 			// those already added.
 			List<TeldaNix.Configuration.Forms.Article.Group> sequentialConfirmationGroup = SequentialConfirmationWindow.GetGroupsArticle(ref group_index);
+			SequentialConfirmationWindow.Dispose();
 
 			//Artcile for ZoneCrossingWindow popup
 			ZoneCrossingWindow ZoneCrossingWindow = new ZoneCrossingWindow(this);
@@ -1633,6 +1635,7 @@ namespace WiCommPro
 			ZoneCrossingWindow.SetAutorization(this._authorize_screen);
 			ZoneCrossingWindow.Populate(this._assistant.Bank);
 			List<TeldaNix.Configuration.Forms.Article.Group> zoneCrossingGroup = ZoneCrossingWindow.GetGroupsArticle(ref group_index);
+			ZoneCrossingWindow.Dispose();
 
 			//Artcile for sSoakTestWindow popup
 			SoakTestWindow SoakTestWindow = new SoakTestWindow(this, 0, this._device.Panel.Quantities.Zones);
@@ -1641,6 +1644,7 @@ namespace WiCommPro
 			SoakTestWindow.SetAutorization(this._authorize_screen);
 			SoakTestWindow.Populate(this._assistant.Bank);
 			List<TeldaNix.Configuration.Forms.Article.Group> SoakTestGroup = SoakTestWindow.GetGroupsArticle(ref group_index);
+			SoakTestWindow.Dispose();
 			GUI.WaitProcess();
 
 			screen.Add(grp_advanced_detectors.Index, grp_advanced_detectors);
