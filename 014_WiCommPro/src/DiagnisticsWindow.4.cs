@@ -138,9 +138,10 @@ namespace WiCommPro
                 // IsExists.
                 accessory.Value = variant_item.Value.ToString().Trim();
                 control.Enabled = accessory.IsExists(index1);
-                // A handler is attached every time the embedded button is shown. If the same
-                // control is shown again, another subscription is added and one click raises the
-                // calibration handler more than once.
+                // The handler is removed before it is attached each time the embedded button is
+                // shown, so the same control keeps a single subscription and one click raises the
+                // calibration handler once.
+                control.Click -= new EventHandler(OnButtonRepeaterCalibrationClick);
                 control.Click += new EventHandler(OnButtonRepeaterCalibrationClick);
                 break;
               }
