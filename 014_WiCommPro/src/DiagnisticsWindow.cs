@@ -548,6 +548,7 @@ namespace WiCommPro
             if (item == null)
             {
                 Validator.SetColor(control, false);
+                return;
             }
             Command command = IScreen_Assistant.GetCommand(item);
             Collector.SetControlRange(control, command);
