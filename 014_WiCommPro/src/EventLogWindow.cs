@@ -25,6 +25,7 @@ using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Forms;
 using TeldaNix.Configuration.Forms.Article;
 using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.Forms.Dialogs;
 using TeldaNix.Configuration.Forms.UITypeEditors;
 using TeldaNix.Configuration.Reports;
 using TeldaNix.Configuration.Reports.Data;
@@ -200,7 +201,7 @@ namespace WiCommPro
 
         public void Populate(Bundle Bundle, bool need_save)
         {
-            Populate(Bundle, false);
+            Populate(Bundle);
         }
 
         public void Populate(Bundle Bundle)
@@ -657,12 +658,13 @@ namespace WiCommPro
                     w.Flush();
                     w.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
                     // Apparently if another application is using or the
                     // file is Read-Only we get an exception which
-                    // terminates our app.  Here we do nothing to continue
+                    // terminates our app.  Here we report it and continue
                     // our process.
+                    ExMessageBox.Show(ex.Message, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -712,12 +714,13 @@ namespace WiCommPro
                     w.Flush();
                     w.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
                     // Apparently if another application is using or the
                     // file is Read-Only we get an exception which
-                    // terminates our app.  Here we do nothing to continue
+                    // terminates our app.  Here we report it and continue
                     // our process.
+                    ExMessageBox.Show(ex.Message, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -753,7 +756,7 @@ namespace WiCommPro
                         for (int i = 0; i < count; i++)
                         {
                             if (!Convert.IsDBNull(row[i]))
-                                w.Write(row[i].ToString());
+                                w.Write(CsvField(row[i].ToString()));
                             if (i < count - 1)
                                 w.Write(",");
                         }
@@ -762,14 +765,22 @@ namespace WiCommPro
                     w.Flush();
                     w.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
                     // Apparently if another application is using or the
                     // file is Read-Only we get an exception which
-                    // terminates our app.  Here we do nothing to continue
+                    // terminates our app.  Here we report it and continue
                     // our process.
+                    ExMessageBox.Show(ex.Message, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+        }
+
+        private static string CsvField(string value)
+        {
+            if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+                return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         #endregion
