@@ -961,6 +961,7 @@ namespace WiCommPro
             if (null == item)
             {
                 Validator.SetColor(control, false);
+                return;
             }
 
             Command command = _assistant.GetCommand(item);
@@ -975,9 +976,10 @@ namespace WiCommPro
                 Validator.SetColor(control, false);
             }
 
-            // Validating is subscribed on every call. A control that is linked again, for example
-            // by Post, ends up with the handler attached more than once.
+            // Any earlier Validating subscription is removed first, so a control that is linked
+            // again, for example by Post, keeps the handler attached only once.
             control.CausesValidation = true;
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
             _assistant.Linkage(control, item);
             
