@@ -190,7 +190,7 @@ namespace WiCommPro
 			InitializeComponent();
 			InitializeGUI();
 			InitializeContextMenus();
-            _toolTipWifiNetworkConnected = new System.Windows.Forms.ToolTip();
+            _toolTipWifiNetworkConnected = new System.Windows.Forms.ToolTip(this.components);
             _toolTipWifiNetworkConnected.ToolTipIcon = System.Windows.Forms.ToolTipIcon.Info;
             _toolTipWifiNetworkConnected.IsBalloon = true;
             _toolTipWifiNetworkConnected.ToolTipTitle = Resources.TOOL_TIP_INFORATION_TEXT;
@@ -1477,11 +1477,11 @@ namespace WiCommPro
 		{
             bool isRequiredDefaultToSsidOrSecurityType = IsRequiredDefaultToSsidOrSecurityType();
 
-			// _authorize_screen is set by SetAutorization. If it is still null, opening the menu
-			// throws.
-			sendControlBasedToolStripMenuItem.Enabled = this.Online ? _authorize_screen.AllowSend : false;
-			receiveControlBasedToolStripMenuItem.Enabled = this.Online ? _authorize_screen.AllowReceive : false;
-            restoreDefaultsControlBasedToolStripMenuItem.Enabled = this._authorize_screen.AllowRestoreDefaults & isRequiredDefaultToSsidOrSecurityType;
+			// _authorize_screen is set by SetAutorization. If it is still null, the items are
+			// disabled.
+			sendControlBasedToolStripMenuItem.Enabled = (this.Online && null != _authorize_screen) ? _authorize_screen.AllowSend : false;
+			receiveControlBasedToolStripMenuItem.Enabled = (this.Online && null != _authorize_screen) ? _authorize_screen.AllowReceive : false;
+            restoreDefaultsControlBasedToolStripMenuItem.Enabled = null != this._authorize_screen && (this._authorize_screen.AllowRestoreDefaults & isRequiredDefaultToSsidOrSecurityType);
 		}
 		/// <summary>
 		/// Binds a control to its bank item: it enables or disables it by firmware version, applies
@@ -1501,6 +1501,7 @@ namespace WiCommPro
 			if (null == item)
 			{
 				Validator.SetColor(control, false);
+				return;
 			}
 			Command cmd = _assistant.GetCommand(item);
 			Collector.SetControlRange(control, cmd);
