@@ -385,7 +385,7 @@ namespace WiCommPro
                 }
 
                 VariantItem beep_value = _Assistant.GetItem(VariantNames.Status.GetKeypadExEnBeep(index));
-                StatusColor status_color = GetStatusColorByKeypadStatus(Convert.ToBoolean(beep_value.Value));
+                StatusColor status_color = (beep_value != null) ? GetStatusColorByKeypadStatus(Convert.ToBoolean(beep_value.Value)) : null;
 
                 if (status_color != null)
                 {
