@@ -285,6 +285,7 @@ namespace Agility
             // CausesValidation is turned on so that leaving the control raises Validating and
             // writes the value back to the assistant.
             control.CausesValidation = true;
+            control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
             control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
 
             _assistant.Linkage(control, item);

@@ -610,6 +610,7 @@ namespace Agility
                 // CausesValidation must be true, or WinForms never raises Validating and edited
                 // values would never be checked or stored.
                 control.CausesValidation = true;
+                control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
             }
 

@@ -485,10 +485,12 @@ namespace Agility
 
 			control.Enabled = true; 
 			
-			// A missing item is marked invalid first. SetControlValue then decides the final
-			// colour.
+			// A missing item is marked invalid and left unlinked.
 			if (item == null)
+            {
                 Validator.SetColor(control, false);
+                return;
+            }
 
             Command command = _assistant.GetCommand(item);
             Collector.SetControlRange(control, command);
@@ -499,8 +501,9 @@ namespace Agility
                 Validator.SetColor(control, false);
             
             control.CausesValidation = true;
-            // Each call adds another Validating subscription, so a control that is linked again
-            // through Post validates once for every link.
+            // The Validating handler is detached before it is attached, so a control that is
+            // linked again through Post validates once.
+            control.Validating -= OnControlValidating;
             control.Validating += OnControlValidating;
 
             _assistant.Linkage(control, item);
@@ -1076,7 +1079,9 @@ namespace Agility
                             // checksum reply asks again.
                             ExMessageBox msgBoxAsk = new ExMessageBox(Resources.ALLOCATED_NEW_DEVICE_OR_CHANGED_ZONE_TYPE_DO_YOU_WANT_RECEIVE_MS_SCREEN_TEXT, Resources.APP_TITLE, MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                                     true, Resources.PANEL_TEXT, Resources.CS_TEXT);
-                            if (msgBoxAsk.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            System.Windows.Forms.DialogResult answer = msgBoxAsk.ShowDialog();
+                            msgBoxAsk.Dispose();
+                            if (answer == System.Windows.Forms.DialogResult.OK)
                             {
                                 tagOperationResult result = 0;
                                 // Any direction other than None or GetFormat returns every row

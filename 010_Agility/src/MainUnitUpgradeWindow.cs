@@ -412,6 +412,7 @@ namespace Agility
 					args.Add(false);
 				}
 				args.Add(f.Password);
+				f.Dispose();
 				FireRequestExecuteEvent(tagOperationType.UpgradePanel, args);
 
 				// PanelVersion was placed in the bank by Populate, so it still holds the version

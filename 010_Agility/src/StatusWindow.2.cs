@@ -716,6 +716,7 @@ namespace Agility {
                         TeldaNix.Configuration.Services.Validator.SetColor(control, false);
                     }
                     control.CausesValidation = true;
+                    control.Validating -= new CancelEventHandler(OnControlValidating);
                     control.Validating += new CancelEventHandler(OnControlValidating);
                     _assistant.Linkage(control, item);
                 }

@@ -119,6 +119,7 @@ namespace Agility
             else
                 Validator.SetColor(control, false);
             control.CausesValidation = true;
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
             _assistant.Linkage(control, item);
         }
