@@ -85,6 +85,7 @@ namespace Agility
                         else
                         {
                             container.Controls.Remove(existing);
+                            existing.Dispose();
                             container.Controls.Add(result_container);
                             result = result_container;
                         }
@@ -146,6 +147,7 @@ namespace Agility
                         else
                         {
                             container.Controls.Remove(existing);
+                            existing.Dispose();
                             container.Controls.Add(result_container);
                             result = result_container;
                         }
@@ -205,6 +207,7 @@ namespace Agility
                         else
                         {
                             container.Controls.Remove(existing);
+                            existing.Dispose();
                             container.Controls.Add(result_container);
                             result = result_container;
                         }
@@ -264,6 +267,7 @@ namespace Agility
                         else
                         {
                             container.Controls.Remove(existing);
+                            existing.Dispose();
                             container.Controls.Add(result_container);
                             result = result_container;
                         }

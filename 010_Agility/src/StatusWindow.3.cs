@@ -366,6 +366,7 @@ namespace Agility
                 else
                 {
                     container.Controls.Remove(control);
+                    control.Dispose();
                     container.Controls.Add(detector_control);
                     result = detector_control;
                 }
