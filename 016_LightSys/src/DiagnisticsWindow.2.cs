@@ -351,8 +351,9 @@ namespace LightSys
             // Validating is raised only while CausesValidation is true. Without it, edits would
             // never reach OnControlValidating.
             control.CausesValidation = true;
-            // Each call adds another handler, so linking the same control again makes validation
-            // run once per call.
+            // The handler is removed before it is added, so linking the same control again still
+            // validates once.
+            control.Validating -= new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
             control.Validating += new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
             this._screenAssistant.Linkage(control, item);
         }

@@ -96,9 +96,10 @@ namespace LightSys
 
 
 				// CausesValidation must be true, or OnControlValidating never runs and IsValidate
-				// cannot reject this control. Each call adds one more handler, so linking the same
-				// control again runs the check more than once.
+				// cannot reject this control. The handler is removed before it is added, so linking the
+				// same control again runs the check once.
 				control.CausesValidation = true;
+				control.Validating -= new CancelEventHandler(OnControlValidating);
 				control.Validating += new CancelEventHandler(OnControlValidating);
 
 				// Non-ICDI controls are linked by the control itself, which lets Post find them

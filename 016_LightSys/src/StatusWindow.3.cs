@@ -239,6 +239,7 @@ namespace LightSys
                     else Validator.SetColor(control, false);
                     // Edits are checked in OnControlValidating before they reach the assistant.
                     control.CausesValidation = true;
+                    control.Validating -= new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
                     control.Validating += new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
                     _assistant.Linkage(control, item);
                 }

@@ -744,8 +744,9 @@ namespace LightSysAir
 
             //event
             control.CausesValidation = true;
-            // Each call adds another Validating handler. Linking the same control twice runs
-            // OnControlValidating twice per validation.
+            // The Validating handler is removed before it is added. Linking the same control twice
+            // runs OnControlValidating once per validation.
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
             _screenAssistant.Linkage(control, item);
         }

@@ -120,6 +120,7 @@ namespace LightSysAir
             Collector.SetControlRange(control, _assistant.GetCommand(item));
             Validator.SetColor(control, Collector.SetControlValue(control, item));
             control.CausesValidation = true;
+            control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
             control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
             _assistant.Linkage(control, item);
         }

@@ -665,6 +665,7 @@ namespace LightSysPlus
             control.CausesValidation = true;
             // After this, edits in the control go through OnControlValidating before they are
             // accepted.
+            control.Validating -= new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
             control.Validating += new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
 
             _screenAssistant.Linkage(control, item);

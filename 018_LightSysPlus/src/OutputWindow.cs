@@ -998,8 +998,9 @@ namespace LightSysPlus
             }
 
             control.CausesValidation = true;
-            // Validation of the bound control runs through OnControlValidating. This adds a
-            // handler on every call.
+            // Validation of the bound control runs through OnControlValidating. The handler is
+            // removed before it is added, so there is one whatever the calls.
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
 
             //

@@ -73,8 +73,9 @@ namespace LightSysPlus
                     Validator.SetColor(control, false);
                 }
                 control.CausesValidation = true;
-                // A handler is added on every call without removing earlier ones. A control linked
-                // more than once, as on a later Post, runs OnControlValidating once per linkage.
+                // The handler is removed before it is added. A control linked more than once, as on
+                // a later Post, runs OnControlValidating once.
+                control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 _assistant.Linkage(control, item);
             }

@@ -182,8 +182,9 @@ namespace LightSysPlus
 					}
 
 					control.CausesValidation = true;
-					// The handler is added on each call, so linking the same control again adds
-					// one more Validating subscription.
+					// The handler is removed before it is added, so linking the same control again
+					// keeps one Validating subscription.
+					control.Validating -= new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
 					control.Validating += new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
 					_assistant.Linkage(control, item);
 				}

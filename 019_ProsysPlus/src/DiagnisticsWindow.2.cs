@@ -398,6 +398,7 @@ namespace ProsysPlus
             // validating event
             control.CausesValidation = true;
             // Validation runs when focus leaves the control. See OnControlValidating.
+            control.Validating -= new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
             control.Validating += new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
             this._screenAssistant.Linkage(control, item);
 

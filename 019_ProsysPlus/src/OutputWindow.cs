@@ -870,8 +870,9 @@ namespace ProsysPlus
 			}
 
 			control.CausesValidation = true;
-			// A validating handler is attached on every call, so repeated posts to the same
-			// control add handlers again.
+			// The validating handler is removed before it is attached, so repeated posts to the
+			// same control keep one handler.
+			control.Validating -= OnControlValidating;
 			control.Validating += OnControlValidating;
 			_assistant.Linkage(control, item);
 		}

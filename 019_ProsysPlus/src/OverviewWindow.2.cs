@@ -77,9 +77,10 @@ namespace ProsysPlus
                 {
                     _General.Validator.SetColor(control, false);
                 }
-                // Every call subscribes the handler again. A control linked twice, for example
-                // through Post after Populate, runs OnControlValidating once per subscription.
+                // The handler is removed before it is subscribed again. A control linked twice, for
+                // example through Post after Populate, runs OnControlValidating once.
                 control.CausesValidation = true;
+                control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 _assistant.Linkage(control, item);
             }

@@ -743,6 +743,7 @@ namespace ProsysPlus
                     control.CausesValidation = true;
                     // Validation is switched on so that edits pass through OnControlValidating
                     // before they reach the bank.
+                    control.Validating -= new CancelEventHandler(OnControlValidating);
                     control.Validating += new CancelEventHandler(OnControlValidating);
                     // Link both, Bank and Control.
                     _assistant.Linkage(control, item);
