@@ -20,7 +20,10 @@ namespace WiCommPro
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            ValidateChildren();
+            if (!ValidateChildren())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

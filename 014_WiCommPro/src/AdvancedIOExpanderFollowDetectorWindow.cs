@@ -282,6 +282,7 @@ namespace WiCommPro
 
             control.CausesValidation = true;
             // Edits reach the model only through this Validating handler.
+            control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
             control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
             _assistant.Linkage(control, item);
 
@@ -482,7 +483,10 @@ namespace WiCommPro
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
 

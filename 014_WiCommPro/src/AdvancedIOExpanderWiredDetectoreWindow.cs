@@ -234,8 +234,9 @@ namespace WiCommPro
             }
 
             control.CausesValidation = true;
-            // Each call adds one more handler, so linking the same control again makes it validate
-            // once per link.
+            // The handler is detached before it is attached, so linking the same control again keeps
+            // a single one.
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
 
             _assistant.Linkage(control, item);

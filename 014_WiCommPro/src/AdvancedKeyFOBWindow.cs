@@ -598,6 +598,7 @@ namespace WiCommPro
 
             // Validate the control's value when it loses focus and mark it invalid (red) when rejected
             control.CausesValidation = true;
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
 
 			_assistant.Linkage(control, item);
@@ -1270,9 +1271,12 @@ namespace WiCommPro
         //==========================================================================================================================
         private void buttonOK_Click(object sender, EventArgs e)
 		{
-			// The window closes with OK whatever ValidateChildren returns. Validated values have
+			// The window stays open while a value fails validation. Validated values have
 			// already been written by OnControlValidating.
-			this.ValidateChildren();
+			if (!this.ValidateChildren())
+			{
+				return;
+			}
 			this.DialogResult = DialogResult.OK;
 			this.Close();
         }

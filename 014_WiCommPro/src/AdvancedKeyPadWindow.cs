@@ -321,6 +321,7 @@ namespace WiCommPro
 					Validator.SetColor(control, valid: false);
 				}
 				control.CausesValidation = true;
+				control.Validating -= OnControlValidating;
 				control.Validating += OnControlValidating;
 				_assistant.Linkage(control, item);
 			}
@@ -499,7 +500,10 @@ namespace WiCommPro
 		{
 			// Validating all children first commits any value still being edited before the dialog
 			// closes.
-			ValidateChildren();
+			if (!ValidateChildren())
+			{
+				return;
+			}
 			base.DialogResult = DialogResult.OK;
 			Close();
 		}

@@ -204,8 +204,9 @@ namespace WiCommPro
       }
 
       control.CausesValidation = true;
-      // This handler is added again on every Linkage call. Repeated populates of the same control
-      // therefore run OnControlValidating once per earlier link.
+      // The handler is detached before it is attached, so repeated populates of the same control
+      // keep a single one.
+      control.Validating -= new CancelEventHandler(OnControlValidating);
       control.Validating += new CancelEventHandler(OnControlValidating);
 
       _assistant.Linkage(control, item);
@@ -389,7 +390,10 @@ namespace WiCommPro
     /// </summary>
     void buttonOK_Click(object sender, EventArgs e)
     {
-      this.ValidateChildren();
+      if (!this.ValidateChildren())
+      {
+        return;
+      }
 
       this.DialogResult = DialogResult.OK;
       this.Close();

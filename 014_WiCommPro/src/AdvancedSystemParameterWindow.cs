@@ -203,6 +203,7 @@ namespace WiCommPro
             if (item == null)
             {
                 Validator.SetColor(control, false);
+                return;
             }
 
             Command cmd = _assistant.GetCommand(item);
@@ -461,9 +462,12 @@ namespace WiCommPro
         void buttonOK_Click(object sender, EventArgs e)
         {
             // ValidateChildren runs each control's Validating handler, which stores accepted
-            // values in the assistant before closing. Its result is not checked, so the dialog
-            // still closes with OK.
-            ValidateChildren();
+            // values in the assistant before closing. While a value is refused the dialog stays
+            // open.
+            if (!ValidateChildren())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

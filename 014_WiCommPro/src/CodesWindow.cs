@@ -393,13 +393,14 @@ namespace WiCommPro
 
 		/// <summary>
 		/// Binds a control to its bank item, applies range and value, and hooks validation. A null
-		/// item only marks the control invalid in colour; the remaining steps still run with it.
+		/// item only marks the control invalid in colour and leaves it unbound.
 		/// </summary>
 		private void Linkage(Control control, VariantItem item)
 		{
 			if(item == null)
 			{
 				Validator.SetColor(control, false);
+				return;
 			}
 
 			TeldaNix.Configuration.Data.Device.Command command = _assistant.GetCommand(item);

@@ -582,6 +582,7 @@ namespace WiCommPro
                 // CausesValidation must be true, or the Validating event wired below never fires
                 // and edits bypass the assistant's checks.
                 control.CausesValidation = true;
+                control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
             }
 

@@ -844,8 +844,9 @@ namespace WiCommPro
 
 
 			control.CausesValidation = true;
-			// Each call adds another Validating handler to the control. Linkage runs for every
-			// Post that targets the control, so the handler can end up attached more than once.
+			// The handler is detached before it is attached, so a control that Post links again keeps
+			// a single Validating handler.
+			control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
 			control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
 
 			_assistant.Linkage(control, item);

@@ -1514,8 +1514,9 @@ namespace WiCommPro
 				Validator.SetColor(control, false);
 			}
 			control.CausesValidation = true;
-			// Each call adds another Validating handler. Post and repeated Populate call Linkage
-			// again on the same controls, so the same check runs once per added handler.
+			// The handler is detached before it is attached, so Post and repeated Populate keep a
+			// single Validating handler on the control.
+			control.Validating -= new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
 			control.Validating += new System.ComponentModel.CancelEventHandler(this.OnControlValidating);
 			_assistant.Linkage(control, item);
             SetHelperTextTootTip(control, item);

@@ -1016,11 +1016,11 @@ namespace WiCommPro
 
 		private void Linkage( Control control, VariantItem item )
 		{
-			// A null item only sets the error colour here. The code below still runs with the null
-			// item.
+			// A null item only sets the error colour here and leaves the control unbound.
 			if ( item == null )
 			{
 				Validator.SetColor( control, false );
+				return;
 			}
 
 			Command command = _assistant.GetCommand( item );
@@ -1035,9 +1035,10 @@ namespace WiCommPro
 				Validator.SetColor( control, false );
 			}
 
-			// The Validating handler is added on every call, so linking the same control twice
-			// makes it validate twice.
+			// The Validating handler is detached before it is attached, so linking the same control
+			// twice keeps a single one.
 			control.CausesValidation = true;
+			control.Validating -= new CancelEventHandler( OnControlValidating );
 			control.Validating += new CancelEventHandler( OnControlValidating );
 			_assistant.Linkage( control, item );
 		}

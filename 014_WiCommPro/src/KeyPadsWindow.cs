@@ -696,9 +696,12 @@ public class KeyPadsWindow : FormEx,
 
   private void Linkage(Control control, VariantItem item)
   {
-    // A null item is marked invalid first, but the rest of the linkage still runs.
+    // A null item is marked invalid and left unbound.
     if (item == null)
+    {
       Validator.SetColor(control, false);
+      return;
+    }
     Command command = this._assistant.GetCommand(item);
     Collector.SetControlRange(control, command);
     if (Collector.SetControlValue(control, item))

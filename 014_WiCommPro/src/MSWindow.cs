@@ -392,6 +392,7 @@ namespace WiCommPro
 			if (item == null)
 			{
 				Validator.SetColor(control, false);
+				return;
 			}
 
 			//Set range
@@ -411,8 +412,9 @@ namespace WiCommPro
 			}
 
 			control.CausesValidation = true;
-			// This handler is added on every Linkage call, so a control linked again by Post has
-			// one more subscription.
+			// The handler is detached before it is attached, so a control linked again by Post keeps
+			// a single subscription.
+			control.Validating -= OnControlValidating;
 			control.Validating += OnControlValidating;
 
 			_assistant.Linkage(control, item);

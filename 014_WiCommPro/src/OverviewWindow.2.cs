@@ -183,6 +183,7 @@ namespace WiCommPro
                 // Validation must be enabled, or ValidateChildren in IsValidate would never raise
                 // OnControlValidating for this control.
                 control.CausesValidation = true;
+                control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 _assistant.Linkage(control, item);
             }

@@ -376,13 +376,15 @@ namespace WiCommPro
 
         #region Linkage
         /// <summary>
-        /// A null item only colors the control invalid. It then goes on to GetCommand and
-        /// SetControlValue with null.
+        /// A null item only colors the control invalid and leaves it unbound.
         /// </summary>
         private void Linkage(Control control, VariantItem item)
         {
             if (item == null)
+            {
                 Validator.SetColor(control, false);
+                return;
+            }
 
             Command cmd = _assistant.GetCommand(item);
             if (cmd != null)
@@ -398,6 +400,7 @@ namespace WiCommPro
                 Validator.SetColor(control, false);
             }
             control.CausesValidation = true;
+            control.Validating -= new CancelEventHandler(OnControlValidating);
             control.Validating += new CancelEventHandler(OnControlValidating);
             _assistant.Linkage(control, item);
         }

@@ -649,6 +649,7 @@ namespace WiCommPro
                     Validator.SetColor(control, false);
                 }
                 control.CausesValidation = true;
+                control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
 
                 _assistant.Linkage(control, item);

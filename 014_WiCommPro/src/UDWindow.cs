@@ -382,10 +382,12 @@ namespace WiCommPro
     /// <param name="item"></param>
     private void Linkage(Control control, VariantItem item)
     {
-      // A missing item marks the control invalid, but linking still goes on so the control gets
-      // its range and event handler.
+      // A missing item marks the control invalid and leaves it unbound.
       if (item == null)
+      {
         Validator.SetColor(control, false);
+        return;
+      }
       Command command = _assistant.GetCommand(item);
       // The range comes from the item's command and is applied before the value, so the value is
       // checked against the right limits.
@@ -397,6 +399,7 @@ namespace WiCommPro
       // CausesValidation must be true, or OnControlValidating is never raised when focus leaves
       // the control.
       control.CausesValidation = true;
+      control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
       control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
 
       _assistant.Linkage(control, item);
