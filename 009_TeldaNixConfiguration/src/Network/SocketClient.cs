@@ -26,8 +26,7 @@ namespace TeldaNix.Configuration.Network
         /// </summary>
         private const int THREAD_SYNC_SLEEP = 5;                        // millisecond
         /// <summary>
-        /// Wait timeout of the send thread. Each wake sends at most one queued item, so with no
-        /// further Send calls a backlog drains at about one item per 500 ms interval.
+        /// Wait timeout of the send thread. Each wake sends every item queued at that time.
         /// </summary>
         private const int SEND_SOCKET_INTERVAL = 500;                   // millisecond
         /// <summary>
@@ -251,12 +250,14 @@ namespace TeldaNix.Configuration.Network
                 {
                     IPEndPoint remoteEndPoint = new IPEndPoint(serverIP, this.TargetPort);
 
+                    if (_socket != null)
+                        _socket.Close();
                     _socket = new Socket(remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                     _socket.Blocking = true;
                     AsyncCallback connectSuccess = new AsyncCallback(OnConnect);
                     // The connect is asynchronous. Open returns with the status unchanged, and
                     // OnConnect sets it later on another thread.
-                    _socket.BeginConnect(remoteEndPoint, connectSuccess, null);
+                    _socket.BeginConnect(remoteEndPoint, connectSuccess, _socket);
                 }
                 else
                 {
@@ -305,7 +306,11 @@ namespace TeldaNix.Configuration.Network
         public void Close()
         {
             if (_status == tagNetworkStatus.Closed)
+            {
+                if (_socket != null)
+                    _socket.Close();
                 return;
+            }
 
             _status = tagNetworkStatus.Closed;
             if (_socket != null && _socket.Connected)
@@ -380,8 +385,8 @@ namespace TeldaNix.Configuration.Network
                 SessionObject item = new SessionObject(_remote_endpoint, TargetPort, packet);
                 EnqueueInput(item);
 
-                // Each Send signals the send thread once, and each signal sends at most one queued
-                // packet.
+                // Each Send signals the send thread once, and each signal sends all queued
+                // packets.
                 _send_threadWaitHandles[1].Set();    // trigger enqueue event
                 Thread.Sleep(0);                     // give cpu be more efficiently
                 return true;
@@ -440,13 +445,23 @@ namespace TeldaNix.Configuration.Network
 
         private void FireServerConnectionStatusChangeEvent(NetworkEventArgs e)
         {
-            if (ServerConnectionStatusChange != null)
-                ServerConnectionStatusChange(this, e);
+            NetworkEvent statusChange = ServerConnectionStatusChange;
+            if (statusChange != null)
+                statusChange(this, e);
         }
 
         protected void OnConnect(IAsyncResult ar)
         {
             // Runs on another thread once BeginConnect completes.
+            try
+            {
+                ((Socket)ar.AsyncState).EndConnect(ar);
+            }
+            catch (Exception e)
+            {
+                _RalnotixLoggingClass.ApplLog.Error(e, FunctionName(MethodBase.GetCurrentMethod().Name));
+            }
+
             if (_socket.Connected)
             {
                 _remote_endpoint = _socket.RemoteEndPoint;
@@ -680,12 +695,13 @@ namespace TeldaNix.Configuration.Network
 
                                     // Send queued start
                                     SessionObject item = GetInputSessionObject();
-                                    if (item != null)
+                                    while (item != null)
                                     {
                                         byte[] buffer = item.GetBuffer();
 
                                         // Send TCP message
                                         _socket.Send(buffer);
+                                        item = GetInputSessionObject();
                                     }
                                     // Send queued end
                                 }
@@ -777,7 +793,8 @@ namespace TeldaNix.Configuration.Network
                                 if (item != null)
                                 {
                                     // With no subscriber, the dequeued chunk is dropped.
-                                    if (DataReceived != null)
+                                    SocketDatapReceivedEventHandler dataReceived = DataReceived;
+                                    if (dataReceived != null)
                                     {
                                         byte[] dataBuf = null;
                                         // Each received chunk is decrypted on its own.
@@ -789,7 +806,7 @@ namespace TeldaNix.Configuration.Network
                                         else
                                             dataBuf = item.GetBuffer();
 
-                                        DataReceived(this, new SocketDataEventArgs(item.EndPoint, item.SourcePort, dataBuf));
+                                        dataReceived(this, new SocketDataEventArgs(item.EndPoint, item.SourcePort, dataBuf));
                                     }
                                 }
                         
