@@ -520,7 +520,10 @@ namespace Agility
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
 
             this.DialogResult = DialogResult.OK;
             this.Close();

@@ -613,7 +613,10 @@ namespace LightSys
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            ValidateChildren();
+            if (!ValidateChildren())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

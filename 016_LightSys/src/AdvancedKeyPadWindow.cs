@@ -970,7 +970,10 @@ namespace LightSys
 		/// <param name="e">The event arguments</param>
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			ValidateChildren();
+			if (!ValidateChildren())
+			{
+				return;
+			}
 			DialogResult = DialogResult.OK;
 			Close();
 		}

@@ -370,8 +370,11 @@ namespace LightSys
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			// Validation results are not checked here; OK always closes with an OK result.
-			ValidateChildren();
+			// Validation runs here; while a value is refused the dialog stays open.
+			if (!ValidateChildren())
+			{
+				return;
+			}
 			DialogResult = DialogResult.OK;
 			Close();
 		}

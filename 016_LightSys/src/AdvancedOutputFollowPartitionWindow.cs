@@ -435,7 +435,10 @@ namespace LightSys
 		void buttonOK_Click(object sender, EventArgs e)
 		{
 			// Validates the child controls before closing with OK.
-			ValidateChildren();
+			if (!ValidateChildren())
+			{
+				return;
+			}
 			
 			DialogResult = DialogResult.OK;
 			

@@ -516,12 +516,15 @@ namespace LightSys
         }
 
         /// <summary>
-        /// The result of ValidateChildren is not checked, so the dialog closes with OK after
-        /// validation has run.
+        /// ValidateChildren runs first; while a value is refused the dialog stays open, otherwise
+        /// it closes with OK.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            ValidateChildren();
+            if (!ValidateChildren())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

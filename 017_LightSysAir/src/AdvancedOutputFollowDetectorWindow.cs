@@ -460,7 +460,10 @@ namespace LightSysAir
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            ValidateChildren();
+            if (!ValidateChildren())
+            {
+                return;
+            }
             //
             DialogResult = DialogResult.OK;
             Close();

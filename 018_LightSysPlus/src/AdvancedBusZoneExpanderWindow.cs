@@ -404,7 +404,10 @@ namespace LightSysPlus
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			ValidateChildren();
+			if (!ValidateChildren())
+			{
+				return;
+			}
 			DialogResult = DialogResult.OK;
 			Close();
 		}

@@ -956,7 +956,10 @@ namespace LightSysPlus
         {
             // Validation events on child controls are raised before the dialog result is set and
             // the window closes.
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

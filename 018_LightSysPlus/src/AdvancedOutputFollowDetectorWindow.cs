@@ -477,9 +477,11 @@ namespace LightSysPlus {
         #region UI Even Handler
 
         private void buttonOK_Click(object sender, EventArgs e) {
-            // Pending edits are validated before closing. The result is OK whatever the validation
-            // returns.
-            ValidateChildren();
+            // Pending edits are validated before closing. While a value is refused the dialog stays
+            // open.
+            if (!ValidateChildren()) {
+                return;
+            }
 
             DialogResult = DialogResult.OK;
             Close();

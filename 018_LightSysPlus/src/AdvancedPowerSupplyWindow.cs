@@ -352,9 +352,12 @@ namespace LightSysPlus
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			// Validation commits pending edits, but its result does not stop the dialog closing
-			// with OK.
-			ValidateChildren();
+			// Validation commits pending edits. While a value is refused the dialog stays open
+			// and does not close with OK.
+			if( !ValidateChildren() )
+			{
+				return;
+			}
 			DialogResult = DialogResult.OK;
 			Close();
 		}

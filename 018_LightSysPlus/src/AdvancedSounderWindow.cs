@@ -594,7 +594,10 @@ namespace LightSysPlus
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

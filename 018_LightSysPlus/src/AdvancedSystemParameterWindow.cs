@@ -543,12 +543,15 @@ namespace LightSysPlus
         #region Event Listeners
 
         /// <summary>
-        /// Validates the child controls and then closes with OK. The result of validation does not
-        /// stop the dialog from closing.
+        /// Validates the child controls and then closes with OK. While a value is refused the
+        /// dialog stays open.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            ValidateChildren();
+            if (!ValidateChildren())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

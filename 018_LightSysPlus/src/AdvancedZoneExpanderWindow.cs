@@ -348,8 +348,11 @@ namespace LightSysPlus
         private void buttonOK_Click(object sender, EventArgs e)
         {
             // Runs Validating on all child controls so the focused field is processed before
-            // closing. Its result does not prevent OK.
-            ValidateChildren();
+            // closing. While a value is refused the dialog stays open.
+            if (!ValidateChildren())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

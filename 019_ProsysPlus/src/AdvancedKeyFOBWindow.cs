@@ -687,7 +687,10 @@ namespace ProsysPlus
 		/// </summary>
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			this.ValidateChildren();
+			if (!this.ValidateChildren())
+			{
+				return;
+			}
 
 			this.DialogResult = DialogResult.OK;
 			this.Close();

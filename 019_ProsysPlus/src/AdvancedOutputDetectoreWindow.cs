@@ -410,7 +410,10 @@ namespace ProsysPlus
         //---------------------------------------------------------------
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -439,7 +439,10 @@ namespace ProsysPlus
         {
             // This forces validation of the focused selector so its value is committed before the
             // dialog closes with OK.
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
 
             DialogResult = DialogResult.OK;
             Close();

@@ -387,9 +387,12 @@ namespace ProsysPlus
 
     private void buttonOK_Click(object sender, EventArgs e)
     {
-      // The result of ValidateChildren is not checked, so OK closes even with invalid input; it
-      // only forces pending edits to commit.
-      ValidateChildren();
+      // ValidateChildren forces pending edits to commit. While a value is refused the dialog
+      // stays open.
+      if (!ValidateChildren())
+      {
+        return;
+      }
 
       DialogResult = DialogResult.OK;
       Close();

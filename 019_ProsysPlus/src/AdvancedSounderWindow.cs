@@ -582,9 +582,12 @@ namespace ProsysPlus
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // The return value of ValidateChildren is ignored, so OK closes the dialog even when a
-            // field fails validation.
-            ValidateChildren();
+            // ValidateChildren runs first. While a field fails validation and its value is refused,
+            // the dialog stays open.
+            if (!ValidateChildren())
+            {
+                return;
+            }
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -488,12 +488,15 @@ namespace ProsysPlus
         #endregion
 
         /// <summary>
-        /// Validation runs before the dialog closes so the edited values are committed. Its result
-        /// is not checked, so OK always closes with DialogResult.OK.
+        /// Validation runs before the dialog closes so the edited values are committed. While a
+        /// value is refused the dialog stays open.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            this.ValidateChildren();
+            if (!this.ValidateChildren())
+            {
+                return;
+            }
 
             // release Form
             this.DialogResult = DialogResult.OK;

@@ -368,8 +368,11 @@ namespace ProsysPlus
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
 			// Validating first commits a pending edit in the focused box before closing. The
-			// result is not checked, so OK always closes.
-			this.ValidateChildren();
+			// dialog stays open while a value is refused.
+			if (!this.ValidateChildren())
+			{
+				return;
+			}
 			DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Close();
 		}
