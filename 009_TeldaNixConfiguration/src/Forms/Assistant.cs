@@ -2884,14 +2884,17 @@ namespace TeldaNix.Configuration.Forms
             }
 
             // Check boxes commit on every state change. Other controls commit when they validate
-            // on losing focus.
+            // on losing focus. The handler is removed before it is added, so a control linked again
+            // has one.
             if (control is CheckBox)
             {
+                ((CheckBox)control).CheckStateChanged -= new EventHandler(Control_ValueChanged);
                 ((CheckBox)control).CheckStateChanged += new EventHandler(Control_ValueChanged);
             }
             else
             {
                 control.CausesValidation = true;
+                control.Validating -= new System.ComponentModel.CancelEventHandler(OnControlValidating);
                 control.Validating += new System.ComponentModel.CancelEventHandler(OnControlValidating);
             }
 
