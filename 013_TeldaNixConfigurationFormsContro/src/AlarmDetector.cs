@@ -96,7 +96,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, rectangle);
             // Drawn at native size from the top-left and not stretched to the client area, so in
             // the new look the image keeps its own size whatever size holds.
-            e.Graphics.DrawImageUnscaled(Properties.Resources.iWISE_detector_1, 0, 0);
+            using (Bitmap picture = Properties.Resources.iWISE_detector_1)
+                e.Graphics.DrawImageUnscaled(picture, 0, 0);
         }
 
         protected override void Dispose(bool disposing)

@@ -92,7 +92,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // where the image is opaque.
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage(Properties.Resources.beacon, this.ClientRectangle);
+            using (Bitmap picture = Properties.Resources.beacon)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

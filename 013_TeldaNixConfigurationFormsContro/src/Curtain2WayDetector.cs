@@ -121,7 +121,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // wide and 18 tall.
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillEllipse(brush, rectangle);
-            e.Graphics.DrawImage(Properties.Resources.Curtain_detector_2way, this.ClientRectangle);
+            using (Bitmap picture = Properties.Resources.Curtain_detector_2way)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         #region ICDI Members

@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle rect = oldView ? new Rectangle(20, 0x13, 5, 9) : new Rectangle(8, 10, 10, 12);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillEllipse(brush, rect);
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Curtain_detector, base.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Curtain_detector)
+                e.Graphics.DrawImage(picture, base.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

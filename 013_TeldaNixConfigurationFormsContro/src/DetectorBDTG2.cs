@@ -121,7 +121,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, mount);
 
             // Drawn after the square so it lies on top.
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.BWare_detector_1, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.BWare_detector_1)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         #region ICDI Members

@@ -145,7 +145,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
-      e.Graphics.DrawImage(Resources.BWare_detector_1, this.ClientRectangle);
+      using (Bitmap picture = Resources.BWare_detector_1)
+        e.Graphics.DrawImage(picture, this.ClientRectangle);
     }
 
     protected override void Dispose(bool disposing)

@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle rectangle = this.oldView ? new Rectangle(12, 15, 15, 14) : new Rectangle(8, 10, 9, 12);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage((Image)Resources.iWISE_detector_1, this.ClientRectangle);
+            using (Bitmap picture = Resources.iWISE_detector_1)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         bool ICDI.Visible

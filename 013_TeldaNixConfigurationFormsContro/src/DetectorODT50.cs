@@ -184,7 +184,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
-            e.Graphics.DrawImage(Properties.Resources.WatchOUT_detector_1, ClientRectangle);
+            using (Bitmap picture = Properties.Resources.WatchOUT_detector_1)
+                e.Graphics.DrawImage(picture, ClientRectangle);
             
         }
 

@@ -144,7 +144,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, rect_LED);
 
             // draw the background
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.WatchOUT_detector_1, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.WatchOUT_detector_1)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
             
 
 

@@ -142,7 +142,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillEllipse(brush, rect_LED);
 
             // draw the background
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.generic_sensor, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.generic_sensor)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
             
 
 

@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, mount);
 
             // Painted after the square so it lies on top.
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Seism_detector, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Seism_detector)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         #region ICDI Members

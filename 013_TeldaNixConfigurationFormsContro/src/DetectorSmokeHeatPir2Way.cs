@@ -147,7 +147,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // let the colour through.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(Resources.SmokeHeatPir2Way, this.ClientRectangle);
+            using (Bitmap picture = Resources.SmokeHeatPir2Way)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
         #endregion
 

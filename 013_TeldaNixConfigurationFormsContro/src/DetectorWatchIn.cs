@@ -145,7 +145,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, rect_LED);
 
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.iWISE_detector_1, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.iWISE_detector_1)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
             
 
 

@@ -119,7 +119,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = oldView ? new Rectangle(12, 10, 15, 14) : new Rectangle(8, 10, 9, 12);
 		    using (SolidBrush brush = new SolidBrush(this._draw_color))
 		        e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.flood_detector, base.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.flood_detector)
+                e.Graphics.DrawImage(picture, base.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

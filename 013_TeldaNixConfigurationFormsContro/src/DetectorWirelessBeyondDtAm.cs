@@ -144,7 +144,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
-      e.Graphics.DrawImage(Resources.Beyond_DT_AM, this.ClientRectangle);
+      using (Bitmap picture = Resources.Beyond_DT_AM)
+        e.Graphics.DrawImage(picture, this.ClientRectangle);
     }
 
     protected override void Dispose(bool disposing)

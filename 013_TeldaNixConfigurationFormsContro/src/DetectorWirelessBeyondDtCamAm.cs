@@ -123,7 +123,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // Drawn after the square, so it lies on top and the square shows only through its
             // transparent parts.
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Beyond_DT_Cam_AM, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Beyond_DT_Cam_AM)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         #region ICDI Members

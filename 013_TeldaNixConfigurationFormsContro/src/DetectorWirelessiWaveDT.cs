@@ -143,7 +143,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = (oldView == true) ? new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(Resources.IWAVE_Detector_2ways, this.ClientRectangle);
+            using (Bitmap picture = Resources.IWAVE_Detector_2ways)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
         #endregion
 

@@ -163,7 +163,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // area and covers all but its uncovered parts.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, light);
-            e.Graphics.DrawImage(Resources.MagneticContactX75, ClientRectangle);
+            using (Bitmap picture = Resources.MagneticContactX75)
+                e.Graphics.DrawImage(picture, ClientRectangle);
         }
 
         #region ICDI interface...

@@ -119,7 +119,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, draw_rect);
 
             // The image is stretched to the client area and painted over the square.
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.DoorOpener, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.DoorOpener)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
 

@@ -98,7 +98,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 g.FillRectangle(brush, r);
 
             // Drawn after the fill so the image overlays the colour.
-            g.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2___2way, ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2___2way)
+                g.DrawImage(picture, ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

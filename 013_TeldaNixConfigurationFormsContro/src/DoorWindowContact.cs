@@ -97,7 +97,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 g.FillRectangle(brush, r);
 
             // Drawn after the fill so the image overlays the colour.
-            g.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact, ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact)
+                g.DrawImage(picture, ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

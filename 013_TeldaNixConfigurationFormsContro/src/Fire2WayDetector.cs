@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle rect = oldView ? new Rectangle(12, 14, 15, 0x12) : new Rectangle(8, 10, 9, 12);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillEllipse(brush, rect);
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Fire_detector_2way, base.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Fire_detector_2way)
+                e.Graphics.DrawImage(picture, base.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -120,7 +120,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 new Rectangle(12, 15, 15, 16) : new Rectangle(8, 10, 9, 12);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage(Properties.Resources.fire_2way, this.ClientRectangle);
+            using (Bitmap picture = Properties.Resources.fire_2way)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         #region ICDI Members

@@ -167,7 +167,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 				e.Graphics.FillEllipse(brush, rect);			
 			// Drawn at native size from the origin, ignoring the control size. With oldView the
 			// control matches the image exactly.
-			e.Graphics.DrawImageUnscaled(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Fire_detector_1, 0, 0);
+			using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Fire_detector_1)
+				e.Graphics.DrawImageUnscaled(picture, 0, 0);
 		}
 	}
 }

@@ -99,7 +99,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // The fill goes first, so the image covers it except where the image is transparent.
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage(Properties.Resources.gas_detector, this.ClientRectangle);
+            using (Bitmap picture = Properties.Resources.gas_detector)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -148,7 +148,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // picture's transparent parts.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(Resources.generic_sensor, this.ClientRectangle);
+            using (Bitmap picture = Resources.generic_sensor)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
         #endregion
 

@@ -163,7 +163,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // area and covers all but its uncovered parts.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, light);
-            e.Graphics.DrawImage(Resources.glassbreak_detector_2way, ClientRectangle);
+            using (Bitmap picture = Resources.glassbreak_detector_2way)
+                e.Graphics.DrawImage(picture, ClientRectangle);
         }
 
         #region ICDI interface...

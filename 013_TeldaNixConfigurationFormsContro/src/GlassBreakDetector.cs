@@ -141,7 +141,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // through the picture's transparent areas.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(Resources.glassbreak_detector, this.ClientRectangle);
+            using (Bitmap picture = Resources.glassbreak_detector)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
         #endregion
 

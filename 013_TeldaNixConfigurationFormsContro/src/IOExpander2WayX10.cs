@@ -95,7 +95,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 g.FillRectangle(brush, r);
 
             // Drawn after the fill, so the image sits on top of the status colour.
-            g.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_i_o___x10_expander, ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_i_o___x10_expander)
+                g.DrawImage(picture, ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

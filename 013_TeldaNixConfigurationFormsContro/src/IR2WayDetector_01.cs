@@ -114,7 +114,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // The image is drawn first and the bars after, so the status colour sits on top of the
             // image and is never hidden by it.
-            e.Graphics.DrawImage(Properties.Resources.IRDetector2Way_01, this.ClientRectangle);
+            using (Bitmap picture = Properties.Resources.IRDetector2Way_01)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
 
             // In the old look there are four bars, 11 px wide and 2 px high, at y 5, 14, 22 and
             // 30. In the new look all four steps use the same 8,10,9,12 rectangle, filling one

@@ -142,7 +142,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         {
             // Here the picture is drawn first, so the bars sit on top of it rather than showing
             // through it.
-            e.Graphics.DrawImage(Resources.IR_Detector_01, this.ClientRectangle);
+            using (Bitmap picture = Resources.IR_Detector_01)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
             // In the old view the four bars are 11 wide from x = 8 and 2 high, at y = 5, 14, 22
             // and 30. In the new view all four use the same 9x12 rectangle at (8, 10).
             Rectangle r1 = (oldView == true) ? new Rectangle(8, 5, 11, 2) : new Rectangle(8, 10, 9, 12);

@@ -121,7 +121,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, mount);
 
             // Painted after the square so it sits on top.
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.IWAVE_Detector, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.IWAVE_Detector)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
 

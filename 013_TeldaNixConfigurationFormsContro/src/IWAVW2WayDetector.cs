@@ -179,7 +179,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
-            e.Graphics.DrawImage(Properties.Resources.IWAVE_Detector_2ways, ClientRectangle);
+            using (Bitmap picture = Properties.Resources.IWAVE_Detector_2ways)
+                e.Graphics.DrawImage(picture, ClientRectangle);
         }
 
 

@@ -147,7 +147,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
-      e.Graphics.DrawImage(Resources._2way_remote_control, this.ClientRectangle);
+      using (Bitmap picture = Resources._2way_remote_control)
+        e.Graphics.DrawImage(picture, this.ClientRectangle);
     }
 
     protected override void Dispose(bool disposing)

@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = new Rectangle(14, 10, 14, 13);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._4button_keyfob, base.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._4button_keyfob)
+                e.Graphics.DrawImage(picture, base.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -121,7 +121,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
             // Drawn after the square, so the square shows only through the image's transparent
             // parts.
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Keyfob2Way4Buttons, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Keyfob2Way4Buttons)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         #region ICDI Members

@@ -162,7 +162,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // picture leaves it uncovered.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, light);
-            e.Graphics.DrawImage(Resources.Elegant_keypad, ClientRectangle);
+            using (Bitmap picture = Resources.Elegant_keypad)
+                e.Graphics.DrawImage(picture, ClientRectangle);
         }
 
         #region ICDI interface...

@@ -116,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle _status_rect = new Rectangle(12, 10, 15, 14);
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, _status_rect);
-            e.Graphics.DrawImage(Resources._1way_wl_keypad_white, this.ClientRectangle);
+            using (Bitmap picture = Resources._1way_wl_keypad_white)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
 

@@ -90,7 +90,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle _status_rect = new Rectangle(12, 10, 15, 14);
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, _status_rect);
-            e.Graphics.DrawImage(Resources._1way_wl_keypad, this.ClientRectangle);
+            using (Bitmap picture = Resources._1way_wl_keypad)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -102,7 +102,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle rectangle = new Rectangle(10, 12, 13, 16);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage((Image)Resources.KeypadPanda, this.ClientRectangle);
+            using (Bitmap picture = Resources.KeypadPanda)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

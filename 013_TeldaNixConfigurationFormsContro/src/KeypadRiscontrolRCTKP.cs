@@ -146,7 +146,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
-      e.Graphics.DrawImage(Resources.RisControlKeypad, this.ClientRectangle);
+      using (Bitmap picture = Resources.RisControlKeypad)
+        e.Graphics.DrawImage(picture, this.ClientRectangle);
     }
 
     protected override void Dispose(bool disposing)

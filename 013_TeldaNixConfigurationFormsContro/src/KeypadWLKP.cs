@@ -150,7 +150,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         e.Graphics.FillRectangle(brush, indicator);
 
       //Picture.
-      e.Graphics.DrawImage(Resources._2way_wl_keypad, this.ClientRectangle);
+      using (Bitmap picture = Resources._2way_wl_keypad)
+        e.Graphics.DrawImage(picture, this.ClientRectangle);
     }
 
     protected override void Dispose(bool disposing)

@@ -147,7 +147,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // areas.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(Resources._1way_wl_keypad, this.ClientRectangle);
+            using (Bitmap picture = Resources._1way_wl_keypad)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
         #endregion
 

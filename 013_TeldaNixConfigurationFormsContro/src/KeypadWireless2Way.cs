@@ -208,10 +208,12 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             switch (point)
             {
                 case (AppPointTag.Ralnotix):
-                    e.Graphics.DrawImage(Resources._2way_wl_keypad, ClientRectangle);
+                    using (Bitmap picture = Resources._2way_wl_keypad)
+                        e.Graphics.DrawImage(picture, ClientRectangle);
                     break;
                 case (AppPointTag.Dalvelor):
-                    e.Graphics.DrawImage(Resources.SeptamKeypad2Way, ClientRectangle);
+                    using (Bitmap picture = Resources.SeptamKeypad2Way)
+                        e.Graphics.DrawImage(picture, ClientRectangle);
                     break;
                 // Any other edition gets no picture, so only the status mark is drawn.
                 default:

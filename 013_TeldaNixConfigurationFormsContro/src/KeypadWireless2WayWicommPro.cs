@@ -116,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = new Rectangle(10, 12, 13, 0x10);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Keypad2WayWicommPro, base.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Keypad2WayWicommPro)
+                e.Graphics.DrawImage(picture, base.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -26,6 +26,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             _timer.Interval = 500;      // 1000 = 1 second
             _timer.Enabled = false;     // default is disabled
             _timer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
+            _timer.SynchronizingObject = this;
             // SupportsTransparentBackColor must be on before BackColor is set to Transparent
             // below, or that assignment throws. DoubleBuffer with AllPaintingInWmPaint keeps the
             // repeated blink redraws from flickering.
@@ -41,6 +42,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
         private void OnTimerElapsed(object sender, ElapsedEventArgs e)
         {
+            if (!_timer.Enabled) return;
             _blinked = !_blinked;
             // Odd ticks show BlinkColor, even ticks StatusColor. With the default transparent
             // blink colour, the fill draws nothing on odd ticks.
@@ -129,6 +131,7 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 g.FillEllipse(brush, r);
 
             g.DrawImageUnscaled(picture, 0, 0);
+            picture.Dispose();
         }
 
         protected override void Dispose(bool disposing)

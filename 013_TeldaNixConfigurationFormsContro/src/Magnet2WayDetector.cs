@@ -145,7 +145,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillEllipse(brush, rect_LED);
 
             // draw the background
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Magnet2wayDetector, this.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Magnet2wayDetector)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
             
 
 

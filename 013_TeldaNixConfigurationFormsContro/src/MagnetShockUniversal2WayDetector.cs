@@ -166,7 +166,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                         new Rectangle(8,12,10,10);
                     using (SolidBrush brush = new SolidBrush(_draw_color))
                         e.Graphics.FillEllipse(brush, rect_LED);
-                    e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Magnet2wayDetector, this.ClientRectangle);
+                    using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Magnet2wayDetector)
+                        e.Graphics.DrawImage(picture, this.ClientRectangle);
                     break;
                 case TagMultiDetectorType.Shock:
                     rect_LED = oldView ?
@@ -175,7 +176,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 
                     using (SolidBrush brush = new SolidBrush(_draw_color))
                         e.Graphics.FillEllipse(brush, rect_LED);
-                    e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Shock2wayDetector, this.ClientRectangle);
+                    using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Shock2wayDetector)
+                        e.Graphics.DrawImage(picture, this.ClientRectangle);
                     break;
                 case TagMultiDetectorType.Universal:
                     // Old view example: the LED at 13,5 sized 12 by 22 spans x 13 to 24 and y 5 to
@@ -185,7 +187,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                         new Rectangle(8,12,10,10);
                     using (SolidBrush brush = new SolidBrush(_draw_color))
                         e.Graphics.FillEllipse(brush, rect_LED);
-                    e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Universal2wayDetector, this.ClientRectangle);                    
+                    using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Universal2wayDetector)
+                        e.Graphics.DrawImage(picture, this.ClientRectangle);                    
                     break;
                 // None and any value not listed above land here.
                 default:
@@ -194,7 +197,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                         new Rectangle(8, 12, 10, 10);
                     using (SolidBrush brush = new SolidBrush(_draw_color))
                         e.Graphics.FillEllipse(brush, rect_LED);
-                    e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.MagnetShockUniversal2wayDetector, this.ClientRectangle);                    
+                    using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.MagnetShockUniversal2wayDetector)
+                        e.Graphics.DrawImage(picture, this.ClientRectangle);                    
                     break;
             }
         }

@@ -173,7 +173,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			using (SolidBrush brush = new SolidBrush(_draw_color))
 				e.Graphics.FillRectangle(brush, rect);
 			// The image goes on top of the fill and is stretched to the client area.
-			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2way, this.ClientRectangle);
+			using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2way)
+				e.Graphics.DrawImage(picture, this.ClientRectangle);
 		}
 	}
 }

@@ -172,7 +172,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 					e.Graphics.FillRectangle(brush, rect);
 				// Drawn after the fill, so the indicator shows only through transparent image
 				// pixels.
-				e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2way, this.ClientRectangle);
+				using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.door_window_contact_2way)
+					e.Graphics.DrawImage(picture, this.ClientRectangle);
 		}
 	}
 }

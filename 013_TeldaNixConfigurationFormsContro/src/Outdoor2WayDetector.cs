@@ -148,7 +148,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // transparent.
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(Resources._2way_outdoor_detector, this.ClientRectangle);
+            using (Bitmap picture = Resources._2way_outdoor_detector)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
         #endregion
 

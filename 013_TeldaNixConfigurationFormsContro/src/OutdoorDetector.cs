@@ -148,7 +148,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, r);
             // The picture is placed at the top-left corner without being fitted to the client
             // area, so a smaller control crops it.
-            e.Graphics.DrawImageUnscaled(Resources.WatchOUT_detector_1, 0, 0);
+            using (Bitmap picture = Resources.WatchOUT_detector_1)
+                e.Graphics.DrawImageUnscaled(picture, 0, 0);
         }
         #endregion
 

@@ -96,7 +96,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, rectangle);
             // Drawn at native size from the top-left with no scaling, unlike the icons that
             // stretch to ClientRectangle.
-            e.Graphics.DrawImageUnscaled(Properties.Resources.Panic_button_1, 0, 0);
+            using (Bitmap picture = Properties.Resources.Panic_button_1)
+                e.Graphics.DrawImageUnscaled(picture, 0, 0);
         }
 
         protected override void Dispose(bool disposing)

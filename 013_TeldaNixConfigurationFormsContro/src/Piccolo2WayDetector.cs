@@ -145,7 +145,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         e.Graphics.FillEllipse(brush, indicator);
 
       //Picture.
-      e.Graphics.DrawImage(Resources.Picolo2wayDetector, this.ClientRectangle);
+      using (Bitmap picture = Resources.Picolo2wayDetector)
+        e.Graphics.DrawImage(picture, this.ClientRectangle);
     }
 
     protected override void Dispose(bool disposing)

@@ -182,7 +182,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
-            e.Graphics.DrawImage(Properties.Resources._2way_remote_control, ClientRectangle);
+            using (Bitmap picture = Properties.Resources._2way_remote_control)
+                e.Graphics.DrawImage(picture, ClientRectangle);
         }
 
 

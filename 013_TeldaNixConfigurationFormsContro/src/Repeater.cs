@@ -168,7 +168,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			Rectangle rect = new Rectangle(12, 10, 15, 14);
 			using (SolidBrush brush = new SolidBrush(_draw_color))
 				e.Graphics.FillRectangle(brush, rect);			
-			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Repeater, this.ClientRectangle);
+			using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Repeater)
+				e.Graphics.DrawImage(picture, this.ClientRectangle);
 		}
 	}
 }

@@ -102,7 +102,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle Rect = this.oldView ? new Rectangle(14, 10, 11, 14) : new Rectangle(8, 10, 9, 12);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, Rect);
-            e.Graphics.DrawImage((Image)Resources.Shock2wayDetector, this.ClientRectangle);
+            using (Bitmap picture = Resources.Shock2wayDetector)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -183,7 +183,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 e.Graphics.FillRectangle(brush, led);
             // Draws Overlay
 
-            e.Graphics.DrawImageUnscaled(Properties.Resources.Siren_1, 0, 0);
+            using (Bitmap picture = Properties.Resources.Siren_1)
+                e.Graphics.DrawImageUnscaled(picture, 0, 0);
         }
         #endregion
 

@@ -93,7 +93,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             // covers x 12–26 and y 10–23.
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage(Properties.Resources.Siren_1, this.ClientRectangle);
+            using (Bitmap picture = Properties.Resources.Siren_1)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -118,7 +118,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle rectangle = new Rectangle(12, 10, 15, 14);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage((Image)Resources.wireless_internal_sounder, this.ClientRectangle);
+            using (Bitmap picture = Resources.wireless_internal_sounder)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         bool ICDI.Visible

@@ -116,7 +116,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle r = new Rectangle(12, 10, 15, 14);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, r);
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.smoke_detector, base.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.smoke_detector)
+                e.Graphics.DrawImage(picture, base.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

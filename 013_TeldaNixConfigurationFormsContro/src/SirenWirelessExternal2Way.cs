@@ -175,12 +175,14 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			switch((AppPointTag)AppDomain.CurrentDomain.GetData("APPLICATION_POINT"))
 			{
 					case AppPointTag.Ralnotix:
-    			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_wireless_external_sounder, this.ClientRectangle);
+    			using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_wireless_external_sounder)
+    				e.Graphics.DrawImage(picture, this.ClientRectangle);
     			break;
     			
 	 				case AppPointTag.Dalvelor:
     			// Stretched to the client area, which has the size of the SyX6 image.
-    			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LUM8Siren2Way, this.ClientRectangle);
+    			using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.LUM8Siren2Way)
+    				e.Graphics.DrawImage(picture, this.ClientRectangle);
 		 			break;
 		 	}	
 		}

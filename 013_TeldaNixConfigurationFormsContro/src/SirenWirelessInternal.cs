@@ -170,7 +170,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			Rectangle rect = new Rectangle(12, 15, 14, 16);
 			using (SolidBrush brush = new SolidBrush(_draw_color))
 				e.Graphics.FillRectangle(brush, rect);
-			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.wireless_internal_sounder, this.ClientRectangle);
+			using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.wireless_internal_sounder)
+				e.Graphics.DrawImage(picture, this.ClientRectangle);
 		}
 	}
 }

@@ -79,7 +79,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 g.FillRectangle(brush, r);
 
-            g.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_wireless_internal_sounder, ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources._2way_wireless_internal_sounder)
+                g.DrawImage(picture, ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -169,7 +169,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
 			using (SolidBrush brush = new SolidBrush(_draw_color))
 				e.Graphics.FillRectangle(brush, rect);
 			// The image is drawn over the fill and stretched to the client area.
-			e.Graphics.DrawImage(global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.smoke_detector, this.ClientRectangle);
+			using (Bitmap picture = global::TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.smoke_detector)
+				e.Graphics.DrawImage(picture, this.ClientRectangle);
 		}
 	}
 }

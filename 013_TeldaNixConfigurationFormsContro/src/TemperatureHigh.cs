@@ -115,7 +115,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
             Rectangle rect = oldView ? new Rectangle(6, 0x18, 9, 11) : new Rectangle(8, 10, 9, 12);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillEllipse(brush, rect);
-            e.Graphics.DrawImage(TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Temperature_high, base.ClientRectangle);
+            using (Bitmap picture = TeldaNix.Configuration.Forms.Controls.Security.Properties.Resources.Temperature_high)
+                e.Graphics.DrawImage(picture, base.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)

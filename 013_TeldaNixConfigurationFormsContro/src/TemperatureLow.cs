@@ -144,7 +144,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
         e.Graphics.FillEllipse(brush, indicator);
 
       //Picture.
-      e.Graphics.DrawImage(Resources.Temperature_low, this.ClientRectangle);
+      using (Bitmap picture = Resources.Temperature_low)
+        e.Graphics.DrawImage(picture, this.ClientRectangle);
     }
 
     protected override void Dispose(bool disposing)

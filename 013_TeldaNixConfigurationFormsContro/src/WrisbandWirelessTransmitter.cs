@@ -119,7 +119,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security
                 new Rectangle(9, 16, 12, 10) : new Rectangle(8, 10, 9, 12);
             using (SolidBrush brush = new SolidBrush(this._draw_color))
                 e.Graphics.FillRectangle(brush, rectangle);
-            e.Graphics.DrawImage(Properties.Resources.wristband_wireless_transmitter, this.ClientRectangle);
+            using (Bitmap picture = Properties.Resources.wristband_wireless_transmitter)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         #region ICDI Members

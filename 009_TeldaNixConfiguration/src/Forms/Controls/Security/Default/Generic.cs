@@ -117,7 +117,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default
             using (SolidBrush brush = new SolidBrush(_draw_color))
                 e.Graphics.FillRectangle(brush, rect);
 
-            e.Graphics.DrawImage(global::TeldaNix.Configuration.Properties.Resources.generic_sensor, this.ClientRectangle);
+            using (Bitmap picture = global::TeldaNix.Configuration.Properties.Resources.generic_sensor)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         /// <summary>

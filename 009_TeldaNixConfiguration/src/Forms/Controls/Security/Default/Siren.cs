@@ -177,7 +177,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default {
             using (SolidBrush brush = new SolidBrush(_draw_color)) {
                 e.Graphics.FillRectangle(brush, rect);
             }
-            e.Graphics.DrawImageUnscaled(TeldaNix.Configuration.Properties.Resources.Siren_1, 0, 0);
+            using (Bitmap picture = TeldaNix.Configuration.Properties.Resources.Siren_1)
+                e.Graphics.DrawImageUnscaled(picture, 0, 0);
         }
 
         #region ICDI Members

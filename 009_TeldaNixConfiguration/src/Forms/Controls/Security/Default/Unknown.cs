@@ -140,7 +140,8 @@ namespace TeldaNix.Configuration.Forms.Controls.Security.Default
             {
                 e.Graphics.FillRectangle(brush, rect);
             }
-            e.Graphics.DrawImage(Resources.Unknown, this.ClientRectangle);
+            using (Bitmap picture = Resources.Unknown)
+                e.Graphics.DrawImage(picture, this.ClientRectangle);
         }
 
         protected override void Dispose(bool disposing)
