@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests.NUDTests
 {
 	// A WiComm Pro client connected to the stand-in: the key fob screen's Num column Send and the
-	// I/O expander screen after a receive.
+	// I/O expander screen after a receive and with its DTMF popup open.
 	public partial class StatusPushTests
 	{
 		private object ShownScreen(string name)
@@ -53,6 +53,25 @@ namespace Tests.NUDTests
 			var grid = (GLListView)typeof(WiCommPro.IOExpanderWindow).GetField("glacialListViewOutputParameters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
 			Assert.True(grid.Items.Count >= 3);
 			Assert.False(grid.Items[0].SubItems[5].DisableEmbeddedControl);
+		}
+
+		// The I/O expander screen populated again while its DTMF popup is open (as a click on its
+		// tree item does) leaves the popup's eight DTMF rows, not sixteen.
+		[Fact]
+		public void AWiCommProDtmfPopupKeepsItsEightRowsWhenTheScreenIsPopulatedAgain()
+		{
+			Connect("WiCommPro", "RW332");
+			var screen = (WiCommPro.IOExpanderWindow)ShownScreen("WiCommPro.IOExpanderWindow");
+			using (var popup = new WiCommPro.DTMFControlWindow(screen))
+			{
+				popup.SetDevice((TeldaNix.Configuration.Data.Device.Device)typeof(WiCommPro.IOExpanderWindow).GetField("_device", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen));
+				popup.Populate(_ui._bank);
+
+				_ui.PopulateScreenOriginBank(screen);
+
+				var grid = (GLListView)popup.Controls.Find("glacialListViewDTMF", true).Single();
+				Assert.Equal(8, grid.Items.Count);
+			}
 		}
 	}
 }

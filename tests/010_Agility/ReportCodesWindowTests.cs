@@ -62,5 +62,29 @@ namespace Tests.AgilityTests
                 Assert.Equal("130", window.GetItems().Single(item => item.VariantName == Names.ReportCodes.Emergency_EventCode_Panic()).Value);
             }
         }
+
+        [Fact]
+        public void AMiscellaneousRestoreCodeIsTypedInUpperCase()
+        {
+            var items = new Dictionary<string, object> { { Names.ReportCodes.Miscellaneous_Walk_Test_End(), "608" }, { Names.Repeater.Allocated, 0 } };
+            Device device;
+            BankStorage bank = AgilityPanel.Bank(items, "<Zones>0</Zones><UOs>0</UOs><Users>0</Users><KeyPads>0</KeyPads><WirelessSirens>0</WirelessSirens><KeyFOBs>0</KeyFOBs>", out device,
+                new Dictionary<string, string> { { Names.Repeater.Allocated, "5.50" } });
+
+            using (var station = new MSWindow())
+            using (var window = new ReportCodesWindow(station, WiCommPro.TagReportCodesCommunicationFormat.SIA))
+            {
+                window.SetDevice(device);
+                window.Populate(bank);
+
+                // The grid raises BeforeCellEdit with its text editor when the user opens the restore cell.
+                GLListView miscellaneous = AgilityPanel.Find<GLListView>(window, "glacialListViewMiscellanaeous");
+                var editor = new GTextBox();
+                typeof(ReportCodesWindow).GetMethod("OnGlacialListViewBeforeCellEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(window, new object[] { miscellaneous, new GLVBeforeEditEventArgs(editor, miscellaneous.Items[8], 2) });
+
+                Assert.Equal(CharacterCasing.Upper, editor.CharacterCasing);
+            }
+        }
     }
 }

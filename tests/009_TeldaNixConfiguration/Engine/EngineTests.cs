@@ -1,9 +1,15 @@
 using System;
 using System.Collections;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Engine.LogicLevel;
+using TeldaNix.Configuration.Network;
 using TeldaNix.Configuration.Services;
 using Xunit;
 
@@ -65,6 +71,41 @@ namespace Tests.TeldaNixConfigurationTests.Engine
         public void APanelClockIsReadWithItsDateAndTime(string clock)
         {
             Assert.Equal(new DateTime(2013, 2, 7, 22, 59, 58), new ClockArgs(clock).ToDateTime());
+        }
+
+        // The host side of an IP-host (GPRS) connection: a panel that connects and then closes its
+        // end in the ordinary way is reported gone.
+        [Fact]
+        public void APanelThatClosesItsConnectionIsReportedGone()
+        {
+            if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+            {
+                AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+            }
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var server = new SocketServer("127.0.0.1", null);
+            try
+            {
+                var connected = new ManualResetEvent(false);
+                var gone = new ManualResetEvent(false);
+                server.ClientConnectionStatusChange += (sender, e) => (e.Connected ? connected : gone).Set();
+                Assert.Equal(tagNetworkStatus.Opened, server.Bind(port));
+
+                using (var panel = new TcpClient())
+                {
+                    panel.Connect(IPAddress.Loopback, port);
+                    Assert.True(connected.WaitOne(5000), "no connect");
+                }
+
+                Assert.True(gone.WaitOne(5000), "no disconnect");
+            }
+            finally
+            {
+                server.Dispose();
+            }
         }
     }
 }

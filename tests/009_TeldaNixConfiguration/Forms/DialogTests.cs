@@ -59,5 +59,28 @@ namespace Tests.TeldaNixConfiguration.Forms
 
 			Assert.Equal(DialogResult.Retry, result);
 		}
+
+		[Fact]
+		public void ProgressBoxOnARangeAboveZeroPutsThePercentInsideTheRange()
+		{
+			// Range 10..110 at 5 percent: 15 (5 was below the minimum and threw).
+			using (var box = new ExProgressBox("Saving", "Configuration", 10, 110))
+			{
+				box.IncrementProgres(5);
+				Assert.Equal(15, box.GetCurrentBarPosition());
+			}
+		}
+
+		[Fact]
+		public void MessageBoxWithYesNoAndTheControlBoxShowsOnlyYesAndNo()
+		{
+			// Yes/No with the flag set: only Yes and No (OK and Cancel showed beside them).
+			using (var box = new ExMessageBox("Delete the client?", "Configuration", MessageBoxButtons.YesNo, MessageBoxIcon.Question, true))
+			{
+				box.Show();
+				Assert.True(Find(box, "panelYesNo").Visible);
+				Assert.False(Find(box, "panelOKCancel").Visible);
+			}
+		}
 	}
 }
