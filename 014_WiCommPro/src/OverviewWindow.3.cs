@@ -561,9 +561,9 @@ namespace WiCommPro
                 VariantItem item_partition = _assistant.GetItem(VariantNames.DoorLock.GetPartition(index));
                 VariantItem item_version = _assistant.GetItem(VariantNames.DoorLock.GetVersion(index));
 
-                // The door lock partition is not null-checked. GetPartitionsRelationText reads its
-                // Value, so a missing partition item would throw.
-                if ((item_serialcode != null) && (item_name != null))
+                // The door lock partition is required too. GetPartitionsRelationText reads its
+                // Value.
+                if ((item_serialcode != null) && (item_name != null) && (item_partition != null))
                 {
                     string Property = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n",
                                                     Resources.TOOL_TIP_NAME_TEXT, item_name.Value,
