@@ -686,9 +686,9 @@ namespace WiCommPro
                 components.Dispose();
             }
 
-            // The legend window is disposed on every call, including the finalizer path where
-            // disposing is false.
-            if ((_legend_win != null))
+            // The legend window is disposed only on an explicit call, not on the finalizer path
+            // where disposing is false.
+            if (disposing && (_legend_win != null))
             {
                 _legend_win.Dispose();
             }
