@@ -19,7 +19,7 @@ namespace WiCommPro
             {
                 TeldaNix.Configuration.Services.SerializeTypeConvert intConverter = new TeldaNix.Configuration.Services.SerializeTypeConvert();
 
-                // The lists for sirens, keypads, key fobs, detectors and door locks are rebuilt
+                // The lists for users, sirens, keypads, key fobs, detectors and door locks are rebuilt
                 // from scratch below, one row per device, so they are emptied first. The fixed-row
                 // lists (emergency, miscellaneous, troubles, other, outputs, repeater) are not
                 // cleared, because their rows already exist and only get sub-items inserted.
@@ -28,6 +28,7 @@ namespace WiCommPro
                 glacialListViewKeyfob.Items.Clear();
                 glacialListViewDetectors.Items.Clear();
                 glacialListViewDoorLock.Items.Clear();
+                glacialListViewArmDisarmUsers.Items.Clear();
 
                 // The Repeater tab is shown only when the bank's repeater allocation item passes
                 // VersionEnable. The tab is removed in every other case, so the tab set follows
@@ -47,7 +48,8 @@ namespace WiCommPro
                 {
                     // The door lock tab is placed at index 8 only for panel versions from 1.04 to
                     // 3.79 inclusive, and removed for any other version.
-                    tabControl1.TabPages.Insert(8, this.tabPageDoorLock);
+                    if (!tabControl1.TabPages.Contains(this.tabPageDoorLock))
+                        tabControl1.TabPages.Insert(8, this.tabPageDoorLock);
                 }
                 else
                 {
