@@ -608,7 +608,7 @@ namespace WiCommPro
                 // Leading space so the bracketed format reads as a suffix after the existing
                 // caption.
                 string tmp= string.Format(" [{0}]", msFormatList[index].Text);
-                this.Text = string.Format("{0} {1}", this.Text, tmp);
+                this.Text = string.Format("{0}{1}", this.Text, tmp);
             }
         }
 
