@@ -405,9 +405,9 @@ namespace WiCommPro
             else 
             { 
             bundle = _assistant.GenerateBandleAll(this, control, direction);
-            // This assumes at least one selected row. SelectedItems[0] is indexed before the null
-            // check below, so the check cannot catch an empty selection.
-            GlacialComponents.Controls.GlacialListView.GLVItem item = grid.SelectedItems[0];
+            // SelectedItem is null when no row is selected, and the check below skips the
+            // per-row extras in that case.
+            GlacialComponents.Controls.GlacialListView.GLVItem item = grid.SelectedItem;
             if (item != null)
             {
                 // Grid rows are zero-based while variant names are one-based, so the row index
@@ -574,12 +574,11 @@ namespace WiCommPro
                             if (new SerialCode(_assistant.GetItem(VariantNames.Sounders.GetSerialCode(row + 1)).Value.ToString(), tagSerialLogic.Accessories).Validate() && this.DeviceVer >= PanelVersionSupportRepeater && exists)
                             {
                                 _assistant.AssignSubItemText(current, column, (int)item.Value);
-                                // During Post the currently selected row's existing cell is also
+                                // During Post the posted row's existing cell is also
                                 // toggled, because the new subitem may not replace it immediately.
-                                // This relies on that row being the posted one.
                                 if (this.fromPost)
                                 {
-                                    this.glListViewSounders.SelectedItem.SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = false;
+                                    this.glListViewSounders.Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = false;
                                 }
                                 current.DisableEmbeddedControl = false;
                             }
@@ -594,7 +593,7 @@ namespace WiCommPro
                                 current.Text = string.Empty;
                                 if (this.fromPost)
                                 {
-                                    this.glListViewSounders.SelectedItem.SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
+                                    this.glListViewSounders.Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
                                 }
                                 current.DisableEmbeddedControl = true;
                             }
@@ -839,7 +838,7 @@ namespace WiCommPro
             int column = 0;
             if (this._assistant.SearchElement(Item, ref system_index, ref column))
             {
-                // The fromPost flag makes Linkage also update the selected row's live repeater
+                // The fromPost flag makes Linkage also update the posted row's live repeater
                 // cell.
                 fromPost = true;
                 GlacialComponents.Controls.GlacialListView.GLVSubItem current_sub_item = Linkage(system_index, column, Item);
@@ -1118,6 +1117,7 @@ namespace WiCommPro
             {
                 grid.AddColumnHeader(filed.Text, filed.VariantName);
             }
+            window.Dispose();
 
             group.Add(g_index++, grid);
             screen.Add(group.Index, group);
