@@ -304,7 +304,7 @@ namespace WiCommPro
                     // The snapshot item is hidden first, so it only stays visible when the checks
                     // below find a camera PIR in group 2.
                     SnapshotPirCameraToolStripMenuItem.Visible = false;
-                    if (_device.Panel.Quantities.Zones > index + 1)
+                    if (_device.Panel.Quantities.Zones >= index + 1)
                     {
                         VariantItem zone_variant = _assistant.Bank.GetItem(VariantNames.Zone.GetSerialCode(index + 1),
                             TagItemBehavior.Stored);
