@@ -326,15 +326,15 @@ namespace WiCommPro
 
 			// A read-only screen is filled only from the bank; the default, posted and online
 			// rules below do not apply to it.
-			if (!_editable)
-				return bank_populate(Bank, need_save);
-
 			Registration reg = null;
+
+			if (!_editable)
+				reg = bank_populate(Bank, need_save);
 
 			// Until a panel value has been posted, the screen shows bank defaults. Once values
 			// arrive and the link is online, it shows live panel state. After a post while offline
 			// it falls back to defaults.
-			if (_posted == false)
+			else if (_posted == false)
 			{
 				reg = default_populate(Bank, need_save);
 			}
@@ -371,7 +371,7 @@ namespace WiCommPro
 
 		public void Populate(Bundle Bundle, bool need_save)
 		{
-			this.Populate(Bundle, false);
+			this.Populate(Bundle);
 		}
 
 		public void Populate(Bundle Bundle)
