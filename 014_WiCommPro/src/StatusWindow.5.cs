@@ -506,6 +506,7 @@ namespace WiCommPro
                     // Cancel sends no request and writes no audit entry.
                     return;
                 }
+                window.Dispose();
 
                 // ------commit device time
                 List<object> arguments = new List<object>();
