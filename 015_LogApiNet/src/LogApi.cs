@@ -82,6 +82,10 @@ namespace LogApiNet
         /// </summary>
         private static object InUse = false;
 
+        // Ring position after the latest first-write scan or rollover by any instance, guarded by InUse.
+        private static string sSharedFileNameExt = null;
+        private static ulong ulSharedFileNumberInuse = 0;
+
         private eOutPutType OutPutType;
 
         /// <summary>
@@ -112,6 +116,7 @@ namespace LogApiNet
         {
             long lOpRes = RES_SUCCESS;
             XmlDataDocument xmlDoc = new XmlDataDocument();
+            XmlTextReader xmlReader = null;
 
             try
             {
@@ -119,7 +124,7 @@ namespace LogApiNet
                 xmlDoc.LoadXml("<LogSetting></LogSetting>");
 
                 // Load XML file - General Setting
-                XmlTextReader xmlReader = new XmlTextReader("GeneralSetting.xml");
+                xmlReader = new XmlTextReader("GeneralSetting.xml");
                 // Stops the reader from fetching any external DTD or entity that the file
                 // references.
                 xmlReader.XmlResolver = null;
@@ -178,6 +183,13 @@ namespace LogApiNet
                 // A missing or malformed file is only printed, and TextFileCheckFirstFile still
                 // runs with whatever values were read so far.
                 Console.WriteLine (e.ToString());
+            }
+            finally
+            {
+                if (xmlReader != null)
+                {
+                    xmlReader.Close();
+                }
             }
 
             TextFileCheckFirstFile();
@@ -323,8 +335,9 @@ namespace LogApiNet
                     ulLastFileNumberInuse += 1;
                 }
 
-                // Every file is at or over the limit, so the index restarts at 0.
-                ulLastFileNumberInuse = 0;
+                // Every file is at or over the limit, so the index stays on the last file and the
+                // next rollover restarts at 0.
+                ulLastFileNumberInuse = (ulLastFileNumberInuse > 0) ? ulLastFileNumberInuse - 1 : 0;
 
             }
             catch(Exception e)
@@ -443,7 +456,7 @@ namespace LogApiNet
 
                 PrepareLogString(lSeverity, sAppId, sModuleId, sFunc, lLine, sFormat, ref sLog);
 
-                WriteToOutPut(sLog);
+                lOpRes = WriteToOutPut(sLog);
 
             }
             catch (Exception e)
@@ -464,7 +477,7 @@ namespace LogApiNet
                 {
                     // Any other output type writes nothing and still returns RES_SUCCESS.
                     case eOutPutType.TextFile:
-                        WriteToTextFile(sLogOut);
+                        lOpRes = WriteToTextFile(sLogOut);
                         break;
 
                     default:break;
@@ -508,6 +521,15 @@ namespace LogApiNet
                         return RES_ERROR;
                     }
                     bFirstTime = true;
+                    sSharedFileNameExt = sLogTextFileNameExt;
+                    ulSharedFileNumberInuse = ulLastFileNumberInuse;
+                }
+
+                // Follow the file chosen by the latest scan or rollover of any instance.
+                if (sSharedFileNameExt != null)
+                {
+                    sLogTextFileNameExt = sSharedFileNameExt;
+                    ulLastFileNumberInuse = ulSharedFileNumberInuse;
                 }
 
                 if (File.Exists(sLogTextFileNameExt) == false)
@@ -556,6 +578,9 @@ namespace LogApiNet
                     {
                         return RES_ERROR;
                     }
+
+                    sSharedFileNameExt = sLogTextFileNameExt;
+                    ulSharedFileNumberInuse = ulLastFileNumberInuse;
 
                 }
 
@@ -645,7 +670,7 @@ namespace LogApiNet
 
                     sTmp = string.Format("[Func-{0}]", sFunc);
 
-                    sTmp.PadRight(30);
+                    sTmp = sTmp.PadRight(30);
 
                     LogStr += sTmp;
 
