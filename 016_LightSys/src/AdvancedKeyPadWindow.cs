@@ -53,7 +53,7 @@ namespace LightSys
 		private void InitializeGUI()
 		{
 			panelButtonRAlign.Width = GUI.BottomRightAlignButtonWidth;
-			_toolTip = new ToolTip
+			_toolTip = new ToolTip(components)
 			{
 				ToolTipIcon = ToolTipIcon.Info,
 				IsBalloon = true,
