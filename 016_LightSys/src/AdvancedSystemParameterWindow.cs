@@ -474,7 +474,9 @@ namespace LightSys
                 {
                     panel3,  // Advansed
                     panel5,  // EN50131
-                    panel7 // UKDD243
+                    panel7, // UKDD243
+                    panel8, // CP01
+                    panel9  // Device
                 };
                 // The argument is the inverse of editable: true means lock.
                 _assistant.LockControls(!_editable, lockControls);
