@@ -786,8 +786,8 @@ namespace LightSys
                 Linkage(comboBoxAudioSelector, bank.GetItem(VariantNames.Audio.AudioSelect));
                 _ralnotixLoggingClass.ApplLog.WriteLogInfo(MethodBase.GetCurrentMethod().Name, 1, "Populate: after Linkage(comboBoxAudioSelector...");
 
-                // Layout is resumed only on success. After an exception the catch logs the error,
-                // and layout stays suspended.
+                // Layout is resumed here on success. After an exception the catch logs the error
+                // and resumes layout.
                 _assistant.ResumeLayout(this);
 
                 if (needSave)
@@ -804,6 +804,7 @@ namespace LightSys
             {
                 var currentStackFrame = new StackTrace(new StackFrame(true)).GetFrame(0);
                 _ralnotixLoggingClass.ApplLog.Error(string.Format("In Line{0}, {1}", currentStackFrame.GetFileLineNumber(), ex.Message), FunctionName("Populate"));
+                _assistant.ResumeLayout(this);
             }
 
             _ralnotixLoggingClass.ApplLog.WriteLogInfo(MethodBase.GetCurrentMethod().Name, 1, "Populate: exit");
@@ -1660,6 +1661,12 @@ namespace LightSys
                             break;
                         }
 
+                        Application.DoEvents();
+                    }
+
+                    var pause = Stopwatch.StartNew();
+                    while (pause.ElapsedMilliseconds < fileNameGridCol.Value)
+                    {
                         Application.DoEvents();
                     }
                 }
