@@ -642,15 +642,24 @@ namespace WiCommPro
                 group3.Add(fieldCount, new Filed(fieldCount++, checkBoxArmFromAppWeb, VariantNames.Cloud.ArmFromAppWeb));
                 group3.Add(fieldCount, new Filed(fieldCount++, checkBoxDisarmFromAppWeb, VariantNames.Cloud.DisarmFromAppWeb));
             }
-            // group3 is only created when both the arm and disarm items pass the version check;
-            // these two additions rely on that group existing, and fieldCount carries on from the
-            // numbering of group3.
+            // group3 is created here when the arm and disarm items did not create it, and
+            // fieldCount carries on from the numbering of group3.
             if (VersionEnable(_bank.GetItem(VariantNames.Cloud.ArmWithDelayFromAppWeb)))
             {
+                if (group3 == null)
+                {
+                    fieldCount = 1;
+                    group3 = new Group(groupCount++, assistant.TrimLabelText(labelControls.Text));
+                }
                 group3.Add(fieldCount, new Filed(fieldCount++, checkBoxArmWithDelayFromAppWeb, VariantNames.Cloud.ArmWithDelayFromAppWeb));
             }
             if (VersionEnable(_bank.GetItem(VariantNames.Cloud.PanelBackupOnCloud)))
             {
+                if (group3 == null)
+                {
+                    fieldCount = 1;
+                    group3 = new Group(groupCount++, assistant.TrimLabelText(labelControls.Text));
+                }
                 group3.Add(fieldCount, new Filed(fieldCount++, checkBoxPanelBackupOnCloud, VariantNames.Cloud.PanelBackupOnCloud));
             }
 
