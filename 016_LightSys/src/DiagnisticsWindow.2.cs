@@ -335,6 +335,7 @@ namespace LightSys
             if (item == null)
             {
                 Validator.SetColor(control, false);
+                return;
             }
             TeldaNix.Configuration.Data.Device.Command command = this._screenAssistant.GetCommand(item);
             Collector.SetControlRange(control, command);
