@@ -25,9 +25,11 @@ namespace LightSys
             // Stays null unless GenerateRegistration is reached. If anything throws before that,
             // the catch returns null.
             Registration result =  null;
+            bool layoutSuspended = false;
             try
             {
                 _screenAssistant.SuspendLayout(this);
+                layoutSuspended = true;
                 SerializeTypeConvert  serializeTypeConvert = new SerializeTypeConvert();
 
                  
@@ -724,6 +726,7 @@ namespace LightSys
                 }
 
                 _screenAssistant.ResumeLayout(this);
+                layoutSuspended = false;
                 
                 // Save is requested only after the layout has been resumed, and only when the
                 // caller asks for it.
@@ -743,6 +746,10 @@ namespace LightSys
                 // Every failure ends here. It is logged, and null is returned if the registration
                 // had not yet been generated.
                 _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));                
+                if (layoutSuspended)
+                {
+                    _screenAssistant.ResumeLayout(this);
+                }
              
 
                 return result;
