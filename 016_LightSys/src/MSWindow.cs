@@ -793,8 +793,8 @@ namespace LightSys
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Codes.GetFullName(i + 1)));
                     }
                 }
-                // The flag and the layout are reset only on the normal path. An exception jumps to
-                // the catch block with both still set.
+                // The flag and the layout are reset here on the normal path. An exception jumps to
+                // the catch block, which resets both when the flag is still set.
                 _populating = false;
                 _assistant.ResumeLayout(this);
 
@@ -827,6 +827,11 @@ namespace LightSys
             catch (System.Exception ex)
             {
                 _ralnotixLoggingClass.ApplLog.Error(ex, functionName);
+                if (_populating)
+                {
+                    _populating = false;
+                    _assistant.ResumeLayout(this);
+                }
             }
 
             return _assistant.GenerateRegistration(ScreenId, Hidden);
@@ -952,7 +957,7 @@ namespace LightSys
 
                 // Drop-down texts are registered per station index, using the full channel set
                 // whatever the device version.
-                for (int i = 0; i < _device.Panel.Quantities.Partitions; i++)
+                for (int i = 0; i < _device.Panel.Quantities.MonitoringStations; i++)
                 {
                     screen.AddDropDownItems(VariantNames.MS.GetBackup(i + 1), DropDownResourceManager.GetMsBackupVoice());
                     screen.AddDropDownItems(VariantNames.MS.GetChannel(i + 1), DropDownResourceManager.GetMsChannel3());
@@ -1410,6 +1415,7 @@ namespace LightSys
                     // The combo keeps the edit arguments in its Tag, because a
                     // SelectedIndexChanged handler otherwise has no way to reach the edited row.
                     args.Control.Tag = args; // assigment Before Edit Event Arguments used in OnComboBoxChannelSelectedIndexChanged event
+                    ((ComboBox)(object)args.Control).SelectedIndexChanged -= OnComboBoxChannelSelectedIndexChanged;
                     ((ComboBox)(object)args.Control).SelectedIndexChanged += OnComboBoxChannelSelectedIndexChanged; ;
                     break;
 
