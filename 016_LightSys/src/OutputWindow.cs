@@ -531,7 +531,7 @@ namespace LightSys
                         case IoexpOutputTypeCode:// Follow-User 
                             for (var i = 0; i < _device.Panel.Quantities.Users; i++)
                             {
-                                variantItem = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(row + 1));
+                                variantItem = _assistant.Bank.GetItem(VariantNames.Codes.GetFullName(i + 1));
                                 bundle.Add(variantItem);
                             }
 
@@ -1652,6 +1652,7 @@ namespace LightSys
                 {
                     grid1.AddColumnHeader(name.Text, name.VariantName);    // Labels for Columns
                 }
+                pw.Dispose();
 
                 group1.Add(indexTable++, grid1);
 	            screen.Add(group1.Index, group1);
