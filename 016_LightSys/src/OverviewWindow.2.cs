@@ -268,9 +268,10 @@ namespace LightSys
 		/// </param>
 		public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
 		{
-			// Layout is suspended while hundreds of controls are bound. It is resumed only if no
-			// exception occurs before the resume call.
+			// Layout is suspended while hundreds of controls are bound. It is resumed after
+			// binding, or in the catch block if an exception occurs first.
 			_assistant.SuspendLayout(this);
+			bool layout_resumed = false;
 
 			try
 			{
@@ -448,10 +449,12 @@ namespace LightSys
 					// The Tag and double-click handler are set after Linkage, so this Tag value is
 					// the one the label keeps.
 					labelAgilityVersion.Tag = converter.ToString(Common.tagAccessoryType.Main);
+					labelAgilityVersion.DoubleClick -= OnCDIControlDoubleClick;
 					labelAgilityVersion.DoubleClick += OnCDIControlDoubleClick;
 
 
 					pictureBoxMainBoard.Tag = converter.ToString(Common.tagAccessoryType.Main);
+					pictureBoxMainBoard.DoubleClick -= OnCDIControlDoubleClick;
 					pictureBoxMainBoard.DoubleClick += OnCDIControlDoubleClick;
 
 
@@ -527,6 +530,7 @@ namespace LightSys
 				}
 
 				_assistant.ResumeLayout(this);
+				layout_resumed = true;
 
 				// The save flag is set only after layout resumes, and only when asked for.
 				if (need_save)
@@ -541,9 +545,14 @@ namespace LightSys
 				}
 
 			}
-			catch (Exception)
+			catch (Exception exc)
 			{
+				_RalnotixLoggingClass.ApplLog.Error(exc, FunctionName(MethodInfo.GetCurrentMethod().Name));
 
+				if (!layout_resumed)
+				{
+					_assistant.ResumeLayout(this);
+				}
 			}
 
 			// A registration is returned even when populating threw part way through.
