@@ -644,6 +644,7 @@ namespace LightSys {
                             // Each slot holds at most one child. It is swapped only when the
                             // control type changes.
                             container_detector.Controls.Remove(current_control);
+                            current_control.Dispose();
                             container_detector.Controls.Add(new_control);
                             crnt_control = new_control;
                         }
