@@ -515,6 +515,11 @@ namespace LightSys
             // Each click flips IconAgility, so two clicks bring it back to its first state.
             this.IconAgility.Visible = !this.IconAgility.Visible;
 
+            if (this.treeView1 != null)
+            {
+                this.Controls.Remove(this.treeView1);
+                this.treeView1.Dispose();
+            }
             this.treeView1 = new TreeView();
             TreeNode nd00 = new TreeNode("Panel");
             TreeNode nd02 = new TreeNode("Detector1");
