@@ -170,6 +170,12 @@ namespace LightSys
 					DropDownItem aTypeItem = (DropDownItem)comboBoxWirelessAccessoryType.SelectedItem;
 					DropDownItem indexItem = (DropDownItem)comboBoxWirelessAlocateIndex.SelectedItem;
 
+					if (rcvItem == null || aTypeItem == null || indexItem == null)
+					{
+						ExMessageBox.Show(Resources.RFMissingData, Resources.APP_TITLE, MessageBoxButtons.OK);
+						return;
+					}
+
 					// Entry 1 of the accessory's parameter list is the delete command, and the
 					// slot index is appended to it. For example, a command "X" with slot 5 becomes
 					// "X5".
