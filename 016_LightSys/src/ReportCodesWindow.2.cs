@@ -815,9 +815,9 @@ namespace LightSys
             {
                 GLVItem row = new GLVItem(GetAccessoryRowName(categoryIndx, i - 1));
                 
-                // The loop counter j goes from 1 to the length of columnNamesPopulateOnly, so it
-                // reaches 3 for a 3-column array. This adds three sub-items per row.
-                for (int j = 1; j <= columnNamesPopulateOnly.Count(); j++)
+                // The loop counter j goes from 1 to one less than the length of columnNamesPopulateOnly,
+                // so it reaches 2 for a 3-column array. This adds two sub-items per row.
+                for (int j = 1; j < columnNamesPopulateOnly.Count(); j++)
                 {
                     string variantName = GetAccessrotyVariantName(categoryIndx, j, i);
                     VariantItem variantItem = _bank.GetItem(variantName);
