@@ -689,7 +689,8 @@ namespace LightSys
                     this.glacialListViewArmDisarmUsers,
                     this.glacialListViewDetectors,
                     this.glacialListViewMiscellanaeous,
-                    this.glacialListViewDetectorsOther
+                    this.glacialListViewDetectorsOther,
+                    this.glacialListViewAccessories
                 };
 
                 this._assistant.LockControls(!this._editable, ctrs);
