@@ -70,9 +70,10 @@ namespace LightSys
             {
                 _bank = bank;
                 SerializeTypeConvert fixedTypeConvert = new SerializeTypeConvert();
-                // Only the detectors grid is cleared here. The users grid is appended to on each
-                // call, so calling Populate twice adds the user rows a second time.
+                // The detectors and users grids are cleared here because they are rebuilt row by
+                // row on each call.
                 glacialListViewDetectors.Items.Clear();
+                glacialListViewArmDisarmUsers.Items.Clear();
                 // The fixed grids (emergency, main troubles, other arm/disarm, detectors-other,
                 // miscellaneous) already hold their rows and header cells; this loop only splices
                 // code cells in at column 1 (event) and column 2 (restore).
