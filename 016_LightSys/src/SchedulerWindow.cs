@@ -2245,7 +2245,7 @@ namespace LightSys
                     // value is written as an eight-digit hex string. Older panels get a four-digit
                     // one. Both branches write a string, so the item's value type stays the same
                     // across versions.
-                    currentScheduler_VariantItem.Value = checkBoxUserLimit.Checked ? "FFFFFFF3" : "00000000";
+                    currentScheduler_VariantItem.Value = checkBoxUserLimit.Checked ? "FFFFFFFF" : "00000000";
                 }
                 else
                 {
