@@ -209,6 +209,7 @@ namespace LightSys
                     form.Dispose();
                     return;
                 }
+                form.Dispose();
 
                 List<object> param = new List<object>();
                 param.Add(newDateTime);
