@@ -52,11 +52,11 @@ namespace LightSys
             group.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, labelPulseTimer, VariantNames.System.PulseTimer));
             group.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, labelJammingTime, VariantNames.System.JammingTime));
             group.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, labelRXSupervision, VariantNames.System.RXSupervision));
-            group.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index, labelInActiveTimer, VariantNames.System.InActiveTimer));
+            group.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, labelInActiveTimer, VariantNames.System.InActiveTimer));
             // Fields whose variant the device version does not enable are left out of the article.
             if ((_bank != null) && VersionEnable(_bank.GetItem(VariantNames.System.TXSupervision)))
             {
-                group.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index, labelTXSupervision, VariantNames.System.TXSupervision));
+                group.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, labelTXSupervision, VariantNames.System.TXSupervision));
             }
             if ((_bank != null) && VersionEnable(_bank.GetItem(VariantNames.System.ServiceTime)))
             {
@@ -92,7 +92,7 @@ namespace LightSys
             var group7 = new TeldaNix.Configuration.Forms.Article.Group(index++, assistant.TrimLabelText(labelCommunicationControls.Text));
             group7.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, checkBoxMSEnable, VariantNames.System.MSEnable));
             group7.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, checkBoxUDEnable, VariantNames.System.UDEnable));
-            group7.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
+            group7.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
             if (VersionEnable(_bank.GetItem(VariantNames.Cloud.GetCloudEnable)))
             {
                 group7.Add(group_index, new TeldaNix.Configuration.Forms.Article.Filed(group_index++, checkBoxCloudEnable, VariantNames.Cloud.GetCloudEnable));
