@@ -342,14 +342,16 @@ namespace LightSysAir
             }
             catch (Exception exception)
             {
-                // This trace is built from the current frame, so the logged line number belongs to
-                // this handler and not to the line that threw. It is also 0 when no symbol file is
-                // present.
-                var st = new StackTrace(new StackFrame(true));
+                // This trace is built from the exception, so the logged line number belongs to the
+                // line that threw. It is 0 when no symbol file is present.
+                var st = new StackTrace(exception, true);
                 // Get the top stack frame
                 var frame = st.GetFrame(0);
 
                 _ralnotixLoggingClass.ApplLog.Error($"In Line{frame.GetFileLineNumber()}, {exception.Message}", FunctionName("Populate"));
+
+                // # Resume layout
+                this._assistant.ResumeLayout(this);
             }
 
             // A registration is returned even when population failed and the exception was only
