@@ -30,11 +30,13 @@ namespace LightSysAir
             tagPopulationDispatch dispatcher)
         {
             Registration reg = null;
+            bool layoutSuspended = false;
             try
             {
                 // Layout stays suspended during the many Linkage calls and is resumed after the
                 // online block, so it is resumed whether or not that block ran.
                 _screenAssistant.SuspendLayout(this);
+                layoutSuspended = true;
 
                 SerializeTypeConvert STC = new SerializeTypeConvert();
 
@@ -210,6 +212,7 @@ namespace LightSysAir
                 }
 
                 _screenAssistant.ResumeLayout(this);
+                layoutSuspended = false;
 
                 if (needSave)
                 {
@@ -221,6 +224,10 @@ namespace LightSysAir
             }
             catch (Exception ex)
             {
+                if (layoutSuspended)
+                {
+                    _screenAssistant.ResumeLayout(this);
+                }
                 _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
             }
             return (reg);
