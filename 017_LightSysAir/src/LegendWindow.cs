@@ -152,7 +152,7 @@ namespace LightSysAir
                 panelZone.Visible = false;
                 panelPartition.Visible = true;
             }
-			Rectangle clipRectangle = e.ClipRectangle;
+			Rectangle clipRectangle = ClientRectangle;
 			// DrawRectangle with a one-pixel pen covers Width + 1 by Height + 1 pixels, so
 			// shrinking by one keeps the right and bottom edges inside the area; for a 300 by 200
 			// area the outline ends at x = 299 and y = 199.
