@@ -23,8 +23,8 @@ namespace LightSysAir
             {
                 _assistant.SuspendLayout(this);
                 // _populating stays true while controls are bound, so change handlers can tell
-                // population apart from user edits. If an exception is thrown, both this flag and
-                // ResumeLayout are skipped, because the catch only logs.
+                // population apart from user edits. If an exception is thrown before they run, the
+                // catch clears this flag and calls ResumeLayout.
                 _populating = true;
 
                 // A null communication format is replaced with 0 before the cast below, because
@@ -107,6 +107,11 @@ namespace LightSysAir
             catch (Exception ex)
             {
                 _ralnotixLoggingClass.ApplLog.Error(ex, methodName);
+                if (_populating)
+                {
+                    _populating = false;
+                    _assistant.ResumeLayout(this);
+                }
             }
             // A registration is returned even after an exception, so the caller always receives
             // one, even if it is partly filled.
