@@ -57,7 +57,7 @@ namespace LightSysAir
             f_index = 1;
             TeldaNix.Configuration.Forms.Article.Group g_parameters = new TeldaNix.Configuration.Forms.Article.Group(g_index++, assistant.TrimLabelText(labelParameters.Text));
             g_parameters.Add(f_index, new TeldaNix.Configuration.Forms.Article.Filed(f_index++, labelMSRetries, VariantNames.MS.MSRetries));
-            g_parameters.Add(f_index, new TeldaNix.Configuration.Forms.Article.Filed(f_index, labelAlarmRestore, VariantNames.MS.AlarmRestore));
+            g_parameters.Add(f_index, new TeldaNix.Configuration.Forms.Article.Filed(f_index++, labelAlarmRestore, VariantNames.MS.AlarmRestore));
             g_parameters.Add(f_index, new TeldaNix.Configuration.Forms.Article.Filed(f_index++, label39, VariantNames.MS.EncryptionKey(1)));
             g_parameters.Add(f_index, new TeldaNix.Configuration.Forms.Article.Filed(f_index++, label15, VariantNames.MS.EncryptionKey(2)));
             g_parameters.Add(f_index, new TeldaNix.Configuration.Forms.Article.Filed(f_index++, label16, VariantNames.MS.EncryptionKey(3)));
