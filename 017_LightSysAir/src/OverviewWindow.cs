@@ -41,8 +41,8 @@ namespace LightSysAir
 			{
 				components.Dispose();
 			}
-			// The legend window is disposed on every call, including when disposing is false.
-			if (_legend_win != null)
+			// The legend window is disposed only when disposing is true.
+			if (disposing && _legend_win != null)
 			{
 				_legend_win.Dispose();
 			}
