@@ -658,7 +658,7 @@ namespace LightSysAir
                     {
                         glacialListViewEmergency, glacialListViewMainTroubles,
                         glacialListViewArmDisarmOther, glacialListViewArmDisarmUsers,
-                        glacialListViewDetectors,
+                        glacialListViewDetectors, glacialListViewAccessories,
                         glacialListViewMiscellanaeous, glacialListViewDetectorsOther,
                         glacialListViewRepeater
                     };

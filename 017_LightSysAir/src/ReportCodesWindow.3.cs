@@ -1101,6 +1101,12 @@ namespace LightSysAir
 
                 glacialListViewAccessories.Items.Add(glvItem);
             }
+
+            // Rows rebuilt for another category are locked too while the window is read-only.
+            if (!_editable)
+            {
+                glacialListViewAccessories.ReadOnly = true;
+            }
         }
     }
 }
