@@ -1084,9 +1084,9 @@ namespace LightSysAir
             {
                 var glvItem = new GLVItem(GetAccessoryRowName(categoryIndx, row - 1));
 
-                // The column runs from 1 to the number of column texts, which is 3. Column 0 text
-                // comes from the GLVItem constructor instead.
-                for (var column = 1; column <= colTexts.Count(); column++)
+                // The column runs from 1 to one less than the number of column texts, which is 2.
+                // Column 0 text comes from the GLVItem constructor instead.
+                for (var column = 1; column < colTexts.Count(); column++)
                 {
                     string variant = GetAccessrotyVariantName(categoryIndx, column, row);
                     // The variant name may be empty when the cell has no mapping. Linkage still

@@ -138,8 +138,8 @@ namespace LightSysAir
                                         ret = VariantNames.ReportCodes.Get_Keypad_TamperRestore();
                                         break;
                                     // Column 3 of the keypad tamper row resolves to the same
-                                    // tamper-restore variant as column 2, so both cells read and
-                                    // write one setting.
+                                    // tamper-restore variant as column 2. The grid has no column
+                                    // 3, so no cell asks for it.
                                     case 3:
                                         ret = VariantNames.ReportCodes.Get_Keypad_TamperRestore();
                                         break;
