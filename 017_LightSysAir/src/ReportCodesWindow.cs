@@ -454,6 +454,7 @@ namespace LightSysAir
                 // Builds one row per user, up to the device's user count. Rows are zero-based, but
                 // the settings are numbered from 1. For example, row 0 reads user 1's settings and
                 // row 4 reads user 5's.
+                glacialListViewArmDisarmUsers.Items.Clear();
                 for (int i = 0; i < _device.Panel.Quantities.Users; i++)
                 {
                     GlacialComponents.Controls.GlacialListView.GLVItem item7 = new GlacialComponents.Controls.GlacialListView.GLVItem();
