@@ -78,8 +78,8 @@ namespace LightSysAir
             timers.Add(fldId, new Filed(fldId++, labelServiceTimer, VariantNames.System.ServiceTimer));
             timers.Add(fldId, new Filed(fldId++, labelPulseTimer, VariantNames.System.PulseTimer));
             timers.Add(fldId, new Filed(fldId++, labelRXSupervision, VariantNames.System.RXSupervision));
-            timers.Add(fldId, new Filed(fldId, labelInActiveTimer, VariantNames.System.InActiveTimer));
-            timers.Add(fldId, new Filed(fldId, labelTXSupervision, VariantNames.System.TXSupervision));
+            timers.Add(fldId, new Filed(fldId++, labelInActiveTimer, VariantNames.System.InActiveTimer));
+            timers.Add(fldId, new Filed(fldId++, labelTXSupervision, VariantNames.System.TXSupervision));
             timers.Add(fldId, new Filed(fldId++, labelServiceTime, VariantNames.System.ServiceTime));
             timers.Add(fldId, new Filed(fldId++, labelTimeoutBeeps, VariantNames.System.TimeoutBeeps));
 
@@ -110,7 +110,7 @@ namespace LightSysAir
             Group communication = new Group(grpId++, assistant.TrimLabelText(labelCommunicationControls.Text));
             communication.Add(fldId, new Filed(fldId++, checkBoxMSEnable, VariantNames.System.MSEnable));
             communication.Add(fldId, new Filed(fldId++, checkBoxUDEnable, VariantNames.System.UDEnable));
-            communication.Add(fldId, new Filed(fldId, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
+            communication.Add(fldId, new Filed(fldId++, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
             communication.Add(fldId, new Filed(fldId++, checkBoxCloudEnable, VariantNames.Cloud.GetCloudEnable));
             communication.Add(fldId, new Filed(fldId++, checkBoxExternalCom, VariantNames.System.ExternalCom));
 
@@ -121,7 +121,7 @@ namespace LightSysAir
             sounds.Add(fldId, new Filed(fldId++, labelSpeakerTrouble, VariantNames.System.SpeakerTroubleVolume));
             sounds.Add(fldId, new Filed(fldId++, labelSpeakerChime, VariantNames.System.SpeakerChimeVolume));
             sounds.Add(fldId, new Filed(fldId++, labelSpeakerEntryExit, VariantNames.System.SpeakerExitEntryBeepVolume));
-            sounds.Add(fldId, new Filed(fldId, labelSpeakerAlarm, VariantNames.System.SpeakerAlarmVolume));
+            sounds.Add(fldId, new Filed(fldId++, labelSpeakerAlarm, VariantNames.System.SpeakerAlarmVolume));
             sounds.Add(fldId, new Filed(fldId++, labelSquawkSpeakerVolume, VariantNames.System.SquawkSpeakerVolume));
 
             fldId = 1;
