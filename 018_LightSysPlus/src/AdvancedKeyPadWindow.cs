@@ -869,7 +869,7 @@ namespace LightSysPlus
             group.Add(index, new Filed(index++, labelEmergencyKey, VN.Keypad.GetEmergencyKeys(VN.Common.NoneIndex)));
             group.Add(index, new Filed(index++, labelMuiltView, VN.Keypad.GetMultiview(VN.Common.NoneIndex)));
             group.Add(index, new Filed(index++, labelExitBeepsAtStay, VN.Keypad.GetExitBeepsAtStay(VN.Common.NoneIndex)));
-            group.Add(index, new Filed(index, labelDoorChime, VN.Keypad.GetChime(VN.Common.NoneIndex)));
+            group.Add(index, new Filed(index++, labelDoorChime, VN.Keypad.GetChime(VN.Common.NoneIndex)));
             group.Add(index, new Filed(index++, labelAssignUoToKey1, VN.Keypad.GetAssignKey1(VN.Common.NoneIndex)));
             group.Add(index, new Filed(index++, labelAssignUoToKey2, VN.Keypad.GetAssignKey2(VN.Common.NoneIndex)));
             group.Add(index, new Filed(index++, labelAssignUoToKey3, VN.Keypad.GetAssignKey3(VN.Common.NoneIndex)));
