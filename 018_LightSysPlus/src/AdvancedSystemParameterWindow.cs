@@ -413,10 +413,10 @@ namespace LightSysPlus
             group1.Add(cell, new Forms.Article.Filed(cell++, checkBoxACTroubleArm, VariantNames.System.ACTroubleArm));
             group1.Add(cell, new Forms.Article.Filed(cell++, checkBoxStrobeSet, VariantNames.System.StrobeSet));
             group1.Add(cell, new Forms.Article.Filed(cell++, checkBoxFinalNight, VariantNames.System.FinalNight));
-            group1.Add(cell, new Forms.Article.Filed(cell, checkBoxPartialSetStrobe, VariantNames.System.PartialSetStrobe));
-            group1.Add(cell, new Forms.Article.Filed(cell, checkBoxPresenceEventLogNotification, VariantNames.System.PresenceEventLogNotification));
+            group1.Add(cell, new Forms.Article.Filed(cell++, checkBoxPartialSetStrobe, VariantNames.System.PartialSetStrobe));
+            group1.Add(cell, new Forms.Article.Filed(cell++, checkBoxPresenceEventLogNotification, VariantNames.System.PresenceEventLogNotification));
             group1.Add(cell, new Forms.Article.Filed(cell++, checkBoxWirelessLostAsTamper, VariantNames.System.WirelessLostAsTamper));
-            group1.Add(cell, new Forms.Article.Filed(cell, checkBoxDisplaySystemLabel, VariantNames.System.DisplaySystemLabel));
+            group1.Add(cell, new Forms.Article.Filed(cell++, checkBoxDisplaySystemLabel, VariantNames.System.DisplaySystemLabel));
             group1.Add(cell, new Forms.Article.Filed(cell, checkBoxArmWithTampers, VariantNames.System.ArmWithTampers));
 
             // === TAB 3 === //
@@ -458,7 +458,7 @@ namespace LightSysPlus
             group6.Add(cell, new Forms.Article.Filed(cell++, checkBoxAntiMaskTamper, VariantNames.System.AntiMaskTamper));
             group6.Add(cell, new Forms.Article.Filed(cell++, checkBoxProximityAMTamper, VariantNames.System.ProximityAmTamper));
             group6.Add(cell, new Forms.Article.Filed(cell++, checkBoxAudibleProximityTamper, VariantNames.System.AudibleProximityTamper));
-            group6.Add(cell, new Forms.Article.Filed(cell, checkBoxAuxiliaryTamper, VariantNames.System.AuxiliaryTamper));
+            group6.Add(cell, new Forms.Article.Filed(cell++, checkBoxAuxiliaryTamper, VariantNames.System.AuxiliaryTamper));
             group6.Add(cell, new Forms.Article.Filed(cell, checkBoxSirenPreAlrm, VariantNames.System.SirenPreAlarm));
 
             // The order of these Add calls sets the group order in the report and has to match the
