@@ -1687,12 +1687,13 @@ namespace LightSysPlus
 		/// </summary>
 		private int PlayFiles(Dictionary<AudioWindow.AudioFileInput, int> fileNamesList)
 		{
+			WMPLib.WindowsMediaPlayer windowsMediaPlayer = null;
 			try
 			{
 				// Creates the media player through COM from its class ID, so the player component
 				// must be registered on the machine. A failure here lands in the catch below and
 				// nothing plays.
-				WMPLib.WindowsMediaPlayer windowsMediaPlayer = (WMPLib.WindowsMediaPlayer)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("6BF52A52-394A-11D3-B153-00C04F79FAA6")));
+				windowsMediaPlayer = (WMPLib.WindowsMediaPlayer)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("6BF52A52-394A-11D3-B153-00C04F79FAA6")));
 				// The int value in each pair (the per-file delay) is never read here. Playback
 				// order is the dictionary's enumeration order, which in practice follows insertion
 				// order for a dictionary that only receives adds.
@@ -1718,6 +1719,14 @@ namespace LightSysPlus
 			catch (Exception ex)
 			{
 				AudioWindow._ralnotixLoggingClass.ApplLog.Error(ex.ToString(), this.FunctionName(MethodBase.GetCurrentMethod().Name));
+			}
+			finally
+			{
+				if (windowsMediaPlayer != null)
+				{
+					windowsMediaPlayer.close();
+					Marshal.ReleaseComObject(windowsMediaPlayer);
+				}
 			}
 			return 0;
 		}
