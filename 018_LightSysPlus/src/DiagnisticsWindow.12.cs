@@ -444,23 +444,23 @@ namespace LightSysPlus
                     {
                         // Single modules have no label of their own, so the label column repeats
                         // the type's description.
-                        device = _busScanAndTestDescription[busType][1];
+                        device = _busScanAndTestDescription.ContainsKey(busType) ? _busScanAndTestDescription[busType][1] : string.Empty;
                     }
                     else if (busDeviceAllocDetectVariantItem.VariantName.Contains(System.Text.RegularExpressions.Regex.Replace(VariantNames.Diagnostics.BusTestCobResult, "\\d", string.Empty)))
                     {
-                        device = _busScanAndTestDescription[busType][1];
+                        device = _busScanAndTestDescription.ContainsKey(busType) ? _busScanAndTestDescription[busType][1] : string.Empty;
                     }
                     else if (busDeviceAllocDetectVariantItem.VariantName.Contains(System.Text.RegularExpressions.Regex.Replace(VariantNames.Diagnostics.BusTestVoiceModuleResult, "\\d", string.Empty)))
                     {
-                        device = _busScanAndTestDescription[busType][1];
+                        device = _busScanAndTestDescription.ContainsKey(busType) ? _busScanAndTestDescription[busType][1] : string.Empty;
                     }
                     else if (busDeviceAllocDetectVariantItem.VariantName.Contains(System.Text.RegularExpressions.Regex.Replace(VariantNames.Diagnostics.BusTestMatModuleResult, "\\d", string.Empty)))
                     {
-                        device = _busScanAndTestDescription[busType][1];
+                        device = _busScanAndTestDescription.ContainsKey(busType) ? _busScanAndTestDescription[busType][1] : string.Empty;
                     }
                     else if (busDeviceAllocDetectVariantItem.VariantName.Contains(System.Text.RegularExpressions.Regex.Replace(VariantNames.Diagnostics.BusTestDataModemResult, "\\d", string.Empty)))
                     {
-                        device = _busScanAndTestDescription[busType][1];
+                        device = _busScanAndTestDescription.ContainsKey(busType) ? _busScanAndTestDescription[busType][1] : string.Empty;
                     }
                 }
 
