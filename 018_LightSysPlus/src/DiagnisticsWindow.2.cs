@@ -647,7 +647,10 @@ namespace LightSysPlus
         private void Linkage(Control control, VariantItem item)
         {
             if (item == null)
+            {
                 Validator.SetColor(control, false);
+                return;
+            }
 
             var _command = _screenAssistant.GetCommand(item);
 
