@@ -38,12 +38,14 @@ namespace LightSysPlus
             // r is assigned only by GenerateRegistration, so every path through the catch returns
             // null.
             Registration r = null;
+            bool layoutSuspended = false;
 
             try
             {
                 // This is paired with ResumeLayout after the online block. Both run even when the
                 // panel is offline.
                 _screenAssistant.SuspendLayout(this);
+                layoutSuspended = true;
 
                 SerializeTypeConvert convert = new SerializeTypeConvert();
 
@@ -887,6 +889,7 @@ namespace LightSysPlus
                 }
 
                 _screenAssistant.ResumeLayout(this);
+                layoutSuspended = false;
 
                 // NeedSave is raised on request even when the panel is offline and nothing was
                 // filled.
@@ -905,6 +908,10 @@ namespace LightSysPlus
                 // Any exception from the steps above ends up here. It is logged with the method
                 // name and the method returns null.
                 _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
+                if (layoutSuspended)
+                {
+                    _screenAssistant.ResumeLayout(this);
+                }
                 return r;
             }
         }
