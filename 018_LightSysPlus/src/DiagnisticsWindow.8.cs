@@ -101,8 +101,14 @@ namespace LightSysPlus
 
                     case AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeyfobs:
                         
-                            // Unlike the zone and keypad cases, this case has no null check on
-                            // KeyFOB.Allocated before calling ToString.
+                            // Like the zone and keypad cases, nothing is sent without the key fob
+                            // allocation, and only a log entry is written.
+                            if (_screenBankStorage.GetItem(VariantNames.KeyFOB.Allocated).Value == null)
+                            {
+                                _ralnotixLoggingClass.ApplLog.Error("_screenBankStorage.GetItem(VariantNames.KeyFOB.Allocated).Value == null ",
+                                    FunctionName(MethodBase.GetCurrentMethod().Name));
+                                break;
+                            }
                             if (_screenDeviceVer >= 3.01010001M)
                             {
                                 TestWirelessDevice(AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeyfobs);
