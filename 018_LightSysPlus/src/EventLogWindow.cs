@@ -611,6 +611,7 @@ namespace LightSysPlus
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                System.IO.StreamWriter sw = null;
                 try
                 {
                     // This uses _accessRights.User, so SetAutorization must have been called
@@ -627,8 +628,8 @@ namespace LightSysPlus
                     var uiTable = GetUiTable();
 
                     // Files are written in UTF-16 and overwrite an existing file of the same name.
-                    // Any failure is swallowed, so the user gets no message.
-                    var sw = new System.IO.StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.Unicode);
+                    // Any failure is shown to the user in a message.
+                    sw = new System.IO.StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.Unicode);
 
                     htmlTable.DisplayRowNumber = true;
 
@@ -639,9 +640,13 @@ namespace LightSysPlus
                     sw.Flush();
                     sw.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // ignored
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    sw?.Dispose();
                 }
             }
         }
@@ -656,6 +661,7 @@ namespace LightSysPlus
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                System.IO.StreamWriter sw = null;
                 try
                 {
                     var dataTable = GetDataTable();
@@ -663,7 +669,7 @@ namespace LightSysPlus
 
                     // The text export writes a tab-separated header, then one blank line, then one
                     // line per row.
-                    var sw = new System.IO.StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.Unicode);
+                    sw = new System.IO.StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.Unicode);
 
                     var columnCount = dataTable.Columns.Count;
 
@@ -701,8 +707,13 @@ namespace LightSysPlus
                     sw.Flush();
                     sw.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    sw?.Dispose();
                 }
             }
         }
@@ -717,6 +728,7 @@ namespace LightSysPlus
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
+                System.IO.StreamWriter sw = null;
                 try
                 {
                     var dataTable = GetDataTable();
@@ -724,7 +736,7 @@ namespace LightSysPlus
 
                     // The CSV export uses commas and has no blank line after the header. Values
                     // are written without quoting.
-                    var sw = new System.IO.StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.Unicode);
+                    sw = new System.IO.StreamWriter(saveFileDialog.FileName, false, System.Text.Encoding.Unicode);
 
                     var columnCount = dataTable.Columns.Count;
 
@@ -757,9 +769,13 @@ namespace LightSysPlus
                     sw.Flush();
                     sw.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // ignored
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    sw?.Dispose();
                 }
             }
         }
