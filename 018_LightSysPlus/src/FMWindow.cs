@@ -1253,7 +1253,7 @@ namespace LightSysPlus
 
                 Validator.SetColor(subItem, item);
 
-                var bEnable = true;
+                var bEnable = null == item || VersionEnable(item);
                 if (null != item)
                 {
                     if (lead == LeadFollowMe)
