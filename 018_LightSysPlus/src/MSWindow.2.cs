@@ -347,9 +347,13 @@ namespace LightSysPlus
             catch (Exception exception)
             {
                 // Any failure is logged and swallowed, and a registration is still returned. After
-                // an exception part way through, _populating may stay true and layout may stay
-                // suspended.
+                // an exception part way through, _populating is cleared and layout is resumed here.
                 _ralnotixLoggingClass.ApplLog.Error(exception, functionName);
+                if (_populating)
+                {
+                    _populating = false;
+                    _assistant.ResumeLayout(this);
+                }
             }
             // The registration is built from whatever the assistant holds at this point, which may
             // be partly filled after a failure.
