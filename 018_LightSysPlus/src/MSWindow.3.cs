@@ -65,6 +65,7 @@ namespace LightSysPlus
 			// Groups from the accounts window take their numbers here, right after the station
 			// group, even though they are added to the screen last.
 			List<Group> msFolder = msWindow.GetGroupsArticle(ref groupIndex);
+			msWindow.Dispose();
 
 			index = 1;
 			Group parametersGroup = new Group(groupIndex++, localAssistant.TrimLabelText(labelParameters.Text));
@@ -126,6 +127,7 @@ namespace LightSysPlus
 			window.SetAutorization(_authorize_screen);
 			window.Populate(_assistant.Bank);
 			List<Group> rcFolder = window.GetGroupsArticle(ref groupIndex);
+			window.Dispose();
 
 			// The order of adding sets the printed order, not the group numbers: stations, report
 			// codes, parameters, controls, format, timing, tests, report split, then accounts.
@@ -572,6 +574,8 @@ namespace LightSysPlus
 					Collector.Populate((ComboBox) args.Control,
 						_assistant.GetDropDownResources(0, args.Column), true);
 					args.Control.Tag = args;
+					((ComboBox) args.Control).SelectedIndexChanged -=
+						OnComboBoxChannelSelectedIndexChanged;
 					((ComboBox) args.Control).SelectedIndexChanged +=
 						OnComboBoxChannelSelectedIndexChanged;
 					break;
