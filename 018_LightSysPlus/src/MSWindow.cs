@@ -492,6 +492,8 @@ namespace LightSysPlus
 
         private void CopyTextControlBasedToolStripMenuItemClick(object sender, EventArgs e)
         {
+            try
+            {
             Control control = GetControlBased();
 
             if (control != null)
@@ -502,6 +504,11 @@ namespace LightSysPlus
                 {
                     Clipboard.SetText(clipText);
                 }
+            }
+            }
+            catch (Exception exception)
+            {
+                _ralnotixLoggingClass.ApplLog.Error(exception, FunctionName(MethodBase.GetCurrentMethod().Name));
             }
         }
 
