@@ -172,13 +172,14 @@ namespace LightSysPlus
         /// <summary>
         /// Registers every accessory item for the panel's quantities, binds the accessory, RSSI and
         /// panel-version controls, then raises PopulateFinished. Layout is suspended for the whole
-        /// pass. Any exception is caught and dropped silently, so a failure part way through still
-        /// returns a registration. In that case layout may stay suspended and PopulateFinished is
+        /// pass. Any exception is caught and logged, so a failure part way through still
+        /// returns a registration. In that case layout is resumed and PopulateFinished is
         /// not raised.
         /// </summary>
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
         {
                 _assistant.SuspendLayout(this);
+            bool layout_resumed = false;
             try
             {
                 SerializeTypeConvert type_convert = new SerializeTypeConvert();
@@ -404,6 +405,7 @@ namespace LightSysPlus
                     SetAccessoryToolTip();   
                 }
                 _assistant.ResumeLayout(this);
+                layout_resumed = true;
                 if (need_save)
                 {
                     _assistant.NeedSave();
@@ -416,6 +418,11 @@ namespace LightSysPlus
             }
             catch (Exception exc)
             {
+                _RalnotixLoggingClass.ApplLog.Error(exc, FunctionName("Populate"));
+                if (!layout_resumed)
+                {
+                    _assistant.ResumeLayout(this);
+                }
             }
             // The registration is always generated, even after an exception.
             return _assistant.GenerateRegistration(ScreenId, Hidden);
