@@ -319,7 +319,7 @@ namespace LightSysPlus
         /// </summary>
         internal void DisplayDeviceStatus(bool bStatusIsTrouble, tagAccessoryType deviceType, int devInd)
         {
-            Color color = bStatusIsTrouble?_device.Appearance.Detector.Trouble.Color:Color.FromArgb(224, 224, 244);
+            Color color = bStatusIsTrouble?_device.Appearance.Detector.Trouble.Color:Color.FromArgb(224, 224, 224);
             switch (deviceType)
             {
                 case tagAccessoryType.Detector:
