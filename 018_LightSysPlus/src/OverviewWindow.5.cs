@@ -39,8 +39,9 @@ namespace LightSysPlus
         {
             if (disposing && (components != null))
                 components.Dispose();
-            // The legend window is disposed even when disposing is false.
-            _legend_win?.Dispose();
+            // The legend window is disposed only when disposing is true.
+            if (disposing)
+                _legend_win?.Dispose();
             base.Dispose(disposing);
         }
     }
