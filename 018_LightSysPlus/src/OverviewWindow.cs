@@ -153,6 +153,11 @@ namespace LightSysPlus
             // built below.
             IconAgility.Visible = !IconAgility.Visible;
 
+            if (treeView1 != null)
+            {
+                Controls.Remove(treeView1);
+                treeView1.Dispose();
+            }
             treeView1 = new TreeView();
 
             TreeNode node_level0 = new TreeNode("Panel");
