@@ -402,7 +402,7 @@ namespace LightSysPlus
                 }
                 else if (key == CommandsText.WirelessSirenAllocation)
                 {
-                    _allocationIndexList[key].Quantities = _device.Panel.Quantities.Sirens;
+                    _allocationIndexList[key].Quantities = _device.Panel.Quantities.WirelessSirens;
                 }
                 else if (key == CommandsText.DoorOpenerAllocation)
                 {
