@@ -467,6 +467,11 @@ namespace LightSysPlus
                         busDevice.AlocCommandVariantName = _busScanAndTestDescription[deviceType][0];
                         busDevice.DeleteCommandVariantName = _busScanAndTestDescription[deviceType][0];
                     }
+                    else
+                    {
+                        _ralnotixBaseClass.ApplLog.Error(string.Format("There is no bus device called: {0} / {1}", tableVariantType, deviceType), this.FunctionName(MethodBase.GetCurrentMethod().Name));
+                        continue;
+                    }
                     
                     var subItem2 = new GLVSubItem(busDeviceDescription);
 
