@@ -172,6 +172,11 @@ namespace LightSysPlus
                     var receiver = (DropDownItem) comboBoxWirelessReceiver.SelectedItem;
                     var accessory = (DropDownItem) comboBoxWirelessAccessoryType.SelectedItem;
                     var index = (DropDownItem) comboBoxWirelessAlocateIndex.SelectedItem;
+                    if (receiver == null || accessory == null || index == null)
+                    {
+                        ExMessageBox.Show(Properties.Resources.RFMissingData, Properties.Resources.APP_TITLE, MessageBoxButtons.OK);
+                        return;
+                    }
 
                     // The delete command is the second entry of the accessory's ParametersList
                     // with the index value appended. For example, an entry "X" with index 7 gives
