@@ -181,6 +181,7 @@ namespace LightSysPlus
                 // step five: Arm/Disarm report codes
                 // step five a) Users report codes
                 //
+                glacialListViewArmDisarmUsers.Items.Clear();
                 for (var i = 0; i < _device.Panel.Quantities.Users; i++)
                 {
                     // User rows are built in code, one per user slot of the panel. If the panel
