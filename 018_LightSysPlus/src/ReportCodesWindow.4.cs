@@ -779,7 +779,7 @@ namespace LightSysPlus
                 GLVItem byItem = new GLVItem(rowTitle);
 
                 // --- add row items
-                for (int colIndx = 1; colIndx <= columns.Count(); colIndx++)
+                for (int colIndx = 1; colIndx < columns.Count(); colIndx++)
                 {
                     // The arguments go in the order category, column, row. This differs from
                     // GetVariantName, which takes lead, row, column.
