@@ -571,17 +571,18 @@ namespace LightSysPlus
 
                         object objectValue = _assistant.GetSubItemValue(subItem);
                         bool validate = _assistant.Validate(lead, index, column, objectValue);
+                        bool countsValid = validate;
                         // For the holiday grid, every cell counts as valid regardless of the check
                         // result. Its cells never cancel focus change, although they are still
                         // coloured by the result.
                         if (lead == LeadHoliday)
                         {
-                            validate = true;
+                            countsValid = true;
                         }
 
                         // A single invalid cell makes the whole grid invalid. Every cell is still
                         // visited so that each one gets its own colour.
-                        isValidate &= validate;
+                        isValidate &= countsValid;
 
                         bool highLight = !listview.IsReadOnlyColumn(column);
                         Validator.SetColor(subItem, validate, highLight);
