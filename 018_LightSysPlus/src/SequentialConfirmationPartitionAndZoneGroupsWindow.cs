@@ -1154,9 +1154,9 @@ namespace LightSysPlus
                 GLListView sourceGlacial = (GLListView)source;
                 int lead = GetLeadByGlacialListView(sourceGlacial);
 
-                // The edit is ignored unless the grid holds one row per panel zone. While that is
-                // not the case, a row index cannot be trusted as a zone index.
-                if (_device.Panel.Quantities.Zones != sourceGlacial.Items.Count)
+                // The edit is ignored unless the grid holds one row per zone of this window's
+                // range. While that is not the case, a row index cannot be trusted as a zone index.
+                if ((LastZone - FirstZone) != sourceGlacial.Items.Count)
                 {
                     return;
                 }
@@ -1337,6 +1337,7 @@ namespace LightSysPlus
         { 
             try
                         {
+                            row += FirstZone;
                             VariantItem varItem = _assistant.GetItem(VariantNames.Zone.GetConfirmedZoneGroup(row + 1));
 
                             if ((varItem != null) && (varItem.Value != null) && (varItem.Value.ToString().Trim() != "0"))
@@ -1408,6 +1409,7 @@ namespace LightSysPlus
 
                         // Confirmation is read from the bank. It is not read from the grid
                         // checkbox.
+                        row += FirstZone;
                         VariantItem varItemConfirmation = _bank.GetItem(VariantNames.Zone.GetConfirmation(row + 1));
 
                         //Borra el Zone en el grupo anterior y lo elimina del grupo      
