@@ -643,9 +643,12 @@ namespace LightSysPlus
                 string status_partition = Properties.Resources.PARTITION_STATUS_NOT_READY_TEXT;
                 Color color = ColorStylePicker.ForeColor;
                 Font font = new Font(this.Font, FontStyle.Regular);
+                Font default_font = font;
                 // No LED is passed, so only the text, colour and font are computed for the
                 // system-wide status.
                 SetPartitionDisplaySettings(new_param, ref status_partition, ref color, ref font);
+                if (!ReferenceEquals(font, default_font))
+                    default_font.Dispose();
 
                 _ralnotixLoggingClass.DrvLog.Debug(string.Format("Bind all partitions status = {0}", status_partition), FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
 
