@@ -445,6 +445,7 @@ namespace LightSysPlus
 						if (control != null)
 						{
 							container.Controls.Remove(control);
+							control.Dispose();
 						}
 					}
 				}
@@ -509,6 +510,7 @@ namespace LightSysPlus
 				else
 				{
 					parent.Controls.Remove(target);
+					target.Dispose();
 
 					// The all-zero serial never reaches this point because of the early return
 					// above; the check keeps an empty slot from being added if that changes.
