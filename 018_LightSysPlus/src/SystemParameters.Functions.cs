@@ -157,6 +157,12 @@ namespace LightSysPlus
 					_bank = bank;
 					glacialListViewPartitions.Items.Clear();
 					
+					if (dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Receive)
+					{
+						_minPartitionQuantity = Convert.ToInt16(bank.GetItem(VariantNames.System.PartitionQuantity).Value.ToString().Trim());
+						_device.Panel.Quantities.Partitions = _minPartitionQuantity;
+					}
+					
 					// Builds one row per partition. Each row holds a 1-based number column, then a
 					// label column (1) and a chime column (2). With 4 partitions the rows are
 					// numbered "1" to "4", and the variant names use the same 1-based index.
@@ -313,10 +319,9 @@ namespace LightSysPlus
 				Linkage(textBoxMainRemoteUpgradePort, bank.GetItem(VariantNames.System.RemoteUpgradePort));
 				Linkage(textBoxMainRemoteUpgradeFileName, bank.GetItem(VariantNames.System.RemoteUpgradeFileName));
 
-				// Only configuring, creating or importing a device takes the partition quantity
+				// Only loading or receiving takes the partition quantity
 				// from the bank and writes it to the device. Other dispatches keep the device's
-				// current count. The partition rows above were already built with the count in
-				// force before this step.
+				// current count. The partition rows above were built with this same count.
 				if (dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Receive)
 				{
 					// Convert.ToInt16 throws on text that is not a whole number from -32768 to
