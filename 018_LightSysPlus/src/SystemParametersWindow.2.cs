@@ -41,7 +41,7 @@ namespace LightSysPlus
             DefaultsGroup.Add(yo, new Filed(yo++, labelMainBoardZonesResistor, VariantNames.System.MainUnitZoneResistance));
             DefaultsGroup.Add(yo, new Filed(yo++, labelMainEolResistor, VariantNames.System.MainZoneEolResistor));
             DefaultsGroup.Add(yo, new Filed(yo++, labelMainDeolResistor, VariantNames.System.MainZoneDeolResistor));
-            DefaultsGroup.Add(yo, new Filed(yo, labelMainTeolResistor, VariantNames.System.MainZoneTeolResistor));
+            DefaultsGroup.Add(yo, new Filed(yo++, labelMainTeolResistor, VariantNames.System.MainZoneTeolResistor));
 
             DefaultsGroup.Add(yo, new Filed(yo++, labelLanguage, VariantNames.System.Language));
             DefaultsGroup.Add(yo, new Filed(yo++, labelVoiceLanguage, VariantNames.System.VoiceLanguage));
@@ -76,8 +76,8 @@ namespace LightSysPlus
             timersGroup.Add(yo, new Filed(yo++, labelServiceTimer, VariantNames.System.ServiceTimer));
             timersGroup.Add(yo, new Filed(yo++, labelPulseTimer, VariantNames.System.PulseTimer));
             timersGroup.Add(yo, new Filed(yo++, labelRXSupervision, VariantNames.System.RXSupervision));
-            timersGroup.Add(yo, new Filed(yo, labelInActiveTimer, VariantNames.System.InActiveTimer));
-            timersGroup.Add(yo, new Filed(yo, labelTXSupervision, VariantNames.System.TXSupervision));
+            timersGroup.Add(yo, new Filed(yo++, labelInActiveTimer, VariantNames.System.InActiveTimer));
+            timersGroup.Add(yo, new Filed(yo++, labelTXSupervision, VariantNames.System.TXSupervision));
             timersGroup.Add(yo, new Filed(yo++, labelServiceTime, VariantNames.System.ServiceTime));
             timersGroup.Add(yo, new Filed(yo++, labelDoorOpenTooLong, VariantNames.System.DoorOpenTooLong));
             timersGroup.Add(yo, new Filed(yo++, labelTimeoutBeeps, VariantNames.System.TimeoutBeeps));
@@ -117,7 +117,7 @@ namespace LightSysPlus
             Group groupCommunication = new Group(xo++, assistant.TrimLabelText(labelCommunicationControls.Text));
             groupCommunication.Add(yo, new Filed(yo++, checkBoxMSEnable, VariantNames.System.MSEnable));
             groupCommunication.Add(yo, new Filed(yo++, checkBoxUDEnable, VariantNames.System.UDEnable));
-            groupCommunication.Add(yo, new Filed(yo, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
+            groupCommunication.Add(yo, new Filed(yo++, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
             groupCommunication.Add(yo, new Filed(yo++, checkBoxCloudEnable, VariantNames.Cloud.GetCloudEnable));
             groupCommunication.Add(yo, new Filed(yo++, checkBoxExternalCom, VariantNames.System.ExternalCom));
 		
@@ -129,7 +129,7 @@ namespace LightSysPlus
             soundsGroup.Add(yo, new Filed(yo++, labelSpeakerTrouble, VariantNames.System.SpeakerTroubleVolume));
             soundsGroup.Add(yo, new Filed(yo++, labelSpeakerChime, VariantNames.System.SpeakerChimeVolume));
             soundsGroup.Add(yo, new Filed(yo++, labelSpeakerEntryExit, VariantNames.System.SpeakerExitEntryBeepVolume));
-            soundsGroup.Add(yo, new Filed(yo, labelSpeakerAlarm, VariantNames.System.SpeakerAlarmVolume));
+            soundsGroup.Add(yo, new Filed(yo++, labelSpeakerAlarm, VariantNames.System.SpeakerAlarmVolume));
             soundsGroup.Add(yo, new Filed(yo++, labelSquawkSpeakerVolume, VariantNames.System.SquawkSpeakerVolume));
 
             yo = 1;
