@@ -52,7 +52,7 @@ namespace LightSysPlus
                 {
                     regularExpressionPartitionQuantity.Minimum = 8;
                     n.Minimum = 8;
-                    _device.Panel.Quantities.Partitions = Convert.ToInt16(value);
+                    _device.Panel.Quantities.Partitions = Convert.ToInt16(n.Value);
 
                 }
             }
