@@ -516,7 +516,7 @@ namespace LightSysPlus
         {
             // The row is the item's position in the list, and the column is the checked sub-item.
             // Both index into the assistant's value table.
-            int row = ((GlacialListView)source).Items.IndexOf(args.Item);
+            int row = ((GLListView)source).Items.IndexOf(args.Item);
             int col = args.ColumnIndex;
             bool bValue = args.NewCheckValue == CheckState.Checked;
 
