@@ -174,10 +174,10 @@ namespace LightSysPlus
                         SendBusTestBundle();
                     }                    
                 }
-                else
+                else if (result != DialogResult.Cancel)
                 {
-                    // The programming stop is sent here only when no result arrived. When results
-                    // are requested, this method sends no stop.
+                    // The programming stop is sent here only when no result arrived and the cancel
+                    // branch has not sent it. When results are requested, this method sends no stop.
                     ExitFromInstallation(tagOperationType.BusTestDiagnostic);
                 }                
             }
