@@ -134,10 +134,10 @@ namespace LightSysPlus
             // Gets the current item
             GLVItem item = glacialListView.SelectedItem;
             // SelectedItem can differ from the row under the mouse; the row and column used below
-            // come from the selection and the mouse cell respectively, and item is dereferenced
-            // before its null check further down.
+            // come from the selection and the mouse cell respectively, and the column is -1 when
+            // no row is selected.
             int rowIndex = glacialListView.Items.IndexOf(item);
-            int columnIndex = item.SubItems.IndexOf(subItem);
+            int columnIndex = item != null ? item.SubItems.IndexOf(subItem) : -1;
 
             // Check if the currently selected cell is in a read-only column
             bool isReadOnlyColumn = _assistant.CheckSelectedCellsReadonlyColumn(glacialListView);
@@ -492,10 +492,9 @@ namespace LightSysPlus
                                         glvSubItem.Text = string.Empty; 
                                         if (_fromPost)
                                         {
-                                            // During Post this changes the selected row rather
-                                            // than the row given by the row argument, so it
-                                            // assumes the posted item belongs to the selected row.
-                                            glacialListViewZonesExpanders.SelectedItem.SubItems[column].DisableEmbeddedControl = true;
+                                            // During Post this changes the displayed cell of the
+                                            // row given by the row argument.
+                                            glacialListViewZonesExpanders.Items[row].SubItems[column].DisableEmbeddedControl = true;
                                         }
                                         glvSubItem.DisableEmbeddedControl = true;
                                     }
@@ -504,7 +503,7 @@ namespace LightSysPlus
                                         glvSubItem.Text = Convert.ToString(item.Value);
                                         if (_fromPost)
                                         {
-                                            glacialListViewZonesExpanders.SelectedItem.SubItems[column].DisableEmbeddedControl = false;
+                                            glacialListViewZonesExpanders.Items[row].SubItems[column].DisableEmbeddedControl = false;
                                         }
                                         glvSubItem.DisableEmbeddedControl = false;
                                     }
