@@ -297,10 +297,11 @@ namespace ProsysPlus
 				Linkage(comboBoxDetectionMode, Bank.GetItem(VariantNames.Output.GetDetectorsReport(_index+1)));
 				// Zone items for expander detectors come after the panel's own zones, so the zone
 				// number is the panel zone count plus the 1-based detector number. For example,
-				// with 32 panel zones and _index 0, the chime, forced arm and abort alarm items
+				// with 32 panel zones and _index 0, the chime, forced arm, no activity and abort alarm items
 				// are read from zone 33.
 				Linkage(comboBoxChime, Bank.GetItem(VariantNames.Zone.GetChime(i_from422+_index+1)));
 				Linkage(checkBoxForcedArm, Bank.GetItem(VariantNames.Zone.GetForceArm(i_from422+_index+1)));
+				Linkage(checkBoxNoActivity, Bank.GetItem(VariantNames.Zone.GetNoActivity(i_from422+_index+1)));
 				Linkage(checkBoxAbortAlarm, Bank.GetItem(VariantNames.Zone.GetAbortAlarm(i_from422+_index+1)));
 			}
 
