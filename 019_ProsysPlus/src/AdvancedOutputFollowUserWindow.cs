@@ -95,8 +95,8 @@ namespace ProsysPlus
 
         /// <summary>
         /// After the parent posts an item, refreshes the matching cell and marks unsaved if the
-        /// assistant holds that item, then repopulates from it; does nothing before SetDevice has
-        /// created the assistant.
+        /// assistant holds that item, then repopulates when it is this output's expand-user item;
+        /// does nothing before SetDevice has created the assistant.
         /// </summary>
         private void OnParentPostFinished(object sender, ScreenPostFinishedArgs e)
         {            
@@ -114,7 +114,10 @@ namespace ProsysPlus
                 _assistant.NeedSave();
             }
 
-            Populate(e.Item);
+            if (e.Item != null && e.Item.VariantName == VariantNames.Output.GetOutputExpandUser(_index + 1))
+            {
+                Populate(e.Item);
+            }
         }
 
         /// <summary>
