@@ -359,9 +359,9 @@ namespace ProsysPlus
             group1.Add(indexField, new Filed(indexField++, this.checkBoxACTroubleArm, ProsysPlus.VariantNames.System.ACTroubleArm));
             group1.Add(indexField, new Filed(indexField++, this.checkBoxStrobeSet, ProsysPlus.VariantNames.System.StrobeSet));
             group1.Add(indexField, new Filed(indexField++, this.checkBoxFinalNight, ProsysPlus.VariantNames.System.FinalNight));
-            group1.Add(indexField, new Filed(indexField, this.checkBoxPartialSetStrobe, ProsysPlus.VariantNames.System.PartialSetStrobe));
-            group1.Add(indexField, new Filed(indexField, this.checkBoxSirenPreAlrm, ProsysPlus.VariantNames.System.SirenPreAlarm));
-            group1.Add(indexField, new Filed(indexField, this.checkBoxPresenceEventLogNotification, ProsysPlus.VariantNames.System.PresenceEventLogNotification));
+            group1.Add(indexField, new Filed(indexField++, this.checkBoxPartialSetStrobe, ProsysPlus.VariantNames.System.PartialSetStrobe));
+            group1.Add(indexField, new Filed(indexField++, this.checkBoxSirenPreAlrm, ProsysPlus.VariantNames.System.SirenPreAlarm));
+            group1.Add(indexField, new Filed(indexField++, this.checkBoxPresenceEventLogNotification, ProsysPlus.VariantNames.System.PresenceEventLogNotification));
             group1.Add(indexField, new Filed(indexField, this.checkBoxDisplaySystemLabel, ProsysPlus.VariantNames.System.DisplaySystemLabel));
 
             // Field numbering is reset for each group, so field numbers are unique only within
