@@ -214,8 +214,8 @@ namespace ProsysPlus
 			{
 				_editable = value;
 
-				// panel6 holds OK and Cancel, so locking skips it to keep the dialog closable.
-				// panel1 is also excluded from locking.
+				// LockControls covers the panels listed: panel1 holds the remark text box and
+				// panel6 holds OK and Cancel.
 				Control[] lockExceptions = new Control[]
 				{
 					panel1,	panel6,
@@ -388,6 +388,12 @@ namespace ProsysPlus
 		{
 			if (disposing)
 			{
+				if (null != _parentUi)
+				{
+					_parentUi.PopulateFinished -= OnParentPopulateFinished;
+					_parentUi.PostFinished -= OnParentPostFinished;
+				}
+
 				if (null != components)
 				{
 					components.Dispose();
