@@ -22,9 +22,11 @@ namespace ProsysPlus
   public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
   {
    Registration _result = null;
+   bool _layoutSuspended = false;
    try
    { // Try
     _screenAssistant.SuspendLayout(this);
+    _layoutSuspended = true;
     SerializeTypeConvert typeConverter = new SerializeTypeConvert();
     if ((_screenDevice != null) && _screenOnline)
     {
@@ -568,6 +570,7 @@ namespace ProsysPlus
      }
     }
     _screenAssistant.ResumeLayout(this);
+    _layoutSuspended = false;
     // NeedSave is requested after layout resumes, and only when the caller asks for it.
     if (needSave)
     {
@@ -582,6 +585,10 @@ namespace ProsysPlus
    catch (Exception ex)
    {
     _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
+    if (_layoutSuspended)
+    {
+     _screenAssistant.ResumeLayout(this);
+    }
     return _result;
    }
    #endregion catch (Exception ex)
