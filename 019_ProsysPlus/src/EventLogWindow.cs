@@ -857,25 +857,27 @@ namespace ProsysPlus
                 try
                 {
                     // Needs SetAutorization to have been called, since the page header uses the
-                    // current user's full name; a failure here is swallowed by the catch below.
+                    // current user's full name; a failure here is reported by the catch below.
                     var html = new HTMLTable(_accessRights.User.FullName, Properties.Resources.APP_TITLE, Text);
                     html.TableStyle = tagTableStyle.Gray;
                     var p = GetDataTable();
                     var attr = GetUiTable();
 
                     // Files are written as UTF-16 so non-Latin event text survives; the stream is
-                    // closed only on success, so on an exception the file may be left open and
-                    // partly written.
-                    var fStream = new StreamWriter(fDialog.FileName, false, System.Text.Encoding.Unicode);
-                    html.DisplayRowNumber = true;
-                    string result = html.GenerateHTMLTableScript(attr, p);
-                    fStream.Write(result);
-                    fStream.Flush();
-                    fStream.Close();
+                    // closed on every path, though on an exception the file may be partly
+                    // written.
+                    using (var fStream = new StreamWriter(fDialog.FileName, false, System.Text.Encoding.Unicode))
+                    {
+                        html.DisplayRowNumber = true;
+                        string result = html.GenerateHTMLTableScript(attr, p);
+                        fStream.Write(result);
+                        fStream.Flush();
+                        fStream.Close();
+                    }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // ignored
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -896,7 +898,8 @@ namespace ProsysPlus
                     var p = GetDataTable();
                     var attr = GetUiTable();
                     // The same UTF-16 encoding as the other exports is used for the text file.
-                    var fStream = new StreamWriter(fDialog.FileName, false, System.Text.Encoding.Unicode);
+                    using (var fStream = new StreamWriter(fDialog.FileName, false, System.Text.Encoding.Unicode))
+                    {
                     int totalColumns = p.Columns.Count;
                     for (int i = 0; i < totalColumns; i++)
                     {
@@ -937,10 +940,11 @@ namespace ProsysPlus
 
                     fStream.Flush();
                     fStream.Close();
+                    }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // ignored
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -959,7 +963,8 @@ namespace ProsysPlus
                 {
                     var p = GetDataTable();
                     var attr = GetUiTable();
-                    var fStream = new StreamWriter(fDialog.FileName, false, System.Text.Encoding.Unicode);
+                    using (var fStream = new StreamWriter(fDialog.FileName, false, System.Text.Encoding.Unicode))
+                    {
 
                     // Total number of columns to write out
                     int numberOfColumns = p.Columns.Count;
@@ -979,8 +984,8 @@ namespace ProsysPlus
                         //If this is not the last column of total delimited by commas (do not add a comma at the last column, otherwise csv file to open errors) 
                         if (i < numberOfColumns - 1)
                         {
-                            // Fields are written without quoting, so a comma inside a description
-                            // shifts the following fields into extra columns.
+                            // Data fields holding a comma, quote or line break are quoted by
+                            // CsvField so they stay in one column.
                             fStream.Write(",");
                         }
                     }
@@ -993,7 +998,7 @@ namespace ProsysPlus
                         {
                             if (!Convert.IsDBNull(row[i]))
                             {
-                                fStream.Write(row[i].ToString());
+                                fStream.Write(CsvField(row[i].ToString()));
                             }
                             //If this is not the last column of total delimited by commas (do not add a comma at the last column, otherwise csv file to open errors) 
                             if (i < numberOfColumns - 1)
@@ -1006,12 +1011,25 @@ namespace ProsysPlus
 
                     fStream.Flush();
                     fStream.Close();
+                    }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // ignored
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+        }
+
+        /// <summary>
+        /// Quotes a CSV field when it holds a comma, quote or line break
+        /// </summary>
+        private static string CsvField(string value)
+        {
+            if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+            {
+                return value;
+            }
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
