@@ -36,6 +36,10 @@ namespace ProsysPlus
                 this.Close();
             });
             this._timer.Start();
+            this.FormClosed += (FormClosedEventHandler)((s, e) =>
+            {
+                this._timer.Dispose();
+            });
             // The message goes on a new line below the text loaded from resources. An empty
             // message leaves only a trailing line break.
             this.labelText.Text = string.Format("{0} \n{1}", (object)this.labelText.Text, (object)message);
