@@ -2722,8 +2722,8 @@ namespace ProsysPlus
                 int row = glacialListViewFollowMe.Items.IndexOf(currentItem);
                 VariantItem item = _assistant.GetItem(lead, row, column);
 
-                SetPartitionWindow frm = new
-                    SetPartitionWindow(_device, item, _assistant, _bank.GetItem(VariantNames.FollowMe.GetLabel(row + 1)).Value.ToString().Trim(), _device.Panel.Quantities.FollowMe, row + 1);
+                using (SetPartitionWindow frm = new
+                    SetPartitionWindow(_device, item, _assistant, _bank.GetItem(VariantNames.FollowMe.GetLabel(row + 1)).Value.ToString().Trim(), _device.Panel.Quantities.FollowMe, row + 1))
                 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
