@@ -379,6 +379,8 @@ namespace ProsysPlus
 
                 SerializeTypeConvert converter = new SerializeTypeConvert();
 
+                glacialListViewMSAccounts.Items.Clear();
+
                 // Rows run from index 0 to Partitions + 5, one per account number (i + 1). For
                 // example, with 3 partitions that gives 9 rows and accounts 1 to 9. GetItems uses
                 // the same bound, so the two loops must change together.
