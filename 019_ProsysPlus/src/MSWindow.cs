@@ -934,9 +934,10 @@ namespace ProsysPlus {
                 }
             }
             catch (Exception ex) {
-                // On an exception the layout may stay suspended and _populating may stay true. A
+                // On an exception the layout is resumed, but _populating may stay true. A
                 // registration is still returned.
                 _ralnotixLoggingClass.ApplLog.Error(ex, FUNCTION_NAME);
+                _assistant.ResumeLayout(this);
             }
 
             // The registration is built from whatever the assistant holds, including a partial
@@ -974,6 +975,7 @@ namespace ProsysPlus {
             dialog.SetMsLabelHeaders(labelHeaders);
             dialog.Populate(_assistant.Bank);
             List<Group> accountGroups = dialog.GetGroupsArticle(ref groupIndex);
+            dialog.Dispose();
             #endregion Accounts
 
             #region Parameters
@@ -981,7 +983,7 @@ namespace ProsysPlus {
             fieldIndex = 1;
             Group parameter = new Group(groupIndex++, assistant.TrimLabelText(labelParameters.Text));
             parameter.Add(fieldIndex, new Filed(fieldIndex++, labelMSRetries, VariantNames.MS.MSRetries));
-            parameter.Add(fieldIndex, new Filed(fieldIndex, labelAlarmRestore, VariantNames.MS.AlarmRestore));
+            parameter.Add(fieldIndex, new Filed(fieldIndex++, labelAlarmRestore, VariantNames.MS.AlarmRestore));
             parameter.Add(fieldIndex, new Filed(fieldIndex++, label39, VariantNames.MS.EncryptionKey(1)));
             parameter.Add(fieldIndex, new Filed(fieldIndex++, label15, VariantNames.MS.EncryptionKey(2)));
             parameter.Add(fieldIndex, new Filed(fieldIndex++, label16, VariantNames.MS.EncryptionKey(3)));
@@ -1052,6 +1054,7 @@ namespace ProsysPlus {
             reportCodes.SetAutorization(_authorize_screen);
             reportCodes.Populate(_assistant.Bank);
             List<Group> reportCodeGroups = reportCodes.GetGroupsArticle(ref groupIndex);
+            reportCodes.Dispose();
             #endregion Report Codes
 
             #region Finete
