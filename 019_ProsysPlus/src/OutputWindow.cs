@@ -1464,6 +1464,7 @@ namespace ProsysPlus
 			catch (Exception ex)
 			{
 				_ralnotixLoggingClass.ApplLog.Error(ex,  FunctionName( System.Reflection.MethodBase.GetCurrentMethod().Name));;
+				_assistant.ResumeLayout(this);
 			}
 
 			return _assistant.GenerateRegistration(ScreenId, Hidden);
@@ -1669,12 +1670,14 @@ namespace ProsysPlus
 				{
 					grid.AddColumnHeader(filedDevice.Text, filedDevice.VariantName);
 				}
+				followDetectorWindow.Dispose();
 
 				var followPartitionWindow = new AdvancedOutputFollowPartitionWindow(this, 0, true);
 				foreach (Filed filedPartition in followPartitionWindow.GetGroupsArticle()[0].Items)
 				{
 					grid.AddColumnHeader(filedPartition.Text, filedPartition.VariantName);
 				}
+				followPartitionWindow.Dispose();
 
 				group.Add(indexGrid++, grid);
 				screen.Add(group.Index, group);
@@ -1687,6 +1690,7 @@ namespace ProsysPlus
 				dtmfControlWindow.Populate(_assistant.Bank);
 
 				var dtmfGroups  = dtmfControlWindow.GetGroupsArticle(ref order);
+				dtmfControlWindow.Dispose();
 
 				screen.AddRange(dtmfGroups);
 			
