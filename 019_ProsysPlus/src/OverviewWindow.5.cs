@@ -54,9 +54,8 @@ namespace ProsysPlus
 				components.Dispose();
 			}
 
-			// The legend window is disposed on both the disposing and finalizer paths, unlike
-			// components, which is released only when disposing is true.
-			if (_legend_win != null)
+			// The legend window, like components, is released only when disposing is true.
+			if (disposing && _legend_win != null)
 			{
 				this._legend_win.Dispose();
 			}
