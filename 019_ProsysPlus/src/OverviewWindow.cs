@@ -481,6 +481,11 @@ namespace ProsysPlus
             // starting state.
             IconAgility.Visible = !IconAgility.Visible;
 
+            if (treeView1 != null)
+            {
+                this.Controls.Remove(treeView1);
+                treeView1.Dispose();
+            }
             treeView1 = new TreeView();
             TreeNode panelNode = new TreeNode("Panel");
             TreeNode detectorNode = new TreeNode("Detector1");
