@@ -340,7 +340,7 @@ namespace ProsysPlus
                 }
                 else if (key == Device.CommandsText.WirelessSirenAllocation)
                 {
-                    _allocationIndexList[key].Quantities = _device.Panel.Quantities.Sirens;
+                    _allocationIndexList[key].Quantities = _device.Panel.Quantities.WirelessSirens;
                 }
             }
             catch (Exception ex)
@@ -659,13 +659,11 @@ namespace ProsysPlus
         {
             _device = device;
             _assistant.SetDevice(device);
-            // The screen subscribes to the device's TransferData event.
-            _device.TransferData += DeviceRequestScreen;
-
-            // The allocation list is built only once a device is set; the Populate methods read
-            // from it.
+            // The screen subscribes to the device's TransferData event, and the allocation list
+            // is built, only once a device is set; the Populate methods read from it.
             if (_device != null)
             {
+                _device.TransferData += DeviceRequestScreen;
                 InitializeAllocationListObject();
             }
         }
