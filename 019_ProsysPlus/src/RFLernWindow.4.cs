@@ -40,6 +40,7 @@ namespace ProsysPlus
                     if (textbox.Equals(textBoxDeleteSerialCode))
                     {
                         labelDeleteAccessoryType.Text = string.Empty;
+                        labelDeleteIndex.Text = string.Empty;
                         ClearCdiControl(panelCDIDelete);
                         res = false;
                     }
@@ -617,6 +618,10 @@ namespace ProsysPlus
             string commandKeyText = Convert.ToString(ddiAllocationAccessory.Value);
             bool checker = String.IsNullOrEmpty(ddiDeviceType.GetFirstParameter());
             string paramFirst = checker ? NoneString : ddiDeviceType.GetFirstParameter();
+
+            // With no index selected there is nothing to allocate.
+            if (ddiIndex == null) return;
+
             string paramLast = (_allocationIndexList[commandKeyText].IncludeIndex)
                                ? Convert.ToString(ddiIndex.Value)
                                : string.Empty;
@@ -626,11 +631,6 @@ namespace ProsysPlus
             Bundle bundle = Bundle.Generate(this, 1, tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
             string varName = String.Empty;
-
-            // This check comes after paramLast has already read ddiIndex.Value for indexed
-            // accessories. A null selection is therefore caught by the surrounding catch, not by
-            // this return.
-            if (ddiIndex == null) return;
 
             // Index value "0" is the automatic entry added in SetIndexs. It uses the second
             // allocation command, with no index suffix.
