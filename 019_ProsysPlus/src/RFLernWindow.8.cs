@@ -276,6 +276,8 @@ namespace ProsysPlus
         private void glacialListViewScan_AfterCellEdit(object source, GlacialComponents.Controls.GlacialListView.GLVEmbeddedControlEventArgs args)
         {
             DropDownItem selectedItem = (DropDownItem)((ComboBox)args.Control).SelectedItem;
+            if (selectedItem == null)
+                return;
             // Column 5 is the action text. The Tag object is updated too, because the send and
             // enable logic read Action from the Tag, not from the text.
             args.Item.SubItems[5].Text = selectedItem.Text;
