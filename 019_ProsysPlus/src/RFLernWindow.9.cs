@@ -412,7 +412,7 @@ namespace ProsysPlus
                     new DropDownItem(27,"27"),
                     new DropDownItem(28,"28"),
                     new DropDownItem(29,"29"),
-                    new DropDownItem(ReciveBundleRfAllocationFromScanDevice,"30"),
+                    new DropDownItem(30,"30"),
                     new DropDownItem(31,"31"),
                     new DropDownItem(32,"32"),
                 };
