@@ -864,9 +864,9 @@ namespace ProsysPlus
             {
                 var item = new GLVItem(GetAccessoryRowName(categoryIndx, row-1));
 
-                // col runs from 1 to 3 over the three headers, so each item gets three sub-items
+                // col runs from 1 to 2 over the two code headers, so each item gets two sub-items
                 // after its label text.
-                for (var col = 1; col <= headers.Count(); col++)
+                for (var col = 1; col < headers.Count(); col++)
                 {
                     var variantName = GetAccessrotyVariantName(categoryIndx, col, row);
                     var variantItem = _bank.GetItem(variantName);
