@@ -1646,6 +1646,7 @@ namespace ProsysPlus
                         case SchedulerColumnIndexType:
                             Collector.Populate((ComboBox)args.Control, _assistant.GetDropDownResources(lead, args.Column), true);
                             args.Control.Tag = args;
+                            ((ComboBox)args.Control).SelectedIndexChanged -= new EventHandler(this.OnComboBoxScheduleTypeSelectedIndexChanged);
                             ((ComboBox)args.Control).SelectedIndexChanged += new EventHandler(this.OnComboBoxScheduleTypeSelectedIndexChanged);
                             break;
                         default:
