@@ -404,6 +404,7 @@ namespace ProsysPlus
 				// FirstZone is inclusive and LastZone exclusive, and zone names are 1-based. For
 				// example, FirstZone = 8 and LastZone = 16 gives rows 0..7 for zones 9..16, and
 				// the number column shows 1..8, not the zone number.
+				this.glacialListViewZones.Items.Clear();
 				for (int i = this.FirstZone; i < this.LastZone; i++)
 				{
 					// The row index starts at 0 for FirstZone and is passed to Linkage so the
