@@ -162,6 +162,7 @@ namespace WiCommPro
             var allowedCharacters = new List<string>(new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
 
             var filteredText = string.Empty;
+            var caret = ((TextBox)sender).SelectionStart;
 
             for (var i = 0; i < text.Length; i++)
             {
@@ -171,10 +172,14 @@ namespace WiCommPro
                 {
                     filteredText += current;
                 }
+                else if (i < caret)
+                {
+                    caret--;
+                }
             }
 
             ((TextBox)sender).Text = filteredText;
-            ((TextBox)sender).SelectionStart = filteredText.Length;
+            ((TextBox)sender).SelectionStart = Math.Min(caret, filteredText.Length);
         }
 
         protected override void Dispose(bool disposing)
