@@ -1098,7 +1098,7 @@ namespace ProsysPlus
             	this.contextMenuStripUOActivate.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             	this.toolStripMenuItemUOActive,
             	this.toolStripMenuItemUODeactive});
-            	this.contextMenuStripUOActivate.Name = "contextMenuStripPartitionArmDisarm";
+            	this.contextMenuStripUOActivate.Name = "contextMenuStripUOActivate";
             	// 
             	// toolStripMenuItemUOActive
             	// 
