@@ -82,7 +82,7 @@ namespace ProsysPlus
 		}
 		public void Populate(TeldaNix.Configuration.Data.Device.Bundle Bundle, bool need_save)
 		{
-			Populate(Bundle, false);
+			Populate(Bundle);
 		}
 		public void Populate(TeldaNix.Configuration.Data.Device.Bundle Bundle)
 		{
@@ -831,6 +831,8 @@ namespace ProsysPlus
 
 					return;
 				}
+
+				editor.Dispose();
 
 				List<object> arguments = new List<object>();
 				arguments.Add(now);
