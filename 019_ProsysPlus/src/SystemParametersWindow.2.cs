@@ -178,6 +178,8 @@ namespace ProsysPlus
         /// <param name="bank">Screen bank.</param>
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
         {
+            bool layoutResumed = false;
+
             try
             {
                 _assistant.SuspendLayout(this);
@@ -189,6 +191,12 @@ namespace ProsysPlus
                 if (_device != null)
                 {
                     _bank = bank;
+
+                    // On reopen or receive, the rows follow the partition quantity from the bank.
+                    if (dispatcher == tagPopulationDispatch.Load || dispatcher == tagPopulationDispatch.Receive)
+                    {
+                        _device.Panel.Quantities.Partitions = System.Convert.ToInt16(bank.GetItem(VariantNames.System.PartitionQuantity).Value.ToString().Trim());
+                    }
 
                     glacialListViewPartitions.Items.Clear();
 
@@ -388,10 +396,10 @@ namespace ProsysPlus
                     // On reopen or receive, the partition quantity from the bank replaces the
                     // device's partition count. The text is trimmed first because Convert.ToInt16
                     // rejects surrounding spaces. The partition rows above were already built from
-                    // the count as it stood before this step.
+                    // this same count.
                     _minPartitionQuantity = System.Convert.ToInt16(bank.GetItem(VariantNames.System.PartitionQuantity).Value.ToString().Trim());
-                    // The partition loop at the top of the next populate reads this count, so it
-                    // decides how many partition rows appear on that next pass.
+                    // The partition loop at the top of populate reads this count, so it decides
+                    // how many partition rows appear.
                     _device.Panel.Quantities.Partitions = _minPartitionQuantity;
                 }
 
@@ -479,6 +487,7 @@ namespace ProsysPlus
                 // Layout resumes before the save flag and the finished event, so handlers see the
                 // controls already filled.
                 _assistant.ResumeLayout(this);
+                layoutResumed = true;
 
                 // needSave marks the screen dirty after loading, for populates that should be
                 // saved at once.
@@ -503,6 +512,11 @@ namespace ProsysPlus
                 // A failure is logged and not rethrown. A registration is still returned for
                 // whatever was linked before the exception.
                 _ralnotixLoggingClass.ApplLog.Error(fail, FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
+
+                if (!layoutResumed)
+                {
+                    _assistant.ResumeLayout(this);
+                }
             }
 
             // The registration is generated even after a failure, using the hidden flag, which is
