@@ -42,7 +42,7 @@ namespace ProsysPlus {
             timers.Add(item, new Filed(item++, labelMainBoardZonesResistor, VariantNames.System.MainUnitZoneResistance));
             timers.Add(item, new Filed(item++, labelMainEolResistor, VariantNames.System.MainZoneEolResistor));
             timers.Add(item, new Filed(item++, labelMainDeolResistor, VariantNames.System.MainZoneDeolResistor));
-            timers.Add(item, new Filed(item, labelMainTeolResistor, VariantNames.System.MainZoneTeolResistor));
+            timers.Add(item, new Filed(item++, labelMainTeolResistor, VariantNames.System.MainZoneTeolResistor));
             timers.Add(item, new Filed(item++, labelLanguage, VariantNames.System.Language));
             timers.Add(item, new Filed(item++, labelVoiceLanguage, VariantNames.System.VoiceLanguage));
 
@@ -78,8 +78,8 @@ namespace ProsysPlus {
             times.Add(item, new Filed(item++, labelPulseTimer, VariantNames.System.PulseTimer));
             times.Add(item, new Filed(item++, labelJammingTime, VariantNames.System.JammingTime));
             times.Add(item, new Filed(item++, labelRXSupervision, VariantNames.System.RXSupervision));
-            times.Add(item, new Filed(item, labelInActiveTimer, VariantNames.System.InActiveTimer));
-            times.Add(item, new Filed(item, labelTXSupervision, VariantNames.System.TXSupervision));
+            times.Add(item, new Filed(item++, labelInActiveTimer, VariantNames.System.InActiveTimer));
+            times.Add(item, new Filed(item++, labelTXSupervision, VariantNames.System.TXSupervision));
             times.Add(item, new Filed(item++, labelServiceTime, VariantNames.System.ServiceTime));
 
             item = 1;
@@ -109,7 +109,7 @@ namespace ProsysPlus {
             var com = new Group(count++, helper.TrimLabelText(labelCommunicationControls.Text));
             com.Add(item, new Filed(item++, checkBoxMSEnable, VariantNames.System.MSEnable));
             com.Add(item, new Filed(item++, checkBoxUDEnable, VariantNames.System.UDEnable));
-            com.Add(item, new Filed(item, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
+            com.Add(item, new Filed(item++, checkBoxFollowMeEnable, VariantNames.System.FMEnable));
             com.Add(item, new Filed(item++, checkBoxCloudEnable, VariantNames.Cloud.GetCloudEnable));
 
             item = 1;
@@ -120,7 +120,7 @@ namespace ProsysPlus {
             sounds.Add(item, new Filed(item++, labelSpeakerTrouble, VariantNames.System.SpeakerTroubleVolume));
             sounds.Add(item, new Filed(item++, labelSpeakerChime, VariantNames.System.SpeakerChimeVolume));
             sounds.Add(item, new Filed(item++, labelSpeakerEntryExit, VariantNames.System.SpeakerExitEntryBeepVolume));
-            sounds.Add(item, new Filed(item, labelSpeakerAlarm, VariantNames.System.SpeakerAlarmVolume));
+            sounds.Add(item, new Filed(item++, labelSpeakerAlarm, VariantNames.System.SpeakerAlarmVolume));
             // The squawk volume field is listed only when the device version supports it.
             if (VersionEnable(_bank.GetItem(VariantNames.System.SquawkSpeakerVolume))) {
                 sounds.Add(item, new Filed(item++, labelSquawkSpeakerVolume, VariantNames.System.SquawkSpeakerVolume));
