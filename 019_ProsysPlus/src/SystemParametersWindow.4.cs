@@ -40,7 +40,7 @@ namespace ProsysPlus
                 {
                     command.RegularExpression.Minimum = 8;
                     rangedNumericUpDown.Minimum = 8;
-                    _device.Panel.Quantities.Partitions = System.Convert.ToInt16(value);
+                    _device.Panel.Quantities.Partitions = System.Convert.ToInt16(rangedNumericUpDown.Value);
                 }
             }
             catch (System.Exception exp)
