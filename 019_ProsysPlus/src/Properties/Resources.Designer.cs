@@ -244,6 +244,12 @@ namespace ProsysPlus.Properties {
             }
         }
         
+        internal static string ACCESSORY_POWERSUPPLY_COLUMN_ACLOSS {
+            get {
+                return ResourceManager.GetString("ACCESSORY_POWERSUPPLY_COLUMN_ACLOSS", resourceCulture);
+            }
+        }
+        
         internal static string ACCESSORY_POWERSUPPLY_COLUMN_ACLOSSRESTORE {
             get {
                 return ResourceManager.GetString("ACCESSORY_POWERSUPPLY_COLUMN_ACLOSSRESTORE", resourceCulture);

@@ -554,10 +554,10 @@ namespace ProsysPlus.VariantNames
             public static string AccessoryPowerSupplyColumnBellTroubleRestore => Resources.ACCESSORY_POWERSUPPLY_COLUMN_BELLTROUBLERESTORE;
 
             /// <summary>
-            /// The AC loss caption reads the AC loss restore resource, so both AC loss columns show
-            /// the same text.
+            /// The AC loss caption reads the AC loss resource, and the restore caption reads the
+            /// AC loss restore resource.
             /// </summary>
-            public static string AccessoryPowerSupplyColumnAcLoss => Resources.ACCESSORY_POWERSUPPLY_COLUMN_ACLOSSRESTORE;
+            public static string AccessoryPowerSupplyColumnAcLoss => Resources.ACCESSORY_POWERSUPPLY_COLUMN_ACLOSS;
 
             public static string AccessoryPowerSupplyColumnAcLossRestore => Resources.ACCESSORY_POWERSUPPLY_COLUMN_ACLOSSRESTORE;
 
