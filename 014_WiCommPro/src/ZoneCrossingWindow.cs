@@ -337,6 +337,7 @@ namespace WiCommPro
             {
                 PopulateDropDownResources(); // Dropdown resources
                 SerializeTypeConvert conv = new SerializeTypeConvert();
+                glacialListViewZones.Items.Clear();
                 // There is one row per zone crossing the panel reports. Variant names are 1-based,
                 // so row index 0 maps to crossing 1, and the text in column 0 is "1".
                 for (int i = 0; i < _device.Panel.Quantities.ZoneCrossing; i++)
