@@ -614,8 +614,8 @@ namespace WiCommPro
 				}
 
 				// A null format value is replaced by 0 (CID) before this cast, so a bank with no
-				// stored value opens in CID format.
-				SetMsFormat((int)communication_format.Value);
+				// stored value, or no format item at all, opens in CID format.
+				SetMsFormat(communication_format != null ? (int)communication_format.Value : MS_FORMAT_CID);
 				if (_device != null)
 				{
 					// The grid is rebuilt from scratch on every populate, one row per station
@@ -925,6 +925,11 @@ namespace WiCommPro
 			catch (Exception ex)
 			{
 				_RalnotixLoggingClass.ApplLog.Error(ex, func);
+				if (_populating)
+				{
+					_populating = false;
+					_assistant.ResumeLayout(this);
+				}
 			}
 
 			// A registration is returned even when populating failed, since exceptions are only
