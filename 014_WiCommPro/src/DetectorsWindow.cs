@@ -638,8 +638,8 @@ namespace WiCommPro
 			{
 				bundle = _assistant.GenerateBandleAll(this, control, direction);
 
-				// Extract the selected item from the ListView.
-				GLVItem selectedEntry = glacialListView.SelectedItems[0];
+				// Extract the selected item from the ListView; null when no row is selected.
+				GLVItem selectedEntry = glacialListView.SelectedItem;
 
 				if (selectedEntry != null) {
 					int index = glacialListView.Items.IndexOf(selectedEntry);

@@ -487,9 +487,9 @@ namespace WiCommPro
 			{
 				bundle = _assistant.GenerateBandleAll(this, lead, control, direction);
 
-				// This takes the first selected row even though the click was on column 0. It
-				// assumes the context menu opening already selected that row.
-				GLVItem glvi_item = control_grid_based.SelectedItems[0];
+				// This takes the selected row, null when no row is selected, even though the click
+				// was on column 0.
+				GLVItem glvi_item = control_grid_based.SelectedItem;
 				if (glvi_item != null)
 				{
 					int iDetectorIndex = glvi_item.ListView.Items.IndexOf(glvi_item);
@@ -1667,6 +1667,7 @@ namespace WiCommPro
 
 					wiredZonesGrid.AddColumnHeader(filed.Text, filed.VariantName, columnWidth);
 				}
+				frmPatternWired.Dispose();
 
 				wiredZonesGroup.Add(iRow++, wiredZonesGrid);
 				#endregion
@@ -1680,11 +1681,13 @@ namespace WiCommPro
 
 				foreach (Filed filed in frmFollowDetectorWindow.GetGroupsArticle()[0].Items)
 					outputsParametersGrid.AddColumnHeader(filed.Text, filed.VariantName);
+				frmFollowDetectorWindow.Dispose();
 
 				AdvancedIOExpanderFollowPartitionWindow frmFollowPartitionWindow = new AdvancedIOExpanderFollowPartitionWindow(this, 0, true);
 
 				foreach (Filed filed in frmFollowPartitionWindow.GetGroupsArticle()[0].Items)
 					outputsParametersGrid.AddColumnHeader(filed.Text, filed.VariantName);
+				frmFollowPartitionWindow.Dispose();
 
 				outputsParametersGrid.AddColumnHeader(articlerAssistant.TrimLabelText(label3.Text), VariantNames.IOExpander.GetOutputExpandUser(VariantNames.Common.NoneIndex));
 
@@ -1700,10 +1703,12 @@ namespace WiCommPro
 				AdvancedIOExpanderFollowDetectorWindow frmFollowDetectorWindow2 = new AdvancedIOExpanderFollowDetectorWindow(this, 0, true);
 				foreach (Filed filed in frmFollowDetectorWindow2.GetGroupsArticle()[0].Items)
 					outputsX10Grid.AddColumnHeader(filed.Text, filed.VariantName);
+				frmFollowDetectorWindow2.Dispose();
 
 				AdvancedIOExpanderFollowPartitionWindow frmFollowPartitionWindow2 = new AdvancedIOExpanderFollowPartitionWindow(this, 0, true);
 				foreach (Filed filed in frmFollowPartitionWindow2.GetGroupsArticle()[0].Items)
 					outputsX10Grid.AddColumnHeader(filed.Text, filed.VariantName);
+				frmFollowPartitionWindow2.Dispose();
 
 				// The X10 user column spans one more column than the number of wired outputs.
 				outputsX10Grid.AddColumnHeader(articlerAssistant.TrimLabelText(label3.Text), VariantNames.IOExpander.GetOutputExpandUser(VariantNames.Common.NoneIndex), wiredOutputs + 1);

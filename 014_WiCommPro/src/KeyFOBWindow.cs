@@ -724,9 +724,9 @@ namespace WiCommPro
 			if ( glListViewKeyFOB.GetCurrentMouseCellColumn() == COLUMN_INDEX_NUMBER )
 			{
 				bundle = _assistant.GenerateBandleAll( this, control, direction );
-				// A number-column click selects the row, so SelectedItems[0] is assumed to exist
-				// here.
-				GLVItem item = glListViewKeyFOB.SelectedItems[ 0 ];
+				// SelectedItem is null when no row is selected, and the check below skips the
+				// per-row extras in that case.
+				GLVItem item = glListViewKeyFOB.SelectedItem;
 				if ( item != null )
 				{
 					int index = ( (GlacialListView)glListViewKeyFOB ).Items.IndexOf( item );

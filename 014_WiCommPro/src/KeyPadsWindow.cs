@@ -760,13 +760,13 @@ public class KeyPadsWindow : FormEx,
               {
                 subItem.Text = string.Empty;
                 if (this.fromPost)
-                  this.glacialListViewKeyPads.SelectedItem.SubItems[5].DisableEmbeddedControl = true;
+                  this.glacialListViewKeyPads.Items[row].SubItems[5].DisableEmbeddedControl = true;
                 subItem.DisableEmbeddedControl = true;
                 break;
               }
               this._assistant.AssignSubItemText(subItem, column, (object) (int) item.Value);
               if (this.fromPost)
-                this.glacialListViewKeyPads.SelectedItem.SubItems[5].DisableEmbeddedControl = false;
+                this.glacialListViewKeyPads.Items[row].SubItems[5].DisableEmbeddedControl = false;
               subItem.DisableEmbeddedControl = false;
               break;
             }
@@ -776,7 +776,7 @@ public class KeyPadsWindow : FormEx,
               ignoreSave = false;
             subItem.Text = string.Empty;
             if (this.fromPost)
-              this.glacialListViewKeyPads.SelectedItem.SubItems[5].DisableEmbeddedControl = true;
+              this.glacialListViewKeyPads.Items[row].SubItems[5].DisableEmbeddedControl = true;
             subItem.DisableEmbeddedControl = true;
             break;
         }
@@ -1154,9 +1154,9 @@ public class KeyPadsWindow : FormEx,
       else if (this._assistant.SearchElement(Item, ref index1, ref index2, ref index3))
       {
         // fromPost stays true only for this one Linkage call. While it is set, the repeater column
-        // branch also updates column 5 of the grid's selected row, so a posted value changes the
+        // branch also updates column 5 of the posted row, so a posted value changes the
         // cell already shown and not just the new sub-item. It must be cleared straight after,
-        // because Populate calls Linkage while there may be no selected row.
+        // because Populate calls Linkage before the row is in the grid.
         this.fromPost = true;
         // Linkage builds a fresh sub-item here. UpdateGLVSubItem then puts it into the grid at the
         // row and column that SearchElement found.
