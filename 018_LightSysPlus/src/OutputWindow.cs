@@ -385,7 +385,7 @@ namespace LightSysPlus
                     for (int c = 0; c < minLength; c++)
                     {
                         needSave = true;
-                        if (itemsAfter[c].Value != itemsBefore[c].Value)
+                        if (!object.Equals(itemsAfter[c].Value, itemsBefore[c].Value))
                         {
                             break;
                         }
@@ -562,13 +562,13 @@ namespace LightSysPlus
             }
             else
             {
-                // The whole-row case needs a selected row. An empty selection throws here.
-                GLVItem item = listView.SelectedItems[0];
+                // The whole-row case uses the selected row. With no selection, only the row bundle is built.
+                GLVItem item = listView.SelectedItems.Count > 0 ? listView.SelectedItems[0] : null;
 
-                int index = listView.Items.IndexOf(item);
+                int index = (item != null) ? listView.Items.IndexOf(item) : -1;
 
                 bundle = _assistant.GenerateBandleAll(this, lead, control, direction);
-                if (direction == tagOperationDirection.Receive)
+                if (direction == tagOperationDirection.Receive && index > -1)
                 {
                     // Receive also reads the channel item, so the bus, expander and UO cells can
                     // be rebuilt. The variant names are 1-based, so row 0 is output 1.
@@ -588,7 +588,7 @@ namespace LightSysPlus
                             // follow dialog lists them all.
                             for (int c = 0; c < _device.Panel.Quantities.Users; c++)
                             {
-                                bundle.Add(_assistant.Bank.GetItem(VariantNames.Codes.GetFullName(c + 1)));
+                                bundle.Add(_bank.GetItem(VariantNames.Codes.GetFullName(c + 1)));
                             }
                             bundle.Add(_assistant.Bank.GetItem(VariantNames.Output.GetOutputExpandUser(index + 1)));
                             break;
@@ -969,6 +969,7 @@ namespace LightSysPlus
             if (item == null)
             {
                 Validator.SetColor(control, false);
+                return;
             }
 
             bool needSet = true;
@@ -1239,8 +1240,9 @@ namespace LightSysPlus
             GLVEmbeddedControlEventArgs args = (GLVEmbeddedControlEventArgs)combo.Tag;
 
             DropDownItem ddparent = (DropDownItem)combo.SelectedItem;
+            if (ddparent == null) return;
 
-            // The chosen type must be an int drop-down value. A null selection throws.
+            // The chosen type must be an int drop-down value. A null selection changes nothing.
             int ioExpType = (int)ddparent.Value;
             int lead = (int)args.Item.Tag;
 
@@ -1405,9 +1407,9 @@ namespace LightSysPlus
                 AllocationAccessory allocation = new AllocationAccessory();
 
                 char[] sep = { ',' };
-                // Reading Allocated requires it in the bank. A missing item throws before the null
-                // test.
-                string val = _bank.GetItem(VariantNames.Output.Allocated).Value.ToString().Trim();
+                // Reading Allocated requires it in the bank. A missing value skips the restore.
+                object allocatedValue = _bank.GetItem(VariantNames.Output.Allocated).Value;
+                string val = allocatedValue != null ? allocatedValue.ToString().Trim() : null;
                 if (val != null) // incase of no cclb file loaded.
                 {
                     allocation.Value = val;
@@ -1483,7 +1485,7 @@ namespace LightSysPlus
 
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
         {
-            // Layout is resumed inside the try, after the rows are built.
+            // Layout is resumed in the finally block, after the rows are built.
             _assistant.SuspendLayout(this);             // No need to visualize every step we take
 
             try
@@ -1559,7 +1561,6 @@ namespace LightSysPlus
                         _assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetDtmf(c + 1)));
                     }
                 }
-                _assistant.ResumeLayout(this);
                 if (needSave)
                 {
                     _assistant.NeedSave();
@@ -1571,6 +1572,10 @@ namespace LightSysPlus
                 }
             }
             catch (Exception ex) { _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name)); }
+            finally
+            {
+                _assistant.ResumeLayout(this);
+            }
 
             return _assistant.GenerateRegistration(ScreenId, Hidden);
         }
@@ -1821,6 +1826,7 @@ namespace LightSysPlus
                 {
                     grid.AddColumnHeader(item.Text, item.VariantName);
                 }
+                _advancedControlWindowPartitions.Dispose();
 
 
 
@@ -1829,6 +1835,7 @@ namespace LightSysPlus
                 {
                     grid.AddColumnHeader(item.Text, item.VariantName);
                 }
+                _advancedControlWindowOutput.Dispose();
 
 
                 group.Add(gridIndex++, grid);
@@ -1845,6 +1852,7 @@ namespace LightSysPlus
                 // The phone-tone groups continue numbering from groupIndex, which the call
                 // advances.
                 List<Group> grp = _DtmfControlWindow.GetGroupsArticle(ref groupIndex);
+                _DtmfControlWindow.Dispose();
                 screen.AddRange(grp);
 
 
