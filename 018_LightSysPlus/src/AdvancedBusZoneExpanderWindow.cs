@@ -396,6 +396,7 @@ namespace LightSysPlus
 			catch (Exception e)
 			{
 				_ralnotixLoggingClass.ApplLog.Error(e, FunctionName(MethodBase.GetCurrentMethod()?.Name));
+				_assistant.ResumeLayout(this);
 			}
 		}
 		#endregion
@@ -533,6 +534,7 @@ namespace LightSysPlus
 
 			// textBoxDescription
 			resources.ApplyResources(textBoxDescription, "textBoxDescription");
+			textBoxDescription.ContextMenuStrip = contextMenuStripControlBased;
 			textBoxDescription.Name = "textBoxDescription";
 
 			// panel15

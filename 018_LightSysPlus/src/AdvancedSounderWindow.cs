@@ -288,16 +288,23 @@ namespace LightSysPlus
         // Used to copy the control based text
         private void CopyTextControlBasedToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var sourceControl = GetControlBased();
-            if (sourceControl != null)
+            try
             {
-                string text = _assistant.ClipText(sourceControl);
-                // Nothing is copied when the text is empty. Clipboard.SetText throws on an empty
-                // string.
-                if (text.Length > 0)
+                var sourceControl = GetControlBased();
+                if (sourceControl != null)
                 {
-                    Clipboard.SetText(text);
+                    string text = _assistant.ClipText(sourceControl);
+                    // Nothing is copied when the text is empty. Clipboard.SetText throws on an empty
+                    // string.
+                    if (text.Length > 0)
+                    {
+                        Clipboard.SetText(text);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                AdvancedSounderWindow._ralnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
             }
         }
 

@@ -114,6 +114,7 @@ namespace LightSysPlus
             // textBoxDescription
             // 
             resources.ApplyResources(this.textBoxDescription, "textBoxDescription");
+            this.textBoxDescription.ContextMenuStrip = this.contextMenuStripControlBased;
             this.textBoxDescription.Name = "textBoxDescription";
             // 
             // panel15

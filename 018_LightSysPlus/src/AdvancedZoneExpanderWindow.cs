@@ -339,6 +339,7 @@ namespace LightSysPlus
             catch (Exception exception)
             {
                 _ralnotixLoggingClass.ApplLog.Error(exception, FunctionName(MethodInfo.GetCurrentMethod().Name));
+                _assistant.ResumeLayout(this);
             }
         }
         #endregion

@@ -520,16 +520,23 @@ namespace LightSysPlus
 
 		private void CopyTextControlBasedToolStripMenuItemClick(object sender, EventArgs e)
 		{
-			Control controlBased = this.GetControlBased();
-			bool flag = controlBased != null;
-			if (flag)
+			try
 			{
-				string text = this._assistant.ClipText(controlBased);
-				bool flag2 = text.Length > 0;
-				if (flag2)
+				Control controlBased = this.GetControlBased();
+				bool flag = controlBased != null;
+				if (flag)
 				{
-					Clipboard.SetText(text);
+					string text = this._assistant.ClipText(controlBased);
+					bool flag2 = text.Length > 0;
+					if (flag2)
+					{
+						Clipboard.SetText(text);
+					}
 				}
+			}
+			catch (Exception ex)
+			{
+				AudioWindow._ralnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodBase.GetCurrentMethod().Name));
 			}
 		}
 
@@ -876,6 +883,7 @@ namespace LightSysPlus
 			{
 				StackFrame frame = new StackTrace(new StackFrame(true)).GetFrame(0);
 				AudioWindow._ralnotixLoggingClass.ApplLog.Error(string.Format("In Line{0}, {1}", frame.GetFileLineNumber(), ex.Message), this.FunctionName("Populate"));
+				this._assistant.ResumeLayout(this);
 			}
 			return this._assistant.GenerateRegistration(this.ScreenId, this.Hidden);
 		}

@@ -1114,14 +1114,21 @@ namespace LightSysPlus
 
         void CopyTextControlBasedToolStripMenuItemClick(object sender, EventArgs e)
         {
-            var controlBasedLeadControl = GetControlBased();
-            if (null != controlBasedLeadControl)
+            try
             {
-                var stringBuilder = _assistant.ClipText(controlBasedLeadControl);
-                if (stringBuilder.Length != 0)
+                var controlBasedLeadControl = GetControlBased();
+                if (null != controlBasedLeadControl)
                 {
-                    Clipboard.SetText(stringBuilder);
+                    var stringBuilder = _assistant.ClipText(controlBasedLeadControl);
+                    if (stringBuilder.Length != 0)
+                    {
+                        Clipboard.SetText(stringBuilder);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
             }
         }
 

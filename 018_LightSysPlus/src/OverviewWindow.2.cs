@@ -23,8 +23,8 @@ namespace LightSysPlus
         /// </summary>
         private void Linkage(Control control, VariantItem item, tagAccessoryType AccType, int index)
         {
-            // With no item, an ICDI control is hidden and nothing more is done for it. Any other
-            // control is colored invalid and binding still goes on with the null item.
+            // With no item, an ICDI control is hidden and any other control is colored invalid;
+            // nothing more is done for either.
             if (item == null)
             {
                 if (_assistant.InboundInterface(control, typeof(CDICommonLib.ICDI)))
@@ -33,6 +33,7 @@ namespace LightSysPlus
                     return;
                 }
                 Validator.SetColor(control, false);
+                return;
             }
             if (_assistant.InboundInterface(control, typeof(CDICommonLib.ICDI)))
             {
