@@ -523,7 +523,9 @@ namespace ProsysPlus
                 if (PopulateFinished != null) PopulateFinished(this, new ScreenPopulasteFinishedArgs(Bank));
             }
             catch
-            {/* Avoid exception when populate changes only */ }
+            {/* Avoid exception when populate changes only */
+                _assistant.ResumeLayout(this);
+            }
             // The registration is built even when the populate block threw, using the current
             // Hidden value.
             return _assistant.GenerateRegistration(ScreenId, Hidden);
