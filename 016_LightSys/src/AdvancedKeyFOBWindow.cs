@@ -529,7 +529,7 @@ namespace LightSys
         }
 
         /// <summary>
-        /// Locking covers every control except panel1 and its children. The OK button is hidden
+        /// Locking covers panel1 and its children, which hold every fob setting. The OK button is hidden
         /// while the dialog is read-only.
         /// </summary>
         public bool Editable
