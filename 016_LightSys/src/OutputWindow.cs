@@ -1429,6 +1429,7 @@ namespace LightSys
             catch (Exception e) 
             {
                 _ralnotixLoggingClass.ApplLog.Error(e,MethodBase.GetCurrentMethod().Name);
+                _assistant.ResumeLayout(this);
             }
             // A registration is returned even after a logged exception.
             return _assistant.GenerateRegistration(ScreenId, Hidden);

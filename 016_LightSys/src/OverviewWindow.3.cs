@@ -729,6 +729,7 @@ namespace LightSys {
                         else
                         {
                             container_detector.Controls.Remove(current_control);
+                            current_control.Dispose();
                             container_detector.Controls.Add(new_control);
                             crnt_control = new_control;
                         }
@@ -811,6 +812,7 @@ namespace LightSys {
                         else
                         {
                             container_detector.Controls.Remove(current_control);
+                            current_control.Dispose();
                             container_detector.Controls.Add(new_control);
                             crnt_control = new_control;
                         }
