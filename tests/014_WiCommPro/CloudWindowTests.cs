@@ -73,5 +73,18 @@ namespace Tests.WiCommProTests
                 Assert.NotNull(current.GetScreenArticle().GetGroup(Names.Cloud.GetElasBackupMSCallAll));
             }
         }
+
+        [Fact]
+        public void ReportKeepsArmWithDelayWhenTheFirmwareLacksArmAndDisarm()
+        {
+            using (CloudWindow window = Populated(true, 5.54m))
+            {
+                var device = (Device)typeof(CloudWindow).GetField("_device", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(window);
+                device.GetCommand(Names.Cloud.ArmFromAppWeb).VersionValidation = new CommandVersionValidation("9.00", "0");
+                TeldaNix.Configuration.Forms.Article.Screen report = window.GetScreenArticle();
+                Assert.Null(report.GetGroup(Names.Cloud.ArmFromAppWeb));
+                Assert.NotNull(report.GetGroup(Names.Cloud.ArmWithDelayFromAppWeb));
+            }
+        }
     }
 }

@@ -42,5 +42,25 @@ namespace Tests.WiCommProTests
                 Assert.Equal(DialogResult.OK, window.DialogResult);
             }
         }
+
+        [Fact]
+        public void ADigitTypedInsideTheCodeLeavesTheCaretAfterIt()
+        {
+            Device device;
+            PanelData.Bank(out device, "<Users>1</Users>", "UPIN1", "1234");
+            using (var window = new SetUserPasswordWindow(device, new VariantItem("UPIN1", "1234", false), 4, "Anna"))
+            {
+                TextBox password = (TextBox)window.Controls.Find("textBoxPassword", true).Single().Controls.Find("textBox1", true).Single();
+                password.Text = "134";
+                password.SelectionStart = 1;
+                password.SelectedText = "2";
+                Assert.Equal("1234", password.Text);
+                Assert.Equal(2, password.SelectionStart);
+
+                password.SelectedText = "x";
+                Assert.Equal("1234", password.Text);
+                Assert.Equal(2, password.SelectionStart);
+            }
+        }
     }
 }

@@ -45,6 +45,10 @@ namespace Tests.WiCommProTests
 
                 Assert.False(window.IsSaved());
                 Assert.Equal(1, window.GetItems().Single(i => i.VariantName == Names.Zone.GetCrossing2(1)).Value);
+
+                // Populated again (the detectors screen finishes another populate): still one row.
+                window.Populate(bank);
+                Assert.Equal(1, grid.Items.Count);
             }
         }
     }

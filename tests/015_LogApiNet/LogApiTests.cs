@@ -69,5 +69,53 @@ namespace Tests.LogApiNet
 			Assert.Equal(0, log.WriteLogInfo("Main", 1, "lost"));
 			Assert.Empty(Directory.GetFiles(".", "*.log"));
 		}
+
+		[Fact]
+		public void WriteLogReportsTheErrorWhenNothingIsWritten()
+		{
+			var log = new LogApi();
+
+			Assert.NotEqual(0, log.WriteLog((ulong)LogApi.LOG_SEVERITY_INFORMATIONAL, "", "", "Main", 1, "lost"));
+		}
+
+		[Fact]
+		public void PadsTheFunctionFieldSoTheColumnsLineUp()
+		{
+			Settings(1024 * 1024, 3);
+
+			new LogApi().WriteLogInfo("Main", 12, "started");
+
+			Assert.Contains("[Func-Main]".PadRight(30) + " [Line-12] started", File.ReadAllText("app_0.log"));
+		}
+
+		[Fact]
+		public void WithEveryFileFullAtStartTheRingGoesOnAtTheFirstFile()
+		{
+			Settings(10, 2);
+			File.WriteAllText("app_0.log", "oldest line" + Environment.NewLine);
+			File.WriteAllText("app_1.log", "newest line" + Environment.NewLine);
+
+			new LogApi().WriteLogInfoMsg("next");
+
+			Assert.Contains("next", File.ReadAllText("app_0.log"));
+			Assert.Contains("newest line", File.ReadAllText("app_1.log"));
+		}
+
+		[Fact]
+		public void TwoLoggersRollTogetherAndLoseNoLine()
+		{
+			Settings(100, 3);
+			var first = new LogApi();
+			var second = new LogApi();
+			second.WriteLogInfoMsg("second starts");
+			first.WriteLogInfoMsg("first fills the file with a line that is longer than the size limit of one hundred bytes");
+
+			first.WriteLogInfoMsg("first rolls over");
+			second.WriteLogInfoMsg("second goes on");
+
+			var next = File.ReadAllText("app_1.log");
+			Assert.Contains("first rolls over", next);
+			Assert.Contains("second goes on", next);
+		}
 	}
 }

@@ -90,5 +90,43 @@ namespace Tests.LightSysTests
             Assert.Equal(new[] { 9, 5 }, read(2.40m));
             Assert.Equal(new[] { 10, 5 }, read(5.75m));
         }
+
+        [Fact]
+        public void PopulatedAgainTheUsersGridHoldsEachUserOnce()
+        {
+            int users = WithWindow(2.40m, window =>
+            {
+                window.Populate(NewBank());
+                return Grid(window, "glacialListViewArmDisarmUsers").Items.Count;
+            });
+
+            Assert.Equal(2, users);
+        }
+
+        [Fact]
+        public void AccessoryRowsHaveOneCellPerColumn()
+        {
+            int[] cells = WithWindow(2.40m, window =>
+            {
+                var categories = (ComboBox)window.Controls.Find("comboBoxAccessoriesCategory", true).Single();
+                categories.SelectedIndex = categories.Items.Cast<DropDownItem>().ToList().FindIndex(item => (int)item.Value == (int)AccessoryCategory.Keypad);
+                var accessories = Grid(window, "glacialListViewAccessories");
+                return new[] { accessories.Columns.Count, accessories.Items[0].SubItems.Count };
+            });
+
+            Assert.Equal(cells[0], cells[1]);
+        }
+
+        [Fact]
+        public void ReadOnlyLocksTheAccessoriesGridToo()
+        {
+            bool locked = WithWindow(2.40m, window =>
+            {
+                window.Editable = false;
+                return Grid(window, "glacialListViewAccessories").ReadOnly;
+            });
+
+            Assert.True(locked);
+        }
     }
 }
