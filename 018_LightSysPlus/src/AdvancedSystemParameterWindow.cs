@@ -211,13 +211,20 @@ namespace LightSysPlus
         /// </summary>
         private void CopyTextControlBasedToolStripMenuItemClick(object sender, EventArgs e)
         {
-            Control baseControl = GetControlBased();
-            if (null == baseControl) return;
-
-            string str = _assistant.ClipText(baseControl);
-            if (str.Length > 0)
+            try
             {
-                Clipboard.SetText(str);
+                Control baseControl = GetControlBased();
+                if (null == baseControl) return;
+
+                string str = _assistant.ClipText(baseControl);
+                if (str.Length > 0)
+                {
+                    Clipboard.SetText(str);
+                }
+            }
+            catch (Exception ex)
+            {
+                _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
             }
         }
 
@@ -488,7 +495,7 @@ namespace LightSysPlus
         }
 
         /// <summary>
-        /// Setting this locks or unlocks the three option panels shown. The OK button is hidden
+        /// Setting this locks or unlocks the option panels of all five tabs. The OK button is hidden
         /// while the dialog is read-only, leaving only Cancel. It needs _assistant, so SetDevice
         /// must run first.
         /// </summary>
@@ -502,7 +509,7 @@ namespace LightSysPlus
             {
                 _editable = value;
 
-                _assistant.LockControls(!_editable, panel3, panel5, panel7);
+                _assistant.LockControls(!_editable, panel3, panel5, panel7, panel8, panel9);
 
                 // For Single Ok button.
                 buttonOK.Visible = _editable;

@@ -416,15 +416,22 @@ namespace LightSysPlus
 
         private void CopyTextControlBasedToolStripMenuItemClick(object sender, EventArgs e)
         {
-            Control control = GetControlBased();
-
-            if (control != null)
+            try
             {
-                string str = _assistant.ClipText(control);
-                if (str.Length > 0)
+                Control control = GetControlBased();
+
+                if (control != null)
                 {
-                    Clipboard.SetText(str);
+                    string str = _assistant.ClipText(control);
+                    if (str.Length > 0)
+                    {
+                        Clipboard.SetText(str);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
             }
         }
 
@@ -1150,13 +1157,14 @@ namespace LightSysPlus
             }
 
             // A separate vacations window is built only to produce its article groups. It is
-            // filled from the same assistant bank.
+            // filled from the same assistant bank and disposed once its groups are read.
             VacationsWindow vacationWindow = new VacationsWindow(this);
             vacationWindow.SetDevice(_device);
             vacationWindow.SetOnline(_online);
             vacationWindow.SetAutorization(_authorizeScreen);
             vacationWindow.Populate(_assistant.Bank);
             List<Group> groupsVac = vacationWindow.GetGroupsArticle(ref gIndex);
+            vacationWindow.Dispose();
             screen.AddRange(groupsVac);
 
             // The article always uses the second schedule type list, whatever the panel version

@@ -132,6 +132,7 @@ namespace LightSysPlus
 			string text = (statusItem.Exists) ? Resources.PARTITION_STATUS_NOT_READY_TEXT : Resources.PARTITION_STATUS_NOT_AVALIABLE_TEXT;
 			Color fore_color = ColorStylePicker.ForeColor;
 			Font font = new Font(Font, FontStyle.Regular);
+			Font default_font = font;
 
 			// The command offset is one-based, and the LED array is zero-based, hence lead - 1. An
 			// offset of 0 would give index -1 and throw.
@@ -139,6 +140,8 @@ namespace LightSysPlus
 			Led led = _partitionLedControl[(lead - 1)];
 			
 			SetPartitionDisplaySettings(statusItem, ref text, ref fore_color, ref font, led);
+			if (!ReferenceEquals(font, default_font))
+				default_font.Dispose();
 			_ralnotixLoggingClass.DrvLog.Debug(string.Format("partition (Update in GUI - Led control) {0}: {1}, Display in GUI: {2}, ", lead, item.Value, text), FunctionName(MethodBase.GetCurrentMethod().Name));
 
 			glv_subitem.Text = text;

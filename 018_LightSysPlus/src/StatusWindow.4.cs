@@ -149,7 +149,7 @@ namespace LightSysPlus
 			try
 			{
 				// Without an item, a detector control is hidden and other controls are marked
-				// invalid; processing then continues with the null item.
+				// invalid; nothing more is done.
 				if (item == null)
 				{
 					if (_assistant.InboundInterface(control, typeof(ICDI)))
@@ -159,6 +159,7 @@ namespace LightSysPlus
 					}
 
 					Validator.SetColor(control, false);
+					return;
 				}
 
 				if (_assistant.InboundInterface(control, typeof(ICDI)))

@@ -200,11 +200,16 @@ namespace LightSysPlus
                 string sPartiotionStatusText = statusArgs.Exists ? Resources.PARTITION_STATUS_NOT_READY_TEXT : Resources.PARTITION_STATUS_NOT_AVALIABLE_TEXT;
                 Color col = ColorStylePicker.ForeColor;
                 Font font = new Font(Font, FontStyle.Regular);
+                Font default_font = font;
                 _ralnotixLoggingClass.DrvLog.Debug(
                     $"par = {iPartitionNumber}, {statusArgs}",
                      FunctionName(MethodBase.GetCurrentMethod().Name));
 
                 SetPartitionDisplaySettings(statusArgs, ref sPartiotionStatusText, ref col, ref font, ledPartition);
+                // Only the text and the LED are used here, so both fonts are released.
+                if (!ReferenceEquals(font, default_font))
+                    default_font.Dispose();
+                font.Dispose();
 
                 _device.FireUpdatePartitionStatus(sNane, iPartitionNumber, sPartiotionStatusText);
             }
@@ -351,9 +356,8 @@ namespace LightSysPlus
                     components.Dispose();
                 }
             }
-            // This sits outside the disposing check, so the legend window is disposed on every
-            // call.
-            if (_legend_win != null)
+            // The legend window is disposed only when disposing is true.
+            if (disposing && _legend_win != null)
                 _legend_win.Dispose();
             base.Dispose(disposing);
         }

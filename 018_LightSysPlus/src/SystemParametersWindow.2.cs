@@ -110,8 +110,9 @@ namespace LightSysPlus
             // Moving this call shifts the Index of all groups created below it.
             AdvancedSystemParameterWindow advancedSystemParameterWindow = new AdvancedSystemParameterWindow(this);
             // The dialog instance is built only to describe its groups for the export. It is never
-            // shown or disposed here.
+            // shown, and is disposed once its groups are read.
             List<Group> groupsAdditionally = advancedSystemParameterWindow.GetGroupsArticle(ref xo);
+            advancedSystemParameterWindow.Dispose();
 
             yo = 1;
             Group groupCommunication = new Group(xo++, assistant.TrimLabelText(labelCommunicationControls.Text));
