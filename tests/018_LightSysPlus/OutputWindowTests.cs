@@ -121,6 +121,17 @@ namespace Tests.LightSysPlusTests
         }
 
         [Fact]
+        public void RestoreDefaultsWithNoAllocationLoadedRestoresNothing()
+        {
+            BankStorage bank = NewBank("0,3,0,7");
+            bank.Add(new VariantItem("UOCALOC", null, true));
+            using (var window = Populated(bank))
+            {
+                Assert.Empty(window.GetItems(tagOperationDirection.RestoreDefaults));
+            }
+        }
+
+        [Fact]
         public void ReportShowsTheChannelCellsAsTheGridDoes()
         {
             using (var window = Populated(NewBank("0,3,0,7", "255,0,0,128", "1,0,0,0", "2,4,0,0", "0,12,0,5")))

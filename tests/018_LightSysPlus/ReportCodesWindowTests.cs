@@ -57,5 +57,25 @@ namespace Tests.LightSysPlusTests
 
             Assert.Equal(2, ReceiverRows(3m).Length);
         }
+
+        // The parent finishes populating again (a receive while the dialog is open): the users'
+        // sheet keeps one row per user.
+        [Fact]
+        public void UsersSheetKeepsOneRowPerUserWhenPopulatedAgain()
+        {
+            var device = Panel.NewDevice("<Users>3</Users>");
+            var bank = new BankStorage();
+
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, ProsysPlus.TagReportCodesCommunicationFormat.CID))
+            {
+                window.SetDevice(device);
+                window.Populate(bank);
+                window.Populate(bank);
+
+                var grid = (GLListView)window.Controls.Find("glacialListViewArmDisarmUsers", true).Single();
+                Assert.Equal(3, grid.Items.Count);
+            }
+        }
     }
 }

@@ -7,6 +7,8 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms;
+using TeldaNix.Configuration.Forms.Article;
+using TeldaNix.Configuration.Forms.Controls;
 using Xunit;
 
 namespace Tests.LightSysPlusTests
@@ -52,6 +54,40 @@ namespace Tests.LightSysPlusTests
             Tuple<bool, object[]> none = VoiceLanguage("NONE", " ");
             Assert.False(none.Item1);
             Assert.Equal(DropDownResourceManager.GetVoiceLanguage().Count, none.Item2.Length);
+        }
+
+        // Loading a client whose partition quantity differs from the device's count: the
+        // partitions' grid has one row per partition of the client.
+        [Fact]
+        public void PartitionRowsFollowTheLoadedPartitionQuantity()
+        {
+            var device = Panel.NewDevice("<Partitions>8</Partitions>");
+            var bank = new BankStorage();
+            bank.Add(new VariantItem("PARTQTY", "16", true));
+
+            using (var window = new SystemParametersWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(bank, false, tagPopulationDispatch.Load);
+                var grid = (GLListView)window.Controls.Find("glacialListViewPartitions", true).Single();
+                Assert.Equal(16, grid.Items.Count);
+            }
+        }
+
+        // The screen's article (print, export) holds every field of its groups.
+        [Fact]
+        public void ArticleHoldsEveryFieldOfItsGroups()
+        {
+            using (var window = new SystemParametersWindow())
+            {
+                window.SetDevice(Panel.NewDevice(string.Empty));
+                var names = window.GetScreenArticle().Groups.SelectMany(g => g.Items).OfType<Filed>().Select(f => f.VariantName).ToList();
+
+                foreach (var name in new[] { "TEOLR", "LANG", "EACTIMER", "SVTIME", "FMEN", "LVLEA" })
+                {
+                    Assert.Contains(name, names);
+                }
+            }
         }
     }
 }
