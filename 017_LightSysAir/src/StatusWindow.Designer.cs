@@ -28,7 +28,7 @@ namespace LightSysAir
             {
                 components.Dispose();
             }
-            if (_legend_win != null)
+            if (disposing && _legend_win != null)
             {
                 _legend_win.Dispose();
             }

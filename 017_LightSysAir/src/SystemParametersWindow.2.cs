@@ -389,6 +389,7 @@ namespace LightSysAir
             catch (Exception ex)
             {
                 _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(System.Reflection.MethodInfo.GetCurrentMethod().Name));
+                _assistant.ResumeLayout(this);
             }
 
             // A registration is produced even if population failed part way.
