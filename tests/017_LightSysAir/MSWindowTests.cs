@@ -103,6 +103,24 @@ namespace Tests.LightSysAirTests
             }
         }
 
+        // The screen's description (printing, export) keeps the alarm restore setting beside the stations' keys.
+        [Fact]
+        public void TheScreenDescriptionKeepsAlarmRestoreAndTheFirstEncryptionKey()
+        {
+            // The accounts part of the description reads the partitions' labels as the defaults give them.
+            Device device = Panel.Shipped();
+            using (var window = new MSWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(NewBank(device), false, tagPopulationDispatch.Load);
+
+                List<string> fields = window.GetScreenArticle().Groups.SelectMany(g => g.Items)
+                    .OfType<TeldaNix.Configuration.Forms.Article.Filed>().Select(f => f.VariantName).ToList();
+                Assert.Contains(Names.MS.AlarmRestore, fields);
+                Assert.Contains(Names.MS.EncryptionKey(1), fields);
+            }
+        }
+
         private static void Raise(Control control, string method, System.EventArgs args)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });

@@ -4,6 +4,7 @@ using LightSysAir;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Forms.Article;
 using Xunit;
 using Names = LightSysAir.VariantNames;
 
@@ -91,6 +92,24 @@ namespace Tests.LightSysAirTests
             Assert.Equal(tagScreenNavigationChangeOperation.Enabled, ms.Operation);
             Assert.Equal(true, ms.Value);
             Assert.Equal(false, requests.Last(r => r.ScreenTypeName == typeof(UDWindow).FullName).Value);
+        }
+
+        // The screen's description (printing, export) keeps a field for each setting of a group.
+        [Fact]
+        public void TheScreenDescriptionKeepsEveryTimerCommunicationAndSoundSetting()
+        {
+            Device device = NewDevice();
+            using (var window = new SystemParametersWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(NewBank(device), false, tagPopulationDispatch.Load);
+
+                List<string> fields = window.GetScreenArticle().Groups.SelectMany(g => g.Items).OfType<Filed>().Select(f => f.VariantName).ToList();
+                Assert.Contains(Names.System.InActiveTimer, fields);
+                Assert.Contains(Names.System.TXSupervision, fields);
+                Assert.Contains(Names.System.FMEnable, fields);
+                Assert.Contains(Names.System.SpeakerAlarmVolume, fields);
+            }
         }
     }
 }

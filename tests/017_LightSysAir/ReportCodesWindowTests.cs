@@ -1,0 +1,52 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GlacialComponents.Controls.GLVCommon;
+using GlacialComponents.Controls.GlacialListView;
+using LightSysAir;
+using TeldaNix.Configuration.Data.Device;
+using Xunit;
+using Names = LightSysAir.VariantNames;
+
+namespace Tests.LightSysAirTests
+{
+    /// <summary>
+    /// The report codes dialog that the monitoring-station screen opens. Run under xvfb-run.
+    /// </summary>
+    public class ReportCodesWindowTests
+    {
+        public ReportCodesWindowTests()
+        {
+            Panel.UseTestLog();
+        }
+
+        // A user without the right to change the station screen gets the dialog read-only: no accessory code opens
+        // its editor, whichever category is shown.
+        [Fact]
+        public void AReadOnlyDialogOpensNoEditorOnTheAccessoryCodes()
+        {
+            Device device = Panel.Device(8, 2, 2);
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
+            {
+                window.SetDevice(device);
+                window.Populate(Panel.Bank(device, Names.ReportCodes.Get_Keypad_Tamper(), "137"));
+                window.Editable = false;
+                window.Show();
+                var category = (ComboBox)window.Controls.Find("comboBoxAccessoriesCategory", true).Single();
+                var grid = (GlacialListView)window.Controls.Find("glacialListViewAccessories", true).Single();
+
+                foreach (int index in new[] { 0, 1 })
+                {
+                    category.SelectedIndex = index;
+                    Rectangle cell = grid.GetSubItemRect(1, grid.Items[0]);
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+
+                    Assert.False(grid.Controls.OfType<GTextBox>().Any(), "category " + category.Text);
+                }
+            }
+        }
+    }
+}
