@@ -444,9 +444,9 @@ namespace ProsysPlus
                 _editable = value;
 
                 // controls lock when Editable == false
-                Control[] excludes = new Control[3] { this.panel3, this.panel5, this.panel7 };
-                // The panels that hold the checkboxes of the first three tabs are passed to
-                // LockControls as exclusions.
+                Control[] excludes = new Control[5] { this.panel3, this.panel5, this.panel7, this.panel8, this.panel9 };
+                // The panels that hold the checkboxes of all five tabs (CP01 and Device included)
+                // are passed to LockControls, which locks them.
                 _assistant.LockControls(!_editable, excludes);
                 this.buttonOK.Visible = _editable;
             }

@@ -1032,6 +1032,7 @@ namespace ProsysPlus
             // The holiday dialog's groups continue the numbering, because g_index is passed by
             // reference.
             List<Group> vacationsGroups = v_window.GetGroupsArticle(ref g_index);
+            v_window.Dispose();
             screen.AddRange(vacationsGroups);
 
             for (int index = 0; index < _device.Panel.Quantities.Schedulers; index++)

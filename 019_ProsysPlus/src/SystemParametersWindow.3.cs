@@ -104,6 +104,7 @@ namespace ProsysPlus {
             // continue past them, so later groups do not reuse an index.
             var advancedSystemParameterWindowm = new AdvancedSystemParameterWindow(this);
             var advancedGroupArticles = advancedSystemParameterWindowm.GetGroupsArticle(ref count);
+            advancedSystemParameterWindowm.Dispose();
 
             item = 1;
             var com = new Group(count++, helper.TrimLabelText(labelCommunicationControls.Text));
