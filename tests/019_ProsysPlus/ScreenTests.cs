@@ -227,5 +227,73 @@ namespace Tests.ProsysPlusTests
                 Assert.Subset(new HashSet<string>(window.GetItems().Select(item => item.VariantName)), new HashSet<string>(names));
             }
         }
+
+        // Another output's follow-user item posted on the outputs screen repopulated this
+        // output's dialog from that item's value.
+        [Fact]
+        public void FollowUserDialogKeepsItsOutputsUsersWhenAnotherOutputIsPosted()
+        {
+            Device device = Shipped();
+            BankStorage bank = new BankStorage(0, device, true);
+            bank.SetValue(Names.Output.GetOutputExpandUser(1), "20000000");
+            using (var outputs = new OutputWindow())
+            using (var dialog = new AdvancedOutputFollowUserWindow(outputs, 0))
+            {
+                outputs.SetDevice(device);
+                outputs.Populate(bank, false, tagPopulationDispatch.Load);
+                dialog.SetDevice(device);
+                dialog.Populate(bank);
+                var users = Find<GLListView>(dialog, "glacialListViewUsers");
+                Assert.True(users.Items[1].SubItems[1].Checked);
+
+                outputs.Post(new VariantItem(Names.Output.GetOutputExpandUser(2), "F0000000", false));
+
+                Assert.False(users.Items[0].SubItems[1].Checked);
+                Assert.True(users.Items[1].SubItems[1].Checked);
+            }
+        }
+
+        [Fact]
+        public void MonitoringStationAccountsListEachAccountOnceWhenPopulatedAgain()
+        {
+            Device device = Shipped();
+            BankStorage bank = new BankStorage(0, device, true);
+            using (var parent = new MSWindow())
+            using (var dialog = new MSAccountsWindow(parent))
+            {
+                dialog.SetDevice(device);
+                dialog.Populate(bank);
+                dialog.Populate(bank);
+
+                Assert.Equal(device.Panel.Quantities.Partitions + 6, Find<GLListView>(dialog, "glacialListViewMSAccounts").Items.Count);
+            }
+        }
+
+        // Fields added under one number replaced each other in the printed report.
+        [Fact]
+        public void ReportsKeepEveryFieldOfTheirGroups()
+        {
+            using (var parent = new SystemParametersWindow())
+            using (var advanced = new AdvancedSystemParameterWindow(parent))
+            {
+                var names = advanced.GetGroupsArticle()[0].Items.OfType<TeldaNix.Configuration.Forms.Article.Filed>().Select(field => field.VariantName).ToList();
+                Assert.Contains(Names.System.FinalNight, names);
+                Assert.Contains(Names.System.PartialSetStrobe, names);
+                Assert.Contains(Names.System.SirenPreAlarm, names);
+                Assert.Contains(Names.System.PresenceEventLogNotification, names);
+                Assert.Contains(Names.System.DisplaySystemLabel, names);
+            }
+            Device device = Shipped();
+            using (var window = new MSWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(new BankStorage(0, device, true), false, tagPopulationDispatch.Load);
+
+                var article = window.GetScreenArticle();
+
+                Assert.NotNull(article.GetGroup(Names.MS.AlarmRestore));
+                Assert.NotNull(article.GetGroup(Names.MS.EncryptionKey(1)));
+            }
+        }
     }
 }

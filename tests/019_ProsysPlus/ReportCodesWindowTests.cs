@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GlacialComponents.Controls.GlacialListView;
+using ProsysPlus;
+using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Data;
+using TeldaNix.Configuration.Data.Defaults;
+using TeldaNix.Configuration.Data.Device;
+using TeldaNix.Configuration.Services;
+using TeldaNix.Configuration.Forms.Controls;
+using Xunit;
+
+namespace Tests.ProsysPlusTests
+{
+    /// <summary>
+    /// The report codes screen's accessories grid. It makes windows: run under xvfb-run.
+    /// </summary>
+    public class ReportCodesWindowTests
+    {
+        public ReportCodesWindowTests()
+        {
+            if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+            {
+                AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+            }
+        }
+
+        private static Device Shipped()
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
+            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus.xml")));
+            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus", "Defaults.xml")), null);
+            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
+            return device;
+        }
+
+        // Choosing an accessories category: each row holds its name, event code and restore code,
+        // one cell under each of the grid's three columns.
+        [Fact]
+        public void AccessoryRowsHaveOneCellForEachColumn()
+        {
+            Device device = Shipped();
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
+            {
+                window.SetDevice(device);
+                window.Populate(new BankStorage(0, device, true));
+
+                var category = (ComboBox)window.Controls.Find("comboBoxAccessoriesCategory", true).Single();
+                category.SelectedIndex = 6; // Power supplies
+                var grid = (GLListView)window.Controls.Find("glacialListViewAccessories", true).Single();
+
+                Assert.Equal(6, grid.Items.Count);
+                Assert.Equal(3, grid.Columns.Count);
+                Assert.All(grid.Items.Cast<GLVItem>(), item => Assert.Equal(grid.Columns.Count, item.SubItems.Count));
+            }
+        }
+    }
+}
