@@ -110,15 +110,15 @@ namespace LightSys
         /// <summary>
         /// Binds every control on this screen to its item in the bank. Layout stays suspended for
         /// the whole binding so the controls do not redraw once per item. Any exception is logged
-        /// and swallowed, and a registration is still returned. In that case, ResumeLayout and the
-        /// steps after it may never run.
+        /// and swallowed, layout is resumed, and a registration is still returned. In that case, the
+        /// steps after ResumeLayout may never run.
         /// </summary>
         public Registration Populate(BankStorage bank, bool needSave, tagPopulationDispatch dispatcher)
         {
             try
             {
-                // This must be matched by the ResumeLayout call further down. If it is not, the
-                // form stays suspended.
+                // This is matched by the ResumeLayout call further down, or by the one in the catch
+                // block.
                 _assistant.SuspendLayout(this);
                 SerializeTypeConvert s = new SerializeTypeConvert();
                 if (_device != null)
@@ -407,6 +407,7 @@ namespace LightSys
             catch (Exception exception)
             {
                 _ralnotixLoggingClass.ApplLog.Error(exception, FunctionName(MethodInfo.GetCurrentMethod().Name));
+                _assistant.ResumeLayout(this);
             }
 
             // Register the screen

@@ -555,8 +555,10 @@ namespace LightSys
             }
             catch (Exception ex)
             {
-                // Errors are logged and not rethrown. A registration is returned in every case.
+                // Errors are logged and not rethrown, and layout is resumed. A registration is
+                // returned in every case.
                 _ralnotixLoggingClass.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
+                _assistant.ResumeLayout(this);
             }
             return _assistant.GenerateRegistration(ScreenId, Hidden);
         }
