@@ -27,21 +27,12 @@ namespace Tests.ProsysPlusTests
             }
         }
 
-        private static Device Shipped()
-        {
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
-            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus.xml")));
-            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus", "Defaults.xml")), null);
-            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
-            return device;
-        }
-
         // Choosing an accessories category: each row holds its name, event code and restore code,
         // one cell under each of the grid's three columns.
         [Fact]
         public void AccessoryRowsHaveOneCellForEachColumn()
         {
-            Device device = Shipped();
+            Device device = ScreenTests.Shipped();
             using (var parent = new MSWindow())
             using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
             {

@@ -32,7 +32,7 @@ namespace Tests.ProsysPlusTests
         }
 
         // The shipped ProsysPlus definition, with its defaults as NUD's start reads them.
-        private static Device Shipped()
+        internal static Device Shipped()
         {
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
             var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus.xml")));

@@ -26,20 +26,11 @@ namespace Tests.ProsysPlusTests
             }
         }
 
-        private static Device Shipped()
-        {
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
-            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus.xml")));
-            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus", "Defaults.xml")), null);
-            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
-            return device;
-        }
-
         // The parent populates again (e.g. after a receive): each zone of the range is listed once.
         [Fact]
         public void ZonesAreListedOnceWhenTheParentPopulatesAgain()
         {
-            Device device = Shipped();
+            Device device = ScreenTests.Shipped();
             var bank = new BankStorage(0, device, true);
             using (var parent = new MSWindow())
             using (var window = new SequentialConfirmationWindow(parent, 8, 16))

@@ -30,22 +30,12 @@ namespace Tests.ProsysPlusTests
             }
         }
 
-        // The shipped ProsysPlus definition (8 partitions), with its defaults.
-        private static Device Shipped()
-        {
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
-            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus.xml")));
-            var defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(folder, "ProsysPlus", "Defaults.xml")), null);
-            device.SetDefaultDelegateHandler((panel, name) => defaults.GetValue(name, null));
-            return device;
-        }
-
         // Receiving a panel whose partition quantity differs from the device's count: the grid
         // has one row per partition of the panel, so its cells can be edited.
         [Fact]
         public void PartitionRowsFollowTheReceivedPartitionQuantity()
         {
-            Device device = Shipped();
+            Device device = ScreenTests.Shipped();
             var bank = new BankStorage(0, device, true);
             bank.SetValue(Names.System.PartitionQuantity, "16");
             using (var window = new SystemParametersWindow())
@@ -64,7 +54,7 @@ namespace Tests.ProsysPlusTests
         [Fact]
         public void OfflinePartitionCountFollowsTheClampedMaximumPartitions()
         {
-            Device device = Shipped();
+            Device device = ScreenTests.Shipped();
             using (var window = new SystemParametersWindow())
             {
                 window.SetDevice(device);
@@ -85,7 +75,7 @@ namespace Tests.ProsysPlusTests
         [Fact]
         public void ArticleHoldsEveryFieldUnderItsOwnNumber()
         {
-            Device device = Shipped();
+            Device device = ScreenTests.Shipped();
             using (var window = new SystemParametersWindow())
             {
                 window.SetDevice(device);
