@@ -3,7 +3,7 @@ using System.Xml;
 using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Services;
 
-// solved artificial scenario issue by adding this class - not intended for generic screen
+// For the artificial scenario only, not for a generic screen.
 namespace TeldaNix.Configuration.Data.Device
 {
     /// <summary>

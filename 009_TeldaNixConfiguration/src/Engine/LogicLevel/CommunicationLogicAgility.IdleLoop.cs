@@ -584,7 +584,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             return (ErrCmd);
         }
 
-        public GeneralErrorObj GetError(string Text)//New7 / 
+        public GeneralErrorObj GetError(string Text)
         {
             string FuncName = this.FunctionName(MethodInfo.GetCurrentMethod().Name);
             // Text that matches no entry gives Unknown. The match is exact, and the first matching
@@ -623,12 +623,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             return -1;
         }
         // check the buffer pool size depending on the device connection type
-        public int GetBufferPoolMaxSize4Device()//New7
+        public int GetBufferPoolMaxSize4Device()
         {
             return this.GetMaxDeviceBufferPool(false);
         }
 
-        public int GetMaxDeviceBufferPool(bool bGetDefault)//New7
+        public int GetMaxDeviceBufferPool(bool bGetDefault)
         {
             // The default and the lower limit are both 1 buffer. The value is forced back to 1
             // when the packet id pool does not report FreeStatusOK, whatever the connection type
@@ -681,7 +681,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             return BufferQuantity;
         }
 
-        public int GetTimeOutExtension(bool bGetDefault, int BufferQuantity)//New7
+        public int GetTimeOutExtension(bool bGetDefault, int BufferQuantity)
         {
             int TimeoutExtension = 0;
             // time out protocol force timeout extension
@@ -737,7 +737,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         /// <summary>
         /// Uses the non-default path and the buffer quantity of the current connection.
         /// </summary>
-        public int GetTimeOutExtension()//New7
+        public int GetTimeOutExtension()
         {
             return (this.GetTimeOutExtension(false, 0));
         }
@@ -767,7 +767,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         }
         // reset the initialization
         // reset all zones by view form
-        private void ResetValidAccessories()//New7)
+        private void ResetValidAccessories()
         {
             // Clearing the valid lists makes the idle loop skip all zone and UO status commands
             // until the lists are filled again.
@@ -785,7 +785,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             this.SystemConfig.SetAll(false);
         }
         // Garbage collection
-        private void GarbageCollection() //New7)
+        private void GarbageCollection()
         {
             string FuncName = FunctionName(MethodInfo.GetCurrentMethod().Name);
             _ralnotixLoggingClass.ApplLog.Information(FuncName);
