@@ -79,26 +79,24 @@ namespace TeldaNix.Configuration.Forms.Controls
     public void SetResourceExtension(System.Resources.ResourceManager ResourceManager)
     {
       Form form = this.FindForm();
-      string str1 = form.Name;
+      string formName = form.Name;
       string name = this.Name;
       foreach (GlacialComponents.Controls.GlacialListView.GLVColumn column in (System.Collections.CollectionBase) this.Columns)
       {
-        int num = this.Columns.IndexOf(column) + 1;
+        int position = this.Columns.IndexOf(column) + 1;
         // Keys are built from the form name, the control name and a 1-based index. For example, a
         // form "Main" with grid "grid" gives "Main_grid_glvColumn1" for the first column. The
         // control must be on a form.
-        string str2 = string.Format("{0}_{1}_glvColumn{2}", (object) str1, (object) name, (object) num);
+        string key = string.Format("{0}_{1}_glvColumn{2}", (object) formName, (object) name, (object) position);
         // A missing key makes ResourceManager.GetString return null, and that null becomes the
         // title.
-        string str3 = ResourceManager.GetString(str2);
-        column.Text = str3;
+        column.Text = ResourceManager.GetString(key);
       }
       foreach (GlacialComponents.Controls.GlacialListView.GLVItem glvItem in (System.Collections.CollectionBase) this.Items)
       {
-        int num = this.Items.IndexOf(glvItem) + 1;
-        string str2 = string.Format("{0}_{1}_glvRowHeader{2}", (object) str1, (object) name, (object) num);
-        string str3 = ResourceManager.GetString(str2);
-        glvItem.Text = str3;
+        int position = this.Items.IndexOf(glvItem) + 1;
+        string key = string.Format("{0}_{1}_glvRowHeader{2}", (object) formName, (object) name, (object) position);
+        glvItem.Text = ResourceManager.GetString(key);
       }
     }
 
@@ -340,10 +338,10 @@ namespace TeldaNix.Configuration.Forms.Controls
     {
       get
       {
-        int num = 0;
+        int totalWidth = 0;
         foreach (GlacialComponents.Controls.GlacialListView.GLVColumn column in (System.Collections.CollectionBase) this.Columns)
-          num += column.Width;
-        return num > this.Width;
+          totalWidth += column.Width;
+        return totalWidth > this.Width;
       }
     }
 
@@ -620,43 +618,43 @@ namespace TeldaNix.Configuration.Forms.Controls
 
     public int GetColumnByX(int x)
     {
-      int num1 = -1;
-      int num2 = 0;
+      int columnIndex = -1;
+      int rightEdge = 0;
       foreach (GlacialComponents.Controls.GlacialListView.GLVColumn column in (System.Collections.CollectionBase) this.Columns)
       {
         // Each column adds one extra pixel to the running edge, and x is shifted by the horizontal
         // scroll offset. With widths 100 and 80, scroll 0 and x = 150, the edges are 101 and 182,
         // so column 1 is returned. A point past the last edge returns -1.
-        num2 += column.Width + 1;
-        if (x + this.HorizontalScrollbar.Value <= num2)
+        rightEdge += column.Width + 1;
+        if (x + this.HorizontalScrollbar.Value <= rightEdge)
         {
-          num1 = this.Columns.IndexOf(column);
+          columnIndex = this.Columns.IndexOf(column);
           break;
         }
       }
-      return num1;
+      return columnIndex;
     }
 
     private void SelectMultipleCells(GlacialComponents.Controls.GlacialListView.GLVSubItem cell_1, GlacialComponents.Controls.GlacialListView.GLVSubItem cell_2)
     {
       Point locationByCell1 = this.GetLocationByCell(cell_1);
       Point locationByCell2 = this.GetLocationByCell(cell_2);
-      // GetLocationByCell returns X as column and Y as row, so num1..num3 is the column span and
-      // num2..num4 the row span. Corners (2,5) and (0,3) give columns 0..2 and rows 3..5, which is
-      // nine cells.
-      int num1 = locationByCell1.X < locationByCell2.X ? locationByCell1.X : locationByCell2.X;
-      int num2 = locationByCell1.Y < locationByCell2.Y ? locationByCell1.Y : locationByCell2.Y;
-      int num3 = locationByCell1.X > locationByCell2.X ? locationByCell1.X : locationByCell2.X;
-      int num4 = locationByCell1.Y > locationByCell2.Y ? locationByCell1.Y : locationByCell2.Y;
-      for (int index1 = num1; index1 <= num3; ++index1)
+      // GetLocationByCell returns X as column and Y as row, so firstColumn..lastColumn is the column
+      // span and firstRow..lastRow the row span. Corners (2,5) and (0,3) give columns 0..2 and rows
+      // 3..5, which is nine cells.
+      int firstColumn = locationByCell1.X < locationByCell2.X ? locationByCell1.X : locationByCell2.X;
+      int firstRow = locationByCell1.Y < locationByCell2.Y ? locationByCell1.Y : locationByCell2.Y;
+      int lastColumn = locationByCell1.X > locationByCell2.X ? locationByCell1.X : locationByCell2.X;
+      int lastRow = locationByCell1.Y > locationByCell2.Y ? locationByCell1.Y : locationByCell2.Y;
+      for (int columnIndex = firstColumn; columnIndex <= lastColumn; ++columnIndex)
       {
-        for (int index2 = num2; index2 <= num4; ++index2)
+        for (int rowIndex = firstRow; rowIndex <= lastRow; ++rowIndex)
         {
           // GetCellByPosition takes the row first, so the loop indices are passed in swapped order
           // here.
-          GlacialComponents.Controls.GlacialListView.GLVSubItem cellByPosition = this.GetCellByPosition(index2, index1);
+          GlacialComponents.Controls.GlacialListView.GLVSubItem cellByPosition = this.GetCellByPosition(rowIndex, columnIndex);
           if (cellByPosition != null)
-            this.SingleCellForMultipleSelect(cellByPosition, index1);
+            this.SingleCellForMultipleSelect(cellByPosition, columnIndex);
         }
       }
       this.Invalidate();
@@ -699,18 +697,18 @@ namespace TeldaNix.Configuration.Forms.Controls
 
     public int GetCurrentMouseCellColumn()
     {
-      int num = -1;
+      int column = -1;
       try
       {
         // Point.Empty means no mouse-down has been recorded, so a press exactly at (0,0) counts as
         // none. Any exception also yields -1.
         if (this._current_cell_point != Point.Empty)
-          num = this.GetColumnByX(this._current_cell_point.X);
+          column = this.GetColumnByX(this._current_cell_point.X);
       }
       catch (Exception ex)
       {
       }
-      return num;
+      return column;
     }
 
     public GlacialComponents.Controls.GlacialListView.GLVSubItem GetCurrentMouseCell()

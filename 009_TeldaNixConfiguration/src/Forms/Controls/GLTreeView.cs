@@ -208,10 +208,10 @@ namespace TeldaNix.Configuration.Forms.Controls
 					rc1_x = (int)sizef.Width + 1;
 					rc2_x = (int)graphics.MeasureString(gtl_node.Text, this.Font).Width + 1;
 
-					int un1 = rct1.X + rc1_x;
-					int un2 = rct2.X + rc2_x;
+					int farRight = rct1.X + rc1_x;
+					int nodeRight = rct2.X + rc2_x;
 					// On a tie the node visited later wins.
-					if(un2 >= un1)
+					if(nodeRight >= farRight)
 					{
 						gtl_node_far_x = gtl_node;
 					}
