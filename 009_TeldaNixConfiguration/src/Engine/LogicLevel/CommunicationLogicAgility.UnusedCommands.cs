@@ -459,7 +459,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             string v = varValue;
             // The ref overload gets local copies, so the caller's own variables are never
             // reassigned. The index always starts at 0.
-            return ConvertTextCommand2Variants(ref t, ref v, (int)0);
+            return ConvertTextCommand2Variants(ref t, ref v, 0);
         }
 
     }

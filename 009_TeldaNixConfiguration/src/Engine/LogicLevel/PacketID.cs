@@ -32,9 +32,9 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         }
         public enum tagPacketValid
         {
-            _NotValid = (int)0,
-            _ValidPc = (int)1,
-            _ValidPanel = (int)2
+            _NotValid = 0,
+            _ValidPc = 1,
+            _ValidPanel = 2
         }       
                                 
         /// <summary>
@@ -42,12 +42,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         /// </summary>
         public enum tagPacketRange
         {
-            _PacketMin = (int)1,
-            _PacketMax = (int)47,
-            _PacketDefault = (int)48,
-            _PacketIdle = (int)49,
-            _PacketFromPcTop = (int)49,
-            _PacketTotalTop = (int)99
+            _PacketMin = 1,
+            _PacketMax = 47,
+            _PacketDefault = 48,
+            _PacketIdle = 49,
+            _PacketFromPcTop = 49,
+            _PacketTotalTop = 99
         } 
         #endregion
 
