@@ -31,7 +31,7 @@ namespace LightSysPlus
         private bool[] _isRepeaterCalib = new bool[4];
         #endregion
 
-        #region SCR-04: Screen Event + FINISHED
+        #region Screen Event + FINISHED
         public event RequestExecuteEventHandler RequestExecute;
 
         public event RequestBankSaveEventHandler RequestBankSave;
@@ -49,19 +49,19 @@ namespace LightSysPlus
         public event RequestScreenNavigationChangeEventHandler RequestScreenNavigationChange;
         #endregion
 
-        #region SCR-05: OnFinished/OnCanceled
+        #region OnFinished/OnCanceled
         public event EventHandler Finished;
 
         public event EventHandler Canceled;
         #endregion
 
-        #region SCR-06: IsScreenInFocus
+        #region IsScreenInFocus
         public bool IsScreenInFocus { get; set; }
         #endregion
 
         public DiagnisticsWindow()
         {
-            #region SCR-02.0: Initialize Data - SCR-07: Security
+            #region Initialize Data - Security
             // A new Guid per instance means two windows of this screen never share a ScreenId.
             _screenScreenId = Guid.NewGuid();
 
@@ -703,7 +703,7 @@ namespace LightSysPlus
 
         #endregion
 
-        #region SCR-02.1: Data Property
+        #region Data Property
         public Guid ScreenId
         {
             get { return _screenScreenId; }
@@ -718,7 +718,7 @@ namespace LightSysPlus
         }
         #endregion
 
-        #region SCR-03: Device Binding
+        #region Device Binding
         /// <summary>
         /// The operation result is discarded by this overload.
         /// </summary>
