@@ -15,8 +15,7 @@ namespace WpfBatchControlLib.Controls
             InitializeComponent();
             // The view model comes from the locator, built from the filter loader's basic
             // operation list.
-            DefineActionVM dFvm= (DefineActionVM)ViewModelLocator.InstanceDefineActionVM(ViewModelLocator.InstanceFilterLoader.BasicOperationList);
-            this.DataContext = dFvm;
+            this.DataContext = ViewModelLocator.InstanceDefineActionVM(ViewModelLocator.InstanceFilterLoader.BasicOperationList);
         }
     }
 }

@@ -128,8 +128,8 @@ namespace WpfBatchControlLib.ViewModel
         /// </summary>
         private void EditItem(ScenarioItem item)
         {
-            DefineActionVM VM1 = ViewModelLocator.InstanceDefineActionVM(ViewModelLocator.InstanceFilterLoader.BasicOperationList);
-            PanelFilterVM VM2 = ViewModelLocator.InstancePanelFilterVM(ViewModelLocator.InstanceFilterLoader.PanelFilerList);
+            DefineActionVM actionsVM = ViewModelLocator.InstanceDefineActionVM(ViewModelLocator.InstanceFilterLoader.BasicOperationList);
+            PanelFilterVM filtersVM = ViewModelLocator.InstancePanelFilterVM(ViewModelLocator.InstanceFilterLoader.PanelFilerList);
 
             Dictionary<string, List<ActionParam>> selected_scenario_ItemList = new Dictionary<string, List<ActionParam>>();
             Dictionary<string, string> selected_scenario_FilterList = new Dictionary<string, string>();
@@ -153,7 +153,7 @@ namespace WpfBatchControlLib.ViewModel
                 selected_scenario_ItemList.Add(bop.Name, cur_aps);
             }
 
-            VM1.Init(selected_scenario_ItemList);
+            actionsVM.Init(selected_scenario_ItemList);
 
             foreach (DeviceFilter df in oBatch.FilterList)
             {
@@ -161,7 +161,7 @@ namespace WpfBatchControlLib.ViewModel
                 selected_scenario_FilterList.Add(df.filterType.ToString(), df.Value);
             }
 
-            VM2.Init(selected_scenario_FilterList);
+            filtersVM.Init(selected_scenario_FilterList);
 
             _parent.SwitchViewModelTo("ScenarioVM", item);
         }
