@@ -22,62 +22,62 @@ namespace NUD
     {
       // Starts false so a failure before any match still reports false. Once a check matches, the
       // method has already returned true.
-      bool flag = false;
+      bool isAllocated = false;
       bool isAllocateedAnyBusDevicesOnBusId3Or4;
       try
       {
-        flag = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsKeyReader, device.Panel.Quantities.ProximityReader, CommandsText.KeyReaderAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsKeyReader, device.Panel.Quantities.ProximityReader, CommandsText.KeyReaderAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsZoneExpander, device.Panel.Quantities.Expanders, CommandsText.ZoneExpanderAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsZoneExpander, device.Panel.Quantities.Expanders, CommandsText.ZoneExpanderAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsBusZoneExpanders, device.Panel.Quantities.BusZoneExpanders, CommandsText.BusExpanderAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsBusZoneExpanders, device.Panel.Quantities.BusZoneExpanders, CommandsText.BusExpanderAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsPowerSupply, device.Panel.Quantities.PowerSupply, CommandsText.PowerSupplyAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsPowerSupply, device.Panel.Quantities.PowerSupply, CommandsText.PowerSupplyAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsOutputExpander, device.Panel.Quantities.OutputExpanders, CommandsText.OutputExpanderAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsOutputExpander, device.Panel.Quantities.OutputExpanders, CommandsText.OutputExpanderAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsWirelessModules, device.Panel.Quantities.WirelessModule, CommandsText.WirelessModuleAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsWirelessModules, device.Panel.Quantities.WirelessModule, CommandsText.WirelessModuleAllocation);
+        if (isAllocated)
           return true;
         // For detectors, the allocation list is read from BusDetectorsAllocation. Each detector's
         // entry is read from BusDetectorAllocationProsysPlus, the prefix that selects the 5-field
         // format in IsAllocateedGroupBusDevicesOnBusId.
-        flag = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.BusDetectorsAllocation, device.Panel.Quantities.Zones, CommandsText.BusDetectorAllocationProsysPlus);
-        if (flag)
+        isAllocated = this.IsAllocateedGroupBusDevicesOnBusId(bank, busId, CommandsText.BusDetectorsAllocation, device.Panel.Quantities.Zones, CommandsText.BusDetectorAllocationProsysPlus);
+        if (isAllocated)
           return true;
         // Keypads and sirens go through a separate check so that units listed in the wireless
         // allocation are skipped. Only wired units can sit on a bus.
-        flag = this.IsAllocatedGroupKeypadsSirensBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsKeypads, CommandsText.WirelessKeypadsAllocation, device.Panel.Quantities.KeyPads, CommandsText.KeypadAllocation);
-        if (flag)
+        isAllocated = this.IsAllocatedGroupKeypadsSirensBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsKeypads, CommandsText.WirelessKeypadsAllocation, device.Panel.Quantities.KeyPads, CommandsText.KeypadAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocatedGroupKeypadsSirensBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsSirens, CommandsText.WirelessSirenAllocation, device.Panel.Quantities.Sirens, CommandsText.SirenAllocation);
-        if (flag)
+        isAllocated = this.IsAllocatedGroupKeypadsSirensBusDevicesOnBusId(bank, busId, CommandsText.CommandExistsSirens, CommandsText.WirelessSirenAllocation, device.Panel.Quantities.Sirens, CommandsText.SirenAllocation);
+        if (isAllocated)
           return true;
         // The voice module, MAT card and COB module are single devices. Each is described by one
         // allocation entry rather than a numbered list.
-        flag = this.IsAllocateedSingleBusDevicesOnBusId(bank, busId, CommandsText.VoiceModuleAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedSingleBusDevicesOnBusId(bank, busId, CommandsText.VoiceModuleAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocateedSingleBusDevicesOnBusId(bank, busId, CommandsText.MatCardAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedSingleBusDevicesOnBusId(bank, busId, CommandsText.MatCardAllocation);
+        if (isAllocated)
           return true;
-        flag = this.IsAllocateedSingleBusDevicesOnBusId(bank, busId, CommandsText.CobModuleAllocation);
-        if (flag)
+        isAllocated = this.IsAllocateedSingleBusDevicesOnBusId(bank, busId, CommandsText.CobModuleAllocation);
+        if (isAllocated)
           return true;
         // Reached only when every category returned false.
-        isAllocateedAnyBusDevicesOnBusId3Or4 = flag;
+        isAllocateedAnyBusDevicesOnBusId3Or4 = isAllocated;
       }
       catch (Exception ex)
       {
         // Any exception is logged and reported as "not allocated" instead of propagating to the
         // caller.
         ConvertClientType._ralnotixLoggingClass.ApplLog.Error(ex, MethodBase.GetCurrentMethod().Name);
-        isAllocateedAnyBusDevicesOnBusId3Or4 = flag;
+        isAllocateedAnyBusDevicesOnBusId3Or4 = isAllocated;
       }
       return isAllocateedAnyBusDevicesOnBusId3Or4;
     }
@@ -100,12 +100,12 @@ namespace NUD
           // "NONE" marks an unallocated device, so it returns false without parsing or logging.
           if (itemByName.Value.ToString().Trim().Equals("NONE"))
             return false;
-          string[] strArray = itemByName.Value.ToString().Trim().Split(',');
+          string[] fields = itemByName.Value.ToString().Trim().Split(',');
           // A value with any other field count is logged and treated as not on the bus.
-          if (strArray.Length == 4)
+          if (fields.Length == 4)
           {
             // This is an exact string match after trimming, so "03" does not match a busId of "3".
-            if (strArray[1].ToString().Trim() == busId)
+            if (fields[1].ToString().Trim() == busId)
               return true;
           }
           else
@@ -141,7 +141,7 @@ namespace NUD
         // Expected field count of a device entry. It is 4 by default, 9 for zone expanders, 6 for
         // wireless modules and 5 for bus detectors read with BusDetectorAllocationProsysPlus. It
         // is set per entry from typeCommand, so it is the same for every slot in one call.
-        int num = 4;
+        int fieldCount = 4;
         // If the allocation item or its value is missing, dereferencing it throws. The catch below
         // logs this, and the method returns false for the whole group.
         all.Value = bank.GetItem(alocCommand).Value.ToString().Trim();
@@ -166,19 +166,19 @@ namespace NUD
             }
             else
             {
-              string[] strArray = itemByName.Value.ToString().Trim().Split(',');
+              string[] fields = itemByName.Value.ToString().Trim().Split(',');
               if (typeCommand == CommandsText.ZoneExpanderAllocation)
-                num = 9;
+                fieldCount = 9;
               else if (typeCommand == CommandsText.WirelessModuleAllocation)
-                num = 6;
+                fieldCount = 6;
               else if (typeCommand == CommandsText.BusDetectorAllocationProsysPlus)
-                num = 5;
+                fieldCount = 5;
               // Only an entry with the expected field count is trusted. Field 1 holds the bus
               // number in every format used here.
-              if (strArray.Length == num)
+              if (fields.Length == fieldCount)
               {
                 // The device is on another bus, so the scan moves on to the next slot.
-                if (!(strArray[1].ToString().Trim() == busId))
+                if (!(fields[1].ToString().Trim() == busId))
                   continue;
                 return true;
               }
@@ -231,11 +231,11 @@ namespace NUD
               ConvertClientType._ralnotixLoggingClass.ApplLog.Error(string.Format("command = {0} deviceTypeItem == null or deviceTypeItem.Value == null on bus {1}", (object) name, (object) busId), MethodBase.GetCurrentMethod().Name);
             else
             {
-              string[] strArray = itemByName.Value.ToString().Trim().Split(',');
-              if (strArray.Length == 4)
+              string[] fields = itemByName.Value.ToString().Trim().Split(',');
+              if (fields.Length == 4)
               {
                 // Different bus, so the scan checks the next slot.
-                if (!(strArray[1].ToString().Trim() == busId))
+                if (!(fields[1].ToString().Trim() == busId))
                   continue;
                 return true;
               }

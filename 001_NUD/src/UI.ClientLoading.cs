@@ -97,11 +97,11 @@ namespace NUD
     private void printSelectionToolStripMenuItem_Click(object sender, EventArgs e)
     {
       // Stays -1 (any version) when the panel version item is missing or null.
-      decimal num = -1M;
+      decimal panelVersion = -1M;
       VariantItem varItem = this._bank.GetItem("PNLVER");
       if (varItem != null && varItem.Value != null)
-        num = new CommandVersionValidation().ConvertAgilityVersionText2decimal(varItem.Value.ToString());
-      List<IScreen> screens = this._tree_nav.GetScreens(tagScreenTraffic.All, num);
+        panelVersion = new CommandVersionValidation().ConvertAgilityVersionText2decimal(varItem.Value.ToString());
+      List<IScreen> screens = this._tree_nav.GetScreens(tagScreenTraffic.All, panelVersion);
       List<IScreen> screenList = new List<IScreen>();
       foreach (IScreen screen in screens)
       {
@@ -234,68 +234,64 @@ namespace NUD
           ClientItem clientInformation = clientWindow.ClientInformation;
           Settings.Default.DefaultNewtClient = clientInformation.CustomerId;
           TeldaNix.Configuration.Data.Application.Client clientInstance = DatabaseEngineProvider.ClientInstance;
-          int num1 = -1;
-          int num2 = -1;
-          int num3 = -1;
-          int num4 = -1;
-          string str1 = string.Empty;
-          string str2 = string.Empty;
-          string str3 = string.Empty;
-          string str4 = string.Empty;
+          int nameQuoteIndex = -1;
+          int commentsQuoteIndex = -1;
+          int address1QuoteIndex = -1;
+          int address2QuoteIndex = -1;
+          string originalName = string.Empty;
+          string originalComments = string.Empty;
+          string originalAddress1 = string.Empty;
+          string originalAddress2 = string.Empty;
           // Only on SQL Server, single quotes are doubled before Add. The original text is kept
           // and restored after success, so the audit entry and the combo lookup use the unescaped
           // name. On failure the item keeps the doubled quotes.
           if (clientInstance.GetIDatabaseEngine.DatabaseEngaineType == TagDatabaseEngaineType.SqlExpressEdition)
           {
-            num1 = clientInformation.Name.IndexOf("'");
-            if (num1 != -1)
+            nameQuoteIndex = clientInformation.Name.IndexOf("'");
+            if (nameQuoteIndex != -1)
             {
-              str1 = clientInformation.Name;
-              string str5 = clientInformation.Name.Replace("'", "''");
-              clientInformation.Name = str5;
+              originalName = clientInformation.Name;
+              clientInformation.Name = clientInformation.Name.Replace("'", "''");
             }
-            num2 = clientInformation.Comments.IndexOf("'");
-            if (num2 != -1)
+            commentsQuoteIndex = clientInformation.Comments.IndexOf("'");
+            if (commentsQuoteIndex != -1)
             {
-              str2 = clientInformation.Comments;
-              string str6 = clientInformation.Comments.Replace("'", "''");
-              clientInformation.Comments = str6;
+              originalComments = clientInformation.Comments;
+              clientInformation.Comments = clientInformation.Comments.Replace("'", "''");
             }
-            num3 = clientInformation.Address1.IndexOf("'");
-            if (num3 != -1)
+            address1QuoteIndex = clientInformation.Address1.IndexOf("'");
+            if (address1QuoteIndex != -1)
             {
-              str3 = clientInformation.Address1;
-              string str7 = clientInformation.Address1.Replace("'", "''");
-              clientInformation.Address1 = str7;
+              originalAddress1 = clientInformation.Address1;
+              clientInformation.Address1 = clientInformation.Address1.Replace("'", "''");
             }
-            num4 = clientInformation.Address2.IndexOf("'");
-            if (num4 != -1)
+            address2QuoteIndex = clientInformation.Address2.IndexOf("'");
+            if (address2QuoteIndex != -1)
             {
-              str4 = clientInformation.Address2;
-              string str8 = clientInformation.Address2.Replace("'", "''");
-              clientInformation.Address2 = str8;
+              originalAddress2 = clientInformation.Address2;
+              clientInformation.Address2 = clientInformation.Address2.Replace("'", "''");
             }
           }
-          int num5 = clientInstance.Add(clientInformation.CustomerId, clientInformation.Name, clientInformation.Account, clientInformation.Address1, clientInformation.Address2, clientInformation.Phone1, clientInformation.Phone2, clientInformation.Installed, clientInformation.DeviceSignature, clientInformation.Connectivity, (IXML) clientInformation.Parameters, clientInformation.Comments);
+          int clientId = clientInstance.Add(clientInformation.CustomerId, clientInformation.Name, clientInformation.Account, clientInformation.Address1, clientInformation.Address2, clientInformation.Phone1, clientInformation.Phone2, clientInformation.Installed, clientInformation.DeviceSignature, clientInformation.Connectivity, (IXML) clientInformation.Parameters, clientInformation.Comments);
           // Add returns the new client id, and a value of 0 or less means creation failed.
-          if (num5 > 0)
+          if (clientId > 0)
           {
             if (clientInstance.GetIDatabaseEngine.DatabaseEngaineType == TagDatabaseEngaineType.SqlExpressEdition)
             {
-              if (num1 != -1)
-                clientInformation.Name = str1;
-              if (num2 != -1)
-                clientInformation.Comments = str2;
-              if (num3 != -1)
-                clientInformation.Address1 = str3;
-              if (num4 != -1)
-                clientInformation.Address2 = str4;
+              if (nameQuoteIndex != -1)
+                clientInformation.Name = originalName;
+              if (commentsQuoteIndex != -1)
+                clientInformation.Comments = originalComments;
+              if (address1QuoteIndex != -1)
+                clientInformation.Address1 = originalAddress1;
+              if (address2QuoteIndex != -1)
+                clientInformation.Address2 = originalAddress2;
             }
-            this.JoinAudit(TagAuditAction.CreateClient, (IXML) new TeldaNix.Configuration.Data.Audit.Additional.Client(num5, clientInformation.Name));
+            this.JoinAudit(TagAuditAction.CreateClient, (IXML) new TeldaNix.Configuration.Data.Audit.Additional.Client(clientId, clientInformation.Name));
             this.PopulateClients();
             if (clientWindow.LoadAfterCreate)
             {
-              this.LoadClient(clientInformation, num5);
+              this.LoadClient(clientInformation, clientId);
               // PopulateClients rebuilt the list above, so the new client is selected by its name.
               this.comboBoxClients.SelectedIndex = this.comboBoxClients.FindString(clientInformation.Name);
             }
@@ -321,7 +317,7 @@ namespace NUD
     /// </summary>
     private bool FreeClient()
     {
-      bool flag = true;
+      bool released = true;
       try
       {
         this._auto_received_only_once_list.Clear();
@@ -359,7 +355,7 @@ namespace NUD
               // Screens hold their values in the bank, so unsaved screens are written through
               // SaveBank as well.
               if (needSaveScreens.Count > 0 || this._bank.DataChanged)
-                flag = this.SaveBank(false);
+                released = this.SaveBank(false);
               GUI.WaitProcess();
               break;
             case DialogResult.No:
@@ -369,11 +365,11 @@ namespace NUD
               this._applicationDataChange = false;
               break;
             case DialogResult.Cancel:
-              flag = false;
+              released = false;
               break;
           }
         }
-        if (!flag)
+        if (!released)
         {
           if (device != null)
           {
@@ -391,14 +387,14 @@ namespace NUD
         // The ownership lock is cleared only when the client is released, so a cancelled close
         // keeps the client locked in the database.
         ClientItem client = this.GetClient();
-        if (client != null && flag)
+        if (client != null && released)
           DatabaseEngineProvider.ClientInstance.ClearOwnerMachine(client.Id);
       }
       catch (Exception ex)
       {
         UI._ralnotixLoggingClass.ApplLog.Error(ex, this.FunctionName(MethodInfo.GetCurrentMethod().Name));
       }
-      return flag;
+      return released;
     }
 
     private void LoadCopyBank()
@@ -677,15 +673,15 @@ namespace NUD
           if (ownerMachineInformation != null)
           {
             string ownerMachineId = ownerMachineInformation.OwnerMachineId;
-            string str1 = ownerMachineInformation.OwnerMachineExtra;
+            string ownerMachineExtra = ownerMachineInformation.OwnerMachineExtra;
             // An empty owner or one equal to this host name counts as unlocked, so reopening on
             // the same machine never prompts.
             if (!string.IsNullOrEmpty(ownerMachineId) && !ownerMachineId.Equals(hostName))
             {
-              if (string.IsNullOrEmpty(str1))
-                str1 = string.Empty;
+              if (string.IsNullOrEmpty(ownerMachineExtra))
+                ownerMachineExtra = string.Empty;
               string computer = ownerMachineId;
-              string user = str1;
+              string user = ownerMachineExtra;
               string message1 = string.Format("Client locked by {0},{1}", (object) computer, (object) user);
               UI._ralnotixLoggingClass.ApplLog.Debug(message1, functionName);
               if (this._logged_user.AccessRights.Operation.Override)
@@ -698,7 +694,7 @@ namespace NUD
               else
               {
                 string message2 = Resources.CLIENT_LOCKED_BY + " '" + computer + "\\" + user + "'. ";
-                int num = (int) ExMessageBox.Show(message2, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ExMessageBox.Show(message2, Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
               }
             }
@@ -707,14 +703,12 @@ namespace NUD
           }
           else
           {
-            string str2 = string.Format("OwnerMachineID not found in client data Line{0}", (object) "2433");
-            UI._ralnotixLoggingClass.ApplLog.Error(str2, functionName);
+            UI._ralnotixLoggingClass.ApplLog.Error(string.Format("OwnerMachineID not found in client data Line{0}", (object) "2433"), functionName);
           }
         }
         else
         {
-          string str3 = string.Format("OwnerMachineID not found in client data Line{0}", (object) "2439");
-          UI._ralnotixLoggingClass.ApplLog.Error(str3, functionName);
+          UI._ralnotixLoggingClass.ApplLog.Error(string.Format("OwnerMachineID not found in client data Line{0}", (object) "2439"), functionName);
         }
       }
       catch (Exception ex)
@@ -736,7 +730,7 @@ namespace NUD
         this.CheckClientLock(client_item, new_client_id);
         this.StartUILoading();
         LoadClientWindow loadClientWindow = new LoadClientWindow(this, client_item, new_client_id) { DisplayElapsedTime = true };
-        int num = (int) loadClientWindow.ShowDialog();
+        loadClientWindow.ShowDialog();
         loadClientWindow.Dispose();
         GUI.WaitProcess();
         // These run only when FreeClient succeeded and the load took place.

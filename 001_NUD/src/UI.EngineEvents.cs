@@ -347,8 +347,7 @@ namespace NUD
                     // GUISyncInProgramming touches controls, so it must run on the UI thread.
                     if (this.InvokeRequired)
                     {
-                        Object[] objArray4 = new Object[1] { args.ProgMode };
-                        this.Invoke(new SyncGUIInProgramming(this.GUISyncInProgramming), objArray4);
+                        this.Invoke(new SyncGUIInProgramming(this.GUISyncInProgramming), new Object[1] { args.ProgMode });
                     }
                     else
                         this.GUISyncInProgramming(args.ProgMode);
@@ -416,8 +415,7 @@ namespace NUD
             if (this.InvokeRequired)
             {
                 e.LastError.ExtraText = e.sErrorText;
-                Object[] objArray3 = new Object[1] { e.LastError };
-                this.Invoke(new SyncGUIErrorNotifier(this.GUISyncErrorNotifier), objArray3);
+                this.Invoke(new SyncGUIErrorNotifier(this.GUISyncErrorNotifier), new Object[1] { e.LastError });
             }
             else
                 this.GUISyncErrorNotifier(e.LastError);
@@ -461,8 +459,7 @@ namespace NUD
             Bundle b = e.Bundle;
             if (this.InvokeRequired)
             {
-                object[] objArray2 = new object[1] { b };
-                this.Invoke(new SyncGUIBundleReceived(this.GUISyncAfterConnected), objArray2);
+                this.Invoke(new SyncGUIBundleReceived(this.GUISyncAfterConnected), new object[1] { b });
             }
             else
                 this.AfterConnectedHandler(b);
@@ -473,8 +470,7 @@ namespace NUD
             if (_disposed) return;
             if (this.InvokeRequired)
             {
-                object[] objArray1 = new object[1] { e.sTextOut };
-                this.Invoke(new SyncGUIAppendMonitor(this.GUISyncAppendMonitor), objArray1);
+                this.Invoke(new SyncGUIAppendMonitor(this.GUISyncAppendMonitor), new object[1] { e.sTextOut });
             }
             else
                 this.GUISyncAppendMonitor(e.sTextOut);
@@ -594,8 +590,7 @@ namespace NUD
                                         // updated through its own Invoke.
                                         if (screen_form.InvokeRequired)
                                         {
-                                            object[] objArray4 = new object[2] { screen, item };
-                                            screen_form.Invoke(new SyncGUIPost(this.GUISyncPost), objArray4);
+                                            screen_form.Invoke(new SyncGUIPost(this.GUISyncPost), new object[2] { screen, item });
                                         }
                                         else
                                             this.GUISyncPost(screen, item);
@@ -683,8 +678,7 @@ namespace NUD
                                             // screens read the bank when they are opened.
                                             if (this.MatchedTOCurrenScreen(screen))
                                             {
-                                                Object[] objArray4 = new Object[3] { screen, _bank, bundle };
-                                                f.Invoke(new SyncGUIPopulateScreen(this.GUISyncPopulateScreen), objArray4);
+                                                f.Invoke(new SyncGUIPopulateScreen(this.GUISyncPopulateScreen), new Object[3] { screen, _bank, bundle });
                                             }
                                             TeldaNix.Configuration.Data.Device.Screen screenInfo = _tree_nav.GetScreenInformation(screen);
                                             if (screenInfo != null)
@@ -699,8 +693,7 @@ namespace NUD
                                                             // Related screens are repopulated from the bank
                                                             // alone. A null bundle is passed because the bundle
                                                             // belongs to the primary screen.
-                                                            Object[] objArray3 = new Object[3] { relationElement, _bank, null };
-                                                            ((Form)relationElement).Invoke(new SyncGUIPopulateScreen(this.GUISyncPopulateScreen), objArray3);
+                                                            ((Form)relationElement).Invoke(new SyncGUIPopulateScreen(this.GUISyncPopulateScreen), new Object[3] { relationElement, _bank, null });
                                                         }
                                                     }
                                                 }
@@ -731,8 +724,7 @@ namespace NUD
                                         // screen gets a fixed list while the bundle may still be
                                         // in use by this thread.
                                         List<VariantItem> items = new List<VariantItem>(bundle.Items);
-                                        object[] objArray = new Object[2] { screen, items };
-                                        f.Invoke(new SyncGUIPostScreen(this.GUISyncPostScreen), objArray);
+                                        f.Invoke(new SyncGUIPostScreen(this.GUISyncPostScreen), new Object[2] { screen, items });
                                     }
                                     else
                                         this.GUISyncPostScreen(screen, bundle.Items);
