@@ -298,7 +298,7 @@ namespace Agility
         /// </summary>
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
         {
-            _assistant.SuspendLayout(this); // BUG#10305
+            _assistant.SuspendLayout(this);
             
             if (!_editable)
             {
@@ -322,7 +322,7 @@ namespace Agility
                 reg = default_populate(Bank, need_save);
             }
 
-            _assistant.ResumeLayout(this); // BUG#10305
+            _assistant.ResumeLayout(this);
 
             if (need_save)
             {
