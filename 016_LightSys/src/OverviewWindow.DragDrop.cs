@@ -425,7 +425,7 @@ namespace LightSys
                 }
                 else
                 {
-                    //Bug 16555: Status window "No reply" while double click 
+                    // A double click starts no drag (a drag then left the status window showing "No reply").
                     if (e.Clicks == 2) return;
 
                     // Recorded before DoDragDrop, because DoDragDrop blocks until the drop
