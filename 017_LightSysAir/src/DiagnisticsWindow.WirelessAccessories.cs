@@ -413,7 +413,6 @@ namespace LightSysAir
                         // here before rows are added again.
                         glListViewWirelessSiren.Items.Clear();
 
-                        //#D000
                         if (null != _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value)
                         {
                             // The allocation is trimmed before the hex parse, so surrounding
@@ -438,7 +437,6 @@ namespace LightSysAir
                             //we are on wireless siren
                             AllocationAccessory allocatedSirens = new AllocationAccessory();
 
-                            //#D000
                             allocatedSirens.Value = sirensAllocation;
 
                             // Siren rows have six columns: index, label, level, RSSI, status and
@@ -447,9 +445,7 @@ namespace LightSysAir
                             {
                                 // add a new item with empty string labels to the list view
                                 GLVItem newItem = new GLVItem();
-                                //#D000
                                 GLVSubItem subItemIndx = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
-                                //#D211
                                 GLVSubItem subItemLabel = Linkage(2, i, 1, _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
 
                                 GLVSubItem subItemLevel = new GLVSubItem();
@@ -457,7 +453,6 @@ namespace LightSysAir
                                 GLVSubItem subItemRSSI = new GLVSubItem();
                                 GLVSubItem subItemEnable = new GLVSubItem();
 
-                                //#D54
                                 newItem.SubItems.Add(subItemIndx);
                                 newItem.SubItems.Add(subItemLabel);
 
@@ -466,7 +461,6 @@ namespace LightSysAir
                                 {
                                     if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
-                                        //#D212
                                         subItemLevel = Linkage(2, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
                                     }
                                     else
@@ -475,11 +469,8 @@ namespace LightSysAir
                                         subItemLevel.Text = string.Empty;
                                     }
                                     subItemTRSSI.DisableEmbeddedControl = false;
-                                    //#D213
                                     subItemTRSSI = Linkage(2, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
-                                    //#D214
                                     subItemRSSI = Linkage(2, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
-                                    //#D215
                                     subItemEnable = Linkage(2, i, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
 
                                 }
@@ -532,11 +523,9 @@ namespace LightSysAir
                         // here before the rows are rebuilt.
                         glListViewRepeater.Items.Clear();
 
-                        if (null != _screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value)//#2109
+                        if (null != _screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value)
                         {
-                            //#2109
                             string repeaterAllocation = _screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value.ToString().Trim();
-                            //#D54
                             if (null != repeaterAllocation) _ralnotixLoggingClass.ApplLog.Debug("wirelessRepeatersAllocation = " + repeaterAllocation +
                                                                                              ",  wirelessRepeatersAllocation.Length = " + repeaterAllocation.Length.ToString(), FunctionName(System.Reflection.MethodBase.GetCurrentMethod().Name));
 
@@ -552,7 +541,6 @@ namespace LightSysAir
                             //we are on wireless repeater
                             AllocationAccessory allocationRepeaters = new AllocationAccessory();
 
-                            //#2109
                             allocationRepeaters.Value = repeaterAllocation;
 
                             // Repeater rows have eight columns. The calibration cell at column 6
@@ -561,20 +549,13 @@ namespace LightSysAir
                             {
                                 // add a new item with empty string labels to the list view
                                 GLVItem newItem = new GLVItem();
-                                //#D54
                                 GLVSubItem subItemIndx = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
-                                //#RX1
                                 GLVSubItem subItemLabel = Linkage(3, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
 
-                                //#CF5
                                 GLVSubItem subItemTRSSI = Linkage(3, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
-                                //#RB1
                                 GLVSubItem subiItemBatteryStatus = Linkage(3, i, 4, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
-                                //#RN1
                                 GLVSubItem subiItemNoiseStatus = Linkage(3, i, 5, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
-                                //#D196
                                 GLVSubItem subiItemCalib = new GLVSubItem(Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
-                                //#RS1
                                 GLVSubItem subiItemVersion = Linkage(3, i, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
 
                                 // The level cell is blank when the device version is below the
@@ -589,7 +570,6 @@ namespace LightSysAir
                                 {
                                     if (allocationRepeaters.IsExists(i))
                                     {
-                                        //#RL1
                                         subItemLevel = Linkage(3, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                                     }
                                     else
@@ -603,22 +583,15 @@ namespace LightSysAir
                                 }
 
 
-                                //#RX1
                                 newItem.SubItems.Add(subItemIndx);
                                 // The add order must match the Linkage column numbers 1 to 7, with
                                 // the calibration cell at 6.
                                 newItem.SubItems.Add(subItemLabel);
-                                //#RL1
                                 newItem.SubItems.Add(subItemLevel);
-                                //#CF5
                                 newItem.SubItems.Add(subItemTRSSI);
-                                //#RB1
                                 newItem.SubItems.Add(subiItemBatteryStatus);
-                                //#RN1
                                 newItem.SubItems.Add(subiItemNoiseStatus);
-                                //#D196
                                 newItem.SubItems.Add(subiItemCalib);
-                                //#RS1
                                 newItem.SubItems.Add(subiItemVersion);
 
                                 // add the new item to the list view
@@ -629,7 +602,7 @@ namespace LightSysAir
                                 // the version and calibration items are added to the assistant's
                                 // bank again each time this category is shown.
                                 _screenAssistant.Bank.Add(_screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
-                                _screenAssistant.Bank.Add(_screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(i + 1))); //#1604
+                                _screenAssistant.Bank.Add(_screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(i + 1)));
                             }
 
                         }
@@ -644,7 +617,6 @@ namespace LightSysAir
                         // rebuilt. If an exception occurs earlier, the previous flags are kept.
                         this.buttonOrangeRepeaterTest.Enabled = wirelessRepeaterTestEnabled;
 
-                        //#1604
                         Array.Clear(_isRepeaterCalib, 0, _isRepeaterCalib.Length);
                         break;
 
