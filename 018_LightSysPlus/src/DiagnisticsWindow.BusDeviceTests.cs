@@ -48,14 +48,14 @@ namespace LightSysPlus
 
             // Parsing ignores case. Text naming no tagZoneExpanderType member throws
             // ArgumentException, which is not caught here and reaches the caller.
-            tagZoneExpanderType en1 = (tagZoneExpanderType) Enum.Parse(typeof(tagZoneExpanderType), zoneExpanderVersion, true);
+            tagZoneExpanderType zoneExpanderType = (tagZoneExpanderType) Enum.Parse(typeof(tagZoneExpanderType), zoneExpanderVersion, true);
             // Only CS102_EXPANDER yields 8; CS104_EXPANDER and every other type yield
             // CHARGE_CURRENT_LUM8_MAX.
-            if (en1 == tagZoneExpanderType.NZE08)
+            if (zoneExpanderType == tagZoneExpanderType.NZE08)
             {
                 numberZones = 8;
             }
-            else if (en1 == tagZoneExpanderType.NZE16)
+            else if (zoneExpanderType == tagZoneExpanderType.NZE16)
             {
                 numberZones = CHARGE_CURRENT_LUM8_MAX;
             }

@@ -198,11 +198,11 @@ namespace LightSysPlus
 					VariantItem rcCrcItem = bundle.GetItem(CommandsText.GetRcCrc);
 					if (rcCrcItem != null && rcCrcItem.Value != null)
 					{
-						string temp = rcCrcItem.Value.ToString().Trim();
+						string rcCrc = rcCrcItem.Value.ToString().Trim();
 						// An equal checksum means the report codes are unchanged, so nothing is
 						// asked. _oldRcCrc is not updated here, so a changed value is reported
 						// again on every such bundle.
-						if (temp.Equals(_oldRcCrc))
+						if (rcCrc.Equals(_oldRcCrc))
 						{
 							_ralnotixLoggingClass.ApplLog.Information(
 								"RCCRC values are equals - do nothing");
@@ -211,7 +211,7 @@ namespace LightSysPlus
 						{
 							_ralnotixLoggingClass.ApplLog.Information(
 								string.Format("RCCRC values are NOT equals - new RCCRC = {0}",
-									temp));
+									rcCrc));
 							// Reload panel for this screen
 							ExMessageBox ask = new ExMessageBox(
 								Properties.Resources.ALLOCATED_NEW_DEVICE_OR_CHANGED_ZONE_TYPE_DO_YOU_WANT_RECEIVE_MS_SCREEN_TEXT,

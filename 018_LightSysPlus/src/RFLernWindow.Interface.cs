@@ -547,8 +547,8 @@ namespace LightSysPlus
             // The first argument decides the path. If it is an RFOperation, the third argument
             // carries the allocation reply. Otherwise the first argument is expected to be the
             // cancel marker string.
-            var o1 = o[0];
-            if (o1.GetType() == typeof(RFOperation))
+            var firstArgument = o[0];
+            if (firstArgument.GetType() == typeof(RFOperation))
             {
                 // The engine reports every ALOCDONE answer of the panel (Read code's polls, a
                 // stray one) as the end of the last allocation: it ends only an allocation or a
@@ -556,16 +556,16 @@ namespace LightSysPlus
                 if (_postBack != ProsysPlus.TagAutoLernPostBack.Allocation)
                     return;
                 _postBack = ProsysPlus.TagAutoLernPostBack.Identification;
-                var o2 = o[2];
+                var allocationReply = o[2];
                 // A null reply leaves the status as StatusFailed. Any reply that is neither the
                 // done command nor the error command counts as a cancel.
-                if (o2 != null)
+                if (allocationReply != null)
                 {
-                    if ((string)o2 == CommandsText.CommandAllocationDone)
+                    if ((string)allocationReply == CommandsText.CommandAllocationDone)
                     {
                         status = tagPanelStatus.Done;
                     }
-                    else if ((string)o2 == CommandsText.CommandAllocationError)
+                    else if ((string)allocationReply == CommandsText.CommandAllocationError)
                     {
                         status = tagPanelStatus.Error;
                     }
@@ -579,7 +579,7 @@ namespace LightSysPlus
             {
                 // A non-RFOperation argument other than "RF_Cancel" leaves the status as
                 // StatusFailed.
-                if(o1.ToString() == "RF_Cancel")
+                if(firstArgument.ToString() == "RF_Cancel")
                 {
                     //from CANCEL
                     status = tagPanelStatus.Cancel;

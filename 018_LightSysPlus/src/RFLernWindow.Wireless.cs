@@ -98,11 +98,11 @@ namespace LightSysPlus
                 // be ready to receive a result for an operation that is already running.
                 _postBack = TagAutoLernPostBack.Allocation;
                 FireRequestExecuteEvent(tagOperationType.RFSerialNumberLearn, bundle);
-                var o1 = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
-                var dialogResult = o1.ShowDialog();
+                var operationsWindow = new RFOperationsWindow(this, tagOperationType.RFSerialNumberLearn);
+                var dialogResult = operationsWindow.ShowDialog();
                 // The window is disposed right after ShowDialog returns, because a modal form is
                 // not disposed on close. Its result is captured first.
-                o1.Dispose();
+                operationsWindow.Dispose();
 
                 if (dialogResult == DialogResult.Cancel)
                 {
@@ -123,9 +123,9 @@ namespace LightSysPlus
                 var bundle = new List<object> { rfOpreration };
                 _postBack = TagAutoLernPostBack.Allocation;
                 FireRequestExecuteEvent(tagOperationType.WirelessAllocationByRf, bundle);
-                var o1 = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
-                var dialogResult = o1.ShowDialog();
-                o1.Dispose();
+                var operationsWindow = new RFOperationsWindow(this, tagOperationType.RFAutomaticLearn);
+                var dialogResult = operationsWindow.ShowDialog();
+                operationsWindow.Dispose();
 
                 // Only after a confirmed manual allocation, and only when the accessory's
                 // parameter has an entry marked NeedToUploadScreen, are its screens queued to
@@ -197,9 +197,9 @@ namespace LightSysPlus
 
                     _postBack = TagAutoLernPostBack.Allocation;
                     FireRequestExecuteEvent(tagOperationType.RFDeleteAccessory, bundle);
-                    var o1 = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);
-                    var dialogResult1 = o1.ShowDialog();
-                    o1.Dispose();
+                    var operationsWindow = new RFOperationsWindow(this, tagOperationType.RFDeleteAccessory);
+                    var dialogResult1 = operationsWindow.ShowDialog();
+                    operationsWindow.Dispose();
                     if (dialogResult1 == DialogResult.Cancel)
                     {
                         FireRequestExecuteEvent((tagOperationType) BundleAttributeBusScan);
@@ -346,9 +346,9 @@ namespace LightSysPlus
             _postBack = TagAutoLernPostBack.Identification;
 
             FireRequestExecuteEvent(tagOperationType.RFIdentification);
-            var o2 = new RFOperationsWindow(this, tagOperationType.RFIdentification);
-            var dialogResult = o2.ShowDialog();
-            o2.Dispose();
+            var operationsWindow = new RFOperationsWindow(this, tagOperationType.RFIdentification);
+            var dialogResult = operationsWindow.ShowDialog();
+            operationsWindow.Dispose();
             if (dialogResult == DialogResult.Cancel)
             {
                 FireRequestExecuteEvent((tagOperationType)BundleAttributeBusScan);

@@ -315,12 +315,12 @@ namespace LightSysPlus
                             {
                                 // GetBusDeviceType replaces the inline comma parsing done in
                                 // default_populate.
-                                string temp = _assistant.GetBusDeviceType(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
+                                string busDeviceType = _assistant.GetBusDeviceType(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
                                 serial_code = Bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1));
                                 Array serialValues = Enum.GetValues(typeof(tagDetectorTypeSerialNumber));
                                 for (int j = 0; j < serialValues.Length; j++)
                                 {
-                                    if (temp == serialValues.GetValue(j).ToString())
+                                    if (busDeviceType == serialValues.GetValue(j).ToString())
                                     {
                                         serial_code.Value = ((long)serialValues.GetValue(j)).ToString();
                                         break;

@@ -311,27 +311,27 @@ namespace LightSysPlus
 
             int row = list.Items.IndexOf(args.Item);
             int column = args.Column;
-            Object temp = null;
+            Object editedValue = null;
             Control control = args.Control;
             GLVSubItem subItem = args.Item.SubItems[column];
-            // Only a GTextBox editor produces a value. For any other editor, temp stays null and
+            // Only a GTextBox editor produces a value. For any other editor, editedValue stays null and
             // that null is what gets validated and stored.
             if (control.GetType() == typeof (GTextBox))
             {
-                temp = control.Text;
+                editedValue = control.Text;
             }
             // The value is written to the bank only if it passes validation. The cell is still
             // colored and its text stored either way, so an invalid entry stays visible and marked
             // instead of being thrown away.
-            bool validate = _assistant.ValidateValue(row, column, temp);
+            bool validate = _assistant.ValidateValue(row, column, editedValue);
             if (validate)
             {
-                _assistant.SetValue(row, column, temp);
+                _assistant.SetValue(row, column, editedValue);
             }
 
             Validator.SetColor(subItem, validate);
 
-            _assistant.StoreSubItemValue(subItem, temp);
+            _assistant.StoreSubItemValue(subItem, editedValue);
         }
 
         private void OnGlacialListViewBeforeCellEdit(object source, GLVBeforeEditEventArgs args)
