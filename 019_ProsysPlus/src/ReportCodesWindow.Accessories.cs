@@ -5,8 +5,6 @@ using TeldaNix.Configuration.Forms.Controls;
 using TeldaNix.Configuration.Forms;
 using GlacialComponents.Controls;
 
-//#issue 136029 :  #start Technical change: Report codes updates required
-//#issue 136031 :  #start Technical change: Report code updates - wireless sounder
 namespace ProsysPlus
 {
     /// <summary>
@@ -910,5 +908,3 @@ namespace ProsysPlus
         }
     }
 }
-//#issue 136031 : #end
-//#issue 136029 : #end

@@ -592,8 +592,6 @@ namespace ProsysPlus
 		{
 			StatusColor status_color = GetStatusColorByZoneStatus(zone_status);
 
-			// BUG 3792: מערכת לא מעדכנת את מצב הפרטישן במסך Status
-
 			if (system_status_partitions.Alarm &&
 				GetZoneStatusPriority(zone_status) < GetPartitionStatusPriority(system_status_partitions))
 			{
