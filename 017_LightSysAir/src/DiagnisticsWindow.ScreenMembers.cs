@@ -251,19 +251,19 @@ namespace LightSysAir
             // the repeater test. Any other attribute is ignored.
             switch (Bundle.Header.Attribute)
             {
-                case (int)BundleAttributeMainTest: //Test
+                case BundleAttributeMainTest: //Test
                     PopulateTestMain(Bundle);
                     break;
-                case (int)BundleAttributeWirelessReceiverTest: //Zone
+                case BundleAttributeWirelessReceiverTest: //Zone
                     PopulateTestZonePopulateTestZonesKeyfobsKeypadOnWirelessReceiver(Bundle);
                     break;
-                case (int)BundleAttributeCommunicationTest: //Communication
+                case BundleAttributeCommunicationTest: //Communication
                     PopulateTestCommunication(Bundle);
                     break;
-                case (int)BundleWirelessSirenTest:
+                case BundleWirelessSirenTest:
                     PopulateTestWirelessSirenTest(Bundle);
                     break;
-                case (int)BundleWirelessRepeaterTest: //RepeaterTest
+                case BundleWirelessRepeaterTest: //RepeaterTest
                     PopulateTestRepeater(Bundle);
                     break;
             }
@@ -441,7 +441,7 @@ namespace LightSysAir
                     GLVItem _repeaterItems = new GLVItem();
                     GLVSubItem _repeaterCounter = new GLVSubItem(SerializeConvert.ToString(i + 1));
 
-                    GLVSubItem _repeaterLabel = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_LABEL, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
+                    GLVSubItem _repeaterLabel = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_LABEL, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
                     GLVSubItem _repeaterRssiValue = null;
                     GLVSubItem _repeaterBatteryVoltageValue = null;
                     GLVSubItem _repeaterVersion = null;
@@ -451,9 +451,9 @@ namespace LightSysAir
 
                     if (_allocationAccessory.IsExists(i))
                     {
-                        _repeaterRssiValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_RSSI, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
-                        _repeaterBatteryVoltageValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_BATTERY, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
-                        _repeaterVersion = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_VERSION, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
+                        _repeaterRssiValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_RSSI, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
+                        _repeaterBatteryVoltageValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_BATTERY, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
+                        _repeaterVersion = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_VERSION, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
 
                         // _repeaterNumber is compared with the zero-based index, so it must hold
                         // the zero-based slot of the repeater that was calibrated.
@@ -470,20 +470,20 @@ namespace LightSysAir
                             // place.
                             _currentVariant.Value = SerializeConvert.ToString(calibrationValue);
 
-                            _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _currentVariant);
+                            _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _currentVariant);
                         }
                         else if (_isRepeaterCalib[i])
                         {
-                            _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(i + 1))); // update after run calibration function
+                            _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(i + 1))); // update after run calibration function
                         }
                         else
-                            _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
+                            _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _screenAssistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
 
                         // The signal-level column is filled only from device version 3.01010001
                         // on; a device reporting 3.0101 is lower and gets an empty cell.
                         if (_screenDeviceVer >= 3.01010001M)
                         {
-                            _repeaterSignalLevel = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_SIGNAL_LEVEL, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
+                            _repeaterSignalLevel = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_SIGNAL_LEVEL, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                         }
                         else
                         {
@@ -498,24 +498,24 @@ namespace LightSysAir
                         VariantItem xRssi = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
                         VariantItem _variant = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
                         _variant.Value = xRssi.Value;
-                        _repeaterRssiValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_RSSI, _variant);
+                        _repeaterRssiValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_RSSI, _variant);
 
                         xRssi = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
                         _variant = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
                         _variant.Value = xRssi.Value;
-                        _repeaterBatteryVoltageValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_BATTERY, _variant);
+                        _repeaterBatteryVoltageValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_BATTERY, _variant);
 
                         xRssi = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
                         _variant = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
                         _variant.Value = xRssi.Value;
-                        _repeaterVersion = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_VERSION, _variant);
+                        _repeaterVersion = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_VERSION, _variant);
 
 
 
                         xRssi = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
                         _variant = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
                         _variant.Value = xRssi.Value;
-                        _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, (int)REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _variant);
+                        _repeaterCalibrationValue = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_CALIBRATION_BUTTON, _variant);
 
                         _repeaterSignalLevel = new GLVSubItem();
                         _repeaterSignalLevel.Text = string.Empty;

@@ -19,7 +19,7 @@ namespace LightSysAir
             // only one place shows a blank label or is never shown.
             switch (categoryIndx)
             {
-                case (int)KeypadCategory:
+                case KeypadCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -33,11 +33,11 @@ namespace LightSysAir
                             break;
                     }
                     break;
-                case (int)OutputExpenderCategory:
+                case OutputExpenderCategory:
                     if (rowIndx == 0)
                         ret = Resources.OUTPUT_EXP_TAMPER_ROW;
                     break;
-                case (int)SounderCategory:
+                case SounderCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -54,7 +54,7 @@ namespace LightSysAir
                             break;
                     }
                     break;
-                case (int)RemoteControlCategory:
+                case RemoteControlCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -65,7 +65,7 @@ namespace LightSysAir
                             break;
                     }
                     break;
-                case (int)ProximityKeyReaderCategory:
+                case ProximityKeyReaderCategory:
                     if (rowIndx == 0)
                         ret = Resources.PR_TAMPER_ROW;
                     break;
@@ -86,19 +86,19 @@ namespace LightSysAir
             int rc = int.MinValue;
             switch (category)
             {
-                case (int)KeypadCategory:
+                case KeypadCategory:
                     rc = 3;
                     break;
-                case (int)OutputExpenderCategory:
+                case OutputExpenderCategory:
                     rc = 1;
                     break;
-                case (int)SounderCategory:
+                case SounderCategory:
                     rc = 4;
                     break;
-                case (int)RemoteControlCategory:
+                case RemoteControlCategory:
                     rc = 2;
                     break;
-                case (int)ProximityKeyReaderCategory:
+                case ProximityKeyReaderCategory:
                     rc = 1;
                     break;
             }
@@ -118,7 +118,7 @@ namespace LightSysAir
             string ret = string.Empty;
             switch (category)
             {
-                case (int)KeypadCategory:
+                case KeypadCategory:
                     {
                         // Rows here are 1-based, while GetAccessoryRowName takes 0-based rows: the
                         // keypad tamper row is row 0 there and row 1 here. A caller passing the
@@ -171,7 +171,7 @@ namespace LightSysAir
                         }
                     }
                     break;
-                case (int)OutputExpenderCategory:
+                case OutputExpenderCategory:
                     {
                         // The output expander and proximity reader have a single tamper row, so
                         // any row other than 1 gives an empty string.
@@ -187,7 +187,7 @@ namespace LightSysAir
                             }
                     }
                     break;
-                case (int)SounderCategory:
+                case SounderCategory:
                     {
                         switch (row)
                         {
@@ -239,7 +239,7 @@ namespace LightSysAir
                         }
                     }
                     break;
-                case (int)RemoteControlCategory:
+                case RemoteControlCategory:
                     {
                         // For remote controls the first row pairs arm with disarm instead of an
                         // event with its restore, so column 2 here is the disarm code.
@@ -270,7 +270,7 @@ namespace LightSysAir
                         }
                     }
                     break;
-                case (int)ProximityKeyReaderCategory:
+                case ProximityKeyReaderCategory:
                     {
                         if (row == 1)
                             switch (column)
@@ -297,29 +297,29 @@ namespace LightSysAir
         {
             // Adds to _headerTable without clearing it, so calling this method twice leaves a
             // duplicate entry for every category and column.
-            this._headerTable.Add( new AccessoryItem { Categoty = (int)KeypadCategory , Column = 1, Text = VariantNames.ReportCodes.AccessoryKeypadColumnTamper });
-            this._headerTable.Add( new AccessoryItem{ Categoty = (int)KeypadCategory, Column = 2, Text =  VariantNames.ReportCodes.AccessoryKeypadColumnTamperRestore});
+            this._headerTable.Add( new AccessoryItem { Categoty = KeypadCategory , Column = 1, Text = VariantNames.ReportCodes.AccessoryKeypadColumnTamper });
+            this._headerTable.Add( new AccessoryItem{ Categoty = KeypadCategory, Column = 2, Text =  VariantNames.ReportCodes.AccessoryKeypadColumnTamperRestore});
 
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)OutputExpenderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnNumber });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)OutputExpenderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamper });
-            this._headerTable.Add( new AccessoryItem{Categoty = (int)OutputExpenderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamperRestore});
+            this._headerTable.Add(new AccessoryItem { Categoty = OutputExpenderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnNumber });
+            this._headerTable.Add(new AccessoryItem { Categoty = OutputExpenderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamper });
+            this._headerTable.Add( new AccessoryItem{Categoty = OutputExpenderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamperRestore});
 
             // Siren headers stop at column 6 (bell trouble restore). The siren loss row has
             // variants, but no header entry here.
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)SounderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessorySounderColumnNumber });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)SounderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessorySounderColumnTamper });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)SounderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessorySounderColumnTamperRestore });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)SounderCategory, Column = 3, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBattery });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)SounderCategory, Column = 4, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBatteryRestore });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)SounderCategory, Column = 5, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTrouble });
-            this._headerTable.Add( new AccessoryItem { Categoty = (int)SounderCategory, Column = 6, Text =  VariantNames.ReportCodes.AccessorySounderColumnBellTroubleRestore});
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessorySounderColumnNumber });
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessorySounderColumnTamper });
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessorySounderColumnTamperRestore });
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 3, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBattery });
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 4, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBatteryRestore });
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 5, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTrouble });
+            this._headerTable.Add( new AccessoryItem { Categoty = SounderCategory, Column = 6, Text =  VariantNames.ReportCodes.AccessorySounderColumnBellTroubleRestore});
 
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)RemoteControlCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnNumber });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)RemoteControlCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLabel });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)RemoteControlCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnArm });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)RemoteControlCategory, Column = 3, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnDisarm });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)RemoteControlCategory, Column = 4, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBattery });
-            this._headerTable.Add(new AccessoryItem { Categoty = (int)RemoteControlCategory, Column = 5, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBatteryRestore });
+            this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnNumber });
+            this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLabel });
+            this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnArm });
+            this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 3, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnDisarm });
+            this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 4, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBattery });
+            this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 5, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBatteryRestore });
         }
        
         private void ReportCodesWindow_Load(object sender, EventArgs e)

@@ -390,7 +390,7 @@ namespace LightSysAir
                 // Fixed-row table: its rows and header cells already exist, and only the code
                 // cells are inserted here. A row's position in the list is its row index for the
                 // lookups.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in (System.Collections.CollectionBase)glacialListViewEmergency.Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in glacialListViewEmergency.Items)
                 {
                     int index = glacialListViewEmergency.Items.IndexOf(item);
                     GlacialComponents.Controls.GlacialListView.GLVSubItem item2 = null;
@@ -424,7 +424,7 @@ namespace LightSysAir
                 // Same fill for the main troubles table: event code at position 1, then restore
                 // code at position 2.
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item4 in
-                         (System.Collections.CollectionBase)glacialListViewMainTroubles.Items)
+                         glacialListViewMainTroubles.Items)
                 {
                     int index4 = glacialListViewMainTroubles.Items.IndexOf(item4);
                     string name = GetVariantNameWithVersionValidation(LeadMainTrouble, index4, KeypadCategory);
@@ -478,9 +478,9 @@ namespace LightSysAir
 
                 // Arm/disarm other is a fixed-row table. Its category constants double as the
                 // insert positions 1 and 2.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item12 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewArmDisarmOther).Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item12 in this.glacialListViewArmDisarmOther.Items)
                 {
-                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewArmDisarmOther).Items.IndexOf(item12);
+                    int index = this.glacialListViewArmDisarmOther.Items.IndexOf(item12);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadArmDisarmOther, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
@@ -550,9 +550,9 @@ namespace LightSysAir
                 }
                 // The zone-wide codes (soak test, lost, self test) use the same fixed-row fill as
                 // the emergency table.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item27 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewDetectorsOther).Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item27 in this.glacialListViewDetectorsOther.Items)
                 {
-                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewDetectorsOther).Items.IndexOf(item27);
+                    int index = this.glacialListViewDetectorsOther.Items.IndexOf(item27);
                     GlacialComponents.Controls.GlacialListView.GLVSubItem item28 = null;
                     GlacialComponents.Controls.GlacialListView.GLVSubItem item29 = null;
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadDetectorsAll, index, KeypadCategory);
@@ -576,9 +576,9 @@ namespace LightSysAir
                 }
                 // Miscellaneous codes use the same fixed-row fill. Row positions follow the Misc
                 // row constants.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item30 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewMiscellanaeous).Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item30 in this.glacialListViewMiscellanaeous.Items)
                 {
-                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewMiscellanaeous).Items.IndexOf(item30);
+                    int index = this.glacialListViewMiscellanaeous.Items.IndexOf(item30);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadMisc, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
@@ -601,9 +601,9 @@ namespace LightSysAir
 
 
                 // The repeater table uses the same fixed-row fill, keyed by leadRepeaters.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item33 in (System.Collections.CollectionBase)((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewRepeater).Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item33 in this.glacialListViewRepeater.Items)
                 {
-                    int index = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewRepeater).Items.IndexOf(item33);
+                    int index = this.glacialListViewRepeater.Items.IndexOf(item33);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(leadRepeaters, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
