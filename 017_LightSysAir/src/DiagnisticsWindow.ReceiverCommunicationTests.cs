@@ -38,7 +38,7 @@ namespace LightSysAir
                             // TestWirelessDevice and then report a separate signal level per
                             // device. Older versions skip the test and are asked only for RSSI and
                             // state.
-                            if ((_screenDeviceVer) >= 3.01010001m)
+                            if ((_screenDeviceVer) >= PanelVersionSupportWirelessDevicessSignalLevel)
                             {
                                 TestWirelessDevice(AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessZones);
                                 // The noise test has to have set the finished flag by the time
@@ -80,7 +80,7 @@ namespace LightSysAir
                                 // then status.
                                 if (alocZones.IsExists(i))
                                 {
-                                    if (_screenDeviceVer >= 3.01010001m)
+                                    if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         statesBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(i + 1)));
                                     }
@@ -99,7 +99,7 @@ namespace LightSysAir
                         // The keyfob branch has no null check on the allocation value. If that
                         // value is null, ToString below throws, and the catch at the end of the
                         // method logs it.
-                        if (_screenDeviceVer >= 3.01010001m)
+                        if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                         {
                             TestWirelessDevice(AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeyfobs);
                             if (WirelessDevicesNoiseLevelDiagnosticFinished)
@@ -126,7 +126,7 @@ namespace LightSysAir
                         {
                             if (alocKeyFOBs.IsExists(i))
                             {
-                                if (_screenDeviceVer >= 3.01010001m)
+                                if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                 {
                                     statesBundleKeyfobs.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(i + 1)));
                                 }
@@ -141,7 +141,7 @@ namespace LightSysAir
                         // and every request. The only trace is the error log in the else branch.
                         if (_screenBankStorage.GetItem(VariantNames.Keypad.WirelessKeypadsAllocation).Value != null)
                         {
-                            if (_screenDeviceVer >= 3.01010001m)
+                            if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                             {
                                 TestWirelessDevice(AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessKeypad);
                                 if (WirelessDevicesNoiseLevelDiagnosticFinished)
@@ -167,7 +167,7 @@ namespace LightSysAir
                             {
                                 if (alocKeypad.IsExists(i))
                                 {
-                                    if (_screenDeviceVer >= 3.01010001m)
+                                    if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         statesBundleKeypad.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(i + 1)));
                                     }
@@ -231,7 +231,7 @@ namespace LightSysAir
                                 // number, 1 name, 2 signal level, 3 RSSI and 4 state. Sub-items
                                 // are added in that same order, so the Linkage column numbers and
                                 // the Add order below must change together.
-                                GLVSubItem subItemZoneName = Linkage(1, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
+                                GLVSubItem subItemZoneName = Linkage(LeadWirelessReceiver, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
                                 zone.SubItems.Add(subItemZoneNumber);
                                 zone.SubItems.Add(subItemZoneName);
                                 GLVSubItem subItemZoneSignalLevel = new GLVSubItem();
@@ -243,12 +243,12 @@ namespace LightSysAir
                                 // disabled.
                                 if(alocZones.IsExists(i))
                                 {
-                                    if ((_screenDeviceVer) >= 3.01010001m)
+                                    if ((_screenDeviceVer) >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         // Signal level is bound only on firmware versions that
                                         // report it. On older versions the cell is kept blank and
                                         // grey so the column still lines up.
-                                        subItemZoneSignalLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(i + 1)));
+                                        subItemZoneSignalLevel = Linkage(LeadWirelessReceiver, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(i + 1)));
                                     }
                                     else
                                     {
@@ -259,8 +259,8 @@ namespace LightSysAir
                                     // In this branch RSSI and state come from bank storage, while
                                     // the keyfob and keypad branches read them from the received
                                     // bundle.
-                                    subItemZoneRssi = Linkage(1, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
-                                    subItemZoneState = Linkage(1, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetZone(i + 1)));
+                                    subItemZoneRssi = Linkage(LeadWirelessReceiver, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
+                                    subItemZoneState = Linkage(LeadWirelessReceiver, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetZone(i + 1)));
                                 }
                                 else
                                 {
@@ -297,7 +297,7 @@ namespace LightSysAir
                                 GLVSubItem subItemKeyFOBNumber = new GLVSubItem(Convert.ToString(i + 1));
                                 // Keyfob rows take their name from the code full-name entry with
                                 // the same one-based index.
-                                GLVSubItem subItemKeyFOBName = Linkage(1, i, 1, _screenBankStorage.GetItem(VariantNames.Codes.GetFullName(i + 1)));
+                                GLVSubItem subItemKeyFOBName = Linkage(LeadWirelessReceiver, i, 1, _screenBankStorage.GetItem(VariantNames.Codes.GetFullName(i + 1)));
                                 keyfob.SubItems.Add(subItemKeyFOBNumber);
                                 keyfob.SubItems.Add(subItemKeyFOBName);
                                 GLVSubItem subItemKeyFOBSignalLevel = new GLVSubItem();
@@ -307,9 +307,9 @@ namespace LightSysAir
                                 // bundle passed in here.
                                 if(alocKeyFobs.IsExists(i))
                                 {
-                                    if ((_screenDeviceVer) >= 3.01010001m)
+                                    if ((_screenDeviceVer) >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
-                                        subItemKeyFOBSignalLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(i + 1)));
+                                        subItemKeyFOBSignalLevel = Linkage(LeadWirelessReceiver, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(i + 1)));
                                     }
                                     else
                                     {
@@ -317,8 +317,8 @@ namespace LightSysAir
                                         subItemKeyFOBSignalLevel.Text = string.Empty;
                                     }
                                     subItemKeyFOBRssi.DisableEmbeddedControl = false;
-                                    subItemKeyFOBRssi = Linkage(1, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
-                                    subItemKeyFOBState = Linkage(1, i, 4, Bundle.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
+                                    subItemKeyFOBRssi = Linkage(LeadWirelessReceiver, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
+                                    subItemKeyFOBState = Linkage(LeadWirelessReceiver, i, 4, Bundle.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
                                 }
                                 else
                                 {
@@ -354,7 +354,7 @@ namespace LightSysAir
                             {
                                 GLVItem keypad = new GLVItem();
                                 GLVSubItem subItemKeypadNumber = new GLVSubItem(Convert.ToString(i + 1));
-                                GLVSubItem subItemKeypadName = Linkage(1, i, 1, _screenBankStorage.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
+                                GLVSubItem subItemKeypadName = Linkage(LeadWirelessReceiver, i, 1, _screenBankStorage.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
                                 keypad.SubItems.Add(subItemKeypadNumber);
                                 keypad.SubItems.Add(subItemKeypadName);
                                 GLVSubItem subItemKeypadSignalLevel = new GLVSubItem();
@@ -362,9 +362,9 @@ namespace LightSysAir
                                 GLVSubItem subItemKeypadRssi = new GLVSubItem();
                                 if(alocKeyPad.IsExists(i))
                                 {
-                                    if ((_screenDeviceVer) >= 3.01010001m)
+                                    if ((_screenDeviceVer) >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
-                                        subItemKeypadSignalLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(i + 1)));
+                                        subItemKeypadSignalLevel = Linkage(LeadWirelessReceiver, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(i + 1)));
                                     }
                                     else
                                     {
@@ -372,8 +372,8 @@ namespace LightSysAir
                                         subItemKeypadSignalLevel.Text = string.Empty;
                                     }
                                     subItemKeypadRssi.DisableEmbeddedControl = false;
-                                    subItemKeypadRssi = Linkage(1, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
-                                    subItemKeypadState = Linkage(1, i, 4, Bundle.GetItem(VariantNames.Status.GetKeypad(i + 1)));
+                                    subItemKeypadRssi = Linkage(LeadWirelessReceiver, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
+                                    subItemKeypadState = Linkage(LeadWirelessReceiver, i, 4, Bundle.GetItem(VariantNames.Status.GetKeypad(i + 1)));
                                 }
                                 else
                                 {

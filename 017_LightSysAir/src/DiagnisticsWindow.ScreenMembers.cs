@@ -481,7 +481,7 @@ namespace LightSysAir
 
                         // The signal-level column is filled only from device version 3.01010001
                         // on; a device reporting 3.0101 is lower and gets an empty cell.
-                        if (_screenDeviceVer >= 3.01010001M)
+                        if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                         {
                             _repeaterSignalLevel = Linkage(LeadWirelessRepeater, i, REPEATER_COLUMN_INDEX_SIGNAL_LEVEL, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                         }

@@ -48,7 +48,7 @@ namespace LightSysAir
           {
             // This is a decimal comparison against the version threshold. For example, 3.0101 is
             // below 3.01010001, so that panel skips the noise test and the signal-level reads.
-            if (_screenDeviceVer >= ((decimal)3.01010001))
+            if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
             {
               this.TestWirelessDevice(AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessSiren);
 
@@ -81,7 +81,7 @@ namespace LightSysAir
             {
               if (allocationParser.IsExists(i))
               {
-                if (this._screenDeviceVer >= ((decimal)3.01010001))
+                if (this._screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                 {
                   // Signal level is requested only at or above the version threshold. RSSI and
                   // status are requested for every allocated siren.
@@ -140,7 +140,7 @@ namespace LightSysAir
               // The third argument to Linkage is the column the sub-item is bound to, and it must
               // match the order of the SubItems.Add calls: label 1, signal 2, RSSI 3, supervision
               // 4, RF status 5.
-              GLVSubItem sirenLabel = this.Linkage(2, i, 1, _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
+              GLVSubItem sirenLabel = this.Linkage(LeadWirelessSiren, i, 1, _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
               GLVSubItem signalsLevel = new GLVSubItem();//empty signal level for devices not supporting it
               GLVSubItem rssi = new GLVSubItem();
               GLVSubItem supervision = new GLVSubItem();
@@ -154,9 +154,9 @@ namespace LightSysAir
               {
                 // Below the version threshold the signal column stays as an empty grey cell
                 // instead of being linked.
-                if (this._screenDeviceVer >= ((decimal)3.01010001))
+                if (this._screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                 {
-                  signalsLevel = this.Linkage(2, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
+                  signalsLevel = this.Linkage(LeadWirelessSiren, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
                 }
                 else
                 {//no signal level supported
@@ -164,9 +164,9 @@ namespace LightSysAir
                   signalsLevel.Text = string.Empty;
                 }
                 rssi.DisableEmbeddedControl = false;
-                rssi = this.Linkage(2, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
-                supervision = this.Linkage(2, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
-                rfStatus = this.Linkage(2, i, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                rssi = this.Linkage(LeadWirelessSiren, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
+                supervision = this.Linkage(LeadWirelessSiren, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                rfStatus = this.Linkage(LeadWirelessSiren, i, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
               }
               else
               {
@@ -435,7 +435,7 @@ namespace LightSysAir
         {
           if (_screenBankStorage.GetItem(VariantNames.Repeater.Allocated).Value != null)
           {
-            if (_screenDeviceVer >= ((decimal)3.01010001))
+            if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
             {
               this.TestWirelessDevice(AccessoriesRegularExpression.AccessoriesRegularExpression.DiagnosticAccessoriesOnReceiver.WirelessRepeater);
 
@@ -469,7 +469,7 @@ namespace LightSysAir
             {
               if (allocationParser.IsExists(i))
               {
-                if (this._screenDeviceVer >= ((decimal)3.01010001))
+                if (this._screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                 {
                   // The order is signal level (only at or above the version threshold), then RSSI,
                   // battery voltage, noise level and version.
@@ -537,18 +537,18 @@ namespace LightSysAir
         {
           // Linkage columns here run from 1 to 7 and must match the Add order below. Column 6 is
           // the calibration button text, which is a plain sub-item and not linked.
-          rptlbl = this.Linkage(3, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(j)));
+          rptlbl = this.Linkage(LeadWirelessRepeater, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(j)));
           // Readings for allocated repeaters come from the bundle returned by the panel, while the
           // label and signal level come from bank storage.
-          rssi = this.Linkage(3, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(j)));
-          batlvl = this.Linkage(3, i, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(j)));
-          nois = this.Linkage(3, i, 5, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(j)));
+          rssi = this.Linkage(LeadWirelessRepeater, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(j)));
+          batlvl = this.Linkage(LeadWirelessRepeater, i, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(j)));
+          nois = this.Linkage(LeadWirelessRepeater, i, 5, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(j)));
           cmd = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT); 
-          vers = this.Linkage(3, i, 7, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(j)));
+          vers = this.Linkage(LeadWirelessRepeater, i, 7, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(j)));
           // Below the version threshold the signal cell is left empty.
-          if (this._screenDeviceVer >= ((decimal)3.01010001))
+          if (this._screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
           {
-            signalLvl = this.Linkage(3, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
+            signalLvl = this.Linkage(LeadWirelessRepeater, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
           }
           else
           {//no signal level supported
@@ -558,7 +558,7 @@ namespace LightSysAir
         }
         else
         {
-          rptlbl = this.Linkage(3, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(j)));
+          rptlbl = this.Linkage(LeadWirelessRepeater, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(j)));
 
           // Repeaters that are not allocated have their stored RSSI, battery, noise and version
           // items overwritten with the defaults, so the row shows default readings rather than
@@ -566,23 +566,23 @@ namespace LightSysAir
           VariantItem sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterRSSI(j));
           VariantItem vir = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
           vir.Value = sourcer.Value;
-          rssi = this.Linkage(3, i, 3, vir);
+          rssi = this.Linkage(LeadWirelessRepeater, i, 3, vir);
 
           sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(j));
           VariantItem bat = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
           bat.Value = sourcer.Value;
-          batlvl = this.Linkage(3, i, 4, bat);
+          batlvl = this.Linkage(LeadWirelessRepeater, i, 4, bat);
 
           sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterNoiseLevel(j));
           VariantItem noi = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
           noi.Value = sourcer.Value;
-          nois = this.Linkage(3, i, 5, noi);
+          nois = this.Linkage(LeadWirelessRepeater, i, 5, noi);
 
           cmd = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
           sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterVersion(j));
           VariantItem ver = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
           ver.Value = sourcer.Value;
-          vers = this.Linkage(3, i, 7, ver);
+          vers = this.Linkage(LeadWirelessRepeater, i, 7, ver);
           signalLvl = new GLVSubItem();
           signalLvl.Text = string.Empty;
         }

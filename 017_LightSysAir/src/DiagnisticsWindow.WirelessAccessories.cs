@@ -105,7 +105,7 @@ namespace LightSysAir
                                 //id : NB_KF
                                 GLVSubItem subItemIndx = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
                                 //id : KF1 to KF32
-                                GLVSubItem subItem = Linkage(1, i, 1, _screenBankStorage.GetItem(VariantNames.Codes.GetFullName(i + 1)));
+                                GLVSubItem subItem = Linkage(LeadWirelessReceiver, i, 1, _screenBankStorage.GetItem(VariantNames.Codes.GetFullName(i + 1)));
                                 // Unallocated rows keep these blank sub-items, so every row has
                                 // the same five columns as allocated ones.
                                 GLVSubItem subItemLevel = new GLVSubItem();
@@ -123,7 +123,7 @@ namespace LightSysAir
                                     if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         //id : KFS1 to KFS32
-                                        subItemLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(i + 1)));
+                                        subItemLevel = Linkage(LeadWirelessReceiver, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(i + 1)));
                                     }
                                     else
                                     {
@@ -132,9 +132,9 @@ namespace LightSysAir
                                     }
                                     subItemTRSSI.DisableEmbeddedControl = false;
                                     //id : KFR1 to KFR32
-                                    subItemTRSSI = Linkage(1, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
+                                    subItemTRSSI = Linkage(LeadWirelessReceiver, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
                                     //id : KFBS1 to KFBS32
-                                    subItemRSSI = Linkage(1, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
+                                    subItemRSSI = Linkage(LeadWirelessReceiver, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
                                 }
                                 else
                                 {
@@ -234,7 +234,7 @@ namespace LightSysAir
                                 //id : NB_K
                                 GLVSubItem subItemIndx = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
                                 //id : K1 to K35 
-                                GLVSubItem subItem = Linkage(1, i, 1, _screenBankStorage.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
+                                GLVSubItem subItem = Linkage(LeadWirelessReceiver, i, 1, _screenBankStorage.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
                                 newItem.SubItems.Add(subItemIndx);
                                 newItem.SubItems.Add(subItem);
 
@@ -251,7 +251,7 @@ namespace LightSysAir
                                     if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         //id : KS1 to KS35
-                                        subItemLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(i + 1)));
+                                        subItemLevel = Linkage(LeadWirelessReceiver, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(i + 1)));
                                     }
                                     else
                                     {
@@ -260,9 +260,9 @@ namespace LightSysAir
                                     }
                                     subItemTRSSI.DisableEmbeddedControl = false;
                                     //id : KR1 to KR35 
-                                    subItemTRSSI = Linkage(1, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
+                                    subItemTRSSI = Linkage(LeadWirelessReceiver, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
                                     //id : KBS1 to KBS35 
-                                    subItemRSSI = Linkage(1, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetKeypad(i + 1)));
+                                    subItemRSSI = Linkage(LeadWirelessReceiver, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetKeypad(i + 1)));
                                 }
                                 else
                                 {
@@ -339,7 +339,7 @@ namespace LightSysAir
                                 //id : NB_Z
                                 GLVSubItem subItemIndx = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
                                 //id : Z1 to Z35
-                                GLVSubItem subItem = Linkage(1, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
+                                GLVSubItem subItem = Linkage(LeadWirelessReceiver, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
                                 newItem.SubItems.Add(subItemIndx);
                                 newItem.SubItems.Add(subItem);
 
@@ -353,7 +353,7 @@ namespace LightSysAir
                                     if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
                                         //id : ZS1 to ZS35
-                                        subItemLevel = Linkage(1, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(i + 1)));
+                                        subItemLevel = Linkage(LeadWirelessReceiver, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(i + 1)));
                                     }
                                     else
                                     {
@@ -363,10 +363,10 @@ namespace LightSysAir
 
                                     subItemTRSSI.DisableEmbeddedControl = false;
                                     //id : ZR1 to ZR27
-                                    subItemTRSSI = Linkage(1, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
+                                    subItemTRSSI = Linkage(LeadWirelessReceiver, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
 
                                     //id : ZBS1 to ZBS27
-                                    subItemRSSI = Linkage(1, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetZone(i + 1)));
+                                    subItemRSSI = Linkage(LeadWirelessReceiver, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetZone(i + 1)));
                                 }
                                 else
                                 {
@@ -446,7 +446,7 @@ namespace LightSysAir
                                 // add a new item with empty string labels to the list view
                                 GLVItem newItem = new GLVItem();
                                 GLVSubItem subItemIndx = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
-                                GLVSubItem subItemLabel = Linkage(2, i, 1, _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
+                                GLVSubItem subItemLabel = Linkage(LeadWirelessSiren, i, 1, _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
 
                                 GLVSubItem subItemLevel = new GLVSubItem();
                                 GLVSubItem subItemTRSSI = new GLVSubItem();
@@ -461,7 +461,7 @@ namespace LightSysAir
                                 {
                                     if (_screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
                                     {
-                                        subItemLevel = Linkage(2, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
+                                        subItemLevel = Linkage(LeadWirelessSiren, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
                                     }
                                     else
                                     {
@@ -469,9 +469,9 @@ namespace LightSysAir
                                         subItemLevel.Text = string.Empty;
                                     }
                                     subItemTRSSI.DisableEmbeddedControl = false;
-                                    subItemTRSSI = Linkage(2, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
-                                    subItemRSSI = Linkage(2, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
-                                    subItemEnable = Linkage(2, i, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                                    subItemTRSSI = Linkage(LeadWirelessSiren, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
+                                    subItemRSSI = Linkage(LeadWirelessSiren, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                                    subItemEnable = Linkage(LeadWirelessSiren, i, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
 
                                 }
                                 else
@@ -550,13 +550,13 @@ namespace LightSysAir
                                 // add a new item with empty string labels to the list view
                                 GLVItem newItem = new GLVItem();
                                 GLVSubItem subItemIndx = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
-                                GLVSubItem subItemLabel = Linkage(3, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
+                                GLVSubItem subItemLabel = Linkage(LeadWirelessRepeater, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
 
-                                GLVSubItem subItemTRSSI = Linkage(3, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
-                                GLVSubItem subiItemBatteryStatus = Linkage(3, i, 4, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
-                                GLVSubItem subiItemNoiseStatus = Linkage(3, i, 5, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
+                                GLVSubItem subItemTRSSI = Linkage(LeadWirelessRepeater, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
+                                GLVSubItem subiItemBatteryStatus = Linkage(LeadWirelessRepeater, i, 4, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
+                                GLVSubItem subiItemNoiseStatus = Linkage(LeadWirelessRepeater, i, 5, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
                                 GLVSubItem subiItemCalib = new GLVSubItem(Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
-                                GLVSubItem subiItemVersion = Linkage(3, i, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
+                                GLVSubItem subiItemVersion = Linkage(LeadWirelessRepeater, i, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1)));
 
                                 // The level cell is blank when the device version is below the
                                 // threshold or the repeater is unallocated.
@@ -570,7 +570,7 @@ namespace LightSysAir
                                 {
                                     if (allocationRepeaters.IsExists(i))
                                     {
-                                        subItemLevel = Linkage(3, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
+                                        subItemLevel = Linkage(LeadWirelessRepeater, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                                     }
                                     else
                                     {
