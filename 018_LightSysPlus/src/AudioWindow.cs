@@ -264,8 +264,7 @@ namespace LightSysPlus
 			this._voiceLang = string.Empty;
 			this.ModuleName = MethodBase.GetCurrentMethod().Module.Name;
 			this._className = MethodBase.GetCurrentMethod().DeclaringType.Name;
-			bool flag = AudioWindow._ralnotixLoggingClass == null;
-			if (flag)
+			if (AudioWindow._ralnotixLoggingClass == null)
 			{
 				AudioWindow._ralnotixLoggingClass = (RalnotixLoggingClass)AppDomain.CurrentDomain.GetData("LOG4NET");
 			}
@@ -320,20 +319,16 @@ namespace LightSysPlus
 		private void PopulateDropDownResourcesAudioGroupType()
 		{
 			List<DropDownItem> items = new List<DropDownItem>();
-			bool flag = this._audioGlossariesTable.Count > 0;
-			if (flag)
+			if (this._audioGlossariesTable.Count > 0)
 			{
 				DropDownItem dropDownItem = (DropDownItem)this.comboBoxLanguages.SelectedItem;
-				bool flag2 = dropDownItem != null;
-				if (flag2)
+				if (dropDownItem != null)
 				{
 					CultureInfo cultureInfo = (CultureInfo)dropDownItem.Value;
-					bool flag3 = this._audioGlossariesTable.ContainsKey(cultureInfo.Name);
-					if (flag3)
+					if (this._audioGlossariesTable.ContainsKey(cultureInfo.Name))
 					{
 						Glossary glossary = this._audioGlossariesTable[cultureInfo.Name];
-						bool flag4 = glossary != null;
-						if (flag4)
+						if (glossary != null)
 						{
 							foreach (TeldaNix.Configuration.Data.Audio.Message message in glossary.Messages)
 							{
@@ -355,8 +350,7 @@ namespace LightSysPlus
 
 		public void FireRequestTransferEvent(Bundle bundle)
 		{
-			bool flag = bundle != null && this.RequestTransfer != null;
-			if (flag)
+			if (bundle != null && this.RequestTransfer != null)
 			{
 				this.RequestTransfer(this, new RequestTransferArgs(bundle));
 			}
@@ -369,23 +363,21 @@ namespace LightSysPlus
 		private Control GetControlBased()
 		{
 			Control sourceControl = this.contextMenuStripControlBased.SourceControl;
-			bool flag = sourceControl == null;
+			bool noSourceControl = sourceControl == null;
 			Control result;
-			if (flag)
+			if (noSourceControl)
 			{
 				result = sourceControl;
 			}
 			else
 			{
-				bool flag2 = sourceControl.GetType() == typeof(NumericUpDown);
-				if (flag2)
+				if (sourceControl.GetType() == typeof(NumericUpDown))
 				{
 					sourceControl = this._assistant.GetRecursiveControl(sourceControl, typeof(RangedNumericUpDown));
 				}
 				else
 				{
-					bool flag3 = sourceControl.GetType() == typeof(TextBox);
-					if (flag3)
+					if (sourceControl.GetType() == typeof(TextBox))
 					{
 						sourceControl = this._assistant.GetRecursiveControl(sourceControl, typeof(RangedTextBox));
 					}
@@ -403,8 +395,7 @@ namespace LightSysPlus
 		private void RestoreDefaultsGridBasedtoolStripMenuItemClick(object sender, EventArgs e)
 		{
 			Control gridBased = this.GetGridBased();
-			bool flag = gridBased != null;
-			if (flag)
+			if (gridBased != null)
 			{
 				Bundle bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.RestoreDefaults);
 				this.FireRequestTransferEvent(bundle);
@@ -421,12 +412,10 @@ namespace LightSysPlus
 		{
 			Control gridBased = this.GetGridBased();
 			int currentMouseCellColumn = this.glacialListViewMessages.GetCurrentMouseCellColumn();
-			bool flag = gridBased != null;
-			if (flag)
+			if (gridBased != null)
 			{
 				Bundle bundle = null;
-				bool flag2 = currentMouseCellColumn != 0;
-				if (flag2)
+				if (currentMouseCellColumn != 0)
 				{
 					bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.Receive);
 				}
@@ -445,12 +434,10 @@ namespace LightSysPlus
 			try
 			{
 				Control gridBased = this.GetGridBased();
-				bool flag = gridBased != null;
-				if (flag)
+				if (gridBased != null)
 				{
 					string text = this._assistant.ClipText(gridBased);
-					bool flag2 = text.Length > 0;
-					if (flag2)
+					if (text.Length > 0)
 					{
 						Clipboard.SetText(text);
 					}
@@ -465,19 +452,16 @@ namespace LightSysPlus
 		private void SendGridBasedtoolStripMenuItemClick(object sender, EventArgs e)
 		{
 			Control gridBased = this.GetGridBased();
-			bool flag = gridBased != null;
-			if (flag)
+			if (gridBased != null)
 			{
 				int currentMouseCellColumn = this.glacialListViewMessages.GetCurrentMouseCellColumn();
-				bool flag2 = this._assistant.ValidateChildren((GLListView)gridBased);
+				bool gridValid = this._assistant.ValidateChildren((GLListView)gridBased);
 				// Non-short-circuit OR: validation always runs. Whole-row send (column 0) goes
 				// ahead even when the grid holds invalid cells.
-				bool flag3 = currentMouseCellColumn == 0 | flag2;
-				if (flag3)
+				if (currentMouseCellColumn == 0 | gridValid)
 				{
 					Bundle bundle = null;
-					bool flag4 = currentMouseCellColumn != 0;
-					if (flag4)
+					if (currentMouseCellColumn != 0)
 					{
 						bundle = this._assistant.GenerateBandle(this, gridBased, tagOperationDirection.Send);
 					}
@@ -499,8 +483,7 @@ namespace LightSysPlus
 		private void RestoreDefaultsControlBasedToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			Control controlBased = this.GetControlBased();
-			bool flag = controlBased != null;
-			if (flag)
+			if (controlBased != null)
 			{
 				Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.RestoreDefaults);
 				this.FireRequestTransferEvent(bundle);
@@ -510,8 +493,7 @@ namespace LightSysPlus
 		private void ReceiveControlBasedToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			Control controlBased = this.GetControlBased();
-			bool flag = controlBased != null;
-			if (flag)
+			if (controlBased != null)
 			{
 				Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.Receive);
 				this.FireRequestTransferEvent(bundle);
@@ -523,12 +505,10 @@ namespace LightSysPlus
 			try
 			{
 				Control controlBased = this.GetControlBased();
-				bool flag = controlBased != null;
-				if (flag)
+				if (controlBased != null)
 				{
 					string text = this._assistant.ClipText(controlBased);
-					bool flag2 = text.Length > 0;
-					if (flag2)
+					if (text.Length > 0)
 					{
 						Clipboard.SetText(text);
 					}
@@ -543,11 +523,9 @@ namespace LightSysPlus
 		private void SendControlBasedToolStripMenuItemClick(object sender, EventArgs e)
 		{
 			Control controlBased = this.GetControlBased();
-			bool flag = controlBased != null;
-			if (flag)
+			if (controlBased != null)
 			{
-				bool flag2 = this._assistant.ValidateChildren(controlBased);
-				if (flag2)
+				if (this._assistant.ValidateChildren(controlBased))
 				{
 					Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.Send);
 					this.FireRequestTransferEvent(bundle);
@@ -561,24 +539,21 @@ namespace LightSysPlus
 
 		private void ContextMenuStripControlBasedOpening(object sender, CancelEventArgs e)
 		{
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
+			bool canReceive = false;
+			bool canSend = false;
+			bool hasCommand = false;
 			Control controlBased = this.GetControlBased();
-			bool flag4 = controlBased != null;
-			if (flag4)
+			if (controlBased != null)
 			{
 				VariantItem item = this._assistant.GetItem(controlBased);
-				bool flag5 = item != null;
-				if (flag5)
+				if (item != null)
 				{
 					Command command = this._assistant.GetCommand(item);
-					bool flag6 = command != null;
-					if (flag6)
+					if (command != null)
 					{
-						flag = (command.Traffic == tagTraffic.All || command.Traffic == tagTraffic.Receive);
-						flag2 = (command.Traffic == tagTraffic.All || command.Traffic == tagTraffic.Send);
-						flag3 = true;
+						canReceive = (command.Traffic == tagTraffic.All || command.Traffic == tagTraffic.Receive);
+						canSend = (command.Traffic == tagTraffic.All || command.Traffic == tagTraffic.Send);
+						hasCommand = true;
 					}
 				}
 			}
@@ -586,9 +561,9 @@ namespace LightSysPlus
 			// menu items are enabled only when online. Restore defaults needs only a known
 			// command. Assumes SetAutorization has set _authorize_screen; otherwise these lines
 			// throw.
-			this.sendControlBasedToolStripMenuItem.Enabled = (this._online ? (this._authorize_screen.AllowSend && flag2) : false);
-			this.receiveControlBasedToolStripMenuItem.Enabled = (this._online ? (this._authorize_screen.AllowReceive && flag) : false);
-			bool enabled = this._authorize_screen.AllowRestoreDefaults && flag3;
+			this.sendControlBasedToolStripMenuItem.Enabled = (this._online ? (this._authorize_screen.AllowSend && canSend) : false);
+			this.receiveControlBasedToolStripMenuItem.Enabled = (this._online ? (this._authorize_screen.AllowReceive && canReceive) : false);
+			bool enabled = this._authorize_screen.AllowRestoreDefaults && hasCommand;
 			this.restoreDefaultsControlBasedToolStripMenuItem.Enabled = enabled;
 		}
 
@@ -600,8 +575,7 @@ namespace LightSysPlus
 		{
 			GLListView gLListView = (GLListView)((ContextMenuStrip)sender).SourceControl;
 			GLVSubItem currentMouseCell = gLListView.GetCurrentMouseCell();
-			bool flag = currentMouseCell == null;
-			if (flag)
+			if (currentMouseCell == null)
 			{
 				e.Cancel = true;
 			}
@@ -611,19 +585,18 @@ namespace LightSysPlus
 				int x = locationByCell.X;
 				int y = locationByCell.Y;
 				GLVItem gLVItem = gLListView.Items[y];
-				bool flag2 = gLListView.IsRowHeaderColumn(gLListView.GetCurrentMouseCellColumn());
-				bool flag3 = this._assistant.CheckSelectedCellsReadonlyColumn(gLListView);
+				bool isRowHeaderColumn = gLListView.IsRowHeaderColumn(gLListView.GetCurrentMouseCellColumn());
+				bool hasReadonlyCells = this._assistant.CheckSelectedCellsReadonlyColumn(gLListView);
 				// Send and receive need a connection and screen rights. Send is off on the label
 				// column (1).
 				this.sendGridBasedtoolStripMenuItem.Enabled = (this._online ? (this._authorize_screen.AllowSend && x != 1) : false);
 				// Macro labels are generated locally, so receive is disabled on a macro label
 				// cell.
-				bool flag4 = (int)((DropDownItem)this.comboBoxAudioSelector.SelectedItem).Value == 0 && x == 1;
-				this.receiveGridBasedtoolStripMenuItem.Enabled = (this._online ? (this._authorize_screen.AllowReceive && !flag4) : false);
-				this.restoreDefaultsGridBasedtoolStripMenuItem.Enabled = (this._authorize_screen.AllowRestoreDefaults && !flag3 && !flag2);
+				bool isMacroLabelCell = (int)((DropDownItem)this.comboBoxAudioSelector.SelectedItem).Value == 0 && x == 1;
+				this.receiveGridBasedtoolStripMenuItem.Enabled = (this._online ? (this._authorize_screen.AllowReceive && !isMacroLabelCell) : false);
+				this.restoreDefaultsGridBasedtoolStripMenuItem.Enabled = (this._authorize_screen.AllowRestoreDefaults && !hasReadonlyCells && !isRowHeaderColumn);
 				this.copyTextGridBasedtoolStripMenuItem.Enabled = (gLListView.SelectedCells.Count <= 1);
-				bool flag5 = x == 0 || x == 1;
-				if (flag5)
+				if (x == 0 || x == 1)
 				{
 					this.playCellGridBasedtoolStripMenuItem.Enabled = false;
 				}
@@ -650,8 +623,7 @@ namespace LightSysPlus
 		{
 			GLVSubItem gLVSubItem = new GLVSubItem();
 			bool trim = true;
-			bool flag = item != null;
-			if (flag)
+			if (item != null)
 			{
 				switch (column)
 				{
@@ -696,25 +668,23 @@ namespace LightSysPlus
 		private void OnGlacialListViewValidating(object sender, CancelEventArgs e)
 		{
 			GLListView gLListView = (GLListView)sender;
-			bool flag = true;
+			bool allValid = true;
 			foreach (GLVItem gLVItem in gLListView.Items)
 			{
 				foreach (GLVSubItem gLVSubItem in gLVItem.SubItems)
 				{
-					int num = gLVItem.SubItems.IndexOf(gLVSubItem);
-					bool flag2 = num == 0 || num == 1;
-					if (!flag2)
+					int column = gLVItem.SubItems.IndexOf(gLVSubItem);
+					if (!(column == 0 || column == 1))
 					{
 						int row = gLListView.Items.IndexOf(gLVItem);
 						object subItemValue = this._assistant.GetSubItemValue(gLVSubItem);
-						bool flag3 = this._assistant.Validate(row, num, subItemValue);
-						flag &= flag3;
-						Validator.SetColor(gLVSubItem, flag3);
+						bool valid = this._assistant.Validate(row, column, subItemValue);
+						allValid &= valid;
+						Validator.SetColor(gLVSubItem, valid);
 					}
 				}
 			}
-			bool flag4 = !flag;
-			if (flag4)
+			if (!allValid)
 			{
 				e.Cancel = true;
 			}
@@ -749,13 +719,12 @@ namespace LightSysPlus
 		/// </summary>
 		public List<VariantItem> GetItems(tagOperationDirection direction, ref tagOperationResult result)
 		{
-			bool flag = direction == tagOperationDirection.ScreenLocalItems;
+			bool localItemsOnly = direction == tagOperationDirection.ScreenLocalItems;
 			List<VariantItem> result2;
-			if (flag)
+			if (localItemsOnly)
 			{
 				List<VariantItem> list = new List<VariantItem>();
-				bool flag2 = this._assistant.GetBusDeviceType(this._bank.GetItem(VariantNames.VoiceModule.GetTypes)) != "NONE";
-				if (flag2)
+				if (this._assistant.GetBusDeviceType(this._bank.GetItem(VariantNames.VoiceModule.GetTypes)) != "NONE")
 				{
 					VariantItem item = this._bank.GetItem(VariantNames.VoiceModule.GetTypes);
 					list.Add(item);
@@ -764,12 +733,11 @@ namespace LightSysPlus
 			}
 			else
 			{
-				bool flag3 = direction == tagOperationDirection.Receive;
+				bool isReceive = direction == tagOperationDirection.Receive;
 				List<VariantItem> list2;
-				if (flag3)
+				if (isReceive)
 				{
-					bool flag4 = this._assistant.GetBusDeviceType(this._bank.GetItem(VariantNames.VoiceModule.GetTypes)) == "NONE";
-					if (flag4)
+					if (this._assistant.GetBusDeviceType(this._bank.GetItem(VariantNames.VoiceModule.GetTypes)) == "NONE")
 					{
 						list2 = new List<VariantItem>
 						{
@@ -807,8 +775,7 @@ namespace LightSysPlus
 			{
 				this.comboBoxLanguages.Items.Clear();
 				this._assistant.Clear();
-				bool flag = this._device != null;
-				if (flag)
+				if (this._device != null)
 				{
 					this._bank = bank;
 					// The current voice language must be read before the combo is filled, because
@@ -868,13 +835,11 @@ namespace LightSysPlus
 				this._assistant.ResumeLayout(this);
 				// ResumeLayout comes before NeedSave and PopulateFinished, so listeners see the
 				// finished layout.
-				bool flag2 = needSave;
-				if (flag2)
+				if (needSave)
 				{
 					this._assistant.NeedSave();
 				}
-				bool flag3 = this.PopulateFinished != null;
-				if (flag3)
+				if (this.PopulateFinished != null)
 				{
 					this.PopulateFinished(this, new ScreenPopulasteFinishedArgs(bank));
 				}
@@ -905,35 +870,31 @@ namespace LightSysPlus
 		/// </summary>
 		public void Post(VariantItem Item)
 		{
-			bool flag = Item.VariantName == string.Empty;
-			if (!flag)
+			if (!(Item.VariantName == string.Empty))
 			{
 				Control element = null;
-				int num = 0;
-				int num2 = 0;
-				int num3 = 0;
-				bool flag2 = this._assistant.SearchElement(Item, ref element);
-				if (flag2)
+				int lead = 0;
+				int row = 0;
+				int column = 0;
+				if (this._assistant.SearchElement(Item, ref element))
 				{
 					this.Linkage(element, Item);
 					this._assistant.NeedSave();
 				}
 				else
 				{
-					bool flag3 = this._assistant.SearchElement(Item, ref num, ref num2, ref num3);
-					if (flag3)
+					if (this._assistant.SearchElement(Item, ref lead, ref row, ref column))
 					{
 						// Assumes the found row and column belong to the list currently shown,
 						// because the cell is rebuilt using the selector that is selected now.
 						int audio_selector = (int)((DropDownItem)this.comboBoxAudioSelector.SelectedItem).Value;
-						GLVSubItem item2 = this.Linkage(audio_selector, num2, num3, Item);
-						this._assistant.UpdateGLVSubItem(this.glacialListViewMessages, num2, num3, item2);
+						GLVSubItem item2 = this.Linkage(audio_selector, row, column, Item);
+						this._assistant.UpdateGLVSubItem(this.glacialListViewMessages, row, column, item2);
 						this._assistant.NeedSave();
 						this._assistant.Bank.SetValue(Item.VariantName, Item.Value);
 					}
 				}
-				bool flag4 = this.PostFinished != null;
-				if (flag4)
+				if (this.PostFinished != null)
 				{
 					this.PostFinished(this, new ScreenPostFinishedArgs(Item));
 				}
@@ -943,8 +904,7 @@ namespace LightSysPlus
 		public void SetAutorization(AccessRights accessRights)
 		{
 			TeldaNix.Configuration.Data.Authorization.Device device = accessRights.GetDevice(this._device.Signature);
-			bool flag = device != null;
-			if (flag)
+			if (device != null)
 			{
 				string fullName = base.GetType().FullName;
 				this._authorize_screen = device.GetScreen(fullName);
@@ -1129,35 +1089,34 @@ namespace LightSysPlus
 		{
 			Assistant assistant = new Assistant();
 			TeldaNix.Configuration.Forms.Article.Screen screen = new TeldaNix.Configuration.Forms.Article.Screen(this.ScreenId, assistant.TrimLabelText(this.Text));
-			int num = 1;
-			int num2 = 1;
-			Group group = new Group(num++, assistant.TrimLabelText(this.label2.Text));
-			group.Add(num2, new Filed(num2++, this.checkBoxIntruderAlarm, VariantNames.Audio.IntruderAlarm));
-			group.Add(num2, new Filed(num2++, this.checkBoxFireAlarm, VariantNames.Audio.FireAlarm));
-			group.Add(num2, new Filed(num2++, this.checkBoxEmergency, VariantNames.Audio.Emergancy));
-			group.Add(num2, new Filed(num2++, this.checkBoxPanicAlarm, VariantNames.Audio.PanicAlarm));
-			group.Add(num2, new Filed(num2++, this.checkBoxTamperAlarm, VariantNames.Audio.TamperAlarm));
-			group.Add(num2, new Filed(num2++, this.checkBoxEnvironmentAlarm, VariantNames.Audio.EnvironmentAlarm));
-			group.Add(num2, new Filed(num2++, this.checkBoxAwayArm, VariantNames.Audio.AwayArm));
-			group.Add(num2, new Filed(num2++, this.checkBoxStayArm, VariantNames.Audio.StayArm));
-			group.Add(num2, new Filed(num2++, this.checkBoxDisarm, VariantNames.Audio.Disarm));
-			group.Add(num2, new Filed(num2++, this.checkBoxAudibleStatus, VariantNames.Audio.AudibleStatus));
-			group.Add(num2, new Filed(num2++, this.checkBoxEntryExit, VariantNames.Audio.ExitEntry));
-			group.Add(num2, new Filed(num2++, this.checkBoxAutoArm, VariantNames.Audio.AutoArm));
-			group.Add(num2, new Filed(num2++, this.checkBoxOutputOnOff, VariantNames.Audio.OutputOnOff));
-			group.Add(num2, new Filed(num2++, this.checkBoxWalkTest, VariantNames.Audio.WalkTest));
+			int groupIndex = 1;
+			int fieldIndex = 1;
+			Group group = new Group(groupIndex++, assistant.TrimLabelText(this.label2.Text));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxIntruderAlarm, VariantNames.Audio.IntruderAlarm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxFireAlarm, VariantNames.Audio.FireAlarm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxEmergency, VariantNames.Audio.Emergancy));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxPanicAlarm, VariantNames.Audio.PanicAlarm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxTamperAlarm, VariantNames.Audio.TamperAlarm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxEnvironmentAlarm, VariantNames.Audio.EnvironmentAlarm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxAwayArm, VariantNames.Audio.AwayArm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxStayArm, VariantNames.Audio.StayArm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxDisarm, VariantNames.Audio.Disarm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxAudibleStatus, VariantNames.Audio.AudibleStatus));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxEntryExit, VariantNames.Audio.ExitEntry));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxAutoArm, VariantNames.Audio.AutoArm));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxOutputOnOff, VariantNames.Audio.OutputOnOff));
+			group.Add(fieldIndex, new Filed(fieldIndex++, this.checkBoxWalkTest, VariantNames.Audio.WalkTest));
 			screen.Add(group.Index, group);
 			// Without a selected language no message groups are built, which happens when the
 			// voice files did not load the list.
-			bool flag = this.comboBoxLanguages.SelectedItem != null;
-			if (flag)
+			if (this.comboBoxLanguages.SelectedItem != null)
 			{
 				DropDownItem item = (DropDownItem)this.comboBoxLanguages.SelectedItem;
 				foreach (DropDownItem dropDownItem in this.comboBoxAudioSelector.Items)
 				{
 					int audio_selector = (int)dropDownItem.Value;
 					string text = string.Format("{0}, {1}", dropDownItem.Text, item.Text);
-					Group item2 = this.BuildMessagesArticleGroup(audio_selector, num++, text);
+					Group item2 = this.BuildMessagesArticleGroup(audio_selector, groupIndex++, text);
 					screen.Add(item2.Index, item2);
 				}
 			}
@@ -1244,23 +1203,20 @@ namespace LightSysPlus
 			object value = null;
 			Control control = args.Control;
 			GLVSubItem gLVSubItem = args.Item.SubItems[column];
-			bool flag = control.GetType() == typeof(GComboBox);
-			if (flag)
+			if (control.GetType() == typeof(GComboBox))
 			{
 				DropDownItem dropDownItem = (DropDownItem)((GComboBox)control).SelectedItem;
-				bool flag2 = dropDownItem != null;
-				if (flag2)
+				if (dropDownItem != null)
 				{
 					value = dropDownItem.Value;
 				}
 			}
-			bool flag3 = this._assistant.ValidateValue(row, column, value);
-			bool flag4 = flag3;
-			if (flag4)
+			bool valid = this._assistant.ValidateValue(row, column, value);
+			if (valid)
 			{
 				this._assistant.SetValue(row, column, value);
 			}
-			Validator.SetColor(gLVSubItem, flag3);
+			Validator.SetColor(gLVSubItem, valid);
 			this._assistant.StoreSubItemValue(gLVSubItem, value);
 		}
 
@@ -1273,8 +1229,7 @@ namespace LightSysPlus
 			GLListView gLListView = (GLListView)source;
 			args.Control.Font = this.Font;
 			int column = args.Column;
-			bool flag = column == 2 || column == 3 || column == 4 || column == 5;
-			if (flag)
+			if (column == 2 || column == 3 || column == 4 || column == 5)
 			{
 				Collector.Populate((ComboBox)args.Control, this._assistant.GetDropDownResources(args.Column), true);
 			}
@@ -1293,57 +1248,57 @@ namespace LightSysPlus
 		private Group BuildMessagesArticleGroup(int audio_selector, int g_index, string text)
 		{
 			Group group = new Group(g_index, text);
-			int num = 1;
+			int fieldIndex = 1;
 			switch (audio_selector)
 			{
 			case 0:
 			{
-				num = 1;
+				fieldIndex = 1;
 				for (int i = 0; i < (int)this._device.Panel.Quantities.Macro; i++)
 				{
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(2, i + 1), VariantNames.Audio.GetMacroMessage1(i + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(3, i + 1), VariantNames.Audio.GetMacroMessage2(i + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(4, i + 1), VariantNames.Audio.GetMacroMessage3(i + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(5, i + 1), VariantNames.Audio.GetMacroMessage4(i + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(2, i + 1), VariantNames.Audio.GetMacroMessage1(i + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(3, i + 1), VariantNames.Audio.GetMacroMessage2(i + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(4, i + 1), VariantNames.Audio.GetMacroMessage3(i + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(5, i + 1), VariantNames.Audio.GetMacroMessage4(i + 1)));
 				}
 				break;
 			}
 			case 1:
 			{
-				num = 1;
+				fieldIndex = 1;
 				for (int j = 0; j < (int)this._device.Panel.Quantities.Partitions; j++)
 				{
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(1, j + 1), VariantNames.Partition.GetLabel(j + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(2, j + 1), VariantNames.Audio.GetPartitionMessage1(j + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(3, j + 1), VariantNames.Audio.GetPartitionMessage2(j + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(4, j + 1), VariantNames.Audio.GetPartitionMessage3(j + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(5, j + 1), VariantNames.Audio.GetPartitionMessage4(j + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(1, j + 1), VariantNames.Partition.GetLabel(j + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(2, j + 1), VariantNames.Audio.GetPartitionMessage1(j + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(3, j + 1), VariantNames.Audio.GetPartitionMessage2(j + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(4, j + 1), VariantNames.Audio.GetPartitionMessage3(j + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(5, j + 1), VariantNames.Audio.GetPartitionMessage4(j + 1)));
 				}
 				break;
 			}
 			case 2:
 			{
-				num = 1;
+				fieldIndex = 1;
 				for (int k = 0; k < (int)this._device.Panel.Quantities.Outputs; k++)
 				{
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(1, k + 1), VariantNames.Output.GetOutputLabel(k + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(2, k + 1), VariantNames.Audio.GetOutputMessage1(k + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(3, k + 1), VariantNames.Audio.GetOutputMessage2(k + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(4, k + 1), VariantNames.Audio.GetOutputMessage3(k + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(5, k + 1), VariantNames.Audio.GetOutputMessage4(k + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(1, k + 1), VariantNames.Output.GetOutputLabel(k + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(2, k + 1), VariantNames.Audio.GetOutputMessage1(k + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(3, k + 1), VariantNames.Audio.GetOutputMessage2(k + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(4, k + 1), VariantNames.Audio.GetOutputMessage3(k + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(5, k + 1), VariantNames.Audio.GetOutputMessage4(k + 1)));
 				}
 				break;
 			}
 			case 3:
 			{
-				num = 1;
+				fieldIndex = 1;
 				for (int l = 0; l < (int)(this._device.Panel.Quantities.Zones + this._device.Panel.Quantities.Expanders); l++)
 				{
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(1, l + 1), VariantNames.Zone.GetLabel(l + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(2, l + 1), VariantNames.Audio.GetZoneMessage1(l + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(3, l + 1), VariantNames.Audio.GetZoneMessage2(l + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(4, l + 1), VariantNames.Audio.GetZoneMessage3(l + 1)));
-					group.Add(num, new Filed(num++, this.GetFiledColumnText(5, l + 1), VariantNames.Audio.GetZoneMessage4(l + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(1, l + 1), VariantNames.Zone.GetLabel(l + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(2, l + 1), VariantNames.Audio.GetZoneMessage1(l + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(3, l + 1), VariantNames.Audio.GetZoneMessage2(l + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(4, l + 1), VariantNames.Audio.GetZoneMessage3(l + 1)));
+					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(5, l + 1), VariantNames.Audio.GetZoneMessage4(l + 1)));
 				}
 				break;
 			}
@@ -1457,8 +1412,7 @@ namespace LightSysPlus
 		/// </summary>
 		private void comboBoxSelectMessages_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = ((ComboBox)sender).SelectedItem == null;
-			if (!flag)
+			if (!(((ComboBox)sender).SelectedItem == null))
 			{
 				int audio_selector = (int)((DropDownItem)((ComboBox)sender).SelectedItem).Value;
 				this.PopulateMessages(audio_selector);
@@ -1492,8 +1446,7 @@ namespace LightSysPlus
 			{
 				string path = Path.Combine("Devices\\LightSysPlus", "Voice");
 				string path2 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
-				bool flag = !this.GetSmxAndVoiceFiles(path2);
-				if (flag)
+				if (!this.GetSmxAndVoiceFiles(path2))
 				{
 					AudioWindow._ralnotixLoggingClass.ApplLog.Error(string.Format("Could not load voice files, path {0}", path2), MethodBase.GetCurrentMethod().Name);
 				}
@@ -1510,8 +1463,7 @@ namespace LightSysPlus
 			{
 				string path = Path.Combine("Devices\\LightSysPlus", "Voice");
 				string path2 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
-				bool flag = !this.GetVmxFiles(path2);
-				if (flag)
+				if (!this.GetVmxFiles(path2))
 				{
 					AudioWindow._ralnotixLoggingClass.ApplLog.Error(string.Format("Could not load vmx files, path {0}", path2), MethodBase.GetCurrentMethod().Name);
 				}
@@ -1540,21 +1492,17 @@ namespace LightSysPlus
 				{
 					foreach (string text in Directory.GetDirectories(path2))
 					{
-						bool flag = text != null;
-						if (flag)
+						if (text != null)
 						{
 							string[] files = Directory.GetFiles(text, "*.smx");
 							string[] files2 = Directory.GetFiles(text, "*.wma");
-							bool flag2 = files.Length != 0;
-							if (flag2)
+							if (files.Length != 0)
 							{
-								bool flag3 = files2.Length != 0;
-								if (flag3)
+								if (files2.Length != 0)
 								{
 									// Two or more .smx files in one folder stop the whole scan and
 									// return false. Folders not yet visited are left unloaded.
-									bool flag4 = files.Length >= 2;
-									if (flag4)
+									if (files.Length >= 2)
 									{
 										AudioWindow._ralnotixLoggingClass.ApplLog.Error(string.Format("There is more then 1 smx file in {0}", text), MethodBase.GetCurrentMethod().Name);
 										return false;
@@ -1563,8 +1511,7 @@ namespace LightSysPlus
 									try
 									{
 										XmlNode xmlNode = XMLE.ReadFromFile(files[0]);
-										bool flag5 = xmlNode != null;
-										if (flag5)
+										if (xmlNode != null)
 										{
 											Glossary glossary = new Glossary(xmlNode);
 											glossary.smxFilePath = text;
@@ -1620,15 +1567,12 @@ namespace LightSysPlus
 				{
 					foreach (string text in Directory.GetDirectories(path2))
 					{
-						bool flag = text != null;
-						if (flag)
+						if (text != null)
 						{
 							string[] files = Directory.GetFiles(text, "*.vmx");
-							bool flag2 = files.Length != 0;
-							if (flag2)
+							if (files.Length != 0)
 							{
-								bool flag3 = files.Length >= 2;
-								if (flag3)
+								if (files.Length >= 2)
 								{
 									AudioWindow._ralnotixLoggingClass.ApplLog.Error(string.Format("There is more then 1 vmx file in {0}", text), MethodBase.GetCurrentMethod().Name);
 									return false;
@@ -1637,8 +1581,7 @@ namespace LightSysPlus
 								try
 								{
 									XmlNode xmlNode = XMLE.ReadFromFile(files[0]);
-									bool flag4 = xmlNode != null;
-									if (flag4)
+									if (xmlNode != null)
 									{
 										Glossary glossary = new Glossary(xmlNode);
 										glossary.vmxFilePath = text;
@@ -1715,8 +1658,7 @@ namespace LightSysPlus
 					// Play click, can run re-entrantly inside this loop.
 					while (true)
 					{
-						bool flag2 = windowsMediaPlayer.playState != WMPLib.WMPPlayState.wmppsStopped;
-						if (!flag2)
+						if (!(windowsMediaPlayer.playState != WMPLib.WMPPlayState.wmppsStopped))
 						{
 							break;
 						}
@@ -1749,13 +1691,13 @@ namespace LightSysPlus
 			try
 			{
 				Dictionary<AudioWindow.AudioFileInput, int> dictionary = new Dictionary<AudioWindow.AudioFileInput, int>();
-				int num = 1;
+				int gridColumn = 1;
 				foreach (string fileName in fileNamesList)
 				{
 					dictionary.Add(new AudioWindow.AudioFileInput
 					{
 						FileName = fileName,
-						GridColumn = num++
+						GridColumn = gridColumn++
 					}, delayInSecBetweenFiles);
 				}
 				return this.PlayFiles(dictionary);
@@ -1778,23 +1720,19 @@ namespace LightSysPlus
 			List<string> list = new List<string>();
 			try
 			{
-				bool flag = item != null;
-				if (flag)
+				if (item != null)
 				{
 					Glossary glossary = this._audioFilesTable[cultureName];
-					bool flag2 = glossary != null;
-					if (flag2)
+					if (glossary != null)
 					{
 						// The cell text begins with the message index, for example "[12] Text"
 						// parses to 12. An index of 0 means there is no usable index.
 						int voiceIndex = this.GetVoiceIndex(item.Text);
-						bool flag3 = voiceIndex == 0;
-						if (flag3)
+						if (voiceIndex == 0)
 						{
 							return list;
 						}
-						bool flag4 = glossary._dictionary.ContainsKey(voiceIndex);
-						if (flag4)
+						if (glossary._dictionary.ContainsKey(voiceIndex))
 						{
 							// A glossary entry's Text lists file base names separated by commas,
 							// for example "a,b" gives smxFilePath\a.wma and smxFilePath\b.wma.
@@ -1825,36 +1763,31 @@ namespace LightSysPlus
 			try
 			{
 				Control gridBased = this.GetGridBased();
-				bool flag = gridBased != null;
-				if (flag)
+				if (gridBased != null)
 				{
 					GLListView gLListView = (GLListView)gridBased;
 					// This SoundPlayer is constructed and then dropped; playback goes through the
 					// media player instead.
 					new SoundPlayer();
-					bool flag2 = this._audioFilesTable.Count > 0;
-					if (flag2)
+					if (this._audioFilesTable.Count > 0)
 					{
 						DropDownItem dropDownItem = (DropDownItem)this.comboBoxLanguages.SelectedItem;
-						bool flag3 = dropDownItem != null;
-						if (flag3)
+						if (dropDownItem != null)
 						{
 							CultureInfo cultureInfo = (CultureInfo)dropDownItem.Value;
-							bool flag4 = this._audioFilesTable.ContainsKey(cultureInfo.Name);
-							if (flag4)
+							if (this._audioFilesTable.ContainsKey(cultureInfo.Name))
 							{
-								bool flag5 = this._audioFilesTable[cultureInfo.Name] != null;
-								if (flag5)
+								if (this._audioFilesTable[cultureInfo.Name] != null)
 								{
 									// The menu item's Tag ("Cell" or "Row", set in
 									// InitializeComponent) selects cell or row playback. Both menu
 									// items share this handler.
 									string tag = ((ToolStripMenuItem)sender).Tag.ToString();
-									// num is the delay attached to the last file of a cell and
-									// num2 is the delay for all other files. PlayFiles ignores
+									// lastFileDelay is the delay attached to the last file of a cell and
+									// otherFilesDelay is the delay for all other files. PlayFiles ignores
 									// both values.
-									int num = 600;
-									int num2 = 0;
+									int lastFileDelay = 600;
+									int otherFilesDelay = 0;
 									if (!(tag == "Row"))
 									{
 										if (!(tag == "Cell"))
@@ -1866,20 +1799,18 @@ namespace LightSysPlus
 											GLVSubItem currentMouseCell = gLListView.GetCurrentMouseCell();
 											Point locationByCell = gLListView.GetLocationByCell(currentMouseCell);
 											int x = locationByCell.X;
-											bool flag6 = x == 0 || x == 1;
-											if (!flag6)
+											if (!(x == 0 || x == 1))
 											{
 												List<string> list = new List<string>();
 												List<string> list2 = this.GridItem2AudioFileName(currentMouseCell, cultureInfo.Name);
-												bool flag7 = list2 != null;
-												if (flag7)
+												if (list2 != null)
 												{
 													foreach (string item in list2)
 													{
 														list.Add(item);
 													}
 												}
-												this.PlayFiles(list, num2);
+												this.PlayFiles(list, otherFilesDelay);
 											}
 										}
 									}
@@ -1895,38 +1826,35 @@ namespace LightSysPlus
 											// IndexOf finds the first equal sub-item, which relies
 											// on each GLVSubItem instance appearing only once in
 											// the row.
-											int num3 = gLVItem.SubItems.IndexOf(gLVSubItem);
+											int column = gLVItem.SubItems.IndexOf(gLVSubItem);
 											// Columns 0 (number) and 1 (label) carry no voice
 											// message.
-											bool flag8 = num3 == 0 || num3 == 1;
-											if (!flag8)
+											if (!(column == 0 || column == 1))
 											{
 												List<string> list3 = this.GridItem2AudioFileName(gLVSubItem, cultureInfo.Name);
-												bool flag9 = list3 != null;
-												if (flag9)
+												if (list3 != null)
 												{
 													// For a cell with several files, only the last one
-													// is tagged with num (600) and the earlier ones with
-													// num2 (0). Example: 3 files give delays 0, 0, 600.
+													// is tagged with lastFileDelay (600) and the earlier ones with
+													// otherFilesDelay (0). Example: 3 files give delays 0, 0, 600.
 													// A cell with one file gets 600.
 													int i = list3.Count;
-													int num4 = num;
-													bool flag10 = list3.Count > 1;
-													if (flag10)
+													int delay = lastFileDelay;
+													if (list3.Count > 1)
 													{
 														foreach (string fileName in list3)
 														{
-															num4 = (i == 1) ? num : num2;
+															delay = (i == 1) ? lastFileDelay : otherFilesDelay;
 															AudioWindow.AudioFileInput key = new AudioWindow.AudioFileInput
 															{
 																FileName = fileName,
-																GridColumn = num3
+																GridColumn = column
 															};
 															// Keys compare by FileName and GridColumn together,
 															// so the same word can appear in different columns.
 															// A repeat inside one cell throws and aborts the row
 															// preview through the outer catch.
-															dictionary.Add(key, num4);
+															dictionary.Add(key, delay);
 															i--;
 														}
 													}
@@ -1937,9 +1865,9 @@ namespace LightSysPlus
 															AudioWindow.AudioFileInput key2 = new AudioWindow.AudioFileInput
 															{
 																FileName = fileName2,
-																GridColumn = num3
+																GridColumn = column
 															};
-															dictionary.Add(key2, num4);
+															dictionary.Add(key2, delay);
 														}
 													}
 												}
@@ -1988,26 +1916,22 @@ namespace LightSysPlus
 			bool result = false;
 			try
 			{
-				bool flag = this._audioFilesTable.Count > 0;
-				if (flag)
+				if (this._audioFilesTable.Count > 0)
 				{
 					DropDownItem dropDownItem = (DropDownItem)this.comboBoxLanguages.SelectedItem;
-					bool flag2 = dropDownItem != null;
-					if (flag2)
+					if (dropDownItem != null)
 					{
 						CultureInfo cultureInfo = (CultureInfo)dropDownItem.Value;
-						bool flag3 = this._audioFilesTable.ContainsKey(cultureInfo.Name);
-						if (flag3)
+						if (this._audioFilesTable.ContainsKey(cultureInfo.Name))
 						{
 							Glossary glossary = this._audioFilesTable[cultureInfo.Name];
-							bool flag4 = glossary != null && glvSubItem != null;
-							if (flag4)
+							if (glossary != null && glvSubItem != null)
 							{
 								int voiceIndex = this.GetVoiceIndex(glvSubItem.Text);
 								// The entry under key 0 is treated as the "no message" choice, so
 								// a cell holding it has nothing to preview.
-								bool flag5 = glossary._dictionary[0].Index == voiceIndex;
-								result = !flag5;
+								bool isNoMessage = glossary._dictionary[0].Index == voiceIndex;
+								result = !isNoMessage;
 							}
 						}
 					}
@@ -2031,29 +1955,23 @@ namespace LightSysPlus
 			bool result = false;
 			try
 			{
-				bool flag = this._audioFilesTable.Count > 0;
-				if (flag)
+				if (this._audioFilesTable.Count > 0)
 				{
 					DropDownItem dropDownItem = (DropDownItem)this.comboBoxLanguages.SelectedItem;
-					bool flag2 = dropDownItem != null;
-					if (flag2)
+					if (dropDownItem != null)
 					{
 						CultureInfo cultureInfo = (CultureInfo)dropDownItem.Value;
-						bool flag3 = this._audioFilesTable.ContainsKey(cultureInfo.Name);
-						if (flag3)
+						if (this._audioFilesTable.ContainsKey(cultureInfo.Name))
 						{
 							Glossary glossary = this._audioFilesTable[cultureInfo.Name];
-							bool flag4 = glossary != null;
-							if (flag4)
+							if (glossary != null)
 							{
 								for (int i = 0; i < glvItem.SubItems.Count; i++)
 								{
-									bool flag5 = i == 0 || i == 1;
-									if (!flag5)
+									if (!(i == 0 || i == 1))
 									{
 										int voiceIndex = this.GetVoiceIndex(glvItem.SubItems[i].Text);
-										bool flag6 = glossary._dictionary[0].Index == voiceIndex;
-										if (flag6)
+										if (glossary._dictionary[0].Index == voiceIndex)
 										{
 											result = false;
 										}
@@ -2088,8 +2006,7 @@ namespace LightSysPlus
 			int result = 0;
 			try
 			{
-				bool flag = item == string.Empty;
-				if (flag)
+				if (item == string.Empty)
 				{
 					return result;
 				}
@@ -2116,8 +2033,7 @@ namespace LightSysPlus
 		{
 			try
 			{
-				bool flag = string.IsNullOrEmpty(voiceLanguage);
-				if (flag)
+				if (string.IsNullOrEmpty(voiceLanguage))
 				{
 					// An empty bank value falls back to the bank default for the language list.
 					voiceLanguage = this._bank.GetDefault(VariantNames.System.VoiceLanguageList).Value.ToString().Trim();
@@ -2132,8 +2048,7 @@ namespace LightSysPlus
 				DropDownItem dropDownItem2 = new DropDownItem(dropDownItem.Value, dropDownItem.Text);
 				// Only a string containing ';' is parsed. Without one, text stays empty, array[0]
 				// is empty, and the combo stays empty with nothing selected.
-				bool flag2 = voiceLanguage.LastIndexOf(';') != -1;
-				if (flag2)
+				if (voiceLanguage.LastIndexOf(';') != -1)
 				{
 					text = voiceLanguage.Remove(voiceLanguage.Length - 1);
 				}
@@ -2142,22 +2057,20 @@ namespace LightSysPlus
 					';'
 				};
 				string[] array = text.Split(separator);
-				bool flag3 = array[0] != string.Empty;
-				if (flag3)
+				if (array[0] != string.Empty)
 				{
 					foreach (string text2 in array)
 					{
-						bool flag4 = voiceLanguage2.ContainsKey(Convert.ToInt32(text2.Trim()));
+						bool isKnownLanguage = voiceLanguage2.ContainsKey(Convert.ToInt32(text2.Trim()));
 						// Only codes the panel reports and this map knows are added. Selecting an
 						// item raises SelectedIndexChanged, which rebuilds the message drop-downs
 						// and the grid.
-						if (flag4)
+						if (isKnownLanguage)
 						{
 							CultureInfo item2 = new CultureInfo(voiceLanguage2[Convert.ToInt32(text2.Trim())]);
 							DropDownItem dropDownItem3 = new DropDownItem(item2, item2.DisplayName);
 							this.comboBoxLanguages.Items.Add(dropDownItem3);
-							bool flag5 = this._voiceLang == text2.Trim();
-							if (flag5)
+							if (this._voiceLang == text2.Trim())
 							{
 								dropDownItem2.Text = dropDownItem3.Text;
 								dropDownItem2.Value = dropDownItem3.Value;
@@ -2168,8 +2081,7 @@ namespace LightSysPlus
 					// by insertion position. If the name is not found, the first entry is
 					// selected.
 					selectedIndex = this.comboBoxLanguages.FindStringExact(dropDownItem2.Text);
-					bool flag6 = this.comboBoxLanguages.Items.Count > 0 && this.comboBoxLanguages.Items.Count > selectedIndex && selectedIndex > -1;
-					if (flag6)
+					if (this.comboBoxLanguages.Items.Count > 0 && this.comboBoxLanguages.Items.Count > selectedIndex && selectedIndex > -1)
 					{
 						this.comboBoxLanguages.SelectedIndex = selectedIndex;
 					}
@@ -2270,8 +2182,7 @@ namespace LightSysPlus
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
