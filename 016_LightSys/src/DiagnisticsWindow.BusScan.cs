@@ -96,7 +96,7 @@ namespace LightSys
                                       false, 0);
                 // Cob values are only read for device version 5.75 and later. On older panels the
                 // row is never added and the rows after it move up by one.
-                if (_screenDeviceVer >= 5.75m)
+                if (_screenDeviceVer >= SupportCobVersion)
                 {
                     BusScanSetItemsToList(_screenBankStorage.GetItem(VariantNames.Diagnostics.BusScanTestCobAllocDetect),
                                           ref rowCount, false, 0);
@@ -352,7 +352,7 @@ namespace LightSys
                 dgBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusTestDataModemResult));
                 // Cob values are read only for version 5.75 and later, matching the version check
                 // in both populate methods.
-                if (_screenDeviceVer >= 5.75m)
+                if (_screenDeviceVer >= SupportCobVersion)
                 {
                     dgBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusTestCobResult));
                     dgBundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.BusScanTestCobAllocDetect));
@@ -443,7 +443,7 @@ namespace LightSys
 
                 // Only panels at version 5.75 or later get a Cob row. On older panels the rows
                 // after it shift up.
-                if (_screenDeviceVer >= 5.75m)
+                if (_screenDeviceVer >= SupportCobVersion)
                 {
                     //  OP
                     BusTestSetItemsToList(_screenBankStorage.GetItem(VariantNames.Diagnostics.BusScanTestCobAllocDetect),

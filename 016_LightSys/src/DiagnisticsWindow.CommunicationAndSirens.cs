@@ -136,11 +136,11 @@ namespace LightSys
                     Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GsmIMEI));
                     // Items are gated by panel firmware version: connectivity from 5.00, automatic
                     // APN from 5.73, backup-module readings from 5.75.
-                    if (_screenDeviceVer >= 5.00M)
+                    if (_screenDeviceVer >= Lighsys5Version)
                     {
                         Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GsmNetworkConectivity));
                     }
-                    if (_screenDeviceVer >= 5.73M)
+                    if (_screenDeviceVer >= SupportGsmAutoApnVersion)
                     {
                         Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GsmAutoApn));
                     }
@@ -149,7 +149,7 @@ namespace LightSys
                 string allocCobType = _screenBankStorage.GetItem(VariantNames.COB.GetType).Value.ToString().Trim();
                 // Backup-module readings need both firmware 5.75 or later and the matching
                 // allocated module type.
-                if (_screenDeviceVer >= 5.75M && allocCobType == COB_TYPE_ALLOC)
+                if (_screenDeviceVer >= SupportCobVersion && allocCobType == COB_TYPE_ALLOC)
                 {
                     Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.CobVersion));
                     Bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.CobBatteryVoltage));

@@ -542,7 +542,7 @@ namespace LightSys
                             // link, the raw value 0, 1 or 2 is replaced by the 2G, 3G or 4G text.
                             // Any other value is logged and the linked text is left as it is. A
                             // value that does not parse is left alone without a log entry.
-                            if (_screenDeviceVer >= 5.00m)
+                            if (_screenDeviceVer >= Lighsys5Version)
                             {                                
                                 Linkage(rangedTextBoxGsmNetwork, bank.GetItem(VariantNames.Diagnostics.GsmNetworkConectivity));
                                 VariantItem vi = bank.GetItem(VariantNames.Diagnostics.GsmNetworkConectivity);
@@ -599,7 +599,7 @@ namespace LightSys
 
                         // The network row is shown only when both are true: firmware 5.00 or later
                         // and a GSM of an allocated type. Below 5.00 it is always hidden.
-                        if (_screenDeviceVer >= 5.00m)
+                        if (_screenDeviceVer >= Lighsys5Version)
                         {
                             if ((gsmType == GSM_TYPE_ALLOC) || (gsmType == GSM2_TYPE_ALLOC))
                             {
@@ -655,7 +655,7 @@ namespace LightSys
                         // The COB group is enabled only from firmware 5.75 on and when the COB is
                         // of the allocated type. The fields above are linked for the allocated
                         // type whatever the firmware.
-                        groupBoxCob.Enabled = (_screenDeviceVer >= 5.75m) && (cobType == COB_TYPE_ALLOC );
+                        groupBoxCob.Enabled = (_screenDeviceVer >= SupportCobVersion) && (cobType == COB_TYPE_ALLOC );
 
                     }
                     else
@@ -668,7 +668,7 @@ namespace LightSys
                     // The CW test panel needs firmware 5.75 or later, both GSM and COB present,
                     // and the GSM module to be of the GSM2 allocation type. GSM of the first type
                     // does not qualify.
-                    panelCobCwTest.Enabled = ((_screenDeviceVer >= 5.75m) && (isGsmExist & isCobExist) &&( gsmType == GSM2_TYPE_ALLOC));
+                    panelCobCwTest.Enabled = ((_screenDeviceVer >= SupportCobVersion) && (isGsmExist & isCobExist) &&( gsmType == GSM2_TYPE_ALLOC));
                     #endregion 10th row
 
                     #region 11th row
@@ -701,7 +701,7 @@ namespace LightSys
                     comboBoxAccessoriesCategory.Items.Clear();
                     // Panels with firmware 2.40 or later get the second receiver accessory list.
                     // Older panels get the first list.
-                    if (_screenDeviceVer >= 2.40m)
+                    if (_screenDeviceVer >= Lighsys2Version)
                     {
                         Collector.Populate(comboBoxAccessoriesCategory, DropDownResourceManager.GetDiagnosticAccessoriesOnReceiver2(), true);
                     }

@@ -58,7 +58,7 @@ namespace LightSys
 
                 // The communication-module row is listed only when the panel version is at least
                 // 5.75. On older panels it is skipped and the next row takes its index.
-                if (_screenDeviceVer >= 5.75M)
+                if (_screenDeviceVer >= SupportCobVersion)
                 {
                     BusTestSetItemsToListFromBundle(bundle.GetItem(VariantNames.Diagnostics.BusScanTestCobAllocDetect),
                         bundle.GetItem(VariantNames.Diagnostics.BusTestCobResult), ref busTestRowCount, 0, 0);

@@ -244,7 +244,7 @@ namespace LightSys
                 bundle.Add(_assistant.GetItem(VariantNames.Diagnostics.BusScanTestDataModemAllocDetect));
 
                 // Daughter card status
-                if (_deviceVer >= 5.75M)
+                if (_deviceVer >= SupportCobVersion)
                 {
                     // The daughter card variant is requested only from firmware 5.75 onwards.
                     bundle.Add(_assistant.GetItem(VariantNames.Diagnostics.BusScanTestCobAllocDetect));

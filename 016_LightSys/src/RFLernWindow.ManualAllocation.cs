@@ -45,7 +45,7 @@ namespace LightSys
                 comboBoxManualIndexed.Items.Clear();
 
                 // Panels from version 5.75 on get the extended accessory list.
-                if (_deviceVer >= 5.75M)
+                if (_deviceVer >= SupportCobVersion)
                 {
                     Collector.Populate(comboBoxManualAccessory, DropDownResourceManager.GetAccessoryType2(), true);
                 }
@@ -156,15 +156,15 @@ namespace LightSys
                     // The thresholds are checked from newest to oldest, so the first match is the
                     // newest list the panel supports. For example, version 5.20 gets the type-3
                     // detector list.
-                    if (_deviceVer >= 5.88M)
+                    if (_deviceVer >= SupportBusOutdoorCurtainVersion)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetDetectorType4(), true);
                     }
-                    else if (_deviceVer >= 5.13M)
+                    else if (_deviceVer >= Lighsys513Version)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetDetectorType3(), true);
                     }
-                    else if (_deviceVer >= 2.4M)
+                    else if (_deviceVer >= Lighsys2Version)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetDetectorType2(), true);
                     }
@@ -179,15 +179,15 @@ namespace LightSys
                 }
                 else if (key.Equals(CommandsText.KeypadAllocation))
                 {
-                    if (_deviceVer >= 6.0M)
+                    if (_deviceVer >= SupportRisControlKeypadFsVersion)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetKeypadType4(), true);
                     }
-                    else if (_deviceVer >= 5.53M)
+                    else if (_deviceVer >= Lighsys553Version)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetKeypadType3(), true);
                     }
-                    else if (_deviceVer >= 2.65M)
+                    else if (_deviceVer >= Lighsys265Version)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetKeypadType2(), true);
                     }
@@ -257,7 +257,7 @@ namespace LightSys
                 }
                 else if (key.Equals(CommandsText.GsmModuleAllocation))
                 {
-                    if (_deviceVer >= 4.0M)
+                    if (_deviceVer >= Lighsys4Version)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetGsmModule2(), true);
                     }
@@ -272,7 +272,7 @@ namespace LightSys
                 }
                 else if (key.Equals(CommandsText.IpCardAllocation))
                 {
-                    if (_deviceVer >= 5.0M)
+                    if (_deviceVer >= Lighsys5Version)
                     {
                         Collector.Populate(comboBoxManualType, DropDownResourceManager.GetIpCard2(), true);
                     }

@@ -69,7 +69,7 @@ namespace LightSys
 								accFlag = true;
 								break;
 							}
-							if (s.Bdirectional == tagGroupBdirectional.OneWay && _deviceVer >= 2.40m)
+							if (s.Bdirectional == tagGroupBdirectional.OneWay && _deviceVer >= Lighsys2Version)
 							{
 								accFlag = true;
 								break;

@@ -607,7 +607,7 @@ namespace LightSys
             Group tab_Accessories_Cob = null;
             // The COB group exists only for device version 5.75 and above. The same test guards
             // the Add below, so a null group is never added.
-            if (_deviceVer >= 5.75M)
+            if (_deviceVer >= SupportCobVersion)
             {
                 tab_group_index = 1;
                 this.PopulateAccessoriesListView(11);
@@ -633,7 +633,7 @@ namespace LightSys
             groups.Add(tab_Accessories_PowerSupply);
             groups.Add(tab_Accessories_VoiceModule);
             groups.Add(tab_Accessories_BusExpander);
-            if (_deviceVer >= 5.75M)
+            if (_deviceVer >= SupportCobVersion)
             {
                 groups.Add(tab_Accessories_Cob);
             }

@@ -294,7 +294,7 @@ namespace LightSys
                 comboBoxAccessoriesCategory.Items.Clear();
                 // The COB category exists only from firmware 5.75 on. For example, with a device
                 // version of 5.74 the list holds nine entries, and with 5.75 it holds ten.
-                if(_deviceVer >= 5.75m)
+                if(_deviceVer >= SupportCobVersion)
                 {
                     items.Add(new DropDownItem(CobCategory, Resources.ACCESSORY_COB_CATEGORY));
                     Collector.Populate(comboBoxAccessoriesCategory, items, true);

@@ -510,7 +510,7 @@ namespace LightSys
                             // other siren the plain one. When _bank is null, nothing is added for
                             // this flag. IsExists takes the zero-based index i, while labels and
                             // variant names use i + 1.
-                            if (_deviceVer >= 2.40M)
+                            if (_deviceVer >= Lighsys2Version)
                             {
                                 
                                 if (_bank != null)

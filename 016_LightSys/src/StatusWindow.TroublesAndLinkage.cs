@@ -99,7 +99,7 @@ namespace LightSys
             // Panels older than 5.19 take the trouble indicator from whether any trouble row was
             // added here. From 5.19 on, it is driven by the partition trouble flags in
             // UpdateStatusTroubleLedIconFromPanelVer519 instead.
-            if (_deviceVer < 5.19M)
+            if (_deviceVer < Lighsys5PartitionTroubel)
             {
                 _device.FireSystemStatusTroublesChanged(i);
             }
@@ -175,7 +175,7 @@ namespace LightSys
 
                 // On 5.19 and later, every partition status change re-scans all partitions for
                 // trouble and returns. This runs even when the partition list view is not found.
-                if (_deviceVer >= 5.19M)
+                if (_deviceVer >= Lighsys5PartitionTroubel)
                 {
                      UpdateStatusTroubleLedIconFromPanelVer519();
                      return;
