@@ -252,7 +252,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         Type = tagOperationType.BusTestDiagnostic;
                         Command2VarTestingBusAccessoriesIsFinishedDiagnostic(varValue, Type, varCmdText);
                     }
-                    else if (varValue == "1" || varValue == DIAGNOSTIC_BUS_SCAN_TEST_FINISHED)
+                    else if (varValue == DIAGNOSTIC_BUS_DEVICE_FINISHED || varValue == DIAGNOSTIC_BUS_SCAN_TEST_FINISHED)
                     {
                         if (varCmdText.StartsWith(CommandsText.SirenIsFinishedDiagnostic))
                         {
