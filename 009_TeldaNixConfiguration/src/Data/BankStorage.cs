@@ -1706,8 +1706,7 @@ namespace TeldaNix.Configuration.Data
             ASCIIEncoding ascii = new ASCIIEncoding();
             byte[] bytes = ascii.GetBytes(sw.ToString());
 
-            MemoryStream ms = new MemoryStream(bytes);
-            return ms;
+            return new MemoryStream(bytes);
         }
 
 

@@ -247,8 +247,7 @@ namespace TeldaNix.Configuration.Engine
         public string ToSerializeTimeFormat()
         {
             DateTime dt = new DateTime(m_yy, m_mm, m_dd, m_hh, m_Min, m_Sec, m_MSec);
-            string retString = dt.ToString("yyyyMMddHHmmss", DateTimeFormatInfo.InvariantInfo);
-            return retString;
+            return dt.ToString("yyyyMMddHHmmss", DateTimeFormatInfo.InvariantInfo);
         }
     }
 

@@ -1752,8 +1752,7 @@ namespace TeldaNix.Configuration.Forms
 
         public Command GetCommand(string variant_name)
         {
-            Command command = _device.GetCommand(variant_name);
-            return command;
+            return _device.GetCommand(variant_name);
         }
 
         /// <summary>

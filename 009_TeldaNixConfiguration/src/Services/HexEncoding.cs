@@ -138,8 +138,7 @@ namespace TeldaNix.Configuration.Services
                 throw new ArgumentException("hex must be 1 or 2 characters in length");
             // Input has already been filtered to hex digits, so Parse only sees valid one- or
             // two-digit text.
-            byte newByte = byte.Parse(hex, System.Globalization.NumberStyles.HexNumber);
-            return newByte;
+            return byte.Parse(hex, System.Globalization.NumberStyles.HexNumber);
         }
     }
 }

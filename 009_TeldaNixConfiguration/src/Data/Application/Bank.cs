@@ -138,8 +138,7 @@ namespace TeldaNix.Configuration.Data.Application
         {
             try
             {
-                List<BankDatabaseValue> ret = _databaseEngine.BankEnumeration(clientId);
-                return ret;
+                return _databaseEngine.BankEnumeration(clientId);
             }
             catch (Exception ex)
             {
@@ -154,8 +153,7 @@ namespace TeldaNix.Configuration.Data.Application
         {
             try
             {
-                List<BankDatabaseValue> ret = _databaseEngine.BankGetCommandValue(clientId, commandName);
-                return ret;
+                return _databaseEngine.BankGetCommandValue(clientId, commandName);
             }
             catch (Exception ex)
             {

@@ -299,8 +299,7 @@ namespace TeldaNix.Configuration.Data.Application
 			{
 				_RalnotixLoggingClass.ApplLog.Debug(string.Format("Client ClientGetOwnerMachineInformation : ClientId = {0}",
 				  clientId));
-				var information = _databaseEngine.ClientGetOwnerMachineInformation(clientId);
-				return information;
+				return _databaseEngine.ClientGetOwnerMachineInformation(clientId);
 			}
 			catch (Exception ex)
 			{

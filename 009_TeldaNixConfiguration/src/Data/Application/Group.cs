@@ -114,8 +114,7 @@ namespace TeldaNix.Configuration.Data.Application
             try
             {
                 LoggingObj.ApplLog.Debug(MethodBase.GetCurrentMethod().Name);
-                List<GroupDatabaseValue> list = _databaseEngine.GroupEnumeration();
-                return list;
+                return _databaseEngine.GroupEnumeration();
             }
             catch (Exception ex)
             {

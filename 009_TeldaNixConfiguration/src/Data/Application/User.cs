@@ -45,8 +45,7 @@ namespace TeldaNix.Configuration.Data.Application
                 PasswordSaltedHash passwordSaltedHasher = new PasswordSaltedHash();
                 string hashedPassword = passwordSaltedHasher.GetHashedString(password);
 
-                int id = _databaseEngine.UserAdd(groupId, userName, hashedPassword, fullName, description, accountDisabledAsInt);
-                return id;
+                return _databaseEngine.UserAdd(groupId, userName, hashedPassword, fullName, description, accountDisabledAsInt);
             }
             catch (Exception ex)
             {
@@ -104,8 +103,7 @@ namespace TeldaNix.Configuration.Data.Application
         {
             try
             {
-                List<UserDatabaseValue> lst = _databaseEngine.UserEnumeration();
-                return lst;
+                return _databaseEngine.UserEnumeration();
             }
             catch (Exception ex)
             {

@@ -70,8 +70,7 @@ namespace TeldaNix.Configuration.Data.Connectivity
         public static String GetName()
         {
             SerializeTypeConvert converter = new SerializeTypeConvert();
-            string s = converter.ToString(tagConnectionType.GPRS);
-            return s;
+            return converter.ToString(tagConnectionType.GPRS);
         }
         #endregion Methods
 

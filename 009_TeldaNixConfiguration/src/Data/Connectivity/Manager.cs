@@ -61,8 +61,7 @@ namespace TeldaNix.Configuration.Data.Connectivity
         {
             String path_name = Path.Combine(common_path, FILE_NAME);
 
-            bool response = File.Exists(path_name);
-            return response;
+            return File.Exists(path_name);
         }
 
         /// <summary>
@@ -319,8 +318,7 @@ namespace TeldaNix.Configuration.Data.Connectivity
         /// </summary>
         public IXML GetConnection()
         {
-            IXML iitem = GetConnection(DefaultConnection);
-            return iitem;
+            return GetConnection(DefaultConnection);
         }
 
         public IXML GetConnection(tagConnectionType connection_type)

@@ -169,8 +169,7 @@ namespace TeldaNix.Configuration.Data.Culture
             string cultures_path = Path.Combine(root_path, CULTURE_TEXT);
             string culture_xml_file = Path.Combine(cultures_path, CULTURE_FILE_NAME_TEXT);
 
-            bool ret = XMLE.WriteToFile(this, culture_xml_file);
-            return ret;
+            return XMLE.WriteToFile(this, culture_xml_file);
         }
         public static LanguageInfo Load()
         {

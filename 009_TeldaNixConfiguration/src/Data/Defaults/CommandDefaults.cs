@@ -741,8 +741,7 @@ namespace TeldaNix.Configuration.Data.Defaults
         {
             get
             {
-                List<VariantNode> returnNodes = new List<VariantNode>(_static_nodes.Values);
-                return returnNodes;
+                return new List<VariantNode>(_static_nodes.Values);
             }
         }
 

@@ -132,8 +132,7 @@ namespace TeldaNix.Configuration.Data.Device
 
         public object Clone()
         {
-            Bundle bundle_clone = new Bundle(this);
-            return bundle_clone;
+            return new Bundle(this);
         }
 
         #endregion

@@ -468,8 +468,7 @@ namespace TeldaNix.Configuration.Data.Device
             // The result follows ValueType, so loading a different ValueType from XML changes what
             // this returns for the same text.
             var stc = new SerializeTypeConvert();
-            object o = stc.ToObject(text, ValueType);
-            return o;
+            return stc.ToObject(text, ValueType);
         }
         #endregion
 

@@ -409,8 +409,7 @@ namespace TeldaNix.Configuration.Data.Device
             String FullResourceName = String.Format("{0}.{1}", assemblyName.Name, name);
 
 
-            ResourceManager rm = new ResourceManager(FullResourceName, Assembly);
-            return rm;
+            return new ResourceManager(FullResourceName, Assembly);
         }
 
 

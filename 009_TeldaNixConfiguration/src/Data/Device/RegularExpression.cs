@@ -206,8 +206,7 @@ namespace TeldaNix.Configuration.Data.Device
         private bool ValidNone(string text)
         {
             // Only Maximum applies here; Minimum is not read, so empty text always passes.
-            bool validText = text.Length >= 0 && text.Length <= Maximum;
-            return validText;
+            return text.Length >= 0 && text.Length <= Maximum;
 		}
 
 		/// <summary>

@@ -28,8 +28,7 @@ namespace TeldaNix.Configuration.Data.Device
 
         public object Clone()
         {
-            Specific specific_clone = new Specific(this);
-            return specific_clone;
+            return new Specific(this);
         }
 
         #endregion

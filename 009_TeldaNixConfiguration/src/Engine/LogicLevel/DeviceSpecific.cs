@@ -299,8 +299,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             {
                 if (bcp.CmdText == ErrorCommand)
                 {
-                    int val = Convert.ToInt32(bcp.Value.ToString());
-                    return val;
+                    return Convert.ToInt32(bcp.Value.ToString());
                 }
             }
             return 0;

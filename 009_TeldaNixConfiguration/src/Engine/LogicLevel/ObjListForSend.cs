@@ -468,8 +468,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
         }
 
         public int Remove(SendObj CmdObj, PacketID PID) {
-            int iRe = Remove(CmdObj);
-            return iRe;
+            return Remove(CmdObj);
         }
 
 

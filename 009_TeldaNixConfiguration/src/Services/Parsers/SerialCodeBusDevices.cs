@@ -232,14 +232,12 @@ namespace TeldaNix.Configuration.Services.Parsers
 
         public int GetGroupBySerialNumber(string serial)
         {
-            int result = Convert.ToInt32(serial.Substring(2, 2));
-            return result;
+            return Convert.ToInt32(serial.Substring(2, 2));
         }
 
         public int GetSubGroupBySerialNumber(string serial)
         {
-            int result = Convert.ToInt32(serial.Substring(4, 2));
-            return result;
+            return Convert.ToInt32(serial.Substring(4, 2));
         }
 
         private static RalnotixLoggingClass LoggingObj
