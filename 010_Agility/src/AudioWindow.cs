@@ -1814,12 +1814,12 @@ namespace Agility
                 Dictionary<AudioFileInput, int> fileNamesDictionary = new Dictionary<AudioFileInput, int>();
                 // The counter starts at 1 and gives every entry a distinct key. For example,
                 // ["a.wma", "a.wma"] becomes {a.wma,1} and {a.wma,2}.
-                int timredce = 1;
+                int gridColumn = 1;
                 foreach (string fileName in fileNamesList)
                 {
                     AudioFileInput tempAudioFileInput;
                     tempAudioFileInput.fileName = fileName;
-                    tempAudioFileInput.gridColumn = timredce++;                    
+                    tempAudioFileInput.gridColumn = gridColumn++;                    
                     fileNamesDictionary.Add(tempAudioFileInput, delayInSecBetweenFiles);
                 }                
 

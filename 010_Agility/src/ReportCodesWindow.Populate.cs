@@ -435,7 +435,7 @@ namespace Agility
       
             // The lead must be the same number Populate used for this list in Linkage. An unmapped
             // list falls through to the default branch and is only logged.
-            int leat = GetLeadByGlacialListView(lv);
+            int lead = GetLeadByGlacialListView(lv);
 
             // The editor control is created by the list view, so the dialog font is set explicitly
             // to match.
@@ -444,29 +444,29 @@ namespace Agility
             // The row index is needed only by lead 1, whose command depends on the row's variant
             // name.
             int line = lv.Items.IndexOf(args.Item);
-            switch (leat)
+            switch (lead)
             {
                 case 1:
                     switch (args.Column)
                     {
                         case 1:
                         case 2:
-                            TextBox edit3 = (TextBox)args.Control;
-                            edit3.BackColor = ColorStylePicker.BackColor;
-                            edit3.ForeColor = ColorStylePicker.ForeColor;
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
                             // Codes are forced to upper case as they are typed, so stored values
                             // do not depend on the case the user typed.
-                            edit3.CharacterCasing = CharacterCasing.Upper;
+                            editor.CharacterCasing = CharacterCasing.Upper;
                             string variantName;
 
                             // Lead 1 looks up the command per row, because rows in this table map
                             // to different variants. The other leads share one command per column.
-                            variantName = GetVariantNameWithVersionValidation(leat, line, args.Column);
+                            variantName = GetVariantNameWithVersionValidation(lead, line, args.Column);
                             Command command0 = _assistant.GetCommand(variantName);
 
                             // Limits what the editor accepts to the command's range, before
                             // validation happens on OK.
-                            Collector.SetControlRange(edit3, command0);
+                            Collector.SetControlRange(editor, command0);
                             break;
                     }
                     break;
@@ -477,14 +477,14 @@ namespace Agility
 
                         case 1:
                         case 2:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
                             // One command per lead and column is enough here, because all rows of
                             // the column share the same value range.
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -495,12 +495,12 @@ namespace Agility
 
                         case 1:
                         case 2:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -512,12 +512,12 @@ namespace Agility
                         // restore columns are set up.
                         case 2:
                         case 3:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
 
@@ -527,12 +527,12 @@ namespace Agility
                     {
                         case 1:
                         case 2:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -552,12 +552,12 @@ namespace Agility
                         case 10:
                         case 11:
                         case 12:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -568,12 +568,12 @@ namespace Agility
 
                         case 1:
                         case 2:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -588,12 +588,12 @@ namespace Agility
                         case 4:
                         case 5:
                         case 6:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -606,12 +606,12 @@ namespace Agility
                         case 4:
                         case 5:
                         case 6:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -624,12 +624,12 @@ namespace Agility
                         case 3:
                         case 4:
                         case 5:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -641,12 +641,12 @@ namespace Agility
                         case 3:
                         case 4:
                         case 0:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat, args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead, args.Column);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
@@ -660,20 +660,20 @@ namespace Agility
                         case 4:
                         case 5:
                         case 0:
-                            TextBox editXXX = (TextBox)args.Control;
-                            editXXX.BackColor = ColorStylePicker.BackColor;
-                            editXXX.ForeColor = ColorStylePicker.ForeColor;
-                            editXXX.CharacterCasing = CharacterCasing.Upper;
-                            Command command = _assistant.GetColumnCommand(leat
+                            TextBox editor = (TextBox)args.Control;
+                            editor.BackColor = ColorStylePicker.BackColor;
+                            editor.ForeColor = ColorStylePicker.ForeColor;
+                            editor.CharacterCasing = CharacterCasing.Upper;
+                            Command command = _assistant.GetColumnCommand(lead
                                 , args.Column);
-                            Collector.SetControlRange(editXXX, command);
+                            Collector.SetControlRange(editor, command);
                             break;
                     }
                     break;
                 default:
                     // Logged so that a list wired to this handler without a lead mapping shows up
                     // in the log. No editor setup is applied in that case.
-                    _RalnotixLoggingClass.ApplLog.Error(string.Format("Unknown lead={0}, function-{1}", leat.ToString(), "OnGlacialListViewBeforeCellEdit"));
+                    _RalnotixLoggingClass.ApplLog.Error(string.Format("Unknown lead={0}, function-{1}", lead.ToString(), "OnGlacialListViewBeforeCellEdit"));
                     break;
             }
             

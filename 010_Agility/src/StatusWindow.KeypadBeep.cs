@@ -183,7 +183,7 @@ namespace Agility
 
 		private bool GetCDIControlZonesOnIoExpander(VariantItem item)
 		{
-			bool flag1 = false;
+			bool isExpanderZoneStatus = false;
 			int num = 32;
 			try
 			{
@@ -198,23 +198,23 @@ namespace Agility
 					// Returns true whenever the item is one of the four expander zone statuses,
 					// even if the allocation item is missing or the linking throws. This tells the
 					// caller the item was recognised, not that linking succeeded.
-					flag1 = true;
-					VariantItem item1 = this._bank.GetItem(VariantNames.IOExpander.Allocated);
-					if (item1 != null && item1.Value != null)
+					isExpanderZoneStatus = true;
+					VariantItem allocatedItem = this._bank.GetItem(VariantNames.IOExpander.Allocated);
+					if (allocatedItem != null && allocatedItem.Value != null)
 					{
 						// Any value other than "1", after trimming, counts as not allocated. The
 						// expander zone statuses are then overwritten with "-------" before
 						// linking, so the controls show dashes instead of the previous status.
-						if (item1.Value.ToString().Trim() != "1")
+						if (allocatedItem.Value.ToString().Trim() != "1")
 						{
 							// The loop index is zero-based from 32, and zone numbers are i + 1.
 							// With two expanders, for example, i runs over 32 and 33 and zones 33
 							// and 34 are linked.
 							for (int i = 32; i < 32 + this._device.Panel.Quantities.Expanders; i++)
 							{
-								VariantItem item2 = this._bank.GetItem(VariantNames.Status.GetZone(i + 1));
-								item2.Value = "-------";
-								this.Linkage(this.GetCDIControl(this._bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), i + 1), item2);
+								VariantItem zoneStatusItem = this._bank.GetItem(VariantNames.Status.GetZone(i + 1));
+								zoneStatusItem.Value = "-------";
+								this.Linkage(this.GetCDIControl(this._bank.GetItem(VariantNames.Zone.GetSerialCode(i + 1)), i + 1), zoneStatusItem);
 							}
 						}
 						else
@@ -231,7 +231,7 @@ namespace Agility
 			{
 				StatusWindow._ralnotixLoggingClass.ApplLog.Error(exception, this.FunctionName(MethodBase.GetCurrentMethod().Name));
 			}
-			return flag1;
+			return isExpanderZoneStatus;
 		}
 
 		private TeldaNix.Configuration.Engine.ActionKeypadExEnBeepArgs GetKeypadBeepStatus(int keypadId)
@@ -262,8 +262,7 @@ namespace Agility
 				List<object> objs = new List<object>();
 				if (keypadId > 0)
 				{
-					int num = keypadId;
-					TeldaNix.Configuration.Engine.ActionKeypadExEnBeepArgs keypadBeepStatus = this.GetKeypadBeepStatus(num);
+					TeldaNix.Configuration.Engine.ActionKeypadExEnBeepArgs keypadBeepStatus = this.GetKeypadBeepStatus(keypadId);
 					if (keypadBeepStatus != null)
 					{
 						objs.Add(keypadBeepStatus);
@@ -273,8 +272,7 @@ namespace Agility
 				{
 					for (int i = 0; i < this._device.Panel.Quantities.KeyPads; i++)
 					{
-						int num1 = i + 1;
-						TeldaNix.Configuration.Engine.ActionKeypadExEnBeepArgs actionKeypadExEnBeepArg = this.GetKeypadBeepStatus(num1);
+						TeldaNix.Configuration.Engine.ActionKeypadExEnBeepArgs actionKeypadExEnBeepArg = this.GetKeypadBeepStatus(i + 1);
 						if (actionKeypadExEnBeepArg != null)
 						{
 							objs.Add(actionKeypadExEnBeepArg);
