@@ -393,59 +393,59 @@ namespace LightSysAir
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in glacialListViewEmergency.Items)
                 {
                     int index = glacialListViewEmergency.Items.IndexOf(item);
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item2 = null;
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item3 = null;
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = null;
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = null;
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadEmergency, index, KeypadCategory);
                     // An empty name means this setting has no variant for the current device, so
                     // the cell is left out and the row keeps only the cells that exist.
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        item2 = Linkage(LeadEmergency, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item2 != null)
+                        eventCode = Linkage(LeadEmergency, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (eventCode != null)
                         {
                             // The event code goes in right after the header cell at position 0. It
                             // must be inserted before the restore code so that the restore code
                             // lands at position 2, after it.
-                            item.SubItems.Insert(1, item2);
+                            item.SubItems.Insert(1, eventCode);
                         }
                     }
                     variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadEmergency, index, OutputExpenderCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        item3 = Linkage(LeadEmergency, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item3 != null)
+                        restoreCode = Linkage(LeadEmergency, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (restoreCode != null)
                         {
                             // Position 2 assumes the event code cell was inserted at 1 just
                             // before.
-                            item.SubItems.Insert(2, item3);
+                            item.SubItems.Insert(2, restoreCode);
                         }
                     }
                 }
                 // Same fill for the main troubles table: event code at position 1, then restore
                 // code at position 2.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item4 in
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in
                          glacialListViewMainTroubles.Items)
                 {
-                    int index4 = glacialListViewMainTroubles.Items.IndexOf(item4);
-                    string name = GetVariantNameWithVersionValidation(LeadMainTrouble, index4, KeypadCategory);
+                    int index = glacialListViewMainTroubles.Items.IndexOf(item);
+                    string name = GetVariantNameWithVersionValidation(LeadMainTrouble, index, KeypadCategory);
                     if (name.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item5 =
-                            Linkage(LeadMainTrouble, index4,
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode =
+                            Linkage(LeadMainTrouble, index,
                                 KeypadCategory, bank.GetItem(name));
-                        if (item5 != null)
+                        if (eventCode != null)
                         {
-                            item4.SubItems.Insert(1, item5);
+                            item.SubItems.Insert(1, eventCode);
                         }
                     }
-                    name = GetVariantNameWithVersionValidation(LeadMainTrouble, index4, OutputExpenderCategory);
+                    name = GetVariantNameWithVersionValidation(LeadMainTrouble, index, OutputExpenderCategory);
                     if (name.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item6 = Linkage(LeadMainTrouble, index4,
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = Linkage(LeadMainTrouble, index,
                             OutputExpenderCategory, bank.GetItem(name));
-                        if (item6 != null)
+                        if (restoreCode != null)
                         {
-                            item4.SubItems.Insert(2, item6);
+                            item.SubItems.Insert(2, restoreCode);
                         }
                     }
 
@@ -457,50 +457,50 @@ namespace LightSysAir
                 glacialListViewArmDisarmUsers.Items.Clear();
                 for (int i = 0; i < _device.Panel.Quantities.Users; i++)
                 {
-                    GlacialComponents.Controls.GlacialListView.GLVItem item7 = new GlacialComponents.Controls.GlacialListView.GLVItem();
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item8 = new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(i + 1));
+                    GlacialComponents.Controls.GlacialListView.GLVItem item = new GlacialComponents.Controls.GlacialListView.GLVItem();
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem number = new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(i + 1));
                     // The column numbers passed here (1, 2, 3) match the users' label, event and
                     // restore column positions.
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item9 = Linkage(LeadArmDisarmUsers, i, 1,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem label = Linkage(LeadArmDisarmUsers, i, 1,
                         bank.GetItem(LightSysAir.VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Normal));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item10 = Linkage(LeadArmDisarmUsers, i, 2,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = Linkage(LeadArmDisarmUsers, i, 2,
                         bank.GetItem(LightSysAir.VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item11 = Linkage(LeadArmDisarmUsers, i, 3,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = Linkage(LeadArmDisarmUsers, i, 3,
                         bank.GetItem(LightSysAir.VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
                     // The cells must be added in column order: number, label, event code, restore
                     // code.
-                    item7.SubItems.Add(item8); //number
-                    item7.SubItems.Add(item9); //name
-                    item7.SubItems.Add(item10);
-                    item7.SubItems.Add(item11);
-                    this.glacialListViewArmDisarmUsers.Items.Add(item7);
+                    item.SubItems.Add(number); //number
+                    item.SubItems.Add(label); //name
+                    item.SubItems.Add(eventCode);
+                    item.SubItems.Add(restoreCode);
+                    this.glacialListViewArmDisarmUsers.Items.Add(item);
                 }
 
                 // Arm/disarm other is a fixed-row table. Its category constants double as the
                 // insert positions 1 and 2.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item12 in this.glacialListViewArmDisarmOther.Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewArmDisarmOther.Items)
                 {
-                    int index = this.glacialListViewArmDisarmOther.Items.IndexOf(item12);
+                    int index = this.glacialListViewArmDisarmOther.Items.IndexOf(item);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadArmDisarmOther, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item13 = Linkage(LeadArmDisarmOther, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item13 != null)
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = Linkage(LeadArmDisarmOther, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (eventCode != null)
                         {
                             // KeypadCategory is 1 here, the event code column right after the
                             // header.
-                            item12.SubItems.Insert(KeypadCategory, item13);
+                            item.SubItems.Insert(KeypadCategory, eventCode);
                         }
                     }
                     variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadArmDisarmOther, index, OutputExpenderCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item14 = Linkage(LeadArmDisarmOther, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item14 != null)
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = Linkage(LeadArmDisarmOther, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (restoreCode != null)
                         {
                             // OutputExpenderCategory is 2 here, the restore code column. This
                             // depends on the event code having been inserted first.
-                            item12.SubItems.Insert(OutputExpenderCategory, item14);
+                            item.SubItems.Insert(OutputExpenderCategory, restoreCode);
                         }
                     }
                 }
@@ -508,118 +508,118 @@ namespace LightSysAir
                 // reads the settings of zone j + 1.
                 for (int j = 0; j < _device.Panel.Quantities.Zones; j++)
                 {
-                    GlacialComponents.Controls.GlacialListView.GLVItem item15 = new GlacialComponents.Controls.GlacialListView.GLVItem();
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item16 = new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(j + 1));//number
+                    GlacialComponents.Controls.GlacialListView.GLVItem item = new GlacialComponents.Controls.GlacialListView.GLVItem();
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem number = new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(j + 1));//number
                     // Columns 1 to 10 passed to Linkage match the Detectors column constants, from
                     // label through low battery restore.
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item17 = Linkage(LeadDetectors, j, 1,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem label = Linkage(LeadDetectors, j, 1,
                         bank.GetItem(VariantNames.Zone.GetLabel(j + 1)));//Label
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item18 = Linkage(LeadDetectors, j, 2,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem alarmEvent = Linkage(LeadDetectors, j, 2,
                         bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(j + 1)));//Alarm event
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item19 = Linkage(LeadDetectors, j, 3,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem alarmRestore = Linkage(LeadDetectors, j, 3,
                         bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(j + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item20 = Linkage(LeadDetectors, j, 4,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem troubleEvent = Linkage(LeadDetectors, j, 4,
                         bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(j + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item21 = Linkage(LeadDetectors, j, 5,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem troubleRestore = Linkage(LeadDetectors, j, 5,
                         bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(j + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item22 = Linkage(LeadDetectors, j, 6,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem bypassAlarm = Linkage(LeadDetectors, j, 6,
                         bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(j + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item23 = Linkage(LeadDetectors, j, 7,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem tamperAlarm = Linkage(LeadDetectors, j, 7,
                         bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(j + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item24 = Linkage(LeadDetectors, j, 8
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem tamperRestore = Linkage(LeadDetectors, j, 8
                         , bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(j + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item25 = Linkage(LeadDetectors, j, 
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem lowBatteryAlarm = Linkage(LeadDetectors, j, 
                         9, bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(j + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item26 = Linkage(LeadDetectors, j, 10,
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem lowBatteryRestore = Linkage(LeadDetectors, j, 10,
                         bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(j + 1)));
                     // The cells are added in the same order as the column constants, with the
                     // number cell at position 0. Reordering these adds would show codes under the
                     // wrong headers.
-                    item15.SubItems.Add(item16);
-                    item15.SubItems.Add(item17);
-                    item15.SubItems.Add(item18);
-                    item15.SubItems.Add(item19);
-                    item15.SubItems.Add(item20);
-                    item15.SubItems.Add(item21);
-                    item15.SubItems.Add(item22);
-                    item15.SubItems.Add(item23);
-                    item15.SubItems.Add(item24);
-                    item15.SubItems.Add(item25);
-                    item15.SubItems.Add(item26);
-                    this.glacialListViewDetectors.Items.Add(item15);
+                    item.SubItems.Add(number);
+                    item.SubItems.Add(label);
+                    item.SubItems.Add(alarmEvent);
+                    item.SubItems.Add(alarmRestore);
+                    item.SubItems.Add(troubleEvent);
+                    item.SubItems.Add(troubleRestore);
+                    item.SubItems.Add(bypassAlarm);
+                    item.SubItems.Add(tamperAlarm);
+                    item.SubItems.Add(tamperRestore);
+                    item.SubItems.Add(lowBatteryAlarm);
+                    item.SubItems.Add(lowBatteryRestore);
+                    this.glacialListViewDetectors.Items.Add(item);
                 }
                 // The zone-wide codes (soak test, lost, self test) use the same fixed-row fill as
                 // the emergency table.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item27 in this.glacialListViewDetectorsOther.Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewDetectorsOther.Items)
                 {
-                    int index = this.glacialListViewDetectorsOther.Items.IndexOf(item27);
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item28 = null;
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem item29 = null;
+                    int index = this.glacialListViewDetectorsOther.Items.IndexOf(item);
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = null;
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = null;
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadDetectorsAll, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        item28 = Linkage(LeadDetectorsAll, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item28 != null)
+                        eventCode = Linkage(LeadDetectorsAll, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (eventCode != null)
                         {
-                            item27.SubItems.Insert(1, item28);
+                            item.SubItems.Insert(1, eventCode);
                         }
                     }
                     variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadDetectorsAll, index, OutputExpenderCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        item29 = Linkage(LeadDetectorsAll, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item29 != null)
+                        restoreCode = Linkage(LeadDetectorsAll, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (restoreCode != null)
                         {
-                            item27.SubItems.Insert(2, item29);
+                            item.SubItems.Insert(2, restoreCode);
                         }
                     }
                 }
                 // Miscellaneous codes use the same fixed-row fill. Row positions follow the Misc
                 // row constants.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item30 in this.glacialListViewMiscellanaeous.Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewMiscellanaeous.Items)
                 {
-                    int index = this.glacialListViewMiscellanaeous.Items.IndexOf(item30);
+                    int index = this.glacialListViewMiscellanaeous.Items.IndexOf(item);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadMisc, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item31 = Linkage(LeadMisc, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item31 != null)
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = Linkage(LeadMisc, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (eventCode != null)
                         {
-                            item30.SubItems.Insert(1, item31);
+                            item.SubItems.Insert(1, eventCode);
                         }
                     }
                     variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadMisc, index, OutputExpenderCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item32 = Linkage(LeadMisc, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item32 != null)
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = Linkage(LeadMisc, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (restoreCode != null)
                         {
-                            item30.SubItems.Insert(2, item32);
+                            item.SubItems.Insert(2, restoreCode);
                         }
                     }
                 }
 
 
                 // The repeater table uses the same fixed-row fill, keyed by leadRepeaters.
-                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item33 in this.glacialListViewRepeater.Items)
+                foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewRepeater.Items)
                 {
-                    int index = this.glacialListViewRepeater.Items.IndexOf(item33);
+                    int index = this.glacialListViewRepeater.Items.IndexOf(item);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(leadRepeaters, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item31 = Linkage(leadRepeaters, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item31 != null)
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = Linkage(leadRepeaters, index, KeypadCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (eventCode != null)
                         {
-                            item33.SubItems.Insert(1, item31);
+                            item.SubItems.Insert(1, eventCode);
                         }
                     }
                     variantNameWithVersionValidation = GetVariantNameWithVersionValidation(leadRepeaters, index, OutputExpenderCategory);
                     if (variantNameWithVersionValidation.Length > 0)
                     {
-                        GlacialComponents.Controls.GlacialListView.GLVSubItem item32 = Linkage(leadRepeaters, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
-                        if (item32 != null)
+                        GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = Linkage(leadRepeaters, index, OutputExpenderCategory, bank.GetItem(variantNameWithVersionValidation));
+                        if (restoreCode != null)
                         {
-                            item33.SubItems.Insert(2, item32);
+                            item.SubItems.Insert(2, restoreCode);
                         }
                     }
                 }

@@ -80,7 +80,7 @@ namespace LightSysAir
             Control ctrl = (Control)cdi;
             // Unlike the branch above, this indexing is not range checked. Index must be between 1
             // and _containers.Count.
-            Control cont1 = _containers[index - 1];
+            Control container = _containers[index - 1];
 
             // The displayed control may expose a public "oldView" field. When it does, it is
             // cleared before the resize below, so the layout is computed with that field false.
@@ -96,9 +96,9 @@ namespace LightSysAir
             typeof(Control).GetMethod("OnResize", BindingFlags.Instance | BindingFlags.NonPublic).
                     Invoke(cdi, new object[] { EventArgs.Empty });
 
-            if (cont1.Controls.Count > 0)
+            if (container.Controls.Count > 0)
             {
-                Control curr = cont1.Controls[0];
+                Control curr = container.Controls[0];
                 // When the container already holds a control of the same runtime type, that
                 // existing instance is kept and returned, and the newly built one is never added.
                 // Links made by the caller attach to the control actually on screen.
@@ -109,21 +109,21 @@ namespace LightSysAir
                 }
                 else
                 {
-                    cont1.Controls.Remove(curr);
+                    container.Controls.Remove(curr);
 
                     // Only non-zero serials are added here. An all-zero serial that still produced
                     // a control clears the slot, yet the control is returned to the caller.
                     if (serial_no_s != "00000000000")
-                        cont1.Controls.Add(ctrl);
+                        container.Controls.Add(ctrl);
 
                     ret = ctrl;
 
-                    cont1.Refresh();
+                    container.Refresh();
                 }
             }
             else
             {
-                cont1.Controls.Add(ctrl);
+                container.Controls.Add(ctrl);
                 ret = ctrl;
             }
 
