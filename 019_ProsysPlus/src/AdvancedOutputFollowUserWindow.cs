@@ -366,8 +366,8 @@ namespace ProsysPlus
 
         public List<Group> GetGroupsArticle()
         {
-            int tmp = 1;
-            return GetGroupsArticle(ref tmp);
+            int startGroupIndex = 1;
+            return GetGroupsArticle(ref startGroupIndex);
         }
 
         public List<Group> GetGroupsArticle(ref int startGroupIndex)

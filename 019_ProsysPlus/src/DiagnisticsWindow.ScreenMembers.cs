@@ -706,8 +706,8 @@ namespace ProsysPlus
 
                     GlacialComponents.Controls.GlacialListView.GLVSubItem gLVSubItem3 = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
 
-                    VariantItem item2 = Bundle.GetItem(VariantNames.Zone.GetChannel(i + 1));
-                    string detSource = _screenAssistant.GetDetectorSource(item2);
+                    VariantItem channelItem = Bundle.GetItem(VariantNames.Zone.GetChannel(i + 1));
+                    string detSource = _screenAssistant.GetDetectorSource(channelItem);
 
                     // Zones sourced from the virtual box, IP unit or voice unit get grey cells.
                     // Their resistance and voltage cells stay empty instead of being bound to

@@ -1590,13 +1590,13 @@ namespace ProsysPlus
 
                 // Keeps the selected category across repopulation. Setting SelectedIndex triggers
                 // comboBoxCategory_SelectedIndexChanged, which rebuilds both event grids.
-                int index1 = 0;
+                int selectedCategory = 0;
                 if (comboBoxCategory.Items.Count != 0)
                 {
-                    index1 = comboBoxCategory.SelectedIndex;
+                    selectedCategory = comboBoxCategory.SelectedIndex;
                 }
 
-                List<DropDownItem> items1 = new List<DropDownItem>()
+                List<DropDownItem> categories = new List<DropDownItem>()
                                                 {
                                                     new DropDownItem(CategoryAlarm, groupBoxCategoryAlarm.Text),
                                                     new DropDownItem(CategoryArmDisarm, groupBoxCategoryArmDisarm.Text),
@@ -1605,8 +1605,8 @@ namespace ProsysPlus
                                                     new DropDownItem(CategoryEnvironmental, groupBoxCategoryEnvironment.Text),
                                                     new DropDownItem(CategoryMiscellaneouse, groupBoxCategoryMiscellaneous.Text),
                                                 };
-                Collector.Populate(comboBoxCategory, items1, true);
-                comboBoxCategory.SelectedIndex = index1;
+                Collector.Populate(comboBoxCategory, categories, true);
+                comboBoxCategory.SelectedIndex = selectedCategory;
 
                 #endregion
 
@@ -2442,12 +2442,12 @@ namespace ProsysPlus
  
             foreach (DataRow dataRow in GetListViewRows(category, isEvent))
             {
-                string text1 = (string)dataRow["TEXT"];
+                string rowText = (string)dataRow["TEXT"];
                 int row = (int)dataRow["ROW"];
                 for (int index = 0; index < _device.Panel.Quantities.FollowMe; index++)
                 {
                     string variantName = GetFollowMeVariantName(category, row, index + 1, isEvent);
-                    Filed filed = new Filed(clIndex, string.Format("({0}) {1}", text1, index + 1), variantName);
+                    Filed filed = new Filed(clIndex, string.Format("({0}) {1}", rowText, index + 1), variantName);
                     groupNumber.Add(clIndex++, filed);
                 }
             }

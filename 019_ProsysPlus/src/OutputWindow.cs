@@ -1280,8 +1280,8 @@ namespace ProsysPlus
 							// "a,b,c,0,9". Any other token count is only logged.
 							if (tokens.Length == 4)
 							{          
-								var obj2 = ((string)(_bank.GetItem(VariantNames.Output.GetFirstUoNumberOnUoExp(i + 1)).Value)).Trim(); //for expander 
-								element.Value = string.Format("{0},{1},{2},{3},{4}", tokens[0], tokens[1], tokens[2], 0, obj2);
+								var firstUoNumber = ((string)(_bank.GetItem(VariantNames.Output.GetFirstUoNumberOnUoExp(i + 1)).Value)).Trim(); //for expander 
+								element.Value = string.Format("{0},{1},{2},{3},{4}", tokens[0], tokens[1], tokens[2], 0, firstUoNumber);
 
 								changed.Add(element);
 							}

@@ -144,16 +144,16 @@ namespace ProsysPlus
             // slot is removed and null is returned.
             if ((CDI == null) && (value == EMPTY_SERIAL_NUMBER))
             {
-                Control tmp_control = new Control();
+                Control keypadContainer = new Control();
                 if ((index >= 1) && (index <= _containersKeypads.Count))
                 {
-                    tmp_control = _containersKeypads[index - 1];
-                    if ((tmp_control != null) && (tmp_control.Controls.Count > 0))
+                    keypadContainer = _containersKeypads[index - 1];
+                    if ((keypadContainer != null) && (keypadContainer.Controls.Count > 0))
                     {
-                        Control accessory = tmp_control.Controls[0];
+                        Control accessory = keypadContainer.Controls[0];
                         if (accessory != null)
                         {
-                            tmp_control.Controls.Remove(accessory);
+                            keypadContainer.Controls.Remove(accessory);
                         }
                     }
                 }

@@ -830,11 +830,11 @@ namespace ProsysPlus
         bool CheckBusDetectorAccessoryType()
         {
             bool res = false;
-            var tmp = (tagDetectorTypeSerialNumber)((DropDownItem)comboBoxManualType.SelectedItem).Value;
+            var detectorType = (tagDetectorTypeSerialNumber)((DropDownItem)comboBoxManualType.SelectedItem).Value;
             // Unsigned range test: true only when the type value is 12800000005 to 12800000008 or
             // 12800000011 to 12800000014. A value below the base wraps to a huge ulong and fails
             // the "<= 3" test, so one compare covers each range of four.
-            if ((ulong)((long)tmp - 12800000005L) <= 3 || (ulong)((long)tmp - 12800000011L) <= 3)
+            if ((ulong)((long)detectorType - 12800000005L) <= 3 || (ulong)((long)detectorType - 12800000011L) <= 3)
             {
                 res = true;
             }

@@ -199,16 +199,16 @@ namespace ProsysPlus
 				}
 				else
 				{
-					int num = 0;
-					int num2 = 0;
-					int num3 = 0;
+					int lead = 0;
+					int row = 0;
+					int column = 0;
 					// The item is looked up first as a grid cell (row and column), then as a
 					// standalone control such as the partition box. Either match marks the window
 					// as needing a save.
-					if (this._assistant.SearchElement(e.Item, ref num, ref num2, ref num3))
+					if (this._assistant.SearchElement(e.Item, ref lead, ref row, ref column))
 					{
-						GLVSubItem subItem = this.Linkage(num2, num3, e.Item);
-						this._assistant.UpdateGLVSubItem(this.glacialListViewZones, num2, num3, subItem);
+						GLVSubItem subItem = this.Linkage(row, column, e.Item);
+						this._assistant.UpdateGLVSubItem(this.glacialListViewZones, row, column, subItem);
 						this._assistant.NeedSave();
 					}
 					else

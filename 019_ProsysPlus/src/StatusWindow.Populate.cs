@@ -73,10 +73,10 @@ namespace ProsysPlus
                     // The channel is looked up in the assistant, not in the bank. It must
                     // therefore be added two lines above first, and moving that Add below this
                     // lookup changes what the lookup sees.
-                    var tmp = _assistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
+                    var channelItem = _assistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
 
 
-                    var detectorSource = _assistant.GetDetectorSource(tmp);
+                    var detectorSource = _assistant.GetDetectorSource(channelItem);
 
                     if (detectorSource == tagDetectorSourceType.W.ToString())
                     {
@@ -415,10 +415,10 @@ namespace ProsysPlus
                         _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetDetectorType(i + 1)));
                         // As in the other paths, the channel has to be added to the assistant
                         // before it is read back from it here.
-                        var tmp = _assistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
+                        var channelItem = _assistant.GetItem(VariantNames.Zone.GetChannel(i + 1));
 
 
-                        var detectorSource = _assistant.GetDetectorSource(tmp);
+                        var detectorSource = _assistant.GetDetectorSource(channelItem);
 
                         if (detectorSource == tagDetectorSourceType.W.ToString())
                         {

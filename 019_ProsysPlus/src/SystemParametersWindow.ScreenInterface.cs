@@ -294,13 +294,13 @@ namespace ProsysPlus
                 //
                 // Vocie Language
                 //
-                List<DropDownItem> source = GetVoiceLanguageSupport(bank.GetItem(VariantNames.System.VoiceLanguageList));
+                List<DropDownItem> voiceLanguages = GetVoiceLanguageSupport(bank.GetItem(VariantNames.System.VoiceLanguageList));
 
                 // The languages reported by the panel are used when there are any. Otherwise the
                 // built-in list is used.
-                if (source.Count > 0)
+                if (voiceLanguages.Count > 0)
                 {
-                    Collector.Populate(comboBoxVoiceLanguage, source, true);
+                    Collector.Populate(comboBoxVoiceLanguage, voiceLanguages, true);
                 }
                 else
                 {
@@ -323,13 +323,13 @@ namespace ProsysPlus
                 //
                 // Panel Language
                 //
-                List<DropDownItem> source2 = GetPanelLanguageSupport(bank.GetItem(VariantNames.System.PanelLanguageList));
+                List<DropDownItem> panelLanguages = GetPanelLanguageSupport(bank.GetItem(VariantNames.System.PanelLanguageList));
 
                 // This uses the same fallback as voice language: the panel's list first, then the
                 // built-in languages.
-                if (source2.Count > 0)
+                if (panelLanguages.Count > 0)
                 {
-                    Collector.Populate(comboBoxLanguage, source2, true);
+                    Collector.Populate(comboBoxLanguage, panelLanguages, true);
                 }
                 else
                 {
