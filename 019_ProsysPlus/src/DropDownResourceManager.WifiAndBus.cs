@@ -14,8 +14,8 @@ namespace ProsysPlus
     {
         return new List<DropDownItem>
         { 
-          new DropDownItem(((int) 0), DropDownText.WIFI_SECURITY_TYPE_OPEN_TEXT),
-          new DropDownItem(((int) 1), DropDownText.WIFI_SECURITY_TYPE_WPA_TEXT)
+          new DropDownItem(0, DropDownText.WIFI_SECURITY_TYPE_OPEN_TEXT),
+          new DropDownItem(1, DropDownText.WIFI_SECURITY_TYPE_WPA_TEXT)
         };
     }
 
@@ -23,8 +23,8 @@ namespace ProsysPlus
     {
         return new List<DropDownItem>
         {
-          new DropDownItem(((int) 0), DropDownText.FAST_BUS4_NORMAL_TEXT),
-          new DropDownItem(((int) 1), DropDownText.FAST_BUS4_FAST_TEXT)
+          new DropDownItem(0, DropDownText.FAST_BUS4_NORMAL_TEXT),
+          new DropDownItem(1, DropDownText.FAST_BUS4_FAST_TEXT)
         };
     }
 	}

@@ -165,8 +165,7 @@ namespace ProsysPlus
         string device_type = _assistant.GetBusDeviceType(_bank.GetItem(VariantNames.MAT.LrtType));
         if (device_type != "NONE")
         {
-          TeldaNix.Configuration.Data.Device.VariantItem temp = _bank.GetItem(VariantNames.MAT.LrtType);
-          items.Add(temp);
+          items.Add(_bank.GetItem(VariantNames.MAT.LrtType));
         }
         return items;
       }
