@@ -523,7 +523,7 @@ namespace LightSysAir
       GLVSubItem rssi = null;
       GLVSubItem batlvl = null;
       GLVSubItem nois = null;
-      GLVSubItem cmd = null;
+      GLVSubItem calibration = null;
       GLVSubItem vers = null;
 
       for (int i = 0; i < _screenDevice.Panel.Quantities.Repeaters; i++)
@@ -543,7 +543,7 @@ namespace LightSysAir
           rssi = this.Linkage(LeadWirelessRepeater, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(j)));
           batlvl = this.Linkage(LeadWirelessRepeater, i, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(j)));
           nois = this.Linkage(LeadWirelessRepeater, i, 5, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(j)));
-          cmd = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT); 
+          calibration = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT); 
           vers = this.Linkage(LeadWirelessRepeater, i, 7, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(j)));
           // Below the version threshold the signal cell is left empty.
           if (this._screenDeviceVer >= PanelVersionSupportWirelessDevicessSignalLevel)
@@ -563,26 +563,26 @@ namespace LightSysAir
           // Repeaters that are not allocated have their stored RSSI, battery, noise and version
           // items overwritten with the defaults, so the row shows default readings rather than
           // whatever was stored for that slot before.
-          VariantItem sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterRSSI(j));
-          VariantItem vir = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
-          vir.Value = sourcer.Value;
-          rssi = this.Linkage(LeadWirelessRepeater, i, 3, vir);
+          VariantItem defaultItem = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterRSSI(j));
+          VariantItem rssiItem = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
+          rssiItem.Value = defaultItem.Value;
+          rssi = this.Linkage(LeadWirelessRepeater, i, 3, rssiItem);
 
-          sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(j));
-          VariantItem bat = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
-          bat.Value = sourcer.Value;
-          batlvl = this.Linkage(LeadWirelessRepeater, i, 4, bat);
+          defaultItem = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(j));
+          VariantItem batteryItem = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
+          batteryItem.Value = defaultItem.Value;
+          batlvl = this.Linkage(LeadWirelessRepeater, i, 4, batteryItem);
 
-          sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterNoiseLevel(j));
-          VariantItem noi = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
-          noi.Value = sourcer.Value;
-          nois = this.Linkage(LeadWirelessRepeater, i, 5, noi);
+          defaultItem = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterNoiseLevel(j));
+          VariantItem noiseItem = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
+          noiseItem.Value = defaultItem.Value;
+          nois = this.Linkage(LeadWirelessRepeater, i, 5, noiseItem);
 
-          cmd = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
-          sourcer = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterVersion(j));
-          VariantItem ver = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
-          ver.Value = sourcer.Value;
-          vers = this.Linkage(LeadWirelessRepeater, i, 7, ver);
+          calibration = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
+          defaultItem = this._screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterVersion(j));
+          VariantItem versionItem = this._screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
+          versionItem.Value = defaultItem.Value;
+          vers = this.Linkage(LeadWirelessRepeater, i, 7, versionItem);
           signalLvl = new GLVSubItem();
           signalLvl.Text = string.Empty;
         }
@@ -592,7 +592,7 @@ namespace LightSysAir
         item.SubItems.Add(rssi);
         item.SubItems.Add(batlvl);
         item.SubItems.Add(nois);
-        item.SubItems.Add(cmd);
+        item.SubItems.Add(calibration);
         item.SubItems.Add(vers);
 
         glListViewRepeater.Items.Add(item);

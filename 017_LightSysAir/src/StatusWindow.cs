@@ -169,8 +169,8 @@ namespace LightSysAir
         /// </summary>
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
-            tagOperationResult temp = new tagOperationResult();
-            return GetItems(Direction, ref temp);
+            tagOperationResult result = new tagOperationResult();
+            return GetItems(Direction, ref result);
         }
 
         public List<VariantItem> GetItems(tagOperationDirection Direction, ref tagOperationResult Result)
