@@ -552,8 +552,7 @@ namespace LightSysAir
         {
             get
             {
-                Specific specific = new Specific();
-                return specific;
+                return new Specific();
             }
         }
 

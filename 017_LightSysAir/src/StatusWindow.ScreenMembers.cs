@@ -754,8 +754,7 @@ namespace LightSysAir
         public TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle()
         {
             Assistant assistant = new Assistant();
-            TeldaNix.Configuration.Forms.Article.Screen result = new TeldaNix.Configuration.Forms.Article.Screen(this.ScreenId, assistant.TrimLabelText(this.Text));
-            return result;
+            return new TeldaNix.Configuration.Forms.Article.Screen(this.ScreenId, assistant.TrimLabelText(this.Text));
         }
 
         public void SetAudio(List<TeldaNix.Configuration.Data.Audio.Glossary> audio_glossaries)
