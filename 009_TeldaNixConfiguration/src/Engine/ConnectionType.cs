@@ -337,8 +337,7 @@ namespace TeldaNix.Configuration.Engine
                 eRetVal = ConParam1.Open(ConParam, eConType, sCom, nBaud, nParity, nStop, nDataLen, AutoAnsweringMachine);
             }
             // Logged whether or not the open was attempted, e.g. "Com COM1,9600,None,One,8".
-            string erroroutput = "Com " + sCom + "," + nBaud.ToString() + "," + nParity.ToString() + "," + nStop.ToString() + "," + nDataLen.ToString();
-            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, erroroutput);
+            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, "Com " + sCom + "," + nBaud.ToString() + "," + nParity.ToString() + "," + nStop.ToString() + "," + nDataLen.ToString());
             return eRetVal;
         }
         /// <summary>
@@ -390,8 +389,7 @@ namespace TeldaNix.Configuration.Engine
             {
                 eRetVal = ConParam1.Open(ConParam, eConType, sCom, nBaud, nParity, nStop, nDataLen, AutoAnswerMachine, AutoAnswerMachineDelay, Host);
             }
-            string erroroutput = "Com " + sCom + "," + nBaud.ToString() + "," + nParity.ToString() + "," + nStop.ToString() + "," + nDataLen.ToString();
-            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, erroroutput);
+            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, "Com " + sCom + "," + nBaud.ToString() + "," + nParity.ToString() + "," + nStop.ToString() + "," + nDataLen.ToString());
             return eRetVal;
         }
 
@@ -433,8 +431,7 @@ namespace TeldaNix.Configuration.Engine
                 eRetVal = ConParam1.Open(ConParam, eConType, sHostID, nHostPort, false, Host, CPID, isTunnelingMode, cloudAccessServiceURL,cloudUser,cloudPass,cloudAdvancedAuth);
             }
             // Only host and port are logged; the cloud user and password are not written here.
-            string erroroutput = "Host " + sHostID + ":" + nHostPort.ToString();
-            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, erroroutput);
+            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, "Host " + sHostID + ":" + nHostPort.ToString());
             return eRetVal;
         }
 
@@ -459,8 +456,7 @@ namespace TeldaNix.Configuration.Engine
             int nIndex = ConnectionsList.IndexOf(ConParam);
             if (nIndex < 0)
             {
-                string erroroutput = "Already Closed ";
-                _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, erroroutput);
+                _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, "Already Closed ");
                 return -1;
             }
 
@@ -470,8 +466,7 @@ namespace TeldaNix.Configuration.Engine
             ConParam1.Close();
             ConnectionsList.Remove(ConParam);
 
-            string erroroutput1 = "Com " + ConParam.PortConnectionParam.ComID + "Closed";
-            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, erroroutput1);
+            _RalnotixLoggingClass.DrvLog.WriteLogInfo(sFunctionName, (ulong)0, "Com " + ConParam.PortConnectionParam.ComID + "Closed");
 
             if (ConParam != null)
             {

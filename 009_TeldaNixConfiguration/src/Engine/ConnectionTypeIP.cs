@@ -410,8 +410,7 @@ namespace TeldaNix.Configuration.Engine
                             {
                                 currentPos = newBufferForResult.Length;
                                 Array.Resize(ref newBufferForResult, currentPos + cmdData.Length);
-                                string textCmd = System.Text.Encoding.UTF8.GetString(cmdData);
-                                _ralnotixLoggingClass.DrvLog.WriteLogDebug(FunctionNameLog, 0, "command found and extracted :" + textCmd);
+                                _ralnotixLoggingClass.DrvLog.WriteLogDebug(FunctionNameLog, 0, "command found and extracted :" + System.Text.Encoding.UTF8.GetString(cmdData));
                             }
                             Array.Copy(cmdData, 0, newBufferForResult, currentPos, cmdData.Length);
                         }

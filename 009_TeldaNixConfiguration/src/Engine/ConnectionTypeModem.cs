@@ -962,8 +962,7 @@ namespace TeldaNix.Configuration.Engine
 		        }
 		        else
 		        {
-                    string gsTxt1 = "Modem HangUp command Fail";
-                    _RalnotixLoggingClass.DrvLog.WriteLogError(funcName, 0, gsTxt1);
+                    _RalnotixLoggingClass.DrvLog.WriteLogError(funcName, 0, "Modem HangUp command Fail");
 		        }
 	        }
 	        catch(System.Exception e)
@@ -1051,20 +1050,17 @@ namespace TeldaNix.Configuration.Engine
             // and that includes empty text from a timeout.
             if (CommandResault.Contains(MODEM_LINE_CONNECT_9600))
             {
-                string s = "Connected At 9600";
-                _RalnotixLoggingClass.ApplLog.Information(s, funcName); 
+                _RalnotixLoggingClass.ApplLog.Information("Connected At 9600", funcName); 
                 nErrorCode = eSerialComm.Success;
             }
             else if (CommandResault.Contains(MODEM_LINE_CONNECT_2400))
             {
-                string sMsg2400 = "Connected At 2400";
-                _RalnotixLoggingClass.ApplLog.Information(sMsg2400, funcName);
+                _RalnotixLoggingClass.ApplLog.Information("Connected At 2400", funcName);
                 nErrorCode = eSerialComm.Success;
             }
             else if (CommandResault.Contains(MODEM_LINE_CONNECT))
             {
-                string sMsg = "Connected At unknown speed";
-                _RalnotixLoggingClass.ApplLog.Information(sMsg, funcName);
+                _RalnotixLoggingClass.ApplLog.Information("Connected At unknown speed", funcName);
                 nErrorCode = eSerialComm.Success;
             }
             else if (CommandResault.Contains(MODEM_LINE_BUSY))
@@ -1864,8 +1860,7 @@ namespace TeldaNix.Configuration.Engine
                 }
                 catch (System.TimeoutException e)
                 {
-                    String Txt1 = "TimeOut " + e.ToString();
-                    _RalnotixLoggingClass.DrvLog.WriteLogError(funcName, 1232, Txt1);
+                    _RalnotixLoggingClass.DrvLog.WriteLogError(funcName, 1232, "TimeOut " + e.ToString());
                 }
                 catch (System.Exception ex)
                 {
@@ -1938,8 +1933,7 @@ namespace TeldaNix.Configuration.Engine
                 }		
                 catch (System.Threading.ThreadAbortException)
                 {
-                    string sMsg = "TimeOut ";
-                    _RalnotixLoggingClass.DrvLog.WriteLogError(funcName, 0, sMsg);
+                    _RalnotixLoggingClass.DrvLog.WriteLogError(funcName, 0, "TimeOut ");
                     break;
                 }
                 catch (System.Exception e)

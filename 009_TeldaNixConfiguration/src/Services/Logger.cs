@@ -132,8 +132,7 @@ namespace TeldaNix.Configuration.Services
                 if (log.IsErrorEnabled)
                 {
                     // For example, FuncName "Load" and Text "failed" give "[Load]failed".
-                    string Output = String.Format("[{0}]{1}", FuncName, Text);
-                    log.Error(Output);
+                    log.Error(String.Format("[{0}]{1}", FuncName, Text));
                 }
         }
 

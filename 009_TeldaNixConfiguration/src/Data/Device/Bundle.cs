@@ -692,8 +692,7 @@ namespace TeldaNix.Configuration.Data.Device
             String name = FunctionName(MethodBase.GetCurrentMethod().Name);
 
             List<VariantItem> list = Items;
-            string valinfo = String.Format("Sorting Bundle, {0} elemnts", list.Count);
-            _RalnotixLoggingClass.ApplLog.Information(valinfo, name);
+            _RalnotixLoggingClass.ApplLog.Information(String.Format("Sorting Bundle, {0} elemnts", list.Count), name);
            
             // The comparer reads CurrentDevice, so it must be set before the sort runs.
             CurrentDevice = panelDevice;
@@ -726,8 +725,7 @@ namespace TeldaNix.Configuration.Data.Device
                 {
                     List<VariantItem> list = new List<VariantItem>();
                     list = Items;
-                    string valinfo = String.Format("Removing Item at position, {0}", position.ToString());
-                    _RalnotixLoggingClass.ApplLog.Debug(valinfo, name);
+                    _RalnotixLoggingClass.ApplLog.Debug(String.Format("Removing Item at position, {0}", position.ToString()), name);
                     list.RemoveAt(position);
                     Clear();
                     AddRange(list);

@@ -400,8 +400,7 @@ namespace TeldaNix.Configuration.Database.SQLEXPRESS
                     lbSucceed &= ExecuteSQL(sqlCommand);
                     if (!lbSucceed)
                     {
-                        string logCommand = string.IsNullOrEmpty(password) ? sqlCommand : sqlCommand.Replace(password, "********");
-                        _lognet.Error(string.Format("Fail to execute [{0}]", logCommand));
+                        _lognet.Error(string.Format("Fail to execute [{0}]", string.IsNullOrEmpty(password) ? sqlCommand : sqlCommand.Replace(password, "********")));
                         break;
                     }
                 }

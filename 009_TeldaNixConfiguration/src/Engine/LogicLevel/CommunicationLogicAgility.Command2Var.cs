@@ -1201,8 +1201,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         if (VarCmdText != commD.Text)
                         {
                             // The mismatch is only logged, and the method returns false.
-                            string strError = string.Format("Var Name Dont Match Sent {0} Rcv {1}", objTemp.VarCmd, VarCmdText);
-                            _ralnotixLoggingClass.DrvLog.WriteLogError(functionName, 0, strError);
+                            _ralnotixLoggingClass.DrvLog.WriteLogError(functionName, 0, string.Format("Var Name Dont Match Sent {0} Rcv {1}", objTemp.VarCmd, VarCmdText));
                         }
                         else
                             blReturn = true;
@@ -1210,8 +1209,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                     else
                         if (VarCmdText != objTemp.VarCmd)
                         {
-                            string strError = string.Format("Var Name Dont Match Sent {0} Rcv {1}", objTemp.VarCmd, VarCmdText);
-                            _ralnotixLoggingClass.DrvLog.WriteLogError(functionName, 0, strError);
+                            _ralnotixLoggingClass.DrvLog.WriteLogError(functionName, 0, string.Format("Var Name Dont Match Sent {0} Rcv {1}", objTemp.VarCmd, VarCmdText));
                         }
                         else
                             blReturn = true;

@@ -532,8 +532,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                     }
                     else
                     {
-                        string CRCError = string.Format("CRC Error, Var Name {0}", cmd);
-                        _ralnotixLoggingClass.DrvLog.WriteLogError(FuncName, 0, CRCError);
+                        _ralnotixLoggingClass.DrvLog.WriteLogError(FuncName, 0, string.Format("CRC Error, Var Name {0}", cmd));
 
 
 
@@ -778,8 +777,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         }
                         else
                         {
-                            string ErrText = string.Format("Grouped data does not match, from {0} To {1} Inputs {2}", start, end, creturnedValues.Length.ToString());
-                            _ralnotixLoggingClass.DrvLog.WriteLogError(FuncName, 1418, ErrText);
+                            _ralnotixLoggingClass.DrvLog.WriteLogError(FuncName, 1418, string.Format("Grouped data does not match, from {0} To {1} Inputs {2}", start, end, creturnedValues.Length.ToString()));
                         }
                     }
                 }

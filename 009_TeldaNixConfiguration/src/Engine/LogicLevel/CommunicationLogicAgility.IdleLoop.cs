@@ -302,8 +302,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                         }
                                         else
                                         {
-                                            string insText = string.Format("{0} command was not found", IdleCmd.ToString());
-                                            _ralnotixLoggingClass.DrvLog.WriteLogError(FuncName, 0, insText);
+                                            _ralnotixLoggingClass.DrvLog.WriteLogError(FuncName, 0, string.Format("{0} command was not found", IdleCmd.ToString()));
                                         }
                                         // A bundle that is still waiting or in progress is closed
                                         // here: its progress counters are zeroed and BundleDone is
@@ -812,8 +811,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                             {
                                 this.cmdForSend.UpdateTimeOutStatus();
                                 this.cmdForSend.Remove(LastSendObj, CommandPacketID);//general timeout
-                                string insText = string.Format("Object {0}, was remove after timeout", LastSendObj.TextToDevice.ClearText.ToString());
-                                _ralnotixLoggingClass.ApplLog.Information(insText, FuncName);
+                                _ralnotixLoggingClass.ApplLog.Information(string.Format("Object {0}, was remove after timeout", LastSendObj.TextToDevice.ClearText.ToString()), FuncName);
                             }
                         }
                     }

@@ -329,13 +329,11 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                                         if (IsInternalUseCommand(BundleItem.VariantName))
                                         {
                                             bundle.Remove(BundleItem);
-                                            string txt = string.Format("command {0} was on stand by and removed", BundleItem.VariantName);
-                                            _ralnotixLoggingClass.DrvLog.WriteLogDebug(FuncName, 2898, txt);
+                                            _ralnotixLoggingClass.DrvLog.WriteLogDebug(FuncName, 2898, string.Format("command {0} was on stand by and removed", BundleItem.VariantName));
                                         }
                                         else
                                         {
-                                            string txt = string.Format("still waitting for {0}", BundleItem.VariantName);
-                                            _ralnotixLoggingClass.DrvLog.WriteLogDebug(FuncName, 2899, txt);
+                                            _ralnotixLoggingClass.DrvLog.WriteLogDebug(FuncName, 2899, string.Format("still waitting for {0}", BundleItem.VariantName));
                                         }
                                     }
                                 }

@@ -644,8 +644,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 case 2: e.SpeakerBattery = 1; break;
                 case 3: e.RFBattery = 1; e.SpeakerBattery = 1; break;
                 default:
-                    string FCD = string.Format("Out Of Switch {0}", val);
-                    _ralnotixLoggingClass.DrvLog.WriteLogError(MethodName, 0, FCD);
+                    _ralnotixLoggingClass.DrvLog.WriteLogError(MethodName, 0, string.Format("Out Of Switch {0}", val));
                     break;
             }
 

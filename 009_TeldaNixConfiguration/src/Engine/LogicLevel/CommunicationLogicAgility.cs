@@ -654,8 +654,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 Command cmd = DeviceInUse.GetCommand(VarName);
                 if (cmd == null)
                 {
-                    String str = String.Format("command not found {0}", VarName);
-                    _ralnotixLoggingClass.DrvLog.WriteLogError(function, 277, str);
+                    _ralnotixLoggingClass.DrvLog.WriteLogError(function, 277, String.Format("command not found {0}", VarName));
                     // An unknown command returns an empty Text2Device, while an empty command text
                     // or no free id returns null. Callers must handle both.
                     return T2D;

@@ -549,8 +549,7 @@ namespace TeldaNix.Configuration.Engine.SerialConnectionApi
                 {
                     if (CommObj != null)
                     {
-                        string check = "TimeOut " + CommObj.ReadTimeout.ToString() + "," + ex.ToString();
-                        _RalnotixLoggingClass.DrvLog.WriteLogError(sExecFuncName, 335, check);
+                        _RalnotixLoggingClass.DrvLog.WriteLogError(sExecFuncName, 335, "TimeOut " + CommObj.ReadTimeout.ToString() + "," + ex.ToString());
                     }
                     break;
                 }
