@@ -358,11 +358,11 @@ namespace WiCommPro
                 // looked up to reach the bound item.
                 if (original.GetType() == typeof(NumericUpDown))
                 {
-                    original = (Control)_assistant.GetRecursiveControl(original, typeof(RangedNumericUpDown));
+                    original = _assistant.GetRecursiveControl(original, typeof(RangedNumericUpDown));
                 }
                 else if (original.GetType() == typeof(TextBox))
                 {
-                    original = (Control)_assistant.GetRecursiveControl(original, typeof(RangedTextBox));
+                    original = _assistant.GetRecursiveControl(original, typeof(RangedTextBox));
                 }
             }
 
@@ -762,7 +762,7 @@ namespace WiCommPro
                 // The fob's own items are stored 1-based, so fob index 0 reads the serial code and
                 // settings of fob 1.
                 VariantItem item = Bank.GetItem(VariantNames.KeyFOB.GetSerialCode(_index + 1));
-                TeldaNix.Configuration.Services.Parsers.SerialCode sn = new TeldaNix.Configuration.Services.Parsers.SerialCode((string)(tratype.ToString(item.Value)), TeldaNix.Configuration.Services.Parsers.tagSerialLogic.Accessories);
+                TeldaNix.Configuration.Services.Parsers.SerialCode sn = new TeldaNix.Configuration.Services.Parsers.SerialCode(tratype.ToString(item.Value), TeldaNix.Configuration.Services.Parsers.tagSerialLogic.Accessories);
 
                 List<DropDownItem> itemList = new List<DropDownItem>();
 

@@ -274,7 +274,7 @@ namespace WiCommPro
         public List<VariantItem> GetItems(tagOperationDirection Direction)
         {
             // The result code is needed by the other overload but ignored here.
-            tagOperationResult result = (tagOperationResult)0;
+            tagOperationResult result = tagOperationResult.Success;
             return this.GetItems(Direction, ref result);
         }
         /// <summary>

@@ -1300,7 +1300,7 @@ namespace WiCommPro
 
 				if(control.GetType() == typeof(GlacialComponents.Controls.GLVCommon.GComboBox))
 				{
-					DropDownItem item = (DropDownItem) ((ComboBox) (GlacialComponents.Controls.GLVCommon.GComboBox) control).SelectedItem;
+					DropDownItem item = (DropDownItem) ((GlacialComponents.Controls.GLVCommon.GComboBox) control).SelectedItem;
 					if(item != null)
 					{
 						value = item.Value;
@@ -1308,7 +1308,7 @@ namespace WiCommPro
 				}
 				else if(control.GetType() == typeof(GlacialComponents.Controls.GLVCommon.GTextBox))
 				{
-					value = ((TextBox)(GlacialComponents.Controls.GLVCommon.GTextBox)control).Text;
+					value = ((GlacialComponents.Controls.GLVCommon.GTextBox)control).Text;
 				}
 
 				// An empty proximity tag is stored as the twelve-zero value, which Linkage shows
@@ -1454,7 +1454,7 @@ namespace WiCommPro
 				GlacialTemplateBoxSelection box_select = (GlacialTemplateBoxSelection)sender;
 				GlacialComponents.Controls.GlacialListView.GLVItem item = (GlacialComponents.Controls.GlacialListView.GLVItem)box_select.Tag;
 
-				int row = ((GlacialComponents.Controls.GlacialListView.GlacialListView)this.glacialListViewUsers).Items.IndexOf(item);
+				int row = this.glacialListViewUsers.Items.IndexOf(item);
 				int column = COLUMN_INDEX_PARTITION;
 				object value = box_select.Selection;
 
@@ -1552,11 +1552,11 @@ namespace WiCommPro
 				string new_text = text;
 				if(code_length == Globals.ProjectDefaults.CodeLength._6)
 				{
-					new_text = text.PadRight((int)Globals.ProjectDefaults.CodeLength._6, '0');
+					new_text = text.PadRight(Globals.ProjectDefaults.CodeLength._6, '0');
 				}
 				else if(code_length == Globals.ProjectDefaults.CodeLength._4 && length >= Globals.ProjectDefaults.CodeLength._4)
 				{
-					new_text = text.Substring(0, (int)Globals.ProjectDefaults.CodeLength._4);
+					new_text = text.Substring(0, Globals.ProjectDefaults.CodeLength._4);
 				}
 
 				return new_text;

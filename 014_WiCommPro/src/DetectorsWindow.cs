@@ -556,7 +556,7 @@ namespace WiCommPro
 				// if user select "OK" at closing
 				if (advancedDetectorWindow.ShowDialog() == DialogResult.OK)
 				{
-					IPopup popup = (IPopup)advancedDetectorWindow;
+					IPopup popup = advancedDetectorWindow;
 
 					// if there is changes user need to save
 					if (!popup.IsSaved())
@@ -891,14 +891,14 @@ namespace WiCommPro
 								// because the returned sub-item only replaces the cell's content.
 								// Outside Post, the row may not be in the grid yet, so it is not touched.
 								if(this.fromPost)
-									((GlacialListView)this.glacialListViewZones).Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
+									this.glacialListViewZones.Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
 								subitem.DisableEmbeddedControl = true;
 							}
 							else
 							{
 								_assistant.AssignSubItemText(subitem, column, (int) item.Value);
 								if(this.fromPost)
-									((GlacialListView)this.glacialListViewZones).Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = false;
+									this.glacialListViewZones.Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = false;
 								subitem.DisableEmbeddedControl = false;
 							}
 						}
@@ -910,7 +910,7 @@ namespace WiCommPro
 								allowEditing = false;
 							subitem.Text = string.Empty;
 							if(this.fromPost)
-								((GlacialListView)this.glacialListViewZones).Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
+								this.glacialListViewZones.Items[row].SubItems[COLUMN_INDEX_ASSIGN_TO_REPEATER].DisableEmbeddedControl = true;
 							subitem.DisableEmbeddedControl = true;
 						}
 
@@ -1531,7 +1531,7 @@ namespace WiCommPro
 			{
 				if (this._assistant.SearchElement(variantName, ref zone_index, ref row_in_list, ref column_in_list))
 				{
-					GLVItem item = ((GlacialListView)this.glacialListViewZones).Items[row_in_list];
+					GLVItem item = this.glacialListViewZones.Items[row_in_list];
 					if (item != null)
 					{
 						if (Parameters.SelectFullRow)
@@ -1781,7 +1781,7 @@ namespace WiCommPro
 				selection.BoxColor = TagSelectedBoxColor.Green;
 				// The box count follows the panel's partition quantity. With 8 partitions, 8 boxes
 				// are shown.
-				selection.BoxCount = (int)this._device.Panel.Quantities.Partitions;
+				selection.BoxCount = this._device.Panel.Quantities.Partitions;
 				selection.AutoSize = false;
 				selection.GridMode = true;
 				selection.ReadOnly = ((TeldaNix.Configuration.Forms.Controls.GLListView)source).ReadOnly;
@@ -1864,10 +1864,10 @@ namespace WiCommPro
 				GLVSubItem subitem = args.Item.SubItems[column];
 				// Combo box events
 				if (embedded.GetType() == typeof(GComboBox))
-					value = ((DropDownItem)((ComboBox)((GComboBox)embedded)).SelectedItem).Value;
+					value = ((DropDownItem)((GComboBox)embedded).SelectedItem).Value;
 
 				else if (embedded.GetType() == typeof(GTextBox))
-					value = ((TextBox)((GTextBox)embedded)).Text;
+					value = ((GTextBox)embedded).Text;
 
 				// Validate the value before assigning
 				bool valid = _assistant.ValidateValue(zone_index, column, value);
@@ -1902,7 +1902,7 @@ namespace WiCommPro
 			try
 			{
 				// Extract the row and column
-				int zone_index = ((GlacialListView)(TeldaNix.Configuration.Forms.Controls.GLListView)source).Items.IndexOf(args.Item);		// Zone index 0 - MaxZone
+				int zone_index = ((TeldaNix.Configuration.Forms.Controls.GLListView)source).Items.IndexOf(args.Item);		// Zone index 0 - MaxZone
 
 				// Check columns store a plain bool. Indeterminate counts as false.
 				int column = args.ColumnIndex;										// Column index 0 - MaxColumn
@@ -1945,7 +1945,7 @@ namespace WiCommPro
 					// if user select "OK" at closing
 					if (soakTestWindow.ShowDialog() == DialogResult.OK)
 					{
-						IPopup popup = (IPopup)soakTestWindow;
+						IPopup popup = soakTestWindow;
 						// if there is changes user need to save
 						if (!popup.IsSaved())
 						{
@@ -1989,7 +1989,7 @@ namespace WiCommPro
 					// if user select "OK" at closing
 					if (sequentialConfirmationWindow.ShowDialog() == DialogResult.OK)
 					{
-						IPopup popup = (IPopup)sequentialConfirmationWindow;
+						IPopup popup = sequentialConfirmationWindow;
 						// if there is changes user need to save
 						if (!popup.IsSaved())
 						{
@@ -2028,7 +2028,7 @@ namespace WiCommPro
 					// if user select "OK" at closing
 					if (zoneCrossingWindow.ShowDialog() == DialogResult.OK)
 					{
-						IPopup popup = (IPopup)zoneCrossingWindow;
+						IPopup popup = zoneCrossingWindow;
 						// if there is changes user need to save
 						if (!popup.IsSaved())
 						{
@@ -2139,7 +2139,7 @@ namespace WiCommPro
 				GLVItem item = (GLVItem)((GlacialTemplateBoxSelection)sender).Tag;
 
 				TeldaNix.Configuration.Forms.Controls.GLListView glv = this.glacialListViewZones;
-				Rectangle rectangle = ((GlacialListView)glv).GetSubItemRect(COLUMN_INDEX_PARTITION, item);
+				Rectangle rectangle = glv.GetSubItemRect(COLUMN_INDEX_PARTITION, item);
 				Point point = new Point(rectangle.X + e.X, rectangle.Y + e.Y);
 				glv.SetCurrentCellLocation(point, item);
 			}

@@ -194,7 +194,7 @@ namespace WiCommPro
             
             SerializeTypeConvert convert = new SerializeTypeConvert();
 
-            ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewZones).Items.Clear();
+            glListViewZones.Items.Clear();
 
             bool enabled = false;
 
@@ -221,7 +221,7 @@ namespace WiCommPro
                 item.SubItems.Add(SubItemRSSI);
                 item.SubItems.Add(SubItemStatus);
 
-                ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewZones).Items.Add(item);
+                glListViewZones.Items.Add(item);
 
                 // The tab is enabled once any row has a legal serial code. After the first match,
                 // later rows skip the check. A panel with no legal serial codes, or zero zones,
@@ -253,7 +253,7 @@ namespace WiCommPro
 
             SerializeTypeConvert convert = new SerializeTypeConvert();
 
-            ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewRepeater).Items.Clear();
+            glListViewRepeater.Items.Clear();
 
             bool enabled = false;
 
@@ -283,7 +283,7 @@ namespace WiCommPro
                 item.SubItems.Add(SubItemmNoiseLevel);
                 item.SubItems.Add(SubItemCalibration);
 
-                ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewRepeater).Items.Add(item);
+                glListViewRepeater.Items.Add(item);
 
 
                 if (!enabled)
@@ -306,7 +306,7 @@ namespace WiCommPro
         {
             SerializeTypeConvert convert = new SerializeTypeConvert();
 
-            ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewKeyFOB).Items.Clear();
+            glListViewKeyFOB.Items.Clear();
 
             bool enabled = false;
 
@@ -330,7 +330,7 @@ namespace WiCommPro
                 item.SubItems.Add(SubItemRSSI);
                 item.SubItems.Add(SubItemStatus);
 
-                ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewKeyFOB).Items.Add(item);
+                glListViewKeyFOB.Items.Add(item);
 
 
                 if (!enabled)
@@ -354,7 +354,7 @@ namespace WiCommPro
         {
             SerializeTypeConvert convert = new SerializeTypeConvert();
 
-            ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewKeyPad).Items.Clear();
+            glListViewKeyPad.Items.Clear();
 
             bool enabled = false;
 
@@ -374,7 +374,7 @@ namespace WiCommPro
                 item.SubItems.Add(SubItemRSSI);
                 item.SubItems.Add(SubItemStatus);
 
-                ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewKeyPad).Items.Add(item);
+                glListViewKeyPad.Items.Add(item);
 
                 if (!enabled)
                 {
@@ -395,7 +395,7 @@ namespace WiCommPro
         {
             SerializeTypeConvert convert = new SerializeTypeConvert();
 
-            ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewSiren).Items.Clear();
+            glListViewSiren.Items.Clear();
 
             bool enabled = false;
 
@@ -419,7 +419,7 @@ namespace WiCommPro
                 item.SubItems.Add(SubItemBattery);
                 item.SubItems.Add(SubItemStatus);
 
-                ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewSiren).Items.Add(item);
+                glListViewSiren.Items.Add(item);
 
                 // Every siren row is checked, with no short-circuit. The resulting enabled flag is
                 // still true if any siren has a legal serial code.
@@ -596,7 +596,7 @@ namespace WiCommPro
         {
             SerializeTypeConvert convert = new SerializeTypeConvert();
 
-            ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewDoorLock).Items.Clear();
+            glListViewDoorLock.Items.Clear();
 
             bool enabled = false;
 
@@ -618,7 +618,7 @@ namespace WiCommPro
                 item.SubItems.Add(SubItemRSSI);
                 item.SubItems.Add(SubItemStatus);
 
-                ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewDoorLock).Items.Add(item);
+                glListViewDoorLock.Items.Add(item);
 
                 if (!enabled)
                 {
@@ -713,7 +713,7 @@ namespace WiCommPro
             {
                 SerializeTypeConvert convert = new TeldaNix.Configuration.Services.SerializeTypeConvert();
 
-                ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewRepeater).Items.Clear();
+                glListViewRepeater.Items.Clear();
 
                 for (int index = 0; index < IScreen_Device.Panel.Quantities.Repeaters; index++)
                 {
@@ -774,7 +774,7 @@ namespace WiCommPro
                     item.SubItems.Add(SubItemCalibration);
                     item.SubItems.Add(SubItemCalibrationButton);
 
-                    ((GlacialComponents.Controls.GlacialListView.GlacialListView)glListViewRepeater).Items.Add(item);
+                    glListViewRepeater.Items.Add(item);
                 }
             }
             catch (Exception ex)

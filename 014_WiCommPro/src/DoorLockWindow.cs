@@ -837,7 +837,7 @@ namespace WiCommPro
                         }
                         else
                         {
-                            GLVSubItem sub_item = (GLVSubItem)item.SubItems[i];
+                            GLVSubItem sub_item = item.SubItems[i];
                             if (sub_item != null)
                             {
                                 glv.AddCellSelection(sub_item, Parameters.BackColor, Parameters.ForeColor, i);
@@ -1015,7 +1015,7 @@ namespace WiCommPro
                 if (control.GetType() == typeof(GComboBox))
                 {
                     DropDownItem item;
-                    item = (DropDownItem)((ComboBox)((GComboBox)control)).SelectedItem;
+                    item = (DropDownItem)((GComboBox)control).SelectedItem;
                     if (item != null)
                     {
                         value = item.Value;

@@ -917,7 +917,7 @@ namespace WiCommPro
                 {
                     GLVSubItem sub_item = listView.GetCurrentMouseCell();
          
-                    foreach (GLVItem i  in ((GlacialListView)listView).Items)
+                    foreach (GLVItem i  in listView.Items)
                     {
                         if (i.SubItems.IndexOf(sub_item) > -1)
                         {
@@ -928,11 +928,11 @@ namespace WiCommPro
 
                     // index stays -1 when the clicked sub item belongs to no row, because item is
                     // then the fresh GLVItem created above.
-                    int index = ((GlacialListView)listView).Items.IndexOf(item);
+                    int index = listView.Items.IndexOf(item);
         
                     // index > 0 keeps a grid that holds only the "All" row from being treated
                     // specially.
-                    if(index > 0 && index == ((GlacialListView)listView).Items.Count - 1)
+                    if(index > 0 && index == listView.Items.Count - 1)
                     {
                         e.Cancel = true;
                     }
@@ -1395,7 +1395,7 @@ namespace WiCommPro
         private void OnGlacialListViewValidating(object sender, CancelEventArgs e)
         {
             GLListView listview = (GLListView)sender;
-            int lead = GetLeadByGlacialListView((GLListView)listview);
+            int lead = GetLeadByGlacialListView(listview);
             bool validated = true;
 
             if (lead == LEAD_FOLLOW_ME)
@@ -2041,7 +2041,7 @@ namespace WiCommPro
                         break;
                     
                     case FOLLOW_ME_COLUMN_INDEX_PHONE:
-                        int type_phone = (int)_assistant.GetValue(lead, row, (int)FOLLOW_ME_COLUMN_INDEX_TYPE);
+                        int type_phone = (int)_assistant.GetValue(lead, row, FOLLOW_ME_COLUMN_INDEX_TYPE);
 
                         TextBox textbox_phone = (TextBox)args.Control;
                         textbox_phone.BackColor = ColorStylePicker.BackColor;
@@ -2064,7 +2064,7 @@ namespace WiCommPro
                         break;                    
 
                     case FOLLOW_ME_COLUMN_INDEX_EMAIL:
-                        int type_email = (int)_assistant.GetValue(lead, row, (int)FOLLOW_ME_COLUMN_INDEX_TYPE);
+                        int type_email = (int)_assistant.GetValue(lead, row, FOLLOW_ME_COLUMN_INDEX_TYPE);
 
                         TextBox textbox_email = (TextBox)args.Control;
                         textbox_email.BackColor = ColorStylePicker.BackColor;
@@ -2127,7 +2127,7 @@ namespace WiCommPro
                     case COMBO_VOICE:
                     case COMBO_EMAIL:
                         VariantItem channel_item = _bank.GetItem(VariantNames.FollowMe.GetFM_Voice_Channel_Backup(current_row + 1));
-                        _assistant.AssignSubItemText(sub_item_channel, lead, (int)FOLLOW_ME_COLUMN_INDEX_CHANNEL, selected_value, channel_item.Value);
+                        _assistant.AssignSubItemText(sub_item_channel, lead, FOLLOW_ME_COLUMN_INDEX_CHANNEL, selected_value, channel_item.Value);
 
                         sub_item_channel.DisableEmbeddedControl = false;
                         
@@ -2290,7 +2290,7 @@ namespace WiCommPro
 
                     if (null != item)
                     {
-                        int row = ((GlacialListView)listview).Items.IndexOf(item);
+                        int row = listview.Items.IndexOf(item);
                         int column = listview.GetColumnByX(e.X);
 
                         GLVSubItem sub_item = item.SubItems[column];
@@ -2305,11 +2305,11 @@ namespace WiCommPro
                                     // The "All" row and the "All" column intersect at the
                                     // bottom-left box. Clicking it stores every contact column of
                                     // every real row; i + 2 skips the label and "All" columns.
-                                    if (column == 1 && row == ((GlacialListView)listview).Items.Count - 1)
+                                    if (column == 1 && row == listview.Items.Count - 1)
                                     {
                                         for (int i = 0; i < _device.Panel.Quantities.FollowMe; i++)
                                         {
-                                            for (int j = 0; j < ((GlacialListView)listview).Items.Count - 1; j++)
+                                            for (int j = 0; j < listview.Items.Count - 1; j++)
                                             {
                                                 UpdateCell(listview, lead, j, i + 2);
                                             }
@@ -2322,7 +2322,7 @@ namespace WiCommPro
                                         {
                                             UpdateCell(listview, lead, row, i + 2);
                                         }
-                                        if(row != ((GlacialListView)listview).Items.Count - 1)
+                                        if(row != listview.Items.Count - 1)
                                         {
                                             return;
                                         }
@@ -2330,9 +2330,9 @@ namespace WiCommPro
 
                                     // A box in the "All" row stores that column for every real row
                                     // above it.
-                                    if (row == ((GlacialListView)listview).Items.Count - 1)
+                                    if (row == listview.Items.Count - 1)
                                     {
-                                        for (int i = 0; i < ((GlacialListView)listview).Items.Count - 1; i++)
+                                        for (int i = 0; i < listview.Items.Count - 1; i++)
                                         {
                                             UpdateCell(listview, lead, i, column);
                                         }
@@ -2360,11 +2360,11 @@ namespace WiCommPro
 
                                 if (lead == LEAD_EVENTS || lead == LEAD_RESTORE_EVENTS)
                                 {
-                                    if (column == 1 && row == ((GlacialListView)listview).Items.Count - 1)
+                                    if (column == 1 && row == listview.Items.Count - 1)
                                     {
                                         for (int i = 0; i < _device.Panel.Quantities.FollowMe; i++)
                                         {
-                                            for (int j = 0; j < ((GlacialListView)listview).Items.Count - 1; j++)
+                                            for (int j = 0; j < listview.Items.Count - 1; j++)
                                             {
                                                 UpdateCell(listview, lead, j, i + 2);
                                             }
@@ -2377,15 +2377,15 @@ namespace WiCommPro
                                         {
                                             UpdateCell(listview, lead, row, i + 2);
                                         }
-                                        if(row != ((GlacialListView)listview).Items.Count -1)
+                                        if(row != listview.Items.Count -1)
                                         {
                                             return;
                                         }
                                     }
 
-                                    if (row == ((GlacialListView)listview).Items.Count - 1)
+                                    if (row == listview.Items.Count - 1)
                                     {
-                                        for (int i = 0; i < ((GlacialListView)listview).Items.Count - 1; i++)
+                                        for (int i = 0; i < listview.Items.Count - 1; i++)
                                         {
                                             UpdateCell(listview, lead, i, column);
                                         }
@@ -2737,7 +2737,7 @@ namespace WiCommPro
             try
             { 
                 GlacialTemplateBoxSelection control = (GlacialTemplateBoxSelection)sender;        
-                GLVItem item = (GLVItem)((Control)control).Tag;
+                GLVItem item = (GLVItem)control.Tag;
                 GLListView listview = glacialListViewFollowMe;
                 int row = listview.Items.IndexOf(item);
 
@@ -2764,7 +2764,7 @@ namespace WiCommPro
             try 
             { 
                 GlacialTemplateBoxSelection control = (GlacialTemplateBoxSelection)sender;
-                GLVItem item = ((GLVItem)((Control)control).Tag);
+                GLVItem item = ((GLVItem)control.Tag);
                 GLListView listview = glacialListViewFollowMe;
                 GLVSubItem sub_item = item.SubItems[FOLLOW_ME_COLUMN_INDEX_PARTITION];
 
@@ -2792,7 +2792,7 @@ namespace WiCommPro
             {               
                 
                 GLListView listview = glacialListViewFollowMe;
-                GLVItem item = (GLVItem)((Control)(GlacialTemplateBoxSelection)sender).Tag;
+                GLVItem item = (GLVItem)((GlacialTemplateBoxSelection)sender).Tag;
                 listview.SetItemSelected(item);
             }
             catch (Exception ex) 
@@ -2809,7 +2809,7 @@ namespace WiCommPro
         {
             try
             {              
-                GLVItem item = (GLVItem)((Control)(GlacialTemplateBoxSelection)sender).Tag;
+                GLVItem item = (GLVItem)((GlacialTemplateBoxSelection)sender).Tag;
                 GLListView listview = glacialListViewFollowMe;
                 Rectangle rt = listview.GetSubItemRect( FOLLOW_ME_COLUMN_INDEX_PARTITION, item);
                 Point point = new Point(rt.X + e.X, rt.Y + e.Y);

@@ -1194,7 +1194,7 @@ namespace WiCommPro
 
 				// There is one detector row per expander zone. Zone variants are numbered after
 				// the panel's own zones; for example, with 32 zones, row 0 uses zone 33.
-				for (int i = 0; i < (int)_device.Panel.Quantities.Expanders; i++)
+				for (int i = 0; i < _device.Panel.Quantities.Expanders; i++)
 				{
 					GLVItem newItem = new GLVItem();
 					GLVSubItem columnNumber = new GLVSubItem(convert.ToString(zones + i + 1));
@@ -1225,7 +1225,7 @@ namespace WiCommPro
 					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetDetectorsReport(i + 1)));
 				}
 
-				for (int i = 0; i < (int)_device.Panel.Quantities.WiredOutputs; i++)
+				for (int i = 0; i < _device.Panel.Quantities.WiredOutputs; i++)
 				{
 					int iRow = i;
 					int iOutputOrdinalNumber = i + 1;
@@ -1250,9 +1250,9 @@ namespace WiCommPro
 					_assistant.Bank.Add(Bank.GetItem(WiCommPro.VariantNames.IOExpander.GetOutputDeactivation(iOutputOrdinalNumber)));
 				}
 
-				int iRowOffset = (int)_device.Panel.Quantities.WiredOutputs;
+				int iRowOffset = _device.Panel.Quantities.WiredOutputs;
 
-				for (int i = 0; i < (int)_device.Panel.Quantities.X10Outputs; i++)
+				for (int i = 0; i < _device.Panel.Quantities.X10Outputs; i++)
 				{
 					int iRow = i;
 					int iOutputOrdinalNumber = iRowOffset + i + 1;
@@ -1459,7 +1459,7 @@ namespace WiCommPro
 			int val = row;
 
 			if (lead == LEAD_OUTPUT_X10)
-				val += (int)_device.Panel.Quantities.WiredOutputs;
+				val += _device.Panel.Quantities.WiredOutputs;
 
 			return val;
 		}
@@ -1749,7 +1749,7 @@ namespace WiCommPro
 						DropDownItem ddi = new DropDownItem(i + 1, (string)labelVi.Value);
 						complied_ddi_wired_zones.Add(ddi);
 					}
-					for (int i = 0; i < (int)_device.Panel.Quantities.Expanders; i++)
+					for (int i = 0; i < _device.Panel.Quantities.Expanders; i++)
 					{
 						screen.AddDropDownItems(WiCommPro.VariantNames.Zone.GetPartition(zonesQuantity + i + 1), DropDownResourceManager.GetPartitionsMask());
 						screen.AddDropDownItems(WiCommPro.VariantNames.Zone.GetZoneType(zonesQuantity + i + 1), DropDownResourceManager.GetZoneTypes());
@@ -1759,7 +1759,7 @@ namespace WiCommPro
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetDetectorsLoopResponse(i + 1), DropDownResourceManager.GetIoExpanderDetectorLoopResponse());
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetDetectorsReport(i + 1), DropDownResourceManager.GetIoExpanderDetectorReport());
 					}
-					for (int i = 0; i < (int)_device.Panel.Quantities.WiredOutputs; i++)
+					for (int i = 0; i < _device.Panel.Quantities.WiredOutputs; i++)
 					{
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputPattern(i + 1), DropDownResourceManager.GetIoExpanderOutputPattern());
 						screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.GetOutputType(i + 1), DropDownResourceManager.GetIoExpanderOutputType());
@@ -1783,10 +1783,10 @@ namespace WiCommPro
 
 					screen.AddDropDownItems(WiCommPro.VariantNames.IOExpander.HouseId, DropDownResourceManager.GetIOExpanderHouseId());
 
-					for (int i = 0; i < (int)_device.Panel.Quantities.Users; i++)
+					for (int i = 0; i < _device.Panel.Quantities.Users; i++)
 						screen.AddIgnoredVariantItems(WiCommPro.VariantNames.Codes.GetFullName(i + 1));
 
-					for (int i = 0; i < (int)_device.Panel.Quantities.Zones; i++)
+					for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
 						screen.AddIgnoredVariantItems(WiCommPro.VariantNames.Zone.GetLabel(i + 1));
 
 					//Populate drop down box for 'Assign To' box selection
@@ -2246,7 +2246,7 @@ namespace WiCommPro
 							return;
 						break;
 					case LEAD_OUTPUT_X10:
-						if (((GLListView)source).Items.Count != (int)_device.Panel.Quantities.X10Outputs)
+						if (((GLListView)source).Items.Count != _device.Panel.Quantities.X10Outputs)
 							return;
 						break;
 				}
@@ -2262,7 +2262,7 @@ namespace WiCommPro
 				{
 					if (ctrl.GetType() == typeof(GComboBox))
 					{
-						value = ((DropDownItem)((ComboBox)(GComboBox)ctrl).SelectedItem).Value;
+						value = ((DropDownItem)((GComboBox)ctrl).SelectedItem).Value;
 					}
 					else if (ctrl.GetType() == typeof(GTextBox))
 					{
@@ -2273,7 +2273,7 @@ namespace WiCommPro
 				{
 					if (ctrl.GetType() == typeof(GComboBox))
 					{
-						DropDownItem newlyCreated = (DropDownItem)((ComboBox)(GComboBox)ctrl).SelectedItem;
+						DropDownItem newlyCreated = (DropDownItem)((GComboBox)ctrl).SelectedItem;
 
 						if (newlyCreated != null)
 							value = newlyCreated.Value;
@@ -2317,7 +2317,7 @@ namespace WiCommPro
 				{
 					if (ctrl.GetType() == typeof(GComboBox))
 					{
-						DropDownItem newlyCreated = (DropDownItem)((ComboBox)(GComboBox)ctrl).SelectedItem;
+						DropDownItem newlyCreated = (DropDownItem)((GComboBox)ctrl).SelectedItem;
 
 						if (newlyCreated != null)
 							value = newlyCreated.Value;

@@ -38,7 +38,7 @@ namespace WiCommPro
         /// </summary>
         private decimal _supportWifiInstalledVersion = new decimal(530, 0, 0, false, 2);
 		private Guid _screen_id = Guid.NewGuid();
-		private TeldaNix.Configuration.Data.Device.Device _device = (TeldaNix.Configuration.Data.Device.Device)null;
+		private TeldaNix.Configuration.Data.Device.Device _device = null;
 		private Assistant _assistant = new Assistant();
 		private bool Online = false;
 		private bool _editable = true;

@@ -142,9 +142,9 @@ namespace WiCommPro
 
 		private void InitializeGUI()
 		{
-            ((GlacialListView)glListViewKeyFOBs).SnapLastColumn = false;
-            ((GlacialListView)glListViewKeyFOBs).WordWrap = false;
-			((GlacialListView)glListViewKeyFOBs).AlternatingColors = false;
+            glListViewKeyFOBs.SnapLastColumn = false;
+            glListViewKeyFOBs.WordWrap = false;
+			glListViewKeyFOBs.AlternatingColors = false;
             glListViewKeyFOBs.ActivateRowHeader = true;
             // The serial code is shown but never edited in the grid; it only changes through RF
             // operations, defaults or a receive.
@@ -157,8 +157,8 @@ namespace WiCommPro
 
         private void PopulateGlacialListViewEmbeddedControlTemplate()
         {
-            ( (GlacialListView)glListViewKeyFOBs ).AutoHeight = false;
-            ( (GlacialListView)glListViewKeyFOBs ).Columns[ COLUMN_INDEX_PARTITION ].EmbeddedControlTemplateType = typeof( GlacialTemplateBoxSelection );
+            glListViewKeyFOBs.AutoHeight = false;
+            glListViewKeyFOBs.Columns[ COLUMN_INDEX_PARTITION ].EmbeddedControlTemplateType = typeof( GlacialTemplateBoxSelection );
         }
 
 		private void InitializeContextMenus()
@@ -269,7 +269,7 @@ namespace WiCommPro
 			if ( _device != null )
 			{
 				_bank = Bank;
-				( (GlacialListView)glListViewKeyFOBs ).Items.Clear();
+				glListViewKeyFOBs.Items.Clear();
 				// Grid row i holds fob i+1: variant names are 1-based, rows are 0-based.
 				for ( int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++ )
 				{
@@ -284,7 +284,7 @@ namespace WiCommPro
 					item.SubItems.Add( serialCodeSubItem );
 					item.SubItems.Add( partitionSubItem );
 					item.SubItems.Add( parentControlSubItem );
-					( (GlacialListView)glListViewKeyFOBs ).Items.Add( item );
+					glListViewKeyFOBs.Items.Add( item );
 					// Advanced button, output, PIN and assign-key values have no grid cell. They
 					// go only into the assistant bank so the advanced window, row-wide transfers
 					// and defaults can reach them.
@@ -529,7 +529,7 @@ namespace WiCommPro
 			{
 				if ( _assistant.SearchElement( name, ref element_index, ref row_index, ref col_index ) )
 				{
-					GLVItem item = ( (GlacialListView)glListViewKeyFOBs ).Items[ row_index ];
+					GLVItem item = glListViewKeyFOBs.Items[ row_index ];
 					if ( item != null )
 					{
 						if ( Parameters.SelectFullRow )
@@ -729,7 +729,7 @@ namespace WiCommPro
 				GLVItem item = glListViewKeyFOB.SelectedItem;
 				if ( item != null )
 				{
-					int index = ( (GlacialListView)glListViewKeyFOB ).Items.IndexOf( item );
+					int index = glListViewKeyFOB.Items.IndexOf( item );
 					if ( index > -1 )
 					{
 						SerializeTypeConvert convert = new SerializeTypeConvert();
@@ -828,8 +828,8 @@ namespace WiCommPro
 				{
 					// Index is 1-based here: fob numbers, the RF operation and
 					// LoadAccessoryDefaults all use the displayed number, not the row index.
-					int index = ( (GlacialListView)glListViewKeyFOB ).Items.IndexOf( item ) + 1;
-					String text = (string)(object)_assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( index ) ).Value;
+					int index = glListViewKeyFOB.Items.IndexOf( item ) + 1;
+					String text = (string)_assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( index ) ).Value;
 					tagOperationType RF_operation = tagOperationType.RFDeleteAccessory;
 					RFOperation op = new RFOperation( text, index );
 					List<object> arguments = new List<object>();
@@ -879,7 +879,7 @@ namespace WiCommPro
 
 				GLVItem item = glListViewKeyFOB.SelectedItems[ 0 ];
 				GLVSubItem lbl = item.SubItems[ COLUMN_INDEX_LABEL ];
-				int index = ( (GlacialListView)glListViewKeyFOB ).Items.IndexOf( item );
+				int index = glListViewKeyFOB.Items.IndexOf( item );
 				// The advanced window takes the 0-based row index, unlike the 1-based fob numbers
 				// used elsewhere.
 				AdvancedKeyFOBWindow wnd = new AdvancedKeyFOBWindow( this, index );
@@ -999,14 +999,14 @@ namespace WiCommPro
 			GLVItem item = glListViewKeyFOB.SelectedItem;
 			if ( item != null )
 			{
-				int index = ( (GlacialListView)glListViewKeyFOB ).Items.IndexOf( item );
+				int index = glListViewKeyFOB.Items.IndexOf( item );
 				if ( index > -1 )
 				{
 					int number = index + 1;
 					// Advanced options and radio delete need a serial code that passes CODE_10
 					// validation. Delete also needs an online panel; the '&' evaluates both sides
 					// and is equivalent here.
-					SerialCode serial = new SerialCode( (string)(object)_assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( number ) ).Value, tagSerialLogic.Accessories );
+					SerialCode serial = new SerialCode( (string)_assistant.GetItem( VariantNames.KeyFOB.GetSerialCode( number ) ).Value, tagSerialLogic.Accessories );
 					bool result = serial.Validate();
 					additionalToolStripMenuItem.Enabled = result;
 					deleteGridBasedtoolStripMenuItem.Enabled = _online & result;
@@ -1056,7 +1056,7 @@ namespace WiCommPro
 				{
 					case COLUMN_INDEX_LABEL:
 						{
-							subItem.Text = (string)(object)item.Value;
+							subItem.Text = (string)item.Value;
 						}
 						break;
 					case COLUMN_INDEX_PARTITION:
@@ -1066,7 +1066,7 @@ namespace WiCommPro
 						break;
 					case COLUMN_INDEX_SERIAL_CODE:
 						{
-							String text = (string)(object)item.Value;
+							String text = (string)item.Value;
 							// A serial code the assistant does not accept is shown empty. The
 							// column is read-only, so it is always coloured as unchanged.
 							String t = _assistant.ValidateEmptySerialCode( text ) ? text : string.Empty;
@@ -1075,7 +1075,7 @@ namespace WiCommPro
 						}
 						break;
 					case COLUMN_INDEX_PARENT_CONTROL:
-						subItem.Checked = (bool)(object)item.Value;
+						subItem.Checked = (bool)item.Value;
 						break;
 				}
 
@@ -1121,9 +1121,9 @@ namespace WiCommPro
 		{
 			GLListView view = (GLListView)sender;
 			bool result = true;
-			foreach ( GLVItem item in ( (GlacialListView)view ).Items )
+			foreach ( GLVItem item in view.Items )
 			{
-				int row_index = ( (GlacialListView)view ).Items.IndexOf( item );
+				int row_index = view.Items.IndexOf( item );
 				foreach ( GLVSubItem subItem in item.SubItems )
 				{
 					int col_index = item.SubItems.IndexOf( subItem );
@@ -1173,7 +1173,7 @@ namespace WiCommPro
 				if ( _device == null ) return;
 				GlacialTemplateBoxSelection templateControl = (GlacialTemplateBoxSelection)sender;
 				GLVItem item = (GLVItem)templateControl.Tag;
-				int rowIndex = ( (GlacialListView)this.glListViewKeyFOBs ).Items.IndexOf( item );
+				int rowIndex = this.glListViewKeyFOBs.Items.IndexOf( item );
 				int colIndex = COLUMN_INDEX_PARTITION;
 				object selection = templateControl.Selection;
 				GLVSubItem subItem = item.SubItems[ colIndex ];
@@ -1210,7 +1210,7 @@ namespace WiCommPro
 				GLListView glListViewKeyFOB = this.glListViewKeyFOBs;
 				// Converts the mouse point from the embedded control into grid coordinates.
 				// Example: cell at X 210 plus e.X 5 gives 215.
-				Rectangle rect = ( (GlacialListView)glListViewKeyFOB ).GetSubItemRect( COLUMN_INDEX_PARTITION, item );
+				Rectangle rect = glListViewKeyFOB.GetSubItemRect( COLUMN_INDEX_PARTITION, item );
 				Point location = new Point( rect.X + e.X, rect.Y + e.Y );
 				glListViewKeyFOB.SetCurrentCellLocation( location, item );
 			}
@@ -1301,7 +1301,7 @@ namespace WiCommPro
 			// grid columns, so the article shows the advanced settings beside each fob.
 			AdvancedKeyFOBWindow wnd = new AdvancedKeyFOBWindow( this, 0 );
 			List<Group> groups = wnd.GetGroupsArticle( ref group_id );
-			foreach ( Filed filed in (List<object>)groups[ 0 ].Items )
+			foreach ( Filed filed in groups[ 0 ].Items )
 			{
 				grid.AddColumnHeader( filed.Text, filed.VariantName );
 			}
@@ -1441,7 +1441,7 @@ namespace WiCommPro
 		{
 			try
 			{
-				GlacialListView view = ( (GlacialListView)( (GLListView)sender ) );
+				GlacialListView view = (GLListView)sender;
 				GlacialTemplateBoxSelection boxSelection = (GlacialTemplateBoxSelection)_assistant.GetTemplateControl( e.SubItem );
 				if ( boxSelection != null )
 				{
@@ -1460,7 +1460,7 @@ namespace WiCommPro
 		{
 			try
 			{
-				GlacialListView view = ( (GlacialListView)( (GLListView)source ) );
+				GlacialListView view = (GLListView)source;
 				args.Control.Font = this.Font;
 				if ( args.Column == COLUMN_INDEX_LABEL )
 				{
@@ -1481,7 +1481,7 @@ namespace WiCommPro
 		{
 			try
 			{
-				GlacialListView view = ( (GlacialListView)( (GLListView)source ) );
+				GlacialListView view = (GLListView)source;
 				// Edits are ignored while the row count differs from the fob quantity, as happens
 				// while Populate is still adding rows.
 				if ( _device.Panel.Quantities.KeyFOBs != view.Items.Count )
@@ -1524,7 +1524,7 @@ namespace WiCommPro
 		{
 			try
 			{
-				GlacialListView view = ( (GlacialListView)( (GLListView)source ) );
+				GlacialListView view = (GLListView)source;
 				int row_index = view.Items.IndexOf( args.Item );
 				int col_index = args.ColumnIndex;
 				bool check = args.NewCheckValue == CheckState.Checked ? true : false;

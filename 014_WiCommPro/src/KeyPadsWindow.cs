@@ -148,11 +148,11 @@ public class KeyPadsWindow : FormEx,
   public KeyPadsWindow()
   {
     this._screen_id = Guid.NewGuid();
-    this._device = (Device) null;
+    this._device = null;
     this._assistant = new Assistant();
     this.Online = false;
     this._editable = true;
-    this._authorize_screen = (Screen) null;
+    this._authorize_screen = null;
     this.DeviceVer = new Decimal();
     this.fromPost = false;
     this.ModuleName = MethodBase.GetCurrentMethod().Module.Name;
@@ -266,7 +266,7 @@ public class KeyPadsWindow : FormEx,
   {
     // The bundle goes to Programme, so it writes default values rather than the current bank
     // values for this keypad index.
-    Bundle bundle = Bundle.Generate(this._device, (IScreen) this, (List<VariantItem>) null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
+    Bundle bundle = Bundle.Generate(this._device, this, null, tagOperationDirection.RestoreDefaults, tagBundleDestination.Screen);
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetLabel(index)));
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetSerialCode(index)));
     bundle.Add(this._assistant.GetDefaultVariantItem(VariantNames.Keypad.GetEmergencyKeys(index)));
@@ -298,7 +298,7 @@ public class KeyPadsWindow : FormEx,
 
   private Control GetControlBased()
   {
-    Control control = (Control) null;
+    Control control = null;
     try
     {
       control = this.contextMenuStripControlBased.SourceControl;
@@ -320,7 +320,7 @@ public class KeyPadsWindow : FormEx,
 
   private Control GetGridBased(int lead)
   {
-    Control gridBased = (Control) null;
+    Control gridBased = null;
     // Lead 0 is the keypad grid menu and lead 1 the macro grid menu. Any other lead gives null,
     // and callers then do nothing.
     if (lead == 0)
@@ -360,10 +360,10 @@ public class KeyPadsWindow : FormEx,
           this.LoadAccessoryDefaults(num);
           break;
         case DialogResult.Abort:
-          this.FireRequestExecuteEvent(tagOperationType.Cancel, (List<object>) null);
+          this.FireRequestExecuteEvent(tagOperationType.Cancel, null);
           break;
         default:
-          this.FireRequestExecuteEvent(tagOperationType.Cancel, (List<object>) null);
+          this.FireRequestExecuteEvent(tagOperationType.Cancel, null);
           ExMessageBox.Show(Properties.Resources.OPERATION_CANCEL_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           break;
       }
@@ -388,7 +388,7 @@ public class KeyPadsWindow : FormEx,
       GLVSubItem glvSubItem = glvItem.SubItems[1];
       // Unlike delete, the advanced window takes the zero-based row index.
       int index = glacialListViewByLead.Items.IndexOf(glvItem);
-      AdvancedKeyPadWindow advancedKeyPadWindow = new AdvancedKeyPadWindow((IScreen) this, index);
+      AdvancedKeyPadWindow advancedKeyPadWindow = new AdvancedKeyPadWindow(this, index);
       advancedKeyPadWindow.Text = $"{advancedKeyPadWindow.Text} [{glvSubItem.Text}]";
       BankStorage bank = new BankStorage();
       // Repeater serial codes 1..Repeaters are copied into the popup's bank ahead of this screen's
@@ -405,7 +405,7 @@ public class KeyPadsWindow : FormEx,
       advancedKeyPadWindow.Editable = this.Editable;
       if (advancedKeyPadWindow.ShowDialog() == DialogResult.OK)
       {
-        IPopup popup = (IPopup) advancedKeyPadWindow;
+        IPopup popup = advancedKeyPadWindow;
         // Items are merged back only when the popup reports unsaved changes. They go into both the
         // assistant bank and _bank, so later serial code and mode checks see them.
         if (!popup.IsSaved())
@@ -460,11 +460,11 @@ public class KeyPadsWindow : FormEx,
         // number column, column 0, builds the whole row.
         if (glacialListViewByLead.GetCurrentMouseCellColumn() != 0)
         {
-          bundle = this._assistant.GenerateBandle((IScreen) this, lead, control, direction);
+          bundle = this._assistant.GenerateBandle(this, lead, control, direction);
         }
         else
         {
-          bundle = this._assistant.GenerateBandleAll((IScreen) this, lead, control, direction);
+          bundle = this._assistant.GenerateBandleAll(this, lead, control, direction);
           GLVItem selectedItem = glacialListViewByLead.SelectedItems[0];
           if (selectedItem != null)
           {
@@ -511,11 +511,11 @@ public class KeyPadsWindow : FormEx,
         GLListView glacialListViewByLead = this.GetGlacialListViewByLead(lead);
         if (glacialListViewByLead.GetCurrentMouseCellColumn() != 0)
         {
-          bundle = this._assistant.GenerateBandle((IScreen) this, lead, control, direction);
+          bundle = this._assistant.GenerateBandle(this, lead, control, direction);
         }
         else
         {
-          bundle = this._assistant.GenerateBandleAll((IScreen) this, lead, control, direction);
+          bundle = this._assistant.GenerateBandleAll(this, lead, control, direction);
           GLVItem selectedItem = glacialListViewByLead.SelectedItems[0];
           if (selectedItem != null)
             glacialListViewByLead.Items.IndexOf(selectedItem);
@@ -551,7 +551,7 @@ public class KeyPadsWindow : FormEx,
       Control controlBased = this.GetControlBased();
       if (controlBased == null)
         return;
-      Bundle bundle = this._assistant.GenerateBandle((IScreen) this, controlBased, tagOperationDirection.RestoreDefaults);
+      Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.RestoreDefaults);
       this.FireRequestTransferEvent(bundle);
     }
     catch (Exception ex)
@@ -567,7 +567,7 @@ public class KeyPadsWindow : FormEx,
       Control controlBased = this.GetControlBased();
       if (controlBased == null)
         return;
-      Bundle bundle = this._assistant.GenerateBandle((IScreen) this, controlBased, tagOperationDirection.Receive);
+      Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.Receive);
       this.FireRequestTransferEvent(bundle);
     }
     catch (Exception ex)
@@ -597,7 +597,7 @@ public class KeyPadsWindow : FormEx,
     // is warned and nothing is sent.
     if (this._assistant.ValidateChildren(controlBased))
     {
-      Bundle bundle = this._assistant.GenerateBandle((IScreen) this, controlBased, tagOperationDirection.Send);
+      Bundle bundle = this._assistant.GenerateBandle(this, controlBased, tagOperationDirection.Send);
       this.FireRequestTransferEvent(bundle);
     }
     else
@@ -931,7 +931,7 @@ public class KeyPadsWindow : FormEx,
     }
     List<VariantItem> items1 = this._assistant.GetItems(TagItemFilter.NormalOnly);
     if (Direction == tagOperationDirection.Send)
-      items1.RemoveAll((Predicate<VariantItem>) (item => item.VariantName.StartsWith("KPSN")));
+      items1.RemoveAll(item => item.VariantName.StartsWith("KPSN"));
     return items1;
   }
 
@@ -945,7 +945,7 @@ public class KeyPadsWindow : FormEx,
     bool need_save,
     tagPopulationDispatch dispatcher)
   {
-    this._assistant.SuspendLayout((Control) this);
+    this._assistant.SuspendLayout(this);
     SerializeTypeConvert serializeTypeConvert = new SerializeTypeConvert();
     if (this._device != null)
     {
@@ -1010,7 +1010,7 @@ public class KeyPadsWindow : FormEx,
       // The row locks are applied once more after all rows exist. Earlier calls made during row
       // building may have skipped them.
       this.UpdateglacialListViewKeyPads();
-      this.Linkage((Control) this.checkBoxRFWakeUp, Bank.GetItem(VariantNames.Keypad.RFWakeUp));
+      this.Linkage(this.checkBoxRFWakeUp, Bank.GetItem(VariantNames.Keypad.RFWakeUp));
       this.glacialListViewMacro.Items.Clear();
       // The three macro rows A, B and C are fixed. num1..num3 are their zero-based row indexes 0,
       // 1 and 2, and their displayed numbers are 1..3.
@@ -1054,7 +1054,7 @@ public class KeyPadsWindow : FormEx,
       for (int index = 0; index < this._device.Panel.Quantities.Repeaters; ++index)
         this._assistant.Bank.Add(Bank.GetItem(VariantNames.Repeater.GetLabel(index + 1)), TagItemBehavior.Stored);
     }
-    this._assistant.ResumeLayout((Control) this);
+    this._assistant.ResumeLayout(this);
     if (need_save)
       this._assistant.NeedSave();
     if (this.PopulateFinished != null)
@@ -1140,7 +1140,7 @@ public class KeyPadsWindow : FormEx,
 
   public void Post(VariantItem Item)
   {
-    Control control = (Control) null;
+    Control control = null;
     int index1 = 0;
     int index2 = 0;
     int index3 = 0;
@@ -1249,9 +1249,9 @@ public class KeyPadsWindow : FormEx,
       // The RF wake-up panel is locked together with both grids.
       Control[] controls = new Control[3]
       {
-        (Control) this.glacialListViewKeyPads,
-        (Control) this.glacialListViewMacro,
-        (Control) this.panel2
+        this.glacialListViewKeyPads,
+        this.glacialListViewMacro,
+        this.panel2
       };
       this._assistant.LockControls(!this._editable, controls);
     }
@@ -1348,7 +1348,7 @@ public class KeyPadsWindow : FormEx,
 
   public TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle()
   {
-    TeldaNix.Configuration.Forms.Article.Screen screenArticle = (TeldaNix.Configuration.Forms.Article.Screen) null;
+    TeldaNix.Configuration.Forms.Article.Screen screenArticle = null;
     try
     {
       Assistant assistant = new Assistant();
@@ -1356,13 +1356,13 @@ public class KeyPadsWindow : FormEx,
       int key1 = 1;
       int index1 = 1;
       Group group = new Group(key1++, this.labelControls.Text);
-      group.Add(index1, (object) new Filed(index1++, (Control) this.checkBoxRFWakeUp, VariantNames.Keypad.RFWakeUp));
+      group.Add(index1, (object) new Filed(index1++, this.checkBoxRFWakeUp, VariantNames.Keypad.RFWakeUp));
       int index2 = 1;
       Group keyPadsGroup = new Group(key1++, this.label5.Text);
       Grid grid = new Grid(index2, this.glacialListViewKeyPads, this._assistant.GetVariantNames(0, this.glacialListViewKeyPads));
       // The keypad grid's extra article headers are taken from the first group of a throwaway
       // advanced window for row 0.
-      AdvancedKeyPadWindow advancedKeyPadWindow = new AdvancedKeyPadWindow((IScreen) this, 0);
+      AdvancedKeyPadWindow advancedKeyPadWindow = new AdvancedKeyPadWindow(this, 0);
       foreach (Filed index3 in advancedKeyPadWindow.GetGroupsArticle()[0].Items)
         grid.AddColumnHeader(index3.Text, index3.VariantName);
       advancedKeyPadWindow.Dispose();
@@ -1443,7 +1443,7 @@ public class KeyPadsWindow : FormEx,
             control1.BackColor = ColorStylePicker.BackColor;
             control1.ForeColor = ColorStylePicker.ForeColor;
             Command columnCommand1 = this._assistant.GetColumnCommand(listViewByLead, args.Column);
-            Collector.SetControlRange((Control) control1, columnCommand1);
+            Collector.SetControlRange(control1, columnCommand1);
             break;
           case 4:
           case 5:
@@ -1461,14 +1461,14 @@ public class KeyPadsWindow : FormEx,
             control2.BackColor = ColorStylePicker.BackColor;
             control2.ForeColor = ColorStylePicker.ForeColor;
             Command columnCommand2 = this._assistant.GetColumnCommand(listViewByLead, args.Column);
-            Collector.SetControlRange((Control) control2, columnCommand2);
+            Collector.SetControlRange(control2, columnCommand2);
             break;
           case 3:
             TextBox control3 = (TextBox) args.Control;
             control3.BackColor = ColorStylePicker.BackColor;
             control3.ForeColor = ColorStylePicker.ForeColor;
             Command columnCommand3 = this._assistant.GetColumnCommand(listViewByLead, args.Column);
-            Collector.SetControlRange((Control) control3, columnCommand3);
+            Collector.SetControlRange(control3, columnCommand3);
             break;
         }
         break;
@@ -1488,11 +1488,11 @@ public class KeyPadsWindow : FormEx,
         case 0:
           // An edit is ignored while the grid's row count differs from the panel quantity, that
           // is, while rows are still being built.
-          if (this._device.Panel.Quantities.KeyPads != (int) glListView.Items.Count)
+          if (this._device.Panel.Quantities.KeyPads != glListView.Items.Count)
             return;
           break;
         case 1:
-          if (this._device.Panel.Quantities.Macro != (int) glListView.Items.Count)
+          if (this._device.Panel.Quantities.Macro != glListView.Items.Count)
             return;
           break;
       }
@@ -1585,7 +1585,7 @@ public class KeyPadsWindow : FormEx,
       List<VariantItem> items = this.GetItems(tagOperationDirection.Receive, ref Result);
       if (items.Count > 0)
       {
-        Bundle bundle = Bundle.Generate(this._device, (IScreen) this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
+        Bundle bundle = Bundle.Generate(this._device, this, items, tagOperationDirection.Receive, tagBundleDestination.Screen);
         this.FireRequestTransferEvent(bundle);
       }
     }
@@ -1605,7 +1605,7 @@ public class KeyPadsWindow : FormEx,
 
   private GLListView GetGlacialListViewByLead(int lead)
   {
-    GLListView listViewByLead = (GLListView) null;
+    GLListView listViewByLead = null;
     if (lead == 0)
       listViewByLead = this.glacialListViewKeyPads;
     else if (lead == 1)
@@ -1847,7 +1847,7 @@ public class KeyPadsWindow : FormEx,
     return ignoreSave;
   }
 
-  public VariantItem GetItemByControl(object obj) => (VariantItem) null;
+  public VariantItem GetItemByControl(object obj) => null;
 
   private bool VersionEnable(VariantItem vi)
   {

@@ -206,7 +206,7 @@ namespace WiCommPro
 
 		private Control GetGridBased()
 		{
-			return (Control)contextMenuStripGridBased.SourceControl;
+			return contextMenuStripGridBased.SourceControl;
 		}
 
 		#region Grid based context menu event handlers
@@ -906,7 +906,7 @@ namespace WiCommPro
 				VariantItem old_RCCRC = Bank.GetItem(Data.Device.CommandsText.GetRcCrc);
 				if (old_RCCRC != null && old_RCCRC.Value != null)
 				{
-					_oldRcCrc = ((object)old_RCCRC.Value).ToString().Trim();
+					_oldRcCrc = old_RCCRC.Value.ToString().Trim();
 				}
 
 				_RalnotixLoggingClass.ApplLog.Information(string.Format("old RCCRC = {0}", _oldRcCrc), func);
@@ -958,7 +958,7 @@ namespace WiCommPro
 					VariantItem rcCrc = bundle.GetItem(Data.Device.CommandsText.GetRcCrc);
 					if (rcCrc != null && rcCrc.Value != null)
 					{
-						string newRcCrc = ((object)rcCrc.Value).ToString().Trim();
+						string newRcCrc = rcCrc.Value.ToString().Trim();
 						// Equal checksums mean the panel's report codes match what was loaded, so
 						// no prompt is shown.
 						if (newRcCrc.Equals(_oldRcCrc))
@@ -1394,7 +1394,7 @@ namespace WiCommPro
 
 			if (con.GetType() == typeof (GTextBox))
 			{
-				value = ((Control) (GTextBox) con).Text;
+				value = ((GTextBox) con).Text;
 				// An account cleared in the grid is stored as the all-zero account, the reverse of
 				// the mapping done when the cell is shown.
 				if (columnIndex == COLUMN_INDEX_ACCOUNT && ((string) value).Length == 0)

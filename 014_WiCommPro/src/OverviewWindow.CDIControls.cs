@@ -55,9 +55,9 @@ namespace WiCommPro
                     BlinkRate = 500,
                     Blink = false
                 };
-                ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.Detector);
-                ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
+                generic.Visible = true;
+                generic.Tag = GetCDIID(index, tagAccessoryType.Detector);
+                generic.DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
 
@@ -140,9 +140,9 @@ namespace WiCommPro
                     BlinkRate = 500,
                     Blink = false
                 };
-                ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.Siren);
-                ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
+                generic.Visible = true;
+                generic.Tag = GetCDIID(index, tagAccessoryType.Siren);
+                generic.DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
 
@@ -205,9 +205,9 @@ namespace WiCommPro
                     BlinkRate = 500,
                     Blink = false
                 };
-                ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.KeyFob);
-                ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
+                generic.Visible = true;
+                generic.Tag = GetCDIID(index, tagAccessoryType.KeyFob);
+                generic.DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
 
@@ -270,9 +270,9 @@ namespace WiCommPro
                     BlinkRate = 500,
                     Blink = false
                 };
-                ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.Keypad);
-                ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
+                generic.Visible = true;
+                generic.Tag = GetCDIID(index, tagAccessoryType.Keypad);
+                generic.DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
 
@@ -335,9 +335,9 @@ namespace WiCommPro
                     BlinkRate = 500,
                     Blink = false
                 };
-                ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.Repeater);
-                ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
+                generic.Visible = true;
+                generic.Tag = GetCDIID(index, tagAccessoryType.Repeater);
+                generic.DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
 
@@ -401,9 +401,9 @@ namespace WiCommPro
                     BlinkRate = 500,
                     Blink = false
                 };
-                ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.IO);
-                ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
+                generic.Visible = true;
+                generic.Tag = GetCDIID(index, tagAccessoryType.IO);
+                generic.DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
 
@@ -466,9 +466,9 @@ namespace WiCommPro
                     BlinkRate = 500,
                     Blink = false
                 };
-                ((Control)generic).Visible = true;
-                ((Control)generic).Tag = GetCDIID(index, tagAccessoryType.DoorOpener);
-                ((Control)generic).DoubleClick += OnCDIControlDoubleClick;
+                generic.Visible = true;
+                generic.Tag = GetCDIID(index, tagAccessoryType.DoorOpener);
+                generic.DoubleClick += OnCDIControlDoubleClick;
                 _cdi = generic;
             }
 

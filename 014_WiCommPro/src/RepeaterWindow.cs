@@ -256,7 +256,7 @@ namespace WiCommPro
 
     private Control GetGridBased()
     {
-      return (Control)contextMenuStripGridBased.SourceControl;
+      return contextMenuStripGridBased.SourceControl;
     }
 
     /// <summary>
@@ -280,7 +280,7 @@ namespace WiCommPro
 
       if (answer == DialogResult.Yes)
       {
-        GLListView control =  (GLListView)glListViewRepeater;
+        GLListView control =  glListViewRepeater;
         GLVItem item = control.SelectedItem;
         if (item != null)
         {
@@ -374,7 +374,7 @@ namespace WiCommPro
     {
       try
       {
-        Control control = (Control)this.GetGridBased();
+        Control control = this.GetGridBased();
         if (control != null)
         {
           string s = _assistant.ClipText(control);
@@ -693,7 +693,7 @@ namespace WiCommPro
       if (_assistant.SearchElement(Item, ref row, ref column))
       {
         GLVSubItem sub_item = Linkage(row, column, Item);
-        GLListView control = (GLListView)glListViewRepeater;
+        GLListView control = glListViewRepeater;
         _assistant.UpdateGLVSubItem(control, row, column, sub_item);
         _assistant.NeedSave();
       }
@@ -828,7 +828,7 @@ namespace WiCommPro
       int row = 0;
       int group = 0;
       int column = 0;
-      GLListView listview = (GLListView)glListViewRepeater;
+      GLListView listview = glListViewRepeater;
       foreach (String name in Parameters.VariantNames)
       {
         if (_assistant.SearchElement(name, ref row, ref group, ref column))

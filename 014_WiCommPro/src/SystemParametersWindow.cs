@@ -292,8 +292,8 @@ namespace WiCommPro
 
         private void InitializeGUI()
         {
-            ((GlacialListView)glacialListViewPartitions).WordWrap = false;
-            ((GlacialListView)glacialListViewPartitions).AlternatingColors = false;
+            glacialListViewPartitions.WordWrap = false;
+            glacialListViewPartitions.AlternatingColors = false;
             glacialListViewPartitions.ActivateRowHeader = true;
             glacialListViewPartitions.ActivateTransparentSelection();
             glacialListViewPartitions.SetResourceExtension(Globals.GlacialExtension.ResourceManager);
@@ -718,13 +718,13 @@ namespace WiCommPro
         {
             GLListView view = (GLListView)sender;
             bool all_valid = true;
-            foreach (GLVItem row in ((GlacialListView)view).Items)
+            foreach (GLVItem row in view.Items)
             {
                 foreach (GLVSubItem column in row.SubItems)
                 {
                     int ncol = row.SubItems.IndexOf(column);
                     if (ncol == COLUMN_INDEX_NUMBER) continue;
-                    int nrow = ((GlacialListView)view).Items.IndexOf(row);
+                    int nrow = view.Items.IndexOf(row);
                     Object value = _assistant.GetSubItemValue(column);
                     bool valid = _assistant.Validate(nrow, ncol, value);
                     all_valid &= valid;
