@@ -54,16 +54,16 @@ namespace LightSys
             if (keypad_icon == null && serial_number == EMPTY_SERIAL_NUMBER)
             {
                     //Empty
-                    var o2 = new Control();
+                    var slot_container = new Control();
                     if (index >= 1 && index <= this._containersKeypads.Count)
                     {
-                        o2 = this._containersKeypads[index - 1] as Control;
-                        if (o2 != null && o2.Controls.Count > 0)
+                        slot_container = this._containersKeypads[index - 1] as Control;
+                        if (slot_container != null && slot_container.Controls.Count > 0)
                         {
-                            var o3 = o2.Controls[0];
-                            if (o3 != null)
+                            var current_control = slot_container.Controls[0];
+                            if (current_control != null)
                             {
-                                o2.Controls.Remove(o3);
+                                slot_container.Controls.Remove(current_control);
                             }
                         }
                     }
@@ -93,38 +93,38 @@ namespace LightSys
             
             var icon_keypad = keypad_icon as Control;
 
-            var o = new Control();
+            var container = new Control();
             if (index >= 1 && index <= this._containersKeypads.Count)
             {
-                o = this._containersKeypads[index - 1] as Control;
-                if (o != null)
+                container = this._containersKeypads[index - 1] as Control;
+                if (container != null)
                 {
-                    if (o.Controls.Count > 0)
+                    if (container.Controls.Count > 0)
                     {
-                        var o3 = o.Controls[0];
+                        var current_control = container.Controls[0];
 
                         // An existing icon of the same type is kept, together with any handlers
                         // already attached to it. The newly built icon is then never added.
-                        if (o3.GetType() == icon_keypad.GetType())
+                        if (current_control.GetType() == icon_keypad.GetType())
                         {
-                            o3.Visible = true;
-                            result = o3;
+                            current_control.Visible = true;
+                            result = current_control;
                         }
                         else
                         {
                             // A different type replaces the old icon. The replacement has no
                             // MouseDown handler or context menu until setEventPanels runs again.
-                            o.Controls.Remove(o3);
-                            o.Controls.Add(icon_keypad);
+                            container.Controls.Remove(current_control);
+                            container.Controls.Add(icon_keypad);
                             result = icon_keypad;
                         }
                     }
                     else
                     {
-                        o.Controls.Add(icon_keypad);
+                        container.Controls.Add(icon_keypad);
                         result = icon_keypad;
                     }
-                    o.Visible = o.Controls.Count > 0;
+                    container.Visible = container.Controls.Count > 0;
                 }
             }
             return result;
@@ -142,11 +142,11 @@ namespace LightSys
             if (logic_item != null)
                 serial_number = (string)logic_item.Value;
 
-            var keypad_icon = GenerateControlBySerialNumber(serial_number, index, tagAccessoryType.IO) as Control;
+            var io_icon = GenerateControlBySerialNumber(serial_number, index, tagAccessoryType.IO) as Control;
             
             Control result = null;
 
-            if (keypad_icon == null)
+            if (io_icon == null)
             {
                 var control = new Generic
                               {
@@ -161,38 +161,38 @@ namespace LightSys
                 control.Visible = true;
                 control.Tag = GetCDIID(index, tagAccessoryType.IO);
                 control.DoubleClick += OnCDIControlDoubleClick;
-                keypad_icon = control;
+                io_icon = control;
             }
             
-            var icon_io = keypad_icon as Control;
+            var icon_io = io_icon as Control;
 
-            var o = new Control();
+            var container = new Control();
             if (index >= 1 && index <= this._container_io.Count)
             {
-                o = this._container_io[index - 1] as Control;
-                if (o != null)
+                container = this._container_io[index - 1] as Control;
+                if (container != null)
                 {
-                    if (o.Controls.Count > 0)
+                    if (container.Controls.Count > 0)
                     {
-                        var o3 = o.Controls[0];
-                        if (o3.GetType() == icon_io.GetType())
+                        var current_control = container.Controls[0];
+                        if (current_control.GetType() == icon_io.GetType())
                         {
-                            o3.Visible = true;
-                            result = o3;
+                            current_control.Visible = true;
+                            result = current_control;
                         }
                         else
                         {
-                            o.Controls.Remove(o3);
-                            o.Controls.Add(icon_io);
+                            container.Controls.Remove(current_control);
+                            container.Controls.Add(icon_io);
                             result = icon_io;
                         }
                     }
                     else
                     {
-                        o.Controls.Add(icon_io);
+                        container.Controls.Add(icon_io);
                         result = icon_io;
                     }
-                    o.Visible = o.Controls.Count > 0;
+                    container.Visible = container.Controls.Count > 0;
                 }
             }
             return result;
@@ -202,54 +202,54 @@ namespace LightSys
         {
            
             //get controll
-            var x = new SerializeTypeConvert();
+            var converter = new SerializeTypeConvert();
             var control = (Control)sender;
 
 
-            string d = x.ToString(control.Tag);
+            string tag_text = converter.ToString(control.Tag);
             var separator = new[] { ':' };
             // The Tag text is split on ':' and the second token is read as the device index. A Tag
             // without ':' keeps NoneIndex.
-            var tokens = d.Split(separator);
+            var tokens = tag_text.Split(separator);
 
-            int i = Assistant.NoneIndex;
+            int index = Assistant.NoneIndex;
             if (tokens.Length > 1)
-            i = (int) x.ToObject(tokens[1], typeof(int));
+            index = (int) converter.ToObject(tokens[1], typeof(int));
 
             // With an index, the Tag selects a per-device properties screen and the method
             // returns. The IO, GSM, PSTN, IP and Describe checks below therefore only run for Tags
             // without an index. An IO Tag with an index matches none of these branches and opens
             // nothing.
-            if (i != Assistant.NoneIndex)
+            if (index != Assistant.NoneIndex)
                 {
                 // Device kinds are matched by substring of the Tag text, not by equality. The
                 // KeyFOB and Keypad tests are separate ifs, not part of the Zone/Sounder else
                 // chain.
-                if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Detector)))
+                if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Detector)))
                 {
                     //Zone properties popup screen
-                    string variantName=VariantNames.Zone.GetLabel(i);                 
+                    string variantName=VariantNames.Zone.GetLabel(index);                 
                     FireRequestScreenPopupEvent(typeof(DetectorsWindow), variantName, false, true,
                         GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Siren)))
+                else if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Siren)))
                 {
                     //Sounder properties popup screen
-                    string variantName = VariantNames.Sounders.GetLabel(i);
+                    string variantName = VariantNames.Sounders.GetLabel(index);
                     FireRequestScreenPopupEvent(typeof(SoundersWindow), variantName, false, true,
                         GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.KeyFob)))
+                if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.KeyFob)))
                 {
                     //KeyFOB properties popup screen
-                    string variantName = VariantNames.Codes.GetFullName(i);
+                    string variantName = VariantNames.Codes.GetFullName(index);
                     FireRequestScreenPopupEvent(typeof(KeyFOBWindow), variantName, false, true,
                         GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
-                if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Keypad)))
+                if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Keypad)))
                 {
                     //Keypad properties popup screen
-                    string variantName = VariantNames.Keypad.GetLabel(i);
+                    string variantName = VariantNames.Keypad.GetLabel(index);
                     FireRequestScreenPopupEvent(typeof(KeyPadsWindow), variantName, false, true,
                         GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
                 }
@@ -258,25 +258,25 @@ namespace LightSys
 
 
             // I/O modules open no screen.
-            if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.IO)))
+            if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.IO)))
                 return;
 
-            if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.GSM)))
+            if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.GSM)))
             {
                 FireRequestScreenPopupEvent(typeof(GSMWindow), string.Empty, false, true,
                     GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);                
             }
-            else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.Modem)))
+            else if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.Modem)))
             {
                 FireRequestScreenPopupEvent(typeof(PSTNWindow), string.Empty, false, true,
                     GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
             }
-            else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.IP)))
+            else if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.IP)))
             {
                 FireRequestScreenPopupEvent(typeof(IPWindow), string.Empty, false, true,
                     GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
             }
-            else if (control.Tag.ToString().Contains(x.ToString(tagAccessoryType.None)))
+            else if (control.Tag.ToString().Contains(converter.ToString(tagAccessoryType.None)))
             {
                 //Describe properties popup screen
                 FireRequestScreenPopupEvent(typeof(SystemParametersWindow), string.Empty, false, true,

@@ -160,13 +160,13 @@ namespace LightSys {
             if (_communication_parameters != null)
             {
                 string GSMphone = _communication_parameters.GSMDataPhoneNumber;
-                VariantItem temp;
-                temp = _assistant.GetItem(VariantNames.Diagnostics.GsmVersion); 
-                if (temp != null)
+                VariantItem versionItem;
+                versionItem = _assistant.GetItem(VariantNames.Diagnostics.GsmVersion); 
+                if (versionItem != null)
                 {
                     string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n",
                             LightSys.Properties.Resources.TOOL_TIP_PHONE_NUMBER, GSMphone,
-                            LightSys.Properties.Resources.TOOL_TIP_VERSION, temp.Value);
+                            LightSys.Properties.Resources.TOOL_TIP_VERSION, versionItem.Value);
 
                     ResolutToolTip.Add(tempToolTip);
                 }
@@ -184,13 +184,13 @@ namespace LightSys {
             if (_communication_parameters != null)
             {
                 string modemPhone = _communication_parameters.ModemPhone;
-                VariantItem temp;
-                temp = _assistant.GetItem(VariantNames.Diagnostics.ModemVersion);
-                if (temp != null)
+                VariantItem versionItem;
+                versionItem = _assistant.GetItem(VariantNames.Diagnostics.ModemVersion);
+                if (versionItem != null)
                 {
                     string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n",
                             LightSys.Properties.Resources.TOOL_TIP_PHONE_NUMBER, modemPhone,
-                            LightSys.Properties.Resources.TOOL_TIP_VERSION, temp.Value);
+                            LightSys.Properties.Resources.TOOL_TIP_VERSION, versionItem.Value);
 
                     ResolutToolTip.Add(tempToolTip);
                 }
@@ -213,14 +213,14 @@ namespace LightSys {
                 // The local address comes from this computer, not from the panel, so it is shown
                 // even when the panel host is empty.
                 string tcplocalIP = NetworkSystem.GetIPAddress().ToString();
-                VariantItem temp;
-                temp = _assistant.GetItem(VariantNames.Diagnostics.IPVersion);
-                if (temp != null)
+                VariantItem versionItem;
+                versionItem = _assistant.GetItem(VariantNames.Diagnostics.IPVersion);
+                if (versionItem != null)
                 {
                     string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n",
                             LightSys.Properties.Resources.TOOL_TIP_IP_HOST_TEXT, tcpIP,
                             LightSys.Properties.Resources.TOOL_TIP_LOCAL_IP_TEXT, tcplocalIP,
-                            LightSys.Properties.Resources.TOOL_TIP_VERSION, temp.Value);
+                            LightSys.Properties.Resources.TOOL_TIP_VERSION, versionItem.Value);
 
                     ResolutToolTip.Add(tempToolTip);
                 }
@@ -235,14 +235,14 @@ namespace LightSys {
         {
             List<string> ResolutToolTip = new List<string>();
             ResolutToolTip.Add(LightSys.Properties.Resources.TOOL_TIP_HEADER_MAIN);
-            VariantItem temp1 = _assistant.GetItem(VariantNames.System.ServiceName.ToString());
-            VariantItem temp2 = _assistant.GetItem(VariantNames.System.SystemLabel.ToString());
+            VariantItem serviceNameItem = _assistant.GetItem(VariantNames.System.ServiceName.ToString());
+            VariantItem systemLabelItem = _assistant.GetItem(VariantNames.System.SystemLabel.ToString());
 
-            if (temp1 != null && temp2 != null)
+            if (serviceNameItem != null && systemLabelItem != null)
             {
                 string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n",
-                        LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, temp1.Value,
-                        LightSys.Properties.Resources.UNIT_SYSTEM_TEXT, temp2.Value);
+                        LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, serviceNameItem.Value,
+                        LightSys.Properties.Resources.UNIT_SYSTEM_TEXT, systemLabelItem.Value);
 
                 ResolutToolTip.Add(tempToolTip);
             }
@@ -261,23 +261,23 @@ namespace LightSys {
             {
                 if (index >= 0)
                 {
-                    VariantItem temp1 = _assistant.GetItem(VariantNames.Zone.GetLabel(index)); 
-                    VariantItem temp2 = _assistant.GetItem(VariantNames.Zone.GetPartition(index));
-                    VariantItem temp3 = _assistant.GetItem(VariantNames.Zone.GetZoneType(index));
+                    VariantItem labelItem = _assistant.GetItem(VariantNames.Zone.GetLabel(index)); 
+                    VariantItem partitionItem = _assistant.GetItem(VariantNames.Zone.GetPartition(index));
+                    VariantItem zoneTypeItem = _assistant.GetItem(VariantNames.Zone.GetZoneType(index));
 
-                    VariantItem temp4 = _assistant.GetItem(VariantNames.Zone.GetSerialCode(index));
-                    VariantItem temp5 = _assistant.GetItem(VariantNames.Zone.GetVersion(index)); 
+                    VariantItem serialItem = _assistant.GetItem(VariantNames.Zone.GetSerialCode(index));
+                    VariantItem versionItem = _assistant.GetItem(VariantNames.Zone.GetVersion(index)); 
 
                     // The version item is not part of this check. The tooltip appears whenever
                     // name, partition, type and serial are found.
-                    if (temp1 != null && temp2 != null && temp3 != null && temp4 != null)
+                    if (labelItem != null && partitionItem != null && zoneTypeItem != null && serialItem != null)
                     {
                         string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n{8}: {9}\n",
-                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, temp1.Value,
-                                LightSys.Properties.Resources.TOOL_TIP_PARTITION_TEXT, GetPartitionsRelationText(temp2),
-                                LightSys.Properties.Resources.TOOL_TIP_TYPE_TEXT, GetZoneTypeText(temp3),
-                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(temp4),
-                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(temp5));
+                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, labelItem.Value,
+                                LightSys.Properties.Resources.TOOL_TIP_PARTITION_TEXT, GetPartitionsRelationText(partitionItem),
+                                LightSys.Properties.Resources.TOOL_TIP_TYPE_TEXT, GetZoneTypeText(zoneTypeItem),
+                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(serialItem),
+                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(versionItem));
 
                         ResolutToolTip.Add(tempToolTip);
                     }
@@ -298,18 +298,18 @@ namespace LightSys {
             {
                 if (index >= 0)
                 {
-                    VariantItem temp2 = _assistant.GetItem(VariantNames.Sounders.GetPartition(index));
-                    VariantItem temp4 = _assistant.GetItem(VariantNames.Sounders.GetSerialCode(index));
-                    VariantItem temp5 = _assistant.GetItem(VariantNames.Sounders.GetLabel(index));
-                    VariantItem temp6 = _assistant.GetItem(VariantNames.Sounders.GetSirenVersion(index)); 
+                    VariantItem partitionItem = _assistant.GetItem(VariantNames.Sounders.GetPartition(index));
+                    VariantItem serialItem = _assistant.GetItem(VariantNames.Sounders.GetSerialCode(index));
+                    VariantItem labelItem = _assistant.GetItem(VariantNames.Sounders.GetLabel(index));
+                    VariantItem versionItem = _assistant.GetItem(VariantNames.Sounders.GetSirenVersion(index)); 
 
-                    if (temp2 != null && temp4 != null && temp5 != null)
+                    if (partitionItem != null && serialItem != null && labelItem != null)
                     {
                         string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n",
-                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, temp5.Value,
-                                LightSys.Properties.Resources.TOOL_TIP_PARTITION_TEXT, GetPartitionsRelationText(temp2),
-                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(temp4),
-                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(temp6));
+                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, labelItem.Value,
+                                LightSys.Properties.Resources.TOOL_TIP_PARTITION_TEXT, GetPartitionsRelationText(partitionItem),
+                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(serialItem),
+                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(versionItem));
 
                         ResolutToolTip.Add(tempToolTip);
                     }
@@ -328,18 +328,18 @@ namespace LightSys {
             {
                 if (index >= 0)
                 {
-                    VariantItem temp1 = _assistant.GetItem(VariantNames.Codes.GetPartitionRelation(index));
-                    VariantItem temp3 = _assistant.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index));
-                    VariantItem temp4 = _assistant.GetItem(VariantNames.Codes.GetFullName(index));
-                    VariantItem temp5 = _assistant.GetItem(VariantNames.KeyFOB.GetVersion(index));
+                    VariantItem partitionItem = _assistant.GetItem(VariantNames.Codes.GetPartitionRelation(index));
+                    VariantItem serialItem = _assistant.GetItem(WiCommPro.VariantNames.KeyFOB.GetSerialCode(index));
+                    VariantItem nameItem = _assistant.GetItem(VariantNames.Codes.GetFullName(index));
+                    VariantItem versionItem = _assistant.GetItem(VariantNames.KeyFOB.GetVersion(index));
                     
-                    if (temp1 != null && temp3 != null && temp4 != null)
+                    if (partitionItem != null && serialItem != null && nameItem != null)
                     {
                         string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n",
-                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, temp4.Value,
-                                LightSys.Properties.Resources.TOOL_TIP_PARTITION_TEXT, GetPartitionsRelationText(temp1),
-                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(temp3),
-                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(temp5));
+                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, nameItem.Value,
+                                LightSys.Properties.Resources.TOOL_TIP_PARTITION_TEXT, GetPartitionsRelationText(partitionItem),
+                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(serialItem),
+                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(versionItem));
 
                         ResolutToolTip.Add(tempToolTip);
                     }
@@ -357,16 +357,16 @@ namespace LightSys {
             {
                 if (index >= 0)
                 {
-                    VariantItem temp3 = _assistant.GetItem(VariantNames.Keypad.GetSerialCode(index));
-                    VariantItem temp4 = _assistant.GetItem(VariantNames.Keypad.GetLabel(index));
-                    VariantItem temp5 = _assistant.GetItem(VariantNames.Keypad.GetVersion(index));
+                    VariantItem serialItem = _assistant.GetItem(VariantNames.Keypad.GetSerialCode(index));
+                    VariantItem labelItem = _assistant.GetItem(VariantNames.Keypad.GetLabel(index));
+                    VariantItem versionItem = _assistant.GetItem(VariantNames.Keypad.GetVersion(index));
 
-                    if (temp3 != null && temp4 != null)
+                    if (serialItem != null && labelItem != null)
                     {
                         string tempToolTip = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n",
-                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, temp4.Value,
-                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(temp3),
-                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(temp5));
+                                LightSys.Properties.Resources.TOOL_TIP_NAME_TEXT, labelItem.Value,
+                                LightSys.Properties.Resources.TOOL_TIP_SERIAL_TEXT, GetSerialText(serialItem),
+                                LightSys.Properties.Resources.TOOL_TIP_VERSION, GetVersionText(versionItem));
 
                         ResolutToolTip.Add(tempToolTip);
                     }
@@ -467,22 +467,22 @@ namespace LightSys {
             if (SerialCode.Legality(sn)) {
                 if (_cdi_manager != null && new SerialCode(sn, tagSerialLogic.Accessories).Validate()) {
                     if (_cdi_manager != null) {
-                        Control temp = _cdi_manager.GetControl(sn, false);
-                        if (temp != null) {
+                        Control cdi_control = _cdi_manager.GetControl(sn, false);
+                        if (cdi_control != null) {
                             // These defaults match the Generic placeholder built in the slot
                             // methods, so known and unknown devices start out looking the same.
-                            temp.BackColor = Color.Transparent;
-                            temp.Dock = DockStyle.Fill;
-                            ((ICDI)temp).StatusColor = Color.FromArgb(224, 224, 224);
-                            ((ICDI)temp).BlinkColor = Color.Transparent;
-                            ((ICDI)temp).BlinkRate = 500;
-                            ((ICDI)temp).Blink = false;
-                            temp.Visible = true;
+                            cdi_control.BackColor = Color.Transparent;
+                            cdi_control.Dock = DockStyle.Fill;
+                            ((ICDI)cdi_control).StatusColor = Color.FromArgb(224, 224, 224);
+                            ((ICDI)cdi_control).BlinkColor = Color.Transparent;
+                            ((ICDI)cdi_control).BlinkRate = 500;
+                            ((ICDI)cdi_control).Blink = false;
+                            cdi_control.Visible = true;
                             // GetCDIControl(object) finds the control later by this Tag, so the
                             // format here must stay in step with the one GetCDIID produces.
-                            temp.Tag = GetCDIID(index, accessory_type);
-                            temp.DoubleClick += new EventHandler(OnCDIControlDoubleClick);
-                            control = (ICDI)temp;
+                            cdi_control.Tag = GetCDIID(index, accessory_type);
+                            cdi_control.DoubleClick += new EventHandler(OnCDIControlDoubleClick);
+                            control = (ICDI)cdi_control;
 
                         }
                     }
@@ -500,37 +500,37 @@ namespace LightSys {
             Control control = null;
             foreach (Control item in _containers_Detectors) {
                 if (item.Controls.Count > 0) {
-                    Control temp = item.Controls[0];
+                    Control first_child = item.Controls[0];
                     // Every first child must have a non-null Tag, or this call throws.
-                    if (temp.Tag.Equals(varient)) {
-                        control = temp;
+                    if (first_child.Tag.Equals(varient)) {
+                        control = first_child;
                         break;
                     }
                 }
             }
             foreach (Control item in _containers_Sirens) {
                 if (item.Controls.Count > 0) {
-                    Control temp = item.Controls[0];
-                    if (temp.Tag.Equals(varient)) {
-                        control = temp;
+                    Control first_child = item.Controls[0];
+                    if (first_child.Tag.Equals(varient)) {
+                        control = first_child;
                         break;
                     }
                 }
             }
             foreach (Control item in _containers_keyfobs) {
                 if (item.Controls.Count > 0) {
-                    Control temp = item.Controls[0];
-                    if (temp.Tag.Equals(varient)) {
-                        control = temp;
+                    Control first_child = item.Controls[0];
+                    if (first_child.Tag.Equals(varient)) {
+                        control = first_child;
                         break;
                     }
                 }
             }
             foreach (Control item in _containersKeypads) {
                 if (item.Controls.Count > 0) {
-                    Control temp = item.Controls[0];
-                    if (temp.Tag.Equals(varient)) {
-                        control = temp;
+                    Control first_child = item.Controls[0];
+                    if (first_child.Tag.Equals(varient)) {
+                        control = first_child;
                         break;
                     }
                 }

@@ -26,27 +26,27 @@ namespace LightSys
             _assistant.Bank.Add(Bank.GetItem(VariantNames.Status.System));
 
 
-            VariantItem temp;
-            AllocationAccessory actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.Zone.Allocated);
+            VariantItem allocatedItem;
+            AllocationAccessory allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.Zone.Allocated);
             // The allocation value is loaded into the accessory before any IsExists call. IsExists
             // takes the zero-based index i, while every variant name uses i + 1, so device 1 is
             // bit or entry 0.
-            actres.Value = (string)temp.Value;
+            allocation.Value = (string)allocatedItem.Value;
 
-            VariantItem ts = null;
+            VariantItem statusItem = null;
             for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetZone(i + 1));
+                statusItem = Bank.GetItem(VariantNames.Status.GetZone(i + 1));
                 // Only allocated zones register their status; an unallocated zone's status is
                 // replaced by dashes so it shows no trouble.
-                if (actres.IsExists(i))
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 // The label is registered whether or not the zone is allocated, so the row is
                 // named either way.
@@ -54,64 +54,64 @@ namespace LightSys
             }
 
             //key fob
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.KeyFOB.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.KeyFOB.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             // Key fobs follow the same pattern as zones, limited by the panel's KeyFOBs quantity.
             for (int i = 0; i < _device.Panel.Quantities.KeyFOBs; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 // Key fob rows take their label from the code's full name entry, not from a KeyFOB
                 // label, at the same one-based index.
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Codes.GetFullName(i + 1)), TagItemBehavior.Stored);
             }
 
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.Keypad.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.Keypad.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             for (int i = 0; i < _device.Panel.Quantities.KeyPads; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetKeypad(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetKeypad(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.Sounders.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.Sounders.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             // The sounder count comes from the Sirens quantity, while the allocation and labels
             // come from Sounders names.
             for (int i = 0; i < _device.Panel.Quantities.Sirens; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetSiren(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetSiren(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //GSM
-            ts = Bank.GetItem(VariantNames.Status.GSM);
+            statusItem = Bank.GetItem(VariantNames.Status.GSM);
             // A module's status is registered only when its type is set and is not NONE. If the
             // type value is null, the status item is neither registered nor dashed, so it keeps
             // what was read.
@@ -121,65 +121,65 @@ namespace LightSys
                 // "none" would count as a fitted module.
                 if (((string)Bank.GetItem(VariantNames.GSM.GetType).Value).Trim() != "NONE")
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
             }
             //COB
-            ts = Bank.GetItem(VariantNames.Status.COB);
+            statusItem = Bank.GetItem(VariantNames.Status.COB);
             if (Bank.GetItem(VariantNames.COB.GetType).Value != null)
             {
                 if (((string)Bank.GetItem(VariantNames.COB.GetType).Value).Trim() != "NONE")
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
             }
             //IP
-            ts = Bank.GetItem(VariantNames.Status.IPC);
+            statusItem = Bank.GetItem(VariantNames.Status.IPC);
             if (Bank.GetItem(VariantNames.IP.GetType).Value != null)
             {
                 if (((string)Bank.GetItem(VariantNames.IP.GetType).Value).Trim() != "NONE")
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
             }
             //MAT
-            ts = Bank.GetItem(VariantNames.Status.MAT);
+            statusItem = Bank.GetItem(VariantNames.Status.MAT);
             // The MAT module is judged by its LrtType entry, not by a GetType entry like the other
             // modules.
             if (Bank.GetItem(VariantNames.MAT.LrtType).Value != null)
             {
                 if (((string)Bank.GetItem(VariantNames.MAT.LrtType).Value).Trim() != "NONE")
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
             }
             //Voice Module
-            ts = Bank.GetItem(VariantNames.Status.GetVoiceModule);
+            statusItem = Bank.GetItem(VariantNames.Status.GetVoiceModule);
             if (Bank.GetItem(VariantNames.VoiceModule.GetTypes).Value != null)
             {
                 if (((string)Bank.GetItem(VariantNames.VoiceModule.GetTypes).Value).Trim() != "NONE")
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
             }
             // The voice module label is registered whatever the module type is.
@@ -189,131 +189,131 @@ namespace LightSys
 
 
 
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.Output.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.Output.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             for (int i = 0; i < _device.Panel.Quantities.Outputs; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetOutput(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetOutput(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //Zone Expander
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.ZoneExpander.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.ZoneExpander.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             for (int i = 0; i < _device.Panel.Quantities.Expanders; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetZoneExpander(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetZoneExpander(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.ZoneExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //bus
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.BusExpander.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.BusExpander.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             for (int i = 0; i < _device.Panel.Quantities.BusZoneExpanders; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetBusExpander(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetBusExpander(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.BusExpander.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //txpgm expander
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.OutputExpender.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.OutputExpender.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             for (int i = 0; i < _device.Panel.Quantities.OutputExpanders; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetOutputExpander(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetOutputExpander(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.OutputExpender.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //PowerSupply
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.PowerSupply.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.PowerSupply.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             for (int i = 0; i < _device.Panel.Quantities.PowerSupply; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetPowerSupply(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetPowerSupply(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.PowerSupply.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //receiver
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.Receiver.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.Receiver.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             // Receivers are counted by the WirelessModule quantity, and their status uses the
             // wireless module names.
             for (int i = 0; i < _device.Panel.Quantities.WirelessModule; i++)
             {
-                ts = Bank.GetItem(VariantNames.Status.GetWirelessModule(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetWirelessModule(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.Receiver.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
 
             //reader
-            actres = new AllocationAccessory();
-            temp = Bank.GetItem(VariantNames.ProximityReader.Allocated);
-            actres.Value = (string)temp.Value;
+            allocation = new AllocationAccessory();
+            allocatedItem = Bank.GetItem(VariantNames.ProximityReader.Allocated);
+            allocation.Value = (string)allocatedItem.Value;
             for (int i = 0; i < _device.Panel.Quantities.ProximityReader; i++)
             {
                 // Reader status uses the key reader names, while allocation and labels use
                 // ProximityReader names.
-                ts = Bank.GetItem(VariantNames.Status.GetKeyReader(i + 1));
-                if (actres.IsExists(i))
+                statusItem = Bank.GetItem(VariantNames.Status.GetKeyReader(i + 1));
+                if (allocation.IsExists(i))
                 {
-                    _assistant.Bank.Add(ts);
+                    _assistant.Bank.Add(statusItem);
                 }
                 else
                 {
-                    ts.Value = "----------";
+                    statusItem.Value = "----------";
                 }
                 _assistant.Bank.Add(Bank.GetItem(VariantNames.ProximityReader.GetLabel(i + 1)), TagItemBehavior.Stored);
             }
@@ -364,9 +364,9 @@ namespace LightSys
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetPartition(izone + 1)), TagItemBehavior.Stored);
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Zone.GetSerialCode(izone + 1)), TagItemBehavior.Stored);
                 }
-                AllocationAccessory actres3 = new AllocationAccessory();
-                VariantItem temp3 = Bank.GetItem(VariantNames.Zone.Allocated);
-                actres3.Value = (string)temp3.Value;
+                AllocationAccessory zoneAllocation = new AllocationAccessory();
+                VariantItem zonesAllocatedItem = Bank.GetItem(VariantNames.Zone.Allocated);
+                zoneAllocation.Value = (string)zonesAllocatedItem.Value;
                 for (int zoneallocated = 0; zoneallocated < _device.Panel.Quantities.Zones; zoneallocated++)
                 {
                     VariantItem variantDT = null;
@@ -447,12 +447,12 @@ namespace LightSys
                 glacialListViewOutputsStatus.Items.Clear();
                 // Only allocated outputs get their status column linked. Unallocated rows still
                 // show a number and label, with an empty status cell.
-                AllocationAccessory actres = new AllocationAccessory();
-                VariantItem temp = Bank.GetItem(VariantNames.Output.Allocated);
-                actres.Value = (string)temp.Value;
+                AllocationAccessory outputAllocation = new AllocationAccessory();
+                VariantItem outputsAllocatedItem = Bank.GetItem(VariantNames.Output.Allocated);
+                outputAllocation.Value = (string)outputsAllocatedItem.Value;
                 for (int iZone = 0; iZone < _device.Panel.Quantities.Outputs; iZone++)
                 {
-                    bool shouldDisplayed = actres.IsExists(iZone);
+                    bool shouldDisplayed = outputAllocation.IsExists(iZone);
 
                     _assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(iZone + 1)), TagItemBehavior.Stored);
                     GLVItem subLVI = new GLVItem();

@@ -36,72 +36,73 @@ namespace LightSys
     {
         /// <summary>
         /// Rebuilds the trouble tree one unit type at a time. Each Set...TroublesOnly call fills
-        /// the shared sub-item list e or node list d. Only the list handed to AddTroubleToView is
-        /// cleared afterwards. The flag i accumulates across all calls through ref.
+        /// the shared sub-item list troubleSubItems or node list troubleNodes. Only the list handed
+        /// to AddTroubleToView is cleared afterwards. The flag anyTroubleAdded accumulates across all
+        /// calls through ref.
         /// </summary>
         void SetTroublesOnly()
         {
             ClearTreeTroubles();
-            List<GTLTreeNode> d = new List<GTLTreeNode>();
-            List<GTLSubItem> e = new List<GTLSubItem>();
-            bool i = false;
-            SetSystemTroublesOnly(ref e, ref d);
-            AddTroubleToView(e, LightSys.Properties.Resources.UNIT_SYSTEM_TEXT, ref i);
-            e.Clear();
-            SetDetectorsTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_DETECTOR_TEXT, ref i);
-            d.Clear();
-            SetKeyFobTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_KEYFOB_TEXT, ref i);
-            d.Clear();
-            SetKeypadTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_KEYPAD_TEXT, ref i);
-            d.Clear();
-            SetSirenTroublesOnly (ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_SIREN_TEXT, ref i);
-            d.Clear();
-            SetOutputTroublesOnly(ref e, ref d);
-            AddTroubleToView(e, LightSys.Properties.Resources.UNIT_IO_TEXT, ref i);
-            e.Clear();
-            SetGSMTroublesOnly (ref e, ref d);
-            AddTroubleToView(e, LightSys.Properties.Resources.UNIT_GSM_TEXT, ref i);
-            e.Clear();
-            SetCobTroublesOnly(ref e, ref d);
-            AddTroubleToView(e, LightSys.Properties.Resources.UNIT_COB_TEXT, ref i);
-            e.Clear();
-            SetLRTModuleTroublesOnly (ref e, ref d);
-            AddTroubleToView(e, LightSys.Properties.Resources.UNIT_LRT_TEXT, ref i);
-            e.Clear();
-            SetIPTroublesOnly (ref e, ref d);
-            AddTroubleToView(e, LightSys.Properties.Resources.UNIT_IP_TEXT, ref i);
-            e.Clear();
-            SetVoiceModuleTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_VOICE_MODULE_TEXT, ref i);
-            d.Clear();
-            SetZoneExpanderTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_ZONE_EXPANDER_TEXT, ref i);
-            d.Clear();
-            SetBusExpanderTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_BUS_EXPANDER_TEXT, ref i);
-            d.Clear();
-            SetOutputExpanderTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_OUTPUT_EXPANDER_TEXT, ref i);
-            d.Clear();
-            SetPowerSupplyTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_POWER_SUPPLY_TEXT, ref i);
-            d.Clear();
-            SetWirelessModuleTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_WIRELESS_MODULE_TEXT, ref i);
-            d.Clear();
-            SetKeyReaderTroublesOnly(ref e, ref d);
-            AddTroubleToView(d, LightSys.Properties.Resources.UNIT_KEY_READER_TEXT, ref i);
-            d.Clear();
+            List<GTLTreeNode> troubleNodes = new List<GTLTreeNode>();
+            List<GTLSubItem> troubleSubItems = new List<GTLSubItem>();
+            bool anyTroubleAdded = false;
+            SetSystemTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleSubItems, LightSys.Properties.Resources.UNIT_SYSTEM_TEXT, ref anyTroubleAdded);
+            troubleSubItems.Clear();
+            SetDetectorsTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_DETECTOR_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetKeyFobTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_KEYFOB_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetKeypadTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_KEYPAD_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetSirenTroublesOnly (ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_SIREN_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetOutputTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleSubItems, LightSys.Properties.Resources.UNIT_IO_TEXT, ref anyTroubleAdded);
+            troubleSubItems.Clear();
+            SetGSMTroublesOnly (ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleSubItems, LightSys.Properties.Resources.UNIT_GSM_TEXT, ref anyTroubleAdded);
+            troubleSubItems.Clear();
+            SetCobTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleSubItems, LightSys.Properties.Resources.UNIT_COB_TEXT, ref anyTroubleAdded);
+            troubleSubItems.Clear();
+            SetLRTModuleTroublesOnly (ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleSubItems, LightSys.Properties.Resources.UNIT_LRT_TEXT, ref anyTroubleAdded);
+            troubleSubItems.Clear();
+            SetIPTroublesOnly (ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleSubItems, LightSys.Properties.Resources.UNIT_IP_TEXT, ref anyTroubleAdded);
+            troubleSubItems.Clear();
+            SetVoiceModuleTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_VOICE_MODULE_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetZoneExpanderTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_ZONE_EXPANDER_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetBusExpanderTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_BUS_EXPANDER_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetOutputExpanderTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_OUTPUT_EXPANDER_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetPowerSupplyTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_POWER_SUPPLY_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetWirelessModuleTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_WIRELESS_MODULE_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
+            SetKeyReaderTroublesOnly(ref troubleSubItems, ref troubleNodes);
+            AddTroubleToView(troubleNodes, LightSys.Properties.Resources.UNIT_KEY_READER_TEXT, ref anyTroubleAdded);
+            troubleNodes.Clear();
             // Panels older than 5.19 take the trouble indicator from whether any trouble row was
             // added here. From 5.19 on, it is driven by the partition trouble flags in
             // UpdateStatusTroubleLedIconFromPanelVer519 instead.
             if (_deviceVer < Lighsys5PartitionTroubel)
             {
-                _device.FireSystemStatusTroublesChanged(i);
+                _device.FireSystemStatusTroublesChanged(anyTroubleAdded);
             }
         }
         
