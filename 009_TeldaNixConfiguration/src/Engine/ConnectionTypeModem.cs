@@ -859,7 +859,7 @@ namespace TeldaNix.Configuration.Engine
                                     Modem.STR1 = Modem.STR1LightSysCompatible;
                                 }
                             }
-                            String str4Ver2 = "";
+                            String halfDuplexRegisters = "";
                             // The half-duplex registers are appended only when all four hold: half
                             // duplex is requested, the modem supports it at 300, the panel is
                             // RP432, RP512 or RP432MP, and the port runs at 300 baud. The line is
@@ -873,11 +873,11 @@ namespace TeldaNix.Configuration.Engine
                                 {
                                     if (ss.nBaudRate == 300)
                                     {
-                                        str4Ver2 = SUPPORT_HALF_DUPLEX;
+                                        halfDuplexRegisters = SUPPORT_HALF_DUPLEX;
                                     }
                                 }
                             }
-                            szReset = MODEM_COMMAND + Modem.STR1 + str4Ver2 + MODEM_COMMAND_ENTER;
+                            szReset = MODEM_COMMAND + Modem.STR1 + halfDuplexRegisters + MODEM_COMMAND_ENTER;
                             break;
                     }
                 }

@@ -50,47 +50,47 @@ namespace TeldaNix.Configuration.Data.Connectivity
             // Element names come from the member names, so renaming a field changes the XML tag.
             // Files saved earlier then lose that value silently. SelectSingleNode takes the first
             // matching child when there are duplicates.
-            XmlNode xmllChild = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.Host));
-            XmlNode xmllNode2 = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.TCPPort));
-            XmlNode xmllNode3 = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CPID));
-            XmlNode xmllNode4 = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.IsTunnelingMode));
+            XmlNode hostNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.Host));
+            XmlNode tcpPortNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.TCPPort));
+            XmlNode cpidNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CPID));
+            XmlNode tunnelingModeNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.IsTunnelingMode));
                         
-            XmlNode xmllNode5 = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudAccessServiceURL));
-            XmlNode xmllNode6 = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudUser));
-            XmlNode xmllNode7 = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudPass));
-            XmlNode xmllNode8 = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudAdvancedAuthentication));
-            if (xmllChild != null)
+            XmlNode cloudUrlNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudAccessServiceURL));
+            XmlNode cloudUserNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudUser));
+            XmlNode cloudPassNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudPass));
+            XmlNode advancedAuthenticationNode = xmlnode.SelectSingleNode(StaticReflection.GetMemberName<IP>(c => c.CloudAdvancedAuthentication));
+            if (hostNode != null)
             {
-                Host = (string)typeconvert.ToObject(xmllChild.InnerText, typeof(string));
+                Host = (string)typeconvert.ToObject(hostNode.InnerText, typeof(string));
             }
-            if (xmllNode2 != null)
+            if (tcpPortNode != null)
             {
-                TCPPort = (int)typeconvert.ToObject(xmllNode2.InnerText, typeof(int));
+                TCPPort = (int)typeconvert.ToObject(tcpPortNode.InnerText, typeof(int));
             }
-            if (xmllNode3 != null)
+            if (cpidNode != null)
             {
-                CPID = (string)typeconvert.ToObject(xmllNode3.InnerText, typeof(string));
+                CPID = (string)typeconvert.ToObject(cpidNode.InnerText, typeof(string));
             }
-            if (xmllNode4 != null)
+            if (tunnelingModeNode != null)
             {
-                IsTunnelingMode = (bool)typeconvert.ToObject(xmllNode4.InnerText, typeof(bool));
+                IsTunnelingMode = (bool)typeconvert.ToObject(tunnelingModeNode.InnerText, typeof(bool));
             }
 
-            if (xmllNode5 != null)
+            if (cloudUrlNode != null)
             {
-                CloudAccessServiceURL = (string)typeconvert.ToObject(xmllNode5.InnerText, typeof(string));
+                CloudAccessServiceURL = (string)typeconvert.ToObject(cloudUrlNode.InnerText, typeof(string));
             }
-            if (xmllNode6 != null)
+            if (cloudUserNode != null)
             {
-                CloudUser = (string)typeconvert.ToObject(xmllNode6.InnerText, typeof(string));
+                CloudUser = (string)typeconvert.ToObject(cloudUserNode.InnerText, typeof(string));
             }
-            if (xmllNode7 != null)
+            if (cloudPassNode != null)
             {
-                CloudPass = (string)typeconvert.ToObject(xmllNode7.InnerText, typeof(string));
+                CloudPass = (string)typeconvert.ToObject(cloudPassNode.InnerText, typeof(string));
             }
-            if (xmllNode8 != null)
+            if (advancedAuthenticationNode != null)
             {
-                CloudAdvancedAuthentication = (bool)typeconvert.ToObject(xmllNode8.InnerText, typeof(bool));
+                CloudAdvancedAuthentication = (bool)typeconvert.ToObject(advancedAuthenticationNode.InnerText, typeof(bool));
             }
         }
 

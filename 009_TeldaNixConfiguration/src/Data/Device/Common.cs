@@ -24,14 +24,14 @@ namespace TeldaNix.Configuration.Data.Device
     /// <param name="xmlnode">xml-node with some configuration info</param>
     public Common(XmlNode xmlnode) : this()
     {
-      XmlNode xmlnode1 = xmlnode.SelectSingleNode("AccessId");
-      XmlNode xmlnode2 = xmlnode.SelectSingleNode("RemoteId");
+      XmlNode accessIdNode = xmlnode.SelectSingleNode("AccessId");
+      XmlNode remoteIdNode = xmlnode.SelectSingleNode("RemoteId");
 
-      if (xmlnode1 != null)
-      { AccessId = new InitCommand(xmlnode1); }
+      if (accessIdNode != null)
+      { AccessId = new InitCommand(accessIdNode); }
 
-      if (xmlnode2 != null)
-      { RemoteId = new InitCommand(xmlnode2); }
+      if (remoteIdNode != null)
+      { RemoteId = new InitCommand(remoteIdNode); }
     }
 
     /// <summary>
@@ -42,11 +42,11 @@ namespace TeldaNix.Configuration.Data.Device
     public XmlNode ToXML(XmlDocument xmldocument)
     {            
       XmlNode xmlnode = xmldocument.CreateNode(XmlNodeType.Element, "Common",string.Empty);
-      XmlNode xmlnode1 = AccessId.ToXML(xmldocument,"AccessId");
-      XmlNode xmlnode2 = RemoteId.ToXML(xmldocument,"RemoteId");
+      XmlNode accessIdNode = AccessId.ToXML(xmldocument,"AccessId");
+      XmlNode remoteIdNode = RemoteId.ToXML(xmldocument,"RemoteId");
       
-      xmlnode.AppendChild(xmlnode1);
-      xmlnode.AppendChild(xmlnode2);
+      xmlnode.AppendChild(accessIdNode);
+      xmlnode.AppendChild(remoteIdNode);
       return xmlnode;
     }
   }

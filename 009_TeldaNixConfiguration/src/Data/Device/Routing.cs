@@ -29,22 +29,22 @@ namespace TeldaNix.Configuration.Data.Device
     /// <param name="xmlnode">xml-node with some configuration info</param>
     public Routing(XmlNode xmlnode):this()
     {
-      XmlNode xmlnode1 = xmlnode.SelectSingleNode("StartupScreen");
-      XmlNode xmlnode2 = xmlnode.SelectSingleNode("StatusScreen");
-      XmlNode xmlnode3 = xmlnode.SelectSingleNode("DiagnosticScreen");
-      XmlNode xmlnode4 = xmlnode.SelectSingleNode("TroubleScreen");
+      XmlNode startupNode = xmlnode.SelectSingleNode("StartupScreen");
+      XmlNode statusNode = xmlnode.SelectSingleNode("StatusScreen");
+      XmlNode diagnosticNode = xmlnode.SelectSingleNode("DiagnosticScreen");
+      XmlNode troubleNode = xmlnode.SelectSingleNode("TroubleScreen");
 
-      if (xmlnode1 != null)
-      { StartupScreen = new RouteScreen(xmlnode1); }
+      if (startupNode != null)
+      { StartupScreen = new RouteScreen(startupNode); }
 
-      if (xmlnode2 != null)
-      { StatusScreen = new RouteScreen(xmlnode2); }
+      if (statusNode != null)
+      { StatusScreen = new RouteScreen(statusNode); }
 
-      if (xmlnode3 != null)
-      { DiagnosticScreen = new RouteScreen(xmlnode3); }
+      if (diagnosticNode != null)
+      { DiagnosticScreen = new RouteScreen(diagnosticNode); }
 
-      if (xmlnode4 != null)
-      { TroubleScreen = new RouteScreen(xmlnode4); }
+      if (troubleNode != null)
+      { TroubleScreen = new RouteScreen(troubleNode); }
     }
 
     /// <summary>
@@ -54,17 +54,17 @@ namespace TeldaNix.Configuration.Data.Device
     /// <returns>Созданный xml-node описывающий данный класс</returns>
     public XmlNode ToXML(XmlDocument xmldocument)
     {
-      XmlNode xmlnode0 = xmldocument.CreateNode(XmlNodeType.Element, "Routing", string.Empty);
-      XmlNode xmlnode1 = StartupScreen.ToXML(xmldocument, "StartupScreen");
-      XmlNode xmlnode2 = StatusScreen.ToXML(xmldocument, "StatusScreen");
-      XmlNode xmlnode3 = DiagnosticScreen.ToXML(xmldocument, "DiagnosticScreen");
-      XmlNode xmlnode4 = TroubleScreen.ToXML(xmldocument, "TroubleScreen");
+      XmlNode routingNode = xmldocument.CreateNode(XmlNodeType.Element, "Routing", string.Empty);
+      XmlNode startupNode = StartupScreen.ToXML(xmldocument, "StartupScreen");
+      XmlNode statusNode = StatusScreen.ToXML(xmldocument, "StatusScreen");
+      XmlNode diagnosticNode = DiagnosticScreen.ToXML(xmldocument, "DiagnosticScreen");
+      XmlNode troubleNode = TroubleScreen.ToXML(xmldocument, "TroubleScreen");
 
-      xmlnode0.AppendChild(xmlnode1);
-      xmlnode0.AppendChild(xmlnode2);
-      xmlnode0.AppendChild(xmlnode4);
-      xmlnode0.AppendChild(xmlnode3);
-      return xmlnode0;
+      routingNode.AppendChild(startupNode);
+      routingNode.AppendChild(statusNode);
+      routingNode.AppendChild(troubleNode);
+      routingNode.AppendChild(diagnosticNode);
+      return routingNode;
     }
   }
 }

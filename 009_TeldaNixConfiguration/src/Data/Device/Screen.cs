@@ -128,36 +128,36 @@ namespace TeldaNix.Configuration.Data.Device
 			if (visibleNode != null)
 				this.Visible = (bool)convertor.ToObject(visibleNode.InnerText, typeof(bool));
 
-            string val1 = minVerNode != null ? (string)convertor.ToObject(minVerNode.InnerText, typeof(string)) : "";
-            string val2 = maxVerNode != null ? (string)convertor.ToObject(maxVerNode.InnerText, typeof(string)) : "";
+            string minVersionText = minVerNode != null ? (string)convertor.ToObject(minVerNode.InnerText, typeof(string)) : "";
+            string maxVersionText = maxVerNode != null ? (string)convertor.ToObject(maxVerNode.InnerText, typeof(string)) : "";
 
-            decimal min = -1;
+            decimal version = -1;
             // The clone is needed because CultureInfo.InvariantCulture is read-only, and setting
             // the separator on it directly would throw. With "." as the separator, "1.25" parses
             // as 1.25 whatever the machine locale. The default number style also accepts the group
             // separator, so "1,250" reads as 1250.
             CultureInfo ci = CultureInfo.InvariantCulture.Clone() as CultureInfo;
             ci.NumberFormat.NumberDecimalSeparator = ".";
-            if (!String.IsNullOrEmpty(val1))
+            if (!String.IsNullOrEmpty(minVersionText))
             {
                 // A value that fails to parse is silently ignored, so MinVer stays at -1.
                 try
                 {
-                    min = Decimal.Parse(val1, ci);
-                    this.MinVer = min;
+                    version = Decimal.Parse(minVersionText, ci);
+                    this.MinVer = version;
                 }
                 catch (Exception)
                 {                    
                 }
             }
 
-            min = -1;
-            if (!String.IsNullOrEmpty(val2))
+            version = -1;
+            if (!String.IsNullOrEmpty(maxVersionText))
             {
                 try
                 {
-                    min = Decimal.Parse(val2, ci);
-                    this.MaxVer = min;
+                    version = Decimal.Parse(maxVersionText, ci);
+                    this.MaxVer = version;
                 }
                 catch (Exception)
                 {

@@ -536,20 +536,20 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 }
 
                 Command = DeviceInUse.GetCommand(DeviceInUse.Predefine.ConnectLocal.VariantName);
-                SendObj Node1 = new SendObj(Guid.Empty, Command.VariantName, Command.Text, null, Command.Format, Command.Offset, (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
+                SendObj connectLocalObj = new SendObj(Guid.Empty, Command.VariantName, Command.Text, null, Command.Format, Command.Offset, (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
                 if (connectBundle != null)
-                    Node1.VarBundleID = connectBundle.Id;
-                cmdForSend.Add(Node1);
+                    connectLocalObj.VarBundleID = connectBundle.Id;
+                cmdForSend.Add(connectLocalObj);
 
                 Command = DeviceInUse.GetCommand(CommandsText.CommandMSUnlock);
-                SendObj Node2 = new SendObj(Guid.Empty, Command.VariantName.ToString(), Command.Text.ToString(),
+                SendObj unlockObj = new SendObj(Guid.Empty, Command.VariantName.ToString(), Command.Text.ToString(),
                                                 sMSLock, Command.Format, Command.Offset,
                                                 (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
 
                 if (connectBundle != null)
-                    Node2.VarBundleID = connectBundle.Id;
+                    unlockObj.VarBundleID = connectBundle.Id;
 
-                cmdForSend.Add(Node2);
+                cmdForSend.Add(unlockObj);
 
                 TagSignature enumManufacturingType;
                 // An unknown signature makes Enum.Parse throw. The catch logs it, and the device
@@ -560,24 +560,24 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                     case TagSignature.RP512:
                     case TagSignature.RP432MP:
                         Command = DeviceInUse.GetCommand(CommandsText.SetPanelStatusesOff);
-                        SendObj Node4 = new SendObj(Guid.Empty, Command.VariantName, Command.Text, null, Command.Format, Command.Offset, (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
+                        SendObj statusesOffObj = new SendObj(Guid.Empty, Command.VariantName, Command.Text, null, Command.Format, Command.Offset, (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
                         if (connectBundle != null)
-                            Node4.VarBundleID = connectBundle.Id;
-                        cmdForSend.Add(Node4);
+                            statusesOffObj.VarBundleID = connectBundle.Id;
+                        cmdForSend.Add(statusesOffObj);
                         break;
                     default:
                         break;
                 }
 
                 Command = DeviceInUse.GetCommand(CommandsText.CommandDeviceConfiguration);
-                SendObj Node3 = new SendObj(Guid.Empty, Command.VariantName.ToString(), Command.Text.ToString(),
+                SendObj deviceConfigurationObj = new SendObj(Guid.Empty, Command.VariantName.ToString(), Command.Text.ToString(),
                                                 null, Command.Format, Command.Offset,
                                                 (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
 
                 if (connectBundle != null)
-                    Node3.VarBundleID = connectBundle.Id;
+                    deviceConfigurationObj.VarBundleID = connectBundle.Id;
 
-                cmdForSend.Add(Node3);
+                cmdForSend.Add(deviceConfigurationObj);
             }
             catch (Exception ex)
             {
@@ -667,12 +667,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 ResetValidAccessories();
                 Command Command = DeviceInUse.GetCommand(DeviceInUse.Predefine.ConnectLocal.VariantName);
 
-                SendObj Node1 = new SendObj(Guid.Empty, Command.VariantName, Command.Text, null, Command.Format, Command.Offset, (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
+                SendObj connectLocalObj = new SendObj(Guid.Empty, Command.VariantName, Command.Text, null, Command.Format, Command.Offset, (int)Command.Timeout.TotalMilliseconds, true, Command.Password);
 
                 if (connectBundle != null)
-                    Node1.VarBundleID = connectBundle.Id;
+                    connectLocalObj.VarBundleID = connectBundle.Id;
 
-                cmdForSend.Add(Node1);
+                cmdForSend.Add(connectLocalObj);
             }
             catch (Exception ex)
             {

@@ -602,16 +602,16 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                 }
                 else
                 {
-                    string semp = "";
+                    string warningText = "";
                     if (SObj != null)
                     {
-                        semp = string.Format("Obj Not Found {0}, SObj != null", SObj.VarName);
+                        warningText = string.Format("Obj Not Found {0}, SObj != null", SObj.VarName);
                     }
                     else
                     {
-                        semp = string.Format("Obj Not Found {0}, SObj = null", VarCmdText);
+                        warningText = string.Format("Obj Not Found {0}, SObj = null", VarCmdText);
                     }
-                    _ralnotixLoggingClass.DrvLog.Warning(FuncName, semp);
+                    _ralnotixLoggingClass.DrvLog.Warning(FuncName, warningText);
                 }
             }
             catch (System.Exception err)
