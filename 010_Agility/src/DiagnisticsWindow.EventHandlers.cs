@@ -34,7 +34,7 @@ namespace Agility
             GLListView glv = (GLListView)source;
             int lead = GetLeadByGlacialListView(glv);
 
-            if (lead == 1)//Zone
+            if (lead == LEAD_ZONES)//Zone
             {
                 // Column 2 holds the signal strength template in every list. The cast assumes the
                 // grid was built with a GlacialTemplateRSSI in this column, and a different
@@ -49,7 +49,7 @@ namespace Agility
                     template.BackColor = ColorStylePicker.BackColor;
                 }
             }
-            else if (lead == 2)//KeyFOB
+            else if (lead == LEAD_KEYFOB)//KeyFOB
             {
                 if (args.Column == 2)
                 {
@@ -59,7 +59,7 @@ namespace Agility
                     template.BackColor = ColorStylePicker.BackColor;
                 }
             }
-            else if (lead == 3)//KeyPad
+            else if (lead == LEAD_KEYPAD)//KeyPad
             {
                 if (args.Column == 2)
                 {
@@ -69,7 +69,7 @@ namespace Agility
                     template.BackColor = ColorStylePicker.BackColor;
                 }
             }
-            else if (lead == 4)//Siren
+            else if (lead == LEAD_SIREN)//Siren
             {
                 if (args.Column == 2)
                 {
@@ -79,7 +79,7 @@ namespace Agility
                     template.BackColor = ColorStylePicker.BackColor;
                 }
             }
-            else if (lead == 5)//Repeater
+            else if (lead == LEAD_REPEATER)//Repeater
             {
                 // The repeater list has two signal columns, 2 and 4, and a calibration button in
                 // column 5.

@@ -74,17 +74,17 @@ namespace Agility
                     GLVSubItem id = new GLVSubItem(conv.ToString(i + 1));
 
                     //============================================================
-                    GLVSubItem label = Linkage(1,
+                    GLVSubItem label = Linkage(LEAD_ZONES,
                                                i, 1,
                                                Bank.GetItem(VariantNames.Zone.GetLabel(i + 1))
                                                );
                     //============================================================
-                    GLVSubItem rssi = Linkage(1,
+                    GLVSubItem rssi = Linkage(LEAD_ZONES,
                                               i, 2,
                                               Bank.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1))
                                               );
                     //============================================================
-                    GLVSubItem connection = Linkage(1,
+                    GLVSubItem connection = Linkage(LEAD_ZONES,
                                                     i, 3,
                                                     Bank.GetItem(VariantNames.Status.GetZone(i + 1))
                                                     );
@@ -130,17 +130,17 @@ namespace Agility
                     GLVSubItem id = new GLVSubItem(conv.ToString(i + 1));
 
                     //============================================================
-                    GLVSubItem label = Linkage(2,
+                    GLVSubItem label = Linkage(LEAD_KEYFOB,
                                                i, 1,
                                                Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1))
                                                );
                     //============================================================
-                    GLVSubItem rssi = Linkage(2,
+                    GLVSubItem rssi = Linkage(LEAD_KEYFOB,
                                               i, 2,
                                               Bank.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1))
                                               );
                     //============================================================
-                    GLVSubItem connection = Linkage(2,
+                    GLVSubItem connection = Linkage(LEAD_KEYFOB,
                                                     i, 3,
                                                     Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1))
                                                     );
@@ -182,17 +182,17 @@ namespace Agility
                     GLVSubItem id = new GLVSubItem(conv.ToString(i + 1));
 
                     //============================================================
-                    GLVSubItem label = Linkage(3,
+                    GLVSubItem label = Linkage(LEAD_KEYPAD,
                                                i, 1,
                                                Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1))
                                                );
                     //============================================================
-                    GLVSubItem rssi = Linkage(3,
+                    GLVSubItem rssi = Linkage(LEAD_KEYPAD,
                                               i, 2,
                                               Bank.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1))
                                               );
                     //============================================================
-                    GLVSubItem connection = Linkage(3,
+                    GLVSubItem connection = Linkage(LEAD_KEYPAD,
                                                     i, 3,
                                                     Bank.GetItem(VariantNames.Status.GetKeypad(i + 1))
                                                     );
@@ -238,22 +238,22 @@ namespace Agility
                     GLVSubItem id = new GLVSubItem(conv.ToString(i + 1));
 
                     //============================================================
-                    GLVSubItem label = Linkage(4,
+                    GLVSubItem label = Linkage(LEAD_SIREN,
                                                i, 1,
                                                Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1))
                                                );
                     //============================================================
-                    GLVSubItem rssi = Linkage(4,
+                    GLVSubItem rssi = Linkage(LEAD_SIREN,
                                               i, 2,
                                               Bank.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1))
                                               );
                     //============================================================
-                    GLVSubItem batt = Linkage(4,
+                    GLVSubItem batt = Linkage(LEAD_SIREN,
                                               i, 3,
                                               Bank.GetItem(VariantNames.Status.GetSiren(i + 1))
                                               );
                     //============================================================
-                    GLVSubItem connection = Linkage(4,
+                    GLVSubItem connection = Linkage(LEAD_SIREN,
                                                     i, 4,
                                                     Bank.GetItem(VariantNames.Status.GetSiren(i + 1))
                                                     );
@@ -315,22 +315,22 @@ namespace Agility
                     GLVSubItem id = new GLVSubItem(conv.ToString(i + 1));
 
                     // ============================================================
-                    GLVSubItem label = Linkage(5,
+                    GLVSubItem label = Linkage(LEAD_REPEATER,
                                                i, 1,
                                                Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1))
                                                );
                     // ============================================================
-                    GLVSubItem rssi = Linkage(5,
+                    GLVSubItem rssi = Linkage(LEAD_REPEATER,
                                               i, 2,
                                               Bank.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1))
                                               );
                     // ============================================================
-                    GLVSubItem batterVoltage = Linkage(5,
+                    GLVSubItem batterVoltage = Linkage(LEAD_REPEATER,
                                                        i, 3,
                                                        Bank.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1))
                                                        );
                     // ============================================================
-                    GLVSubItem noise = Linkage(5,
+                    GLVSubItem noise = Linkage(LEAD_REPEATER,
                                                i, 4,
                                                Bank.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1))
                                                );

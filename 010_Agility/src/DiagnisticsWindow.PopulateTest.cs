@@ -180,9 +180,9 @@ namespace Agility
                 // The first argument is the list lead (1 = zones), matching
                 // GetLeadByGlacialListView. The second and third are row and column, so the cell
                 // can be tied back to its list.
-                GLVSubItem SubItemLabel = Linkage(1, state, 1, IScreen_BankStorage.GetItem(VariantNames.Zone.GetLabel(calculatedState)));
-                GLVSubItem SubItemRSSI = Linkage(1, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetZoneRSSI(calculatedState)));
-                GLVSubItem SubItemStatus = Linkage(1, state, 3, Bundle.GetItem(VariantNames.Status.GetZone(calculatedState)));
+                GLVSubItem SubItemLabel = Linkage(LEAD_ZONES, state, 1, IScreen_BankStorage.GetItem(VariantNames.Zone.GetLabel(calculatedState)));
+                GLVSubItem SubItemRSSI = Linkage(LEAD_ZONES, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetZoneRSSI(calculatedState)));
+                GLVSubItem SubItemStatus = Linkage(LEAD_ZONES, state, 3, Bundle.GetItem(VariantNames.Status.GetZone(calculatedState)));
 
                 Item.SubItems.Add(SubItemLead);
                 Item.SubItems.Add(SubItemLabel);
@@ -234,10 +234,10 @@ namespace Agility
                 GLVItem Item = new GLVItem();
 
                 GLVSubItem SubItemLead = new GLVSubItem(convert.ToString(calculatedState));
-                GLVSubItem SubItemLabel = Linkage(5, state, 1, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(calculatedState)));
-                GLVSubItem SubItemRSSI = Linkage(5, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(calculatedState)));
-                GLVSubItem SubItemBatteryVoltage = Linkage(5, state, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(calculatedState)));
-                GLVSubItem SubItemNoiseLevel = Linkage(5, state, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(calculatedState)));
+                GLVSubItem SubItemLabel = Linkage(LEAD_REPEATER, state, 1, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(calculatedState)));
+                GLVSubItem SubItemRSSI = Linkage(LEAD_REPEATER, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(calculatedState)));
+                GLVSubItem SubItemBatteryVoltage = Linkage(LEAD_REPEATER, state, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(calculatedState)));
+                GLVSubItem SubItemNoiseLevel = Linkage(LEAD_REPEATER, state, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(calculatedState)));
                 // The last column always holds the calibration button caption. It is not bound to
                 // any data item.
                 GLVSubItem SubItemCalibrationButton = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
@@ -290,9 +290,9 @@ namespace Agility
                 GLVItem Item = new GLVItem();
 
                 GLVSubItem SubItemLead = new GLVSubItem(convert.ToString(calculatedState));
-                GLVSubItem SubItemLabel = Linkage(2, state, 1, IScreen_BankStorage.GetItem(VariantNames.KeyFOB.GetLabel(calculatedState)));
-                GLVSubItem SubItemRSSI = Linkage(2, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(calculatedState)));
-                GLVSubItem SubItemStatus = Linkage(2, state, 3, Bundle.GetItem(VariantNames.Status.GetKeyfob(calculatedState)));
+                GLVSubItem SubItemLabel = Linkage(LEAD_KEYFOB, state, 1, IScreen_BankStorage.GetItem(VariantNames.KeyFOB.GetLabel(calculatedState)));
+                GLVSubItem SubItemRSSI = Linkage(LEAD_KEYFOB, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(calculatedState)));
+                GLVSubItem SubItemStatus = Linkage(LEAD_KEYFOB, state, 3, Bundle.GetItem(VariantNames.Status.GetKeyfob(calculatedState)));
 
 
                 Item.SubItems.Add(SubItemLead);
@@ -336,9 +336,9 @@ namespace Agility
                 GLVItem Item = new GLVItem();
 
                 GLVSubItem SubItemLead = new GLVSubItem(convert.ToString(state + 1));
-                GLVSubItem SubItemLabel = Linkage(3, state, 1, IScreen_BankStorage.GetItem(VariantNames.Keypad.GetLabel(state + 1)));
-                GLVSubItem SubItemRSSI = Linkage(3, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(state + 1)));
-                GLVSubItem SubItemStatus = Linkage(3, state, 3, Bundle.GetItem(VariantNames.Status.GetKeypad(state + 1)));
+                GLVSubItem SubItemLabel = Linkage(LEAD_KEYPAD, state, 1, IScreen_BankStorage.GetItem(VariantNames.Keypad.GetLabel(state + 1)));
+                GLVSubItem SubItemRSSI = Linkage(LEAD_KEYPAD, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(state + 1)));
+                GLVSubItem SubItemStatus = Linkage(LEAD_KEYPAD, state, 3, Bundle.GetItem(VariantNames.Status.GetKeypad(state + 1)));
 
                 Item.SubItems.Add(SubItemLead);
                 Item.SubItems.Add(SubItemLabel);
@@ -382,10 +382,10 @@ namespace Agility
                 GLVItem Item = new GLVItem();
 
                 GLVSubItem SubItemLead = new GLVSubItem(convert.ToString(state + 1));
-                GLVSubItem SubItemLabel = Linkage(4, state, 1, IScreen_BankStorage.GetItem(VariantNames.Sounders.GetLabel(state + 1)));
-                GLVSubItem SubItemRSSI = Linkage(4, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetSirenRSSI(state + 1)));
-                GLVSubItem SubItemBattery = Linkage(4, state, 3, Bundle.GetItem(VariantNames.Status.GetSiren(state + 1)));
-                GLVSubItem SubItemStatus = Linkage(4, state, 4, Bundle.GetItem(VariantNames.Status.GetSiren(state + 1)));
+                GLVSubItem SubItemLabel = Linkage(LEAD_SIREN, state, 1, IScreen_BankStorage.GetItem(VariantNames.Sounders.GetLabel(state + 1)));
+                GLVSubItem SubItemRSSI = Linkage(LEAD_SIREN, state, 2, Bundle.GetItem(VariantNames.Diagnostics.GetSirenRSSI(state + 1)));
+                GLVSubItem SubItemBattery = Linkage(LEAD_SIREN, state, 3, Bundle.GetItem(VariantNames.Status.GetSiren(state + 1)));
+                GLVSubItem SubItemStatus = Linkage(LEAD_SIREN, state, 4, Bundle.GetItem(VariantNames.Status.GetSiren(state + 1)));
 
                 Item.SubItems.Add(SubItemLead);
                 Item.SubItems.Add(SubItemLabel);
@@ -661,11 +661,11 @@ namespace Agility
                 {
                     GLVItem Item = new GLVItem();
                     GLVSubItem SubItemLead = new GLVSubItem(convert.ToString(state + 1));
-                    GLVSubItem SubItemLabel = Linkage(5, state, 1, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(state + 1)));
+                    GLVSubItem SubItemLabel = Linkage(LEAD_REPEATER, state, 1, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(state + 1)));
                     // These rows read RSSI and battery voltage from the bank storage.
                     // PopulateTestRepeater reads them from the diagnostics bundle.
-                    GLVSubItem SubItemRSSI = Linkage(5, state, 2, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(state + 1)));
-                    GLVSubItem SubItemBatteryVoltage = Linkage(5, state, 3, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(state + 1)));
+                    GLVSubItem SubItemRSSI = Linkage(LEAD_REPEATER, state, 2, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(state + 1)));
+                    GLVSubItem SubItemBatteryVoltage = Linkage(LEAD_REPEATER, state, 3, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(state + 1)));
                     GLVSubItem SubItemCalibration = null;
                     // Only the repeater whose calibration has just finished gets the new value.
                     // Other rows keep a calibration result from an earlier run, or fall back to
@@ -680,19 +680,19 @@ namespace Agility
                         // The calibration result is written into the assistant item as a string
                         // before linking, so the cell shows the value the panel just returned.
                         item.Value = convert.ToString(calibrationValue);
-                        SubItemCalibration = Linkage(5, state, 4, item);
+                        SubItemCalibration = Linkage(LEAD_REPEATER, state, 4, item);
                     }
                     else if (_isRepeaterCalib[state])
                     {
                         // This repeater was calibrated earlier in this session, so its stored
                         // calibration result stays in the fourth data column.
-                        SubItemCalibration = Linkage(5, state, 4, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(state + 1)));
+                        SubItemCalibration = Linkage(LEAD_REPEATER, state, 4, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(state + 1)));
                     }
                     else
                     {
                         // This repeater has not been calibrated, so the column shows the noise
                         // level, as PopulateTestRepeater does.
-                        SubItemCalibration = Linkage(5, state, 4, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(state + 1)));
+                        SubItemCalibration = Linkage(LEAD_REPEATER, state, 4, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(state + 1)));
                     }
                     GLVSubItem SubItemCalibrationButton = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
                     Item.SubItems.Add(SubItemLead);
@@ -717,11 +717,11 @@ namespace Agility
 
             // This maps a list back to the lead number used in Linkage calls: 1 zones, 2 key fobs,
             // 3 keypads, 4 sirens, 5 repeaters. A list not in this map returns 0.
-            if (gl_listview.Equals(glListViewZones)) { ret = 1; }
-            else if (gl_listview.Equals(glListViewKeyFOB)) { ret = 2; }
-            else if (gl_listview.Equals(glListViewKeyPad)) { ret = 3; }
-            else if (gl_listview.Equals(glListViewSiren)) { ret = 4; }
-            else if (gl_listview.Equals(glListViewRepeater)) { ret = 5; }
+            if (gl_listview.Equals(glListViewZones)) { ret = LEAD_ZONES; }
+            else if (gl_listview.Equals(glListViewKeyFOB)) { ret = LEAD_KEYFOB; }
+            else if (gl_listview.Equals(glListViewKeyPad)) { ret = LEAD_KEYPAD; }
+            else if (gl_listview.Equals(glListViewSiren)) { ret = LEAD_SIREN; }
+            else if (gl_listview.Equals(glListViewRepeater)) { ret = LEAD_REPEATER; }
             return ret;
         }
 
@@ -730,7 +730,7 @@ namespace Agility
             GLListView ret = null;
 
             // This maps a lead number to its list. A lead with no branch here returns null.
-            if (lead == 1) { ret = glListViewZones; } else if (lead == 2) { ret = glListViewKeyFOB; } else if (lead == 3) { ret = glListViewKeyPad; } else if (lead == 4) { ret = glListViewSiren; } else if (lead == 5) { ret = glListViewRepeater; }
+            if (lead == LEAD_ZONES) { ret = glListViewZones; } else if (lead == LEAD_KEYFOB) { ret = glListViewKeyFOB; } else if (lead == LEAD_KEYPAD) { ret = glListViewKeyPad; } else if (lead == LEAD_SIREN) { ret = glListViewSiren; } else if (lead == LEAD_REPEATER) { ret = glListViewRepeater; }
 
             return ret;
         }

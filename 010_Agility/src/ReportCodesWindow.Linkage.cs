@@ -141,7 +141,7 @@ namespace Agility
                     // In the miscellaneous grid, most rows carry a single code in column 1. Rows
                     // 8, 16 and 17 carry a start or trouble code in column 1 and its matching end
                     // or restore code in column 2.
-                    case 1:
+                    case LEAD_MISC:
                         switch( row )
                         {
                             case 0: if( column == 1 ) variant_name = VariantNames.ReportCodes.Miscellaneous_EnterProgramming(); break;
@@ -184,7 +184,7 @@ namespace Agility
                                 break;
                         }
                         break;
-                    case 3:
+                    case LEAD_EMERGENCY:
                         switch( row )
                         {
                             case 0: switch( column )
@@ -234,7 +234,7 @@ namespace Agility
                             case 7: if( column == 1 ) variant_name = VariantNames.ReportCodes.Emergency_EventCode_ConfirmedHoldupAlarm(); break;
                         }
                         break;                        
-                    case 4:
+                    case LEAD_MAIN_TROUBLE:
                         switch( row )
                         {
                             case 0: switch( column )
@@ -293,7 +293,7 @@ namespace Agility
                                 break;
                         }
                         break;
-                    case 6:
+                    case LEAD_ARM_DISARM:
                         switch( row )
                         {
                             case 0: switch( column )
@@ -340,7 +340,7 @@ namespace Agility
                         break;
                     // In the IO expander and repeater grids, row 0 is tamper, followed by low
                     // battery at row 1 and loss at row 2.
-                    case 10:
+                    case LEAD_IOEXPANDER:
                         switch( row )
                         {
                             case 1: switch( column )
@@ -375,7 +375,7 @@ namespace Agility
                                 break;
                         }
                         break;
-                    case 11:
+                    case LEAD_DETECTORS_OTHER:
                         switch( row )
                         {
                             case 0: switch( column )
@@ -398,7 +398,7 @@ namespace Agility
                                 break;
                         }
                         break;
-                    case 12:
+                    case LEAD_REPEATER:
                         switch( row )
                         {
                             case 1: switch( column )
@@ -473,7 +473,7 @@ namespace Agility
                 // blank but is still linked and coloured below.
                 switch( lead )
                 {                    
-                    case 1: switch( column )
+                    case LEAD_MISC: switch( column )
                         {
                             case 1:
                             // The item value is cast to string. A non-string value throws, and the
@@ -481,19 +481,19 @@ namespace Agility
                             case 2: subitem.Text = (string)item.Value; break;
                         }
                         break;                    
-                    case 3: switch( column )
+                    case LEAD_EMERGENCY: switch( column )
                         {
                             case 1:
                             case 2: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 4: switch( column )
+                    case LEAD_MAIN_TROUBLE: switch( column )
                         {
                             case 1:
                             case 2: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 5: switch( column )
+                    case LEAD_USERS: switch( column )
                         {
                             // In the users, detectors and keyfob grids (leads 5, 7 and 9), column
                             // 1 is shown read-only. The remaining columns stay editable.
@@ -502,13 +502,13 @@ namespace Agility
                             case 3: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 6: switch( column )
+                    case LEAD_ARM_DISARM: switch( column )
                         {
                             case 1:
                             case 2: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 7: switch( column )
+                    case LEAD_DETECTORS: switch( column )
                         {
                             case 1: subitem.Text = (string)item.Value; cell_edit = false; break;
                             case 2:
@@ -524,7 +524,7 @@ namespace Agility
                             case 12: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 8: switch( column )
+                    case LEAD_KEYPAD: switch( column )
                         {
                             case 1:
                             case 2:
@@ -534,7 +534,7 @@ namespace Agility
                             case 6: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 2: switch( column )
+                    case LEAD_SIREN: switch( column )
                         {
                             case 1:
                             case 2:
@@ -544,7 +544,7 @@ namespace Agility
                             case 6: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 9: switch( column )
+                    case LEAD_KEYFOB: switch( column )
                         {
                             case 1: subitem.Text = (string)item.Value; cell_edit = false; break;
                             case 2:
@@ -553,7 +553,7 @@ namespace Agility
                             case 5: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 10: switch( column )
+                    case LEAD_IOEXPANDER: switch( column )
                         {
                             // The IO and repeater grids also fill column 0, which the other leads
                             // leave blank.
@@ -564,13 +564,13 @@ namespace Agility
                             case 4: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 11: switch( column )
+                    case LEAD_DETECTORS_OTHER: switch( column )
                         {
                             case 1:
                             case 2: subitem.Text = (string)item.Value; break;
                         }
                         break;
-                    case 12: switch( column )
+                    case LEAD_REPEATER: switch( column )
                         {
                             case 0:
                             case 1:
@@ -607,18 +607,18 @@ namespace Agility
         {
             int lead = 0;
 
-            if( gl_listview.Equals( glacialListViewMiscellanaeous ) ) lead = 1;
-            else if( gl_listview.Equals( glacialListViewEmergency ) ) lead = 3;
-            else if( gl_listview.Equals( glacialListViewMainTroubles ) ) lead = 4;
-            else if( gl_listview.Equals( glacialListViewArmDisarmUsers ) ) lead = 5;
-            else if( gl_listview.Equals( glacialListViewArmDisarmOther ) ) lead = 6;
-            else if( gl_listview.Equals( glacialListViewDetectors ) ) lead = 7;
-            else if( gl_listview.Equals( glacialListViewWirlessKeypad ) ) lead = 8;
-            else if( gl_listview.Equals( glacialListViewWirlessSiren ) ) lead = 2;
-            else if( gl_listview.Equals( glacialListViewKeyfob ) ) lead = 9;
-            else if( gl_listview.Equals( glacialListViewIO ) ) lead = 10;
-            else if( gl_listview.Equals( glacialListViewDetectorsOther ) ) lead = 11;
-            else if( gl_listview.Equals( glacialListViewRepeater ) ) lead = 12;
+            if( gl_listview.Equals( glacialListViewMiscellanaeous ) ) lead = LEAD_MISC;
+            else if( gl_listview.Equals( glacialListViewEmergency ) ) lead = LEAD_EMERGENCY;
+            else if( gl_listview.Equals( glacialListViewMainTroubles ) ) lead = LEAD_MAIN_TROUBLE;
+            else if( gl_listview.Equals( glacialListViewArmDisarmUsers ) ) lead = LEAD_USERS;
+            else if( gl_listview.Equals( glacialListViewArmDisarmOther ) ) lead = LEAD_ARM_DISARM;
+            else if( gl_listview.Equals( glacialListViewDetectors ) ) lead = LEAD_DETECTORS;
+            else if( gl_listview.Equals( glacialListViewWirlessKeypad ) ) lead = LEAD_KEYPAD;
+            else if( gl_listview.Equals( glacialListViewWirlessSiren ) ) lead = LEAD_SIREN;
+            else if( gl_listview.Equals( glacialListViewKeyfob ) ) lead = LEAD_KEYFOB;
+            else if( gl_listview.Equals( glacialListViewIO ) ) lead = LEAD_IOEXPANDER;
+            else if( gl_listview.Equals( glacialListViewDetectorsOther ) ) lead = LEAD_DETECTORS_OTHER;
+            else if( gl_listview.Equals( glacialListViewRepeater ) ) lead = LEAD_REPEATER;
             return lead;
         }
 
@@ -630,18 +630,18 @@ namespace Agility
         {
             GLListView gl_listview = null;
 
-            if( lead == 1 ) gl_listview = glacialListViewMiscellanaeous;
-            else if( lead == 3 ) gl_listview = glacialListViewEmergency;
-            else if( lead == 4 ) gl_listview = glacialListViewMainTroubles;
-            else if( lead == 5 ) gl_listview = glacialListViewArmDisarmUsers;
-            else if( lead == 6 ) gl_listview = glacialListViewArmDisarmOther;
-            else if( lead == 7 ) gl_listview = glacialListViewDetectors;
-            else if( lead == 8 ) gl_listview = glacialListViewWirlessKeypad;
-            else if( lead == 2 ) gl_listview = glacialListViewWirlessSiren;
-            else if( lead == 9 ) gl_listview = glacialListViewKeyfob;
-            else if( lead == 10 ) gl_listview = glacialListViewIO;
-            else if( lead == 11 ) gl_listview = glacialListViewDetectorsOther;
-            else if( lead == 12 ) gl_listview = glacialListViewRepeater;
+            if( lead == LEAD_MISC ) gl_listview = glacialListViewMiscellanaeous;
+            else if( lead == LEAD_EMERGENCY ) gl_listview = glacialListViewEmergency;
+            else if( lead == LEAD_MAIN_TROUBLE ) gl_listview = glacialListViewMainTroubles;
+            else if( lead == LEAD_USERS ) gl_listview = glacialListViewArmDisarmUsers;
+            else if( lead == LEAD_ARM_DISARM ) gl_listview = glacialListViewArmDisarmOther;
+            else if( lead == LEAD_DETECTORS ) gl_listview = glacialListViewDetectors;
+            else if( lead == LEAD_KEYPAD ) gl_listview = glacialListViewWirlessKeypad;
+            else if( lead == LEAD_SIREN ) gl_listview = glacialListViewWirlessSiren;
+            else if( lead == LEAD_KEYFOB ) gl_listview = glacialListViewKeyfob;
+            else if( lead == LEAD_IOEXPANDER ) gl_listview = glacialListViewIO;
+            else if( lead == LEAD_DETECTORS_OTHER ) gl_listview = glacialListViewDetectorsOther;
+            else if( lead == LEAD_REPEATER ) gl_listview = glacialListViewRepeater;
             return gl_listview;
         }
     }

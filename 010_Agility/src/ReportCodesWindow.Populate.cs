@@ -72,16 +72,16 @@ namespace Agility
                     string variantName;
                     // An empty name means the code is not available for this version. The cell is
                     // then left unlinked and nothing is inserted.
-                    variantName = GetVariantNameWithVersionValidation(3, line, 1);
+                    variantName = GetVariantNameWithVersionValidation(LEAD_EMERGENCY, line, 1);
                     if (variantName.Length > 0)
                     {
-                        itemSubItemEvent = Linkage(3, line, 1, Bank.GetItem(variantName));
+                        itemSubItemEvent = Linkage(LEAD_EMERGENCY, line, 1, Bank.GetItem(variantName));
                     }
-                    variantName = GetVariantNameWithVersionValidation(3, line, 2);
+                    variantName = GetVariantNameWithVersionValidation(LEAD_EMERGENCY, line, 2);
 
                     if (variantName.Length > 0)
                     {
-                        itemSubItemRestore = Linkage(3, line, 2, Bank.GetItem(variantName));
+                        itemSubItemRestore = Linkage(LEAD_EMERGENCY, line, 2, Bank.GetItem(variantName));
                     }
                     // Sub-item 0 is the designer label. The event goes in at 1 before the restore
                     // goes in at 2, so the restore lands after the event. Swapping the two inserts
@@ -94,7 +94,7 @@ namespace Agility
                 foreach (GLVItem item in glacialListViewMiscellanaeous.Items)
                 {
                     int line = glacialListViewMiscellanaeous.Items.IndexOf(item);
-                    int lead = 1;
+                    int lead = LEAD_MISC;
                     string variantName;
 
                     // Lead 1 checks each column on its own. Either the event or the restore cell
@@ -116,7 +116,7 @@ namespace Agility
                 foreach (GLVItem item in glacialListViewMainTroubles.Items)
                 {
                     int line = glacialListViewMainTroubles.Items.IndexOf(item);
-                    int lead = 4;
+                    int lead = LEAD_MAIN_TROUBLE;
                     string variantName;
 
                     variantName = GetVariantNameWithVersionValidation(lead, line, 1);
@@ -143,11 +143,11 @@ namespace Agility
                     // Variant names are 1-based while rows are 0-based, so row 0 is user 1.
                     // ExistingWithDefaultValue is used for the name cell so every user row has a
                     // label, even without a stored name.
-                    GLVSubItem subItemUserName = Linkage(5, i, 1, Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored));
+                    GLVSubItem subItemUserName = Linkage(LEAD_USERS, i, 1, Bank.GetItem(VariantNames.Codes.GetFullName(i + 1), TagItemBehavior.Stored));
                     // Column numbers 2 and 3 here are the ones the lead 5 editor accepts. Columns
                     // 0 and 1, the number and the name, are not edited in this table.
-                    GLVSubItem subItemUserEvent = Linkage(5, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
-                    GLVSubItem subItemUserRestore = Linkage(5, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
+                    GLVSubItem subItemUserEvent = Linkage(LEAD_USERS, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_Users_EventCode(i + 1)));
+                    GLVSubItem subItemUserRestore = Linkage(LEAD_USERS, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_Users_RestoreCode(i + 1)));
 
                     // Order of Add sets the column order and must match the column numbers passed
                     // to Linkage.
@@ -161,7 +161,7 @@ namespace Agility
                 foreach (GLVItem item in glacialListViewArmDisarmOther.Items)
                 {
                     int line = glacialListViewArmDisarmOther.Items.IndexOf(item);
-                    int lead = 6;
+                    int lead = LEAD_ARM_DISARM;
                     string variantName;
                     variantName = GetVariantNameWithVersionValidation(lead, line, 1);
                     if (variantName.Length > 0)
@@ -185,22 +185,22 @@ namespace Agility
                     GLVSubItem subItemZonesN = new GLVSubItem(converter.ToString(i + 1));
                     // Column 1 is the zone label, shown but not editable. The editor for lead 7
                     // starts at column 2.
-                    GLVSubItem subItemZonesName = Linkage(7, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored));
+                    GLVSubItem subItemZonesName = Linkage(LEAD_DETECTORS, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1), TagItemBehavior.Stored));
 
                     // Columns 2 to 12 come in event/restore pairs: alarm, trouble, bypass (a
                     // single code), tamper, low battery, and confirmed alarm. The lead 7 editor
                     // lists exactly these columns.
-                    GLVSubItem subItemZonesAlarm = Linkage(7, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(i + 1)));
-                    GLVSubItem subItemZonesRestore = Linkage(7, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(i + 1)));
-                    GLVSubItem subItemZonesTrobleAlarm = Linkage(7, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(i + 1)));
-                    GLVSubItem subItemZonesTrobleRestore = Linkage(7, i, 5, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(i + 1)));
-                    GLVSubItem subItemZonesBypassAlarm = Linkage(7, i, 6, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(i + 1)));
-                    GLVSubItem subItemZonesTamperAlarm = Linkage(7, i, 7, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(i + 1)));
-                    GLVSubItem subItemZonesTamperRestore = Linkage(7, i, 8, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(i + 1)));
-                    GLVSubItem subItemZonesLowBatteryAlarm = Linkage(7, i, 9, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(i + 1)));
-                    GLVSubItem subItemZonesLowBatteryRestore = Linkage(7, i, 10, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(i + 1)));
-                    GLVSubItem subItemZonesConfAlarm = Linkage(7, i, 11, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Confirmed_Alarm(i + 1)));
-                    GLVSubItem subItemZonesConfRestore = Linkage(7, i, 12, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Conf_Alarm_Restore(i + 1)));
+                    GLVSubItem subItemZonesAlarm = Linkage(LEAD_DETECTORS, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmEvent(i + 1)));
+                    GLVSubItem subItemZonesRestore = Linkage(LEAD_DETECTORS, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_AlarmRestore(i + 1)));
+                    GLVSubItem subItemZonesTrobleAlarm = Linkage(LEAD_DETECTORS, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleEvent(i + 1)));
+                    GLVSubItem subItemZonesTrobleRestore = Linkage(LEAD_DETECTORS, i, 5, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TroubleRestore(i + 1)));
+                    GLVSubItem subItemZonesBypassAlarm = Linkage(LEAD_DETECTORS, i, 6, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_BypassAlarm(i + 1)));
+                    GLVSubItem subItemZonesTamperAlarm = Linkage(LEAD_DETECTORS, i, 7, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperAlarm(i + 1)));
+                    GLVSubItem subItemZonesTamperRestore = Linkage(LEAD_DETECTORS, i, 8, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_TamperRestore(i + 1)));
+                    GLVSubItem subItemZonesLowBatteryAlarm = Linkage(LEAD_DETECTORS, i, 9, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryAlarm(i + 1)));
+                    GLVSubItem subItemZonesLowBatteryRestore = Linkage(LEAD_DETECTORS, i, 10, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_LowBatteryRestore(i + 1)));
+                    GLVSubItem subItemZonesConfAlarm = Linkage(LEAD_DETECTORS, i, 11, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Confirmed_Alarm(i + 1)));
+                    GLVSubItem subItemZonesConfRestore = Linkage(LEAD_DETECTORS, i, 12, Bank.GetItem(VariantNames.ReportCodes.Get_Detectors_Zone_Conf_Alarm_Restore(i + 1)));
 
                     // Add order must follow the Linkage column numbers 0 to 12, or edits land on
                     // the wrong bank item.
@@ -224,7 +224,7 @@ namespace Agility
                 foreach (GLVItem item in glacialListViewDetectorsOther.Items)
                 {
                     int line = glacialListViewDetectorsOther.Items.IndexOf(item);
-                    int lead = 11;
+                    int lead = LEAD_DETECTORS_OTHER;
                     GLVSubItem itemSubItemEvent = null;
                     GLVSubItem itemSubItemRestore = null;
                     string variantName;
@@ -248,10 +248,10 @@ namespace Agility
                 {
                     GLVItem item = new GLVItem();
                     GLVSubItem subItemkeypadN = new GLVSubItem(converter.ToString(i + 1));
-                    GLVSubItem subItemkeypadTemper = Linkage(8, i, 1, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Temper(i + 1)));
-                    GLVSubItem subItemkeypadTamperResore = Linkage(8, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_TamperRestore(i + 1)));
-                    GLVSubItem subItemkeypadLowBattery = Linkage(8, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBattery(i + 1)));
-                    GLVSubItem subItemkeypadLowBatteryResore = Linkage(8, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBatteryResore(i + 1)));
+                    GLVSubItem subItemkeypadTemper = Linkage(LEAD_KEYPAD, i, 1, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Temper(i + 1)));
+                    GLVSubItem subItemkeypadTamperResore = Linkage(LEAD_KEYPAD, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_TamperRestore(i + 1)));
+                    GLVSubItem subItemkeypadLowBattery = Linkage(LEAD_KEYPAD, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBattery(i + 1)));
+                    GLVSubItem subItemkeypadLowBatteryResore = Linkage(LEAD_KEYPAD, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LowBatteryResore(i + 1)));
                     GLVSubItem subItemkeypadLoss = null;
                     GLVSubItem subItemkeypadLossRestore = null;
 
@@ -262,8 +262,8 @@ namespace Agility
                         || (VersionEnable(VariantNames.ReportCodes.Get_WirlessKeypad_LossRestore(i + 1)))
                         )
                     {
-                        subItemkeypadLoss = Linkage(8, i, 5, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Loss(i + 1)));
-                        subItemkeypadLossRestore = Linkage(8, i, 6, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LossRestore(i + 1)));
+                        subItemkeypadLoss = Linkage(LEAD_KEYPAD, i, 5, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_Loss(i + 1)));
+                        subItemkeypadLossRestore = Linkage(LEAD_KEYPAD, i, 6, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessKeypad_LossRestore(i + 1)));
 
                     }
 
@@ -295,7 +295,7 @@ namespace Agility
                 {
                     // Sirens always get the loss pair, unlike keypads, so every siren row has 7
                     // sub-items for columns 0 to 6.
-                    int lead = 2;
+                    int lead = LEAD_SIREN;
                     GLVItem item = new GLVItem();
                     GLVSubItem subItemKeypadN = new GLVSubItem(converter.ToString(i + 1));
                     GLVSubItem subItemkeypadTamper = Linkage(lead, i, 1, Bank.GetItem(VariantNames.ReportCodes.Get_WirlessSiren_Temper(i + 1)));
@@ -322,11 +322,11 @@ namespace Agility
                     GLVSubItem subItemKeyFOBN = new GLVSubItem(converter.ToString(i + 1));
                     // Column 1 holds the key fob label with a default value. Only columns 2 to 5
                     // are editable under lead 9.
-                    GLVSubItem subItemkeyFOBName = Linkage(9, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1), TagItemBehavior.Stored));
-                    GLVSubItem subItemkeyFOBArm = Linkage(9, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Arm(i + 1)));
-                    GLVSubItem subItemkeyFOBDisarm = Linkage(9, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Disarm(i + 1)));
-                    GLVSubItem subItemkeyFOBLowBattery = Linkage(9, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_LowBattery(i + 1)));
-                    GLVSubItem subItemkeyFOBLowBatteryRestore = Linkage(9, i, 5, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_LowBatteryRestore(i + 1)));
+                    GLVSubItem subItemkeyFOBName = Linkage(LEAD_KEYFOB, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1), TagItemBehavior.Stored));
+                    GLVSubItem subItemkeyFOBArm = Linkage(LEAD_KEYFOB, i, 2, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Arm(i + 1)));
+                    GLVSubItem subItemkeyFOBDisarm = Linkage(LEAD_KEYFOB, i, 3, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_Disarm(i + 1)));
+                    GLVSubItem subItemkeyFOBLowBattery = Linkage(LEAD_KEYFOB, i, 4, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_LowBattery(i + 1)));
+                    GLVSubItem subItemkeyFOBLowBatteryRestore = Linkage(LEAD_KEYFOB, i, 5, Bank.GetItem(VariantNames.ReportCodes.Get_KeyFOB_LowBatteryRestore(i + 1)));
 
                     item.SubItems.Add(subItemKeyFOBN);
                     item.SubItems.Add(subItemkeyFOBName);
@@ -343,7 +343,7 @@ namespace Agility
                     // Uses the same fixed-row pattern as the other designer tables. The row
                     // position selects the output variant through lead 10.
                     int line = glacialListViewIO.Items.IndexOf(item);
-                    int lead = 10;
+                    int lead = LEAD_IOEXPANDER;
                     GLVSubItem itemSubItemEvent = null;
                     GLVSubItem itemSubItemRestore = null;
                     string variantName;
@@ -368,7 +368,7 @@ namespace Agility
                     // This runs even when the repeater tab was removed above. Cells whose variant
                     // is not valid for the version get an empty name and are skipped.
                     int line = glacialListViewRepeater.Items.IndexOf(item);
-                    int lead = 12;
+                    int lead = LEAD_REPEATER;
                     GLVSubItem itemSubItemEvent = null;
                     GLVSubItem itemSubItemRestore = null;
                     string variantName;
@@ -446,7 +446,7 @@ namespace Agility
             int line = lv.Items.IndexOf(args.Item);
             switch (lead)
             {
-                case 1:
+                case LEAD_MISC:
                     switch (args.Column)
                     {
                         case 1:
@@ -470,7 +470,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 3:
+                case LEAD_EMERGENCY:
                     switch (args.Column)
                     {
 
@@ -488,7 +488,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 4:
+                case LEAD_MAIN_TROUBLE:
                     switch (args.Column)
                     {
 
@@ -504,7 +504,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 5:
+                case LEAD_USERS:
 
                     switch (args.Column)
                     {
@@ -522,7 +522,7 @@ namespace Agility
                     }
 
                     break;
-                case 6:
+                case LEAD_ARM_DISARM:
                     switch (args.Column)
                     {
                         case 1:
@@ -536,7 +536,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 7:
+                case LEAD_DETECTORS:
                     switch (args.Column)
                     {
                         // Matches the eleven code columns added in Populate. The number and label
@@ -561,7 +561,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 11:
+                case LEAD_DETECTORS_OTHER:
                     switch (args.Column)
                     {
 
@@ -577,7 +577,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 8:
+                case LEAD_KEYPAD:
                     switch (args.Column)
                     {
                         // Columns 5 and 6 are included for keypad loss codes. They exist only on
@@ -597,7 +597,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 2:
+                case LEAD_SIREN:
                     switch (args.Column)
                     {
                         case 1:
@@ -615,7 +615,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 9:
+                case LEAD_KEYFOB:
                     switch (args.Column)
                     {
                         // Key fob columns 2 to 5 are the arm, disarm and low battery pair. Column
@@ -633,7 +633,7 @@ namespace Agility
                             break;
                     }
                     break;
-                case 10:
+                case LEAD_IOEXPANDER:
                     switch (args.Column)
                     {
                         case 1:
@@ -651,7 +651,7 @@ namespace Agility
                     }
                     break;
 
-                case 12:
+                case LEAD_REPEATER:
                     switch (args.Column)
                     {
                         case 1:

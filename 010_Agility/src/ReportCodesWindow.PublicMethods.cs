@@ -34,62 +34,62 @@ namespace Agility
             var t_control = args.Control;
             var item = args.Item.SubItems[nSubItemID];
 
-            if (nGroup == 1)
+            if (nGroup == LEAD_MISC)
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 3)
+            else if (nGroup == LEAD_EMERGENCY)
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 4)
+            else if (nGroup == LEAD_MAIN_TROUBLE)
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 5)
+            else if (nGroup == LEAD_USERS)
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 6)
+            else if (nGroup == LEAD_ARM_DISARM)
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 7)  //Detectors
+            else if (nGroup == LEAD_DETECTORS)  //Detectors
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 11)  //Detectors - other
+            else if (nGroup == LEAD_DETECTORS_OTHER)  //Detectors - other
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 8)   //Wireless keypad
+            else if (nGroup == LEAD_KEYPAD)   //Wireless keypad
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 2)   // Wireless siren
+            else if (nGroup == LEAD_SIREN)   // Wireless siren
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 9)   // Keyfob
+            else if (nGroup == LEAD_KEYFOB)   // Keyfob
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 10)
+            else if (nGroup == LEAD_IOEXPANDER)
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;
             }
-            else if (nGroup == 12)
+            else if (nGroup == LEAD_REPEATER)
             {
                 if (t_control.GetType() == typeof(GTextBox))
                     objValue = ((GTextBox)t_control).Text;

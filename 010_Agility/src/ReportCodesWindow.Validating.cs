@@ -49,7 +49,7 @@ namespace Agility
 
                 // For lead 1, every cell except column 0 is checked. Only this branch also tells
                 // SetColor whether the column is editable.
-                if (lead == 1)
+                if (lead == LEAD_MISC)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -96,7 +96,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 3)
+                else if (lead == LEAD_EMERGENCY)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -146,7 +146,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 4)
+                else if (lead == LEAD_MAIN_TROUBLE)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -181,7 +181,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 5)
+                else if (lead == LEAD_USERS)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -217,7 +217,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 6)
+                else if (lead == LEAD_ARM_DISARM)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -263,7 +263,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 7)
+                else if (lead == LEAD_DETECTORS)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -297,7 +297,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 11)
+                else if (lead == LEAD_DETECTORS_OTHER)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -331,7 +331,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 8)
+                else if (lead == LEAD_KEYPAD)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -365,7 +365,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 2)
+                else if (lead == LEAD_SIREN)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -399,7 +399,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 9)
+                else if (lead == LEAD_KEYFOB)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -433,7 +433,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 10)
+                else if (lead == LEAD_IOEXPANDER)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)
@@ -467,7 +467,7 @@ namespace Agility
                         }
                     }
                 }
-                else if (lead == 12)
+                else if (lead == LEAD_REPEATER)
                 {
                     foreach (GLVItem item in
                              reportCodesListView.Items)

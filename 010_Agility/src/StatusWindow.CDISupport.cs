@@ -38,7 +38,7 @@ namespace Agility
             {
                 switch (lead)
                 {
-                    case 1:
+                    case LEAD_PARTITION:
                         GlacialComponents.Controls.GlacialListView.GLVSubItem subLink = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                         if (item != null)
                         {
@@ -69,7 +69,7 @@ namespace Agility
                             Validator.SetColor(subLink, false);
                         }
                         break;
-                    case 3:
+                    case LEAD_UO:
                         GlacialComponents.Controls.GlacialListView.GLVSubItem subLink2 = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                         if (item != null)
                         {
@@ -536,9 +536,9 @@ namespace Agility
                     // Names come from the assistant's bank, so the label must be added just before
                     // this call.
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemName =
-                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
+                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(LEAD_PARTITION, i, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemStatus =
-                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(1, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(LEAD_PARTITION, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
 
                     item.SubItems.Add(subItemNumber);
                     item.SubItems.Add(subItemName);
@@ -547,7 +547,7 @@ namespace Agility
                     glacialListViewPartitions.Items.Add(item);
 
                     // Separate -1 pass so partition trouble state is registered once per row.
-                    Linkage(1, i, -1, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                    Linkage(LEAD_PARTITION, i, -1, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                 }
                 #endregion
                 #region Zones
@@ -624,9 +624,9 @@ namespace Agility
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemNumber =
                         new GlacialComponents.Controls.GlacialListView.GLVSubItem(convert.ToString(i + 1));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemName =
-                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(i + 1), TagItemBehavior.Stored));
+                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(LEAD_UO, i, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(i + 1), TagItemBehavior.Stored));
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItemStatus =
-                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
+                        (GlacialComponents.Controls.GlacialListView.GLVSubItem)Linkage(LEAD_UO, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
 
                     item.SubItems.Add(subItemNumber);
                     item.SubItems.Add(subItemName);
@@ -634,7 +634,7 @@ namespace Agility
 
                     glacialListViewOutputsStatus.Items.Add(item);
 
-                    Linkage(3, i, -1, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
+                    Linkage(LEAD_UO, i, -1, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
                 }
                 #endregion
 

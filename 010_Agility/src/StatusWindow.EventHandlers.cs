@@ -31,9 +31,9 @@ namespace Agility
             {
                 // Only leads 1 (partitions) and 3 (outputs) map to a list. Any other lead returns
                 // null.
-                if (lead == 1)
+                if (lead == LEAD_PARTITION)
                     ret = glacialListViewPartitions;
-                else if (lead == 3)
+                else if (lead == LEAD_UO)
                     ret = glacialListViewOutputsStatus;
             }
             catch (Exception ex)
@@ -49,9 +49,9 @@ namespace Agility
         {
             // Lead 1 writes the partition status label and lead 4 the actions label. Other leads
             // are ignored.
-            if (lead == 1)
+            if (lead == LEAD_PARTITION)
                 labelPartitionStatus.Text = text;
-            else if (lead == 4)
+            else if (lead == LEAD_ACTIONS)
                 labelActionsStatus.Text = text;
         }
 
@@ -282,7 +282,7 @@ namespace Agility
                 // shows that the command is waiting; the result arrives through later status
                 // updates.
                 FireRequestExecuteEvent(operation, args);
-                SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_PARTITION, Resources.ITEM_STATUS_PLEASE_WAIT);
                 string title = string.Empty;
                 VariantItem vari = _assistant.GetItem(VariantNames.Partition.GetLabel(index));
                 if (vari != null)
@@ -316,7 +316,7 @@ namespace Agility
             }
             // If no partition exists, the request is still sent with an empty argument list.
             FireRequestExecuteEvent(tagOperationType.Arm, args);
-            SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
+            SetStatusText(LEAD_PARTITION, Resources.ITEM_STATUS_PLEASE_WAIT);
         }
 
         private void toolStripMenuItemDisarmAll_Click(object sender, EventArgs e)
@@ -337,7 +337,7 @@ namespace Agility
                 }
             }
             FireRequestExecuteEvent(tagOperationType.Disarm, args);
-            SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
+            SetStatusText(LEAD_PARTITION, Resources.ITEM_STATUS_PLEASE_WAIT);
         }
 
         private void buttonSetClock_MouseDown(object sender, MouseEventArgs e)
@@ -544,7 +544,7 @@ namespace Agility
                     // If a change was requested, an error is shown first. It is replaced by OK
                     // only when the reported value matches the request.
                     if (_buttonBuzzerWaitFor != buttonStatusWaitChange.NotWatting)
-                        SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
 
                     if (item.Value.GetType() == typeof(bool))
                     {
@@ -557,7 +557,7 @@ namespace Agility
                             // WaitForOff means the buzzer was turned on, which is confirmed when
                             // the value becomes true.
                             if (_buttonBuzzerWaitFor == buttonStatusWaitChange.WaitForOff)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
 
                         }
                         else
@@ -565,7 +565,7 @@ namespace Agility
                             buttonBuzzer.Text = Resources.BUZZER_STATUS_OFF;
 
                             if (_buttonBuzzerWaitFor == buttonStatusWaitChange.WaitForOn)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                         }
                     }
 
@@ -607,7 +607,7 @@ namespace Agility
 
                 FireRequestExecuteEvent(tagOperationType.Buzzer, args);
 
-                SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // The audit text is the button caption at the time of the click, which shows the
                 // state before the change.
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(buttonBuzzer.Text));
@@ -633,7 +633,7 @@ namespace Agility
 
                 FireRequestExecuteEvent(tagOperationType.DoorChime, args);
 
-                SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(buttonDoorChime.Text));
             }
         }
@@ -646,7 +646,7 @@ namespace Agility
                 // Unlike the buzzer, the error text and the end of the wait happen even when the
                 // item or its value is missing.
                 if (_buttonChimeWaitFor != buttonStatusWaitChange.NotWatting)
-                    SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+                    SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
 
                 if (item != null && item.Value != null)
                 {
@@ -656,13 +656,13 @@ namespace Agility
                         {
                             buttonDoorChime.Text = Resources.CHIME_STATUS_ON;
                             if (_buttonChimeWaitFor == buttonStatusWaitChange.WaitForOff)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                         }
                         else
                         {
                             buttonDoorChime.Text = Resources.CHIME_STATUS_OFF;
                             if (_buttonChimeWaitFor == buttonStatusWaitChange.WaitForOn)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                         }
                     }
                 }
@@ -693,7 +693,7 @@ namespace Agility
                 if (item != null && item.Value != null)
                 {
                     if (_buttonMainBoxBypassTamperWaitFor != buttonStatusWaitChange.NotWatting)
-                        SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
 
                     if (item.Value.GetType() == typeof(bool))
                     {
@@ -704,7 +704,7 @@ namespace Agility
                             // For the box tamper the wait-for names match the value: WaitForOn
                             // expects true.
                             if (_buttonMainBoxBypassTamperWaitFor == buttonStatusWaitChange.WaitForOn)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
 
                         }
                         else
@@ -712,7 +712,7 @@ namespace Agility
                             buttonBypassMainUnitTamper.Text = Resources.BOX_TAMPER_BYPASS;
 
                             if (_buttonMainBoxBypassTamperWaitFor == buttonStatusWaitChange.WaitForOff)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
 
                         }
                     }
@@ -753,7 +753,7 @@ namespace Agility
 
                 FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, args);
 
-                SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(buttonBypassMainUnitTamper.Text));
             }
         }
@@ -788,12 +788,12 @@ namespace Agility
                                     // the request succeeded or failed. Only the status label tells
                                     // the two apart.
                                     ButtonSirenMute.Text = _sirenMuteText;
-                                    SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                    SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                                 }
                                 else if (item.Status == tagVariantStatus.Error)
                                 {
                                     ButtonSirenMute.Text = _sirenMuteText;
-                                    SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+                                    SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
                                 }
                                 break;
                             }
@@ -822,7 +822,7 @@ namespace Agility
                 args.Add("A");
 
                 FireRequestExecuteEvent(tagOperationType.SirenMute, args);
-                SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(ButtonSirenMute.Text));
             }
         }

@@ -31,7 +31,7 @@ namespace Agility
 				// OK when the new state is the one that was requested.
 				if (this._buttonServiceModeWaitFor != StatusWindow.buttonStatusWaitChange.NotWatting)
 				{
-					this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_ERROR_TEXT);
+					this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_ERROR_TEXT);
 				}
 				StatusSystemArgs statusSystemArg = new StatusSystemArgs((string)this._assistant.Bank.GetItem(VariantNames.Status.System).Value);
 				if (!statusSystemArg.ServiceMode)
@@ -39,7 +39,7 @@ namespace Agility
 					this.buttonServiceMode.Text = Agility.Properties.Resources.ENTER_SERVICE_MODE_TEXT;
 					if (this._buttonServiceModeWaitFor == StatusWindow.buttonStatusWaitChange.WaitForOff)
 					{
-						this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_OK_TEXT);
+						this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_OK_TEXT);
 					}
 				}
 				else
@@ -47,7 +47,7 @@ namespace Agility
 					this.buttonServiceMode.Text = Agility.Properties.Resources.EXIT_SERVICE_MODE_TEXT;
 					if (this._buttonServiceModeWaitFor == StatusWindow.buttonStatusWaitChange.WaitForOn)
 					{
-						this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_OK_TEXT);
+						this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_OK_TEXT);
 					}
 				}
 				// The wait state is cleared on every refresh, so only the first status update
@@ -75,7 +75,7 @@ namespace Agility
 					this._buttonServiceModeWaitFor = StatusWindow.buttonStatusWaitChange.WaitForOn;
 				}
 				this.FireRequestExecuteEvent(tagOperationType.ServiceMode, objs);
-				this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+				this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 				// The audit records the caption as it was when clicked, because the caption
 				// changes only once the panel status refreshes.
 				this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonServiceMode.Text));
@@ -101,7 +101,7 @@ namespace Agility
 			if (e.Button == MouseButtons.Left && ExMessageBox.Show(Agility.Properties.Resources.PANEL_RESTART_QUESTION_TEXT, Agility.Properties.Resources.APP_TITLE, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 			{
 				this.FireRequestExecuteEvent(tagOperationType.PanelRestart, null);
-				this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+				this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 				this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangePanelRestart.Text));
 			}
 		}
@@ -144,7 +144,7 @@ namespace Agility
 					objs = actionKeypadExEnBeepArg;
 				}
 				this.FireRequestExecuteEvent(tagOperationType.KeypadExEnBeep, objs);
-				this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+				this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 				this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangeKpExEnBeep.Text));
 			}
 			catch (Exception exception)
@@ -356,10 +356,10 @@ namespace Agility
 			{
 				if (!flag)
 				{
-					this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_OK_TEXT);
+					this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_OK_TEXT);
 					return;
 				}
-				this.SetStatusText(4, Agility.Properties.Resources.ITEM_STATUS_ERROR_TEXT);
+				this.SetStatusText(LEAD_ACTIONS, Agility.Properties.Resources.ITEM_STATUS_ERROR_TEXT);
 			}
 		}
 

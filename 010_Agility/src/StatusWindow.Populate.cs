@@ -41,15 +41,15 @@ namespace Agility
                     // The first Linkage argument selects the list (1 is partitions, 3 is outputs),
                     // then comes the row and the column. Index -1 on the later call links the
                     // whole row, not a single cell.
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.Stored));
-                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(1, i, 2, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(LEAD_PARTITION, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.Stored));
+                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(LEAD_PARTITION, i, 2, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                     item.SubItems.Add(sub_item0);
                     item.SubItems.Add(sub_item1);
                     item.SubItems.Add(sub_item2);
                     glacialListViewPartitions.Items.Add(item);
                     // The row is linked after it has been added to the list view, so the row-level
                     // link refers to an item that is already shown.
-                    Linkage(1, i, -1, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
+                    Linkage(LEAD_PARTITION, i, -1, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                 }
 
                 for (int i = 0; i < _device.Panel.Quantities.Zones; i++)
@@ -110,13 +110,13 @@ namespace Agility
                     //
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_item0 = new GLVSubItem(convert.ToString(i + 1));
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.Stored));
-                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(LEAD_UO, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.Stored));
+                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(LEAD_UO, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
                     item.SubItems.Add(sub_item0);
                     item.SubItems.Add(sub_item1);
                     item.SubItems.Add(sub_item2);
                     glacialListViewOutputsStatus.Items.Add(item);
-                    Linkage(3, i, -1, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
+                    Linkage(LEAD_UO, i, -1, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
                 }
 
                 // Offline, the default path does not refresh button texts or troubles. The posted
@@ -155,16 +155,16 @@ namespace Agility
                     //
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_item0 = new GLVSubItem(convert.ToString(i + 1));
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(1, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.Stored));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(LEAD_PARTITION, i, 1, _assistant.Bank.GetItem((VariantNames.Partition.GetLabel((i + 1))), TagItemBehavior.Stored));
                     // The posted path reads partition status from the assistant, which holds
                     // values posted from the panel. The default path reads Bank defaults.
-                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(1, i, 2, _assistant.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(LEAD_PARTITION, i, 2, _assistant.GetItem(VariantNames.Status.GetPartition(i + 1)));
                     item.SubItems.Add(sub_item0);
                     item.SubItems.Add(sub_item1);
                     item.SubItems.Add(sub_item2);
                     //
                     glacialListViewPartitions.Items.Add(item);
-                    Linkage(1, i, -1, _assistant.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                    Linkage(LEAD_PARTITION, i, -1, _assistant.GetItem(VariantNames.Status.GetPartition(i + 1)));
 
                     VariantItem partition_status = _assistant.GetItem(VariantNames.Status.GetPartition(i + 1));
                     if (GetPartitionStatus(partition_status).ResetRequired)
@@ -270,14 +270,14 @@ namespace Agility
                     //
                     GLVItem item = new GLVItem();
                     GLVSubItem sub_item0 = new GLVSubItem(convert.ToString(i + 1));
-                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(3, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.Stored));
-                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
+                    GLVSubItem sub_item1 = (GLVSubItem)Linkage(LEAD_UO, i, 1, _assistant.Bank.GetItem((VariantNames.UO.GetLabel((i + 1))), TagItemBehavior.Stored));
+                    GLVSubItem sub_item2 = (GLVSubItem)Linkage(LEAD_UO, i, 2, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
                     item.SubItems.Add(sub_item0);
                     item.SubItems.Add(sub_item1);
                     item.SubItems.Add(sub_item2);
                     //
                     glacialListViewOutputsStatus.Items.Add(item);
-                    Linkage(3, i, -1, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
+                    Linkage(LEAD_UO, i, -1, Bank.GetItem(VariantNames.Status.GetUO(i + 1)));
                 }
 
                 UpdateBtnText();
@@ -543,7 +543,7 @@ namespace Agility
                             status = Properties.Resources.ITEM_STATUS_ERROR_TEXT;
                         }
                         // Bypass and cancel-bypass both come back as Bypass and report into status slot 1.
-                        SetStatusText(1, status);
+                        SetStatusText(LEAD_PARTITION, status);
 
                         break;
 
@@ -551,11 +551,11 @@ namespace Agility
 
                     if (Status == tagPanelStatus.Done)
                     {
-                        SetStatusText(4, Properties.Resources.ITEM_STATUS_OK_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_OK_TEXT);
                     }
                     else if (Status == tagPanelStatus.Error || Status == tagPanelStatus.Error)
                     {
-                        SetStatusText(4, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
 
                     }
 
