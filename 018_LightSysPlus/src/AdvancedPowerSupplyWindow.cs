@@ -177,9 +177,9 @@ namespace LightSysPlus
 
 		private void ContextMenuStripControlBasedOpening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = true;
+			bool canReceive = false;
+			bool canSend = false;
+			bool canRestoreDefaults = true;
 			Control controlBased = GetControlBased();
 			if( controlBased != null )
 			{
@@ -187,25 +187,25 @@ namespace LightSysPlus
 				Command command = _assistant.GetCommand( item );
 				// Get or GetSet traffic allows Receive and Set or GetSet allows Send. With no
 				// source control both stay false, so only Restore Defaults can be enabled.
-				flag = ( command.Traffic == tagTraffic.Receive ) || ( command.Traffic == tagTraffic.All );
-				flag2 = ( command.Traffic == tagTraffic.Send ) || ( command.Traffic == tagTraffic.All );
+				canReceive = ( command.Traffic == tagTraffic.Receive ) || ( command.Traffic == tagTraffic.All );
+				canSend = ( command.Traffic == tagTraffic.Send ) || ( command.Traffic == tagTraffic.All );
 			}
 			// The serial number can never be sent or reset to defaults, whatever the authorization
 			// allows.
 			if( controlBased != null && controlBased.Name == "SerialNumberTextBox" )
 			{
 				sendControlBasedToolStripMenuItem.Enabled = false;
-				flag3 = false;
+				canRestoreDefaults = false;
 			}
 			else
 			{
 				// Send and Receive need a live connection; Restore Defaults does not.
 				// SetAutorization must have run before the menu opens, as _authorizeScreen is read
 				// here.
-				sendControlBasedToolStripMenuItem.Enabled = _online ? ( _authorizeScreen.AllowSend & flag2 ) : false;
+				sendControlBasedToolStripMenuItem.Enabled = _online ? ( _authorizeScreen.AllowSend & canSend ) : false;
 			}
-			receiveControlBasedToolStripMenuItem.Enabled = _online ? ( _authorizeScreen.AllowReceive && flag ) : false;
-			restoreDefaultsControlBasedToolStripMenuItem.Enabled = ( _authorizeScreen.AllowRestoreDefaults && flag3 );
+			receiveControlBasedToolStripMenuItem.Enabled = _online ? ( _authorizeScreen.AllowReceive && canReceive ) : false;
+			restoreDefaultsControlBasedToolStripMenuItem.Enabled = ( _authorizeScreen.AllowRestoreDefaults && canRestoreDefaults );
 		}
 
 		#region IPopup Members

@@ -539,12 +539,12 @@ namespace LightSysPlus
                             button.Tag = args.Item;
                             button.FlatStyle = FlatStyle.System;
                             button.TextAlign = ContentAlignment.TopCenter;
-                            AllocationAccessory aa = new AllocationAccessory();
+                            AllocationAccessory allocationAccessory = new AllocationAccessory();
                             VariantItem item = _screenBankStorage.GetItem(VariantNames.Repeater.Allocated);
-                            aa.Value = item.Value.ToString().Trim();
+                            allocationAccessory.Value = item.Value.ToString().Trim();
                             // The calibration button is enabled only for a repeater that the
                             // stored allocation value marks as existing.
-                            button.Enabled = (aa.IsExists(i));
+                            button.Enabled = (allocationAccessory.IsExists(i));
                             button.Click += OnButtonRepeaterCalibrationClick;
                             break;
                     }

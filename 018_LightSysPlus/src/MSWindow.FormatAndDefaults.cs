@@ -248,12 +248,12 @@ namespace LightSysPlus
         {
             // The combo items are DropDownItem objects whose Value is boxed as an int. A value of
             // any other type throws on the casts below.
-            var xx = (DropDownItem)comboBoxCommunicationFormat.SelectedItem;
+            var formatItem = (DropDownItem)comboBoxCommunicationFormat.SelectedItem;
             // _format is updated before the reread is requested, so the new format is in place
             // when the defaults are read. The value is also stored in the assistant whether or not
             // a reread follows.
-            SetMsFormat((int)xx.Value);
-            _assistant.SetValue((Control)sender, (int)xx.Value);
+            SetMsFormat((int)formatItem.Value);
+            _assistant.SetValue((Control)sender, (int)formatItem.Value);
             // While the page is being populated, setting the combo must not trigger a panel read.
             // Only a change made by the user reloads every default report code.
             if (!_populating)

@@ -770,11 +770,11 @@ namespace LightSysPlus
                 string busDeviceType = _assistant.GetBusDeviceType(_bank.GetItem("DTYPOE1"));
                 if (busDeviceType == STU_OUTPUT_EXP_TYPE || busDeviceType == STU_OUTPUT_EXP_TYPE2)
                 {
-                    int val1 = Convert.ToInt32(_bank.GetItem(VariantNames.Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
+                    int firstOutputNumber = Convert.ToInt32(_bank.GetItem(VariantNames.Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
 
                     // This compares a 0-based row index with the stored first number. With first
                     // number 8, rows 8 to 15 are flagged.
-                    if (index >= val1 && index < (val1 + 8))
+                    if (index >= firstOutputNumber && index < (firstOutputNumber + 8))
                     {
                         isExp = true;
                     }
@@ -799,9 +799,9 @@ namespace LightSysPlus
                 string busDeviceType = _assistant.GetBusDeviceType(_bank.GetItem("DTYPOE1"));
                 if (busDeviceType == STU_OUTPUT_EXP_TYPE || busDeviceType == STU_OUTPUT_EXP_TYPE2)
                 {
-                    int val1 = Convert.ToInt32(_bank.GetItem(VariantNames.Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
+                    int firstOutputNumber = Convert.ToInt32(_bank.GetItem(VariantNames.Output.GetFirstUoNumberOnUoExp(1)).Value.ToString().Trim());
 
-                    if (index >= val1 && index < (val1 + 8))
+                    if (index >= firstOutputNumber && index < (firstOutputNumber + 8))
                     {
                         isExp = true;
                     }
