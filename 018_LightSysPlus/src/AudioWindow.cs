@@ -1431,8 +1431,7 @@ namespace LightSysPlus
 
 		public bool NeedReceive(BankStorage Bank, bool Online)
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 
 		/// <summary>

@@ -104,8 +104,7 @@ namespace LightSysPlus
         /// </summary>
         public VariantItem GetItemByControl(object obj)
         {
-            VariantItem vresult = null;
-            return vresult;
+            return null;
         }
         /// <summary>
         /// Each raw bank value is parsed as an integer and scaled for display. Voltages are divided

@@ -55,7 +55,7 @@ namespace LightSysPlus
         /// <summary>
         /// This screen has no article, so callers always receive null.
         /// </summary>
-        public global::TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle() => (global::TeldaNix.Configuration.Forms.Article.Screen)null;
+        public global::TeldaNix.Configuration.Forms.Article.Screen GetScreenArticle() => null;
 
         public void SetAudio(List<Glossary> audio_glossaries)
         {
@@ -80,7 +80,7 @@ namespace LightSysPlus
         /// <summary>
         /// Controls on this screen never map back to a variant item.
         /// </summary>
-        public VariantItem GetItemByControl(object obj) => (VariantItem)null;
+        public VariantItem GetItemByControl(object obj) => null;
 
         /// <summary>
         /// This window reports no specific identifier.
@@ -142,8 +142,7 @@ namespace LightSysPlus
                 VariantItem gsmVersion = _assistant.GetItem(VariantNames.Diagnostics.GsmVersion);
                 if (gsmVersion != null)
                 {
-                    string str = string.Format("{0}: {1}\n{2}: {3}\n", (object)Resources.TOOL_TIP_PHONE_NUMBER, (object)gsmDataPhoneNumber, (object)Resources.TOOL_TIP_VERSION, gsmVersion.Value);
-                    stringList.Add(str);
+                    stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n", (object)Resources.TOOL_TIP_PHONE_NUMBER, (object)gsmDataPhoneNumber, (object)Resources.TOOL_TIP_VERSION, gsmVersion.Value));
                 }
               }
             return stringList;
@@ -163,8 +162,7 @@ namespace LightSysPlus
                 VariantItem modemVersion = _assistant.GetItem(VariantNames.Diagnostics.ModemVersion);
                 if (modemVersion != null)
                 {
-                    string str = string.Format("{0}: {1}\n{2}: {3}\n", (object)Resources.TOOL_TIP_PHONE_NUMBER, (object)modemPhone, (object)Resources.TOOL_TIP_VERSION, modemVersion.Value);
-                    stringList.Add(str);
+                    stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n", (object)Resources.TOOL_TIP_PHONE_NUMBER, (object)modemPhone, (object)Resources.TOOL_TIP_VERSION, modemVersion.Value));
                 }
              }
             return stringList;
@@ -183,8 +181,7 @@ namespace LightSysPlus
                     tcpipHost += string.Format(":{0}", (object)_communication_parameters.TCPIPPort);
                 // The local address comes from this machine's network stack, not from the panel.
                 // The version label is printed with no value after it.
-                string str = string.Format("{0}: {1}\n{2}: {3}\n{4}\n", (object)Resources.TOOL_TIP_IP_HOST_TEXT, (object)tcpipHost, (object)Resources.TOOL_TIP_LOCAL_IP_TEXT, (object)NetworkSystem.GetIPAddress().ToString(), (object)Resources.TOOL_TIP_VERSION);
-                stringList.Add(str);
+                stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n{4}\n", (object)Resources.TOOL_TIP_IP_HOST_TEXT, (object)tcpipHost, (object)Resources.TOOL_TIP_LOCAL_IP_TEXT, (object)NetworkSystem.GetIPAddress().ToString(), (object)Resources.TOOL_TIP_VERSION));
             }
             return stringList;
         }
@@ -200,8 +197,7 @@ namespace LightSysPlus
             VariantItem systemLabel = _assistant.GetItem(VariantNames.System.SystemLabel.ToString());
             if (serviceName != null && systemLabel != null)
             {
-                string str = string.Format("{0}: {1}\n{2}: {3}\n", (object)Resources.TOOL_TIP_NAME_TEXT, serviceName.Value, (object)Resources.UNIT_SYSTEM_TEXT, systemLabel.Value);
-                stringList.Add(str);
+                stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n", (object)Resources.TOOL_TIP_NAME_TEXT, serviceName.Value, (object)Resources.UNIT_SYSTEM_TEXT, systemLabel.Value));
             }
             return stringList;
         }
@@ -226,8 +222,7 @@ namespace LightSysPlus
                 // be added.
                 if (label != null && partition != null && zoneType != null && serialCode != null)
                 {
-                    string str = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n{8}: {9}\n", (object)Resources.TOOL_TIP_NAME_TEXT, label.Value, (object)Resources.TOOL_TIP_PARTITION_TEXT, (object)GetPartitionsRelationText(partition), (object)Resources.TOOL_TIP_TYPE_TEXT, (object)GetZoneTypeText(zoneType), (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(version));
-                    stringList.Add(str);
+                    stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n{8}: {9}\n", (object)Resources.TOOL_TIP_NAME_TEXT, label.Value, (object)Resources.TOOL_TIP_PARTITION_TEXT, (object)GetPartitionsRelationText(partition), (object)Resources.TOOL_TIP_TYPE_TEXT, (object)GetZoneTypeText(zoneType), (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(version)));
                 }
             }
             return stringList;
@@ -250,8 +245,7 @@ namespace LightSysPlus
                 // tooltip body.
                 if (partition != null && serialCode != null && label != null)
                 {
-                    string str = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n", (object)Resources.TOOL_TIP_NAME_TEXT, label.Value, (object)Resources.TOOL_TIP_PARTITION_TEXT, (object)GetPartitionsRelationText(partition), (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(sirenVersion));
-                    stringList.Add(str);
+                    stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n", (object)Resources.TOOL_TIP_NAME_TEXT, label.Value, (object)Resources.TOOL_TIP_PARTITION_TEXT, (object)GetPartitionsRelationText(partition), (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(sirenVersion)));
                 }
              }
             return stringList;
@@ -272,8 +266,7 @@ namespace LightSysPlus
                 VariantItem version = _assistant.GetItem(VariantNames.KeyFOB.GetVersion(index1));
                 if (partitionRelation != null && serialCode != null && fullName != null)
                 {
-                    string str = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n", (object)Resources.TOOL_TIP_NAME_TEXT, fullName.Value, (object)Resources.TOOL_TIP_PARTITION_TEXT, (object)GetPartitionsRelationText(partitionRelation), (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(version));
-                    stringList.Add(str);
+                    stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n{6}: {7}\n", (object)Resources.TOOL_TIP_NAME_TEXT, fullName.Value, (object)Resources.TOOL_TIP_PARTITION_TEXT, (object)GetPartitionsRelationText(partitionRelation), (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(version)));
                 }
              }
             return stringList;
@@ -292,8 +285,7 @@ namespace LightSysPlus
                 // Keypads have no partition line, so only the serial and label must exist.
                 if (serialCode != null && label != null)
                 {
-                    string str = string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n", (object)Resources.TOOL_TIP_NAME_TEXT, label.Value, (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(version));
-                    stringList.Add(str);
+                    stringList.Add(string.Format("{0}: {1}\n{2}: {3}\n{4}: {5}\n", (object)Resources.TOOL_TIP_NAME_TEXT, label.Value, (object)Resources.TOOL_TIP_SERIAL_TEXT, (object)GetSerialText(serialCode), (object)Resources.TOOL_TIP_VERSION, (object)GetVersionText(version)));
                 }
              }
             return stringList;
@@ -312,8 +304,7 @@ namespace LightSysPlus
                 (object) GetRssiPercentText(Accessory.Value),
                 (object) "%"
             };
-            string str = string.Format("{0}{1}\n", objArray);
-            stringList.Add(str);
+            stringList.Add(string.Format("{0}{1}\n", objArray));
             return stringList;
         }
 
@@ -429,7 +420,7 @@ namespace LightSysPlus
           int index,
           tagAccessoryType accessory_type)
         {
-            string str = new SerializeTypeConvert().ToString((object)accessory_type);
+            string cdiId = new SerializeTypeConvert().ToString((object)accessory_type);
             switch (accessory_type)
             {
                 case tagAccessoryType.Detector:
@@ -438,10 +429,10 @@ namespace LightSysPlus
                 case tagAccessoryType.Keypad:
                 case tagAccessoryType.IO:
                 case tagAccessoryType.IO_Outputs:
-                    str = string.Format("{0}:{1}", (object)str, (object)index);
+                    cdiId = string.Format("{0}:{1}", (object)cdiId, (object)index);
                     break;
             }
-            return str;
+            return cdiId;
         }
 
         private ICDI GenerateControlBySerialNumber(
@@ -449,7 +440,7 @@ namespace LightSysPlus
           int index,
           tagAccessoryType accessory_type)
         {
-            ICDI controlBySerialNumber = (ICDI)null;
+            ICDI controlBySerialNumber = null;
             // Both Legality and Validate must pass before the manager is asked for a control. An
             // unknown or malformed serial yields null, and the caller then decides between
             // clearing the slot and showing a generic icon.
@@ -492,7 +483,7 @@ namespace LightSysPlus
         /// </summary>
         private Control GetCDIControl(object varient)
         {
-            Control cdiControl = (Control)null;
+            Control cdiControl = null;
             foreach (Control containersDetector in _containers_Detectors)
             {
                 if (containersDetector.Controls.Count > 0)
@@ -572,7 +563,7 @@ namespace LightSysPlus
                     newControl = GetCDIControlIO(logic_item, index);
                     break;
             }
-            if (newControl != (Control)null)
+            if (newControl != null)
                 newControl.BringToFront();
             return newControl;
         }
@@ -583,16 +574,16 @@ namespace LightSysPlus
         /// </summary>
         private Control GetCDIControlDetectors(VariantItem logicItem, int index)
         {
-            string str = string.Empty;
+            string serialNumber = string.Empty;
             if (logicItem != null)
             {
-                str = (string)logicItem.Value;
+                serialNumber = (string)logicItem.Value;
             }
-            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.Detector);
-            Control control1 = (Control)null;
+            ICDI controlBySerialNumber = GenerateControlBySerialNumber(serialNumber, index, tagAccessoryType.Detector);
+            Control control1 = null;
             // An empty serial with no matching control means the slot is unassigned. Any icon left
             // from earlier is removed, and null is returned so the caller knows nothing is placed.
-            if (controlBySerialNumber == null && str == EMPTY_SERIAL_NUMBER)
+            if (controlBySerialNumber == null && serialNumber == EMPTY_SERIAL_NUMBER)
             {
                 Control control = new Control();
                 // Slots are 1-based and the containers 0-based, so index 1 maps to
@@ -613,7 +604,7 @@ namespace LightSysPlus
             // A serial that is present but not recognised by the manager still gets a placeholder
             // icon, so the slot shows that a device is enrolled. It gets the same colours, tag and
             // double-click handler as a recognised one.
-            if (controlBySerialNumber == null && str != EMPTY_SERIAL_NUMBER)
+            if (controlBySerialNumber == null && serialNumber != EMPTY_SERIAL_NUMBER)
             {
                 controlBySerialNumber = (ICDI)new TeldaNix.Configuration.Forms.Controls.Security.Default.Generic()
                 {
@@ -674,14 +665,14 @@ namespace LightSysPlus
         /// </summary>
         private Control GetCDIControlSiren(VariantItem logic_item, int index)
         {
-            string str = string.Empty;
+            string serialNumber = string.Empty;
             if (logic_item != null)
             {
-                str = (string)logic_item.Value;
+                serialNumber = (string)logic_item.Value;
             }
-            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.Siren);
-            Control control1 = (Control)null;
-            if (controlBySerialNumber == null && str == EMPTY_SERIAL_NUMBER)
+            ICDI controlBySerialNumber = GenerateControlBySerialNumber(serialNumber, index, tagAccessoryType.Siren);
+            Control control1 = null;
+            if (controlBySerialNumber == null && serialNumber == EMPTY_SERIAL_NUMBER)
             {
                 Control control = new Control();
                 if (index >= 1 && index <= _containers_Sirens.Count)
@@ -696,7 +687,7 @@ namespace LightSysPlus
                 }
                 return control1;
             }
-            if (controlBySerialNumber == null && str != EMPTY_SERIAL_NUMBER)
+            if (controlBySerialNumber == null && serialNumber != EMPTY_SERIAL_NUMBER)
             {
                 controlBySerialNumber = (ICDI)new TeldaNix.Configuration.Forms.Controls.Security.Default.Generic()
                 {
@@ -749,14 +740,14 @@ namespace LightSysPlus
         /// </summary>
         private Control GetCDIControlKeyFOB(VariantItem logic_item, int index)
         {
-            string str = string.Empty;
+            string serialNumber = string.Empty;
             if (logic_item != null)
             {
-                str = (string)logic_item.Value;
+                serialNumber = (string)logic_item.Value;
             }
-            ICDI controlBySerialNumber = GenerateControlBySerialNumber(str, index, tagAccessoryType.KeyFob);
-            Control control1 = (Control)null;
-            if (controlBySerialNumber == null && str == EMPTY_SERIAL_NUMBER)
+            ICDI controlBySerialNumber = GenerateControlBySerialNumber(serialNumber, index, tagAccessoryType.KeyFob);
+            Control control1 = null;
+            if (controlBySerialNumber == null && serialNumber == EMPTY_SERIAL_NUMBER)
             {
                 Control control = new Control();
                 if (index >= 1 && index <= _containers_keyfobs.Count)
@@ -771,7 +762,7 @@ namespace LightSysPlus
                 }
                 return control1;
             }
-            if (controlBySerialNumber == null && str != EMPTY_SERIAL_NUMBER)
+            if (controlBySerialNumber == null && serialNumber != EMPTY_SERIAL_NUMBER)
             {
                 controlBySerialNumber = (ICDI)new TeldaNix.Configuration.Forms.Controls.Security.Default.Generic()
                 {

@@ -120,8 +120,7 @@ namespace LightSysPlus
 
 		private StatusPartitionArgs GetPartitionStatus(VariantItem item)
 		{
-			StatusPartitionArgs statusItem = new StatusPartitionArgs((string)item.Value);
-			return statusItem;
+			return new StatusPartitionArgs((string)item.Value);
 		}
 
 		private void SetPartitionStatusText(GLVSubItem glv_subitem, VariantItem item)
@@ -152,8 +151,7 @@ namespace LightSysPlus
 
 		private StatusUOArgs GetOutputStatus(VariantItem item)
 		{
-			StatusUOArgs statusItem = new StatusUOArgs((string)item.Value);
-			return statusItem;
+			return new StatusUOArgs((string)item.Value);
 		}
 
 		private void SetUOStatusText(GLVSubItem glv_subitem, VariantItem item)
