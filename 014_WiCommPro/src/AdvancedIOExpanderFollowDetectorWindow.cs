@@ -419,8 +419,7 @@ namespace WiCommPro
 
         public bool IsValidate()
         {
-            bool ret = true;
-            return ret;
+            return true;
         }
 
         public bool IsSaved()

@@ -361,8 +361,7 @@ namespace WiCommPro
     {
       // When the right-click falls on the number column (column 0), the bundle covers the whole
       // row or selection. On any other column it covers only the selected cells.
-      var ret = glListViewRepeater.GetCurrentMouseCellColumn() != 0 ? _assistant.GenerateBandle(this, control, direction) : _assistant.GenerateBandleAll(this, control, direction);
-      return ret;
+      return glListViewRepeater.GetCurrentMouseCellColumn() != 0 ? _assistant.GenerateBandle(this, control, direction) : _assistant.GenerateBandleAll(this, control, direction);
     }
 
     /// <summary>
@@ -862,8 +861,7 @@ namespace WiCommPro
     {
       get
       {
-        ScreenTraffic traffic = new ScreenTraffic();
-        return traffic;
+        return new ScreenTraffic();
       }
     }
 

@@ -253,8 +253,7 @@ namespace WiCommPro
         }
         private Control GetGridBased()
         {
-            Control control = this.contextMenuStripGridBased.SourceControl;
-            return control;
+            return this.contextMenuStripGridBased.SourceControl;
         }
 
         private void restoreDefaultsGridBasedtoolStripMenuItem_Click(object sender, EventArgs e)

@@ -1034,8 +1034,7 @@ namespace WiCommPro
         {
             get
             {
-                ScreenTraffic traffic = new ScreenTraffic();
-                return traffic;
+                return new ScreenTraffic();
             }
         }
 

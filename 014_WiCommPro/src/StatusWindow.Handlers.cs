@@ -667,8 +667,7 @@ namespace WiCommPro
             if (e.Button == MouseButtons.Left)
             {
                 List<object> arguments = new List<object>();
-                int tmp1 = 0x01;
-                arguments.Add(tmp1);
+                arguments.Add(0x01);
                 FireRequestExecuteEvent(tagOperationType.RemoteReset, arguments);
             }
         }
