@@ -38,10 +38,10 @@ namespace LightSysAir
                     GLVItem item = new GLVItem();
 
                     GLVSubItem subItemNumber = new GLVSubItem(xSerializeTypeConvert.ToString(i + 1));
-                    GLVSubItem subItemName = (GLVSubItem)this.Linkage(1, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Normal));
+                    GLVSubItem subItemName = (GLVSubItem)this.Linkage(StatusViewType.Partition, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Normal));
                     // Status cells are linked to bank defaults, not live values, because nothing
                     // has been posted yet.
-                    GLVSubItem subItemStatus = (GLVSubItem)this.Linkage(1, i, 2, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));    // empty label
+                    GLVSubItem subItemStatus = (GLVSubItem)this.Linkage(StatusViewType.Partition, i, 2, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));    // empty label
 
                     item.SubItems.Add(subItemNumber);
                     item.SubItems.Add(subItemName);
@@ -51,7 +51,7 @@ namespace LightSysAir
 
                     // Column -1 links the whole row to the partition status item, besides the
                     // status cell in column 2.
-                    this.Linkage(1, i, -1, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
+                    this.Linkage(StatusViewType.Partition, i, -1, Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                 }
                 EnabledParirion();
 
@@ -156,13 +156,13 @@ namespace LightSysAir
                     this._assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Normal);
                     GLVItem item = new GLVItem();
                     GLVSubItem subItemNumber = new GLVSubItem(xSerializeTypeConvert.ToString(i + 1));
-                    GLVSubItem subItemName = (GLVSubItem)this.Linkage(3, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
+                    GLVSubItem subItemName = (GLVSubItem)this.Linkage(StatusViewType.Output, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                     GLVSubItem subItemStatus = new GLVSubItem();
                     // bExist is always true on the default path, so every output row gets a status
                     // link whatever the allocation says.
                     if (bExist)
                     {
-                        subItemStatus = (GLVSubItem)this.Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));  // empty label
+                        subItemStatus = (GLVSubItem)this.Linkage(StatusViewType.Output, i, 2, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));  // empty label
                     }
                     item.SubItems.Add(subItemNumber);
                     item.SubItems.Add(subItemName);
@@ -171,7 +171,7 @@ namespace LightSysAir
                     glacialListViewOutputsStatus.Items.Add(item);
                     if (bExist)
                     {
-                        this.Linkage(3, i, -1, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));  // empty label
+                        this.Linkage(StatusViewType.Output, i, -1, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));  // empty label
                     }
                 }
                 // Button text is refreshed on the default path only while online; the posted path
@@ -213,8 +213,8 @@ namespace LightSysAir
                         GLVItem item = new GLVItem();
 
                         GLVSubItem subItemNumber = new GLVSubItem(xSerializeTypeConvert.ToString(i + 1));
-                        GLVSubItem subItemName = (GLVSubItem)this.Linkage(1, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)));
-                        GLVSubItem subItemStatus = (GLVSubItem)this.Linkage(1, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                        GLVSubItem subItemName = (GLVSubItem)this.Linkage(StatusViewType.Partition, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)));
+                        GLVSubItem subItemStatus = (GLVSubItem)this.Linkage(StatusViewType.Partition, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
 
                         item.SubItems.Add(subItemNumber);
                         item.SubItems.Add(subItemName);
@@ -222,7 +222,7 @@ namespace LightSysAir
 
                         glacialListViewPartitions.Items.Add(item);
 
-                        this.Linkage(1, i, -1, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
+                        this.Linkage(StatusViewType.Partition, i, -1, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
 
                         var variantItem = Bank.GetItem(VariantNames.Status.GetPartition(i + 1));
                         // Remote reset is enabled when at least one partition reports
@@ -372,11 +372,11 @@ namespace LightSysAir
                         this._assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Normal);
                         GLVItem item = new GLVItem();
                         GLVSubItem subItemNumber = new GLVSubItem(xSerializeTypeConvert.ToString(i + 1));
-                        GLVSubItem subItemName = (GLVSubItem)this.Linkage(3, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
+                        GLVSubItem subItemName = (GLVSubItem)this.Linkage(StatusViewType.Output, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                         GLVSubItem subItemStatus = new GLVSubItem();
                         if (bExist)
                         {
-                            subItemStatus = (GLVSubItem)this.Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
+                            subItemStatus = (GLVSubItem)this.Linkage(StatusViewType.Output, i, 2, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                         }
 
                         item.SubItems.Add(subItemNumber);
@@ -386,7 +386,7 @@ namespace LightSysAir
                         glacialListViewOutputsStatus.Items.Add(item);
                         if (bExist)
                         {
-                            this.Linkage(3, i, -1, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
+                            this.Linkage(StatusViewType.Output, i, -1, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                         }
                     }
 
