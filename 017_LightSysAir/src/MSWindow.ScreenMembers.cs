@@ -478,7 +478,7 @@ namespace LightSysAir
             // stays null for an unknown editor or an empty combo selection.
             if (control.GetType() == typeof(GTextBox))
             {
-                new_value = (string)control.Text;
+                new_value = control.Text;
             }
             else if (control.GetType() == typeof(GComboBox))
             {
