@@ -782,7 +782,7 @@ namespace LightSysPlus
 					// filling compares each code with it to choose the selection.
 					this._voiceLang = bank.GetItem(VariantNames.System.VoiceLanguage).Value.ToString().Trim();
 					this.FillAudioLanguageDropDownListOnVoiceModuleAlloc(bank.GetItem(VariantNames.System.VoiceLanguageList).Value.ToString().Trim());
-					for (int i = 0; i < (int)this._device.Panel.Quantities.Zones; i++)
+					for (int i = 0; i < this._device.Panel.Quantities.Zones; i++)
 					{
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Zone.GetLabel(i + 1)), TagItemBehavior.Stored);
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage1(i + 1)));
@@ -790,7 +790,7 @@ namespace LightSysPlus
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage3(i + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetZoneMessage4(i + 1)));
 					}
-					for (int j = 0; j < (int)this._device.Panel.Quantities.Partitions; j++)
+					for (int j = 0; j < this._device.Panel.Quantities.Partitions; j++)
 					{
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Partition.GetLabel(j + 1)), TagItemBehavior.Stored);
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage1(j + 1)));
@@ -798,7 +798,7 @@ namespace LightSysPlus
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage3(j + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetPartitionMessage4(j + 1)));
 					}
-					for (int k = 0; k < (int)this._device.Panel.Quantities.Outputs; k++)
+					for (int k = 0; k < this._device.Panel.Quantities.Outputs; k++)
 					{
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Output.GetOutputLabel(k + 1)), TagItemBehavior.Stored);
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage1(k + 1)));
@@ -806,7 +806,7 @@ namespace LightSysPlus
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage3(k + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetOutputMessage4(k + 1)));
 					}
-					for (int l = 0; l < (int)this._device.Panel.Quantities.Macro; l++)
+					for (int l = 0; l < this._device.Panel.Quantities.Macro; l++)
 					{
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetMacroMessage1(l + 1)));
 						this._assistant.Bank.Add(bank.GetItem(VariantNames.Audio.GetMacroMessage2(l + 1)));
@@ -1124,21 +1124,21 @@ namespace LightSysPlus
 			{
 				AudioWindow._ralnotixLoggingClass.ApplLog.Error("Audio files not loaded", this.FunctionName("GetScreenArticle"));
 			}
-			for (int i = 0; i < (int)this._device.Panel.Quantities.Macro; i++)
+			for (int i = 0; i < this._device.Panel.Quantities.Macro; i++)
 			{
 				screen.AddDropDownItems(VariantNames.Audio.GetMacroMessage1(i + 1), this._assistant.GetDropDownResources(2));
 				screen.AddDropDownItems(VariantNames.Audio.GetMacroMessage2(i + 1), this._assistant.GetDropDownResources(3));
 				screen.AddDropDownItems(VariantNames.Audio.GetMacroMessage3(i + 1), this._assistant.GetDropDownResources(4));
 				screen.AddDropDownItems(VariantNames.Audio.GetMacroMessage4(i + 1), this._assistant.GetDropDownResources(5));
 			}
-			for (int j = 0; j < (int)this._device.Panel.Quantities.Partitions; j++)
+			for (int j = 0; j < this._device.Panel.Quantities.Partitions; j++)
 			{
 				screen.AddDropDownItems(VariantNames.Audio.GetPartitionMessage1(j + 1), this._assistant.GetDropDownResources(2));
 				screen.AddDropDownItems(VariantNames.Audio.GetPartitionMessage2(j + 1), this._assistant.GetDropDownResources(3));
 				screen.AddDropDownItems(VariantNames.Audio.GetPartitionMessage3(j + 1), this._assistant.GetDropDownResources(4));
 				screen.AddDropDownItems(VariantNames.Audio.GetPartitionMessage4(j + 1), this._assistant.GetDropDownResources(5));
 			}
-			for (int k = 0; k < (int)this._device.Panel.Quantities.Outputs; k++)
+			for (int k = 0; k < this._device.Panel.Quantities.Outputs; k++)
 			{
 				screen.AddDropDownItems(VariantNames.Audio.GetOutputMessage1(k + 1), this._assistant.GetDropDownResources(2));
 				screen.AddDropDownItems(VariantNames.Audio.GetOutputMessage2(k + 1), this._assistant.GetDropDownResources(3));
@@ -1254,7 +1254,7 @@ namespace LightSysPlus
 			case 0:
 			{
 				fieldIndex = 1;
-				for (int i = 0; i < (int)this._device.Panel.Quantities.Macro; i++)
+				for (int i = 0; i < this._device.Panel.Quantities.Macro; i++)
 				{
 					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(2, i + 1), VariantNames.Audio.GetMacroMessage1(i + 1)));
 					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(3, i + 1), VariantNames.Audio.GetMacroMessage2(i + 1)));
@@ -1266,7 +1266,7 @@ namespace LightSysPlus
 			case 1:
 			{
 				fieldIndex = 1;
-				for (int j = 0; j < (int)this._device.Panel.Quantities.Partitions; j++)
+				for (int j = 0; j < this._device.Panel.Quantities.Partitions; j++)
 				{
 					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(1, j + 1), VariantNames.Partition.GetLabel(j + 1)));
 					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(2, j + 1), VariantNames.Audio.GetPartitionMessage1(j + 1)));
@@ -1279,7 +1279,7 @@ namespace LightSysPlus
 			case 2:
 			{
 				fieldIndex = 1;
-				for (int k = 0; k < (int)this._device.Panel.Quantities.Outputs; k++)
+				for (int k = 0; k < this._device.Panel.Quantities.Outputs; k++)
 				{
 					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(1, k + 1), VariantNames.Output.GetOutputLabel(k + 1)));
 					group.Add(fieldIndex, new Filed(fieldIndex++, this.GetFiledColumnText(2, k + 1), VariantNames.Audio.GetOutputMessage1(k + 1)));
@@ -1319,7 +1319,7 @@ namespace LightSysPlus
 			{
 			case 0:
 			{
-				for (int i = 0; i < (int)this._device.Panel.Quantities.Macro; i++)
+				for (int i = 0; i < this._device.Panel.Quantities.Macro; i++)
 				{
 					GLVItem gLVItem = new GLVItem();
 					GLVSubItem value = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
@@ -1342,7 +1342,7 @@ namespace LightSysPlus
 			}
 			case 1:
 			{
-				for (int j = 0; j < (int)this._device.Panel.Quantities.Partitions; j++)
+				for (int j = 0; j < this._device.Panel.Quantities.Partitions; j++)
 				{
 					GLVItem gLVItem2 = new GLVItem();
 					GLVSubItem value7 = new GLVSubItem(serializeTypeConvert.ToString(j + 1));
@@ -1363,7 +1363,7 @@ namespace LightSysPlus
 			}
 			case 2:
 			{
-				for (int k = 0; k < (int)this._device.Panel.Quantities.Outputs; k++)
+				for (int k = 0; k < this._device.Panel.Quantities.Outputs; k++)
 				{
 					GLVItem gLVItem3 = new GLVItem();
 					GLVSubItem value13 = new GLVSubItem(serializeTypeConvert.ToString(k + 1));
@@ -1384,7 +1384,7 @@ namespace LightSysPlus
 			}
 			case 3:
 			{
-				for (int l = 0; l < (int)this._device.Panel.Quantities.Zones; l++)
+				for (int l = 0; l < this._device.Panel.Quantities.Zones; l++)
 				{
 					GLVItem gLVItem4 = new GLVItem();
 					GLVSubItem value19 = new GLVSubItem(serializeTypeConvert.ToString(l + 1));

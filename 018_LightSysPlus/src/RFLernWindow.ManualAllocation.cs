@@ -484,7 +484,7 @@ namespace LightSysPlus
                 // Index "0" is automatic allocation. It uses the second command in the list with
                 // no suffix. Manual allocation uses the first command (or the accessory key
                 // itself) plus the index.
-                if (((string)indexed.Value.ToString()) == "0") // Auto allocation
+                if (indexed.Value.ToString() == "0") // Auto allocation
                 {
                     tempCommandKeyText = _allocationIndexList[commandKeyText].AllocationCommandList[1];
                 }
@@ -699,7 +699,7 @@ namespace LightSysPlus
                 string tempVal = _allocationIndexList[manualAccessoryCombo].IncludeIndex ? Convert.ToString(indexed.Value) : string.Empty;
 
                 // Automatic
-                if (((string)indexed.Value.ToString()) == "0")
+                if (indexed.Value.ToString() == "0")
                 {
                     // Automatic serial allocation always uses the auto-by-serial command with the
                     // suffix 1.
