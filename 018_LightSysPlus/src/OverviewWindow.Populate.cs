@@ -106,23 +106,23 @@ namespace LightSysPlus
             try
             {
                 Control control = (Control)sender;
-                Object obj = Collector.GetControlValue(control);
-                bool valid = _assistant.ValidateValue(control, obj);
+                Object controlValue = Collector.GetControlValue(control);
+                bool valid = _assistant.ValidateValue(control, controlValue);
                 if (!valid)
                 {
                     Command command = _assistant.GetCommand(_assistant.GetItemName(control));
                     if (command != null)
                     {
-                        obj = command.RegularExpression.GetMinimumValue();
-                        _RalnotixLoggingClass.ApplLog.Information(string.Format("items {0}, default not valid, using min value {1}", _assistant.GetItemName(control), obj.ToString()), strFuncName);
+                        controlValue = command.RegularExpression.GetMinimumValue();
+                        _RalnotixLoggingClass.ApplLog.Information(string.Format("items {0}, default not valid, using min value {1}", _assistant.GetItemName(control), controlValue.ToString()), strFuncName);
                         // Validation runs again on the minimum value, since even the minimum may
                         // fail for this control.
-                        valid = _assistant.ValidateValue(control, obj);
+                        valid = _assistant.ValidateValue(control, controlValue);
                     }
                 }
                 if (valid)
                 {
-                    _assistant.SetValue(control, obj);
+                    _assistant.SetValue(control, controlValue);
                 }
                 else
                 {
