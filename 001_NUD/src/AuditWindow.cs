@@ -317,13 +317,13 @@ namespace NUD
                 // Audit date formated
                 string pattenDateTime = DateTimeTypeEditor.CustomCultureDateTimeFormat();
 
-                foreach (DatabaseInterface.DatabaseObjectValue.AuditDatabaseValue tmp in fetch)
+                foreach (DatabaseInterface.DatabaseObjectValue.AuditDatabaseValue auditValue in fetch)
                 {
                     // Create the audit list item
                     GLVItem list = new GLVItem();
 
                     // Date time 
-                    DateTime dateTimeStamp = TeldaNix.Configuration.Services.Parsers.DateTime.ToDateTime(tmp.TimeStamp);
+                    DateTime dateTimeStamp = TeldaNix.Configuration.Services.Parsers.DateTime.ToDateTime(auditValue.TimeStamp);
                     // The custom pattern is formatted with invariant culture, so names and
                     // separators inside it do not follow the current thread culture.
                     GLVSubItem time = new GLVSubItem
@@ -335,24 +335,24 @@ namespace NUD
 
                     // Name
                     GLVSubItem name = new GLVSubItem();
-                    string nameText = tmp.FullName;
+                    string nameText = auditValue.FullName;
                     // When a record has an empty full name, the user id is shown instead.
                     if (nameText.Length == 0)
                     {
-                        nameText = tmp.UserId;
+                        nameText = auditValue.UserId;
                     }
 
                     name.Text = nameText;
 
                     // Machine
-                    GLVSubItem machineText = new GLVSubItem { Text = tmp.Machine };
+                    GLVSubItem machineText = new GLVSubItem { Text = auditValue.Machine };
 
                     // Action
-                    TagAuditAction action = (TagAuditAction)tmp.Action;
+                    TagAuditAction action = (TagAuditAction)auditValue.Action;
                     GLVSubItem actionText = new GLVSubItem { Text = Entry.GetAuditText(action) };
 
                     // Additional 
-                    string additionalString = tmp.Additional;
+                    string additionalString = auditValue.Additional;
                     string additionalText = string.Empty;
                     if (additionalString.Length > 0)
                     {

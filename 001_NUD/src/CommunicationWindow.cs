@@ -1083,11 +1083,11 @@ namespace NUD
         {
           // The listener IP is always stored. It is also kept as the manual IP only while
           // auto-fetch is off, so unticking auto-fetch restores what the user typed.
-          string temp = (string)Collector.GetControlValue(((Control)sender));
-          _sms_conn.sListIP = temp;
+          string listenerIP = (string)Collector.GetControlValue(((Control)sender));
+          _sms_conn.sListIP = listenerIP;
           if (!checkBoxFetchAutomatically.Checked)
           {
-            _sms_conn.sManualIP = temp;
+            _sms_conn.sManualIP = listenerIP;
           }
           // The auto-fetch state is saved only when the listener IP field is validated.
           _sms_conn.bFetchAuto = checkBoxFetchAutomatically.Checked;
@@ -1095,11 +1095,11 @@ namespace NUD
         else if (sender.Equals(textBox_CSListenerPort))
         {
           // The same manual-value rule as for the IP applies to the port.
-          string temp = (string)Collector.GetControlValue(((Control)sender));
-          _sms_conn.sListPort = temp;
+          string listenerPort = (string)Collector.GetControlValue(((Control)sender));
+          _sms_conn.sListPort = listenerPort;
           if (!checkBoxFetchAutomatically.Checked)
           {
-            _sms_conn.sManualPort = temp;
+            _sms_conn.sManualPort = listenerPort;
           }
         }
         //Store selected values for the direct connection protocol

@@ -113,8 +113,7 @@ namespace NUD
 
         private String GetUpdateDateFromVariatItem(DateTime DT)
         {
-            String text1 = String.Empty;
-            return text1;
+            return String.Empty;
         }
 
         private String GetTextFromVariantValue(Object value, List<DropDownItem> dd_items)
@@ -140,7 +139,7 @@ namespace NUD
                     // Used when the value is not among the drop-down items. For example, value 7
                     // shows as "[7]?".
                     text = String.Format("[{0}]?", value);
-                    bool flag = false;
+                    bool found = false;
                     foreach (DropDownItem dd_item in dd_items)
                     {
                         // The comparison uses the item's Value.Equals, so a boxed value of another
@@ -148,11 +147,11 @@ namespace NUD
                         if (dd_item.Value.Equals(value))
                         {
                             text = dd_item.Text;
-                            flag = true;
+                            found = true;
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!found)
                     {
                         _RalnotixLoggingClass.ApplLog.Debug(String.Format("GetTextFromVariantValue:Item text not found for value = {0}",value));
                     }

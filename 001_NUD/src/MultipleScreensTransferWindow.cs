@@ -418,12 +418,12 @@ namespace NUD
                                 if (direction == tagOperationDirection.SendTransactionWithSN)
                                 {
                                     //Send to panel
-                                    VariantItem item1 = bank.GetItem(CommandsText.CommandCustomerType);
-                                    VariantItem item2 = bank.GetItem(CommandsText.PanelLanguage);
-                                    VariantItem item3 = new VariantItem(CommandsText.PanelDefault);
-                                    items.Add(item1);
-                                    items.Add(item2);
-                                    items.Add(item3);
+                                    VariantItem customerTypeItem = bank.GetItem(CommandsText.CommandCustomerType);
+                                    VariantItem panelLanguageItem = bank.GetItem(CommandsText.PanelLanguage);
+                                    VariantItem panelDefaultItem = new VariantItem(CommandsText.PanelDefault);
+                                    items.Add(customerTypeItem);
+                                    items.Add(panelLanguageItem);
+                                    items.Add(panelDefaultItem);
                                 }
                                 break;
                         }
@@ -440,8 +440,7 @@ namespace NUD
                                 if (direction == tagOperationDirection.SendTransactionWithSN)
                                 {
                                     //Send to panel
-                                    VariantItem item3 = new VariantItem(CommandsText.CommandRFDelAll);
-                                    items.Add(item3);
+                                    items.Add(new VariantItem(CommandsText.CommandRFDelAll));
                                 }
                                 break;
                         }

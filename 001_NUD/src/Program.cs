@@ -74,7 +74,7 @@ namespace NUD
             {
                 object pVal = registryKey.GetValue("IsDalvelor");
                 registryKey.Close();
-                if (pVal != null && pVal.ToString() == ((int)1).ToString())
+                if (pVal != null && pVal.ToString() == 1.ToString())
                 {
                     appPointTag = AppPointTag.Dalvelor;
                 }

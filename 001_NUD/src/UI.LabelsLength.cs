@@ -241,8 +241,8 @@ namespace NUD
             bool retVal = false;
             try
             {
-                object obj = _bank.GetValue(cmdName);
-                if (obj != null && obj.ToString().Length > 16)
+                object labelValue = _bank.GetValue(cmdName);
+                if (labelValue != null && labelValue.ToString().Length > 16)
                 {
                     retVal = true;
                 }
@@ -266,11 +266,11 @@ namespace NUD
             {
                 foreach (string cmdName in labelsCommandList)
                 {
-                    object obj = _bank.GetValue(cmdName);
-                    if (obj != null)
+                    object labelValue = _bank.GetValue(cmdName);
+                    if (labelValue != null)
                     {
                         //Shorting the label to 16 charcs
-                        _bank.SetValue(cmdName, obj.ToString().Substring(0, 16));
+                        _bank.SetValue(cmdName, labelValue.ToString().Substring(0, 16));
                     }
                     else
                     {

@@ -489,10 +489,10 @@ namespace NUD
         {
             // The direct cast throws InvalidCastException if the viewer shows a window that does
             // not implement IWindowIdentifier. It is not turned into null.
-            IWindowIdentifier wi1 = (IWindowIdentifier)screenViewerUI.GetWindow();
-            if (wi1 != null && wi1.Identifier == tagWindowIdentifier.DeviceDataWindow)
+            IWindowIdentifier windowIdentifier = (IWindowIdentifier)screenViewerUI.GetWindow();
+            if (windowIdentifier != null && windowIdentifier.Identifier == tagWindowIdentifier.DeviceDataWindow)
             {
-                IScreen screen = (IScreen)wi1;
+                IScreen screen = (IScreen)windowIdentifier;
                 try
                 {
                     // The bank is locked while the screen reads from it, so queue processing on
@@ -535,12 +535,12 @@ namespace NUD
             bool matched = false;
             if (cworked_win != null)
             {
-                IWindowIdentifier wi1 = (IWindowIdentifier)cworked_win;
-                if (wi1 != null && wi1.Identifier == tagWindowIdentifier.DeviceDataWindow)
+                IWindowIdentifier windowIdentifier = (IWindowIdentifier)cworked_win;
+                if (windowIdentifier != null && windowIdentifier.Identifier == tagWindowIdentifier.DeviceDataWindow)
                 {
                     // The type is compared, not the reference, so two instances of one screen
                     // class count as matched.
-                    matched = ((IScreen)screen).GetType().Equals(cworked_win.GetType());
+                    matched = screen.GetType().Equals(cworked_win.GetType());
                 }
             }
             return matched;
