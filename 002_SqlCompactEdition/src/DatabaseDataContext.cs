@@ -253,15 +253,13 @@ namespace SqlCompactEdition
 		[Function(Name = "LocalSystemInitialize")]
 		public int LocalSystemInitialize([Parameter(Name = "Version", DbType="VarChar(50)")] string version)
 		{
-			var result = _database.ExecuteNonQuery(this, (MethodInfo)(MethodBase.GetCurrentMethod()), false, new object[] {version});
-			return result;
+			return _database.ExecuteNonQuery(this, (MethodInfo)(MethodBase.GetCurrentMethod()), false, new object[] {version});
 		}
 
 		[Function(Name = "LocalSystemSetVersion")]
 		public int LocalSystemSetVersion([Parameter(Name = "Version", DbType = "VarChar(50)")] string version)
 		{
-            var result = _database.ExecuteNonQuery(this, (MethodInfo)(MethodBase.GetCurrentMethod()), false, new object[] { version});
-			return result;
+			return _database.ExecuteNonQuery(this, (MethodInfo)(MethodBase.GetCurrentMethod()), false, new object[] { version});
 		}
 
 		[Function(Name = "LocalSystemGetDatabaseVersion")]
@@ -281,8 +279,7 @@ namespace SqlCompactEdition
 		[Function(Name = "LocalSystemDropTable")]
 		public int LocalSystemDropTable([Parameter(Name = "TableName", DbType = "VarChar(50)")] string tableName)
 		{
-			var result = _database.ExecuteNonQuery(this, (MethodInfo)(MethodBase.GetCurrentMethod()), false, new object[] {tableName});
-			return result;
+			return _database.ExecuteNonQuery(this, (MethodInfo)(MethodBase.GetCurrentMethod()), false, new object[] {tableName});
 		}
 
 		#endregion

@@ -122,8 +122,7 @@ namespace SqlCompactEdition
         public List<DatabaseInterface.DatabaseObjectValue.AuditDatabaseValue> AuditEnumeration(long fromTimestamp, long toTimestamp, string uidsInSql, string actionsInSql, string machine)
         {
             var enumeration = _dataContext.AuditGetList(fromTimestamp, toTimestamp, uidsInSql, actionsInSql, machine);
-            var resultEnumeration = AuditConvertEnumeration(enumeration);
-            return resultEnumeration;
+            return AuditConvertEnumeration(enumeration);
         }
 
         /// <summary>
@@ -170,8 +169,7 @@ namespace SqlCompactEdition
         /// <returns></returns>
         public List<DatabaseInterface.DatabaseObjectValue.BankDatabaseValue> BankEnumeration(int clientId)
         {
-            var enumeration = _dataContext.BankGetList(clientId);
-            return enumeration;
+            return _dataContext.BankGetList(clientId);
         }
 
         /// <summary>
@@ -323,8 +321,7 @@ namespace SqlCompactEdition
         /// <returns></returns>
         public List<DatabaseInterface.DatabaseObjectValue.ClientDatabaseValue> ClientEnumeration()
         {
-            var enumeration = _dataContext.ClientGetList();
-            return enumeration;
+            return _dataContext.ClientGetList();
         }
 
         /// <summary>
@@ -336,8 +333,7 @@ namespace SqlCompactEdition
         /// <returns></returns>
         public List<DatabaseInterface.DatabaseObjectValue.ClientDatabaseValue> ClientCheckExists(string name, string account, string phone1)
         {
-            var enumeration = _dataContext.ClientCheckExists(name, account, phone1);
-            return enumeration;
+            return _dataContext.ClientCheckExists(name, account, phone1);
         }
 
         /// <summary>
@@ -380,8 +376,7 @@ namespace SqlCompactEdition
 
         public List<DatabaseInterface.DatabaseObjectValue.GroupDatabaseValue> GroupEnumeration()
         {
-            var enumeration = _dataContext.GroupGetList();
-            return enumeration;
+            return _dataContext.GroupGetList();
         }
 
         #endregion + IGroup
@@ -407,8 +402,7 @@ namespace SqlCompactEdition
 
         public List<DatabaseInterface.DatabaseObjectValue.UserDatabaseValue> UserEnumeration()
         {
-            var enumeration = _dataContext.UserGetList();
-            return enumeration;
+            return _dataContext.UserGetList();
         }
 
         public int UserExists(string userName)
