@@ -144,22 +144,22 @@ namespace SystemOrganizer
 
             string username = TeldaNix.Configuration.Settings.System.UidAccount;
             bool execute = true;
-            bool dbCompactExists = false;
+            bool dbExists = false;
             // The flag becomes true only when local validation succeeds. It is reused below for
             // the Express check.
-            IDatabaseEngine candidateDatabaseEngine = CheckDatabaseExists(tagDatabaseEngaineType, ref dbCompactExists);
+            IDatabaseEngine candidateDatabaseEngine = CheckDatabaseExists(tagDatabaseEngaineType, ref dbExists);
 
             try
             {
-                LoggingClass.ApplLog.Information(string.Format("database Compact {0} exists {1}", tagDatabaseEngaineType.ToString(), dbCompactExists.ToString()), FunctionName(MethodBase.GetCurrentMethod().Name));
+                LoggingClass.ApplLog.Information(string.Format("database Compact {0} exists {1}", tagDatabaseEngaineType.ToString(), dbExists.ToString()), FunctionName(MethodBase.GetCurrentMethod().Name));
 
                 // The fallback runs only when Compact is the configured engine and its local
                 // database failed validation.
-                if (!dbCompactExists && tagDatabaseEngaineType == TagDatabaseEngaineType.SqlCompactEdition)
+                if (!dbExists && tagDatabaseEngaineType == TagDatabaseEngaineType.SqlCompactEdition)
                 {
-                    IDatabaseEngine candidateDatabaseEngineExpress = CheckDatabaseExists(TagDatabaseEngaineType.SqlExpressEdition, ref dbCompactExists);
-                    LoggingClass.ApplLog.Information(string.Format("database SQLExpress {0} exists {1}", TagDatabaseEngaineType.SqlExpressEdition.ToString(), dbCompactExists.ToString()), FunctionName(MethodBase.GetCurrentMethod().Name));
-                    if (dbCompactExists)
+                    IDatabaseEngine candidateDatabaseEngineExpress = CheckDatabaseExists(TagDatabaseEngaineType.SqlExpressEdition, ref dbExists);
+                    LoggingClass.ApplLog.Information(string.Format("database SQLExpress {0} exists {1}", TagDatabaseEngaineType.SqlExpressEdition.ToString(), dbExists.ToString()), FunctionName(MethodBase.GetCurrentMethod().Name));
+                    if (dbExists)
                     {
                         // The Express engine replaces the Compact one. The configuration is saved
                         // with SQLExpress for every database before the container reload.
@@ -175,7 +175,7 @@ namespace SystemOrganizer
             {
                 LoggingClass.ApplLog.Error(ex , FunctionName(MethodBase.GetCurrentMethod().Name));
                 // Any failure in the fallback clears the flag, so no login is requested.
-                dbCompactExists = false;   
+                dbExists = false;   
             }
 
             #region Dalvelor point
@@ -189,7 +189,7 @@ namespace SystemOrganizer
             {
                 object pVal = registryKey.GetValue("IsDalvelor");
                 registryKey.Close();
-                if (pVal != null && pVal.ToString() == ((int)1).ToString())
+                if (pVal != null && pVal.ToString() == 1.ToString())
                 {
                     appPointTag = AppPointTag.Dalvelor;
                 }
@@ -202,7 +202,7 @@ namespace SystemOrganizer
 
             //Dialog with login
 
-            if (dbCompactExists)
+            if (dbExists)
             {
                 // A login is asked only when a local database validated. Otherwise the user name
                 // stays UidAccount.
