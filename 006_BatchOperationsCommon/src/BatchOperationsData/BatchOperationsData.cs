@@ -236,8 +236,8 @@ namespace BatchOperationsCommon.BatchOperationsData
             // leaving a partly loaded list.
             foreach (XElement xc in xdoc.Root.Descendants("BatchOperationDataItem"))
             {
-                BatchOperationDataItem cd = new BatchOperationDataItem(xc);
-                _bachItemsList.Add(cd.Id, cd);
+                BatchOperationDataItem dataItem = new BatchOperationDataItem(xc);
+                _bachItemsList.Add(dataItem.Id, dataItem);
             }
 
             return true;
