@@ -1172,22 +1172,22 @@ namespace DortaTix
                 string systemPowerStatus = m_statusHelper.GetSystemStatus(bundle.GetItem(CommandsText.CommandSystemStatus), "P");// first status Power : E=error W=warning OK=good
                 string systemBatteryStatus = m_statusHelper.GetSystemStatus(bundle.GetItem(CommandsText.CommandSystemStatus), "B");// second status Battery : E=error W=warning OK=good
 
-                string pb = bundle.GetItemValue("MAINBAT");
+                string mainBattery = bundle.GetItemValue("MAINBAT");
                 
                 if (LighSYSorProcessPlus)
                 {
                     decimal number = 0;
                     // LightSys-family panels report the main battery in tenths, so 138 becomes
                     // 13.8. Other panels, and unparsable values, are shown as received.
-                    if (decimal.TryParse(pb, out number))
+                    if (decimal.TryParse(mainBattery, out number))
                     {
                         number=number/10;
-                        pb = number.ToString();
+                        mainBattery = number.ToString();
                     }  
                 }
 
 
-                systemBatteryStatus = string.Format("{0}    {1}V", systemBatteryStatus, pb);
+                systemBatteryStatus = string.Format("{0}    {1}V", systemBatteryStatus, mainBattery);
                 string systemAntijamStatus = m_statusHelper.GetSystemStatus(bundle.GetItem(CommandsText.CommandSystemStatus), "A");// third status Antijam : E=error W=warning OK=good
                 string socketStatus = m_statusHelper.GetSystemStatus(bundle.GetItem(CommandsText.CommandSystemStatus), "X");
 
@@ -1602,8 +1602,7 @@ namespace DortaTix
                 if (LighSYSorProcessPlus)
                 {
                     AllocationAccessory wmodExists = new AllocationAccessory();
-                    string i = GetBankValue(CommandsText.CommandExistsWirelessModules);
-                    wmodExists.Value = i;
+                    wmodExists.Value = GetBankValue(CommandsText.CommandExistsWirelessModules);
 
                     for (int j = 1; j < DeviceItem.Device.Panel.Quantities.WirelessModule + 1; j++)
                     {

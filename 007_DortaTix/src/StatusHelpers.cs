@@ -35,12 +35,12 @@ namespace DortaTix
             try
             {
                 var sssa = new StatusSystemArgs(value);
-                var version = new StatusSystemArgs(error);
+                var sssaError = new StatusSystemArgs(error);
 
-                if (sssa.LowBatteryTrouble && version.LowBatteryTrouble) status = Properties.Resources.FAULT_TEXT;
-                if (sssa.ACTrouble && version.ACTrouble) status = Properties.Resources.FAULT_TEXT;
-                if (sssa.PhoneLineTrouble && version.PhoneLineTrouble) status = Properties.Resources.FAULT_TEXT;
-                if (sssa.BoxTamper && version.BoxTamper) status = Properties.Resources.OPEN_TEXT;
+                if (sssa.LowBatteryTrouble && sssaError.LowBatteryTrouble) status = Properties.Resources.FAULT_TEXT;
+                if (sssa.ACTrouble && sssaError.ACTrouble) status = Properties.Resources.FAULT_TEXT;
+                if (sssa.PhoneLineTrouble && sssaError.PhoneLineTrouble) status = Properties.Resources.FAULT_TEXT;
+                if (sssa.BoxTamper && sssaError.BoxTamper) status = Properties.Resources.OPEN_TEXT;
             }
             catch (Exception ex)
             {
@@ -517,15 +517,15 @@ namespace DortaTix
             try
             {
                 var ssa = new StatusIOArgs(value);
-                var ssa2 = new StatusIOArgs(error);
+                var ssaError = new StatusIOArgs(error);
 
-                if (ssa.ACTrouble && ssa2.ACTrouble)
+                if (ssa.ACTrouble && ssaError.ACTrouble)
                 {
                     isError = true;
                     status = Properties.Resources.FAIL_TEXT;
 
                 }
-                else if (ssa.LowBatteryTrouble && ssa2.LowBatteryTrouble)
+                else if (ssa.LowBatteryTrouble && ssaError.LowBatteryTrouble)
                 {
                     isError = true;
                     status = Properties.Resources.LOW_TEXT;
@@ -549,15 +549,15 @@ namespace DortaTix
             {
                 var ssa = new StatusRepeaterArgs(value);
 
-                var ssa2 = new StatusRepeaterArgs(error);
+                var ssaError = new StatusRepeaterArgs(error);
 
-                if (ssa.AcTrouble && ssa2.AcTrouble)
+                if (ssa.AcTrouble && ssaError.AcTrouble)
                 {
                     isError = true;
                     status = Properties.Resources.FAIL_TEXT;
 
                 }
-                else if (ssa.LowBatteryTrouble && ssa2.LowBatteryTrouble)
+                else if (ssa.LowBatteryTrouble && ssaError.LowBatteryTrouble)
                 {
                     isError = true;
                     status = Properties.Resources.LOW_TEXT;
