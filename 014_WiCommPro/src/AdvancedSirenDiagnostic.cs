@@ -616,11 +616,11 @@ namespace WiCommPro
                 Control control = (Control)sender;
                 // The tag is built by GetCDIID as "<type text>:<index>", and the part after the
                 // first colon is read back as the siren number. For example, with a tag of "X:2",
-                // dpp is 1, Remove(0, 2) leaves "2", and index becomes 2. If there is no colon,
-                // dpp is -1 and the whole tag is parsed, so a tag that is not a number throws and
+                // colonIndex is 1, Remove(0, 2) leaves "2", and index becomes 2. If there is no colon,
+                // colonIndex is -1 and the whole tag is parsed, so a tag that is not a number throws and
                 // the exception is logged.
-                int dpp = control.Tag.ToString().IndexOf(":");
-                int index = Convert.ToInt32(control.Tag.ToString().Remove(0, dpp + 1));
+                int colonIndex = control.Tag.ToString().IndexOf(":");
+                int index = Convert.ToInt32(control.Tag.ToString().Remove(0, colonIndex + 1));
                 if (index != Assistant.NoneIndex)
                 {
                     if (e.Button == MouseButtons.Left) // left mouse clicked

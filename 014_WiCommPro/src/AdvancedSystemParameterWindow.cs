@@ -331,59 +331,59 @@ namespace WiCommPro
             List<Group> result = new List<Group>();
             int count = 1;
 
-            Group ga_G3 = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageAdvanced.Text));
-            ga_G3.Add(count, new Filed(count++, checkBoxPartitionArea, VariantNames.System.PartitionArea));
-            ga_G3.Add(count, new Filed(count++, checkBoxGlobalFollower, VariantNames.System.GlobalFollower));
-            ga_G3.Add(count, new Filed(count++, checkBoxSummerWinter, VariantNames.System.SummerWinter));
-            ga_G3.Add(count, new Filed(count++, checkBox24HourBypass, VariantNames.System.Hour24Bypass));
-            ga_G3.Add(count, new Filed(count++, checkBoxTechnicianTamper, VariantNames.System.TechnicalTamper));
-            ga_G3.Add(count, new Filed(count++, checkBoxTechnicianReset, VariantNames.System.TechnicalReset));
-            ga_G3.Add(count, new Filed(count++, checkBoxInstallerTamper, VariantNames.System.InstallerTamper));
-            ga_G3.Add(count, new Filed(count++, checkBoxLowBatteryArm, VariantNames.System.LowBatteryArm));
-            ga_G3.Add(count, new Filed(count++, checkBoxSirenPreAlrm, VariantNames.System.SirenPreAlarm));
-            ga_G3.Add(count, new Filed(count++, checkBoxBell3010, VariantNames.System.Bell3010));
-            ga_G3.Add(count, new Filed(count++, checkBoxFireAlarmPattern, VariantNames.System.FireAlarmPattern));
-            ga_G3.Add(count, new Filed(count++, checkBoxIMQ, VariantNames.System.IMQ));
-            ga_G3.Add(count, new Filed(count++, checkBoxBypassUniqueCode, VariantNames.System.BypassUniqueCode));
-            ga_G3.Add(count, new Filed(count++, checkBoxSilentRemoteInstall, VariantNames.System.SilentRemoteInstall));
-            ga_G3.Add(count, new Filed(count++, checkBoxAntiMaskTamper, VariantNames.System.AntiMaskTamper));
-            ga_G3.Add(count, new Filed(count++, checkBoxPowerManagement, VariantNames.System.PowerManagement));
-            ga_G3.Add(count, new Filed(count++, checkBoxPresenceEventLogNotification, VariantNames.System.PresenceEventLogNotification));
+            Group advancedGroup = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageAdvanced.Text));
+            advancedGroup.Add(count, new Filed(count++, checkBoxPartitionArea, VariantNames.System.PartitionArea));
+            advancedGroup.Add(count, new Filed(count++, checkBoxGlobalFollower, VariantNames.System.GlobalFollower));
+            advancedGroup.Add(count, new Filed(count++, checkBoxSummerWinter, VariantNames.System.SummerWinter));
+            advancedGroup.Add(count, new Filed(count++, checkBox24HourBypass, VariantNames.System.Hour24Bypass));
+            advancedGroup.Add(count, new Filed(count++, checkBoxTechnicianTamper, VariantNames.System.TechnicalTamper));
+            advancedGroup.Add(count, new Filed(count++, checkBoxTechnicianReset, VariantNames.System.TechnicalReset));
+            advancedGroup.Add(count, new Filed(count++, checkBoxInstallerTamper, VariantNames.System.InstallerTamper));
+            advancedGroup.Add(count, new Filed(count++, checkBoxLowBatteryArm, VariantNames.System.LowBatteryArm));
+            advancedGroup.Add(count, new Filed(count++, checkBoxSirenPreAlrm, VariantNames.System.SirenPreAlarm));
+            advancedGroup.Add(count, new Filed(count++, checkBoxBell3010, VariantNames.System.Bell3010));
+            advancedGroup.Add(count, new Filed(count++, checkBoxFireAlarmPattern, VariantNames.System.FireAlarmPattern));
+            advancedGroup.Add(count, new Filed(count++, checkBoxIMQ, VariantNames.System.IMQ));
+            advancedGroup.Add(count, new Filed(count++, checkBoxBypassUniqueCode, VariantNames.System.BypassUniqueCode));
+            advancedGroup.Add(count, new Filed(count++, checkBoxSilentRemoteInstall, VariantNames.System.SilentRemoteInstall));
+            advancedGroup.Add(count, new Filed(count++, checkBoxAntiMaskTamper, VariantNames.System.AntiMaskTamper));
+            advancedGroup.Add(count, new Filed(count++, checkBoxPowerManagement, VariantNames.System.PowerManagement));
+            advancedGroup.Add(count, new Filed(count++, checkBoxPresenceEventLogNotification, VariantNames.System.PresenceEventLogNotification));
 
             // The field counter restarts for each group, so field numbers are only unique within
             // their group.
             count = 1;
-            Group ga_G4 = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageEN50131.Text));
-            ga_G4.Add(count, new Filed(count++, checkBoxAuthrizationInstaller, VariantNames.System.AuthorizationInstaller));
-            ga_G4.Add(count, new Filed(count++, checkBoxOverrideTrouble, VariantNames.System.OverrideTrouble));
-            ga_G4.Add(count, new Filed(count++, checkBoxRestoreAlarm, VariantNames.System.RestoreAlarm));
-            ga_G4.Add(count, new Filed(count++, checkBoxMandatoryEvents, VariantNames.System.FullEventLog));
-            ga_G4.Add(count, new Filed(count++, checkBoxRestoreTroubles, VariantNames.System.RestoreTrouble));
-            ga_G4.Add(count, new Filed(count++, checkBoxExitAlarm, VariantNames.System.ExitAlarm));
-            ga_G4.Add(count, new Filed(count++, checkBoxEntryAlarm, VariantNames.System.EntryAlarm));
-            ga_G4.Add(count, new Filed(count++, checkBox20MinuteSignal, VariantNames.System.Minute20Signal));
-            ga_G4.Add(count, new Filed(count++, checkBoxAttenuation, VariantNames.System.Attenuation));
+            Group en50131Group = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageEN50131.Text));
+            en50131Group.Add(count, new Filed(count++, checkBoxAuthrizationInstaller, VariantNames.System.AuthorizationInstaller));
+            en50131Group.Add(count, new Filed(count++, checkBoxOverrideTrouble, VariantNames.System.OverrideTrouble));
+            en50131Group.Add(count, new Filed(count++, checkBoxRestoreAlarm, VariantNames.System.RestoreAlarm));
+            en50131Group.Add(count, new Filed(count++, checkBoxMandatoryEvents, VariantNames.System.FullEventLog));
+            en50131Group.Add(count, new Filed(count++, checkBoxRestoreTroubles, VariantNames.System.RestoreTrouble));
+            en50131Group.Add(count, new Filed(count++, checkBoxExitAlarm, VariantNames.System.ExitAlarm));
+            en50131Group.Add(count, new Filed(count++, checkBoxEntryAlarm, VariantNames.System.EntryAlarm));
+            en50131Group.Add(count, new Filed(count++, checkBox20MinuteSignal, VariantNames.System.Minute20Signal));
+            en50131Group.Add(count, new Filed(count++, checkBoxAttenuation, VariantNames.System.Attenuation));
 
             count = 1;
-            Group ga_G5 = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageUKDD243.Text));
-            ga_G5.Add(count, new Filed(count++, checkBoxBypassExitEntry, VariantNames.System.BypassExitEntry));
-            ga_G5.Add(count, new Filed(count++, checkBoxEntryDisable, VariantNames.System.EntryDisable));
-            ga_G5.Add(count, new Filed(count++, checkBoxRouteDisable, VariantNames.System.RouteDisable));
-            ga_G5.Add(count, new Filed(count++, checkBoxInstallerConfirmation, VariantNames.System.InstallerConfirmation));
-            ga_G5.Add(count, new Filed(count++, checkBoxKeySwitchLock, VariantNames.System.KeysSwitchLock));
-            ga_G5.Add(count, new Filed(count++, checkBoxEntryDisarm, VariantNames.System.EntryDisarm));
+            Group ukdd243Group = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageUKDD243.Text));
+            ukdd243Group.Add(count, new Filed(count++, checkBoxBypassExitEntry, VariantNames.System.BypassExitEntry));
+            ukdd243Group.Add(count, new Filed(count++, checkBoxEntryDisable, VariantNames.System.EntryDisable));
+            ukdd243Group.Add(count, new Filed(count++, checkBoxRouteDisable, VariantNames.System.RouteDisable));
+            ukdd243Group.Add(count, new Filed(count++, checkBoxInstallerConfirmation, VariantNames.System.InstallerConfirmation));
+            ukdd243Group.Add(count, new Filed(count++, checkBoxKeySwitchLock, VariantNames.System.KeysSwitchLock));
+            ukdd243Group.Add(count, new Filed(count++, checkBoxEntryDisarm, VariantNames.System.EntryDisarm));
 
             count = 1;
-            Group ga_G6 = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageCP01.Text));
-            ga_G6.Add(count, new Filed(count++, checkBoxExitReset, VariantNames.System.CP01ExitRestart));
-            ga_G6.Add(count, new Filed(count++, checkBoxAutoStay, VariantNames.System.CP01AutoStay));
-            ga_G6.Add(count, new Filed(count++, checkBoxExitError, VariantNames.System.CP01ExitError));
-            ga_G6.Add(count, new Filed(count++, checkBox3MinuteBypass, VariantNames.System.CP013MinBypass));
+            Group cp01Group = new Group(StartGroupIndex++, assistant.TrimLabelText(tabPageCP01.Text));
+            cp01Group.Add(count, new Filed(count++, checkBoxExitReset, VariantNames.System.CP01ExitRestart));
+            cp01Group.Add(count, new Filed(count++, checkBoxAutoStay, VariantNames.System.CP01AutoStay));
+            cp01Group.Add(count, new Filed(count++, checkBoxExitError, VariantNames.System.CP01ExitError));
+            cp01Group.Add(count, new Filed(count++, checkBox3MinuteBypass, VariantNames.System.CP013MinBypass));
 
-            result.Add(ga_G3);
-            result.Add(ga_G4);
-            result.Add(ga_G5);
-            result.Add(ga_G6);
+            result.Add(advancedGroup);
+            result.Add(en50131Group);
+            result.Add(ukdd243Group);
+            result.Add(cp01Group);
             return result;
         }
 

@@ -105,18 +105,18 @@ namespace WiCommPro
                 {
                     var con = new GLVItem();
 
-                    GLVSubItem sus1 = new GLVSubItem(ss.ToString(i + 1));
+                    GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
                     // The first argument of Linkage picks the list (1 zones, 2 key fobs, 3
                     // keypads, 4 sirens, 5 door locks, 6 repeaters). The third argument is the
                     // column index, and column 0 is the plain number sub-item.
-                    GLVSubItem sus2 = Linkage(1, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)));
-                    GLVSubItem sus3 = Linkage(1, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
-                    GLVSubItem sus4 = Linkage(1, i, 3, Bank.GetItem(VariantNames.Status.GetZone(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(1, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(1, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(1, i, 3, Bank.GetItem(VariantNames.Status.GetZone(i + 1)));
 
-                    con.SubItems.Add(sus1);
-                    con.SubItems.Add(sus2);
-                    con.SubItems.Add(sus3);
-                    con.SubItems.Add(sus4);
+                    con.SubItems.Add(subItemNumber);
+                    con.SubItems.Add(subItemLabel);
+                    con.SubItems.Add(subItemRssi);
+                    con.SubItems.Add(subItemBattery);
 
                     glListViewZones.Items.Add(con);
 
@@ -146,15 +146,15 @@ namespace WiCommPro
                 {
                     var con = new GLVItem();
 
-                    GLVSubItem sus1 = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem sus2 = Linkage(2, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)));
-                    GLVSubItem sus3 = Linkage(2, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
-                    GLVSubItem sus4 = Linkage(2, i, 3, Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
+                    GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
+                    GLVSubItem subItemLabel = Linkage(2, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(2, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(2, i, 3, Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
 
-                    con.SubItems.Add(sus1);
-                    con.SubItems.Add(sus2);
-                    con.SubItems.Add(sus3);
-                    con.SubItems.Add(sus4);
+                    con.SubItems.Add(subItemNumber);
+                    con.SubItems.Add(subItemLabel);
+                    con.SubItems.Add(subItemRssi);
+                    con.SubItems.Add(subItemBattery);
 
                     glListViewKeyFOB.Items.Add(con);
 
@@ -177,15 +177,15 @@ namespace WiCommPro
                 {
                     var con = new GLVItem();
 
-                    GLVSubItem sus1 = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem sus2 = Linkage(3, i, 1, Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
-                    GLVSubItem sus3 = Linkage(3, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
-                    GLVSubItem sus4 = Linkage(3, i, 3, Bank.GetItem(VariantNames.Status.GetKeypad(i + 1)));
+                    GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
+                    GLVSubItem subItemLabel = Linkage(3, i, 1, Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(3, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(3, i, 3, Bank.GetItem(VariantNames.Status.GetKeypad(i + 1)));
 
-                    con.SubItems.Add(sus1);
-                    con.SubItems.Add(sus2);
-                    con.SubItems.Add(sus3);
-                    con.SubItems.Add(sus4);
+                    con.SubItems.Add(subItemNumber);
+                    con.SubItems.Add(subItemLabel);
+                    con.SubItems.Add(subItemRssi);
+                    con.SubItems.Add(subItemBattery);
 
                     glListViewKeyPad.Items.Add(con);
 
@@ -208,19 +208,19 @@ namespace WiCommPro
                 {
                     var con = new GLVItem();
 
-                    GLVSubItem sus1 = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem sus2 = Linkage(4, i, 1, Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
-                    GLVSubItem sus3 = Linkage(4, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
+                    GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
+                    GLVSubItem subItemLabel = Linkage(4, i, 1, Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(4, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
                     // Columns 3 and 4 of the siren row are both linked to the same siren status
                     // item.
-                    GLVSubItem sus4 = Linkage(4, i, 3, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
-                    GLVSubItem sus5 = Linkage(4, i, 4, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                    GLVSubItem subItemRfBattery = Linkage(4, i, 3, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                    GLVSubItem subItemSpeakerBattery = Linkage(4, i, 4, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
 
-                    con.SubItems.Add(sus1);
-                    con.SubItems.Add(sus2);
-                    con.SubItems.Add(sus3);
-                    con.SubItems.Add(sus4);
-                    con.SubItems.Add(sus5);
+                    con.SubItems.Add(subItemNumber);
+                    con.SubItems.Add(subItemLabel);
+                    con.SubItems.Add(subItemRssi);
+                    con.SubItems.Add(subItemRfBattery);
+                    con.SubItems.Add(subItemSpeakerBattery);
 
                     glListViewSiren.Items.Add(con);
 
@@ -259,15 +259,15 @@ namespace WiCommPro
                 {
                     var con = new GLVItem();
 
-                    GLVSubItem sus1 = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem sus2 = Linkage(5, i, 1, Bank.GetItem(VariantNames.DoorLock.GetLabel(i + 1)));
-                    GLVSubItem sus3 = Linkage(5, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(i + 1)));
-                    GLVSubItem sus4 = Linkage(5, i, 3, Bank.GetItem(VariantNames.Status.GetDoorLock(i + 1)));
+                    GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
+                    GLVSubItem subItemLabel = Linkage(5, i, 1, Bank.GetItem(VariantNames.DoorLock.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(5, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(5, i, 3, Bank.GetItem(VariantNames.Status.GetDoorLock(i + 1)));
 
-                    con.SubItems.Add(sus1);
-                    con.SubItems.Add(sus2);
-                    con.SubItems.Add(sus3);
-                    con.SubItems.Add(sus4);
+                    con.SubItems.Add(subItemNumber);
+                    con.SubItems.Add(subItemLabel);
+                    con.SubItems.Add(subItemRssi);
+                    con.SubItems.Add(subItemBattery);
 
                     glListViewDoorLock.Items.Add(con);
 
@@ -303,21 +303,21 @@ namespace WiCommPro
                 {
                     var con = new GLVItem();
 
-                    GLVSubItem sus1 = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem sus2 = Linkage(6, i, 1, Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
-                    GLVSubItem sus3 = Linkage(6, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
-                    GLVSubItem sus4 = Linkage(6, i, 3, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
-                    GLVSubItem sus5 = Linkage(6, i, 4, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
+                    GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
+                    GLVSubItem subItemLabel = Linkage(6, i, 1, Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(6, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(6, i, 3, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
+                    GLVSubItem subItemNoiseLevel = Linkage(6, i, 4, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
                     // The last column of each repeater row holds only the calibration button text
                     // and has no bank item behind it.
-                    GLVSubItem sus6 = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
+                    GLVSubItem subItemCalibrationButton = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
 
-                    con.SubItems.Add(sus1);
-                    con.SubItems.Add(sus2);
-                    con.SubItems.Add(sus3);
-                    con.SubItems.Add(sus4);
-                    con.SubItems.Add(sus5);
-                    con.SubItems.Add(sus6);
+                    con.SubItems.Add(subItemNumber);
+                    con.SubItems.Add(subItemLabel);
+                    con.SubItems.Add(subItemRssi);
+                    con.SubItems.Add(subItemBattery);
+                    con.SubItems.Add(subItemNoiseLevel);
+                    con.SubItems.Add(subItemCalibrationButton);
 
                     glListViewRepeater.Items.Add(con);
 

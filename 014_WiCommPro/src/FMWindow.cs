@@ -1895,12 +1895,12 @@ namespace WiCommPro
             Assistant assistant = new Assistant();
             TeldaNix.Configuration.Forms.Article.Screen screen = new TeldaNix.Configuration.Forms.Article.Screen(ScreenId, assistant.TrimLabelText(Text));
 
-            Group bf = new Group(g_index++, assistant.TrimLabelText(tabPageFollowMe.Text));
-            bf.Add(f_index, new Grid(f_index++, glacialListViewFollowMe, _assistant.GetVariantNames(LEAD_FOLLOW_ME, glacialListViewFollowMe)));
+            Group group_follow_me = new Group(g_index++, assistant.TrimLabelText(tabPageFollowMe.Text));
+            group_follow_me.Add(f_index, new Grid(f_index++, glacialListViewFollowMe, _assistant.GetVariantNames(LEAD_FOLLOW_ME, glacialListViewFollowMe)));
             
             f_index = 1;
-            Group gr = new Group(g_index++, assistant.TrimLabelText(labelControls.Text));
-            gr.Add(f_index, new Filed(f_index++, checkBoxDisarmStopFollowMe, VariantNames.FollowMe.Disarm_Stop_FM));
+            Group group_controls = new Group(g_index++, assistant.TrimLabelText(labelControls.Text));
+            group_controls.Add(f_index, new Filed(f_index++, checkBoxDisarmStopFollowMe, VariantNames.FollowMe.Disarm_Stop_FM));
 
             f_index = 1;
             Group group_retries = new Group(g_index++, assistant.TrimLabelText(label3.Text));
@@ -1914,8 +1914,8 @@ namespace WiCommPro
             group_periodic_test.Add(f_index, new Filed(f_index++, label10, VariantNames.FollowMe.PeriodicTestMinute));
             group_periodic_test.Add(f_index, new Filed(f_index++, label9, VariantNames.FollowMe.PeriodicTestDay));
 
-            screen.Add(bf.Index, bf);
-            screen.Add(gr.Index, gr);
+            screen.Add(group_follow_me.Index, group_follow_me);
+            screen.Add(group_controls.Index, group_controls);
             screen.Add(group_retries.Index, group_retries);
             screen.Add(group_periodic_test.Index, group_periodic_test);
 
@@ -1927,11 +1927,11 @@ namespace WiCommPro
                 string name_event = String.Format("{0} {1}", label2.Text, item.Text);
                 string name_restore_event = String.Format("{0} {1}", label1.Text, item.Text);         
 
-                Group ge = BuildEventArticleGroup(id, true, g_index++, name_event);
-                Group grg = BuildEventArticleGroup(id, false, g_index++, name_restore_event);
+                Group group_event = BuildEventArticleGroup(id, true, g_index++, name_event);
+                Group group_restore_event = BuildEventArticleGroup(id, false, g_index++, name_restore_event);
 
-                screen.Add(ge.Index, ge);
-                screen.Add(grg.Index, grg);
+                screen.Add(group_event.Index, group_event);
+                screen.Add(group_restore_event.Index, group_restore_event);
             }
 
             if (null != _device)

@@ -34,11 +34,11 @@ namespace WiCommPro
                 GLListView list_view = (GLListView)this.GetGlacialViewByLead(lead);
                 if (list_view != null)
                 {
-                    GLVItem tem = list_view.Items[row];
+                    GLVItem list_item = list_view.Items[row];
                     StatusPartitionArgs status = new StatusPartitionArgs((String)item.Value);
                     // The row must already be in Items. The parsed status is kept on the row's
                     // Tag, replacing whatever was stored there before.
-                    tem.Tag = status;
+                    list_item.Tag = status;
                     GLVItem selected = null;
                     if (list_view.SelectedItems.Count > 0)
                     {
@@ -73,9 +73,9 @@ namespace WiCommPro
                 GLListView list_view = (GLListView)this.GetGlacialViewByLead(lead);
                 if (list_view != null)
                 {
-                    GLVItem tem = list_view.Items[row];
+                    GLVItem list_item = list_view.Items[row];
                     StatusUOArgs status = new StatusUOArgs((String)item.Value);
-                    tem.Tag = status;
+                    list_item.Tag = status;
                     GLVItem selected = null;
                     if (list_view.SelectedItems.Count > 0)
                     {
