@@ -320,7 +320,7 @@ namespace LightSysPlus
                 {
                     var newItem = new GLVItem();
                     GLVSubItem numberSubItem = new GLVSubItem(serialize.ToString(i + 1));
-                    GLVSubItem descriptionSubItem = Linkage(3, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1))); 
+                    GLVSubItem descriptionSubItem = Linkage(LeadZonesOnZoneExpander, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1))); 
                     GLVSubItem resistanceSubItem = new GLVSubItem(); 
                     GLVSubItem voltageSubItem = new GLVSubItem();
 
@@ -341,8 +341,8 @@ namespace LightSysPlus
                     else
                     {
                         // Replaces the blank placeholders with linked cells for active zones only.
-                        resistanceSubItem = Linkage(3, i, 2, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneResistant(i + 1)));
-                        voltageSubItem = Linkage(3, i, 3, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneVoltage(i + 1)));
+                        resistanceSubItem = Linkage(LeadZonesOnZoneExpander, i, 2, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneResistant(i + 1)));
+                        voltageSubItem = Linkage(LeadZonesOnZoneExpander, i, 3, Bundle.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneVoltage(i + 1)));
                     }
 
                     newItem.SubItems.Add(numberSubItem);
@@ -582,7 +582,7 @@ namespace LightSysPlus
                 {
                     var newItem = new GLVItem();
                     GLVSubItem numberSubItem = new GLVSubItem(serialize.ToString(i + 1));
-                    GLVSubItem descriptionSubItem = Linkage(3, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1))); 
+                    GLVSubItem descriptionSubItem = Linkage(LeadZonesOnZoneExpander, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1))); 
                     GLVSubItem resistanceSubItem = new GLVSubItem(); 
                     GLVSubItem voltageSubItem = new GLVSubItem();
 
@@ -600,8 +600,8 @@ namespace LightSysPlus
                     else
                     {
                         // Only active zones get linked resistance and voltage cells.
-                        resistanceSubItem = Linkage(3, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneResistant(i + 1)));
-                        voltageSubItem = Linkage(3, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneVoltage(i + 1)));
+                        resistanceSubItem = Linkage(LeadZonesOnZoneExpander, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneResistant(i + 1)));
+                        voltageSubItem = Linkage(LeadZonesOnZoneExpander, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.ZoneExpanderZoneVoltage(i + 1)));
                     }
 
                     newItem.SubItems.Add(numberSubItem);

@@ -232,7 +232,7 @@ namespace LightSysPlus
 
             if (item != null)
             {
-                if (lead == 1)
+                if (lead == LeadWirelessReceiver)
                 {
                     // For lead 1 the column layout depends on the accessory category chosen in the
                     // combo box. Its selected item must be a DropDownItem whose Value casts to
@@ -405,7 +405,7 @@ namespace LightSysPlus
                     }
                 }
 
-                if (lead == 2)
+                if (lead == LeadZonesOnBoard)
                 {
                     switch (column)
                     {
@@ -431,7 +431,7 @@ namespace LightSysPlus
                     }
                 }
 
-                if (lead == 3)
+                if (lead == LeadZonesOnZoneExpander)
                 {
                     switch (column)
                     {
@@ -451,7 +451,7 @@ namespace LightSysPlus
                     }
                 }
 
-                if (lead == 4)
+                if (lead == LeadBusDetector)
                 {
                     if (column == 1)
                     {
@@ -490,7 +490,7 @@ namespace LightSysPlus
                     }
                 }
 
-                if (lead == 5)
+                if (lead == LeadBusScan)
                 {
                     if (column == 2)
                     {
@@ -500,7 +500,7 @@ namespace LightSysPlus
                     }
                 }
 
-                if (lead == 6)
+                if (lead == LeadBusTest)
                 {
                     switch (column)
                     {
@@ -513,7 +513,7 @@ namespace LightSysPlus
                     }
                 }
 
-                if (lead == 7)
+                if (lead == LeadWirelessSiren)
                 {
                     switch (column)
                     {
@@ -576,7 +576,7 @@ namespace LightSysPlus
                     }
                 }
 
-                if (lead == 8)
+                if (lead == LeadWirelessRepeater)
                 {
                     switch (column)
                     {

@@ -96,7 +96,7 @@ namespace LightSysPlus
                         GLVSubItem itemZoneOnBoard = new GLVSubItem(convert.ToString(indexZone + 1));
                         // _screenBankStorage and bank are the same object at this point, so
                         // reading the label from either gives the same item.
-                        GLVSubItem itemZoneOnBoardLabel = Linkage(2, indexZone, 1, _screenBankStorage.GetItem(Names.Zone.GetLabel(indexZone + 1)));
+                        GLVSubItem itemZoneOnBoardLabel = Linkage(LeadZonesOnBoard, indexZone, 1, _screenBankStorage.GetItem(Names.Zone.GetLabel(indexZone + 1)));
                         GLVSubItem itemResistanceOnBoard = new GLVSubItem();
                         GLVSubItem itemVoltageOnBoard = new GLVSubItem();
 
@@ -118,8 +118,8 @@ namespace LightSysPlus
                         {
                             // Only zones with a non-bus source get their resistance and voltage
                             // cells linked to live values.
-                            itemResistanceOnBoard = Linkage(2, indexZone, 2, bank.GetItem(Names.Diagnostics.ZoneResistanceOnBoard(indexZone + 1)));
-                            itemVoltageOnBoard = Linkage(2, indexZone, 3, bank.GetItem(Names.Diagnostics.ZoneVoltageOnBoard(indexZone + 1)));
+                            itemResistanceOnBoard = Linkage(LeadZonesOnBoard, indexZone, 2, bank.GetItem(Names.Diagnostics.ZoneResistanceOnBoard(indexZone + 1)));
+                            itemVoltageOnBoard = Linkage(LeadZonesOnBoard, indexZone, 3, bank.GetItem(Names.Diagnostics.ZoneVoltageOnBoard(indexZone + 1)));
                         }
 
 

@@ -244,7 +244,7 @@ namespace LightSysPlus
                                 // The third argument to Linkage equals the sub-item's position in
                                 // the row: number at 0, label 1, signal level 2, RSSI 3, tamper 4.
                                 // The Add calls below must keep that order.
-                                GLVSubItem zoneSubItemLabel = Linkage(1, i, 1,
+                                GLVSubItem zoneSubItemLabel = Linkage(LeadWirelessReceiver, i, 1,
                                     _screenBankStorage.GetItem(
                                         VariantNames.Zone.GetLabel(
                                             i + 1)));
@@ -259,7 +259,7 @@ namespace LightSysPlus
                                 {          
                                     if (_screenDeviceVer >= 3.01010001M)
                                     {
-                                        signalLevelSubItem = Linkage(1, i, 2,
+                                        signalLevelSubItem = Linkage(LeadWirelessReceiver, i, 2,
                                             _screenBankStorage.GetItem(
                                                 VariantNames.Diagnostics.GetZoneSignalLevel(
                                                     i + 1)));
@@ -274,11 +274,11 @@ namespace LightSysPlus
                                     // The Linkage call on the next line replaces rssiSubItem with
                                     // the sub-item it returns.
                                     rssiSubItem.DisableEmbeddedControl = false;
-                                    rssiSubItem = Linkage(1, i, 3,
+                                    rssiSubItem = Linkage(LeadWirelessReceiver, i, 3,
                                         _screenBankStorage.GetItem(
                                             VariantNames.Diagnostics.GetZoneRSSI(
                                                 i + 1)));
-                                    tamperSubItem = Linkage(1, i, 4,
+                                    tamperSubItem = Linkage(LeadWirelessReceiver, i, 4,
                                         _screenBankStorage.GetItem(
                                             VariantNames.Status.GetZone(
                                                 i + 1)));               
@@ -319,7 +319,7 @@ namespace LightSysPlus
                             {
                                 GLVItem item = new GLVItem();
                                 GLVSubItem numberZoneSubItem = new GLVSubItem(Convert.ToString(i + 1));
-                                GLVSubItem keyfobNameSubItem = Linkage(1, i, 1,
+                                GLVSubItem keyfobNameSubItem = Linkage(LeadWirelessReceiver, i, 1,
                                     _screenBankStorage.GetItem(VariantNames.Codes.GetFullName(i +
                                                                                               1)));
                                 item.SubItems.Add(numberZoneSubItem);
@@ -332,7 +332,7 @@ namespace LightSysPlus
                                 {
                                     if (_screenDeviceVer >= 3.01010001M)
                                     {
-                                        signalLevelSubItem = Linkage(1, i, 2,
+                                        signalLevelSubItem = Linkage(LeadWirelessReceiver, i, 2,
                                             _screenBankStorage.GetItem(
                                                 VariantNames.Diagnostics.GetKeyfobSignalLevel(
                                                     i + 1)));                               
@@ -345,10 +345,10 @@ namespace LightSysPlus
                                     rssiSubItem.DisableEmbeddedControl = false;
                                     // RSSI and tamper for key fobs are read from the Bundle passed
                                     // in. The name and signal level come from _screenBankStorage.
-                                    rssiSubItem = Linkage(1, i, 3,
+                                    rssiSubItem = Linkage(LeadWirelessReceiver, i, 3,
                                         Bundle.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i +
                                                                                               1)));
-                                    tamperSubItem = Linkage(1, i, 4,
+                                    tamperSubItem = Linkage(LeadWirelessReceiver, i, 4,
                                         Bundle.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
                                 }
                                 else
@@ -384,7 +384,7 @@ namespace LightSysPlus
                             {
                                 GLVItem item = new GLVItem();
                                 GLVSubItem numberZoneSubItem = new GLVSubItem(Convert.ToString(i + 1));
-                                GLVSubItem keypadNameSubItem = Linkage(1, i, 1,
+                                GLVSubItem keypadNameSubItem = Linkage(LeadWirelessReceiver, i, 1,
                                     _screenBankStorage.GetItem(VariantNames.Keypad.GetLabel(i +
                                                                                             1)));
                                 item.SubItems.Add(numberZoneSubItem);
@@ -397,7 +397,7 @@ namespace LightSysPlus
                                 {
                                     if (_screenDeviceVer >= 3.01010001M)
                                     {
-                                        signalLevelSubItem = Linkage(1, i, 2,
+                                        signalLevelSubItem = Linkage(LeadWirelessReceiver, i, 2,
                                             _screenBankStorage.GetItem(
                                                 VariantNames.Diagnostics.GetKeypadSignalLevel(
                                                     i + 1)));
@@ -411,10 +411,10 @@ namespace LightSysPlus
                                     rssiSubItem.DisableEmbeddedControl = false;
                                     // RSSI and tamper for keypads are read from the Bundle passed
                                     // in. The label and signal level come from _screenBankStorage.
-                                    rssiSubItem = Linkage(1, i, 3,
+                                    rssiSubItem = Linkage(LeadWirelessReceiver, i, 3,
                                         Bundle.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i +
                                                                                               1)));
-                                    tamperSubItem = Linkage(1, i, 4,
+                                    tamperSubItem = Linkage(LeadWirelessReceiver, i, 4,
                                         Bundle.GetItem(VariantNames.Status.GetKeypad(i + 1)));
                                 }
                                 else

@@ -336,10 +336,10 @@ namespace LightSysPlus
                 {
                     GLVItem item = new GLVItem();
                     GLVSubItem subItemNumber = new GLVSubItem(convertor.ToString(i + 1));// i+1
-                    // The first argument, 2, is the code GetLeadByGlacialListView returns for
+                    // The first argument, LeadZonesOnBoard, is the code GetLeadByGlacialListView returns for
                     // glListViewZonesOnBoard. The next two are the row and the column, so they
                     // must match the sub-item order added below.
-                    GLVSubItem subItemLabel = Linkage(2, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(LeadZonesOnBoard, i, 1, _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(i + 1)));
                     GLVSubItem subItemResistance = new GLVSubItem();
                     GLVSubItem subItemVoltage = new GLVSubItem();
                     VariantItem channel = Bundle.GetItem(VariantNames.Zone.GetChannel(i + 1));
@@ -358,8 +358,8 @@ namespace LightSysPlus
                     }
                     else
                     {
-                        subItemResistance = Linkage(2, i, 2, Bundle.GetItem(VariantNames.Diagnostics.ZoneResistanceOnBoard(i + 1)));
-                        subItemVoltage = Linkage(2, i, 3, Bundle.GetItem(VariantNames.Diagnostics.ZoneVoltageOnBoard(i + 1)));
+                        subItemResistance = Linkage(LeadZonesOnBoard, i, 2, Bundle.GetItem(VariantNames.Diagnostics.ZoneResistanceOnBoard(i + 1)));
+                        subItemVoltage = Linkage(LeadZonesOnBoard, i, 3, Bundle.GetItem(VariantNames.Diagnostics.ZoneVoltageOnBoard(i + 1)));
                     }
 
                     // The order of these Add calls sets the column order: number, label,
@@ -458,35 +458,35 @@ namespace LightSysPlus
             int leadByGlacialListView = 0;
             if(glListview.Equals(glListViewWireless) == true)
             {
-                leadByGlacialListView = 1;
+                leadByGlacialListView = LeadWirelessReceiver;
             }
             if (glListview.Equals(glListViewZonesOnBoard) == true)
             {
-                leadByGlacialListView = 2;
+                leadByGlacialListView = LeadZonesOnBoard;
             }
             if (glListview.Equals(glListViewZonesOnZoneExpander) == true)
             {
-                leadByGlacialListView = 3;
+                leadByGlacialListView = LeadZonesOnZoneExpander;
             }
             if (glListview.Equals(glListViewBusDetector) == true)
             {
-                leadByGlacialListView = 4;
+                leadByGlacialListView = LeadBusDetector;
             }
             if (glListview.Equals(glListViewBusScan) == true)
             {
-                leadByGlacialListView = 5;
+                leadByGlacialListView = LeadBusScan;
             }
             if (glListview.Equals(glListViewBusTest) == true)
             {
-                leadByGlacialListView = 6;
+                leadByGlacialListView = LeadBusTest;
             }
             if (glListview.Equals(glListViewWirelessSiren) == true)
             {
-                leadByGlacialListView = 7;
+                leadByGlacialListView = LeadWirelessSiren;
             }
             if (glListview.Equals(glListViewRepeater) == true)
             {
-                leadByGlacialListView = 8;
+                leadByGlacialListView = LeadWirelessRepeater;
             }
             return leadByGlacialListView;
         }
@@ -501,7 +501,7 @@ namespace LightSysPlus
             int lead = GetLeadByGlacialListView(glListView);
             switch(lead)
             {
-                case 1:
+                case LeadWirelessReceiver:
                     // In the wireless list, only column 3 holds an RSSI control.
                     if(args.Column == 3)
                     {
@@ -512,7 +512,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 8:
+                case LeadWirelessRepeater:
                     // In the repeater list, columns 3 and 5 hold RSSI controls and column 6 holds
                     // the calibration button.
                     switch(args.Column)

@@ -192,7 +192,7 @@ namespace LightSysPlus
                         {
                             GLVItem item = new GLVItem();
                             GLVSubItem subItemIndex = new GLVSubItem(Convert.ToString(i + 1));
-                            GLVSubItem subItemLabel = Linkage(7, i, 1, _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
+                            GLVSubItem subItemLabel = Linkage(LeadWirelessSiren, i, 1, _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
                             GLVSubItem subItemSireneSignalLevel = new GLVSubItem();
                             GLVSubItem subItemSireneSignalLevelStretch = new GLVSubItem();
                             GLVSubItem subItemSireneRSSI = new GLVSubItem();
@@ -207,7 +207,7 @@ namespace LightSysPlus
                                 // Older panels get a grey, empty cell.
                                 if (_screenDeviceVer >= 3.01010001M)
                                 {
-                                    subItemSireneSignalLevel = Linkage(7, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
+                                    subItemSireneSignalLevel = Linkage(LeadWirelessSiren, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(i + 1)));
                                 }
                                 else
                                 {
@@ -215,10 +215,10 @@ namespace LightSysPlus
                                     subItemSireneSignalLevel.Text = string.Empty;
                                 }
                                 subItemSireneRSSI.DisableEmbeddedControl = false;
-                                subItemSireneRSSI = Linkage(7, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
+                                subItemSireneRSSI = Linkage(LeadWirelessSiren, i, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
                                 // Columns 4 and 5 both bind the same siren status item.
-                                subItemSireneStatusBitSet = Linkage(7, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
-                                subItemSireneStatusStretch = Linkage(7, i, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                                subItemSireneStatusBitSet = Linkage(LeadWirelessSiren, i, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                                subItemSireneStatusStretch = Linkage(LeadWirelessSiren, i, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(i + 1)));
                             }
                             else
                             {
@@ -571,17 +571,17 @@ namespace LightSysPlus
                 subItemIndex = new GLVSubItem(serializeTypeConvert.ToString(rptmNum));
                 if (allocationAccessories.IsExists(i))
                 {
-                    subItemLabel = Linkage(8, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(rptmNum)));
-                    subItemRepeaterRSSI = Linkage(8, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(rptmNum)));
-                    subItemRepeaterBatteryVoltage = Linkage(8, i, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(rptmNum)));
-                    subItemRepeaterNoiseLevel = Linkage(8, i, 5, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(rptmNum)));
+                    subItemLabel = Linkage(LeadWirelessRepeater, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(rptmNum)));
+                    subItemRepeaterRSSI = Linkage(LeadWirelessRepeater, i, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(rptmNum)));
+                    subItemRepeaterBatteryVoltage = Linkage(LeadWirelessRepeater, i, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(rptmNum)));
+                    subItemRepeaterNoiseLevel = Linkage(LeadWirelessRepeater, i, 5, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(rptmNum)));
                     subItemBtn = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
-                    subItemRepeaterVersion = Linkage(8, i, 7, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(rptmNum)));
+                    subItemRepeaterVersion = Linkage(LeadWirelessRepeater, i, 7, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(rptmNum)));
                     // Signal level is bound only for panels at or above this version. Older panels
                     // get an empty cell.
                     if (_screenDeviceVer >= 3.01010001M)
                     {
-                        subItemRepeaterSignalLevel = Linkage(8, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
+                        subItemRepeaterSignalLevel = Linkage(LeadWirelessRepeater, i, 2, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(i + 1)));
                     }
                     else
                     {
@@ -594,24 +594,24 @@ namespace LightSysPlus
                     // For an unallocated slot, the stored RSSI, battery, noise and version items
                     // are reset to their defaults before binding. Results left from an earlier
                     // test are then not shown for it.
-                    subItemLabel = Linkage(8, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(rptmNum)));
+                    subItemLabel = Linkage(LeadWirelessRepeater, i, 1, _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(rptmNum)));
                     VariantItem initialStatusRSSI = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterRSSI(rptmNum));
                     VariantItem currentStatusRSSI = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1));
                     currentStatusRSSI.Value = initialStatusRSSI.Value;
-                    subItemRepeaterRSSI = Linkage(8, i, 3, currentStatusRSSI);
+                    subItemRepeaterRSSI = Linkage(LeadWirelessRepeater, i, 3, currentStatusRSSI);
                     VariantItem initialStatusBatVoltage = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(rptmNum));
                     VariantItem currentStatusBatVoltage = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1));
                     currentStatusBatVoltage.Value = initialStatusBatVoltage.Value;
-                    subItemRepeaterBatteryVoltage = Linkage(8, i, 4, currentStatusBatVoltage);
+                    subItemRepeaterBatteryVoltage = Linkage(LeadWirelessRepeater, i, 4, currentStatusBatVoltage);
                     VariantItem initialStatusNoiseLevel = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterNoiseLevel(rptmNum));
                     VariantItem currentStatusNoiseLevel = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1));
                     currentStatusNoiseLevel.Value = initialStatusNoiseLevel.Value;
-                    subItemRepeaterNoiseLevel = Linkage(8, i, 5, currentStatusNoiseLevel);
+                    subItemRepeaterNoiseLevel = Linkage(LeadWirelessRepeater, i, 5, currentStatusNoiseLevel);
                     subItemBtn = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
                     VariantItem initialStatusVersion = _screenBankStorage.GetDefault(VariantNames.Diagnostics.GetRepeaterVersion(rptmNum));
                     VariantItem currentStatusVersion = _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(i + 1));
                     currentStatusVersion.Value = initialStatusVersion.Value;
-                    subItemRepeaterVersion = Linkage(8, i, 7, currentStatusVersion);
+                    subItemRepeaterVersion = Linkage(LeadWirelessRepeater, i, 7, currentStatusVersion);
                     subItemRepeaterSignalLevel = new GLVSubItem();
                     subItemRepeaterSignalLevel.Text = string.Empty;
                 }

@@ -87,7 +87,7 @@ namespace LightSysPlus
                                     var glvII = new GLVSubItem(convert.ToString(ind + 1));
                                     // For keyfobs the label is read from the Codes full-name item,
                                     // not from a keyfob label item.
-                                    var glvIII = Linkage(1, ind, 1, _screenBankStorage.GetItem(VariantNames.Codes.GetFullName(ind + 1)));
+                                    var glvIII = Linkage(LeadWirelessReceiver, ind, 1, _screenBankStorage.GetItem(VariantNames.Codes.GetFullName(ind + 1)));
                                     var glvIV = new GLVSubItem() { };
                                     var glvV = new GLVSubItem() { };
                                     var glvVI = new GLVSubItem() { };
@@ -99,7 +99,7 @@ namespace LightSysPlus
                                         // blank grey cell, even for allocated rows.
                                         if (_screenDeviceVer >= 3.01010001m)
                                         {
-                                            glvVI = Linkage(1, ind, 2,
+                                            glvVI = Linkage(LeadWirelessReceiver, ind, 2,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyfobSignalLevel(ind + 1)));
                                         }
                                         else
@@ -108,9 +108,9 @@ namespace LightSysPlus
                                             glvVI.Text = string.Empty;
                                         }
                                         glvIV.DisableEmbeddedControl = false;
-                                        glvIV = Linkage(1, ind, 3,
+                                        glvIV = Linkage(LeadWirelessReceiver, ind, 3,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(ind + 1)));
-                                        glvV = Linkage(1, ind, 4,
+                                        glvV = Linkage(LeadWirelessReceiver, ind, 4,
                                             _screenBankStorage.GetItem(VariantNames.Status.GetKeyfob(ind + 1)));
 
                                     }
@@ -192,7 +192,7 @@ namespace LightSysPlus
 
                                     //for getting line number in list
                                     var glvI = new GLVSubItem(convert.ToString(ind + 1));
-                                    var glvII = Linkage(1, ind, 1,
+                                    var glvII = Linkage(LeadWirelessReceiver, ind, 1,
                                        _screenBankStorage.GetItem(VariantNames.Keypad.GetLabel(ind + 1)));
 
                                     // Number and label are added before the allocation check.
@@ -208,7 +208,7 @@ namespace LightSysPlus
                                     {
                                         if (_screenDeviceVer >= 3.01010001m)
                                         {
-                                            glvVI = Linkage(1, ind, 2,
+                                            glvVI = Linkage(LeadWirelessReceiver, ind, 2,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeypadSignalLevel(ind + 1)));
                                         }
                                         else
@@ -217,9 +217,9 @@ namespace LightSysPlus
                                             glvVI.Text = string.Empty;
                                         }
                                         glvIII.DisableEmbeddedControl = false;
-                                        glvIII = Linkage(1, ind, 3,
+                                        glvIII = Linkage(LeadWirelessReceiver, ind, 3,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(ind + 1)));
-                                        glvIV = Linkage(1, ind, 4,
+                                        glvIV = Linkage(LeadWirelessReceiver, ind, 4,
                                            _screenBankStorage.GetItem(VariantNames.Status.GetKeypad(ind + 1)));
                                     }
                                     else
@@ -278,7 +278,7 @@ namespace LightSysPlus
                                     var glvItem = new GLVItem();
 
                                     var glvI = new GLVSubItem(convert.ToString(ind+1));
-                                    var glvII = Linkage(1, ind, 1,
+                                    var glvII = Linkage(LeadWirelessReceiver, ind, 1,
                                        _screenBankStorage.GetItem(VariantNames.Zone.GetLabel(ind + 1)));
 
                                     glvItem.SubItems.Add(glvI);
@@ -292,7 +292,7 @@ namespace LightSysPlus
                                     {
                                         if (_screenDeviceVer >= 3.01010001m)
                                         {
-                                            glvVI = Linkage(1, ind, 2,
+                                            glvVI = Linkage(LeadWirelessReceiver, ind, 2,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneSignalLevel(ind + 1)));
                                         }
                                         else
@@ -302,9 +302,9 @@ namespace LightSysPlus
                                         }
 
                                         glvIII.DisableEmbeddedControl = false;
-                                        glvIII = Linkage(1, ind, 3,
+                                        glvIII = Linkage(LeadWirelessReceiver, ind, 3,
                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetZoneRSSI(ind + 1)));
-                                        glvIV = Linkage(1, ind, 4,
+                                        glvIV = Linkage(LeadWirelessReceiver, ind, 4,
                                             _screenBankStorage.GetItem(VariantNames.Status.GetZone(ind + 1)));
 
                                     }
@@ -374,7 +374,7 @@ namespace LightSysPlus
                                     // column the subitem is added at: 1 label, 2 signal level, 3
                                     // RSSI, then the remaining columns. Keep the two in step when
                                     // reordering.
-                                    var glvII = Linkage(7, ind, 1,
+                                    var glvII = Linkage(LeadWirelessSiren, ind, 1,
                                             _screenBankStorage.GetItem(VariantNames.Sounders.GetLabel(ind + 1)));
                                     var glvIII = new GLVSubItem();
                                     var glvIV = new GLVSubItem();
@@ -389,7 +389,7 @@ namespace LightSysPlus
                                     {
                                         if (_screenDeviceVer >= 3.01010001m)
                                         {
-                                            glvVI = Linkage(7, ind, 2,
+                                            glvVI = Linkage(LeadWirelessSiren, ind, 2,
                                                             _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenSignalLevel(ind + 1)));
                                         }
                                         else
@@ -398,9 +398,9 @@ namespace LightSysPlus
                                             glvVI.Text = string.Empty;
                                         }
                                         glvIII.DisableEmbeddedControl = false;
-                                        glvIII = Linkage(7, ind, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(ind + 1)));
-                                        glvIV = Linkage(7, ind, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(ind + 1)));
-                                        glvV = Linkage(7, ind, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(ind + 1)));
+                                        glvIII = Linkage(LeadWirelessSiren, ind, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetSirenRSSI(ind + 1)));
+                                        glvIV = Linkage(LeadWirelessSiren, ind, 4, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(ind + 1)));
+                                        glvV = Linkage(LeadWirelessSiren, ind, 5, _screenBankStorage.GetItem(VariantNames.Status.GetSiren(ind + 1)));
                                      }
                                     else
                                     {
@@ -468,22 +468,22 @@ namespace LightSysPlus
                                     var glvItem = new GLVItem();
                                     //for getting line number in list
                                     var glvI = new GLVSubItem(convert.ToString(ind+1));
-                                    var glvII = Linkage(8, ind, 1,
+                                    var glvII = Linkage(LeadWirelessRepeater, ind, 1,
                                             _screenBankStorage.GetItem(VariantNames.Repeater.GetLabel(ind + 1)));
-                                    var glvIX = Linkage(8, ind, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(ind + 1)));
-                                    var glvX = Linkage(8, ind, 4, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(ind + 1)));
-                                    var glvXI = Linkage(8, ind, 5, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(ind + 1)));
+                                    var glvIX = Linkage(LeadWirelessRepeater, ind, 3, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(ind + 1)));
+                                    var glvX = Linkage(LeadWirelessRepeater, ind, 4, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(ind + 1)));
+                                    var glvXI = Linkage(LeadWirelessRepeater, ind, 5, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(ind + 1)));
                                     // Column 6 holds the fixed calibration button text and has no
                                     // bank item behind it.
                                     var glvII_A = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
-                                    var glvII_C = Linkage(8, ind, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(ind + 1)));
+                                    var glvII_C = Linkage(LeadWirelessRepeater, ind, 7, _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterVersion(ind + 1)));
                                     var glvIV = new GLVSubItem();
 
                                     if (_screenDeviceVer >= 3.01010001m)
                                     {
                                         if (tempAllocation.IsExists(ind))
                                         {
-                                            glvIV = Linkage(8, ind, 2,
+                                            glvIV = Linkage(LeadWirelessRepeater, ind, 2,
                                                 _screenBankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterSignalLevel(ind + 1)));
                                         }
                                         else
