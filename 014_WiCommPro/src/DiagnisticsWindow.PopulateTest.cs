@@ -212,9 +212,9 @@ namespace WiCommPro
                 // GetLeadByGlacialListView: zones 1, key fobs 2, keypads 3, sirens 4, door locks
                 // 5, repeaters 6. The third argument is the column, where column 0 is the row
                 // number added just above.
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemZone = Linkage(1, index, 1, IScreen_BankStorage.GetItem(VariantNames.Zone.GetLabel(zoneNumber)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(1, index, 2, Bundle.GetItem(VariantNames.Diagnostics.GetZoneRSSI(zoneNumber)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(1, index, 3, Bundle.GetItem(VariantNames.Status.GetZone(zoneNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemZone = Linkage(LEAD_ZONES, index, ZONE_COLUMN_INDEX_LABEL, IScreen_BankStorage.GetItem(VariantNames.Zone.GetLabel(zoneNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(LEAD_ZONES, index, ZONE_COLUMN_INDEX_RSSI, Bundle.GetItem(VariantNames.Diagnostics.GetZoneRSSI(zoneNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(LEAD_ZONES, index, ZONE_COLUMN_INDEX_BATTERY, Bundle.GetItem(VariantNames.Status.GetZone(zoneNumber)));
 
                 item.SubItems.Add(subItem);
                 item.SubItems.Add(SubItemZone);
@@ -267,10 +267,10 @@ namespace WiCommPro
                 GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                 subItem.Text = convert.ToString(repeaterNumber);
 
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRepeater = Linkage(6, index, 1, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(repeaterNumber)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(6, index, 2, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(repeaterNumber)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemBattery = Linkage(6, index, 3, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(repeaterNumber)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemmNoiseLevel = Linkage(6, index, 4, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(repeaterNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRepeater = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_LABEL, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(repeaterNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_RSSI, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(repeaterNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemBattery = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_BATTERY, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(repeaterNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemmNoiseLevel = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_NOISE_LEVEL, Bundle.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(repeaterNumber)));
                 // The last column holds only button text. It is a plain sub-item not linked to any
                 // variant item.
                 GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemCalibration = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
@@ -321,9 +321,9 @@ namespace WiCommPro
                 GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                 subItem.Text = convert.ToString(keyFOBNumber);
 
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemKeyFob = Linkage(2, index, 1, IScreen_BankStorage.GetItem(VariantNames.KeyFOB.GetLabel(keyFOBNumber)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(2, index, 2, Bundle.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(keyFOBNumber)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(2, index, 3, Bundle.GetItem(VariantNames.Status.GetKeyfob(keyFOBNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemKeyFob = Linkage(LEAD_KEYFOB, index, KEYFOB_COLUMN_INDEX_LABEL, IScreen_BankStorage.GetItem(VariantNames.KeyFOB.GetLabel(keyFOBNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(LEAD_KEYFOB, index, KEYFOB_COLUMN_INDEX_RSSI, Bundle.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(keyFOBNumber)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(LEAD_KEYFOB, index, KEYFOB_COLUMN_INDEX_BATTERY, Bundle.GetItem(VariantNames.Status.GetKeyfob(keyFOBNumber)));
 
                 item.SubItems.Add(subItem);
                 item.SubItems.Add(SubItemKeyFob);
@@ -365,9 +365,9 @@ namespace WiCommPro
                 GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                 subItem.Text = convert.ToString(index + 1);
 
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemKeypad = Linkage(3, index, 1, IScreen_BankStorage.GetItem(VariantNames.Keypad.GetLabel(index + 1)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(3, index, 2, Bundle.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(index + 1)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(3, index, 3, Bundle.GetItem(VariantNames.Status.GetKeypad(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemKeypad = Linkage(LEAD_KEYPAD, index, KEYPAD_COLUMN_INDEX_LABEL, IScreen_BankStorage.GetItem(VariantNames.Keypad.GetLabel(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(LEAD_KEYPAD, index, KEYPAD_COLUMN_INDEX_RSSI, Bundle.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(LEAD_KEYPAD, index, KEYPAD_COLUMN_INDEX_BATTERY, Bundle.GetItem(VariantNames.Status.GetKeypad(index + 1)));
 
                 item.SubItems.Add(subItem);
                 item.SubItems.Add(SubItemKeypad);
@@ -406,12 +406,12 @@ namespace WiCommPro
                 GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                 subItem.Text = convert.ToString(index + 1);
 
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemSiren = Linkage(4, index, 1, IScreen_BankStorage.GetItem(VariantNames.Sounders.GetLabel(index + 1)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(4, index, 2, Bundle.GetItem(VariantNames.Diagnostics.GetSirenRSSI(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemSiren = Linkage(LEAD_SIREN, index, SIREN_COLUMN_INDEX_LABEL, IScreen_BankStorage.GetItem(VariantNames.Sounders.GetLabel(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(LEAD_SIREN, index, SIREN_COLUMN_INDEX_RSSI, Bundle.GetItem(VariantNames.Diagnostics.GetSirenRSSI(index + 1)));
                 // The battery and status columns are both linked to the same status item, at
                 // columns 3 and 4.
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemBattery = Linkage(4, index, 3, Bundle.GetItem(VariantNames.Status.GetSiren(index + 1)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(4, index, 4, Bundle.GetItem(VariantNames.Status.GetSiren(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemBattery = Linkage(LEAD_SIREN, index, SIREN_COLUMN_INDEX_RF_BATTERY, Bundle.GetItem(VariantNames.Status.GetSiren(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(LEAD_SIREN, index, SIREN_COLUMN_INDEX_SPEAKER_BATTERY, Bundle.GetItem(VariantNames.Status.GetSiren(index + 1)));
 
                 item.SubItems.Add(subItem);
                 item.SubItems.Add(SubItemSiren);
@@ -609,9 +609,9 @@ namespace WiCommPro
                 GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                 subItem.Text = convert.ToString(index + 1);
 
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemDoorLock = Linkage(5, index, 1, IScreen_BankStorage.GetItem(VariantNames.DoorLock.GetLabel(index + 1)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(5, index, 2, Bundle.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(index + 1)));
-                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(5, index, 3, Bundle.GetItem(VariantNames.Status.GetDoorLock(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemDoorLock = Linkage(LEAD_DOOR_LOCK, index, DOOR_LOCK_COLUMN_INDEX_LABEL, IScreen_BankStorage.GetItem(VariantNames.DoorLock.GetLabel(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(LEAD_DOOR_LOCK, index, DOOR_LOCK_COLUMN_INDEX_RSSI, Bundle.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(index + 1)));
+                GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemStatus = Linkage(LEAD_DOOR_LOCK, index, DOOR_LOCK_COLUMN_INDEX_BATTERY, Bundle.GetItem(VariantNames.Status.GetDoorLock(index + 1)));
 
                 item.SubItems.Add(subItem);
                 item.SubItems.Add(SubItemDoorLock);
@@ -722,12 +722,12 @@ namespace WiCommPro
                     GlacialComponents.Controls.GlacialListView.GLVSubItem subItem = new GlacialComponents.Controls.GlacialListView.GLVSubItem();
                     subItem.Text = convert.ToString(index + 1);
 
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRepeater = Linkage(6, index, 1, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(index + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRepeater = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_LABEL, IScreen_BankStorage.GetItem(VariantNames.Repeater.GetLabel(index + 1)));
                     // When a calibration result arrives, the list is rebuilt from
                     // IScreen_BankStorage rather than from a received Bundle. RSSI and battery
                     // therefore show whatever the storage holds at that moment.
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(6, index, 2, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(index + 1)));
-                    GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemBattery = Linkage(6, index, 3, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(index + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemRSSI = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_RSSI, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(index + 1)));
+                    GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemBattery = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_BATTERY, IScreen_BankStorage.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(index + 1)));
                    
                     // This is always assigned in one of the branches below before it is added.
                     GlacialComponents.Controls.GlacialListView.GLVSubItem SubItemCalibration = null;
@@ -745,7 +745,7 @@ namespace WiCommPro
                         Data.Device.VariantItem calibration = IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(index + 1));
                         calibration.Value = (new TeldaNix.Configuration.Services.SerializeTypeConvert()).ToString(calibrationValue);
 
-                        SubItemCalibration = Linkage(6, index, 4, calibration);
+                        SubItemCalibration = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_NOISE_LEVEL, calibration);
                     }
                     else
                     {
@@ -754,11 +754,11 @@ namespace WiCommPro
                         // same column.
                         if (_isRepeaterCalib[index])
                         {
-                            SubItemCalibration = Linkage(6, index, 4, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(index + 1)));
+                            SubItemCalibration = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_NOISE_LEVEL, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterCalibration(index + 1)));
                         }
                         else
                         {
-                            SubItemCalibration = Linkage(6, index, 4, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(index + 1)));
+                            SubItemCalibration = Linkage(LEAD_REPEATER, index, REPEATER_COLUMN_INDEX_NOISE_LEVEL, IScreen_Assistant.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(index + 1)));
 
                         }
                     }
@@ -802,27 +802,27 @@ namespace WiCommPro
 
             if (gl_listview.Equals(glListViewZones))
             {
-                glListViewLead = 1;
+                glListViewLead = LEAD_ZONES;
             }
             else if (gl_listview.Equals(glListViewKeyFOB))
             {
-                glListViewLead = 2;
+                glListViewLead = LEAD_KEYFOB;
             }
             else if (gl_listview.Equals(glListViewKeyPad))
             {
-                glListViewLead = 3;
+                glListViewLead = LEAD_KEYPAD;
             }
             else if (gl_listview.Equals(glListViewSiren))
             {
-                glListViewLead = 4;
+                glListViewLead = LEAD_SIREN;
             }
             else if (gl_listview.Equals(glListViewDoorLock))
             {
-                glListViewLead = 5;
+                glListViewLead = LEAD_DOOR_LOCK;
             }
             else if (gl_listview.Equals(glListViewRepeater))
             {
-                glListViewLead = 6;
+                glListViewLead = LEAD_REPEATER;
             }
 
             return glListViewLead;
@@ -836,23 +836,23 @@ namespace WiCommPro
         {
             GLListView result = null;
 
-            if (lead == 1)
+            if (lead == LEAD_ZONES)
             {
                 result = glListViewZones;
             }
-            else if (lead == 2)
+            else if (lead == LEAD_KEYFOB)
             {
                 result = glListViewKeyFOB;
             }
-            else if (lead == 3)
+            else if (lead == LEAD_KEYPAD)
             {
                 result = glListViewKeyPad;
             }
-            else if (lead == 4)
+            else if (lead == LEAD_SIREN)
             {
                 result = glListViewSiren;
             }
-            else if (lead == 5)
+            else if (lead == LEAD_DOOR_LOCK)
             {
                 result = glListViewDoorLock;
             }

@@ -109,9 +109,9 @@ namespace WiCommPro
                     // The first argument of Linkage picks the list (1 zones, 2 key fobs, 3
                     // keypads, 4 sirens, 5 door locks, 6 repeaters). The third argument is the
                     // column index, and column 0 is the plain number sub-item.
-                    GLVSubItem subItemLabel = Linkage(1, i, 1, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)));
-                    GLVSubItem subItemRssi = Linkage(1, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
-                    GLVSubItem subItemBattery = Linkage(1, i, 3, Bank.GetItem(VariantNames.Status.GetZone(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(LEAD_ZONES, i, ZONE_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Zone.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(LEAD_ZONES, i, ZONE_COLUMN_INDEX_RSSI, Bank.GetItem(VariantNames.Diagnostics.GetZoneRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(LEAD_ZONES, i, ZONE_COLUMN_INDEX_BATTERY, Bank.GetItem(VariantNames.Status.GetZone(i + 1)));
 
                     con.SubItems.Add(subItemNumber);
                     con.SubItems.Add(subItemLabel);
@@ -147,9 +147,9 @@ namespace WiCommPro
                     var con = new GLVItem();
 
                     GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem subItemLabel = Linkage(2, i, 1, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)));
-                    GLVSubItem subItemRssi = Linkage(2, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
-                    GLVSubItem subItemBattery = Linkage(2, i, 3, Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(LEAD_KEYFOB, i, KEYFOB_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.KeyFOB.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(LEAD_KEYFOB, i, KEYFOB_COLUMN_INDEX_RSSI, Bank.GetItem(VariantNames.Diagnostics.GetKeyFOBRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(LEAD_KEYFOB, i, KEYFOB_COLUMN_INDEX_BATTERY, Bank.GetItem(VariantNames.Status.GetKeyfob(i + 1)));
 
                     con.SubItems.Add(subItemNumber);
                     con.SubItems.Add(subItemLabel);
@@ -178,9 +178,9 @@ namespace WiCommPro
                     var con = new GLVItem();
 
                     GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem subItemLabel = Linkage(3, i, 1, Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
-                    GLVSubItem subItemRssi = Linkage(3, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
-                    GLVSubItem subItemBattery = Linkage(3, i, 3, Bank.GetItem(VariantNames.Status.GetKeypad(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(LEAD_KEYPAD, i, KEYPAD_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Keypad.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(LEAD_KEYPAD, i, KEYPAD_COLUMN_INDEX_RSSI, Bank.GetItem(VariantNames.Diagnostics.GetKeyPadRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(LEAD_KEYPAD, i, KEYPAD_COLUMN_INDEX_BATTERY, Bank.GetItem(VariantNames.Status.GetKeypad(i + 1)));
 
                     con.SubItems.Add(subItemNumber);
                     con.SubItems.Add(subItemLabel);
@@ -209,12 +209,12 @@ namespace WiCommPro
                     var con = new GLVItem();
 
                     GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem subItemLabel = Linkage(4, i, 1, Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
-                    GLVSubItem subItemRssi = Linkage(4, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(LEAD_SIREN, i, SIREN_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Sounders.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(LEAD_SIREN, i, SIREN_COLUMN_INDEX_RSSI, Bank.GetItem(VariantNames.Diagnostics.GetSirenRSSI(i + 1)));
                     // Columns 3 and 4 of the siren row are both linked to the same siren status
                     // item.
-                    GLVSubItem subItemRfBattery = Linkage(4, i, 3, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
-                    GLVSubItem subItemSpeakerBattery = Linkage(4, i, 4, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                    GLVSubItem subItemRfBattery = Linkage(LEAD_SIREN, i, SIREN_COLUMN_INDEX_RF_BATTERY, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
+                    GLVSubItem subItemSpeakerBattery = Linkage(LEAD_SIREN, i, SIREN_COLUMN_INDEX_SPEAKER_BATTERY, Bank.GetItem(VariantNames.Status.GetSiren(i + 1)));
 
                     con.SubItems.Add(subItemNumber);
                     con.SubItems.Add(subItemLabel);
@@ -260,9 +260,9 @@ namespace WiCommPro
                     var con = new GLVItem();
 
                     GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem subItemLabel = Linkage(5, i, 1, Bank.GetItem(VariantNames.DoorLock.GetLabel(i + 1)));
-                    GLVSubItem subItemRssi = Linkage(5, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(i + 1)));
-                    GLVSubItem subItemBattery = Linkage(5, i, 3, Bank.GetItem(VariantNames.Status.GetDoorLock(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(LEAD_DOOR_LOCK, i, DOOR_LOCK_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.DoorLock.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(LEAD_DOOR_LOCK, i, DOOR_LOCK_COLUMN_INDEX_RSSI, Bank.GetItem(VariantNames.Diagnostics.GetDoorLockRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(LEAD_DOOR_LOCK, i, DOOR_LOCK_COLUMN_INDEX_BATTERY, Bank.GetItem(VariantNames.Status.GetDoorLock(i + 1)));
 
                     con.SubItems.Add(subItemNumber);
                     con.SubItems.Add(subItemLabel);
@@ -304,10 +304,10 @@ namespace WiCommPro
                     var con = new GLVItem();
 
                     GLVSubItem subItemNumber = new GLVSubItem(ss.ToString(i + 1));
-                    GLVSubItem subItemLabel = Linkage(6, i, 1, Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
-                    GLVSubItem subItemRssi = Linkage(6, i, 2, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
-                    GLVSubItem subItemBattery = Linkage(6, i, 3, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
-                    GLVSubItem subItemNoiseLevel = Linkage(6, i, 4, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
+                    GLVSubItem subItemLabel = Linkage(LEAD_REPEATER, i, REPEATER_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1)));
+                    GLVSubItem subItemRssi = Linkage(LEAD_REPEATER, i, REPEATER_COLUMN_INDEX_RSSI, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterRSSI(i + 1)));
+                    GLVSubItem subItemBattery = Linkage(LEAD_REPEATER, i, REPEATER_COLUMN_INDEX_BATTERY, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterBatteryVoltage(i + 1)));
+                    GLVSubItem subItemNoiseLevel = Linkage(LEAD_REPEATER, i, REPEATER_COLUMN_INDEX_NOISE_LEVEL, Bank.GetItem(VariantNames.Diagnostics.GetRepeaterNoiseLevel(i + 1)));
                     // The last column of each repeater row holds only the calibration button text
                     // and has no bank item behind it.
                     GLVSubItem subItemCalibrationButton = new GLVSubItem(Properties.Resources.DIAGNOSTIC_REPEATER_CALIBRATION_BUTTON_TEXT);
