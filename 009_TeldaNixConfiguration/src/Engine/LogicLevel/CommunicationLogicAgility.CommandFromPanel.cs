@@ -273,12 +273,12 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 
             // IDs 50 to 99 come from the panel, 1 to 49 from the PC, and anything else, including
             // 0 and 100, is not valid. Example: 49 gives _ValidPc, 50 gives _ValidPanel.
-            if (CommandID > 49 && CommandID <= 99)
+            if (CommandID > (int)PacketID.tagPacketRange._PacketFromPcTop && CommandID <= (int)PacketID.tagPacketRange._PacketTotalTop)
             {
                 SC_ACK = PacketID.tagPacketValid._ValidPanel;
             }            
             // EXT PACKETS
-            if (CommandID >= 1 && CommandID <= 49)
+            if (CommandID >= (int)PacketID.tagPacketRange._PacketMin && CommandID <= (int)PacketID.tagPacketRange._PacketFromPcTop)
             {
                 SC_ACK = PacketID.tagPacketValid._ValidPc;
             }
@@ -515,7 +515,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         if (CmdID >= 1)
                         {
                             // STX X X : VV LEN DATA
-                            if (CmdID >= 1 && CmdID <= 99)
+                            if (CmdID >= (int)PacketID.tagPacketRange._PacketMin && CmdID <= (int)PacketID.tagPacketRange._PacketTotalTop)
                             {
                                 StringData = StringData.Remove(0, 2);
                                 CleanText = StringData;

@@ -2288,7 +2288,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 								// A single command is only accepted with an ID from 1 to 47 and a
 								// non-empty coded text. Anything else ends the pass without
 								// readying the entry.
-								if(ID < 1 || ID > 47 || tDevice == null || tDevice.CodedText.Count == 0){
+								if(ID < (int)PacketID.tagPacketRange._PacketMin || ID > (int)PacketID.tagPacketRange._PacketMax || tDevice == null || tDevice.CodedText.Count == 0){
 									return ReturnFlg;
 								}
 								SObj.TextToDevice = tDevice;
