@@ -262,11 +262,11 @@ namespace LightSysPlus
             object view = null;
             try
             {
-                if (lead == 1)
+                if (lead == LEAD_PARTITION)
                 {
                     view = glacialListViewPartitions;
                 }
-                else if (lead == 3)
+                else if (lead == LEAD_UO)
                 {
                     view = glacialListViewOutputsStatus;
                 }
@@ -289,11 +289,11 @@ namespace LightSysPlus
         /// </summary>
         private void SetStatusText(int lead, string text)
         {
-            if (lead == 1)
+            if (lead == LEAD_PARTITION)
             {
                 labelPartitionStatus.Text = text;
             }
-            else if (lead == 4)
+            else if (lead == LEAD_ACTIONS)
             {
                 labelActionsStatus.Text = text;
             }
@@ -593,7 +593,7 @@ namespace LightSysPlus
                 }
             }
             FireRequestExecuteEvent(op, args);
-            SetStatusText(1, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+            SetStatusText(LEAD_PARTITION, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 
             // Log Arm or Disarm event
             string label = string.Empty;
@@ -635,7 +635,7 @@ namespace LightSysPlus
             }
             // If no partition exists, an empty argument list is still sent.
             FireRequestExecuteEvent(tagOperationType.Arm, args);
-            SetStatusText(1, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+            SetStatusText(LEAD_PARTITION, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
         }
         #endregion
         #region toolStripMenuItemDisarmAll_Click
@@ -663,7 +663,7 @@ namespace LightSysPlus
                 FireRequestAuditEvent(actionTag, new Partition(partition, label));
             }
             FireRequestExecuteEvent(tagOperationType.Disarm, args);
-            SetStatusText(1, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+            SetStatusText(LEAD_PARTITION, LightSysPlus.Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
         }
         #endregion
 
@@ -929,12 +929,12 @@ namespace LightSysPlus
                             if (item.Status == tagVariantStatus.Success)
                             {
                                 ButtonSirenMute.Text = _sirenMuteText; ;
-                                SetStatusText(4, Properties.Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_OK_TEXT);
                             }
                             else if (item.Status == tagVariantStatus.Error)
                             {
                                 ButtonSirenMute.Text = _sirenMuteText; ;
-                                SetStatusText(4, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
                             }
 
                             // Once Updated or Failed, or any other status, has been seen, the wait
@@ -971,7 +971,7 @@ namespace LightSysPlus
                 List<object> args = new List<object>();
                 args.Add("A");
                 FireRequestExecuteEvent(tagOperationType.SirenMute, args);
-                SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
 
                 // Log mute siren
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(ButtonSirenMute.Text));

@@ -64,7 +64,7 @@ namespace LightSysPlus
 		{
 			// Lead 1 is the partition list and lead 3 the output list; column -1 carries the row's
 			// full status string, which is parsed and stored in the row's Tag.
-			if (lead == 1)
+			if (lead == LEAD_PARTITION)
 			{
 				
 				GLListView glkListView = (GLListView)GetGlacialViewByLead(lead);
@@ -103,7 +103,7 @@ namespace LightSysPlus
 
 				UpdateStatusTroubleLedIcon();
 			}
-			else if (lead == 3)
+			else if (lead == LEAD_UO)
 			{
 				GLListView glkListView = (GLListView)GetGlacialViewByLead(lead);
 				if (glkListView != null)
@@ -206,7 +206,7 @@ namespace LightSysPlus
 			object o = null;
 			try
 			{
-				if (lead == 1)
+				if (lead == LEAD_PARTITION)
 				{
 					GLVSubItem write_item = new GLVSubItem();
 					if (item != null)
@@ -214,15 +214,15 @@ namespace LightSysPlus
 						// Column 1 is the name, column 2 the status text; for column -1 null is
 						// returned so that no cell is written, and the row only gets its Tag and
 						// color.
-						if (column == 1)
+						if (column == PARTITION_COLUMN_INDEX_LABEL)
 						{
 							write_item.Text = (string)item.Value;
 						}
-						else if (column == 2)
+						else if (column == PARTITION_COLUMN_INDEX_STATUS)
 						{
 							SetPartitionStatusText(write_item, item);
 						}
-						else if (column == -1)
+						else if (column == NO_COLUMN_INDEX)
 						{
 							write_item = null;
 							SetTroubleStatus(lead, row, item);
@@ -240,20 +240,20 @@ namespace LightSysPlus
 						Validator.SetColor(write_item, false);
 					}
 				}
-				else if (lead == 3)
+				else if (lead == LEAD_UO)
 				{
 					GLVSubItem write_item = new GLVSubItem();
 					if (item != null)
 					{
-						if (column == 1)
+						if (column == UO_COLUMN_INDEX_LABEL)
 						{
 							write_item.Text = (string)item.Value;
 						}
-						else if (column == 2)
+						else if (column == UO_COLUMN_INDEX_STATUS)
 						{
 							SetUOStatusText(write_item, item);
 						}
-						else if (column == -1)
+						else if (column == NO_COLUMN_INDEX)
 						{
 							write_item = null;
 							SetTroubleStatus(lead, row, item);

@@ -47,9 +47,9 @@ namespace LightSysPlus
                     GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
                     // The first argument selects the list: 1 is the partitions list and 3 the
                     // outputs list, as GetGlacialViewByLead resolves in Post.
-                    GLVSubItem subValue = (GLVSubItem)Linkage(1, i, 1,
+                    GLVSubItem subValue = (GLVSubItem)Linkage(LEAD_PARTITION, i, PARTITION_COLUMN_INDEX_LABEL,
                      Bank.GetItem(VariantNames.Partition.GetLabel(i + 1), TagItemBehavior.Stored));
-                    GLVSubItem subDefaultStatus = (GLVSubItem)Linkage(1, i, 2,
+                    GLVSubItem subDefaultStatus = (GLVSubItem)Linkage(LEAD_PARTITION, i, PARTITION_COLUMN_INDEX_STATUS,
                      Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                     Item.SubItems.Add(subLabel);
                     Item.SubItems.Add(subValue);
@@ -58,7 +58,7 @@ namespace LightSysPlus
                     // Linkage with sub-item -1 registers the status item against the whole row;
                     // Post later finds it through SearchElement with the list index, row and
                     // sub-item.
-                    Linkage(1, i, -1,
+                    Linkage(LEAD_PARTITION, i, NO_COLUMN_INDEX,
                      Bank.GetDefault(VariantNames.Status.GetPartition(i + 1)));
                 }
                 EnabledParirion();
@@ -188,12 +188,12 @@ namespace LightSysPlus
 
                     GLVItem Item = new GLVItem();
                     GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
-                    GLVSubItem subValue = (GLVSubItem)Linkage(3, i, 1,
+                    GLVSubItem subValue = (GLVSubItem)Linkage(LEAD_UO, i, UO_COLUMN_INDEX_LABEL,
                      Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                     GLVSubItem subStatus = new GLVSubItem();
                     if (0 != isVisible)
                     {
-                        subStatus = (GLVSubItem)Linkage(3, i, 2,
+                        subStatus = (GLVSubItem)Linkage(LEAD_UO, i, UO_COLUMN_INDEX_STATUS,
                             Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                     }
 
@@ -204,7 +204,7 @@ namespace LightSysPlus
 
                     if (0 != isVisible)
                     {
-                        Linkage(3, i, -1,
+                        Linkage(LEAD_UO, i, NO_COLUMN_INDEX,
                             Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                     }
                 }
@@ -246,16 +246,16 @@ namespace LightSysPlus
 
                         GLVItem Item = new GLVItem();
                         GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
-                        GLVSubItem subValue = (GLVSubItem)Linkage(1, i, 1,
+                        GLVSubItem subValue = (GLVSubItem)Linkage(LEAD_PARTITION, i, PARTITION_COLUMN_INDEX_LABEL,
                          Bank.GetItem(VariantNames.Partition.GetLabel(i + 1)));
-                        GLVSubItem subStatus = (GLVSubItem)Linkage(1, i, 2,
+                        GLVSubItem subStatus = (GLVSubItem)Linkage(LEAD_PARTITION, i, PARTITION_COLUMN_INDEX_STATUS,
                          Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                         Item.SubItems.Add(subLabel);
                         Item.SubItems.Add(subValue);
                         Item.SubItems.Add(subStatus);
                         glacialListViewPartitions.Items.Add(Item);
 
-                        Linkage(1, i, -1,
+                        Linkage(LEAD_PARTITION, i, NO_COLUMN_INDEX,
                          Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
                         VariantItem vi = Bank.GetItem(VariantNames.Status.GetPartition(i + 1));
                         StatusPartitionArgs parStatus = GetPartitionStatus(vi);
@@ -408,14 +408,14 @@ namespace LightSysPlus
 
                         GLVItem Item = new GLVItem();
                         GLVSubItem subLabel = new GLVSubItem(ser.ToString(i + 1));
-                        GLVSubItem subValue = (GLVSubItem)Linkage(3, i, 1,
+                        GLVSubItem subValue = (GLVSubItem)Linkage(LEAD_UO, i, UO_COLUMN_INDEX_LABEL,
                          Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                         GLVSubItem subStatus = new GLVSubItem();
                         // Unallocated outputs keep an empty status sub-item and get no row link,
                         // so Post never updates them.
                         if (isOutputExists)
                         {
-                            subStatus = (GLVSubItem)Linkage(3, i, 2,
+                            subStatus = (GLVSubItem)Linkage(LEAD_UO, i, UO_COLUMN_INDEX_STATUS,
                                 Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                         }
                         Item.SubItems.Add(subLabel);
@@ -425,7 +425,7 @@ namespace LightSysPlus
 
                         if (isOutputExists)
                         {
-                            Linkage(3, i, -1,
+                            Linkage(LEAD_UO, i, NO_COLUMN_INDEX,
                                 Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
                         }
                     }
@@ -670,7 +670,7 @@ namespace LightSysPlus
                             // Any non-null LastError counts as failure; slot 1 shows the result
                             // of both arming and disarming.
                             String result = (args.LastError == null) ? Resources.ITEM_STATUS_OK_TEXT : Resources.ITEM_STATUS_ERROR_TEXT;
-                            SetStatusText(1, result);
+                            SetStatusText(LEAD_PARTITION, result);
                             break;
                         }
                     case tagOperationType.Disarm:
@@ -678,13 +678,13 @@ namespace LightSysPlus
                             ArmDisarmArgs args = (ArmDisarmArgs)Arguments[0];
                             int partitionId = args.Partition;
                             String result = (args.LastError == null) ? Resources.ITEM_STATUS_OK_TEXT : Resources.ITEM_STATUS_ERROR_TEXT;
-                            SetStatusText(1, result);
+                            SetStatusText(LEAD_PARTITION, result);
                             break;
                         }
                     case tagOperationType.RemoteReset:
                         // Other panel states leave the remote reset status slot 4 unchanged.
-                        if (Status == tagPanelStatus.Ready) { SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT); }
-                        else if (Status == tagPanelStatus.Error || Status == tagPanelStatus.InProgMode) { SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT); }
+                        if (Status == tagPanelStatus.Ready) { SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT); }
+                        else if (Status == tagPanelStatus.Error || Status == tagPanelStatus.InProgMode) { SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT); }
                         break;
                 }
             }

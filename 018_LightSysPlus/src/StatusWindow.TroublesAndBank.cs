@@ -447,11 +447,11 @@ namespace LightSysPlus
 					GLVSubItem Sub0 = new GLVSubItem(_stc.ToString(i + 1)); // Set partition no
 					// Linkage takes the list number, the row index and the column; the partition
 					// list is list 1 and the outputs list is list 3.
-					GLVSubItem Sub1 = (GLVSubItem)Linkage(1, i, 1, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1),
+					GLVSubItem Sub1 = (GLVSubItem)Linkage(LEAD_PARTITION, i, PARTITION_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Partition.GetLabel(i + 1),
 						TagItemBehavior.Stored)); // Set partition name
 
 
-					GLVSubItem Sub2 = (GLVSubItem)Linkage(1, i, 2, Bank.GetItem(VariantNames.Status.GetPartition(i + 1))); // Set partition status
+					GLVSubItem Sub2 = (GLVSubItem)Linkage(LEAD_PARTITION, i, PARTITION_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetPartition(i + 1))); // Set partition status
 					Item.SubItems.Add(Sub0);
 					Item.SubItems.Add(Sub1);
 					Item.SubItems.Add(Sub2);
@@ -459,7 +459,7 @@ namespace LightSysPlus
 
 					// Column -1 links the status item to the whole row rather than to a single
 					// cell.
-					Linkage(1, i, -1, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
+					Linkage(LEAD_PARTITION, i, NO_COLUMN_INDEX, Bank.GetItem(VariantNames.Status.GetPartition(i + 1)));
 				}
 				// Called after all partition rows exist, since it works on the filled list.
 				EnabledParirion();
@@ -572,12 +572,12 @@ namespace LightSysPlus
 					_assistant.Bank.Add(Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
 					GLVItem Item = new GLVItem();
 					GLVSubItem Sub0 = new GLVSubItem(_stc.ToString(i + 1));
-					GLVSubItem Sub1 = (GLVSubItem)Linkage(3, i, 1, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
+					GLVSubItem Sub1 = (GLVSubItem)Linkage(LEAD_UO, i, UO_COLUMN_INDEX_LABEL, Bank.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
 
 					GLVSubItem Sub2 = new GLVSubItem();
 					if (true == isExitstOutput)
 					{
-						Sub2 = (GLVSubItem)Linkage(3, i, 2, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
+						Sub2 = (GLVSubItem)Linkage(LEAD_UO, i, UO_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
 					}
 
 					Item.SubItems.Add(Sub0);
@@ -587,7 +587,7 @@ namespace LightSysPlus
 
 					if (true == isExitstOutput)
 					{
-						Linkage(3, i, -1, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
+						Linkage(LEAD_UO, i, NO_COLUMN_INDEX, Bank.GetItem(VariantNames.Status.GetOutput(i + 1)));
 					}
 				}
 				UpdateBtnText();
