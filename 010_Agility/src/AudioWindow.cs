@@ -1231,7 +1231,7 @@ namespace Agility
         {
             GLListView glv = (GLListView)sender;
             bool result = true;
-            foreach (GLVItem item in ((GlacialListView)glv).Items)
+            foreach (GLVItem item in glv.Items)
             {
                 foreach (GLVSubItem subitem in item.SubItems)
                 {
@@ -1240,7 +1240,7 @@ namespace Agility
                     int column = item.SubItems.IndexOf(subitem);
                     if (column != COLUMN_INDEX_NUMBER && column != COLUMN_INDEX_LABEL)
                     {
-                        int row = ((GlacialListView)glv).Items.IndexOf(item);
+                        int row = glv.Items.IndexOf(item);
                         object value = _assistant.GetSubItemValue(subitem);
 
                         bool validated = _assistant.Validate(row, column, value);
@@ -1264,7 +1264,7 @@ namespace Agility
         /// </summary>
         private string GetFiledColumnText(int column, int index)
         {
-            return string.Format("({0}) {1}", index, ((GlacialListView)glacialListViewMessages).Columns[column].Text);
+            return string.Format("({0}) {1}", index, glacialListViewMessages.Columns[column].Text);
         }
 
         private Article.Group BuildMessagesArticleGroup(int audio_selector, int g_index, string text)
@@ -1447,7 +1447,7 @@ namespace Agility
         {
             GLListView glv = (GLListView)source;
 
-            int row = ((GlacialListView)glv).Items.IndexOf(args.Item);
+            int row = glv.Items.IndexOf(args.Item);
             int column = args.Column;
             object value = null;
 

@@ -28,7 +28,7 @@ namespace Agility
             var nGroup = GetLeadByGlacialListView(grid);
             // The row's position in its grid is the item ID used by the assistant, so the grid
             // rows must stay in the assistant's order.
-            int nItemID = ((GlacialListView)grid).Items.IndexOf(args.Item);
+            int nItemID = grid.Items.IndexOf(args.Item);
             int nSubItemID = args.Column;
             object objValue = null;
             var t_control = args.Control;
@@ -110,7 +110,7 @@ namespace Agility
         {
             var grid = (GLListView)source;
             var nGroup = GetLeadByGlacialListView(grid);
-            int nItemID = ((GlacialListView)grid).Items.IndexOf(args.Item);
+            int nItemID = grid.Items.IndexOf(args.Item);
             int nSubItemID = args.ColumnIndex;
             // Both Unchecked and Indeterminate become false.
             bool bValue = args.NewCheckValue == CheckState.Checked ? true : false;

@@ -464,7 +464,7 @@ namespace Agility
             foreach (Control item in GetCDIControls())
             {
                 // Controls whose Tag maps to no item are left out of the combined status.
-                VariantItem var_i = (VariantItem)_assistant.GetItem(item.Tag);
+                VariantItem var_i = _assistant.GetItem(item.Tag);
                 if (var_i != null)
                 {
                     StatusZoneArgs status = GetZoneStatus(var_i);
