@@ -202,12 +202,12 @@ namespace LightSys
             // The casts to int do not change anything here, because the literals are already int.
             return new List<DropDownItem>()
             {
-                new DropDownItem((int) 0, DropDownText.IP_KEEP_ALIVE_TEST_DISABLED_TEXT), 				// IP Keep Alive Test. Test is disabled.
-                new DropDownItem((int) 1, DropDownText.IP_KEEP_ALIVE_10_SEC_TEXT), 						// 10 Seconds.
-                new DropDownItem((int) 2, DropDownText.IP_KEEP_ALIVE_1_MIN_TEXT), 						// 1 Minute.
-                new DropDownItem((int) 3, DropDownText.IP_KEEP_ALIVE_1_HOUR_TEXT), 						// 1 Hour
-                new DropDownItem((int) 4, DropDownText.IP_KEEP_ALIVE_1_DAY_TEXT), 						// 1 Day.
-                new DropDownItem((int) 5, DropDownText.IP_KEEP_ALIVE_1_MONTH_TEXT), 					// 1 Month.
+                new DropDownItem(0, DropDownText.IP_KEEP_ALIVE_TEST_DISABLED_TEXT), 				// IP Keep Alive Test. Test is disabled.
+                new DropDownItem(1, DropDownText.IP_KEEP_ALIVE_10_SEC_TEXT), 						// 10 Seconds.
+                new DropDownItem(2, DropDownText.IP_KEEP_ALIVE_1_MIN_TEXT), 						// 1 Minute.
+                new DropDownItem(3, DropDownText.IP_KEEP_ALIVE_1_HOUR_TEXT), 						// 1 Hour
+                new DropDownItem(4, DropDownText.IP_KEEP_ALIVE_1_DAY_TEXT), 						// 1 Day.
+                new DropDownItem(5, DropDownText.IP_KEEP_ALIVE_1_MONTH_TEXT), 					// 1 Month.
 
             };
         }
@@ -222,10 +222,10 @@ namespace LightSys
             // Each call returns a fresh list in this fixed display order.
             return new List<DropDownItem>()
             {
-                new DropDownItem((int) 3, DropDownText.AUDIO_SELECT_ZONE_TEXT),
-                new DropDownItem((int) 1, DropDownText.AUDIO_SELECT_PARTITION_TEXT),
-                new DropDownItem((int) 2, DropDownText.AUDIO_SELECT_OUTPUT_TEXT),
-                new DropDownItem((int) 0, DropDownText.AUDIO_SELECT_MACRO_TEXT),
+                new DropDownItem(3, DropDownText.AUDIO_SELECT_ZONE_TEXT),
+                new DropDownItem(1, DropDownText.AUDIO_SELECT_PARTITION_TEXT),
+                new DropDownItem(2, DropDownText.AUDIO_SELECT_OUTPUT_TEXT),
+                new DropDownItem(0, DropDownText.AUDIO_SELECT_MACRO_TEXT),
             };
         }
 
@@ -238,9 +238,9 @@ namespace LightSys
             // Each call returns a fresh three-item list.
             return new List<DropDownItem>()
             {
-                new DropDownItem((int) 0, DropDownText.SCHEDULE_TYPE_PARTITION_TEXT),
-                new DropDownItem((int) 1, DropDownText.SCHEDULE_TYPE_UO_TEXT),
-                new DropDownItem((int) 2, DropDownText.SCHEDULE_TYPE_USER_LIMIT),
+                new DropDownItem(0, DropDownText.SCHEDULE_TYPE_PARTITION_TEXT),
+                new DropDownItem(1, DropDownText.SCHEDULE_TYPE_UO_TEXT),
+                new DropDownItem(2, DropDownText.SCHEDULE_TYPE_USER_LIMIT),
             };
         }
 
@@ -253,8 +253,8 @@ namespace LightSys
             // Each call returns a fresh two-item list.
             return new List<DropDownItem>()
             {
-                new DropDownItem((int) 0, DropDownText.SCHEDULE_ARM_MODE_AWAY_TEXT),
-                new DropDownItem((int) 1, DropDownText.SCHEDULE_ARM_MODE_STAY_TEXT)
+                new DropDownItem(0, DropDownText.SCHEDULE_ARM_MODE_AWAY_TEXT),
+                new DropDownItem(1, DropDownText.SCHEDULE_ARM_MODE_STAY_TEXT)
             };
         }
 
@@ -267,9 +267,9 @@ namespace LightSys
             // Each call returns a fresh three-item list. Group is last, with value 2.
             return new List<DropDownItem>()
             {
-                new DropDownItem((int) 0, DropDownText.SCHEDULE_ARM_MODE_AWAY_TEXT),
-                new DropDownItem((int) 1, DropDownText.SCHEDULE_ARM_MODE_STAY_TEXT),
-                new DropDownItem((int) 2, DropDownText.SCHEDULE_ARM_MODE_GROUP_TEXT)
+                new DropDownItem(0, DropDownText.SCHEDULE_ARM_MODE_AWAY_TEXT),
+                new DropDownItem(1, DropDownText.SCHEDULE_ARM_MODE_STAY_TEXT),
+                new DropDownItem(2, DropDownText.SCHEDULE_ARM_MODE_GROUP_TEXT)
             };
         }
     }

@@ -17,12 +17,12 @@ namespace LightSys
             return new List<DropDownItem>()
             {
 
-                new DropDownItem((int)0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT),
-                new DropDownItem((int)1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_ARM_TEXT),
-                new DropDownItem((int)3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_STAY_TEXT),
-                new DropDownItem((int)4, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_GROUP_TEXT),
-                new DropDownItem((int)6, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_PANIC_TEXT),
-                new DropDownItem((int)5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT),
+                new DropDownItem(0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT),
+                new DropDownItem(1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_ARM_TEXT),
+                new DropDownItem(3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_STAY_TEXT),
+                new DropDownItem(4, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_GROUP_TEXT),
+                new DropDownItem(6, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_PANIC_TEXT),
+                new DropDownItem(5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT),
             };
         }
 
@@ -35,11 +35,11 @@ namespace LightSys
             return new List<DropDownItem>()
             {
 
-                new DropDownItem((int)0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_NOT_USED_TEXT),
-                new DropDownItem((int)1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_ARM_TEXT),
-                new DropDownItem((int)3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_STAY_TEXT),
-                new DropDownItem((int)4, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_GROUP_TEXT),
-                new DropDownItem((int)5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_OUTPUT_TEXT),
+                new DropDownItem(0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_NOT_USED_TEXT),
+                new DropDownItem(1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_ARM_TEXT),
+                new DropDownItem(3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_STAY_TEXT),
+                new DropDownItem(4, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_GROUP_TEXT),
+                new DropDownItem(5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_OUTPUT_TEXT),
             };
         }
 
@@ -52,13 +52,13 @@ namespace LightSys
             return new List<DropDownItem>()
             {
 
-                new DropDownItem((int)0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT),
-                new DropDownItem((int)1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_ARM_TEXT),
-                new DropDownItem((int)3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_STAY_TEXT),
-                new DropDownItem((int)4, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_GROUP_TEXT),
-                new DropDownItem((int)6, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_PANIC_TEXT),
-                new DropDownItem((int)5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT),
-                new DropDownItem((int)7, LightSys.Globals.DropDownText.KEY_FOB_BUTTON_STATUS_VOICE_TEXT),
+                new DropDownItem(0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT),
+                new DropDownItem(1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_ARM_TEXT),
+                new DropDownItem(3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_STAY_TEXT),
+                new DropDownItem(4, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_GROUP_TEXT),
+                new DropDownItem(6, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_PANIC_TEXT),
+                new DropDownItem(5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT),
+                new DropDownItem(7, LightSys.Globals.DropDownText.KEY_FOB_BUTTON_STATUS_VOICE_TEXT),
             };
         }
 
@@ -72,8 +72,8 @@ namespace LightSys
             return new List<DropDownItem>()
             {
 
-                new DropDownItem((int)0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_1_NOT_USED_TEXT),
-                new DropDownItem((int)1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_1_ARM_TEXT),
+                new DropDownItem(0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_1_NOT_USED_TEXT),
+                new DropDownItem(1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_1_ARM_TEXT),
             };
         }
 
@@ -85,8 +85,8 @@ namespace LightSys
             return new List<DropDownItem>()
             {
 
-                new DropDownItem((int)0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_2_NOT_USED_TEXT),
-                new DropDownItem((int)2, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_2_DISARM_TEXT),
+                new DropDownItem(0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_2_NOT_USED_TEXT),
+                new DropDownItem(2, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_2_DISARM_TEXT),
             };
         }
 
@@ -99,9 +99,9 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem((int)0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT),
-                new DropDownItem((int)5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT),
-                new DropDownItem((int)7, LightSys.Globals.DropDownText.KEY_FOB_BUTTON_STATUS_VOICE_TEXT),
+                new DropDownItem(0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_NOT_USED_TEXT),
+                new DropDownItem(5, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_3_OUTPUT_TEXT),
+                new DropDownItem(7, LightSys.Globals.DropDownText.KEY_FOB_BUTTON_STATUS_VOICE_TEXT),
             };
         }
 
@@ -113,8 +113,8 @@ namespace LightSys
             return new List<DropDownItem>()
             {
 
-                new DropDownItem((int)0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_NOT_USED_TEXT),
-                new DropDownItem((int)3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_STAY_TEXT),
+                new DropDownItem(0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_NOT_USED_TEXT),
+                new DropDownItem(3, LightSys.Globals.DropDownText.KEY_FOB_1WAY_BUTTON_4_STAY_TEXT),
             };
         }
 
@@ -127,7 +127,7 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 127, LightSys.Globals.DropDownText.KEY_FOB_1WAY_OUTPUT_NONE_TEXT ),
+                new DropDownItem( 127, LightSys.Globals.DropDownText.KEY_FOB_1WAY_OUTPUT_NONE_TEXT ),
             };
         }
 
@@ -139,7 +139,7 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_OUTPUT_NONE_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_OUTPUT_NONE_TEXT ),
             };
         }
 
@@ -152,8 +152,8 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_DEFINE_AS_UNSIGNED_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_DEFINE_AS_1WAY_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.KEY_FOB_1WAY_DEFINE_AS_UNSIGNED_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.KEY_FOB_1WAY_DEFINE_AS_1WAY_TEXT ),
             };
         }
 
@@ -165,8 +165,8 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.KEY_FOB_2WAY_DEFINE_AS_UNSIGNED_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.KEY_FOB_2WAY_DEFINE_AS_2WAY_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.KEY_FOB_2WAY_DEFINE_AS_UNSIGNED_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.KEY_FOB_2WAY_DEFINE_AS_2WAY_TEXT ),
             };
         }
 
@@ -177,9 +177,9 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.KEY_PAD_FUNCTION_KEY_NONE_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.KEY_PAD_FUNCTION_KEY_PANIC_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.KEY_PAD_FUNCTION_KEY_MS_LISTEN_TALK_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.KEY_PAD_FUNCTION_KEY_NONE_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.KEY_PAD_FUNCTION_KEY_PANIC_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.KEY_PAD_FUNCTION_KEY_MS_LISTEN_TALK_TEXT ),
             };
         }
 
@@ -190,8 +190,8 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.PERIODIC_TEST_DO_NOT_CALL_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.PERIODIC_TEST_AS_INTERVAL_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.PERIODIC_TEST_DO_NOT_CALL_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.PERIODIC_TEST_AS_INTERVAL_TEXT ),
             };
         }
 
@@ -204,16 +204,16 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.PERIODIC_TEST_DO_NOT_CALL_TEXT ),
-                new DropDownItem( (int) 8, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_1_HOUR_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_1_DAY_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_2_DAY_TEXT ),
-                new DropDownItem( (int) 3, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_3_DAY_TEXT ),
-                new DropDownItem( (int) 4, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_4_DAY_TEXT ),
-                new DropDownItem( (int) 5, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_5_DAY_TEXT ),
-                new DropDownItem( (int) 6, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_6_DAY_TEXT ),
-                new DropDownItem( (int) 7, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_7_DAY_TEXT ),
-                new DropDownItem( (int) 9, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_30_DAY_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.PERIODIC_TEST_DO_NOT_CALL_TEXT ),
+                new DropDownItem( 8, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_1_HOUR_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_1_DAY_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_2_DAY_TEXT ),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_3_DAY_TEXT ),
+                new DropDownItem( 4, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_4_DAY_TEXT ),
+                new DropDownItem( 5, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_5_DAY_TEXT ),
+                new DropDownItem( 6, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_6_DAY_TEXT ),
+                new DropDownItem( 7, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_7_DAY_TEXT ),
+                new DropDownItem( 9, LightSys.Globals.DropDownText.PERIODIC_TEST_DAY_30_DAY_TEXT ),
             };
         }
 
@@ -224,9 +224,9 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.SOUNDERS_STROB_CONTROL_OFF_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.SOUNDERS_STROB_CONTROL_FOLLOW_BELL_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.SOUNDERS_STROB_CONTROL_FOLLOW_ALARM_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.SOUNDERS_STROB_CONTROL_OFF_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.SOUNDERS_STROB_CONTROL_FOLLOW_BELL_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.SOUNDERS_STROB_CONTROL_FOLLOW_ALARM_TEXT ),
             };
         }
 
@@ -238,11 +238,11 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_2_TEXT ),
-                new DropDownItem( (int) 3, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_3_TEXT ),
-                new DropDownItem( (int) 4, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_4_TEXT ), 
-                new DropDownItem( (int) 5, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_5_TEXT ),
-                new DropDownItem( (int) 6, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_6_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_2_TEXT ),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_3_TEXT ),
+                new DropDownItem( 4, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_4_TEXT ), 
+                new DropDownItem( 5, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_5_TEXT ),
+                new DropDownItem( 6, LightSys.Globals.DropDownText.SOUNDERS_STROB_BLINK_6_TEXT ),
             };
         }
 
@@ -254,8 +254,8 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 114, LightSys.Globals.DropDownText.SOUNDERS_TYPE_INTERNAL_TEXT ),
-                new DropDownItem( (int) 113, LightSys.Globals.DropDownText.SOUNDERS_TYPE_EXTERNAL_TEXT ),
+                new DropDownItem( 114, LightSys.Globals.DropDownText.SOUNDERS_TYPE_INTERNAL_TEXT ),
+                new DropDownItem( 113, LightSys.Globals.DropDownText.SOUNDERS_TYPE_EXTERNAL_TEXT ),
             };
         }
 
@@ -266,10 +266,10 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_SILENT_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_BELL_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_BUZZER_TEXT ),
-                new DropDownItem( (int) 3, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_BELL_AND_BUZZER_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_SILENT_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_BELL_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_BUZZER_TEXT ),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.SYSTEM_TAMPER_SOUND_BELL_AND_BUZZER_TEXT ),
             };
         }
 
@@ -280,8 +280,8 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.CODES_CODE_LENGTH_4_DIGITS_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.CODES_CODE_LENGTH_6_DIGITS_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.CODES_CODE_LENGTH_4_DIGITS_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.CODES_CODE_LENGTH_6_DIGITS_TEXT ),
             };
         }
         /// <summary>
@@ -292,8 +292,8 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.IOEXP_FOLLOW_ZONE_ALL_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_FOLLOW_ZONE_ANY_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.IOEXP_FOLLOW_ZONE_ALL_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_FOLLOW_ZONE_ANY_TEXT ),
             };
         }
         /// <summary>
@@ -303,8 +303,8 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.IOEXP_FOLLOW_PARTITION_ALL_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_FOLLOW_PARTITION_ANY_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.IOEXP_FOLLOW_PARTITION_ALL_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_FOLLOW_PARTITION_ANY_TEXT ),
             };
         }
 
@@ -317,10 +317,10 @@ namespace LightSys
         {
             return new List<DropDownItem> 
             {
-                new DropDownItem( (int)0, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_PSTN_GSM_TEXT),
-                new DropDownItem( (int)1, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_GSM_PSTN_TEXT),
-                new DropDownItem( (int)2, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_PSTN_ONLY_TEXT),
-                new DropDownItem( (int)3, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_GSM_ONLY_TEXT),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_PSTN_GSM_TEXT),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_GSM_PSTN_TEXT),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_PSTN_ONLY_TEXT),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_VOICE_GSM_ONLY_TEXT),
             };
         }
 
@@ -332,10 +332,10 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int)0, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_IP_GPRS_TEXT),
-                new DropDownItem( (int)1, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_GPRS_IP_TEXT ),
-                new DropDownItem( (int)2, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_IP_TEXT ),
-                new DropDownItem( (int)3, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_GPRS_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_IP_GPRS_TEXT),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_GPRS_IP_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_IP_TEXT ),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.FOLLOW_ME_TYPE_EMAIL_GPRS_TEXT ),
             };
         }
 
@@ -346,9 +346,9 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int)0, LightSys.Globals.DropDownText.FOLLOW_ME_TYPES_VOICE_TEXT ),
-                new DropDownItem( (int)1, LightSys.Globals.DropDownText.FOLLOW_ME_TYPES_EMAIL_TEXT ),
-                new DropDownItem( (int)2, LightSys.Globals.DropDownText.FOLLOW_ME_TYPES_SMS_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.FOLLOW_ME_TYPES_VOICE_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.FOLLOW_ME_TYPES_EMAIL_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.FOLLOW_ME_TYPES_SMS_TEXT ),
             };
         }
 
@@ -360,9 +360,9 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.IOEXP_DETECTORS_TERMINATION_NC_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_DETECTORS_TERMINATION_EOL_TEXT ),
-                new DropDownItem( (int) 3, LightSys.Globals.DropDownText.IOEXP_DETECTORS_TERMINATION_NO_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.IOEXP_DETECTORS_TERMINATION_NC_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_DETECTORS_TERMINATION_EOL_TEXT ),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.IOEXP_DETECTORS_TERMINATION_NO_TEXT ),
             };
         }
 
@@ -375,17 +375,17 @@ namespace LightSys
         {
             return new List<DropDownItem>()
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_NORMAL_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_SLOW_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_FAST_TEXT ),
-                new DropDownItem( (int) 4, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_1D2_HOUR_TEXT ),
-                new DropDownItem( (int) 5, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_1_HOUR_TEXT ),
-                new DropDownItem( (int) 6, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_1E5_HOUR_TEXT ),
-                new DropDownItem( (int) 7, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_2_HOUR_TEXT ),
-                new DropDownItem( (int) 8, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_2E5_HOUR_TEXT ),
-                new DropDownItem( (int) 9, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_3_HOUR_TEXT ),
-                new DropDownItem( (int) 10, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_3E5_HOUR_TEXT ),
-                new DropDownItem( (int) 11, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_4_HOUR_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_NORMAL_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_SLOW_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_FAST_TEXT ),
+                new DropDownItem( 4, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_1D2_HOUR_TEXT ),
+                new DropDownItem( 5, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_1_HOUR_TEXT ),
+                new DropDownItem( 6, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_1E5_HOUR_TEXT ),
+                new DropDownItem( 7, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_2_HOUR_TEXT ),
+                new DropDownItem( 8, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_2E5_HOUR_TEXT ),
+                new DropDownItem( 9, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_3_HOUR_TEXT ),
+                new DropDownItem( 10, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_3E5_HOUR_TEXT ),
+                new DropDownItem( 11, LightSys.Globals.DropDownText.IOEXP_DETECTORS_LOOP_RESPONSE_4_HOUR_TEXT ),
             };
         }
 
@@ -396,8 +396,8 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_DETECTORS_REPORT_NORMAL_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.IOEXP_DETECTORS_REPORT_FAST_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_DETECTORS_REPORT_NORMAL_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.IOEXP_DETECTORS_REPORT_FAST_TEXT ),
             };
         }
 
@@ -408,11 +408,11 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_NONE_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_SYSTEM_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_PARTITION_TEXT ),
-                new DropDownItem( (int) 3, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_ZONE_TEXT ),
-                new DropDownItem( (int) 4, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_CODE_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_NONE_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_SYSTEM_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_PARTITION_TEXT ),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_ZONE_TEXT ),
+                new DropDownItem( 4, LightSys.Globals.DropDownText.IOEXP_OUTPUT_TYPE_CODE_TEXT ),
             };
         }
 
@@ -424,10 +424,10 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_ZONE_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_ALARM_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_ARM_TEXT ),
-                new DropDownItem( (int) 23, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_DISARM_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_ZONE_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_ALARM_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_ARM_TEXT ),
+                new DropDownItem( 23, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_ZONE_DISARM_TEXT ),
             };
         }
 
@@ -441,32 +441,32 @@ namespace LightSys
         {
             return new List<DropDownItem>
             {
-                new DropDownItem( (int) 0, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_READY_TEXT ),
-                new DropDownItem( (int) 1, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ALARM_TEXT ),
-                new DropDownItem( (int) 2, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ARM_TEXT ),
-                new DropDownItem( (int) 3, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BURGLARY_TEXT ),
-                new DropDownItem( (int) 4, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_FIRE_TEXT ),
-                new DropDownItem( (int) 5, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_PANIC_TEXT ),
-                new DropDownItem( (int) 6, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_MEDIC_TEXT ),
-                new DropDownItem( (int) 8, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BUZZER_TEXT ),
-                new DropDownItem( (int) 10, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_CHIME_TEXT ),
-                new DropDownItem( (int) 11, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_EXIT_ENTRY_TEXT ),
-                new DropDownItem( (int) 12, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_FIRE_TROUBLE_TEXT ),
-                new DropDownItem( (int) 13, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_DAY_TROUBLE_TEXT ),
-                new DropDownItem( (int) 7, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_TROUBLE_TEXT ),
-                new DropDownItem( (int) 14, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_STAY_ARM_TEXT ),
-                new DropDownItem( (int) 15, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_TAMPER_TEXT ),
-                new DropDownItem( (int) 23, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_DISARM_TEXT ),
-                new DropDownItem( (int) 22, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_TEXT ),
-                new DropDownItem( (int) 28, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_AND_STAY_OFF_TEXT ),
-                new DropDownItem( (int) 16, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_BYPASS_TEXT ),
-                new DropDownItem( (int) 17, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_AUTO_ARM_TEXT ),
-                new DropDownItem( (int) 18, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_LOST_TEXT ),
-                new DropDownItem( (int) 20, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_TRIGGER_TEXT ),
-                new DropDownItem( (int) 21, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_STROB_TRIGGER_TEXT ),
-                new DropDownItem( (int) 24, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_FAIL_TO_ARM_TEXT ),
-                new DropDownItem( (int) 19, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_CONFIRM_ALARM_TEXT ),
-                new DropDownItem( (int) 9, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_DURESS_TEXT ),
+                new DropDownItem( 0, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_READY_TEXT ),
+                new DropDownItem( 1, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ALARM_TEXT ),
+                new DropDownItem( 2, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ARM_TEXT ),
+                new DropDownItem( 3, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BURGLARY_TEXT ),
+                new DropDownItem( 4, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_FIRE_TEXT ),
+                new DropDownItem( 5, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_PANIC_TEXT ),
+                new DropDownItem( 6, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_MEDIC_TEXT ),
+                new DropDownItem( 8, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BUZZER_TEXT ),
+                new DropDownItem( 10, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_CHIME_TEXT ),
+                new DropDownItem( 11, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_EXIT_ENTRY_TEXT ),
+                new DropDownItem( 12, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_FIRE_TROUBLE_TEXT ),
+                new DropDownItem( 13, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_DAY_TROUBLE_TEXT ),
+                new DropDownItem( 7, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_TROUBLE_TEXT ),
+                new DropDownItem( 14, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_STAY_ARM_TEXT ),
+                new DropDownItem( 15, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_TAMPER_TEXT ),
+                new DropDownItem( 23, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_DISARM_TEXT ),
+                new DropDownItem( 22, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_TEXT ),
+                new DropDownItem( 28, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_AND_STAY_OFF_TEXT ),
+                new DropDownItem( 16, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_BYPASS_TEXT ),
+                new DropDownItem( 17, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_AUTO_ARM_TEXT ),
+                new DropDownItem( 18, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_ZONE_LOST_TEXT ),
+                new DropDownItem( 20, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_BELL_TRIGGER_TEXT ),
+                new DropDownItem( 21, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_STROB_TRIGGER_TEXT ),
+                new DropDownItem( 24, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_FAIL_TO_ARM_TEXT ),
+                new DropDownItem( 19, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_CONFIRM_ALARM_TEXT ),
+                new DropDownItem( 9, LightSys.Globals.DropDownText.IOEXP_OUTPUT_FOLLOW_PARTITION_DURESS_TEXT ),
             };
         }
     }
