@@ -210,8 +210,7 @@ namespace Agility
             Command command = IScreen_Device.GetCommand(variant_name);
             if (command != null)
             {
-                object d_value = IScreen_Device.GetDefaultValue(command);
-                result = new VariantItem(variant_name, d_value, false);
+                result = new VariantItem(variant_name, IScreen_Device.GetDefaultValue(command), false);
             }
             return result;
         }

@@ -698,8 +698,7 @@ namespace Agility
             TeldaNix.Configuration.Data.Authorization.Device _d = AccessRights.GetDevice(IScreen_Device.Signature);
             if (_d != null)
             {
-                string _t = this.GetType().FullName;
-                _authorize_screen = _d.GetScreen(_t);
+                _authorize_screen = _d.GetScreen(this.GetType().FullName);
             }
         }
 

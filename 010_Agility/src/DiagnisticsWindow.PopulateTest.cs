@@ -87,8 +87,7 @@ namespace Agility
 
                 // An entry is added even when statusMessage is still empty, so callers always get
                 // one item unless an exception was thrown.
-                DropDownItem ddItem = new DropDownItem(calculatedIndex, statusMessage);
-                items.Add(ddItem);
+                items.Add(new DropDownItem(calculatedIndex, statusMessage));
              
             }
             catch (Exception ex)

@@ -577,8 +577,7 @@ namespace Agility
             }
 
             // The range from the item's command is applied to the control before its value is set.
-            Command command = IScreen_Assistant.GetCommand(item);
-            Collector.SetControlRange(control, command);
+            Collector.SetControlRange(control, IScreen_Assistant.GetCommand(item));
 
             // The IO battery picture is display only. It is not given a value through Collector
             // and gets no Validating handler, so it is never checked or written back.

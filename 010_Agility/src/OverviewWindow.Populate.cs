@@ -471,8 +471,7 @@ namespace Agility
         {
           TeldaNix.Configuration.Data.Authorization.Device authorize_device = AccessRights.GetDevice(this._device.Signature);
           if (authorize_device != null) {
-            string screen_key = this.GetType().FullName;
-            this._authorize_screen = authorize_device.GetScreen(screen_key);
+            this._authorize_screen = authorize_device.GetScreen(this.GetType().FullName);
           }
         }
 

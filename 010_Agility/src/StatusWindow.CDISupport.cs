@@ -212,8 +212,7 @@ namespace Agility
 
             if (index != Assistant.NoneIndex)
             {
-                string zone_variant_name = VariantNames.Zone.GetLabel(index + 1);
-                FireRequestScreenPopupEvent(typeof(DetectorsWindow), zone_variant_name, false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
+                FireRequestScreenPopupEvent(typeof(DetectorsWindow), VariantNames.Zone.GetLabel(index + 1), false, true, GUI.ScreenPopupCellBackColor, GUI.ScreenPopupCellForeColor);
             }
         }
 

@@ -305,8 +305,7 @@ namespace Agility
                 if (((StatusPartitionArgs)item.Tag).Exists == true)
                 {
                     int index = glacialListViewPartitions.Items.IndexOf(item) + 1;
-                    ArmDisarmArgs info = new ArmDisarmArgs(index);
-                    args.Add(info);
+                    args.Add(new ArmDisarmArgs(index));
                     string title = string.Empty;
                     VariantItem vari = _assistant.GetItem(VariantNames.Partition.GetLabel(index));
                     if (vari != null)
@@ -327,8 +326,7 @@ namespace Agility
                 if (((StatusPartitionArgs)item.Tag).Exists == true)
                 {
                     int index = glacialListViewPartitions.Items.IndexOf(item) + 1;
-                    ArmDisarmArgs info = new ArmDisarmArgs(index);
-                    args.Add(info);
+                    args.Add(new ArmDisarmArgs(index));
                     string title = string.Empty;
                     VariantItem vari = _assistant.GetItem(VariantNames.Partition.GetLabel(index));
                     if (vari != null)
@@ -353,8 +351,7 @@ namespace Agility
                     if (dr == DialogResult.OK)
                     {
                         now = win.TimeStamp;
-                        string timeStampFormat = DateTimeTypeEditor.CustomCultureDateTimeFormat();
-                        labelDeviceClock.Text = now.ToString(timeStampFormat);
+                        labelDeviceClock.Text = now.ToString(DateTimeTypeEditor.CustomCultureDateTimeFormat());
                     }
                     else if (dr == DialogResult.Cancel)
                         return;
@@ -422,8 +419,7 @@ namespace Agility
                 // Output numbers sent to the panel are the 1-based row position.
                 int index = glacialListViewOutputsStatus.Items.IndexOf(item);
                 List<object> args = new List<object>();
-                ActiveDeactiveUOArgs uo = new ActiveDeactiveUOArgs(index + 1);
-                args.Add(uo);
+                args.Add(new ActiveDeactiveUOArgs(index + 1));
 
                 FireRequestExecuteEvent(tagOperationType.ActivateUO, args);
             }
@@ -437,8 +433,7 @@ namespace Agility
                 object tag = item.Tag;
                 int index = glacialListViewOutputsStatus.Items.IndexOf(item);
                 List<object> args = new List<object>();
-                ActiveDeactiveUOArgs uo = new ActiveDeactiveUOArgs(index + 1);
-                args.Add(uo);
+                args.Add(new ActiveDeactiveUOArgs(index + 1));
 
                 FireRequestExecuteEvent(tagOperationType.DeactivateUO, args);
             }

@@ -373,8 +373,7 @@ namespace Agility
 			if (i != Assistant.NoneIndex)
 			{
 				List<object> objs = new List<object>();
-				string snapshotPirCamera = VariantNames.Zone.GetSnapshotPirCamera(i + 1);
-				objs.Add(snapshotPirCamera);
+				objs.Add(VariantNames.Zone.GetSnapshotPirCamera(i + 1));
 				this.FireRequestExecuteEvent(tagOperationType.SnapshotPirCamera, objs);
 			}
 		}

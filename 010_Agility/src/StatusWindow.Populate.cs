@@ -452,8 +452,7 @@ namespace Agility
             {
                 // The screen's rights are looked up by the full type name, the same string that
                 // Signature returns.
-                string screen_name = GetType().FullName;
-                _authorize_screen = device.GetScreen(screen_name);
+                _authorize_screen = device.GetScreen(GetType().FullName);
             }
             // The clock button follows the user right, even when no device entry was found.
             buttonSetClock.Enabled = AccessRights.User.SetClock;

@@ -705,8 +705,7 @@ namespace Agility {
                     _assistant.Linkage(control.Tag, item);
                 } else
                 {
-                    Command command = _assistant.GetCommand(item);
-                    TeldaNix.Configuration.Services.Collector.SetControlRange(control, command);
+                    TeldaNix.Configuration.Services.Collector.SetControlRange(control, _assistant.GetCommand(item));
                     if (TeldaNix.Configuration.Services.Collector.SetControlValue(control, item))
                     {
                         _assistant.SetColor(control, item);

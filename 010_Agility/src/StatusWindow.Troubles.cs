@@ -130,8 +130,7 @@ namespace Agility
                     }
                     if (gtl_subitems.Count > 0) {
                         VariantItem item = _assistant.Bank.GetItem(VariantNames.Repeater.GetLabel(i + 1), TagItemBehavior.Stored);
-                        GTLTreeNode node = GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)item.Value), gtl_subitems);
-                        gtl_nodes.Add(node);
+                        gtl_nodes.Add(GenerateTroubleNode(string.Format("{0}. {1}", (i + 1), (string)item.Value), gtl_subitems));
                     }
                     gtl_subitems.Clear();
                 }
