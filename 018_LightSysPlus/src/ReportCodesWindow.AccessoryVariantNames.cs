@@ -27,7 +27,7 @@ namespace LightSysPlus
             // Category 1 is the keypad and 11 is the COB.
             switch (category)
             {
-                case 1: //keypad
+                case KeypadCategory: //keypad
                     // Within each category, the row number selects the event pair. The rows differ
                     // per accessory, so the same row number means a different event in another
                     // category.
@@ -75,7 +75,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 2: //expander
+                case ZoneExpenderCategory: //expander
                     switch (row)
                     {
                         case 1: //tamper
@@ -92,7 +92,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 3: //output exp
+                case OutputExpenderCategory: //output exp
                     switch (row)
                     {
                         case 1: //tamper
@@ -109,7 +109,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 4: //siren
+                case SounderCategory: //siren
                     switch (row)
                     {
                         case 1: //tamper
@@ -172,7 +172,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 5: //receiver
+                case ReceiverCategory: //receiver
                     switch (row)
                     {
                         case 1: //tamper
@@ -211,7 +211,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 6: //Key Fob
+                case RemoteControlCategory: //Key Fob
                     // For key fobs the row pair is arm and disarm, not an event and its restore.
                     // Column 1 is arm and column 2 is disarm.
                     switch (row)
@@ -241,7 +241,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 7:  //power suply
+                case PowerSupplyCategory:  //power suply
                     switch (row)
                     {
                         case 1: //tamper
@@ -318,7 +318,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 8: //voice module
+                case VoiceModuleCategory: //voice module
                     switch (row)
                     {
                         case 1: //tamper
@@ -335,7 +335,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 9: //BusExpander
+                case BusExpanderCategory: //BusExpander
                     switch (row)
                     {
                         case 1: //tamper
@@ -352,7 +352,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 10: //Proximity Key Reader
+                case ProximityKeyReaderCategory: //Proximity Key Reader
                     switch (row)
                     {
                         case 1: //tamper
@@ -369,7 +369,7 @@ namespace LightSysPlus
                     }
                     break;
 
-                case 11: //COB
+                case CobCategory: //COB
                     switch (row)
                     {
                         case 1: //tamper
@@ -426,70 +426,70 @@ namespace LightSysPlus
         {
             // The keypad gets no column 0 entry, unlike every other category here, so a keypad
             // header lookup for column 0 finds nothing in this table.
-            _headerTable.Add(new AccessoryItem { Categoty = 1, Column = 1, Text = VariantNames.ReportCodes.AccessoryKeypadColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 1, Column = 2, Text = VariantNames.ReportCodes.AccessoryKeypadColumnTamperRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 2, Column = 0, Text = VariantNames.ReportCodes.AccessoryZoneExpanderColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 2, Column = 1, Text = VariantNames.ReportCodes.AccessoryZoneExpanderColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 2, Column = 2, Text = VariantNames.ReportCodes.AccessoryZoneExpanderColumnTamperRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 3, Column = 0, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 3, Column = 1, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 3, Column = 2, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamperRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 0, Text = VariantNames.ReportCodes.AccessorySounderColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 1, Text = VariantNames.ReportCodes.AccessorySounderColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 2, Text = VariantNames.ReportCodes.AccessorySounderColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = KeypadCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryKeypadColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = KeypadCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryKeypadColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = ZoneExpenderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryZoneExpanderColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = ZoneExpenderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryZoneExpanderColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = ZoneExpenderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryZoneExpanderColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = OutputExpenderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = OutputExpenderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = OutputExpenderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessorySounderColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessorySounderColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessorySounderColumnTamperRestore });
             // Siren header columns 3 to 8 carry two columns per event: columns 3 and 4 for low
             // battery, 5 and 6 for bell trouble, and 7 and 8 for aux trouble.
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 3, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBattery });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 4, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBatteryRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 5, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTrouble });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 6, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTroubleRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 7, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTrouble });
-            _headerTable.Add(new AccessoryItem { Categoty = 4, Column = 8, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTroubleRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 5, Column = 0, Text = VariantNames.ReportCodes.AccessoryReceiverColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 5, Column = 1, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 5, Column = 2, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 3, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBattery });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 4, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBatteryRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 5, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTrouble });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 6, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTroubleRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 7, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTrouble });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 8, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTroubleRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryReceiverColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamperRestore });
             // Receiver header columns 3 to 6 line up with rows 2 and 3 of the variant lookup:
             // jamming and its restore, then lost and its restore.
-            _headerTable.Add(new AccessoryItem { Categoty = 5, Column = 3, Text = VariantNames.ReportCodes.AccessoryReceiverColumnJamming });
-            _headerTable.Add(new AccessoryItem { Categoty = 5, Column = 4, Text = VariantNames.ReportCodes.AccessoryReceiverColumnJammingRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 5, Column = 5, Text = VariantNames.ReportCodes.AccessoryReceiverColumnLost });
-            _headerTable.Add(new AccessoryItem { Categoty = 5, Column = 6, Text = VariantNames.ReportCodes.AccessoryReceiverColumnLostRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 3, Text = VariantNames.ReportCodes.AccessoryReceiverColumnJamming });
+            _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 4, Text = VariantNames.ReportCodes.AccessoryReceiverColumnJammingRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 5, Text = VariantNames.ReportCodes.AccessoryReceiverColumnLost });
+            _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 6, Text = VariantNames.ReportCodes.AccessoryReceiverColumnLostRestore });
             // For the key fob, column 1 is a label rather than an event. Arm and disarm start at
             // column 2, so header columns are offset by one relative to the other categories.
-            _headerTable.Add(new AccessoryItem { Categoty = 6, Column = 0, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 6, Column = 1, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLabel });
-            _headerTable.Add(new AccessoryItem { Categoty = 6, Column = 2, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnArm });
-            _headerTable.Add(new AccessoryItem { Categoty = 6, Column = 3, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnDisarm });
-            _headerTable.Add(new AccessoryItem { Categoty = 6, Column = 4, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBattery });
-            _headerTable.Add(new AccessoryItem { Categoty = 6, Column = 5, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBatteryRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 0, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 1, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 2, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnTamperRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 3, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnLowBattery });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 4, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnLowBatteryRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 5, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnBellTrouble });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 6, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnBellTroubleRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 7, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAcLoss });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 8, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAcLossRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 9, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAuxFail });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 10, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAuxOk });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 11, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnOverload });
-            _headerTable.Add(new AccessoryItem { Categoty = 7, Column = 12, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnOverloadRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 8, Column = 0, Text = VariantNames.ReportCodes.AccessoryVoiceModuleColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 8, Column = 1, Text = VariantNames.ReportCodes.AccessoryVoiceModuleColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 8, Column = 2, Text = VariantNames.ReportCodes.AccessoryVoiceModuleColumnTamperRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 9, Column = 0, Text = VariantNames.ReportCodes.AccessoryBusExpanderColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 9, Column = 1, Text = VariantNames.ReportCodes.AccessoryBusExpanderColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 9, Column = 2, Text = VariantNames.ReportCodes.AccessoryBusExpanderColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLabel });
+            _headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnArm });
+            _headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 3, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnDisarm });
+            _headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 4, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBattery });
+            _headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 5, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLowBatteryRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 3, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnLowBattery });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 4, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnLowBatteryRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 5, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnBellTrouble });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 6, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnBellTroubleRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 7, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAcLoss });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 8, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAcLossRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 9, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAuxFail });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 10, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnAuxOk });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 11, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnOverload });
+            _headerTable.Add(new AccessoryItem { Categoty = PowerSupplyCategory, Column = 12, Text = VariantNames.ReportCodes.AccessoryPowerSupplyColumnOverloadRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = VoiceModuleCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryVoiceModuleColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = VoiceModuleCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryVoiceModuleColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = VoiceModuleCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryVoiceModuleColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = BusExpanderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryBusExpanderColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = BusExpanderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryBusExpanderColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = BusExpanderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryBusExpanderColumnTamperRestore });
             // Category 10 gets no header entries here, although GetAccessrotyVariantName does
             // resolve cells for it.
-            _headerTable.Add(new AccessoryItem { Categoty = 11, Column = 0, Text = VariantNames.ReportCodes.AccessoryCobColumnNumber });
-            _headerTable.Add(new AccessoryItem { Categoty = 11, Column = 1, Text = VariantNames.ReportCodes.AccessoryCobColumnTamper });
-            _headerTable.Add(new AccessoryItem { Categoty = 11, Column = 2, Text = VariantNames.ReportCodes.AccessoryCobColumnTamperRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 11, Column = 3, Text = VariantNames.ReportCodes.AccessoryCobColumnAcLoss });
-            _headerTable.Add(new AccessoryItem { Categoty = 11, Column = 4, Text = VariantNames.ReportCodes.AccessoryCobColumnAcLossRestore });
-            _headerTable.Add(new AccessoryItem { Categoty = 11, Column = 5, Text = VariantNames.ReportCodes.AccessoryCobColumnLowBattery });
-            _headerTable.Add(new AccessoryItem { Categoty = 11, Column = 6, Text = VariantNames.ReportCodes.AccessoryCobColumnLowBatteryRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = CobCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryCobColumnNumber });
+            _headerTable.Add(new AccessoryItem { Categoty = CobCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryCobColumnTamper });
+            _headerTable.Add(new AccessoryItem { Categoty = CobCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryCobColumnTamperRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = CobCategory, Column = 3, Text = VariantNames.ReportCodes.AccessoryCobColumnAcLoss });
+            _headerTable.Add(new AccessoryItem { Categoty = CobCategory, Column = 4, Text = VariantNames.ReportCodes.AccessoryCobColumnAcLossRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = CobCategory, Column = 5, Text = VariantNames.ReportCodes.AccessoryCobColumnLowBattery });
+            _headerTable.Add(new AccessoryItem { Categoty = CobCategory, Column = 6, Text = VariantNames.ReportCodes.AccessoryCobColumnLowBatteryRestore });
         }
 
         private void ReportCodesWindow_Load(object sender, EventArgs e)

@@ -74,7 +74,7 @@ namespace LightSysPlus
             // group included, eighteen groups are built; without it, seventeen.
             var group = new Group(startGroupIndex++, assistant.TrimLabelText(label5.Text + format));
             group.Add(gridIndex, new Grid(gridIndex, glacialListViewEmergency,
-                _assistant.GetVariantNames(1, glacialListViewEmergency)));
+                _assistant.GetVariantNames(LeadEmergency, glacialListViewEmergency)));
 
             #endregion group Emergency
 
@@ -82,7 +82,7 @@ namespace LightSysPlus
 
             var group2 = new Group(startGroupIndex++, assistant.TrimLabelText(label1.Text + format));
             group2.Add(gridIndex, new Grid(gridIndex, glacialListViewMainTroubles,
-                _assistant.GetVariantNames(2, glacialListViewMainTroubles)));
+                _assistant.GetVariantNames(LeadMainTrouble, glacialListViewMainTroubles)));
 
             #endregion group MainTroubles
 
@@ -90,7 +90,7 @@ namespace LightSysPlus
 
             var group3 = new Group(startGroupIndex++, assistant.TrimLabelText(tabPageArmDisarm.Text + " " + label11.Text + format));
             group3.Add(gridIndex, new Grid(gridIndex, glacialListViewArmDisarmUsers,
-                _assistant.GetVariantNames(3, glacialListViewArmDisarmUsers)));
+                _assistant.GetVariantNames(LeadArmDisarmUsers, glacialListViewArmDisarmUsers)));
 
             #endregion group ArmDisarmUsers
 
@@ -98,7 +98,7 @@ namespace LightSysPlus
 
             var group4 = new Group(startGroupIndex++, assistant.TrimLabelText(tabPageArmDisarm.Text + " " + label12.Text + format));
             group4.Add(gridIndex, new Grid(gridIndex, glacialListViewArmDisarmOther,
-                _assistant.GetVariantNames(4, glacialListViewArmDisarmOther)));
+                _assistant.GetVariantNames(LeadArmDisarmOther, glacialListViewArmDisarmOther)));
 
             #endregion group ArmDisarmOther
 
@@ -106,7 +106,7 @@ namespace LightSysPlus
 
             var group5 = (new Group(startGroupIndex++, assistant.TrimLabelText(tabPageDetectors.Text + format)));
             group5.Add(gridIndex, new Grid(gridIndex, glacialListViewDetectors,
-                _assistant.GetVariantNames(5, glacialListViewDetectors)));
+                _assistant.GetVariantNames(LeadDetectors, glacialListViewDetectors)));
 
             #endregion group Detectors
 
@@ -114,7 +114,7 @@ namespace LightSysPlus
 
             var group6 = new Group(startGroupIndex++, assistant.TrimLabelText(tabPageDetectors.Text + " " + label13.Text + format));
             group6.Add(gridIndex, new Grid(gridIndex, glacialListViewDetectorsOther,
-                _assistant.GetVariantNames(6, glacialListViewDetectorsOther)));
+                _assistant.GetVariantNames(LeadDetectorsAll, glacialListViewDetectorsOther)));
 
             #endregion group DetectorsOther
 
@@ -124,7 +124,7 @@ namespace LightSysPlus
             // have two spaces before the bracket.
             var group7 = new Group(startGroupIndex++, assistant.TrimLabelText(tabPageMisc.Text + " " + format));
             group7.Add(gridIndex, new Grid(gridIndex, glacialListViewMiscellanaeous,
-                _assistant.GetVariantNames(7, glacialListViewMiscellanaeous)));
+                _assistant.GetVariantNames(LeadMisc, glacialListViewMiscellanaeous)));
 
             #endregion group Miscellanaeous
 
@@ -133,27 +133,27 @@ namespace LightSysPlus
             // The accessory categories share one grid, glacialListViewAccessories. Each group must
             // refill it for its own category right before building its Grid, so the calls stay in
             // this order.
-            PopulateAccessoriesListView(1);
+            PopulateAccessoriesListView(KeypadCategory);
             var groupKeypad = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_KEYPAD_CATEGORY + " " + format));
             groupKeypad.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
-                _assistant.GetVariantNames(11, glacialListViewAccessories)));
+                _assistant.GetVariantNames(LeadKeypadCategory, glacialListViewAccessories)));
 
             #endregion
 
             #region group ZoneExpender
 
-            PopulateAccessoriesListView(2);
+            PopulateAccessoriesListView(ZoneExpenderCategory);
             var groupZoneExpender = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_ZONEEXPENDER_CATEGORY + " " + format));
             groupZoneExpender.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
-                _assistant.GetVariantNames(12, glacialListViewAccessories)));
+                _assistant.GetVariantNames(LeadZoneExpenderCategory, glacialListViewAccessories)));
 
             #endregion
 
             #region group OuputExpender
 
-            PopulateAccessoriesListView(3);
+            PopulateAccessoriesListView(OutputExpenderCategory);
             var groupOutputExpender = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_OUTPUTEXPENDER_CATEGORY + " " + format));
             groupOutputExpender.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
@@ -163,7 +163,7 @@ namespace LightSysPlus
 
             #region group Sounder
 
-            PopulateAccessoriesListView(4);
+            PopulateAccessoriesListView(SounderCategory);
             var groupSounder = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_SOUNDER_CATEGORY + " " + format));
             groupSounder.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
@@ -173,7 +173,7 @@ namespace LightSysPlus
 
             #region group Receiver
 
-            PopulateAccessoriesListView(5);
+            PopulateAccessoriesListView(ReceiverCategory);
             var groupReceiver = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_RECEIVER_CATEGORY + " " + format));
             groupReceiver.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
@@ -183,7 +183,7 @@ namespace LightSysPlus
 
             #region group RemoteControl
 
-            PopulateAccessoriesListView(6);
+            PopulateAccessoriesListView(RemoteControlCategory);
             var groupRemoteControl = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_REMOTECONTROL_CATEGORY + " " + format));
             groupRemoteControl.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
@@ -193,7 +193,7 @@ namespace LightSysPlus
 
             #region group PowerSupply
 
-            PopulateAccessoriesListView(7);
+            PopulateAccessoriesListView(PowerSupplyCategory);
             var groupPowerSupply = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_POWERSUPPLY_CATEGORY + " " + format));
             groupPowerSupply.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
@@ -203,7 +203,7 @@ namespace LightSysPlus
 
             #region group VoiceModule
 
-            PopulateAccessoriesListView(8);
+            PopulateAccessoriesListView(VoiceModuleCategory);
             var groupVoiceModule = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_VOICEMODULE_CATEGORY + " " + format));
             groupVoiceModule.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
@@ -213,7 +213,7 @@ namespace LightSysPlus
 
             #region group BusExpender
 
-            PopulateAccessoriesListView(9);
+            PopulateAccessoriesListView(BusExpanderCategory);
             var groupBusExpender = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_BUS_EXPANDER_CATEGORY + " " + format));
             groupBusExpender.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,
@@ -223,7 +223,7 @@ namespace LightSysPlus
 
             #region group Cob
 
-            PopulateAccessoriesListView(11);
+            PopulateAccessoriesListView(CobCategory);
             var groupCob = new Group(startGroupIndex++,
                 assistant.TrimLabelText(Resources.ACCESSORY_COB_CATEGORY + " " + format));
             groupCob.Add(gridIndex, new Grid(gridIndex, glacialListViewAccessories,

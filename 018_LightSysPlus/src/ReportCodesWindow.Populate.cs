@@ -787,7 +787,7 @@ namespace LightSysPlus
                 //
                 // Accessory category leads follow the category index
                 //
-                result = 10 + idx;
+                result = LeadAccessories + idx;
             }
             else if (glListview.Equals(glacialListViewRepeater))
             {

@@ -791,7 +791,7 @@ namespace LightSysPlus
                     // Accessory categories are offset by 10 to form the Linkage lead. For example,
                     // category 4 (sirens) becomes lead 14, which keeps them apart from the sheet
                     // leads 1 to 7.
-                    GLVSubItem byLinkage = this.Linkage(10 + categoryIndx, rowIndx - 1, colIndx, myVariant);
+                    GLVSubItem byLinkage = this.Linkage(LeadAccessories + categoryIndx, rowIndx - 1, colIndx, myVariant);
                     byItem.SubItems.Add(byLinkage);
                 } // for
 
@@ -814,7 +814,7 @@ namespace LightSysPlus
             switch (categoryIndx)
             {
                 // --- keypads
-                case 1:
+                case KeypadCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -832,7 +832,7 @@ namespace LightSysPlus
                     break;
 
                 // --- zone exp
-                case 2:
+                case ZoneExpenderCategory:
                     if (rowIndx == 0)
                     {
                         rowTitle = Resources.ZONE_EXP_TAMPER_ROW;
@@ -840,7 +840,7 @@ namespace LightSysPlus
                     break;
 
                 // --- output exo
-                case 3:
+                case OutputExpenderCategory:
                     if (rowIndx == 0)
                     {
                         rowTitle = Resources.OUTPUT_EXP_TAMPER_ROW;
@@ -848,7 +848,7 @@ namespace LightSysPlus
                     break;
 
                 // --- sirens
-                case 4:
+                case SounderCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -872,7 +872,7 @@ namespace LightSysPlus
                     break;
 
                 // --- receivers
-                case 5:
+                case ReceiverCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -893,7 +893,7 @@ namespace LightSysPlus
                     break;
 
                 // --- remote control
-                case 6:
+                case RemoteControlCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -907,7 +907,7 @@ namespace LightSysPlus
                     break;
 
                 // --- power supply
-                case 7:
+                case PowerSupplyCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -937,7 +937,7 @@ namespace LightSysPlus
                     break;
 
                 // --- Voice Module
-                case 8:
+                case VoiceModuleCategory:
                     if (rowIndx == 0)
                     {
                         rowTitle = Resources.VM_TAMPER_ROW;
@@ -945,7 +945,7 @@ namespace LightSysPlus
                     break;
 
                 // --- Bell Expander
-                case 9:
+                case BusExpanderCategory:
                     if (rowIndx == 0)
                     {
                         rowTitle = Resources.BE_TAMPER_ROW;
@@ -953,7 +953,7 @@ namespace LightSysPlus
                     break;
 
                 // --- Printer
-                case 10:
+                case ProximityKeyReaderCategory:
                     if (rowIndx == 0)
                     {
                         rowTitle = Resources.PR_TAMPER_ROW;
@@ -961,7 +961,7 @@ namespace LightSysPlus
                     break;
 
                 // --- Communication Box
-                case 11:
+                case CobCategory:
                     switch (rowIndx)
                     {
                         case 0:
@@ -990,19 +990,19 @@ namespace LightSysPlus
 
             switch (category)
             {
-                case 1:
+                case KeypadCategory:
                     rows = 3;
                     break;
-                case 2:
+                case ZoneExpenderCategory:
                     rows = 1;
                     break;
-                case 3:
+                case OutputExpenderCategory:
                     rows = 1;
                     break;
-                case 4:
+                case SounderCategory:
                     rows = 5;
                     break;
-                case 5:
+                case ReceiverCategory:
                     // The comparison is strictly greater than 3. A device at exactly version 3
                     // gets 2 receiver rows, so it has no lost row.
                     if (this._deviceVer > 3m)
@@ -1015,22 +1015,22 @@ namespace LightSysPlus
                     }
 
                     break;
-                case 6:
+                case RemoteControlCategory:
                     rows = 2;
                     break;
-                case 7:
+                case PowerSupplyCategory:
                     rows = 6;
                     break;
-                case 8:
+                case VoiceModuleCategory:
                     rows = 1;
                     break;
-                case 9:
+                case BusExpanderCategory:
                     rows = 1;
                     break;
-                case 10:
+                case ProximityKeyReaderCategory:
                     rows = 1;
                     break;
-                case 11:
+                case CobCategory:
                     rows = 3;
                     break;
             }
