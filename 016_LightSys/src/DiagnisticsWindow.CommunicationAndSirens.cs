@@ -379,12 +379,12 @@ namespace LightSys
                     // Ranges are written into the shared command definitions for this siren id, so
                     // they stay in force for later readings of that siren until another type
                     // changes them.
-                    command.RegularExpression.Minimum = 110;
-                    command.RegularExpression.Maximum = 147;
-                    com.RegularExpression.Minimum = 110;
-                    com.RegularExpression.Maximum = 147;
+                    command.RegularExpression.Minimum = BATTERY_VOLTAGE_SIRN_SIRN2_MIN;
+                    command.RegularExpression.Maximum = BATTERY_VOLTAGE_SIRN_SIRN2_MAX;
+                    com.RegularExpression.Minimum = BATTERY_LOAD_LEVEL_SIRN_SIRN2_MIN;
+                    com.RegularExpression.Maximum = BATTERY_LOAD_LEVEL_SIRN_SIRN2_MAX;
                     com2.RegularExpression.Minimum = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
-                    com2.RegularExpression.Maximum = 147;
+                    com2.RegularExpression.Maximum = AUXILIARY_VOLTAGE_SIRN_SIRN2_MAX;
                     com3.RegularExpression.Minimum = BELL_CURRENT_SIRN_SIRN2_MIN;
                     com3.RegularExpression.Maximum = BELL_CURRENT_SIRN_SIRN2_MAX;
                     com4.RegularExpression.Minimum = CHARGE_CURRENT_SIRN_SIRN2_MIN;
@@ -399,11 +399,11 @@ namespace LightSys
                     label34.Text = Resources.DIAGNOSTIC_LUM8_BATTERY_VOLTAGE;
                     labelLampCurrent.Text = Resources.DIAGNOSTIC_LUM8_AND_SIRN2_LAMP_CURRENT;
 
-                    command.RegularExpression.Minimum = 75;
-                    command.RegularExpression.Maximum = 107;
-                    com.RegularExpression.Minimum = 75;
-                    com.RegularExpression.Maximum = 107;
-                    com2.RegularExpression.Minimum = 110;
+                    command.RegularExpression.Minimum = BATTERY_VOLTAGE_LUM8_MIN;
+                    command.RegularExpression.Maximum = BATTERY_VOLTAGE_LUM8_MAX;
+                    com.RegularExpression.Minimum = BATTERY_LOAD_LEVEL_LUM8_MIN;
+                    com.RegularExpression.Maximum = BATTERY_LOAD_LEVEL_LUM8_MAX;
+                    com2.RegularExpression.Minimum = AUXILIARY_VOLTAGE_LUM8_MIN;
                     com2.RegularExpression.Maximum = AUXILIARY_VOLTAGE_LUM8_MAX;
                     com3.RegularExpression.Minimum = BELL_CURRENT_LUM8_MIN;
                     com3.RegularExpression.Maximum = BELL_CURRENT_LUM8_MAX;
