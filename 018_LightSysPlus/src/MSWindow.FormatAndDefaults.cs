@@ -230,12 +230,12 @@ namespace LightSysPlus
         {
             switch (rcFormat)
             {
-                case 0:
+                case MsFormatCid:
                 {
                     _format = TagReportCodesCommunicationFormat.CID;
                     break;
                 }
-                case 1:
+                case MsFormatSia:
                 {
                     _format = TagReportCodesCommunicationFormat.SIA;
                     break;

@@ -543,7 +543,7 @@ namespace LightSysPlus
 		private int GetDropDownItemValue(int row, int column)
 		{
 			GLVSubItem subItem = glacialListViewMonitoringStation.Items[row].SubItems[column];
-			DropDownItem dropDownItem = _assistant.GetDropDownItem(subItem, 0, column);
+			DropDownItem dropDownItem = _assistant.GetDropDownItem(subItem, MainLead, column);
 			return (int) dropDownItem.Value;
 		}
 
@@ -559,31 +559,31 @@ namespace LightSysPlus
 			{
 				// Columns 3 and 4 are text columns whose allowed range comes from their column
 				// command.
-				case 3:
-				case 4:
+				case ColumnIndexPhone:
+				case ColumnIndexIPAddress:
 					TextBox textBox = (TextBox) args.Control;
 					textBox.BackColor = TeldaNix.Configuration.Forms.ColorStylePicker.BackColor;
 					textBox.ForeColor = TeldaNix.Configuration.Forms.ColorStylePicker.ForeColor;
 					Command cmdNumbersTextBox = _assistant.GetColumnCommand(args.Column);
 					Collector.SetControlRange(textBox, cmdNumbersTextBox);
 					break;
-				case 1:
+				case ColumnIndexChannel:
 					// Tag 0 tells the change handler which column's links to follow; the event
 					// args travel in the control's Tag.
 					args.Item.Tag = 0;
 					Collector.Populate((ComboBox) args.Control,
-						_assistant.GetDropDownResources(0, args.Column), true);
+						_assistant.GetDropDownResources(MainLead, args.Column), true);
 					args.Control.Tag = args;
 					((ComboBox) args.Control).SelectedIndexChanged -=
 						OnComboBoxChannelSelectedIndexChanged;
 					((ComboBox) args.Control).SelectedIndexChanged +=
 						OnComboBoxChannelSelectedIndexChanged;
 					break;
-				case 2:
+				case ColumnIndexBackup:
 					// Column 2's choices depend on the value chosen in column 1 of the same row.
-					int value1 = GetDropDownItemValue(row, 1);
+					int value1 = GetDropDownItemValue(row, ColumnIndexChannel);
 					Collector.Populate((ComboBox) args.Control,
-						_assistant.GetDropDownResources(0, args.Column, value1), true);
+						_assistant.GetDropDownResources(MainLead, args.Column, value1), true);
 					break;
 			}
 		}
@@ -599,7 +599,7 @@ namespace LightSysPlus
 			{
 				// Tag 0 links the change to column 2, whose choices depend on it.
 				case 0:
-					linkedColumn = 2;
+					linkedColumn = ColumnIndexBackup;
 					break;
 			}
 			if (linkedColumn != -1)
@@ -608,7 +608,7 @@ namespace LightSysPlus
 				int row = glacialListViewMonitoringStation.Items.IndexOf(args.Item);
 				// Only values 0, 1 and 3 leave the linked cell editable and fill it from the
 				// station's backup item; any other value clears and disables it.
-				if ((value >= 0 && value <= 1) || value == 3)
+				if ((value >= ComboVoice && value <= ComboIP) || value == ComboSiaIp)
 				{
 					VariantItem backupItem = _bank.GetItem(VariantNames.MS.GetBackup(row + 1));
 					_assistant.AssignSubItemText(subItem, column, linkedColumn, value, backupItem.Value);
@@ -620,7 +620,7 @@ namespace LightSysPlus
 					subItem.DisableEmbeddedControl = true;
 				}
 
-				List<DropDownItem> items = _assistant.GetDropDownResources(0, linkedColumn, value);
+				List<DropDownItem> items = _assistant.GetDropDownResources(MainLead, linkedColumn, value);
 				// The stored value of the linked column is updated only when its text matches one
 				// of the new choices; a cleared cell matches none, so its stored value is left
 				// unchanged.

@@ -336,12 +336,12 @@ namespace LightSysPlus
 
         private void PopulateDropDownResources()
         {
-            // The 2 here is the backup column index. Its drop-down list is keyed by channel mode:
+            // The backup column's drop-down list is keyed by channel mode:
             // voice gets its own list, and IP and SIA-IP share one. Mode 2 gets none, which
             // matches the locked cell in the grid linkage.
-            _assistant.AddDropDownResources(MainLead, 2, ComboVoice, DropDownResourceManager.GetMsBackupVoice2());
-            _assistant.AddDropDownResources(MainLead, 2, ComboIP, DropDownResourceManager.GetMsBackupIP());
-            _assistant.AddDropDownResources(MainLead, 2, ComboSiaIp, DropDownResourceManager.GetMsBackupIP());
+            _assistant.AddDropDownResources(MainLead, ColumnIndexBackup, ComboVoice, DropDownResourceManager.GetMsBackupVoice2());
+            _assistant.AddDropDownResources(MainLead, ColumnIndexBackup, ComboIP, DropDownResourceManager.GetMsBackupIP());
+            _assistant.AddDropDownResources(MainLead, ColumnIndexBackup, ComboSiaIp, DropDownResourceManager.GetMsBackupIP());
         }
 
         public void FireRequestTransferEvent(Bundle bundle)
