@@ -695,10 +695,10 @@ namespace Agility
         {
             // When the signature has no device entry, the previous screen authorization is kept
             // unchanged.
-            TeldaNix.Configuration.Data.Authorization.Device _d = AccessRights.GetDevice(IScreen_Device.Signature);
-            if (_d != null)
+            TeldaNix.Configuration.Data.Authorization.Device device = AccessRights.GetDevice(IScreen_Device.Signature);
+            if (device != null)
             {
-                _authorize_screen = _d.GetScreen(this.GetType().FullName);
+                _authorize_screen = device.GetScreen(this.GetType().FullName);
             }
         }
 
