@@ -317,10 +317,10 @@ namespace LightSys
                 int id = (int)((DropDownItem)comboBoxBusDeviceSirenId.SelectedItem).Value;
 
                 Command command = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenBatteryVoltage(id));
-                Command com = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenBatteryLoadLevel(id));
-                Command com2 = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenAuxiliaryVoltage(id));
-                Command com3 = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenBellCurrent(id));
-                Command com4 = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenChargeCurrent(id));
+                Command batteryLoadCommand = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenBatteryLoadLevel(id));
+                Command auxiliaryVoltageCommand = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenAuxiliaryVoltage(id));
+                Command bellCurrentCommand = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenBellCurrent(id));
+                Command chargeCurrentCommand = _screenAssistant.GetCommand(VariantNames.Diagnostics.SirenChargeCurrent(id));
 
                 //Siren type
                 if (Bundle.GetItem(VariantNames.Sounders.GetTypes(id)).Value == null)
@@ -381,14 +381,14 @@ namespace LightSys
                     // changes them.
                     command.RegularExpression.Minimum = BATTERY_VOLTAGE_SIRN_SIRN2_MIN;
                     command.RegularExpression.Maximum = BATTERY_VOLTAGE_SIRN_SIRN2_MAX;
-                    com.RegularExpression.Minimum = BATTERY_LOAD_LEVEL_SIRN_SIRN2_MIN;
-                    com.RegularExpression.Maximum = BATTERY_LOAD_LEVEL_SIRN_SIRN2_MAX;
-                    com2.RegularExpression.Minimum = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
-                    com2.RegularExpression.Maximum = AUXILIARY_VOLTAGE_SIRN_SIRN2_MAX;
-                    com3.RegularExpression.Minimum = BELL_CURRENT_SIRN_SIRN2_MIN;
-                    com3.RegularExpression.Maximum = BELL_CURRENT_SIRN_SIRN2_MAX;
-                    com4.RegularExpression.Minimum = CHARGE_CURRENT_SIRN_SIRN2_MIN;
-                    com4.RegularExpression.Maximum = CHARGE_CURRENT_SIRN_SIRN2_MAX;
+                    batteryLoadCommand.RegularExpression.Minimum = BATTERY_LOAD_LEVEL_SIRN_SIRN2_MIN;
+                    batteryLoadCommand.RegularExpression.Maximum = BATTERY_LOAD_LEVEL_SIRN_SIRN2_MAX;
+                    auxiliaryVoltageCommand.RegularExpression.Minimum = AUXILIARY_VOLTAGE_SIRN_SIRN2_MIN;
+                    auxiliaryVoltageCommand.RegularExpression.Maximum = AUXILIARY_VOLTAGE_SIRN_SIRN2_MAX;
+                    bellCurrentCommand.RegularExpression.Minimum = BELL_CURRENT_SIRN_SIRN2_MIN;
+                    bellCurrentCommand.RegularExpression.Maximum = BELL_CURRENT_SIRN_SIRN2_MAX;
+                    chargeCurrentCommand.RegularExpression.Minimum = CHARGE_CURRENT_SIRN_SIRN2_MIN;
+                    chargeCurrentCommand.RegularExpression.Maximum = CHARGE_CURRENT_SIRN_SIRN2_MAX;
                 }
                 else if (sirenTypes == SIREN_LUM8_TYPE)
                 {
@@ -401,14 +401,14 @@ namespace LightSys
 
                     command.RegularExpression.Minimum = BATTERY_VOLTAGE_LUM8_MIN;
                     command.RegularExpression.Maximum = BATTERY_VOLTAGE_LUM8_MAX;
-                    com.RegularExpression.Minimum = BATTERY_LOAD_LEVEL_LUM8_MIN;
-                    com.RegularExpression.Maximum = BATTERY_LOAD_LEVEL_LUM8_MAX;
-                    com2.RegularExpression.Minimum = AUXILIARY_VOLTAGE_LUM8_MIN;
-                    com2.RegularExpression.Maximum = AUXILIARY_VOLTAGE_LUM8_MAX;
-                    com3.RegularExpression.Minimum = BELL_CURRENT_LUM8_MIN;
-                    com3.RegularExpression.Maximum = BELL_CURRENT_LUM8_MAX;
-                    com4.RegularExpression.Minimum = CHARGE_CURRENT_LUM8_MIN;
-                    com4.RegularExpression.Maximum = CHARGE_CURRENT_LUM8_MAX;
+                    batteryLoadCommand.RegularExpression.Minimum = BATTERY_LOAD_LEVEL_LUM8_MIN;
+                    batteryLoadCommand.RegularExpression.Maximum = BATTERY_LOAD_LEVEL_LUM8_MAX;
+                    auxiliaryVoltageCommand.RegularExpression.Minimum = AUXILIARY_VOLTAGE_LUM8_MIN;
+                    auxiliaryVoltageCommand.RegularExpression.Maximum = AUXILIARY_VOLTAGE_LUM8_MAX;
+                    bellCurrentCommand.RegularExpression.Minimum = BELL_CURRENT_LUM8_MIN;
+                    bellCurrentCommand.RegularExpression.Maximum = BELL_CURRENT_LUM8_MAX;
+                    chargeCurrentCommand.RegularExpression.Minimum = CHARGE_CURRENT_LUM8_MIN;
+                    chargeCurrentCommand.RegularExpression.Maximum = CHARGE_CURRENT_LUM8_MAX;
                 }
                 else
                 {
