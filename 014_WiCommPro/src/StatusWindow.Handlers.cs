@@ -126,10 +126,10 @@ namespace WiCommPro
             {
                 switch (lead)
                 {
-                    case 1:
+                    case LEAD_PARTITION:
                         view = glacialListViewPartitions;
                         break;
-                    case 3:
+                    case LEAD_UO:
                         view = glacialListViewOutputsStatus;
                         break;
                 }
@@ -151,10 +151,10 @@ namespace WiCommPro
         {
             switch (lead)
             {
-                case 1:
+                case LEAD_PARTITION:
                     labelPartitionStatus.Text = text;
                     break;
-                case 4:
+                case LEAD_ACTIONS:
                     labelActionsStatus.Text = text;
                     break;
                 default:
@@ -413,7 +413,7 @@ namespace WiCommPro
                 FireRequestExecuteEvent(opp, args);
                 // The wait text is set after the request is raised and is cleared again on the
                 // next row selection.
-                SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_PARTITION, Resources.ITEM_STATUS_PLEASE_WAIT);
                 string name = string.Empty;
                 VariantItem vi_name = _assistant.GetItem(VariantNames.Partition.GetLabel(position));
                 if (vi_name != null)
@@ -453,7 +453,7 @@ namespace WiCommPro
                 }
             }
             FireRequestExecuteEvent(tagOperationType.Arm, args);
-            SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
+            SetStatusText(LEAD_PARTITION, Resources.ITEM_STATUS_PLEASE_WAIT);
         }
 
         private void toolStripMenuItemDisarmAll_Click(object sender, EventArgs e)
@@ -480,7 +480,7 @@ namespace WiCommPro
                 }
             }
             FireRequestExecuteEvent(tagOperationType.Disarm, args);
-            SetStatusText(1, Resources.ITEM_STATUS_PLEASE_WAIT);
+            SetStatusText(LEAD_PARTITION, Resources.ITEM_STATUS_PLEASE_WAIT);
         }
 
 
@@ -682,7 +682,7 @@ namespace WiCommPro
                     // when the new reading matches the request. The wait flag is cleared on any
                     // non-null reading, so each toggle is judged once.
                     if (_buttonBuzzerWaitFor != buttonStatusWaitChange.NotWatting)
-                        SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
 
                     if (item.Value.GetType() == typeof(bool))
                     {
@@ -693,13 +693,13 @@ namespace WiCommPro
                             // one. This matches buttonBuzzer_MouseDown, which sends false and sets
                             // WaitForOn when the button shows on.
                             if (_buttonBuzzerWaitFor == buttonStatusWaitChange.WaitForOff)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                         }
                         else
                         {
                             buttonBuzzer.Text = Resources.BUZZER_STATUS_OFF;
                             if (_buttonBuzzerWaitFor == buttonStatusWaitChange.WaitForOn)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                         }
                     }
                     _buttonBuzzerWaitFor = buttonStatusWaitChange.NotWatting;
@@ -737,7 +737,7 @@ namespace WiCommPro
                 }
                 FireRequestExecuteEvent(tagOperationType.Buzzer, arguamets);
 
-                SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // Operation audit
                 // ---------------
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new TeldaNix.Configuration.Data.Audit.Additional.PlaneExtraText(buttonBuzzer.Text));
@@ -767,7 +767,7 @@ namespace WiCommPro
                 }
                 FireRequestExecuteEvent(tagOperationType.DoorChime, arguamets);
 
-                SetStatusText(4, Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_PLEASE_WAIT);
                 // Operation audit
                 // ---------------
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new TeldaNix.Configuration.Data.Audit.Additional.PlaneExtraText(buttonDoorChime.Text));
@@ -785,20 +785,20 @@ namespace WiCommPro
                 // Unlike the buzzer and box tamper setters, this writes the error text and clears
                 // the wait flag even when the chime item is missing or not a bool.
                 if (_buttonChimeWaitFor != buttonStatusWaitChange.NotWatting)
-                    SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+                    SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
                 if (item != null && item.Value != null && item.Value.GetType() == typeof(bool))
                 {
                     if ((bool)item.Value)
                     {
                         buttonDoorChime.Text = Resources.CHIME_STATUS_ON;
                         if (_buttonChimeWaitFor == buttonStatusWaitChange.WaitForOff)
-                            SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                            SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                     }
                     else
                     {
                         buttonDoorChime.Text = Resources.CHIME_STATUS_OFF;
                         if (_buttonChimeWaitFor == buttonStatusWaitChange.WaitForOn)
-                            SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                            SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                     }
                 }
                 _buttonChimeWaitFor = buttonStatusWaitChange.NotWatting;
@@ -826,7 +826,7 @@ namespace WiCommPro
                     // The wait flag is left untouched while the item is missing, so the check
                     // repeats on the next refresh.
                     if (_buttonMainBoxBypassTamperWaitFor != buttonStatusWaitChange.NotWatting)
-                        SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
 
                     if (item.Value.GetType() == typeof(bool))
                     {
@@ -837,13 +837,13 @@ namespace WiCommPro
                             // Here a true reading satisfies WaitForOn and a false one WaitForOff,
                             // the reverse of the buzzer and chime pairing.
                             if (_buttonMainBoxBypassTamperWaitFor == buttonStatusWaitChange.WaitForOn)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                         }
                         else
                         {
                             buttonBypassMainUnitTamper.Text = Resources.BOX_TAMPER_BYPASS;
                             if (_buttonMainBoxBypassTamperWaitFor == buttonStatusWaitChange.WaitForOff)
-                                SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+                                SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
                         }
                     }
                     _buttonMainBoxBypassTamperWaitFor = buttonStatusWaitChange.NotWatting;

@@ -29,7 +29,7 @@ namespace WiCommPro
         {
             // Lead 1 is the partition list and lead 3 the outputs list, as bank_populate calls it.
             // Any other lead changes nothing.
-            if (lead == 1)
+            if (lead == LEAD_PARTITION)
             {
                 GLListView list_view = (GLListView)this.GetGlacialViewByLead(lead);
                 if (list_view != null)
@@ -68,7 +68,7 @@ namespace WiCommPro
                     ChangeListItemBackColor(lead, row, status.Exists ? ColorStylePicker.BackColor : ColorStylePicker.ReadOnlyColor);
                 }
             }
-            else if (lead == 3)
+            else if (lead == LEAD_UO)
             {
                 GLListView list_view = (GLListView)this.GetGlacialViewByLead(lead);
                 if (list_view != null)
@@ -171,20 +171,20 @@ namespace WiCommPro
             Object result = null;
             try
             {
-                if (lead == 1)
+                if (lead == LEAD_PARTITION)
                 {
                     GLVSubItem subitem = new GLVSubItem();
                     if (item != null)
                     {
                         switch (column)
                         {
-                            case 1:
+                            case PARTITION_COLUMN_INDEX_LABEL:
                                 subitem.Text = (String)item.Value;
                                 break;
-                            case 2:
+                            case PARTITION_COLUMN_INDEX_STATUS:
                                 this.SetPartitionStatusText(subitem, item);
                                 break;
-                            case -1:
+                            case NO_COLUMN_INDEX:
                                 // Column -1 makes no cell. It only refreshes the row's stored
                                 // status, the context menu and the back color.
                                 subitem = null;
@@ -202,20 +202,20 @@ namespace WiCommPro
                         Validator.SetColor(subitem, false);
                     }
                 }
-                else if (lead == 3)
+                else if (lead == LEAD_UO)
                 {
                     GLVSubItem subitem = new GLVSubItem();
                     if (item != null)
                     {
                         switch (column)
                         {
-                            case 1:
+                            case UO_COLUMN_INDEX_LABEL:
                                 subitem.Text = (String)item.Value;
                                 break;
-                            case 2:
+                            case UO_COLUMN_INDEX_STATUS:
                                 this.SetUOStatusText(subitem, item);
                                 break;
-                            case -1:
+                            case NO_COLUMN_INDEX:
                                 subitem = null;
                                 this.SetTroubleStatus(lead, row, item);
                                 break;

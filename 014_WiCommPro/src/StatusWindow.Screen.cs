@@ -49,14 +49,14 @@ namespace WiCommPro
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(1, index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
-					GLVSubItem subItemStatus = (GLVSubItem)Linkage(1, index, 2, Bank.GetDefault(VariantNames.Status.GetPartition(index + 1)));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(LEAD_PARTITION, index, PARTITION_COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
+					GLVSubItem subItemStatus = (GLVSubItem)Linkage(LEAD_PARTITION, index, PARTITION_COLUMN_INDEX_STATUS, Bank.GetDefault(VariantNames.Status.GetPartition(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
 					item.SubItems.Add(subItemStatus);
 					glacialListViewPartitions.Items.Add(item);
 
-					Linkage(1, index, -1, Bank.GetDefault(VariantNames.Status.GetPartition(index + 1)));
+					Linkage(LEAD_PARTITION, index, NO_COLUMN_INDEX, Bank.GetDefault(VariantNames.Status.GetPartition(index + 1)));
 				    
 				}
 
@@ -119,14 +119,14 @@ namespace WiCommPro
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(3, index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Stored));
-					GLVSubItem subItemStatus = (GLVSubItem)Linkage(3, index, 2, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(LEAD_UO, index, UO_COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Stored));
+					GLVSubItem subItemStatus = (GLVSubItem)Linkage(LEAD_UO, index, UO_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
 					item.SubItems.Add(subItemStatus);
 					glacialListViewOutputsStatus.Items.Add(item);
 
-					Linkage(3, index, -1, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
+					Linkage(LEAD_UO, index, NO_COLUMN_INDEX, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
 				}
 
                 // for wcg DoorLock need add for recieve 
@@ -172,14 +172,14 @@ namespace WiCommPro
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(1, index, 1, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
-					GLVSubItem subItemStatus = (GLVSubItem)Linkage(1, index, 2, _assistant.GetItem(VariantNames.Status.GetPartition(index + 1)));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(LEAD_PARTITION, index, PARTITION_COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.Partition.GetLabel(index + 1), TagItemBehavior.Stored));
+					GLVSubItem subItemStatus = (GLVSubItem)Linkage(LEAD_PARTITION, index, PARTITION_COLUMN_INDEX_STATUS, _assistant.GetItem(VariantNames.Status.GetPartition(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
 					item.SubItems.Add(subItemStatus);
 					glacialListViewPartitions.Items.Add(item);
 					
-					Linkage(1, index, -1, _assistant.GetItem(VariantNames.Status.GetPartition(index + 1)));
+					Linkage(LEAD_PARTITION, index, NO_COLUMN_INDEX, _assistant.GetItem(VariantNames.Status.GetPartition(index + 1)));
 
                     // This is the same status item linked just above. Its parsed state decides
                     // whether a reset is needed.
@@ -295,14 +295,14 @@ namespace WiCommPro
 
 					GLVItem item = new GLVItem();
 					GLVSubItem subItemId = new GLVSubItem(converter.ToString(index + 1));
-					GLVSubItem subItemLabel = (GLVSubItem)Linkage(3, index, 1, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Stored));
-					GLVSubItem subItemStatus = (GLVSubItem)Linkage(3, index, 2, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
+					GLVSubItem subItemLabel = (GLVSubItem)Linkage(LEAD_UO, index, UO_COLUMN_INDEX_LABEL, _assistant.Bank.GetItem(VariantNames.UO.GetLabel(index + 1), TagItemBehavior.Stored));
+					GLVSubItem subItemStatus = (GLVSubItem)Linkage(LEAD_UO, index, UO_COLUMN_INDEX_STATUS, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
 					item.SubItems.Add(subItemId);
 					item.SubItems.Add(subItemLabel);
 					item.SubItems.Add(subItemStatus);
 					glacialListViewOutputsStatus.Items.Add(item);
 
-					Linkage(3, index, -1, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
+					Linkage(LEAD_UO, index, NO_COLUMN_INDEX, Bank.GetItem(VariantNames.Status.GetUO(index + 1)));
 				}
 
 				UpdateBtnText();
@@ -551,7 +551,7 @@ namespace WiCommPro
 							//get runtime value of partition
 							int part = operationArgs.Partition;
 							string textResult = (operationArgs.LastError == null) ? Resources.ITEM_STATUS_OK_TEXT : Resources.ITEM_STATUS_ERROR_TEXT;
-							SetStatusText(1, textResult);
+							SetStatusText(LEAD_PARTITION, textResult);
 						}
 						break;
 					case tagOperationType.RemoteReset:
@@ -560,11 +560,11 @@ namespace WiCommPro
 							// slot 4 text unchanged.
 							if (Status == tagPanelStatus.Done)
 							{
-								SetStatusText(4, Resources.ITEM_STATUS_OK_TEXT);
+								SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_OK_TEXT);
 							}
 							else if( (Status == tagPanelStatus.Error) || (Status == tagPanelStatus.Error) )
 							{
-								SetStatusText(4, Resources.ITEM_STATUS_ERROR_TEXT);
+								SetStatusText(LEAD_ACTIONS, Resources.ITEM_STATUS_ERROR_TEXT);
 							}
 						}
 						break;

@@ -43,7 +43,7 @@ namespace WiCommPro
                 }
 
                 this.FireRequestExecuteEvent(tagOperationType.BoxTamperBypass, item);
-                this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+                this.SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
                 this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonBypassMainUnitTamper.Text));
             }
         }
@@ -56,7 +56,7 @@ namespace WiCommPro
                 // reported mode matches the expected one. A mismatch leaves the error showing.
                 if(_buttonServiceModeWaitFor != buttonStatusWaitChange.NotWatting)
                 {
-                    SetStatusText(4, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
+                    SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
                 }
                 
 
@@ -66,7 +66,7 @@ namespace WiCommPro
                     this.buttonServiceMode.Text = Properties.Resources.EXIT_SERVICE_MODE_TEXT;
                     if (_buttonServiceModeWaitFor == buttonStatusWaitChange.WaitForOn)
                     {
-                        SetStatusText(4, Properties.Resources.ITEM_STATUS_OK_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_OK_TEXT);
                     }
                 }
                 else
@@ -74,7 +74,7 @@ namespace WiCommPro
                     this.buttonServiceMode.Text = Properties.Resources.ENTER_SERVICE_MODE_TEXT;
                     if (_buttonServiceModeWaitFor == buttonStatusWaitChange.WaitForOff)
                     {
-                        SetStatusText(4, Properties.Resources.ITEM_STATUS_OK_TEXT);
+                        SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_OK_TEXT);
                     }
                 }
                 // The wait is cleared after every refresh, so later unsolicited updates do not
@@ -103,7 +103,7 @@ namespace WiCommPro
                 }
 
                 this.FireRequestExecuteEvent(tagOperationType.ServiceMode, item);
-                this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+                this.SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
                 this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonServiceMode.Text));         
             }
         }
@@ -165,7 +165,7 @@ namespace WiCommPro
                 // The request, the wait text and the audit are sent in this order. An exception
                 // earlier in the method skips all three.
                 FireRequestExecuteEvent(tagOperationType.KeypadExEnBeep, items);
-                SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+                SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
                 FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangeKpExEnBeep.Text));
             }
             catch (Exception ex)
@@ -247,11 +247,11 @@ namespace WiCommPro
             {
                 if (!isWait)
                 {
-                    SetStatusText(4, Properties.Resources.ITEM_STATUS_OK_TEXT);
+                    SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_OK_TEXT);
                 }
                 else
                 {
-                    SetStatusText(4, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
+                    SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_ERROR_TEXT);
                 }
             }
         }
@@ -369,7 +369,7 @@ namespace WiCommPro
                    MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 this.FireRequestExecuteEvent(tagOperationType.PanelRestart, null);
-                this.SetStatusText(4, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
+                this.SetStatusText(LEAD_ACTIONS, Properties.Resources.ITEM_STATUS_PLEASE_WAIT);
                 this.FireRequestAuditEvent(TagAuditAction.PanelStatusActions, new PlaneExtraText(this.buttonOrangePanelRestart.Text));
             }
         }
