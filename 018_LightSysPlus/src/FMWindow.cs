@@ -541,9 +541,9 @@ namespace LightSysPlus
         /// </summary>
         private void PopulateDropDownResources()
         {
-            _assistant.AddDropDownResources(LeadFollowMe, 2, DropDownResourceManager.GetFollowMeType());
-            _assistant.AddDropDownResources(LeadFollowMe, 3, ComboVoice, DropDownResourceManager.GetFollowMeVoice());
-            _assistant.AddDropDownResources(LeadFollowMe, 3, ComboEmail, DropDownResourceManager.GetFollowMeEmail());
+            _assistant.AddDropDownResources(LeadFollowMe, FollowMeColumnIndexType, DropDownResourceManager.GetFollowMeType());
+            _assistant.AddDropDownResources(LeadFollowMe, FollowMeColumnIndexChannel, ComboVoice, DropDownResourceManager.GetFollowMeVoice());
+            _assistant.AddDropDownResources(LeadFollowMe, FollowMeColumnIndexChannel, ComboEmail, DropDownResourceManager.GetFollowMeEmail());
         }
 
         private void PopulateGlacialListViewEmbeddedControlTemplate()
@@ -1770,11 +1770,11 @@ namespace LightSysPlus
 
                 if (FMWindow.SupportPstnFsVersion <= _deviceVer)
                 {
-                    _assistant.AddDropDownResources(LeadFollowMe, 3, ComboVoice, DropDownResourceManager.GetFollowMeVoice2());
+                    _assistant.AddDropDownResources(LeadFollowMe, FollowMeColumnIndexChannel, ComboVoice, DropDownResourceManager.GetFollowMeVoice2());
                 }
                 else
                 {
-                    _assistant.AddDropDownResources(LeadFollowMe, 3, ComboVoice, DropDownResourceManager.GetFollowMeVoice());
+                    _assistant.AddDropDownResources(LeadFollowMe, FollowMeColumnIndexChannel, ComboVoice, DropDownResourceManager.GetFollowMeVoice());
                 }
 
                 // Follow-me rows are 0-based and the variant names are 1-based, hence i + 1.
@@ -3051,13 +3051,13 @@ namespace LightSysPlus
                 {
                     GUI.WaitProcess();
                     var partitionsVaultValue = setPartitionWindow.PartitionValue;
-                    // The dialog value is validated as column 8 before anything is stored.
-                    var isValid = _assistant.ValidateValue(1, rowIndex, 8, partitionsVaultValue);
+                    // The dialog value is validated as the partition column before anything is stored.
+                    var isValid = _assistant.ValidateValue(LeadFollowMe, rowIndex, FollowMeColumnIndexPartition, partitionsVaultValue);
                     if (isValid)
                     {
                         _assistant.SetValue(LeadFollowMe, rowIndex, FollowMeColumnIndexPartition, partitionsVaultValue);
                         var refreshItem = _assistant.GetItem(LeadFollowMe, rowIndex, FollowMeColumnIndexPartition);
-                        var subItem = Linkage(1, rowIndex, FollowMeColumnIndexPartition, refreshItem);
+                        var subItem = Linkage(LeadFollowMe, rowIndex, FollowMeColumnIndexPartition, refreshItem);
                         var column8 = item.SubItems[8];
                         _assistant.UpdateGLVSubItem(glacialListViewFollowMe, rowIndex, FollowMeColumnIndexPartition, subItem);
                         _assistant.StoreSubItemValue(column8, partitionsVaultValue);

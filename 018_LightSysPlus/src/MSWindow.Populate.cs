@@ -41,11 +41,11 @@ namespace LightSysPlus
                     // bound to column 1 of the grid, the channel column filled below.
                     if (_deviceVer >= new decimal(300000022, 0, 0, false, 8))
                     {
-                        _assistant.AddDropDownResources(0, 1, DropDownResourceManager.GetMsChannel2());
+                        _assistant.AddDropDownResources(MainLead, ColumnIndexChannel, DropDownResourceManager.GetMsChannel2());
                     }
                     else
                     {
-                        _assistant.AddDropDownResources(0, 1, DropDownResourceManager.GetMsChannel());
+                        _assistant.AddDropDownResources(MainLead, ColumnIndexChannel, DropDownResourceManager.GetMsChannel());
                     }
                     // The grid and the assistant are both cleared before rows are rebuilt. A
                     // repeated populate therefore starts from an empty list rather than appending
@@ -61,11 +61,11 @@ namespace LightSysPlus
                     {
                         GLVItem rowItem = new GLVItem();
                         GLVSubItem subItem = new GLVSubItem(labelHeaders[i].Text);
-                        GLVSubItem channelItem = Linkage(i, 1, bank.GetItem(VariantNames.MS.GetChannel(i + 1)));
-                        GLVSubItem backupItem = Linkage(i, 2, bank.GetItem(VariantNames.MS.GetBackup(i + 1)));
-                        GLVSubItem phoneItem = Linkage(i, 3, bank.GetItem(VariantNames.MS.GetPhone(i + 1)));
-                        GLVSubItem ipAddressItem = Linkage(i, 4, bank.GetItem(VariantNames.MS.GetIPAddress(i + 1)));
-                        GLVSubItem ipPortItem = Linkage(i, 5, bank.GetItem(VariantNames.MS.GetIPPort(i + 1)));
+                        GLVSubItem channelItem = Linkage(i, ColumnIndexChannel, bank.GetItem(VariantNames.MS.GetChannel(i + 1)));
+                        GLVSubItem backupItem = Linkage(i, ColumnIndexBackup, bank.GetItem(VariantNames.MS.GetBackup(i + 1)));
+                        GLVSubItem phoneItem = Linkage(i, ColumnIndexPhone, bank.GetItem(VariantNames.MS.GetPhone(i + 1)));
+                        GLVSubItem ipAddressItem = Linkage(i, ColumnIndexIPAddress, bank.GetItem(VariantNames.MS.GetIPAddress(i + 1)));
+                        GLVSubItem ipPortItem = Linkage(i, ColumnIndexIPPort, bank.GetItem(VariantNames.MS.GetIPPort(i + 1)));
                         // Subitems are added in column order, with the header text first at column
                         // 0. Changing this order would put values under the wrong column index
                         // given to Linkage.

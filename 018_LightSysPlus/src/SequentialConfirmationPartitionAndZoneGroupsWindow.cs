@@ -367,17 +367,16 @@ namespace LightSysPlus
                     _assistant.UpdateGLVSubItem(GetGlacialListViewByLead(lead), row, column, subitem);
                     _assistant.NeedSave();
 
-                    // The literals equal LeadConfirmedZone and
-                    // COLUMN_INDEX_CONFIRMED_ZONE_ZONE_GROUP. A received group number moves the
-                    // zone between the group lists in the same way a combo box edit does.
-                    if (lead == 2 && column == 4)
+                    // A received group number moves the zone between the group lists in the same way
+                    // a combo box edit does.
+                    if (lead == LeadConfirmedZone && column == COLUMN_INDEX_CONFIRMED_ZONE_ZONE_GROUP)
                     {
                         UpdateZoneComfirmedGroupAfterZoneGroupChange(row, e.Item.Value);
                     }
 
                     // When a zone group label changes, the combo box choices and the zone rows are
                     // rebuilt so the new label appears in them.
-                    if (lead == 1 && column == COLUMN_INDEX_CONFIRMED_ZONE_GROUP_LABEL)
+                    if (lead == LeadConfirmedZoneGroups && column == COLUMN_INDEX_CONFIRMED_ZONE_GROUP_LABEL)
                     {
                         PopulateDropDownResources();
                         CreateZoneGroupGllistView();
@@ -1082,7 +1081,7 @@ namespace LightSysPlus
         private void PopulateDropDownResources()
         {
             List<DropDownItem> list = GetConfirmedZoneGroupLabelItemList();
-            _assistant.AddDropDownResources(LeadConfirmedZone, 4, list);
+            _assistant.AddDropDownResources(LeadConfirmedZone, COLUMN_INDEX_CONFIRMED_ZONE_ZONE_GROUP, list);
         }
 
         private List<DropDownItem> GetConfirmedZoneGroupLabelItemList()

@@ -339,9 +339,9 @@ namespace LightSysPlus
             args.Control.Font = Font;
             // Only column 1 receives a value range from its command. The cast assumes the editor
             // in that column is a TextBox, and any other editor type would throw here.
-            if (args.Column == 1)
+            if (args.Column == ColumnIndexLabel)
             {
-                TextBox textBox = (TextBox) (object) args.Control;
+                TextBox textBox = (TextBox) args.Control;
                 Command command = _assistant.GetColumnCommand(args.Column);
                 Collector.SetControlRange(textBox, command);
             }
