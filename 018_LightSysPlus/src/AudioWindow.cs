@@ -342,10 +342,10 @@ namespace LightSysPlus
 			// Keys 2 to 5 match the message column indices (ColumnIndexMsg1 to Msg4).
 			// OnGlacialListViewBeforeCellEdit and GetScreenArticle read them back by column
 			// number.
-			this._assistant.AddDropDownResources(2, items);
-			this._assistant.AddDropDownResources(3, items);
-			this._assistant.AddDropDownResources(4, items);
-			this._assistant.AddDropDownResources(5, items);
+			this._assistant.AddDropDownResources(ColumnIndexMsg1, items);
+			this._assistant.AddDropDownResources(ColumnIndexMsg2, items);
+			this._assistant.AddDropDownResources(ColumnIndexMsg3, items);
+			this._assistant.AddDropDownResources(ColumnIndexMsg4, items);
 		}
 
 		public void FireRequestTransferEvent(Bundle bundle)
@@ -627,8 +627,8 @@ namespace LightSysPlus
 			{
 				switch (column)
 				{
-				case 1:
-					if (selector == 0)
+				case ColumnIndexLabel:
+					if (selector == AudioSelectorMacro)
 					{
 						gLVSubItem.Text = string.Format("{0} {1}", Resources.AUDIO_MACRO_TEXT, row + 1);
 						gLVSubItem.BackColor = ColorStylePicker.ReadOnlyColor;
@@ -640,10 +640,10 @@ namespace LightSysPlus
 					// Label text is stored untrimmed; message cells are trimmed when colored.
 					trim = false;
 					break;
-				case 2:
-				case 3:
-				case 4:
-				case 5:
+				case ColumnIndexMsg1:
+				case ColumnIndexMsg2:
+				case ColumnIndexMsg3:
+				case ColumnIndexMsg4:
 					this._assistant.AssignSubItemText(gLVSubItem, column, (int)item.Value);
 					break;
 				}
@@ -1325,11 +1325,11 @@ namespace LightSysPlus
 					GLVSubItem value = new GLVSubItem(serializeTypeConvert.ToString(i + 1));
 					// Macros have no bank label, so an empty item is passed and Linkage generates
 					// the label text.
-					GLVSubItem value2 = this.Linkage(0, i, 1, VariantItem.Empty);
-					GLVSubItem value3 = this.Linkage(0, i, 2, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage1(i + 1)));
-					GLVSubItem value4 = this.Linkage(0, i, 3, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage2(i + 1)));
-					GLVSubItem value5 = this.Linkage(0, i, 4, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage3(i + 1)));
-					GLVSubItem value6 = this.Linkage(0, i, 5, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage4(i + 1)));
+					GLVSubItem value2 = this.Linkage(AudioSelectorMacro, i, ColumnIndexLabel, VariantItem.Empty);
+					GLVSubItem value3 = this.Linkage(AudioSelectorMacro, i, ColumnIndexMsg1, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage1(i + 1)));
+					GLVSubItem value4 = this.Linkage(AudioSelectorMacro, i, ColumnIndexMsg2, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage2(i + 1)));
+					GLVSubItem value5 = this.Linkage(AudioSelectorMacro, i, ColumnIndexMsg3, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage3(i + 1)));
+					GLVSubItem value6 = this.Linkage(AudioSelectorMacro, i, ColumnIndexMsg4, this._assistant.Bank.GetItem(VariantNames.Audio.GetMacroMessage4(i + 1)));
 					gLVItem.SubItems.Add(value);
 					gLVItem.SubItems.Add(value2);
 					gLVItem.SubItems.Add(value3);
@@ -1346,11 +1346,11 @@ namespace LightSysPlus
 				{
 					GLVItem gLVItem2 = new GLVItem();
 					GLVSubItem value7 = new GLVSubItem(serializeTypeConvert.ToString(j + 1));
-					GLVSubItem value8 = this.Linkage(1, j, 1, this._assistant.Bank.GetItem(VariantNames.Partition.GetLabel(j + 1), TagItemBehavior.Stored));
-					GLVSubItem value9 = this.Linkage(1, j, 2, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage1(j + 1)));
-					GLVSubItem value10 = this.Linkage(1, j, 3, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage2(j + 1)));
-					GLVSubItem value11 = this.Linkage(1, j, 4, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage3(j + 1)));
-					GLVSubItem value12 = this.Linkage(1, j, 5, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage4(j + 1)));
+					GLVSubItem value8 = this.Linkage(AudioSelectorPartition, j, ColumnIndexLabel, this._assistant.Bank.GetItem(VariantNames.Partition.GetLabel(j + 1), TagItemBehavior.Stored));
+					GLVSubItem value9 = this.Linkage(AudioSelectorPartition, j, ColumnIndexMsg1, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage1(j + 1)));
+					GLVSubItem value10 = this.Linkage(AudioSelectorPartition, j, ColumnIndexMsg2, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage2(j + 1)));
+					GLVSubItem value11 = this.Linkage(AudioSelectorPartition, j, ColumnIndexMsg3, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage3(j + 1)));
+					GLVSubItem value12 = this.Linkage(AudioSelectorPartition, j, ColumnIndexMsg4, this._assistant.Bank.GetItem(VariantNames.Audio.GetPartitionMessage4(j + 1)));
 					gLVItem2.SubItems.Add(value7);
 					gLVItem2.SubItems.Add(value8);
 					gLVItem2.SubItems.Add(value9);
@@ -1367,11 +1367,11 @@ namespace LightSysPlus
 				{
 					GLVItem gLVItem3 = new GLVItem();
 					GLVSubItem value13 = new GLVSubItem(serializeTypeConvert.ToString(k + 1));
-					GLVSubItem value14 = this.Linkage(2, k, 1, this._assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(k + 1), TagItemBehavior.Stored));
-					GLVSubItem value15 = this.Linkage(2, k, 2, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage1(k + 1)));
-					GLVSubItem value16 = this.Linkage(2, k, 3, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage2(k + 1)));
-					GLVSubItem value17 = this.Linkage(2, k, 4, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage3(k + 1)));
-					GLVSubItem value18 = this.Linkage(2, k, 5, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage4(k + 1)));
+					GLVSubItem value14 = this.Linkage(AudioSelectorOutput, k, ColumnIndexLabel, this._assistant.Bank.GetItem(VariantNames.Output.GetOutputLabel(k + 1), TagItemBehavior.Stored));
+					GLVSubItem value15 = this.Linkage(AudioSelectorOutput, k, ColumnIndexMsg1, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage1(k + 1)));
+					GLVSubItem value16 = this.Linkage(AudioSelectorOutput, k, ColumnIndexMsg2, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage2(k + 1)));
+					GLVSubItem value17 = this.Linkage(AudioSelectorOutput, k, ColumnIndexMsg3, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage3(k + 1)));
+					GLVSubItem value18 = this.Linkage(AudioSelectorOutput, k, ColumnIndexMsg4, this._assistant.Bank.GetItem(VariantNames.Audio.GetOutputMessage4(k + 1)));
 					gLVItem3.SubItems.Add(value13);
 					gLVItem3.SubItems.Add(value14);
 					gLVItem3.SubItems.Add(value15);
@@ -1388,11 +1388,11 @@ namespace LightSysPlus
 				{
 					GLVItem gLVItem4 = new GLVItem();
 					GLVSubItem value19 = new GLVSubItem(serializeTypeConvert.ToString(l + 1));
-					GLVSubItem value20 = this.Linkage(3, l, 1, this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(l + 1), TagItemBehavior.Stored));
-					GLVSubItem value21 = this.Linkage(3, l, 2, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage1(l + 1)));
-					GLVSubItem value22 = this.Linkage(3, l, 3, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage2(l + 1)));
-					GLVSubItem value23 = this.Linkage(3, l, 4, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage3(l + 1)));
-					GLVSubItem value24 = this.Linkage(3, l, 5, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage4(l + 1)));
+					GLVSubItem value20 = this.Linkage(AudioSelectorZone, l, ColumnIndexLabel, this._assistant.Bank.GetItem(VariantNames.Zone.GetLabel(l + 1), TagItemBehavior.Stored));
+					GLVSubItem value21 = this.Linkage(AudioSelectorZone, l, ColumnIndexMsg1, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage1(l + 1)));
+					GLVSubItem value22 = this.Linkage(AudioSelectorZone, l, ColumnIndexMsg2, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage2(l + 1)));
+					GLVSubItem value23 = this.Linkage(AudioSelectorZone, l, ColumnIndexMsg3, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage3(l + 1)));
+					GLVSubItem value24 = this.Linkage(AudioSelectorZone, l, ColumnIndexMsg4, this._assistant.Bank.GetItem(VariantNames.Audio.GetZoneMessage4(l + 1)));
 					gLVItem4.SubItems.Add(value19);
 					gLVItem4.SubItems.Add(value20);
 					gLVItem4.SubItems.Add(value21);
