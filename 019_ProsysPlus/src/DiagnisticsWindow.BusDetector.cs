@@ -37,7 +37,7 @@ namespace ProsysPlus
 
         		// Programming mode must be entered before the test start, so this entry goes into
         		// the list first and both travel in the same PeripheralDiagnostic request.
-        		BusAccessoriesDiagnosticArgs busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(0, PROG_START_COMMAND, @"1");
+        		BusAccessoriesDiagnosticArgs busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(0, PROG_START_COMMAND, PROG_START_VALUE);
         		argsList.Add(busAccessoriesDiagnosticArgs);
 
            		busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(0, VariantNames.Diagnostics.BusTestStartDiagnostic);        	
@@ -94,7 +94,7 @@ namespace ProsysPlus
         	try
         	{
         		List<object> argsList = new List<object>();
-        		BusAccessoriesDiagnosticArgs busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(0, PROG_STOP_COMMAND, @"2");
+        		BusAccessoriesDiagnosticArgs busAccessoriesDiagnosticArgs = new BusAccessoriesDiagnosticArgs(0, PROG_STOP_COMMAND, PROG_STOP_VALUE);
         		
         		argsList.Add(busAccessoriesDiagnosticArgs);
         		

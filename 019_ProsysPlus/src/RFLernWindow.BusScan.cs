@@ -452,7 +452,7 @@ namespace ProsysPlus
             try
             {
                 var arguments = new List<object>();
-                var args = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, "2");
+                var args = new BusAccessoriesDiagnosticArgs(0, ProgStopCommand, ProgStopValue);
                 arguments.Add(args);
                 FireRequestExecuteEvent(operation, arguments);
             }

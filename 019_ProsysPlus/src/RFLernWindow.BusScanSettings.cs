@@ -65,7 +65,7 @@ namespace ProsysPlus
 
             List<object> parameters = new List<object>();
             BusAccessoriesDiagnosticArgs diagnosticCommand =
-                    new BusAccessoriesDiagnosticArgs(0, ProgStartCommand, "1");
+                    new BusAccessoriesDiagnosticArgs(0, ProgStartCommand, ProgStartValue);
 
             // The program start command is queued ahead of the scan start command.
             parameters.Add(diagnosticCommand);

@@ -406,7 +406,7 @@ namespace ProsysPlus
                 bundle.Header.Attribute = 8;
 
                 List<object> arguments = new List<object>();
-                var autodetectArguments = new BusAccessoriesDiagnosticArgs(id: 0, commandName: ProgStopCommand, value: "2");
+                var autodetectArguments = new BusAccessoriesDiagnosticArgs(id: 0, commandName: ProgStopCommand, value: ProgStopValue);
                 arguments.Add(autodetectArguments);
 
                 FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);

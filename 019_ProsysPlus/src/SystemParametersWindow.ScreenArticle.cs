@@ -368,17 +368,17 @@ namespace ProsysPlus {
                         _assistant.GetItem(comboBoxMainUnitZoneResistance);
                     if (mainBoardZonesRes != null) {
                         rangedTextBoxMainEolResistor.Enabled =
-                            mainBoardZonesRes.Value.ToString() == "0";
+                            mainBoardZonesRes.Value.ToString() == MAIN_BOARD_ZONES_RESISTANCE_CUSTOM;
                         rangedTextBoxMainDeolResistor.Enabled =
-                            mainBoardZonesRes.Value.ToString() == "0";
+                            mainBoardZonesRes.Value.ToString() == MAIN_BOARD_ZONES_RESISTANCE_CUSTOM;
                         rangedTextBoxMainTeolResistor.Enabled =
-                            mainBoardZonesRes.Value.ToString() == "0";
+                            mainBoardZonesRes.Value.ToString() == MAIN_BOARD_ZONES_RESISTANCE_CUSTOM;
                         labelMainEolResistor.Enabled =
-                            mainBoardZonesRes.Value.ToString() == "0";
+                            mainBoardZonesRes.Value.ToString() == MAIN_BOARD_ZONES_RESISTANCE_CUSTOM;
                         labelMainDeolResistor.Enabled =
-                            mainBoardZonesRes.Value.ToString() == "0";
+                            mainBoardZonesRes.Value.ToString() == MAIN_BOARD_ZONES_RESISTANCE_CUSTOM;
                         labelMainTeolResistor.Enabled =
-                            mainBoardZonesRes.Value.ToString() == "0";
+                            mainBoardZonesRes.Value.ToString() == MAIN_BOARD_ZONES_RESISTANCE_CUSTOM;
                     }
                 }
             } catch (Exception error) {
