@@ -133,7 +133,7 @@ namespace ProsysPlus
 
             // Only on-board zones are requested here. Expander, bus and wireless readings are not
             // part of this bundle.
-            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
+            Bundle bundle = Bundle.Generate(this, BundleAttributeMainTest, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
             bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelVersion));
             bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.MainBattery));
             bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.PanelDecimalSerialNumber));

@@ -198,7 +198,7 @@ namespace ProsysPlus
         {
             try
             {
-                Bundle bundle = Bundle.Generate(this, 4, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeBusDeviceTest, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtProtocol));
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.LrtVersion));
                 FireRequestBundleEvent(bundle);
@@ -233,7 +233,7 @@ namespace ProsysPlus
                 {
                     if (_screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value != null)
                     {
-                        Bundle bundle = Bundle.Generate(this, 6, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
+                        Bundle bundle = Bundle.Generate(this, BundleWirelessSirenTest, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                         string accssoriesAllocation = _screenBankStorage.GetItem(VariantNames.Sounders.WirelessSirensAllocation).Value.ToString().Trim();
                         AllocationAccessory sirensAllocation = new AllocationAccessory();
                         sirensAllocation.Value = accssoriesAllocation;
@@ -413,7 +413,7 @@ namespace ProsysPlus
                     }
                 }
 
-                Bundle bundle = Bundle.Generate(this, 7, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeCobCwTest, tagProtocol.ProsysPlus, tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.CobVwTestVoltage));
                 FireRequestBundleEvent(bundle);
             }

@@ -313,7 +313,7 @@ namespace ProsysPlus
                         {
                             // The request items come from _screenAssistant, while the allocation
                             // that filters them is read from _screenBankStorage.
-                            Bundle bundle = Bundle.Generate(this, 2, (TeldaNix.Configuration.Data.Device.tagProtocol)1, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
+                            Bundle bundle = Bundle.Generate(this, BundleAttributeWirelessReceiverTest, TeldaNix.Configuration.Data.Device.tagProtocol.Agility, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
                             string wirelessDetectorsAllocation = ((Object)_screenBankStorage.GetItem(VariantNames.Zone.WirelessDetectorsAllocation).Value).ToString().Trim();
                             AllocationAccessory wirelessDetectorsAllocationArray = new AllocationAccessory();
                             wirelessDetectorsAllocationArray.Value = wirelessDetectorsAllocation;
@@ -336,7 +336,7 @@ namespace ProsysPlus
                     case DiagnosticAccessoriesOnReceiver.WirelessKeyfobs:
                         // выбор всех кеиф для опроса
 
-                        Bundle bundleGenerate = Bundle.Generate(this, 2, (TeldaNix.Configuration.Data.Device.tagProtocol)1, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
+                        Bundle bundleGenerate = Bundle.Generate(this, BundleAttributeWirelessReceiverTest, TeldaNix.Configuration.Data.Device.tagProtocol.Agility, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
                         
                         // Every keyfob up to the panel quantity is requested with no allocation
                         // filter. This matches the list, which shows every fob.
@@ -355,7 +355,7 @@ namespace ProsysPlus
                         // A null keypad allocation is logged and no request is sent.
                         if (_screenBankStorage.GetItem(VariantNames.Keypad.WirelessKeypadsAllocation).Value != null)
                         {
-                            Bundle bundleGenerateKeypad = Bundle.Generate(this, 2, (TeldaNix.Configuration.Data.Device.tagProtocol)1, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
+                            Bundle bundleGenerateKeypad = Bundle.Generate(this, BundleAttributeWirelessReceiverTest, TeldaNix.Configuration.Data.Device.tagProtocol.Agility, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
 
                             string wirelessKeypadAllocation = ((Object)_screenBankStorage.GetItem(VariantNames.Keypad.WirelessKeypadsAllocation).Value).ToString().Trim();
 
@@ -560,7 +560,7 @@ namespace ProsysPlus
                 // As for calibration, the combo text must parse as an integer, or no request is
                 // sent.
                 int receiverNumber = Convert.ToInt32(comboBoxReceiver.Text);
-                Bundle bundle = Bundle.Generate(this, 2, (TeldaNix.Configuration.Data.Device.tagProtocol)1, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
+                Bundle bundle = Bundle.Generate(this, BundleAttributeWirelessReceiverTest, TeldaNix.Configuration.Data.Device.tagProtocol.Agility, TeldaNix.Configuration.Data.Device.tagOperationDirection.Receive);
                 bundle.Add(_screenAssistant.GetItem(VariantNames.Diagnostics.GetWirelessReceiverNoiseLevel(receiverNumber)));
                 FireRequestBundleEvent(bundle);
             }

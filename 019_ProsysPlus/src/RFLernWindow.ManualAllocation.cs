@@ -628,7 +628,7 @@ namespace ProsysPlus
 
             object params_ = null;
 
-            Bundle bundle = Bundle.Generate(this, 1, tagProtocol.ProsysPlus, tagOperationDirection.Send);
+            Bundle bundle = Bundle.Generate(this, SendAllocation, tagProtocol.ProsysPlus, tagOperationDirection.Send);
 
             string varName = String.Empty;
 

@@ -412,7 +412,7 @@ namespace ProsysPlus
                 FireRequestExecuteEvent(tagOperationType.BusScanDiagnostic, arguments);
                 var resultValue = Convert.ToInt32(((DropDownItem)comboBoxWirelessReceiver.SelectedItem).Value);
             }
-            else if (operationAttribute == 1)
+            else if (operationAttribute == SendAllocation)
             {
                 isManualAllocation = true;
                 // When the manual type value is 0, the index just used is removed from the list so
@@ -428,7 +428,7 @@ namespace ProsysPlus
                 }
                 SetChannelBusDetector();
             }
-            else if (operationAttribute == 5)
+            else if (operationAttribute == ReciveExpanderId)
             {
                 // Channel variant names share a prefix, and the name for channel 0 ends in one
                 // digit, so its length minus one is where the channel number starts. For example,
@@ -453,11 +453,11 @@ namespace ProsysPlus
 
                 comboBoxManualChannelId.SelectedIndex = 0;
             }
-            else if (operationAttribute == 6)
+            else if (operationAttribute == BundleAttributeBusScanGetMapping)
             {
                 SendBusScantAllocatedOrConnectedBundle(bundle.Items);
             }
-            else if (operationAttribute == 9)
+            else if (operationAttribute == BundleAttributeBusScanGetAlocOrConnected)
             {
                 PopulateScanDeviceList(bundle.Items);
             }
@@ -477,7 +477,7 @@ namespace ProsysPlus
 
             // This is a separate if, not part of the chain above, so attribute 3 only refreshes
             // the wireless index list.
-            if (operationAttribute == 3)
+            if (operationAttribute == RequestMap)
             {
                 PopulateWirelessIndex();
             }
