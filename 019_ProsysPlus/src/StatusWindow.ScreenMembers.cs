@@ -695,7 +695,7 @@ namespace ProsysPlus
 		private void bypassToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			Control control = (Control)((ToolStripDropDownItem)sender).Tag;
-			VariantItem item = (VariantItem)_assistant.GetItem(control.Tag);
+			VariantItem item = _assistant.GetItem(control.Tag);
 			// The zone is sent 1-based, both in the command and in the audit entry.
 			int number = _assistant.GetCommand(item).Offset - 1;
 			if (number < _device.Panel.Quantities.Zones)
@@ -719,7 +719,7 @@ namespace ProsysPlus
 			tagOperationType opp = tagOperationType.None;
 			int tag = Convert.ToInt32(source.Tag);
 			// An empty partition status is treated as disarmed, so the click sends an arm command.
-			string status = (((VariantItem)_bank.GetItem(VariantNames.Status.GetPartition(tag))).Value).ToString().Trim();
+			string status = _bank.GetItem(VariantNames.Status.GetPartition(tag)).Value.ToString().Trim();
 			ArmDisarmArgs args = new ArmDisarmArgs(tag);
 			List<object> arguments = new List<object>();
 			TagAuditAction action = default(TagAuditAction);
