@@ -155,7 +155,7 @@ namespace NUD
             glListViewFilter.AutoHeight = false;
 
             // Initialize the glacial list view controlled combo column
-            glListViewFilter.Columns[2].EmbeddedControlTemplateType = typeof(TeldaNix.Configuration.Forms.GlacialTemplate.GlacialTemplateButtonPeach);
+            glListViewFilter.Columns[FilterColumnIndexButton].EmbeddedControlTemplateType = typeof(TeldaNix.Configuration.Forms.GlacialTemplate.GlacialTemplateButtonPeach);
         }
 
         /// <summary>

@@ -196,9 +196,9 @@ namespace NUD
                     }
                     else
                     {
-                        string test = string.Format("{0}{1}", cmdName, deviceNumber + 1);
-                        cmd = deviceItem.Device.GetCommand(test);
-                        command = test;
+                        string indexedCommandName = string.Format("{0}{1}", cmdName, deviceNumber + 1);
+                        cmd = deviceItem.Device.GetCommand(indexedCommandName);
+                        command = indexedCommandName;
                     }
                     // The maximum is changed before the length check, so it is updated whether or
                     // not the label text fits.

@@ -207,9 +207,9 @@ namespace NUD
 
                 if (tNode != null)
                 {
-                    object o = tNode.Tag;
+                    object nodeTag = tNode.Tag;
                     // Assumes every node carries a Tag; a node with a null Tag would throw here.
-                    Type t = o.GetType();
+                    Type t = nodeTag.GetType();
 
                     if (t == typeof(DeviceItem))
                     {
