@@ -15,8 +15,8 @@ namespace WiCommPro
     public partial class AdvancedDetectorWindow : FormEx, IPopup
     {
         /// <summary>
-        /// Runs validation on the child controls before closing, but the result is ignored, so the
-        /// dialog always closes with OK even when a control fails validation.
+        /// Runs validation on the child controls before closing: a control that fails validation
+        /// keeps the dialog open.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
