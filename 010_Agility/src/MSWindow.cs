@@ -705,7 +705,7 @@ namespace Agility
 
                 // This must run before the grid and controls are linked, because the report-codes
                 // window and GetItems(GetFormat) read _format.
-                SetMsFormat((int)item.Value);
+                SetMsFormat(item != null ? (int)item.Value : MS_FORMAT_CID);
 
                 // Without a device nothing is built. The grid and controls keep their previous
                 // content, but the registration and PopulateFinished still go out.

@@ -77,6 +77,23 @@ namespace Tests.AgilityTests
         }
 
         [Fact]
+        public void ADefinitionWithoutTheFormatItemStillBuildsTheStationRows()
+        {
+            Device device;
+            BankStorage bank = StationBank(out device);
+            bank.Remove(Names.MS.CommunicationFormat);
+            var commands = (System.Collections.IDictionary)typeof(Device).GetField("_commands", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(device);
+            commands.Remove(Names.MS.CommunicationFormat);
+            using (var window = new MSWindow())
+            {
+                window.SetDevice(device);
+                window.Populate(bank, false, tagPopulationDispatch.Load);
+
+                Assert.Equal(3, AgilityPanel.Find<GLListView>(window, "glacialListViewMonitoringStation").Items.Count);
+            }
+        }
+
+        [Fact]
         public void ArticleNumbersTheReportCodeGroupsOnAndPrintsRepeaterCodesFromVersion550()
         {
             Device device;
