@@ -96,9 +96,9 @@ namespace NUD
                 // keypad check also falls in here.
                 if (currentDeviceVersion < 2.00000009m)
                 {
-                    // This reads the base keypad-allocation command with no index, and the text
-                    // before its comma is compared with "PSTN".
-                    VariantItem variantItem = _bank.GetItem(CommandsText.KeypadAllocation);
+                    // This reads the data-modem allocation command, and the text before its comma
+                    // is compared with "PSTN".
+                    VariantItem variantItem = _bank.GetItem(CommandsText.DataModemAllocation);
                     if (variantItem != null && variantItem.Value != null)
                     {
                         if (variantItem.Value.ToString().Trim().Contains(","))

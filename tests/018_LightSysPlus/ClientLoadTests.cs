@@ -1,7 +1,12 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NUD;
 using TeldaNix.Configuration.Common;
+using TeldaNix.Configuration.Data.Device;
 using Xunit;
 
 namespace Tests.LightSysPlusTests
@@ -30,6 +35,31 @@ namespace Tests.LightSysPlusTests
                 {
                     ui.PopulateScreenOriginBank(screen);
                 }
+            });
+        }
+
+        // Send all to a panel on firmware below 2.0 with a PSTN data modem allocated: the messages
+        // window lists the modem as not supported.
+        [Fact]
+        public void SendingAllToAnOldLightSysPlusWithAPstnModemListsTheModemAsNotSupported()
+        {
+            WithNewClient(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices"), "LightSys Plus client", "RP432MP", (ui, client, id, device, clientData) =>
+            {
+                ui.StartLoadClient(client, id);
+                ui._bank.SetValue(CommandsText.DataModemAllocation, "PSTN,NONE,1,0");
+                var listed = new List<string>();
+                using (var close = new Timer { Interval = 50 })
+                {
+                    close.Tick += (sender, e) => Application.OpenForms.OfType<ConvertClientTypeMessagesWindow>().ToList().ForEach(window =>
+                    {
+                        listed.AddRange(((List<ConvertClientType.ConvertPanelError>)typeof(ConvertClientTypeMessagesWindow).GetField("_convertPanelError", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).Select(error => error.CommandName));
+                        window.Close();
+                    });
+                    close.Start();
+                    typeof(UI).GetMethod("CheckLightsysPlusSupportDevices", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { true });
+                }
+
+                Assert.Equal(new[] { CommandsText.DataModemAllocation }, listed);
             });
         }
     }
