@@ -298,12 +298,12 @@ namespace Agility
         /// </summary>
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher)
         {
-            _assistant.SuspendLayout(this);
-            
             if (!_editable)
             {
                 return bank_populate(Bank, need_save);
             }
+            
+            _assistant.SuspendLayout(this);
             
             Registration reg = null;
             // Real panel values are used only after an item has been posted while online.
