@@ -2475,8 +2475,13 @@ namespace Agility
                             // serial and type typed by the user. Its Index is stored 0-based
                             // (index - 1) to match the learn path, where InformationAfterLearn is
                             // given Index + 1. AllocMultiDeviceCount and DeleteDetectorList come
-                            // from the LernRFArgs that RFDeleteAllHandler stored.
+                            // from the LernRFArgs that RFDeleteAllHandler stored, or keep the
+                            // LernRFArgs defaults when none was stored.
                             SerialCode serial = new SerialCode(text, tagSerialLogic.Accessories);
+                            if (_current_lern_rf == null)
+                            {
+                                _current_lern_rf = new LernRFArgs();
+                            }
                             _current_lern_rf.Index = index - 1;
                             _current_lern_rf.SN = text;
                             _current_lern_rf.Type = serial.GroupByte;
