@@ -75,10 +75,9 @@ namespace NUD
                 //Get current attached panel
                 DeviceItem deviceItem = GetDevice();
                 // The panel signature string must name a TagSignature member exactly; Enum.Parse
-                // throws otherwise, and deviceItem is dereferenced here before the null check
-                // inside the loop, so a missing device throws at this line rather than reaching
-                // the "device not found" log.
-                TagSignature tagPanelSignatur = (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature);
+                // throws otherwise. A missing device is left to the null check inside the loop,
+                // which logs "device not found" for each screen.
+                TagSignature tagPanelSignatur = deviceItem == null ? default(TagSignature) : (TagSignature)Enum.Parse(typeof(TagSignature), deviceItem.Device.Signature);
                 //For each screen define the default values and populate everything on the screen
                 foreach (IScreen screen in applyScreens)
                 {

@@ -144,6 +144,16 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// With no client open there is no device: restoring defaults of several screens ends without a failure.
+		[Fact]
+		public void RestoringDefaultsOfSeveralScreensWithNoDeviceEndsWithoutAFailure()
+		{
+			using (var ui = OpenMainWindow(2))
+			{
+				ui.MultipleScreensRestoreDefaults(new List<IScreen>());
+			}
+		}
+
 		[Fact]
 		public void AWrongPasswordIsRefusedAndTheRightOneOpensTheMainWindowWithTheUsersName()
 		{
