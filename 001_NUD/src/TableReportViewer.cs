@@ -227,11 +227,11 @@ namespace NUD
                         // first comma. This replaces the drop-down text worked out just above.
                         if (match) value = GetBusDeviceType(item); 
                         // On the third and later repeats of a DTYP variant, the value is the third
-                        // comma-separated field. For "a,b,c" that is "c". A value with no comma
-                        // shows "--".
+                        // comma-separated field. For "a,b,c" that is "c". A value with fewer than
+                        // three fields shows "--".
                         if (match1 && item.VariantName.Contains("DTYP"))
                         {
-                            if (item.Value.ToString().Trim().Contains(","))
+                            if (item.Value.ToString().Trim().Split(',').Length > 2)
                             {
                                 //find the friendly name
                                 value = item.Value.ToString().Trim().Split(',')[2];

@@ -186,6 +186,40 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// A screen whose layout places one bus device type three times, as a repeated variant.
+		private class RepeatedTypeScreen : System.Runtime.Remoting.Proxies.RealProxy
+		{
+			private readonly VariantItem _item;
+			public RepeatedTypeScreen(VariantItem item) : base(typeof(IScreen)) { _item = item; }
+			public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage message)
+			{
+				var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)message;
+				var article = new TeldaNix.Configuration.Forms.Article.Screen(Guid.Empty, "Bus devices");
+				var group = new TeldaNix.Configuration.Forms.Article.Group(1, "Types");
+				for (int i = 1; i <= 3; i++) group.Add(i, new TeldaNix.Configuration.Forms.Article.Filed(i, "Type", _item.VariantName));
+				article.Add(group.Index, group);
+				object result = call.MethodName == "GetScreenArticle" ? article : call.MethodName == "GetItems" ? new List<VariantItem> { _item } : null;
+				return new System.Runtime.Remoting.Messaging.ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+			}
+		}
+
+		[Fact]
+		public void PrintingARepeatedBusDeviceTypeWithTwoFieldsGivesTheReportTable()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.LoadClient(shop, shop.Id);
+				var screen = (IScreen)new RepeatedTypeScreen(new VariantItem("DTYPZE", "ZE,1", false)).GetTransparentProxy();
+
+				using (var report = new TableReportViewer(ui, new List<IScreen> { screen }))
+				{
+					var table = (DataTable)typeof(TableReportViewer).GetMethod("GetDataTable", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(report, new object[] { false });
+					Assert.Contains("--", table.Rows.Cast<DataRow>().SelectMany(row => row.ItemArray).Cast<string>());
+				}
+			}
+		}
+
 		[Fact]
 		public void PrintingAllOfAProsysPlusClientGivesTheReportTableOfEachPrintableScreen()
 		{
