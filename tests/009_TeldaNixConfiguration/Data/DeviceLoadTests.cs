@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using TeldaNix.Configuration.BaseClass;
+using TeldaNix.Configuration.Data.Defaults;
 using TeldaNix.Configuration.Data.Device;
 using Xunit;
 
@@ -64,6 +65,18 @@ namespace Tests.TeldaNixConfigurationTests
 
             Assert.Equal("DoorGroup", device.GetCommand("ZoneName").GroupName);
             Assert.NotNull(device.GetCommand("Clock"));
+        }
+
+        [Fact]
+        public void ADefaultHeldUnderAConditionOfAnotherNameIsFound()
+        {
+            // A dynamic default: ZLBL1's value applies when ZTYP1 is 1.
+            var nodes = new NodesCollection<VariantNode>();
+            var condition = new VariantNode(null, "ZTYP1", "1");
+            condition.Nodes.Add(new VariantNode(condition, "ZLBL1", "Front door"));
+            nodes.Add(condition);
+
+            Assert.True(nodes.Contains("ZLBL1"));
         }
     }
 }

@@ -123,15 +123,15 @@ namespace TeldaNix.Configuration.Data.Defaults
                                 children.Add(_node);
                             break;
                     }
+                }
 
-                    // Children are searched only under a node that was selected. The cast requires
-                    // every child to be a T; a child of another VariantNode type throws
-                    // InvalidCastException.
-                    foreach(VariantNode node in _node.Nodes.SearchNode(variant_name, style))
-                    {
-                        T tnode = (T)node;
-                        children.Add(tnode);
-                    }
+                // Children are searched under every node, selected or not. The cast requires
+                // every child to be a T; a child of another VariantNode type throws
+                // InvalidCastException.
+                foreach(VariantNode node in _node.Nodes.SearchNode(variant_name, style))
+                {
+                    T tnode = (T)node;
+                    children.Add(tnode);
                 }
             }
 
