@@ -1,5 +1,8 @@
 using System.Reflection;
 using System.Windows.Forms;
+using GlacialComponents.Controls.GLVCommon;
+using GlacialComponents.Controls.GlacialListView;
+using TeldaNix.Configuration.Forms.GlacialComparer;
 using TeldaNix.Configuration.Forms.Controls;
 using Xunit;
 
@@ -78,6 +81,18 @@ namespace Tests.TeldaNixConfiguration.Forms
 			Assert.Equal(1m, minutes.Value);
 			Assert.Equal(6, box.Value);
 			Assert.Equal(5, errors);
+		}
+
+		[Fact]
+		public void CheckBoxSortTakesRowsOfTheSameStateAsEqual()
+		{
+			var comparer = new CheckBoxComparer { ColumnIndex = 0, SortDirection = GSortDirectionTypes.Ascending };
+			var off = new GLVItem("Zone 1");
+			var on = new GLVItem("Zone 2") { Checked = true };
+
+			Assert.Equal(0, comparer.Compare(off, new GLVItem("Zone 3")));
+			Assert.Equal(-1, comparer.Compare(off, on));
+			Assert.Equal(1, comparer.Compare(on, off));
 		}
 	}
 }

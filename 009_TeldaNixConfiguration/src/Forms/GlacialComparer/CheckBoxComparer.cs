@@ -30,6 +30,11 @@ namespace TeldaNix.Configuration.Forms.GlacialComparer
             bool result_x = ( ( GlacialComponents.Controls.GlacialListView.GLVItem ) x ).SubItems[column_index].Checked;
             bool result_y = ( ( GlacialComponents.Controls.GlacialListView.GLVItem ) y ).SubItems[column_index].Checked;
             
+            if ( result_x == result_y )
+            {
+                return 0;
+            }
+
             // Ascending moves unchecked items toward the front. Any direction other than Ascending or
             // Descending leaves every pair equal.
             if ( this.SortDirection == GlacialComponents.Controls.GLVCommon.GSortDirectionTypes.Ascending )
