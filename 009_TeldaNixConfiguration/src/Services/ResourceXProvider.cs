@@ -46,7 +46,7 @@ namespace TeldaNix.Configuration.Services
 
         /// <summary>
         /// With culture fr-FR, "C:\res\Strings.resx" becomes "C:\res\Strings.fr.resx". A name
-        /// already ending in "fr" is left alone, and en-US returns the input unchanged.
+        /// already ending in ".fr" is left alone, and en-US returns the input unchanged.
         /// </summary>
         public String GetCultureEmbeddedFileName(String file_name)
         {
@@ -62,7 +62,7 @@ namespace TeldaNix.Configuration.Services
                     String language = _culture_info.TwoLetterISOLanguageName;
                     String final_name = Path.GetFileName(file_name);
 
-                    if (!name.EndsWith(language))
+                    if (!name.EndsWith("." + language))
                     {
                         final_name = String.Format("{0}.{1}{2}", name, language, extension);
                     }
