@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using TeldaNix.Configuration.BaseClass;
@@ -27,6 +30,30 @@ namespace Tests.TeldaNixConfigurationTests.Engine
             crc.CalculateCRC(Encoding.Default.GetBytes(text), ref calc);
             // High byte first, as Var2Command writes it.
             return text + HexEncoding.ToString(new[] { calc[1], calc[0] });
+        }
+
+        // The engine of an Agility panel, not connected.
+        private static CommunicationLogicAgility AgilityLogic()
+        {
+            if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+            {
+                AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+            }
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Devices");
+            var device = new Device(XMLE.ReadFromFile(Path.Combine(folder, "Agility.xml")));
+            device.SourcePath = Path.Combine(folder, "Agility");
+            return new CommunicationLogicAgility(null, new stConnectionParams(), device, null, "", "", "", "", AplicationType.CS);
+        }
+
+        [Fact]
+        public void ASoundTestOfTwoSirensGoesOutOnceWithBoth()
+        {
+            CommunicationLogicAgility logic = AgilityLogic();
+
+            logic.SirenSoundTest(Guid.NewGuid(), new List<object> { new TestingSirenTestArgs(1), new TestingSirenTestArgs(2) });
+
+            var sent = (BundleList)typeof(CommunicationLogicAgility).GetField("LocalBundleList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logic);
+            Assert.Equal(1, sent.Count);
         }
 
         [Fact]

@@ -297,8 +297,8 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                         bnd.Direction = tagOperationDirection.Send;
                         bnd.Add(vi);
                     }
-                    SendBundle(bnd);
                 }
+                SendBundle(bnd);
             }
             catch (Exception ex)
             {
