@@ -57,6 +57,18 @@ namespace Tests.TeldaNixConfigurationTests.Engine
         }
 
         [Fact]
+        public void TheSaveCommandIsInsertedWhereAsked()
+        {
+            CommunicationLogicAgility logic = AgilityLogic();
+            var bundle = new Bundle();
+            bundle.Add(new VariantItem { VariantName = "ZLBL1", Value = "Front door" });
+
+            Assert.Equal(0, logic.Add2Bundle(ref bundle, 0, "SAVE", null));
+
+            Assert.Equal(new[] { "SAVE", "ZLBL1" }, bundle.Items.ConvertAll(item => item.VariantName));
+        }
+
+        [Fact]
         public void AReplyIsAcceptedOnlyWhenItsCrcMatchesItsText()
         {
             CRC crc = new CRC(null);

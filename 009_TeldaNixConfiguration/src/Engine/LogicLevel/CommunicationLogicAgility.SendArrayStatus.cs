@@ -787,10 +787,11 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
             return retVal;
         }
         /// <summary>
-        /// Only program start, program stop and test mode commands are added as items. A pos of 0
-        /// or more inserts at that position, and -1 appends. Another negative pos or a null value
-        /// adds nothing. A transaction value of "1" sets the programming mode without adding an
-        /// item. Any exception returns -1.
+        /// Program start, program stop and test mode commands are added as items. A pos of 0 or
+        /// more inserts at that position, and -1 appends. Another negative pos or a null value
+        /// adds nothing. The save command is inserted, without a value, at a pos of 0 or more. A
+        /// transaction value of "1" sets the programming mode without adding an item. Any
+        /// exception returns -1.
         /// </summary>
         public int Add2Bundle(ref Bundle bn, int pos, String cmdText, String cmdVal)
         {
@@ -836,7 +837,7 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                     if (variant != null)
                     {
                         VariantItem Varib = new VariantItem(variant.VariantName);
-                        if ((Varib == null) && (pos >= 0))
+                        if ((Varib != null) && (pos >= 0))
                         {
                             Varib.Value = null;
                             bn.InsertItem(pos, Varib);
