@@ -297,7 +297,9 @@ namespace NUD
                             connections.Add(ipConnection);
                             break;
                         case tagConnectionType.CloudTCPIP:
-                            IP cloudIPConnection = (IP)manager.GetConnection(tagConnectionType.TCPIP);
+                            IP cloudIPConnection = (IP)manager.GetConnection(tagConnectionType.CloudTCPIP);
+                            if (cloudIPConnection == null)
+                                break;
                             cloudIPConnection.tmpTCPPort = cloudIPConnection.TCPPort;
                             cloudIPConnection.Host = ClientItem.Parameters.CloudTCPIPHost;
                             cloudIPConnection.TCPPort = ClientItem.Parameters.CloudTCPIPPort;

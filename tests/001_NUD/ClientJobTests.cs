@@ -376,5 +376,24 @@ namespace Tests.NUDTests
 			Assert.True(bank.Load(kiosk.Id, devices.GetDevice(kiosk.DeviceSignature).Device));
 			Assert.Equal("3", bank.GetValue(WiComm.VariantNames.PSTN.RingsBeforeAnswering).ToString());
 		}
+
+		// A client with both a LAN host and a cloud host, as the batch panel list gathers its
+		// connections: the one IP entry keeps the LAN host and port.
+		[Fact]
+		public void ABatchPanelWithALanAndACloudHostKeepsItsLanHostInTheIPConnection()
+		{
+			var client = new ClientItem { Name = "Shop", DeviceSignature = TagSignature.RW132.ToString(), Connectivity = tagConnectionType.TCPIP };
+			client.Parameters.TCPIPHost = "192.168.1.20";
+			client.Parameters.TCPIPPort = 10001;
+			client.Parameters.CloudTCPIPHost = "cloud.example";
+			client.Parameters.CPID = "C7";
+
+			var connections = (List<object>)typeof(BatchOperation).GetMethod("GetSelectedDeviceConnectivities", BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(new BatchOperation(client, null), new object[] { new TeldaNix.Configuration.Data.Connectivity.Manager() });
+
+			IP ip = Assert.Single(connections.OfType<IP>());
+			Assert.Equal("192.168.1.20", ip.Host);
+			Assert.Equal(10001, ip.TCPPort);
+		}
 	}
 }
