@@ -395,5 +395,42 @@ namespace Tests.NUDTests
 			Assert.Equal("192.168.1.20", ip.Host);
 			Assert.Equal(10001, ip.TCPPort);
 		}
+
+		// Batch operations, a new scenario with two operations: the second, moved up, is still first
+		// when the operations tab is shown, which lists the scenario's operations again.
+		[Fact]
+		public void AnOperationMovedUpInABatchScenarioStaysThereWhenItsTabIsShown()
+		{
+			// The form reads its operations list and scenarios from the current folder.
+			File.WriteAllText(Path.Combine(_folder, "BasicOperations.xml"), "<?xml version='1.0'?><BasicOperations><Operation Id='1' Name='Read panel version' /><Operation Id='2' Name='Set panel clock' /></BasicOperations>");
+			string current = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = _folder;
+			try
+			{
+				using (var ui = OpenMainWindow(_devices))
+				using (var form = new NUD.BatchOperations.BatchOperationsForm(ui, _log))
+				{
+					Action<string> click = name => form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+					var basic = (TeldaNix.Configuration.Forms.Controls.GLListView)form.Controls.Find("glListViewBasicOperations", true).Single();
+					var operations = (TeldaNix.Configuration.Forms.Controls.GLListView)form.Controls.Find("glListViewSenarioOperations", true).Single();
+					form.Show();
+					click("buttonBlackBachAdd_Click");
+					foreach (GLVItem item in basic.Items)
+					{
+						basic.SetSelectedRow(item);
+						click("buttonAddOperation_Click");
+					}
+					operations.SetSelectedRow(operations.Items[1]);
+					click("buttonOperationUp_Click");
+					((TabControl)form.Controls.Find("tabControlScenario", true).Single()).SelectedIndex = 1;
+
+					Assert.Equal(new[] { "Set panel clock", "Read panel version" }, operations.Items.Cast<GLVItem>().Select(item => item.Text));
+				}
+			}
+			finally
+			{
+				Environment.CurrentDirectory = current;
+			}
+		}
 	}
 }

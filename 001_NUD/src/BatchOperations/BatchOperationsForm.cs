@@ -957,11 +957,14 @@ namespace NUD.BatchOperations {
 
             GLVItem selectedItem = glListViewSenarioOperations.SelectedItem;
             int foundIndx = glListViewSenarioOperations.Items.IndexOf(selectedItem);
-            // Index 0 is already at the top. The row is removed and inserted one place higher.
+            // Index 0 is already at the top. The row and the scenario's operation are removed and
+            // inserted one place higher.
             if (foundIndx > 0)
             {
                 glListViewSenarioOperations.Items.RemoveAt(foundIndx);
                 glListViewSenarioOperations.Items.Insert(foundIndx - 1, selectedItem);
+                _activeScenario.Operations.RemoveAt(foundIndx);
+                _activeScenario.Operations.Insert(foundIndx - 1, (BasicOperation)selectedItem.Tag);
             }
         }
 
@@ -975,6 +978,8 @@ namespace NUD.BatchOperations {
             {
                 glListViewSenarioOperations.Items.RemoveAt(foundIndx);
                 glListViewSenarioOperations.Items.Insert(foundIndx + 1, selectedItem);
+                _activeScenario.Operations.RemoveAt(foundIndx);
+                _activeScenario.Operations.Insert(foundIndx + 1, (BasicOperation)selectedItem.Tag);
             }
         }
 
