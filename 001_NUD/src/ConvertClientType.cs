@@ -177,6 +177,12 @@ namespace NUD
                 {
                     DialogResult dr = ExMessageBox.Show(Properties.Resources.DATA_NEED_SAVE_QUESTION_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                     GUI.WaitProcess();
+                    // Cancel stops the conversion before the new client record is created.
+                    if (dr == DialogResult.Cancel)
+                    {
+                        Cursor.Current = Cursors.Default;
+                        return;
+                    }
                     if (dr == DialogResult.Yes)
                     {
                         // Only after a successful save are validated screens re-synchronised with

@@ -106,6 +106,44 @@ namespace Tests.NUDTests
 			Assert.Equal("Kitchen", converted.GetValue("ZLBL1"));
 		}
 
+		// With unsaved changes in the open client, Cancel to the save question stops the convert: no
+		// new client is stored.
+		[Fact]
+		public void CancelToTheSaveQuestionStoresNoConvertedClient()
+		{
+			var clientData = new Dictionary<string, ClientData>();
+			DeviceManager loaded = NUD.Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder), clientData);
+			var client = new ClientItem { Name = "Lite Delta", CustomerId = "EN", DeviceSignature = TagSignature.RP432.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			client.Id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+			_answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f =>
+			{
+				if (f is ConvertClientTypeMessagesWindow && (bool)f.GetType().GetField("_selectBusIdGui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f))
+				{
+					f.Controls.Find("textBoxClientName", true).Single().Text = "Lite Delta Plus";
+					Call(f, "buttonConvert_Click", null, EventArgs.Empty);
+				}
+				else if (f is ExMessageBox && ((Button)typeof(ExMessageBox).GetField("buttonCancel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Visible)
+				{
+					Call(f, "button_Click", typeof(ExMessageBox).GetField("buttonCancel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f), EventArgs.Empty);
+				}
+				else if (f is ConvertClientTypeMessagesWindow || f is ExMessageBox || f is CCSMessagesWindow)
+				{
+					f.Close();
+				}
+			});
+			_answer.Start();
+			using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), loaded, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData })
+			{
+				ui.Show();
+				ui.LoadClient(client, client.Id);
+				ui.NeedSave = true;
+				Call(ui, "convertToLightSysPlusToolStripMenuItem_Click", null, EventArgs.Empty);
+			}
+
+			Assert.Single(DatabaseEngineProvider.ClientInstance.Enumeration());
+		}
+
 		// The converted client, connected to the stand-in, reads the panel's trace modules in Tools > Traces
 		// (its trace count is LightSys Plus's, 3, not LightSys's empty one).
 		[Fact]
