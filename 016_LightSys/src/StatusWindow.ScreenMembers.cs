@@ -221,12 +221,12 @@ namespace LightSys {
         }
         public Registration Populate(BankStorage Bank, bool need_save, tagPopulationDispatch dispatcher) {
             VisibleDetecorsAccordingToPanelType();
-            _assistant.SuspendLayout(this);
-            // The non-editable path returns here, so PopulateFinished is not raised and need_save
-            // is not applied.
+            // The non-editable path returns here, before layout is suspended, so PopulateFinished
+            // is not raised and need_save is not applied.
             if (!_editable) {
                 return bank_populate(Bank, need_save);
             }
+            _assistant.SuspendLayout(this);
             Registration registration = null;
             // The posted path runs only after at least one Post has arrived and the screen is
             // online. SetOnline(false) clears _posted, so the next populate falls back to
