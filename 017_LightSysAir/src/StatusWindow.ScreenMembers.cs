@@ -416,16 +416,16 @@ namespace LightSysAir
         {
             VisibleDetecorsAccordingToPanelType();
 
-            this._assistant.SuspendLayout(this);
-
             this._bank = Bank;
 
-            // A non-editable screen is filled from the bank alone and returns before SuspendLayout
-            // is matched by ResumeLayout, before NeedSave, and before PopulateFinished is raised.
+            // A non-editable screen is filled from the bank alone and returns before layout is
+            // suspended, before NeedSave, and before PopulateFinished is raised.
             if (!_editable)
             {
                 return this.bank_populate(Bank, need_save);
             }
+
+            this._assistant.SuspendLayout(this);
 
             Registration registration = null;
             // Until a value has been posted, or while offline, the screen shows defaults; live
