@@ -459,15 +459,16 @@ namespace LightSysPlus
             // Detector visibility is set before layout is suspended and before any population path
             // runs.
             VisibleDetecorsAccordingToPanelType();
-            _assistant.SuspendLayout(this);
 
             _bank = Bank;
-            // Non-editable screens take the bank path and return early, skipping ResumeLayout,
-            // NeedSave and PopulateFinished.
+            // Non-editable screens take the bank path and return early, before layout is
+            // suspended, skipping NeedSave and PopulateFinished.
             if (false == _editable)
             {
                 return bank_populate(Bank, need_save);
             }
+
+            _assistant.SuspendLayout(this);
 
             Registration registration = null;
             if (false == _posted)
