@@ -39,7 +39,7 @@ namespace ProsysPlus
 		#region IScreen validate functions
 		/// <summary>
 		/// Populate runs in three modes. A non-editable screen fills straight from the bank and
-		/// returns before the layout is resumed or the save flag touched. An editable screen takes
+		/// returns before the layout is suspended or the save flag touched. An editable screen takes
 		/// the posted path only when it is both posted and online; every other combination falls
 		/// back to the default fill.
 		/// </summary>
@@ -47,10 +47,10 @@ namespace ProsysPlus
 		{
 			VisibleDetecorsAccordingToPanelType();
 
-			_assistant.SuspendLayout(this);
-
 			if (!_editable)
 				return bank_populate(Bank, need_save);
+
+			_assistant.SuspendLayout(this);
 
 			Registration registration = null;
 
