@@ -401,9 +401,9 @@ namespace Tests.NUDTests
 		[Fact]
 		public void AnOperationMovedUpInABatchScenarioStaysThereWhenItsTabIsShown()
 		{
-			// The form reads its operations list and scenarios from the current folder.
-			File.WriteAllText(Path.Combine(_folder, "BasicOperations.xml"), "<?xml version='1.0'?><BasicOperations><Operation Id='1' Name='Read panel version' /><Operation Id='2' Name='Set panel clock' /></BasicOperations>");
+			// The form reads its operations list and scenarios from the current folder: the shipped list.
 			string current = Environment.CurrentDirectory;
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BasicOperations.xml"), Path.Combine(_folder, "BasicOperations.xml"));
 			Environment.CurrentDirectory = _folder;
 			try
 			{
