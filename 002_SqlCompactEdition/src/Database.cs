@@ -132,7 +132,7 @@ namespace SqlCompactEdition
             // bank rows gives 1 * 3 = 3, and any command that affects no rows makes the result 0.
             var affectedRows = 1;
             var commandList = GetSqlCeCommandList(methodInfo, parameters);
-            if (commandList.Count == 0)
+            if (commandList == null || commandList.Count == 0)
             {
                 return int.MinValue;
             }
@@ -187,7 +187,7 @@ namespace SqlCompactEdition
                                     params object[] parameters)
         {
             var commandList = GetSqlCeCommandList(methodInfo, parameters);
-            if (commandList.Count == 0)
+            if (commandList == null || commandList.Count == 0)
             {
                 return null;
             }
@@ -222,7 +222,7 @@ namespace SqlCompactEdition
         {
             object returnValue = null;
             var commandList = GetSqlCeCommandList(methodInfo, parameters);
-            if (commandList.Count == 0)
+            if (commandList == null || commandList.Count == 0)
             {
                 return null;
             }

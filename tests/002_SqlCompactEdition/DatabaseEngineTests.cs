@@ -149,6 +149,14 @@ namespace Tests.SqlCompactEditionTests
         }
 
         [Fact]
+        public void AnAuditFilterThatIsNoLiteralListGivesAnEmptyList()
+        {
+            _engine.LocalSystemInitialize("1.0.18");
+            _engine.AuditAdd(10, "Admin", 1, "PC1", "");
+            Assert.Empty(_engine.AuditEnumeration(0, 100, "Admin", "1", "PC1"));
+        }
+
+        [Fact]
         public void ConvertEnumerationTakesOnlyItsOwnPairs()
         {
             var owner = new ClientGetOwnerMachineInformation { OwnerMachineId = "m", OwnerMachineExtra = "e" };
