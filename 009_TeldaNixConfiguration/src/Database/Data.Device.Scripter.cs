@@ -2,14 +2,17 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 namespace TeldaNix.Configuration.Database
 {
     public class Scripter
     {
+        private static readonly Regex BatchSeparator = new Regex(@"\bGO\b");
+
         /// <summary>
         /// Splits a script into batches at each "GO" and trims every batch. Returns null for an
-        /// empty script. The match is case-sensitive and works on substrings.
+        /// empty script. The match is case-sensitive and takes GO only as a whole word.
         /// </summary>
         public static List<String> Parse(String sqlScript)
         {
@@ -21,7 +24,7 @@ namespace TeldaNix.Configuration.Database
                 scripts = new List<string>();
                 // A match at position 0 ends the loop, just as no match does. Batches inside the
                 // loop are added even when empty. Example: "A GO B" gives "A" and "B".
-                while ((indexEnd = sqlScript.IndexOf("GO", indexStart)) > 0)
+                while ((indexEnd = BatchSeparator.Match(sqlScript, indexStart).Index) > 0)
                 {
                     String command = sqlScript.Substring(indexStart, indexEnd - indexStart).Trim();
                     indexStart = indexEnd + 2;

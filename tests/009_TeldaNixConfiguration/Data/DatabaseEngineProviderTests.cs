@@ -1,6 +1,7 @@
 using System;
 using TeldaNix.Configuration.BaseClass;
 using TeldaNix.Configuration.Data.Application;
+using TeldaNix.Configuration.Database;
 using Xunit;
 
 namespace Tests.TeldaNixConfigurationTests
@@ -25,6 +26,13 @@ namespace Tests.TeldaNixConfigurationTests
             Assert.IsType<SqlCompactEdition.DatabaseEngine>(client.GetIDatabaseEngine);
             Assert.NotNull(DatabaseEngineProvider.UserInstance);
             Assert.Equal(new[] { "SqlCompactEdition" }, DatabaseEngineProvider.GetDatabaseTypesFromUnityConfigFile());
+        }
+
+        [Fact]
+        public void ADatabaseScriptIsSplitOnlyAtAGoOfItsOwn()
+        {
+            Assert.Equal(new[] { "CREATE TABLE [ut_GOODS] ([Id] int)", "INSERT INTO ut_GOODS (Id) VALUES (1)" },
+                Scripter.Parse("CREATE TABLE [ut_GOODS] ([Id] int)\r\nGO\r\nINSERT INTO ut_GOODS (Id) VALUES (1)"));
         }
     }
 }
