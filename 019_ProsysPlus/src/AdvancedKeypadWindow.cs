@@ -294,8 +294,8 @@ namespace ProsysPlus
                 // are visible.
                 Linkage(checkBoxDoorChime, bank.GetItem(VariantNames.Keypad.GetChime(_index + 1)));
                 Linkage(checkBoxBoxEmergencyKey, bank.GetItem(VariantNames.Keypad.GetEmergencyKeys(_index + 1)));
-                // The remark is stored under the sounder names, using the same one-based index.
-                Linkage(textBoxRemark, bank.GetItem(VariantNames.Sounders.GetRemarks(_index + 1)));
+                // The remark is stored under the keypad names, using the same one-based index.
+                Linkage(textBoxRemark, bank.GetItem(VariantNames.Keypad.GetRemark(_index + 1)));
 
             }
         }

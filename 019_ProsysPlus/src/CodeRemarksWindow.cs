@@ -237,9 +237,9 @@ namespace ProsysPlus
 			if (null == _device)
 				return;
 
-			// _index is zero-based, but the variant description is one-based. For example, index 0
-			// reads description 1.
-			Linkage(textBoxCodeRemark, bank.GetItem(VarNames.Zone.GetDescription(_index + 1)));
+			// _index is zero-based, but the variant remark is one-based. For example, index 0
+			// reads remark 1.
+			Linkage(textBoxCodeRemark, bank.GetItem(VarNames.Codes.GetCodeRemark(_index + 1)));
 		}
 
 		#endregion - Populate

@@ -245,10 +245,11 @@ namespace ProsysPlus
 				private GLVSubItem Linkage(int row, int column, VariantItem item)
 				{
 						var currentItem = new GLVSubItem();
-						// A missing bank item is marked with the invalid colour.
+						// A missing bank item is marked with the invalid colour and left unlinked.
 						if (item == null)
 						{
 								Validator.SetColor(currentItem, false);
+								return currentItem;
 						}
 
 						// Only the output column gets display text; other columns are left blank

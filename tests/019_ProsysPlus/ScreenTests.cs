@@ -269,6 +269,62 @@ namespace Tests.ProsysPlusTests
             }
         }
 
+        // The keypad remark box showed and wrote the first sounder's remark.
+        [Fact]
+        public void KeypadRemarkShowsTheKeypadsOwnRemark()
+        {
+            Device device = Shipped();
+            BankStorage bank = new BankStorage(0, device, true);
+            bank.SetValue(Names.Keypad.GetRemark(1), 7);
+            bank.SetValue(Names.Sounders.GetRemarks(1), "Hall siren");
+            using (var outputs = new OutputWindow())
+            using (var dialog = new AdvancedKeyPadWindow(outputs, 0))
+            {
+                dialog.SetDevice(device);
+                dialog.Populate(bank);
+
+                Assert.Equal("7", Find<TextBox>(dialog, "textBoxRemark").Text);
+            }
+        }
+
+        // The code remark box showed the first zone's description.
+        [Fact]
+        public void CodeRemarkShowsTheCodesOwnRemark()
+        {
+            Device device = Shipped();
+            BankStorage bank = new BankStorage(0, device, true);
+            bank.SetValue(Names.Codes.GetCodeRemark(1), "Cleaner");
+            bank.SetValue(Names.Zone.GetDescription(1), "Front door");
+            using (var outputs = new OutputWindow())
+            using (var dialog = new CodeRemarksWindow(outputs, 0))
+            {
+                dialog.SetDevice(device);
+                dialog.Populate(bank);
+
+                Assert.Equal("Cleaner", Find<TextBox>(dialog, "textBoxCodeRemark").Text);
+            }
+        }
+
+        // A tone code missing from the popup's bank made the populate throw.
+        [Fact]
+        public void DtmfControlListsEveryRowWhenATonesItemIsMissing()
+        {
+            Device device = Shipped();
+            var bank = new BankStorage();
+            for (int i = 1; i < 8; i++)
+            {
+                bank.Add(new VariantItem(Names.Output.GetDtmf(i), 0, false));
+            }
+            using (var outputs = new OutputWindow())
+            using (var dialog = new DtmfControlWindow(outputs))
+            {
+                dialog.SetDevice(device);
+                dialog.Populate(bank);
+
+                Assert.Equal(8, Find<GLListView>(dialog, "glacialListViewDTMF").Items.Count);
+            }
+        }
+
         // Fields added under one number replaced each other in the printed report.
         [Fact]
         public void ReportsKeepEveryFieldOfTheirGroups()
