@@ -73,7 +73,7 @@ namespace ProsysPlus
         			BusAccessoriesDiagnosticFinished = false;
 					SendBusTestBundle();
 				}
-        		else
+        		else if (dialogResult != DialogResult.Cancel)
         		{
 					ExitFromInstallation(tagOperationType.BusTestDiagnostic);
 				}

@@ -96,7 +96,7 @@ namespace ProsysPlus
                 _busScanFinished = false;
                 SendBusScanMappingPerBusBundle();
             }
-            else
+            else if (opResult != DialogResult.Cancel)
             {
                 //Bus scan failed!
                 ExitFromInstallation(tagOperationType.BusScanDiagnostic);
