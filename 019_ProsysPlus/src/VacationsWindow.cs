@@ -938,7 +938,7 @@ namespace ProsysPlus
             glvColumn1.ImageIndex = -1;
             glvColumn1.Name = "ColumnNo";
             glvColumn1.Width = 40;
-            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.Custom;
+            glvColumn2.EmbeddedControlType = GlacialComponents.Controls.GLVCommon.GEmbeddedControlTypes.TextBox;
             glvColumn2.EmbeddedDisplayConditions = GlacialComponents.Controls.GLVCommon.GEmbeddedDisplayConditions.DoubleClick;
             glvColumn2.ImageIndex = -1;
             glvColumn2.Name = "ColumnlName";
