@@ -75,10 +75,12 @@ namespace LightSys
                 glacialListViewDetectors.Items.Clear();
                 glacialListViewArmDisarmUsers.Items.Clear();
                 // The fixed grids (emergency, main troubles, other arm/disarm, detectors-other,
-                // miscellaneous) already hold their rows and header cells; this loop only splices
-                // code cells in at column 1 (event) and column 2 (restore).
+                // miscellaneous) already hold their rows and header cells; each loop first drops
+                // the code cells an earlier call spliced in, then splices code cells in at
+                // column 1 (event) and column 2 (restore).
                 foreach (GLVItem major in glacialListViewEmergency.Items)
                 {
+                    while (major.SubItems.Count > 1) major.SubItems.RemoveAt(1);
                     // IndexOf gives the row position, which is the row key passed to the variant
                     // lookup; the designer row order must therefore match the row-index constants.
                     int i = (glacialListViewEmergency.Items.IndexOf(major));
@@ -110,6 +112,7 @@ namespace LightSys
                 // Same pattern as the emergency grid, keyed by LeadMainTrouble.
                 foreach (GLVItem major in glacialListViewMainTroubles.Items)
                 {
+                    while (major.SubItems.Count > 1) major.SubItems.RemoveAt(1);
                     int i = (glacialListViewMainTroubles.Items.IndexOf(major));
                     string name = GetVariantNameWithVersionValidation(LeadMainTrouble, i, ColumnIndexEventCode);
                     if (name.Length > 0)
@@ -151,6 +154,7 @@ namespace LightSys
                 // Same pattern as the emergency grid, keyed by LeadArmDisarmOther.
                 foreach (GLVItem major in glacialListViewArmDisarmOther.Items)
                 {
+                    while (major.SubItems.Count > 1) major.SubItems.RemoveAt(1);
                     int i = (glacialListViewArmDisarmOther.Items.IndexOf(major));
                     string name = GetVariantNameWithVersionValidation(LeadArmDisarmOther, i, ColumnIndexEventCode);
                     if (name.Length > 0)
@@ -237,6 +241,7 @@ namespace LightSys
                 // give soak test at 0, zone lost at 1 and self test at 2.
                 foreach (GLVItem major in glacialListViewDetectorsOther.Items)
                 {
+                    while (major.SubItems.Count > 1) major.SubItems.RemoveAt(1);
                     int i = (glacialListViewDetectorsOther.Items.IndexOf(major));
                     GLVSubItem subItemEventCode = null;
                     GLVSubItem subItemRestoreCode = null;
@@ -258,6 +263,7 @@ namespace LightSys
                 // as the shared ones, so the insert positions match.
                 foreach (GLVItem major in glacialListViewMiscellanaeous.Items)
                 {
+                    while (major.SubItems.Count > 1) major.SubItems.RemoveAt(1);
                     int i = (glacialListViewMiscellanaeous.Items.IndexOf(major));
                     string name = GetVariantNameWithVersionValidation(LeadMisc, i, MiscColumnIndexEventCode);
                     if (name.Length > 0)

@@ -104,6 +104,19 @@ namespace Tests.LightSysTests
         }
 
         [Fact]
+        public void PopulatedAgainTheFixedRowsKeepTheirCodesInPlace()
+        {
+            string[] panic = WithWindow(2.40m, window =>
+            {
+                window.Populate(NewBank());
+                var row = Grid(window, "glacialListViewEmergency").Items[0];
+                return new[] { row.SubItems.Count.ToString(), row.SubItems[1].Text, row.SubItems[2].Text };
+            });
+
+            Assert.Equal(new[] { "3", "120", "121" }, panic);
+        }
+
+        [Fact]
         public void AccessoryRowsHaveOneCellPerColumn()
         {
             int[] cells = WithWindow(2.40m, window =>
