@@ -387,11 +387,12 @@ namespace LightSysAir
                 // The zone rows are rebuilt from scratch on each call, so the list is emptied
                 // first to avoid duplicated rows.
                 glacialListViewDetectors.Items.Clear();
-                // Fixed-row table: its rows and header cells already exist, and only the code
-                // cells are inserted here. A row's position in the list is its row index for the
-                // lookups.
+                // Fixed-row table: its rows and header cells already exist; the code cells an
+                // earlier call inserted are dropped, and the code cells are inserted here. A row's
+                // position in the list is its row index for the lookups.
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in glacialListViewEmergency.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int index = glacialListViewEmergency.Items.IndexOf(item);
                     GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = null;
                     GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = null;
@@ -426,6 +427,7 @@ namespace LightSysAir
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in
                          glacialListViewMainTroubles.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int index = glacialListViewMainTroubles.Items.IndexOf(item);
                     string name = GetVariantNameWithVersionValidation(LeadMainTrouble, index, KeypadCategory);
                     if (name.Length > 0)
@@ -480,6 +482,7 @@ namespace LightSysAir
                 // insert positions 1 and 2.
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewArmDisarmOther.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int index = this.glacialListViewArmDisarmOther.Items.IndexOf(item);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadArmDisarmOther, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
@@ -552,6 +555,7 @@ namespace LightSysAir
                 // the emergency table.
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewDetectorsOther.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int index = this.glacialListViewDetectorsOther.Items.IndexOf(item);
                     GlacialComponents.Controls.GlacialListView.GLVSubItem eventCode = null;
                     GlacialComponents.Controls.GlacialListView.GLVSubItem restoreCode = null;
@@ -578,6 +582,7 @@ namespace LightSysAir
                 // row constants.
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewMiscellanaeous.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int index = this.glacialListViewMiscellanaeous.Items.IndexOf(item);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(LeadMisc, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)
@@ -603,6 +608,7 @@ namespace LightSysAir
                 // The repeater table uses the same fixed-row fill, keyed by leadRepeaters.
                 foreach (GlacialComponents.Controls.GlacialListView.GLVItem item in this.glacialListViewRepeater.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int index = this.glacialListViewRepeater.Items.IndexOf(item);
                     string variantNameWithVersionValidation = GetVariantNameWithVersionValidation(leadRepeaters, index, KeypadCategory);
                     if (variantNameWithVersionValidation.Length > 0)

@@ -48,5 +48,23 @@ namespace Tests.LightSysAirTests
                 }
             }
         }
+
+        // The parent populating the dialog a second time leaves each code under its own column.
+        [Fact]
+        public void PopulatedAgainTheFixedRowsKeepTheirCodesInPlace()
+        {
+            Device device = Panel.Device(8, 2, 2);
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
+            {
+                window.SetDevice(device);
+                var bank = Panel.Bank(device, Names.ReportCodes.Emergency_EventCode_Panic(), "120", Names.ReportCodes.Emergency_RestoreCode_Panic(), "121");
+                window.Populate(bank);
+                window.Populate(bank);
+                var row = ((GlacialListView)window.Controls.Find("glacialListViewEmergency", true).Single()).Items[0];
+
+                Assert.Equal(new[] { "3", "120", "121" }, new[] { row.SubItems.Count.ToString(), row.SubItems[1].Text, row.SubItems[2].Text });
+            }
+        }
     }
 }
