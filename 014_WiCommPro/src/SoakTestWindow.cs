@@ -262,10 +262,11 @@ namespace WiCommPro
             GLVSubItem subItem = new GLVSubItem();
             SerializeTypeConvert Convert = new SerializeTypeConvert();
             bool ValidValue = true;
-            // With no item, the cell is coloured as invalid before the switch.
+            // With no item, the cell is only coloured as invalid and is not linked.
             if (item == null)
             {
                 Validator.SetColor(subItem, false);
+                return subItem;
             }
             switch (column)
             {

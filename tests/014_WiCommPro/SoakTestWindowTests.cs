@@ -42,5 +42,25 @@ namespace Tests.WiCommProTests
                 Assert.True(grid.Items[0].SubItems[2].Checked);
             }
         }
+
+        // The bank holds no label or test for the last zone of the range: the popup still shows
+        // every row, that zone's cells empty.
+        [Fact]
+        public void ShowsEveryRowWhenTheBankLacksAZonesItems()
+        {
+            Device device;
+            PanelData.Bank(out device, "<Zones>3</Zones>");
+            var bank = new BankStorage();
+            bank.Add(new VariantItem(Names.Zone.GetLabel(2), "Hall", false));
+            bank.Add(new VariantItem(Names.Zone.GetTest(2), false, false));
+            using (var detectors = new DetectorsWindow())
+            using (var window = new SoakTestWindow(detectors, 1, 3))
+            {
+                window.SetDevice(device);
+                window.Populate(bank);
+                var grid = (GLListView)window.Controls.Find("glacialListViewZones", true).Single();
+                Assert.Equal(new[] { "Hall", "" }, grid.Items.Cast<GLVItem>().Select(row => row.SubItems[1].Text));
+            }
+        }
     }
 }
