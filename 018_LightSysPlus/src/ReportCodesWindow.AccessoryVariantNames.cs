@@ -41,11 +41,7 @@ namespace LightSysPlus
                                 case 1:
                                     strVariantName = VariantNames.ReportCodes.Get_Keypad_Tamper();
                                     break;
-                                // Column 3 is routed to tamper restore as well, so a keypad cell
-                                // in column 3 resolves to the same setting as column 2 rather than
-                                // to an empty name.
                                 case 2:
-                                case 3:
                                     strVariantName = VariantNames.ReportCodes.Get_Keypad_TamperRestore();
                                     break;
                             }
