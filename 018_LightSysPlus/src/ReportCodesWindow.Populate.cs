@@ -105,6 +105,9 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewEmergency.Items.IndexOf(item);
+                    // The code cells a previous Populate inserted are dropped first, so the row is
+                    // back to its title cell and does not grow with every call.
+                    while (item.SubItems.Count > ColumnIndexEventCode) item.SubItems.RemoveAt(ColumnIndexEventCode);
                     GLVSubItem subItemCidCode = null;
                     GLVSubItem subItemSiaCode = null;
 
@@ -151,6 +154,7 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewMainTroubles.Items.IndexOf(item);
+                    while (item.SubItems.Count > ColumnIndexEventCode) item.SubItems.RemoveAt(ColumnIndexEventCode);
                     // These are the same steps as the emergency rows, keyed by LeadMainTrouble.
                     // The lead must match GetLeadByGlacialListView so that edits in this list find
                     // the same variants.
@@ -224,6 +228,7 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewArmDisarmOther.Items.IndexOf(item);
+                    while (item.SubItems.Count > ColumnIndexEventCode) item.SubItems.RemoveAt(ColumnIndexEventCode);
                     // Like the emergency rows, but keyed by LeadArmDisarmOther.
                     var name = GetVariantNameWithVersionValidation(LeadArmDisarmOther, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
@@ -302,6 +307,7 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewDetectorsOther.Items.IndexOf(item);
+                    while (item.SubItems.Count > ColumnIndexEventCode) item.SubItems.RemoveAt(ColumnIndexEventCode);
 
                     GLVSubItem subItemCidCode = null;
                     GLVSubItem subItemSiaCode = null;
@@ -338,6 +344,7 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewMiscellanaeous.Items.IndexOf(item);
+                    while (item.SubItems.Count > ColumnIndexEventCode) item.SubItems.RemoveAt(ColumnIndexEventCode);
                     // Like the emergency rows, but keyed by LeadMisc.
                     var name = GetVariantNameWithVersionValidation(LeadMisc, idx, ColumnIndexEventCode);
                     if (name.Length > 0)
@@ -371,6 +378,7 @@ namespace LightSysPlus
                     // Add subItem : CID CODE
                     //
                     var idx = glacialListViewRepeater.Items.IndexOf(item);
+                    while (item.SubItems.Count > ColumnIndexEventCode) item.SubItems.RemoveAt(ColumnIndexEventCode);
                     // Repeater rows are filled even when the repeater tab has been removed above.
                     // The cells are only hidden, not skipped.
                     var name = GetVariantNameWithVersionValidation(leadRepeaters, idx, ColumnIndexEventCode);

@@ -77,5 +77,26 @@ namespace Tests.LightSysPlusTests
                 Assert.Equal(3, grid.Items.Count);
             }
         }
+
+        // Populated again: the emergency rows keep the cells the first Populate gave them.
+        [Fact]
+        public void EmergencyRowsKeepTheirCellsWhenPopulatedAgain()
+        {
+            var device = Panel.NewDevice(string.Empty);
+            var bank = new BankStorage();
+
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, ProsysPlus.TagReportCodesCommunicationFormat.CID))
+            {
+                window.SetDevice(device);
+                window.Populate(bank);
+                var grid = (GLListView)window.Controls.Find("glacialListViewEmergency", true).Single();
+                var rows = grid.Items.Cast<GlacialComponents.Controls.GlacialListView.GLVItem>();
+                int[] first = rows.Select(row => row.SubItems.Count).ToArray();
+
+                window.Populate(bank);
+                Assert.Equal(first, rows.Select(row => row.SubItems.Count).ToArray());
+            }
+        }
     }
 }
