@@ -176,12 +176,14 @@ namespace ProsysPlus
 
         /// <summary>
         /// Inserts the event (column 1) and restore (column 2) cells into each designer row of a
-        /// fixed list, where the lead maps the row and column to a setting for this version.
+        /// fixed list, after dropping those an earlier call inserted, where the lead maps the row
+        /// and column to a setting for this version.
         /// </summary>
         private void PopulateFixedRows(int lead, GLListView listView, TeldaNix.Configuration.Data.BankStorage bank)
         {
             foreach (GLVItem item in listView.Items)
             {
+                while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                 var idx = listView.Items.IndexOf(item);
                 for (var column = 1; column <= 2; column++)
                 {

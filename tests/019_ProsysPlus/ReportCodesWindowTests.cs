@@ -48,5 +48,25 @@ namespace Tests.ProsysPlusTests
                 Assert.All(grid.Items.Cast<GLVItem>(), item => Assert.Equal(grid.Columns.Count, item.SubItems.Count));
             }
         }
+
+        // The parent populating the dialog a second time leaves each code under its own column.
+        [Fact]
+        public void PopulatedAgainTheFixedRowsKeepTheirCodesInPlace()
+        {
+            Device device = ScreenTests.Shipped();
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
+            {
+                window.SetDevice(device);
+                var bank = new BankStorage(0, device, true);
+                bank.SetValue(ProsysPlus.VariantNames.ReportCodes.Emergency_EventCode_Panic(), "120");
+                bank.SetValue(ProsysPlus.VariantNames.ReportCodes.Emergency_RestoreCode_Panic(), "121");
+                window.Populate(bank);
+                window.Populate(bank);
+                var row = ((GLListView)window.Controls.Find("glacialListViewEmergency", true).Single()).Items[0];
+
+                Assert.Equal(new[] { "3", "120", "121" }, new[] { row.SubItems.Count.ToString(), row.SubItems[1].Text, row.SubItems[2].Text });
+            }
+        }
     }
 }
