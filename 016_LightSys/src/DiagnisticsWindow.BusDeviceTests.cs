@@ -627,9 +627,10 @@ namespace LightSys
                     // reset first so that the next run starts clean.
                     SendBusTestBundle();
                 }
-                else
+                else if (result != DialogResult.Cancel)
                 {//exit from installation 
-                    // When the test did not report completion, programming mode is left as well.
+                    // When the test did not report completion and was not cancelled (the cancel above
+                    // has left already), programming mode is left as well.
                     ExitFromInstallation(tagOperationType.BusTestDiagnostic);
                 }
             }

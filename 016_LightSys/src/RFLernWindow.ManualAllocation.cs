@@ -854,7 +854,7 @@ namespace LightSys
                 _busScanFinished = false;
                 SendBusScanBundle();
             }
-            else
+            else if (dialogResult != DialogResult.Cancel)
             {
                 ExitFromInstallation(tagOperationType.BusScanDiagnostic);
             }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LightSys;
 using TeldaNix.Configuration.BaseClass;
@@ -40,6 +42,31 @@ namespace Tests.LightSysTests
 
                 Assert.Equal(new object[] { 1 }, ((ComboBox)window.Controls.Find("comboBoxReceiver", true).Single()).Items.Cast<object>());
                 Assert.NotEmpty(((ComboBox)window.Controls.Find("comboBoxAccessoriesCategory", true).Single()).Items);
+            }
+        }
+
+        // A cancelled bus test leaves programming mode once; the no-result branch sent the exit a
+        // second time.
+        [Fact]
+        public void ACancelledBusTestLeavesProgrammingOnce()
+        {
+            using (var window = new DiagnisticsWindow())
+            using (var answer = new Timer { Interval = 100 })
+            {
+                var requests = new List<tagOperationType>();
+                window.RequestExecute += (sender, e) => requests.Add(e.Operation);
+                answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(form =>
+                {
+                    if (form is TeldaNix.Configuration.Forms.Dialogs.ExecutingOperationsWindow)
+                        form.DialogResult = DialogResult.Cancel;
+                    else if (form is TeldaNix.Configuration.Forms.Dialogs.ExMessageBox)
+                        form.DialogResult = DialogResult.OK;
+                });
+                answer.Start();
+
+                typeof(DiagnisticsWindow).GetMethod("buttonOrangeTestBusTest_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(new List<tagOperationType> { tagOperationType.BusTestDiagnostic, tagOperationType.Cancel, tagOperationType.BusTestDiagnostic }, requests);
             }
         }
     }
