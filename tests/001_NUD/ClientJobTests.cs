@@ -432,5 +432,41 @@ namespace Tests.NUDTests
 				Environment.CurrentDirectory = current;
 			}
 		}
+
+		// Batch operations, a new scenario with "Set panel clock" whose clock value is then edited:
+		// the operation in the list to add from keeps its empty value.
+		[Fact]
+		public void AValueEditedInABatchScenarioStaysOutOfTheListOfOperations()
+		{
+			string current = Environment.CurrentDirectory;
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BasicOperations.xml"), Path.Combine(_folder, "BasicOperations.xml"));
+			Environment.CurrentDirectory = _folder;
+			try
+			{
+				using (var ui = OpenMainWindow(_devices))
+				using (var form = new NUD.BatchOperations.BatchOperationsForm(ui, _log))
+				{
+					Action<string> click = name => form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+					var basic = (TeldaNix.Configuration.Forms.Controls.GLListView)form.Controls.Find("glListViewBasicOperations", true).Single();
+					var operations = (TeldaNix.Configuration.Forms.Controls.GLListView)form.Controls.Find("glListViewSenarioOperations", true).Single();
+					var parameters = (TeldaNix.Configuration.Forms.Controls.GLListView)form.Controls.Find("glListViewParameters", true).Single();
+					form.Show();
+					click("buttonBlackBachAdd_Click");
+					GLVItem clock = basic.Items.Cast<GLVItem>().Single(item => item.Text == "Set panel clock");
+					basic.SetSelectedRow(clock);
+					click("buttonAddOperation_Click");
+					operations.SetSelectedRow(operations.Items[0]);
+					click("glListViewSenarioOperations_Click");
+					parameters.Items[0].SubItems[1].Text = "12:00";
+					form.GetType().GetMethod("glListViewParameters_AfterCellEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+
+					Assert.Equal(string.Empty, ((global::BatchOperationsCommon.BasicOperation)clock.Tag).Parameters[0].Value);
+				}
+			}
+			finally
+			{
+				Environment.CurrentDirectory = current;
+			}
+		}
 	}
 }

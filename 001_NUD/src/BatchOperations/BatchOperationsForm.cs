@@ -880,7 +880,11 @@ namespace NUD.BatchOperations {
             // check the operation is not already added to the scenario
             if (!ListViewContainsElement(glListViewSenarioOperations, selectedItem))
             {
-                BasicOperation basicOp = (BasicOperation)selectedItem.Tag;
+                // The scenario gets its own copy, so edits of its parameter values stay out of the
+                // operations list and the other scenarios.
+                BasicOperation template = (BasicOperation)selectedItem.Tag;
+                BasicOperation basicOp = new BasicOperation { Id = template.Id, Name = template.Name, IsSetOperation = template.IsSetOperation,
+                    Parameters = template.Parameters.Select(p => new OperationParameter { Name = p.Name, Command = p.Command, Value = p.Value }).ToList() };
 
                 // A scenario read from file may have no operations list yet.
                 if (_activeScenario.Operations == null)
