@@ -323,7 +323,7 @@ namespace NUD
                 assistant2.Bank.Add(_parentUi._bank.GetItem(CommandsText.GetTraceOutput));
 
                 VariantItem tracesQuantity = _parentUi._bank.GetItem(CommandsText.GetTraceQuantity);
-                if (tracesQuantity == null && tracesQuantity.Value == null)
+                if (tracesQuantity == null || tracesQuantity.Value == null)
                 {
                     _RalnotixLoggingClass.ApplLog.Error("traceQuantity = null or traceQuantity.Value = null", FunctionName(MethodBase.GetCurrentMethod().Name));
                     this.DialogResult = DialogResult.Cancel;

@@ -156,6 +156,17 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// The panel's trace count read at connect holds no value: the trace window closes at once.
+		[Fact]
+		public void TheTraceWindowClosesWhenThePanelGaveNoTraceCount()
+		{
+			_ui._bank.GetItem(TeldaNix.Configuration.Data.Device.CommandsText.GetTraceQuantity).Value = null;
+			using (var window = new TracesWindow(_ui, _ui.GetDevice(), null))
+			{
+				Assert.Equal(DialogResult.Cancel, window.DialogResult);
+			}
+		}
+
 		[Fact]
 		public void TheDisplayMonitorListsTheFramesGoingOutAndComingIn()
 		{
