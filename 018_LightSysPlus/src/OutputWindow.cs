@@ -845,10 +845,10 @@ namespace LightSysPlus
 
             for (int c = 0; c < _device.Panel.Quantities.Outputs; c++)
             {
-                // Labels and types are added as clones, so the phone-tone dialog can read them
-                // without editing the grid's items. The phone-tone entries themselves are added
-                // live.
-                bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(c + 1)), TagItemBehavior.Stored);
+                // Labels are added normally, where the phone-tone dialog's drop-down reads them;
+                // types are added as clones, so the dialog can read them without editing the
+                // grid's items. The phone-tone entries themselves are added live.
+                bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(c + 1)));
                 bank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(c + 1)), TagItemBehavior.Stored);
             }
             for (int c = 0; c < DtmfCount; c++)

@@ -43,16 +43,19 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("CONF*1:3=0\t1\t0"));
 		}
 
-		// ProsysPlus Outputs > DTMF control: the first row's cell, assigned output 2, opened and
-		// Garage door (output 1) chosen; OK and Send screen write it.
-		[Fact]
-		public void AProsysPlusDtmfCellTakesAChosenOutput()
+		// ProsysPlus and LightSys Plus Outputs > DTMF control (one shared popup): the
+		// first row's cell, assigned output 2, opened and Garage door (output 1) chosen; OK and
+		// Send screen write it.
+		[Theory]
+		[InlineData("ProsysPlus", "RP512")]
+		[InlineData("LightSysPlus", "RP432MP")]
+		public void AProsysPlusDtmfCellTakesAChosenOutput(string family, string signature)
 		{
-			Connect("ProsysPlus", "RP512", "OLBL1=Garage door", "OLBL2=Garden light", "UOASSIGN1=2");
-			_ui._tree_nav.Popup("ProsysPlus.OutputWindow");
+			Connect(family, signature, "OLBL1=Garage door", "OLBL2=Garden light", "UOASSIGN1=2");
+			_ui._tree_nav.Popup(family + ".OutputWindow");
 			Application.DoEvents();
 			Job("toolStripButtonUploadScreen_Click", null, EventArgs.Empty);
-			object screen = _ui._tree_nav.GetScreen("ProsysPlus.OutputWindow");
+			object screen = _ui._tree_nav.GetScreen(family + ".OutputWindow");
 			using (var choose = new Timer { Interval = 200 })
 			{
 				choose.Tick += (sender, e) =>
