@@ -720,13 +720,13 @@ namespace LightSys
         #region private Methods
         private void buttonDTMFControl_Click(object sender, EventArgs e)
         {
-            // The DTMF dialog gets its own bank: output labels and types with Preserve, plus the
-            // DtmfCount DTMF items.
+            // The DTMF dialog gets its own bank: output labels added normally, where the dialog's
+            // drop-down reads them, types with Preserve, plus the DtmfCount DTMF items.
             var locBank = new BankStorage();
 
             for (var i = 0; i < _device.Panel.Quantities.Outputs; i++)
             {
-                locBank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)), TagItemBehavior.Stored);
+                locBank.Add(_assistant.GetItem(VariantNames.Output.GetOutputLabel(i + 1)));
                 locBank.Add(_assistant.GetItem(VariantNames.Output.GetOutputType(i + 1)), TagItemBehavior.Stored);
             }
 

@@ -43,12 +43,13 @@ namespace Tests.NUDTests
 			Assert.Contains(PanelLinesFrom(from), l => l.StartsWith("<- ") && l.EndsWith("CONF*1:3=0\t1\t0"));
 		}
 
-		// ProsysPlus and LightSys Plus Outputs > DTMF control (one shared popup): the
+		// ProsysPlus, LightSys Plus and LightSys Outputs > DTMF control (one shared popup): the
 		// first row's cell, assigned output 2, opened and Garage door (output 1) chosen; OK and
 		// Send screen write it.
 		[Theory]
 		[InlineData("ProsysPlus", "RP512")]
 		[InlineData("LightSysPlus", "RP432MP")]
+		[InlineData("LightSys", "RP432")]
 		public void AProsysPlusDtmfCellTakesAChosenOutput(string family, string signature)
 		{
 			Connect(family, signature, "OLBL1=Garage door", "OLBL2=Garden light", "UOASSIGN1=2");
