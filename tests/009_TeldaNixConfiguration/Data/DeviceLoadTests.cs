@@ -68,6 +68,18 @@ namespace Tests.TeldaNixConfigurationTests
         }
 
         [Fact]
+        public void ADefinitionThatFailsToLoadIsNotMarkedLoaded()
+        {
+            // Clock twice: the second one cannot be added and ends the load.
+            var document = new XmlDocument();
+            document.LoadXml(DeviceXml.Replace("</Commands>", "<Command><VariantName>Clock</VariantName></Command></Commands>"));
+
+            var device = new Device(document.DocumentElement);
+
+            Assert.False(device.IsLoaddingDone);
+        }
+
+        [Fact]
         public void ADefaultHeldUnderAConditionOfAnotherNameIsFound()
         {
             // A dynamic default: ZLBL1's value applies when ZTYP1 is 1.

@@ -385,6 +385,7 @@ namespace TeldaNix.Configuration.Data.Device
                         Appearance = new Appearance(appearance);
                 }
                 lognet.Information("Loading device end", funcName);
+                XMLLoaded = true;
             }
             catch (Exception e)
             {
@@ -392,7 +393,6 @@ namespace TeldaNix.Configuration.Data.Device
             }
             finally
             {
-                XMLLoaded = true;
                 if (DeviceLoadThreadWaitHandles != null)
                     DeviceLoadThreadWaitHandles[0].Set();
                     if (LoaddingDeviceDone != null)
