@@ -80,6 +80,15 @@ namespace Tests.TeldaNixConfigurationTests
         }
 
         [Fact]
+        public void AnIPAddressWithAPartAbove255IsRefused()
+        {
+            var address = new RegularExpression(7, 15, tagLegality.IPAddress);
+
+            Assert.True(address.IsValid("10.0.0.1"));
+            Assert.False(address.IsValid("10.0.0.256"));
+        }
+
+        [Fact]
         public void ADefaultHeldUnderAConditionOfAnotherNameIsFound()
         {
             // A dynamic default: ZLBL1's value applies when ZTYP1 is 1.

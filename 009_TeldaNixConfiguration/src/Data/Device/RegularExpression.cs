@@ -739,8 +739,7 @@ namespace TeldaNix.Configuration.Data.Device
                 char[] splitter = { '.' };
                 string[] valArr = text.Split(splitter);
                 int numOfDigit = valArr.Length;
-                if (numOfDigit == 4 ||
-                    numOfDigit == 6)
+                if (numOfDigit == 4)
                 {
                     foreach (string str in valArr)
                     {
@@ -754,6 +753,8 @@ namespace TeldaNix.Configuration.Data.Device
                                 break;
                             }
                         }
+                        // Each part is a number from 0 to 255.
+                        validPart = validPart && byte.TryParse(str, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out byte octet);
                         if (!validPart)
                         {
                             validText = false;
