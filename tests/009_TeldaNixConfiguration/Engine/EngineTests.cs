@@ -69,6 +69,21 @@ namespace Tests.TeldaNixConfigurationTests.Engine
         }
 
         [Fact]
+        public void AMapEntryOfOneNumberGivesItsCommandOnlyForThatId()
+        {
+            if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+            {
+                AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+            }
+            var xml = new System.Xml.XmlDocument();
+            xml.LoadXml("<FullScreen><Name>S</Name><Map><Cmd><Text>ZALOC</Text><Range>5</Range></Cmd></Map></FullScreen>");
+            var screen = new BaseCmdParamScreens(xml.DocumentElement, null);
+
+            Assert.Equal(new[] { "ZALOC5" }, screen.GetMapCommandString(5));
+            Assert.Empty(screen.GetMapCommandString(3));
+        }
+
+        [Fact]
         public void AReplyIsAcceptedOnlyWhenItsCrcMatchesItsText()
         {
             CRC crc = new CRC(null);

@@ -231,8 +231,8 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
 
         /// <summary>
         /// Keeps only the expanded numbers equal to ID. With Text "Z", Range "1-8" and ID 3 the
-        /// result is Z3, and ID 9 gives nothing. An entry with a single number or no Range is
-        /// always added as the bare CmdText, whatever the ID, so Range "5" gives Z for any ID.
+        /// result is Z3, and ID 9 gives nothing. A single number is kept the same way, so Range
+        /// "5" gives Z5 for ID 5 and nothing otherwise; no Range adds the bare CmdText for any ID.
         /// </summary>
         public List<string> GetCommandToString(List<BaseCmdParam> BCPList, int ID)
         {
@@ -266,7 +266,14 @@ namespace TeldaNix.Configuration.Engine.LogicLevel
                     }
                     else
                     {
-                        l.Add(BCPList[i].CmdText);
+                        // An empty Range adds the bare CmdText; a single number only when it is ID.
+                        if (sStr.Length > 0 && sStr[0].Length > 0)
+                        {
+                            if (Convert.ToInt32(sStr[0]) == ID)
+                                l.Add(BCPList[i].CmdText + Convert.ToInt32(sStr[0]).ToString());
+                        }
+                        else
+                            l.Add(BCPList[i].CmdText);
                     }
                 }
             }
