@@ -350,8 +350,7 @@ namespace NUD
 
         private bool SaveBank(int clientId, BankStorage bank)
         {
-            // The result stays true when SaveClient throws; only a false return from SaveClient
-            // reports failure.
+            // A false return from SaveClient, or an exception from it, reports failure.
             bool result = true;
             try
             {
@@ -364,6 +363,7 @@ namespace NUD
             catch (Exception ex)
             {
                 _ralnotixLoggingClass.ApplLog.Error(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                result = false;
             }
             return result;
         }
