@@ -662,8 +662,8 @@ namespace ProsysPlus
                         timePicker.CustomFormat = format;
 
                         // The cell text is parsed back into the picker so editing starts from the
-                        // displayed value.
-                        timePicker.Value = DateTime.Parse(args.Text);
+                        // displayed value, read with the invariant symbols it was written with.
+                        timePicker.Value = DateTime.ParseExact(args.Text, format, DateTimeFormatInfo.InvariantInfo);
 
                         timePicker.ShowUpDown = true;
 

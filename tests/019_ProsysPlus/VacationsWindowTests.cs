@@ -9,6 +9,7 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.Forms.GlacialTemplate;
 using Xunit;
 using Names = ProsysPlus.VariantNames;
 
@@ -47,6 +48,38 @@ namespace Tests.ProsysPlusTests
                 Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
 
                 Assert.Equal("Summer", ((IPopup)window).GetItems().First(item => item.VariantName == Names.Scheduler.GetVecationName(1)).Value);
+            }
+        }
+
+        // On a machine with the Hijri calendar (ar-SA) a double click on a start time opens the
+        // picker at the date the cell shows, not at that text read as a Hijri date.
+        [Fact]
+        public void AStartTimeEditorOpensAtTheShownDateUnderAnotherCalendar()
+        {
+            Device device = ScreenTests.Shipped();
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+            try
+            {
+                using (var parent = new SchedulerWindow())
+                using (var window = new VacationsWindow(parent))
+                {
+                    var bank = new BankStorage(0, device, true);
+                    bank.SetValue(Names.Scheduler.GetVactionData(1, Names.TagSchedulerStatus.Start), new DateTime(2024, 12, 5, 15, 30, 0));
+                    window.SetDevice(device);
+                    window.Populate(bank);
+                    window.Show();
+                    var grid = (GLListView)window.Controls.Find("glacialListViewVacations", true).Single();
+                    System.Drawing.Rectangle cell = grid.GetSubItemRect(2, grid.Items[0]);
+
+                    Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0));
+
+                    Assert.Equal(new DateTime(2024, 12, 5, 15, 30, 0), grid.Controls.OfType<GlacialTemplateDateTimePicker>().Single().Value);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
