@@ -280,8 +280,13 @@ namespace NUD
                     // bank before saving.
                     newBank.SetDevice(commands);
 
-                    // save the new client DB file
-                    SaveBank(clientId, newBank);
+                    // save the new client DB file; a failed save is reported, and the client is
+                    // then neither announced as converted nor opened.
+                    if (!SaveBank(clientId, newBank))
+                    {
+                        ExMessageBox.Show(Properties.Resources.SAVE_FAILED_TEXT, Properties.Resources.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        success = false;
+                    }
 
                     if (success)
                     {

@@ -144,6 +144,51 @@ namespace Tests.NUDTests
 			Assert.Single(DatabaseEngineProvider.ClientInstance.Enumeration());
 		}
 
+		// The database refuses the converted client's values (a second row for a name): the convert says
+		// the save failed, not that the panel was converted.
+		[Fact]
+		public void AConvertedClientWhoseValuesAreNotSavedIsReportedAsASaveFailure()
+		{
+			var clientData = new Dictionary<string, ClientData>();
+			DeviceManager loaded = NUD.Program.LoadDevices(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder), clientData);
+			var client = new ClientItem { Name = "Lite Delta", CustomerId = "EN", DeviceSignature = TagSignature.RP432.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			client.Id = DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+			var bank = new BankStorage(client.Id, loaded.GetDevice(client.DeviceSignature).Device, true);
+			bank.SetValue("ZLBL1", "Kitchen");
+			Assert.True(bank.Save(client.Id, new List<VariantItem> { bank.GetItem("ZLBL1") }, null));
+			using (var connection = new System.Data.SqlServerCe.SqlCeConnection(ConnectionDatabseConfiguration.Read().SqlCompactEditionConnectionString))
+			using (var command = new System.Data.SqlServerCe.SqlCeCommand("CREATE UNIQUE INDEX [OneRowPerName] ON [ut_Bank] ([VariantName])", connection))
+			{
+				connection.Open();
+				command.ExecuteNonQuery();
+			}
+			var messages = new List<string>();
+			_answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f =>
+			{
+				if (f is ConvertClientTypeMessagesWindow && (bool)f.GetType().GetField("_selectBusIdGui", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f))
+				{
+					f.Controls.Find("textBoxClientName", true).Single().Text = "Lite Delta Plus";
+					Call(f, "buttonConvert_Click", null, EventArgs.Empty);
+				}
+				else if (f is ConvertClientTypeMessagesWindow || f is ExMessageBox || f is CCSMessagesWindow)
+				{
+					messages.AddRange(f.Controls.Find("labelText", true).Select(c => c.Text));
+					f.Close();
+				}
+			});
+			_answer.Start();
+			using (var ui = new UI(2, new TeldaNix.Configuration.Data.Audio.Manager(), new TeldaNix.Configuration.Data.CDI.Manager(), loaded, new List<ClientItem>(), "TESTS.LOG", new MessageNotifier("TESTS")) { dicClientData = clientData })
+			{
+				ui.Show();
+				ui.LoadClient(client, client.Id);
+				Call(ui, "convertToLightSysPlusToolStripMenuItem_Click", null, EventArgs.Empty);
+			}
+
+			Assert.Contains(NUD.Properties.Resources.SAVE_FAILED_TEXT, messages);
+			Assert.DoesNotContain(string.Format(NUD.Properties.Resources.CONVERT_PANEL_SUCCESS_TEXT, "Lite Delta Plus"), messages);
+		}
+
 		// The converted client, connected to the stand-in, reads the panel's trace modules in Tools > Traces
 		// (its trace count is LightSys Plus's, 3, not LightSys's empty one).
 		[Fact]
