@@ -147,6 +147,7 @@ namespace SqlCompactEdition
                 // All commands commit together or none do.
                 transaction = _sqlCeConnection.BeginTransaction();
                 var cmd = _sqlCeConnection.CreateCommand();
+                cmd.Transaction = transaction;
                 foreach (var commandText in commandList)
                 {
                     cmd.CommandText = commandText;
@@ -236,6 +237,7 @@ namespace SqlCompactEdition
                 }
                 transaction = _sqlCeConnection.BeginTransaction();
                 var cmd = _sqlCeConnection.CreateCommand();
+                cmd.Transaction = transaction;
                 foreach (var commandText in commandList)
                 {
                     cmd.CommandText = commandText;
@@ -274,6 +276,7 @@ namespace SqlCompactEdition
                 }
                 transaction = _sqlCeConnection.BeginTransaction();
                 var cmd = _sqlCeConnection.CreateCommand();
+                cmd.Transaction = transaction;
                 cmd.CommandText = query;
                 cmd.ExecuteNonQuery();
                 transaction.Commit();
