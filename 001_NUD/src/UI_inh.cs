@@ -576,9 +576,9 @@ namespace NUD
 
             TeldaNix.Configuration.Common.DeviceItem deviceItem = GetDevice();
             ClientItem clientItem = GetClientCopy();
-            // The direct cast throws if the current window is not an IScreen, so the null check
-            // below only covers there being no window at all.
-            IScreen screen = (IScreen)GetCurrentWindow();
+            // A current window that is not an IScreen (or no window at all) gives null, which
+            // the check below reports as screen not found.
+            IScreen screen = GetCurrentWindow() as IScreen;
             if (deviceItem != null && clientItem != null)
             {
                 if (screen != null)

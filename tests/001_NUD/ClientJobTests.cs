@@ -320,6 +320,25 @@ namespace Tests.NUDTests
 			Assert.Equal("EN", stored.CustomerId);
 		}
 
+		// Capture with the personal details shown (no screen of the panel) says the screen is not found.
+		[Fact]
+		public void CapturingWithThePersonalDetailsShownSaysScreenNotFound()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.Show();
+				ui.LoadClient(shop, shop.Id);
+				var tree = (GlacialComponents.Controls.GlacialTreeList.GlacialTreeList)typeof(ClientTreeNavigation).GetField("_tree", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ui._tree_nav);
+				tree.Nodes[0].Nodes[0].Nodes.Cast<GlacialComponents.Controls.GlacialTreeList.GTLTreeNode>().Single(n => Equals(n.Tag, tagClientTreeNodeIdentifier.PersonalInformation)).Selected = true;
+				Application.DoEvents();
+
+				ui.GetType().GetMethod("captureToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ui, new object[] { null, EventArgs.Empty });
+			}
+
+			Assert.Contains(NUD.Properties.Resources.SCREEN_NOT_FOUND_TEXT, _messages);
+		}
+
 		[Fact]
 		public void LoggingOutWritesALogoutEntryToTheAuditTrail()
 		{
