@@ -589,11 +589,12 @@ namespace NUD
             try
             {
                 // XML element names cannot contain spaces. For example, "Zone / Area" becomes
-                // "Zone__Area". Other characters that are not allowed make XElement throw, and
-                // null is then returned.
+                // "Zone__Area". Other characters that are not allowed are escaped by
+                // XmlConvert.EncodeLocalName; an empty name makes XElement throw, and null is
+                // then returned.
                 nodeName = nodeName.Replace(" ", "_");
                 nodeName = nodeName.Replace("/", "");
-                groupElement = new XElement(nodeName);
+                groupElement = new XElement(System.Xml.XmlConvert.EncodeLocalName(nodeName));
                 if (items != null)
                 {
                     foreach (var item in items)

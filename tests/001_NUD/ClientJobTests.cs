@@ -220,6 +220,42 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// A screen of one labelled field under the given caption.
+		private class CaptionedScreen : System.Runtime.Remoting.Proxies.RealProxy
+		{
+			private readonly string _caption;
+			private readonly VariantItem _item;
+			public CaptionedScreen(string caption, VariantItem item) : base(typeof(IScreen)) { _caption = caption; _item = item; }
+			public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage message)
+			{
+				var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)message;
+				var article = new TeldaNix.Configuration.Forms.Article.Screen(Guid.Empty, _caption);
+				var group = new TeldaNix.Configuration.Forms.Article.Group(1, "Repeaters");
+				group.Add(1, new TeldaNix.Configuration.Forms.Article.Filed(1, "Label", _item.VariantName));
+				article.Add(group.Index, group);
+				object result = call.MethodName == "GetScreenArticle" ? article : call.MethodName == "GetItems" ? new List<VariantItem> { _item } : null;
+				return new System.Runtime.Remoting.Messaging.ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+			}
+		}
+
+		// The XML report of a screen whose caption holds characters not allowed in an XML name.
+		[Fact]
+		public void PrintingToXmlAScreenWithParenthesesInItsCaptionKeepsTheScreen()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.LoadClient(shop, shop.Id);
+				var screen = (IScreen)new CaptionedScreen("Repeaters (wireless)", new VariantItem("RPLBL1", "Garage", false)).GetTransparentProxy();
+
+				using (var report = new TableReportViewer(ui, new List<IScreen> { screen }))
+				{
+					var xml = (System.Xml.Linq.XElement)typeof(TableReportViewer).GetMethod("CreateScreens", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
+					Assert.Equal("Garage", xml.Elements().Single().Element("Item").Element("Value").Value);
+				}
+			}
+		}
+
 		[Fact]
 		public void PrintingAllOfAProsysPlusClientGivesTheReportTableOfEachPrintableScreen()
 		{
