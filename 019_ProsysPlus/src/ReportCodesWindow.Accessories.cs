@@ -643,6 +643,18 @@ namespace ProsysPlus
             });
             _headerTable.Add(new AccessoryItem()
             {
+                Categoty = 4,
+                Column = 9,
+                Text = VariantNames.ReportCodes.AccessorySounderColumnLostTrouble
+            });
+            _headerTable.Add(new AccessoryItem()
+            {
+                Categoty = 4,
+                Column = 10,
+                Text = VariantNames.ReportCodes.AccessorySounderColumnLostTroubleRestore
+            });
+            _headerTable.Add(new AccessoryItem()
+            {
                 Categoty = 5,
                 Column = 0,
                 Text = VariantNames.ReportCodes.AccessoryReceiverColumnNumber

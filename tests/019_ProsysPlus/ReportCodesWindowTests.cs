@@ -49,6 +49,22 @@ namespace Tests.ProsysPlusTests
             }
         }
 
+        // The sounders' fifth row (wireless lost trouble) has its report and restore headings,
+        // columns 9 and 10, as each other row has its pair.
+        [Fact]
+        public void TheSounderLostTroubleColumnsHaveHeadings()
+        {
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
+            {
+                var table = (System.Collections.IEnumerable)typeof(ReportCodesWindow).GetField("_headerTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
+                Func<object, string, object> field = (item, name) => item.GetType().GetField(name).GetValue(item);
+                var sounders = table.Cast<object>().Where(item => (int)field(item, "Categoty") == 4 && !string.IsNullOrEmpty((string)field(item, "Text"))).Select(item => (int)field(item, "Column"));
+
+                Assert.Equal(Enumerable.Range(0, 11), sounders.OrderBy(column => column));
+            }
+        }
+
         // The parent populating the dialog a second time leaves each code under its own column.
         [Fact]
         public void PopulatedAgainTheFixedRowsKeepTheirCodesInPlace()

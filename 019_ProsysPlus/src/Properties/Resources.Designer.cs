@@ -442,6 +442,18 @@ namespace ProsysPlus.Properties {
             }
         }
         
+        internal static string ACCESSORY_SOUNDER_COLUMN_LOST_TROUBLE {
+            get {
+                return ResourceManager.GetString("ACCESSORY_SOUNDER_COLUMN_LOST_TROUBLE", resourceCulture);
+            }
+        }
+        
+        internal static string ACCESSORY_SOUNDER_COLUMN_LOST_TROUBLERESTORE {
+            get {
+                return ResourceManager.GetString("ACCESSORY_SOUNDER_COLUMN_LOST_TROUBLERESTORE", resourceCulture);
+            }
+        }
+        
         internal static string ACCESSORY_SOUNDER_COLUMN_LOWBATTERY {
             get {
                 return ResourceManager.GetString("ACCESSORY_SOUNDER_COLUMN_LOWBATTERY", resourceCulture);

@@ -508,6 +508,10 @@ namespace ProsysPlus.VariantNames
 
             public static string AccessorySounderColumnAuxTroubleRestore => Resources.ACCESSORY_SOUNDER_COLUMN_AUXILIARY_TROUBLERESTORE;
 
+            public static string AccessorySounderColumnLostTrouble => Resources.ACCESSORY_SOUNDER_COLUMN_LOST_TROUBLE;
+
+            public static string AccessorySounderColumnLostTroubleRestore => Resources.ACCESSORY_SOUNDER_COLUMN_LOST_TROUBLERESTORE;
+
 
             //Receiver
             public static string AccessoryReceiverColumnNumber => Resources.ACCESSORY_RECEIVER_COLUMN_NUMBER;
