@@ -519,8 +519,8 @@ namespace NUD
             Cursor.Current = Cursors.Default;
         }
         /// <summary>
-        /// This returns a "Screen" element with one child per screen that has an article. On an
-        /// exception, whatever was built so far is returned.
+        /// This returns a "Screen" element with one child per screen that has an article. An
+        /// exception is logged and passed on, so no partial report is saved.
         /// </summary>
         private XElement CreateScreens()
         {
@@ -580,6 +580,7 @@ namespace NUD
             catch (System.Exception ex)
             {
                 LoggingObj.ApplLog.Error(ex, FunctionName(MethodBase.GetCurrentMethod().Name));
+                throw;
             }
             return screenElement;
         }

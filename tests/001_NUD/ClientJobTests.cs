@@ -256,6 +256,23 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// A screen with no caption gives no XML element: the report fails instead of being saved without it.
+		[Fact]
+		public void PrintingToXmlAScreenWithoutACaptionFails()
+		{
+			ClientItem shop = StoreClient("Shop", "RPLBL1", "Garage");
+			using (var ui = OpenMainWindow(_devices))
+			{
+				ui.LoadClient(shop, shop.Id);
+				var screen = (IScreen)new CaptionedScreen(string.Empty, new VariantItem("RPLBL1", "Garage", false)).GetTransparentProxy();
+
+				using (var report = new TableReportViewer(ui, new List<IScreen> { screen }))
+				{
+					Assert.Throws<TargetInvocationException>(() => typeof(TableReportViewer).GetMethod("CreateScreens", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null));
+				}
+			}
+		}
+
 		[Fact]
 		public void PrintingAllOfAProsysPlusClientGivesTheReportTableOfEachPrintableScreen()
 		{
