@@ -161,6 +161,10 @@ namespace NUD
                 try
                 {
                     Device device = new Device(XMLE.ReadFromFile(file));
+                    if (!device.IsLoaddingDone)
+                    {
+                        continue;
+                    }
                     device.SourcePath = Path.Combine(folder, Path.GetFileNameWithoutExtension(file));
                     Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, device.Assembly.FileName));
                     CommandDefaults defaults = new CommandDefaults(device, XMLE.ReadFromFile(Path.Combine(device.SourcePath, "Defaults.xml")), _RalnotixLoggingClass);

@@ -144,6 +144,23 @@ namespace Tests.NUDTests
 			}
 		}
 
+		// A definition whose loading fails part way (a screen whose online-only flag is no yes/no value) is skipped, not offered half-loaded.
+		[Fact]
+		public void ADefinitionThatFailsToLoadIsSkipped()
+		{
+			typeof(NUD.Program).GetField("_RalnotixLoggingClass", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, AppDomain.CurrentDomain.GetData("LOG4NET"));
+			string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, NUD.Program.DevicesFolder);
+			string folder = Path.Combine(_folder, NUD.Program.DevicesFolder);
+			Directory.CreateDirectory(Path.Combine(folder, "ProsysPlus"));
+			foreach (string file in Directory.GetFiles(Path.Combine(shipped, "ProsysPlus")))
+			{
+				File.Copy(file, Path.Combine(folder, "ProsysPlus", Path.GetFileName(file)));
+			}
+			File.WriteAllText(Path.Combine(folder, "ProsysPlus.xml"), File.ReadAllText(Path.Combine(shipped, "ProsysPlus.xml")).Replace("ProsysPlus_OverviewWindow.Text</ResourceId><OnlineOnly>false", "ProsysPlus_OverviewWindow.Text</ResourceId><OnlineOnly>no"));
+
+			Assert.Null(NUD.Program.LoadDevices(folder, new Dictionary<string, TeldaNix.Configuration.Data.Device.ClientData>()).GetDevice("RP512"));
+		}
+
 		// With no client open there is no device: restoring defaults of several screens ends without a failure.
 		[Fact]
 		public void RestoringDefaultsOfSeveralScreensWithNoDeviceEndsWithoutAFailure()
