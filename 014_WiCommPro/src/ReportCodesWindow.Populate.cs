@@ -22,7 +22,8 @@ namespace WiCommPro
                 // The lists for users, sirens, keypads, key fobs, detectors and door locks are rebuilt
                 // from scratch below, one row per device, so they are emptied first. The fixed-row
                 // lists (emergency, miscellaneous, troubles, other, outputs, repeater) are not
-                // cleared, because their rows already exist and only get sub-items inserted.
+                // cleared, because their rows already exist; each loop first drops the code cells
+                // an earlier call inserted, then inserts the sub-items again.
                 glacialListViewWirlessSiren.Items.Clear();
                 glacialListViewWirlessKeypad.Items.Clear();
                 glacialListViewKeyfob.Items.Clear();
@@ -58,6 +59,7 @@ namespace WiCommPro
                 //Emergency section
                 foreach (GLVItem item in glacialListViewEmergency.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     // Each row's position in the list is the index passed to the version lookup
                     // and to Linkage, so the row order in the list must match the order the lookup
                     // expects. In these calls the first number picks the section, the second the
@@ -91,6 +93,7 @@ namespace WiCommPro
                 //Miscellaneous section
                 foreach (GLVItem item in glacialListViewMiscellanaeous.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     var indexItem = glacialListViewMiscellanaeous.Items.IndexOf(item);
 
                     // itemIndex and itemTagIndex are reset before the second lookup only to keep
@@ -124,6 +127,7 @@ namespace WiCommPro
                 //Main Troubles
                 foreach (GLVItem item in glacialListViewMainTroubles.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     var indexItem = glacialListViewMainTroubles.Items.IndexOf(item);
 
                     // Main troubles use section 4, with the same two-column pattern as the
@@ -173,6 +177,7 @@ namespace WiCommPro
                 //ArmDisarmOther
                 foreach (GLVItem item in glacialListViewArmDisarmOther.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     var indexItem = glacialListViewArmDisarmOther.Items.IndexOf(item);
                     GLVSubItem cycleAlarm = null;
                     GLVSubItem cycleRestore = null;
@@ -235,6 +240,7 @@ namespace WiCommPro
                 }
                 foreach (GLVItem item in glacialListViewDetectorsOther.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     var indexItem = glacialListViewDetectorsOther.Items.IndexOf(item);
 
                     GLVSubItem detofflineitem1 = null;
@@ -335,6 +341,7 @@ namespace WiCommPro
                 //IO
                 foreach (GLVItem item in glacialListViewIO.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     var indexItem = glacialListViewIO.Items.IndexOf(item);
                     GLVSubItem cycleAlarm = null;
                     GLVSubItem cyclesupevisory = null;
@@ -383,6 +390,7 @@ namespace WiCommPro
                 //Repeater
                 foreach (GLVItem item in glacialListViewRepeater.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     // Repeater rows are filled in section 13 even when the Repeater tab is hidden.
                     var indexItem = glacialListViewRepeater.Items.IndexOf(item);
 
