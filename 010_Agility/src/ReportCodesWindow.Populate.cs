@@ -38,7 +38,8 @@ namespace Agility
                 SerializeTypeConvert converter = new SerializeTypeConvert();
                 // These five tables are rebuilt from the panel quantities on each call, so old
                 // rows are cleared first to avoid duplicates. The other tables have fixed designer
-                // rows and only get sub-items inserted.
+                // rows; each loop first drops the code cells an earlier call inserted, then
+                // inserts the sub-items again.
                 glacialListViewWirlessSiren.Items.Clear();
                 glacialListViewWirlessKeypad.Items.Clear();
                 glacialListViewKeyfob.Items.Clear();
@@ -64,6 +65,7 @@ namespace Agility
                 /// *** 3 
                 foreach (GLVItem item in glacialListViewEmergency.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     // The row position is the key for the variant lookup, so designer row order
                     // must match the order GetVariantNameWithVersionValidation expects for lead 3.
                     int line = glacialListViewEmergency.Items.IndexOf(item);
@@ -93,6 +95,7 @@ namespace Agility
                 // *** 1 
                 foreach (GLVItem item in glacialListViewMiscellanaeous.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int line = glacialListViewMiscellanaeous.Items.IndexOf(item);
                     int lead = LEAD_MISC;
                     string variantName;
@@ -115,6 +118,7 @@ namespace Agility
                 // *** 4 ***
                 foreach (GLVItem item in glacialListViewMainTroubles.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int line = glacialListViewMainTroubles.Items.IndexOf(item);
                     int lead = LEAD_MAIN_TROUBLE;
                     string variantName;
@@ -160,6 +164,7 @@ namespace Agility
                 // *** 6 keypad, siren Included User events ***
                 foreach (GLVItem item in glacialListViewArmDisarmOther.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int line = glacialListViewArmDisarmOther.Items.IndexOf(item);
                     int lead = LEAD_ARM_DISARM;
                     string variantName;
@@ -223,6 +228,7 @@ namespace Agility
                 // *** 11 ***
                 foreach (GLVItem item in glacialListViewDetectorsOther.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     int line = glacialListViewDetectorsOther.Items.IndexOf(item);
                     int lead = LEAD_DETECTORS_OTHER;
                     GLVSubItem itemSubItemEvent = null;
@@ -340,6 +346,7 @@ namespace Agility
                 // *** 10 ***
                 foreach (GLVItem item in glacialListViewIO.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     // Uses the same fixed-row pattern as the other designer tables. The row
                     // position selects the output variant through lead 10.
                     int line = glacialListViewIO.Items.IndexOf(item);
@@ -365,6 +372,7 @@ namespace Agility
                 // *** 12 repeater ***
                 foreach (GLVItem item in glacialListViewRepeater.Items)
                 {
+                    while (item.SubItems.Count > 1) item.SubItems.RemoveAt(1);
                     // This runs even when the repeater tab was removed above. Cells whose variant
                     // is not valid for the version get an empty name and are skipped.
                     int line = glacialListViewRepeater.Items.IndexOf(item);

@@ -63,6 +63,32 @@ namespace Tests.AgilityTests
             }
         }
 
+        // The dialog populated a second time leaves each code under its own column.
+        [Fact]
+        public void PopulatedAgainTheFixedRowsKeepTheirCodesInPlace()
+        {
+            var items = new Dictionary<string, object>
+            {
+                { Names.ReportCodes.Emergency_EventCode_Panic(), "120" },
+                { Names.ReportCodes.Emergency_RestoreCode_Panic(), "121" },
+                { Names.Repeater.Allocated, 0 },
+            };
+            Device device;
+            BankStorage bank = AgilityPanel.Bank(items, "<Zones>0</Zones><UOs>0</UOs><Users>0</Users><KeyPads>0</KeyPads><WirelessSirens>0</WirelessSirens><KeyFOBs>0</KeyFOBs>", out device,
+                new Dictionary<string, string> { { Names.Repeater.Allocated, "5.50" } });
+
+            using (var station = new MSWindow())
+            using (var window = new ReportCodesWindow(station, WiCommPro.TagReportCodesCommunicationFormat.SIA))
+            {
+                window.SetDevice(device);
+                window.Populate(bank);
+                window.Populate(bank);
+                GLVItem panic = AgilityPanel.Find<GLListView>(window, "glacialListViewEmergency").Items[0];
+
+                Assert.Equal(new[] { "3", "120", "121" }, new[] { panic.SubItems.Count.ToString(), panic.SubItems[1].Text, panic.SubItems[2].Text });
+            }
+        }
+
         [Fact]
         public void AMiscellaneousRestoreCodeIsTypedInUpperCase()
         {
