@@ -540,5 +540,31 @@ namespace Tests.NUDTests
 				Environment.CurrentDirectory = current;
 			}
 		}
+
+		// Batch operations, a saved scenario whose customer id filter no client has any more: it opens
+		// for editing.
+		[Fact]
+		public void ABatchScenarioWithAFilterValueNoClientHasOpensForEditing()
+		{
+			Directory.CreateDirectory(Path.Combine(_folder, "BatchOperations"));
+			File.WriteAllText(Path.Combine(_folder, "BatchOperations", "Old.xml"), "<?xml version='1.0'?><BatchScenario Id='1' Name='Old'><Filters><Filter Type='CUSTOMER_ID' Value='4711' /></Filters></BatchScenario>");
+			string current = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = _folder;
+			try
+			{
+				using (var ui = OpenMainWindow(_devices))
+				using (var form = new NUD.BatchOperations.BatchOperationsForm(ui, _log))
+				{
+					form.Show();
+					form.GetType().GetMethod("buttonBlackBachEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+					Assert.Equal("Old", form.Controls.Find("textBoxBatchName", true).Single().Text);
+				}
+			}
+			finally
+			{
+				Environment.CurrentDirectory = current;
+			}
+		}
 	}
 }

@@ -526,7 +526,8 @@ namespace NUD.BatchOperations {
         private void UpdateScenarioFilters()
         {
             // Each restored filter is checked in its list box. This works only after
-            // PopulateFilterValues has filled the boxes.
+            // PopulateFilterValues has filled the boxes. A value no current client has is not listed,
+            // so it has no check mark; the filter stays in the scenario.
             foreach (DeviceFilter deviceFilter in _activeScenario.FilterList)
             {
                 // find the checkbox item and set the checkmark
@@ -535,19 +536,23 @@ namespace NUD.BatchOperations {
                 {
                     case PanelFilterType.COMMUNICATION_TYPE:
                         index = checkedLBConnectivity.Items.IndexOf(deviceFilter.Value);
-                        checkedLBConnectivity.SetItemChecked(index, true);
+                        if (index >= 0)
+                            checkedLBConnectivity.SetItemChecked(index, true);
                         break;
                     case PanelFilterType.CUSTOMER_ID:
                         index = checkedLBCustomerID.Items.IndexOf(deviceFilter.Value);
-                        checkedLBCustomerID.SetItemChecked(index, true);
+                        if (index >= 0)
+                            checkedLBCustomerID.SetItemChecked(index, true);
                         break;
                     case PanelFilterType.PANEL_TYPE:
                         index = checkedLBPanelType.Items.IndexOf(deviceFilter.Value);
-                        checkedLBPanelType.SetItemChecked(index, true);
+                        if (index >= 0)
+                            checkedLBPanelType.SetItemChecked(index, true);
                         break;
                     case PanelFilterType.FIRMWARE_VERSION:
                         index = checkedLBVersion.Items.IndexOf(deviceFilter.Value);
-                        checkedLBVersion.SetItemChecked(index, true);
+                        if (index >= 0)
+                            checkedLBVersion.SetItemChecked(index, true);
                         break;
                 }
             }
