@@ -566,5 +566,39 @@ namespace Tests.NUDTests
 				Environment.CurrentDirectory = current;
 			}
 		}
+
+		// Batch operations, a saved scenario deleted and the question answered Yes: it leaves the list
+		// and its file.
+		[Fact]
+		public void ADeletedBatchScenarioLeavesTheListAndItsFile()
+		{
+			string file = Path.Combine(_folder, "BatchOperations", "Old.xml");
+			Directory.CreateDirectory(Path.GetDirectoryName(file));
+			File.WriteAllText(file, "<?xml version='1.0'?><BatchScenario Id='1' Name='Old' />");
+			string current = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = _folder;
+			var yes = new Timer { Interval = 50 };
+			yes.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+			try
+			{
+				using (var ui = OpenMainWindow(_devices))
+				using (var form = new NUD.BatchOperations.BatchOperationsForm(ui, _log))
+				{
+					var scenarios = (TeldaNix.Configuration.Forms.Controls.GLListView)form.Controls.Find("glacialListViewBatchScenarios", true).Single();
+					form.Show();
+					scenarios.SetSelectedRow(scenarios.Items[0]);
+					yes.Start();
+					form.GetType().GetMethod("buttonBlackBachDelete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+					Assert.Equal(0, scenarios.Items.Count);
+					Assert.False(File.Exists(file));
+				}
+			}
+			finally
+			{
+				yes.Dispose();
+				Environment.CurrentDirectory = current;
+			}
+		}
 	}
 }

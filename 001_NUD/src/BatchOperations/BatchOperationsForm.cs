@@ -449,6 +449,10 @@ namespace NUD.BatchOperations {
                 return;
             }
             _mainBatchOperationList.Remove((BatchScenario)selectedItem.Tag);
+            // Its file goes too, so it does not come back on the next start, and the list is shown
+            // again.
+            File.Delete(string.Format("{0}{1}.xml", @".\BatchOperations\", ((BatchScenario)selectedItem.Tag).Name));
+            PopulateBatchList();
         }
 
         private void OpenBatchHome()
