@@ -786,7 +786,7 @@ namespace TeldaNix.Configuration.Engine
 
         public GeneralErrorObj.tagAgilityError Open(String TargetHost, Int32 TargetPort)
         {
-            // Stays CouldNotOpenTcpipPort unless a status change arrives within 4 s of sc.Open.
+            // Stays CouldNotOpenTcpipPort unless the client reports Opened within 4 s of sc.Open.
             GeneralErrorObj.tagAgilityError RetErr = GeneralErrorObj.tagAgilityError.CouldNotOpenTcpipPort;
             Boolean TakeSem = false;
             try
@@ -813,7 +813,7 @@ namespace TeldaNix.Configuration.Engine
 
                     // open the port
                     sc.Open(TargetHost, TargetPort);
-                    if (WaitHandle.WaitAny(StatusChange, 4000, false) == 0)
+                    if (WaitHandle.WaitAny(StatusChange, 4000, false) == 0 && sc.Status == tagNetworkStatus.Opened)
                     {
                         _status = tagNetworkStatus.Opened;
                         RetErr = GeneralErrorObj.tagAgilityError.Ok;

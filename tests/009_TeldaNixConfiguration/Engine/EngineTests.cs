@@ -12,9 +12,11 @@ using TeldaNix.Configuration.Common;
 using TeldaNix.Configuration.Data.Device;
 using TeldaNix.Configuration.Engine;
 using TeldaNix.Configuration.Engine.LogicLevel;
+using TeldaNix.Configuration.Engine.SerialConnectionApi;
 using TeldaNix.Configuration.Network;
 using TeldaNix.Configuration.Services;
 using Xunit;
+using static TeldaNix.Configuration.Engine.Error.Errors;
 
 namespace Tests.TeldaNixConfigurationTests.Engine
 {
@@ -160,6 +162,31 @@ namespace Tests.TeldaNixConfigurationTests.Engine
             {
                 server.Dispose();
             }
+        }
+
+        // A loopback port that nothing listens on, or with a panel listening on it.
+        private static TcpListener PanelPort(bool listening, out int port)
+        {
+            if (AppDomain.CurrentDomain.GetData("LOG4NET") == null)
+            {
+                AppDomain.CurrentDomain.SetData("LOG4NET", new RalnotixLoggingClass("TESTS.LOG", "TESTS"));
+            }
+            var panel = new TcpListener(IPAddress.Loopback, 0);
+            panel.Start();
+            port = ((IPEndPoint)panel.LocalEndpoint).Port;
+            if (!listening)
+                panel.Stop();
+            return panel;
+        }
+
+        [Fact]
+        public void AnIpConnectionToAPortNobodyListensOnIsNotReportedOpen()
+        {
+            PanelPort(false, out int port);
+            var link = new ConnectionTypeIP();
+
+            Assert.Equal(GeneralErrorObj.tagAgilityError.CouldNotOpenTcpipPort, link.Open("127.0.0.1", port));
+            link.Dispose();
         }
     }
 }
