@@ -98,20 +98,19 @@ namespace TeldaNix.Configuration.Engine
 
         Thread MsgLoopThread = null;
         /// <summary>
-        /// Static, so shared by every instance and replaced by each constructor. Indices in use: 1
-        /// to 3 receive causes, 5 incoming connection, 6 stop request to MessageLoop, 7
-        /// MessageLoop's exit acknowledgement.
+        /// Each instance has its own. Indices in use: 1 to 3 receive causes, 5 incoming
+        /// connection, 6 stop request to MessageLoop, 7 MessageLoop's exit acknowledgement.
         /// </summary>
-        static ManualResetEvent[] ThreadWaitHandles = null; //Start, Exit
+        ManualResetEvent[] ThreadWaitHandles = null; //Start, Exit
         /// <summary>
-        /// Static and replaced by each constructor. Index 0 ends a Read and stops MessageLoop; 1 to
-        /// 3 carry the receive cause as in ThreadWaitHandles.
+        /// Each instance has its own. Index 0 ends a Read and stops MessageLoop; 1 to 3 carry the
+        /// receive cause as in ThreadWaitHandles.
         /// </summary>
-        static ManualResetEvent[] ReadWaitHandles = null; //Read Event, OnErr event
+        ManualResetEvent[] ReadWaitHandles = null; //Read Event, OnErr event
         /// <summary>
-        /// Static; index 0 is set by either status-change handler and ends Open's 4 s wait.
+        /// Index 0 is set by either status-change handler and ends Open's 4 s wait.
         /// </summary>
-        static ManualResetEvent[] StatusChange = null;
+        ManualResetEvent[] StatusChange = null;
 
         string _moduleName, _className; //For Logg
 
@@ -213,8 +212,8 @@ namespace TeldaNix.Configuration.Engine
             {
                 //Create and Start Recveive thread
                 MsgLoopThread = new Thread(MessageLoop);
-                // MessageLoop starts at once and blocks on the static ThreadWaitHandles created
-                // just above.
+                // MessageLoop starts at once and blocks on the ThreadWaitHandles created just
+                // above.
                 if (MsgLoopThread != null)
                 {
                     MsgLoopThread.Start(this);

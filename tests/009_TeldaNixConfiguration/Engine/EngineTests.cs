@@ -188,5 +188,31 @@ namespace Tests.TeldaNixConfigurationTests.Engine
             Assert.Equal(GeneralErrorObj.tagAgilityError.CouldNotOpenTcpipPort, link.Open("127.0.0.1", port));
             link.Dispose();
         }
+
+        // Two IP connections at once: what a panel sends reaches the connection it came in on.
+        [Fact]
+        public void WhatAPanelSendsReachesItsOwnOfTwoIpConnections()
+        {
+            TcpListener panel = PanelPort(true, out int port);
+            var first = new ConnectionTypeIP();
+            var received = new ManualResetEvent(false);
+            first.OnConnectionTypeRcv += (sender, e) => received.Set();
+            try
+            {
+                Assert.Equal(GeneralErrorObj.tagAgilityError.Ok, first.Open("127.0.0.1", port));
+                using (var second = new ConnectionTypeIP())
+                using (TcpClient accepted = panel.AcceptTcpClient())
+                {
+                    accepted.GetStream().Write(new byte[] { 0x41 }, 0, 1);
+                    Assert.True(received.WaitOne(5000), "nothing received");
+                }
+            }
+            finally
+            {
+                first.Close();
+                first.Dispose();
+                panel.Stop();
+            }
+        }
     }
 }
