@@ -953,10 +953,10 @@ namespace TeldaNix.Configuration.Engine
                 // Until this read ends, Serial_OnRcv signals ReadWaitHandles instead of
                 // MessageLoop.
                 bReadSync = true;
-                // Only the timeout is stored; the wait below has no limit and returns only when a
-                // handle is set.
+                // The wait below ends after nTimeOut ms (-1 waits without limit) as TimeOut with no
+                // bytes.
                 SetReadFillter(nTimeOut);
-                Int32 ret = WaitHandle.WaitAny(ReadWaitHandles);
+                Int32 ret = WaitHandle.WaitAny(ReadWaitHandles, nTimeOut, false);
                 switch (ret)
                 {
                     case 0:
@@ -978,6 +978,10 @@ namespace TeldaNix.Configuration.Engine
                         ReadWaitHandles[ret].Reset();
                         eEvent = SerialConnection.eEventFillterType.MaxByte;
                         ArrByteReadBufferPos = IoBuff.Get(ArrByteReadBuffer, ArrByteReadBuffer.Length);
+                        break;
+                    case WaitHandle.WaitTimeout:
+                        eEvent = SerialConnection.eEventFillterType.TimeOut;
+                        ArrByteReadBufferPos = 0;
                         break;
 
                 }
@@ -1003,7 +1007,7 @@ namespace TeldaNix.Configuration.Engine
                 sRead = "";
 
                 SetReadFillter(nTimeOut);
-                Int32 ret = WaitHandle.WaitAny(ReadWaitHandles);
+                Int32 ret = WaitHandle.WaitAny(ReadWaitHandles, nTimeOut, false);
                 switch (ret)
                 {
                     case 0:
@@ -1024,6 +1028,10 @@ namespace TeldaNix.Configuration.Engine
                         ReadWaitHandles[ret].Reset();
                         eEvent = SerialConnection.eEventFillterType.MaxByte;
                         ArrByteReadBufferPos = IoBuff.Get(ArrByteReadBuffer, ArrByteReadBuffer.Length);
+                        break;
+                    case WaitHandle.WaitTimeout:
+                        eEvent = SerialConnection.eEventFillterType.TimeOut;
+                        ArrByteReadBufferPos = 0;
                         break;
                 }
 

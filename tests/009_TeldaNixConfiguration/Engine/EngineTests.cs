@@ -214,5 +214,30 @@ namespace Tests.TeldaNixConfigurationTests.Engine
                 panel.Stop();
             }
         }
+
+        [Fact]
+        public void AnIpReadWithATimeoutEndsWhenThePanelSaysNothing()
+        {
+            TcpListener panel = PanelPort(true, out int port);
+            var link = new ConnectionTypeIP();
+            try
+            {
+                Assert.Equal(GeneralErrorObj.tagAgilityError.Ok, link.Open("127.0.0.1", port));
+                string text = null;
+                var ended = SerialConnection.eEventFillterType.MaxByte;
+                var reader = new Thread(() => link.Read(ref text, 500, ref ended)) { IsBackground = true };
+                reader.Start();
+
+                Assert.True(reader.Join(5000), "the read did not end");
+                Assert.Equal(SerialConnection.eEventFillterType.TimeOut, ended);
+                Assert.Equal("", text);
+            }
+            finally
+            {
+                link.Close();
+                link.Dispose();
+                panel.Stop();
+            }
+        }
     }
 }
