@@ -123,9 +123,8 @@ namespace LightSys
                     }
 
                     break;
-                // The five Sounder rows line up in order with the header pairs for columns 3 to 8
-                // (low battery, bell trouble, aux trouble). Row 5, wireless lost, has no matching
-                // header pair in the header table.
+                // The five Sounder rows line up in order with the header pairs for columns 3 to 10
+                // (low battery, bell trouble, aux trouble, wireless lost).
                 case (int)AccessoryCategory.Sounder:
                     switch (row)
                     {
@@ -372,6 +371,8 @@ namespace LightSys
             _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Sounder, Column = 6, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTroubleRestore });
             _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Sounder, Column = 7, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTrouble });
             _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Sounder, Column = 8, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTroubleRestore });
+            _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Sounder, Column = 9, Text = VariantNames.ReportCodes.AccessorySounderColumnLostTrouble });
+            _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Sounder, Column = 10, Text = VariantNames.ReportCodes.AccessorySounderColumnLostTroubleRestore });
             _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Receiver, Column = 0, Text = VariantNames.ReportCodes.AccessoryReceiverColumnNumber });
             _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Receiver, Column = 1, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamper });
             _headerTable.Add(new AccessoryItem() { Categoty = (int)AccessoryCategory.Receiver, Column = 2, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamperRestore });

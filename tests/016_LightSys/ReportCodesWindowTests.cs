@@ -91,6 +91,21 @@ namespace Tests.LightSysTests
             Assert.Equal(new[] { 10, 5 }, read(5.75m));
         }
 
+        // The sounders' fifth row (wireless lost trouble) has its report and restore headings,
+        // columns 9 and 10, as each other row has its pair.
+        [Fact]
+        public void TheSounderLostTroubleColumnsHaveHeadings()
+        {
+            int[] columns = WithWindow(2.40m, window =>
+            {
+                var table = (System.Collections.IEnumerable)typeof(ReportCodesWindow).GetField("_headerTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
+                Func<object, string, object> field = (item, name) => item.GetType().GetField(name).GetValue(item);
+                return table.Cast<object>().Where(item => (int)field(item, "Categoty") == (int)AccessoryCategory.Sounder && !string.IsNullOrEmpty((string)field(item, "Text"))).Select(item => (int)field(item, "Column")).OrderBy(column => column).ToArray();
+            });
+
+            Assert.Equal(Enumerable.Range(0, 11), columns);
+        }
+
         [Fact]
         public void PopulatedAgainTheUsersGridHoldsEachUserOnce()
         {
