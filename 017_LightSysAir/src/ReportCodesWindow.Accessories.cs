@@ -304,8 +304,7 @@ namespace LightSysAir
             this._headerTable.Add(new AccessoryItem { Categoty = OutputExpenderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamper });
             this._headerTable.Add( new AccessoryItem{Categoty = OutputExpenderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryOutputExpenderColumnTamperRestore});
 
-            // Siren headers stop at column 6 (bell trouble restore). The siren loss row has
-            // variants, but no header entry here.
+            // The siren has no aux trouble row, so its wireless lost row takes columns 7 and 8.
             this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessorySounderColumnNumber });
             this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessorySounderColumnTamper });
             this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessorySounderColumnTamperRestore });
@@ -313,6 +312,8 @@ namespace LightSysAir
             this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 4, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBatteryRestore });
             this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 5, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTrouble });
             this._headerTable.Add( new AccessoryItem { Categoty = SounderCategory, Column = 6, Text =  VariantNames.ReportCodes.AccessorySounderColumnBellTroubleRestore});
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 7, Text = VariantNames.ReportCodes.AccessorySounderColumnLostTrouble });
+            this._headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 8, Text = VariantNames.ReportCodes.AccessorySounderColumnLostTroubleRestore });
 
             this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnNumber });
             this._headerTable.Add(new AccessoryItem { Categoty = RemoteControlCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryRemoteControlColumnLabel });

@@ -49,6 +49,22 @@ namespace Tests.LightSysAirTests
             }
         }
 
+        // The sirens' fourth row (wireless lost trouble) has its report and restore headings,
+        // columns 7 and 8, as each other row has its pair.
+        [Fact]
+        public void TheSirenLostTroubleColumnsHaveHeadings()
+        {
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, TagReportCodesCommunicationFormat.CID))
+            {
+                var table = (System.Collections.IEnumerable)typeof(ReportCodesWindow).GetField("_headerTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+                System.Func<object, string, object> field = (item, name) => item.GetType().GetField(name).GetValue(item);
+                var sirens = table.Cast<object>().Where(item => (int)field(item, "Categoty") == 3 && !string.IsNullOrEmpty((string)field(item, "Text"))).Select(item => (int)field(item, "Column"));
+
+                Assert.Equal(Enumerable.Range(0, 9), sirens.OrderBy(column => column));
+            }
+        }
+
         // The parent populating the dialog a second time leaves each code under its own column.
         [Fact]
         public void PopulatedAgainTheFixedRowsKeepTheirCodesInPlace()
