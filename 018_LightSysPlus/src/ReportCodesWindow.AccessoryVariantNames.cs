@@ -152,8 +152,7 @@ namespace LightSysPlus
                                     break;
                             }
                             break;
-                        // Siren row 5 has settings here, but the header table stops at siren
-                        // column 8. That covers only the first four rows, two columns each.
+                        // Siren row 5 has header columns 9 and 10 in the header table.
                         case 5: //wireless lost
                             switch (column)
                             {
@@ -433,14 +432,17 @@ namespace LightSysPlus
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 0, Text = VariantNames.ReportCodes.AccessorySounderColumnNumber });
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 1, Text = VariantNames.ReportCodes.AccessorySounderColumnTamper });
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 2, Text = VariantNames.ReportCodes.AccessorySounderColumnTamperRestore });
-            // Siren header columns 3 to 8 carry two columns per event: columns 3 and 4 for low
-            // battery, 5 and 6 for bell trouble, and 7 and 8 for aux trouble.
+            // Siren header columns 3 to 10 carry two columns per event: columns 3 and 4 for low
+            // battery, 5 and 6 for bell trouble, 7 and 8 for aux trouble, and 9 and 10 for
+            // wireless lost.
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 3, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBattery });
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 4, Text = VariantNames.ReportCodes.AccessorySounderColumnLowBatteryRestore });
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 5, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTrouble });
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 6, Text = VariantNames.ReportCodes.AccessorySounderColumnBellTroubleRestore });
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 7, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTrouble });
             _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 8, Text = VariantNames.ReportCodes.AccessorySounderColumnAuxTroubleRestore });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 9, Text = VariantNames.ReportCodes.AccessorySounderColumnLostTrouble });
+            _headerTable.Add(new AccessoryItem { Categoty = SounderCategory, Column = 10, Text = VariantNames.ReportCodes.AccessorySounderColumnLostTroubleRestore });
             _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 0, Text = VariantNames.ReportCodes.AccessoryReceiverColumnNumber });
             _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 1, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamper });
             _headerTable.Add(new AccessoryItem { Categoty = ReceiverCategory, Column = 2, Text = VariantNames.ReportCodes.AccessoryReceiverColumnTamperRestore });

@@ -58,6 +58,22 @@ namespace Tests.LightSysPlusTests
             Assert.Equal(2, ReceiverRows(3m).Length);
         }
 
+        // The sirens' fifth row (wireless lost trouble) has its report and restore headings,
+        // columns 9 and 10, as each other row has its pair.
+        [Fact]
+        public void TheSirenLostTroubleColumnsHaveHeadings()
+        {
+            using (var parent = new MSWindow())
+            using (var window = new ReportCodesWindow(parent, ProsysPlus.TagReportCodesCommunicationFormat.CID))
+            {
+                var table = (System.Collections.IEnumerable)typeof(ReportCodesWindow).GetField("_headerTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(window);
+                Func<object, string, object> field = (item, name) => item.GetType().GetField(name).GetValue(item);
+                var sirens = table.Cast<object>().Where(item => (int)field(item, "Categoty") == 4 && !string.IsNullOrEmpty((string)field(item, "Text"))).Select(item => (int)field(item, "Column"));
+
+                Assert.Equal(Enumerable.Range(0, 11), sirens.OrderBy(column => column));
+            }
+        }
+
         // The parent finishes populating again (a receive while the dialog is open): the users'
         // sheet keeps one row per user.
         [Fact]
