@@ -1,9 +1,14 @@
+using System;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GLVCommon;
 using GlacialComponents.Controls.GlacialListView;
 using TeldaNix.Configuration.Forms.GlacialComparer;
 using TeldaNix.Configuration.Forms.Controls;
+using TeldaNix.Configuration.Forms.GlacialTemplate;
+using TeldaNix.Configuration.Forms.UITypeEditors;
 using Xunit;
 
 namespace Tests.TeldaNixConfiguration.Forms
@@ -81,6 +86,28 @@ namespace Tests.TeldaNixConfiguration.Forms
 			Assert.Equal(1m, minutes.Value);
 			Assert.Equal(6, box.Value);
 			Assert.Equal(5, errors);
+		}
+
+		// On a machine with the Thai calendar (th-TH) a date cell, written as the holiday screen
+		// writes it (the culture's pattern in invariant symbols), opens its picker at that date.
+		[Fact]
+		public void ADateTimeCellLoadsAtTheShownDateUnderAnotherCalendar()
+		{
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+			try
+			{
+				var shown = new DateTime(2024, 12, 5, 15, 30, 0);
+				using (var picker = new GlacialTemplateDateTimePicker())
+				{
+					picker.Load(shown.ToString(DateTimeTypeEditor.CustomCultureDateTimeFormat(), DateTimeFormatInfo.InvariantInfo), null, null);
+					Assert.Equal(shown, picker.Value);
+				}
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]

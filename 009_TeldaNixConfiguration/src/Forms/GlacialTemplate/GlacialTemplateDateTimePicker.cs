@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using GlacialComponents.Controls.GLVCommon;
+using TeldaNix.Configuration.Forms.UITypeEditors;
 
 namespace TeldaNix.Configuration.Forms.GlacialTemplate
 {
@@ -30,12 +32,14 @@ namespace TeldaNix.Configuration.Forms.GlacialTemplate
 		}
 
 		/// <summary>
-		/// Text that is empty or can't be read as a date or time loads as the current time.
+		/// Text that is empty or can't be read as a date or time loads as the current time. The
+		/// culture's date and time patterns in invariant symbols, as the screens write the cells, are
+		/// read first.
 		/// </summary>
 		public bool Load(string text, object userData, object owner)
 		{
 			DateTime value;
-			this.Value = DateTime.TryParse(text, out value) ? value : DateTime.Now;
+			this.Value = DateTime.TryParseExact(text, new[] { DateTimeTypeEditor.CustomCultureDateTimeFormat(), DateTimeTypeEditor.CustomCultureTimeFormat() }, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out value) || DateTime.TryParse(text, out value) ? value : DateTime.Now;
 			_owner = owner;
 			_userdata = userData;
 			return true;
