@@ -791,7 +791,7 @@ namespace WiCommPro
 
             // Initialize sort for Number column
             this.glacialListViewEvens.Columns[0].SortType = Glacial.GLVCommon.SortTypes.InsertionSort;
-            this.glacialListViewEvens.Columns[0].ItemComparerType = Glacial.GLVCommon.ItemComparerTypes.String;
+            this.glacialListViewEvens.Columns[0].ItemComparerType = Glacial.GLVCommon.ItemComparerTypes.Numeric;
             // Holds back SyncGUIEventLogHandler from adding rows while the number column is
             // re-sorted.
             _manual_event_sorting.Reset();
