@@ -1171,7 +1171,8 @@ namespace TeldaNix.Configuration.Engine
         }
 
         /// <summary>
-        /// Same rules as OperationEventLog. Only the request without a date goes to EventLogIxnezo.
+        /// Same rules as OperationEventLog, but the IXNEZO request carries no date, so the dated
+        /// request goes to EventLogIxnezo as the one without a date does.
         /// </summary>
         void OperationEventLogIxnezo(List<object> InputArgs, Guid ScreenID)
         {
@@ -1188,7 +1189,7 @@ namespace TeldaNix.Configuration.Engine
                         {
                             if (o.GetType() == typeof(DateTime))
                             {
-                                LogicAgility.EventLog(ScreenID, (DateTime)o);
+                                LogicAgility.EventLogIxnezo(ScreenID);
                                 break;
                             }
                         }

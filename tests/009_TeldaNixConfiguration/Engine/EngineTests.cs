@@ -59,6 +59,22 @@ namespace Tests.TeldaNixConfigurationTests.Engine
         }
 
         [Fact]
+        public void AnIxnezoLogAskedForWithADateAsksForTheIxnezoLog()
+        {
+            CommunicationLogicAgility logic = AgilityLogic();
+            logic.GetDevice().AddCommand(new Command { VariantName = "QLOG" });
+            var api = new CommunicationServiceApi();
+            typeof(CommunicationServiceApi).GetField("LogicAgility", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(api, logic);
+
+            api.Operations(tagOperationType.EventLogIxnezo, new List<object> { new DateTime(2020, 1, 2) }, Guid.NewGuid());
+
+            var sent = (BundleList)typeof(CommunicationLogicAgility).GetField("LocalBundleList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(logic);
+            Assert.Equal(1, sent.Count);
+            foreach (Bundle bundle in sent)
+                Assert.Equal(new[] { "QLOG" }, bundle.Items.ConvertAll(item => item.VariantName));
+        }
+
+        [Fact]
         public void TheSaveCommandIsInsertedWhereAsked()
         {
             CommunicationLogicAgility logic = AgilityLogic();
