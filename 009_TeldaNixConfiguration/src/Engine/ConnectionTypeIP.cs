@@ -335,7 +335,7 @@ namespace TeldaNix.Configuration.Engine
             {
                 int frameEnd = currentIndex + 4 + totalLenghtByte;
                 // A command frame longer than the received bytes returns null with currentIndex
-                // unchanged; Serial_OnRcv then clears its whole buffer.
+                // unchanged; Serial_OnRcv then keeps its buffer until the rest has come.
                 if (frameEnd > len)
                 {
                     _ralnotixLoggingClass.DrvLog.WriteLogError("UnPackageDataFromTunnelingMode", 183, String.Format("frame exceeds received data, frame length = {0}, len = {1}, currentIndex = {2}", totalLenghtByte, len, currentIndex));
@@ -398,6 +398,7 @@ namespace TeldaNix.Configuration.Engine
                     // and the last frame's result counts.
                     while (currentIndexOfbuffer + 1 < nUpBufferIndex)
                     {
+                        int frameStart = currentIndexOfbuffer;
                         byte[] cmdData = UnPackageDataFromTunnelingMode(UpBuffer, nUpBufferIndex, out cpid, out result, out checkSum, !_isHandshakeComplited, ref currentIndexOfbuffer);
                         if (_isHandshakeComplited && cmdData != null)
                         {
@@ -415,8 +416,13 @@ namespace TeldaNix.Configuration.Engine
                         }
                         else if (_isHandshakeComplited)
                         {
-                            // One unparsable or incomplete frame after the handshake drops
-                            // everything buffered, including payloads already joined.
+                            // A frame whose header or length runs past the received bytes keeps
+                            // everything buffered: the next receive appends the rest and all
+                            // frames are parsed again from the start. Any other unparsable frame
+                            // after the handshake drops everything buffered, including payloads
+                            // already joined.
+                            if (UpBuffer[frameStart] == 0x00 && (frameStart + 4 > nUpBufferIndex || frameStart + 4 + BitConverter.ToInt16(UpBuffer, frameStart + 1) > nUpBufferIndex))
+                                return;
                             Array.Clear(UpBuffer, 0, nUpBufferIndex);
                             nUpBufferIndex = 0;
                             _ralnotixLoggingClass.DrvLog.WriteLogError(FunctionNameLog, 0, "The command is incorrect structure or receive buffer is small (RECEIVE_MAX_SOCKET_LEN)");
@@ -458,7 +464,9 @@ namespace TeldaNix.Configuration.Engine
                     }
                     else
                     {
-                        if (newBufferForResult == null)
+                        // A last frame of which only the start byte has come is kept with the
+                        // frames before it, as above.
+                        if (newBufferForResult == null || (currentIndexOfbuffer < nUpBufferIndex && UpBuffer[currentIndexOfbuffer] == 0x00))
                             return;
                         // UpBuffer now holds only the unwrapped command bytes, so the filter
                         // counts and matches payload, not framing.
@@ -686,9 +694,12 @@ namespace TeldaNix.Configuration.Engine
                
                 _globGeneralErr = GeneralErrorObj.tagAgilityError.Ok;
                 // Cleared before sending so the reply is parsed as a handshake rather than command
-                // data, and the wait below cannot see an earlier reply.
+                // data, and the wait below cannot see an earlier reply nor the kept bytes of a
+                // frame cut off on the last connection.
                 _isHandshakeComplited = false;
                 _handshakeReplyEvent.Reset();
+                Array.Clear(UpBuffer, 0, nUpBufferIndex);
+                nUpBufferIndex = 0;
                 string str;
                 if (!CloudAdvancedAuthentication)
                 {

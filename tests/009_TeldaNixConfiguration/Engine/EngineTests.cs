@@ -231,6 +231,60 @@ namespace Tests.TeldaNixConfigurationTests.Engine
             }
         }
 
+        // A tunnel frame as a panel sends it: 0x00, the length (low byte first), the CPID's
+        // length, the CPID, the data and a check byte (0 is not checked).
+        private static byte[] TunnelFrame(string cpid, byte[] data)
+        {
+            var frame = new List<byte> { 0x00 };
+            frame.AddRange(BitConverter.GetBytes((short)(cpid.Length + data.Length + 1)));
+            frame.Add((byte)cpid.Length);
+            frame.AddRange(Encoding.ASCII.GetBytes(cpid));
+            frame.AddRange(data);
+            frame.Add(0x00);
+            return frame.ToArray();
+        }
+
+        // A tunnel connection: a command that comes in two TCP pieces after the handshake
+        // arrives whole.
+        [Fact]
+        public void ATunnelCommandInTwoPiecesArrivesWhole()
+        {
+            TcpListener panel = PanelPort(true, out int port);
+            var link = new ConnectionTypeIP { IsTunnelingMode = true };
+            string received = "";
+            var arrived = new ManualResetEvent(false);
+            link.OnConnectionTypeRcv += (sender, e) => { received += Encoding.ASCII.GetString(e.BuffArrByte); arrived.Set(); };
+            var panelSide = new Thread(() =>
+            {
+                using (TcpClient accepted = panel.AcceptTcpClient())
+                {
+                    NetworkStream stream = accepted.GetStream();
+                    stream.Read(new byte[64], 0, 64);
+                    byte[] reply = TunnelFrame(link.StrCPID, new byte[] { 0x43 });
+                    stream.Write(reply, 0, reply.Length);
+                    Thread.Sleep(300);
+                    byte[] command = TunnelFrame(link.StrCPID, Encoding.ASCII.GetBytes("ZONE=1"));
+                    stream.Write(command, 0, 10);
+                    Thread.Sleep(300);
+                    stream.Write(command, 10, command.Length - 10);
+                    arrived.WaitOne(5000);
+                }
+            }) { IsBackground = true };
+            panelSide.Start();
+            try
+            {
+                Assert.Equal(GeneralErrorObj.tagAgilityError.Ok, link.Open("127.0.0.1", port, false));
+                Assert.True(arrived.WaitOne(5000), "nothing received");
+                Assert.Equal("ZONE=1", received);
+            }
+            finally
+            {
+                link.Close();
+                link.Dispose();
+                panel.Stop();
+            }
+        }
+
         [Fact]
         public void AnIpReadWithATimeoutEndsWhenThePanelSaysNothing()
         {
