@@ -600,5 +600,38 @@ namespace Tests.NUDTests
 				Environment.CurrentDirectory = current;
 			}
 		}
+
+		// Batch operations under the Dalvelor application point, a stored client whose device did not
+		// load (a LightSys client beside the Agility definition alone): a new scenario lists it, with
+		// no panel type.
+		[Fact]
+		public void ABatchPanelWhoseDeviceDidNotLoadIsListedUnderDalvelor()
+		{
+			var client = new ClientItem { Name = "Kiosk", CustomerId = "EN", DeviceSignature = TagSignature.RP432MP.ToString(), Connectivity = tagConnectionType.TCPIP, Installed = DateTime.Now };
+			DatabaseEngineProvider.ClientInstance.Add(client.CustomerId, client.Name, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty,
+				client.Installed, client.DeviceSignature, client.Connectivity, client.Parameters, string.Empty);
+			object point = AppDomain.CurrentDomain.GetData("APPLICATION_POINT");
+			string current = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = _folder;
+			AppDomain.CurrentDomain.SetData("APPLICATION_POINT", AppPointTag.Dalvelor);
+			try
+			{
+				using (var ui = OpenMainWindow(_devices))
+				using (var form = new NUD.BatchOperations.BatchOperationsForm(ui, _log))
+				{
+					form.Show();
+					form.GetType().GetMethod("buttonBlackBachAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+					GLVItem panel = Assert.Single(((GlacialListView)form.Controls.Find("glListViewBatchPanels", true).Single()).Items.Cast<GLVItem>());
+					Assert.Equal("Kiosk", panel.SubItems[1].Text);
+					Assert.Equal(string.Empty, panel.SubItems[2].Text);
+				}
+			}
+			finally
+			{
+				AppDomain.CurrentDomain.SetData("APPLICATION_POINT", point);
+				Environment.CurrentDirectory = current;
+			}
+		}
 	}
 }

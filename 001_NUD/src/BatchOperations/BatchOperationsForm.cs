@@ -75,7 +75,7 @@ namespace NUD.BatchOperations {
             foreach (ClientItem clientItem in _databaseClientList)
             {
                 DeviceItem deviceItem = _parentUI.GetDevice(clientItem.DeviceSignature);
-                List<KeyValuePair<string, string>> ParameterList = new BankStorage().GetParametersForBatchOperation(clientItem.Id, deviceItem.Device);
+                List<KeyValuePair<string, string>> ParameterList = new BankStorage().GetParametersForBatchOperation(clientItem.Id, deviceItem?.Device);
                 // Stays zero when the signature is not one of the handled panel types.
                 // GetListPanelVersion leaves zero versions out of the firmware filter.
                 decimal sfVersion = default(decimal);
@@ -235,7 +235,7 @@ namespace NUD.BatchOperations {
             // For this application point the Agility panel is shown under its resource name.
             if (appPoint == AppPointTag.Dalvelor)
             {
-                if (device.Device.Signature == TagSignature.RW132.ToString())
+                if (device != null && device.Device.Signature == TagSignature.RW132.ToString())
                 {
                     DeviceName = Properties.Resources.DALVELOR_PANEL_NAME_TEXT;
                 }
