@@ -435,8 +435,11 @@ namespace TeldaNix.Configuration.Engine
                         _ralnotixLoggingClass.DrvLog.WriteLogDebug(FunctionNameLog, 0, "cpid not correct found=" + cpid + " panelID=" + StrCPID);
                     if (!_isHandshakeComplited)
                     {
-                        // Any reply ends the handshake, whatever its result: the four listed codes
-                        // map to specific errors, 0x43 to Ok and anything else to Unknown.
+                        // A reply whose length runs past the received bytes waits for the rest.
+                        if (UpBuffer[0] == 0x00 && 4 + BitConverter.ToInt16(UpBuffer, 1) > nUpBufferIndex)
+                            return;
+                        // Any whole reply ends the handshake, whatever its result: the four listed
+                        // codes map to specific errors, 0x43 to Ok and anything else to Unknown.
                         switch (result)
                         {
                             case 0x01:

@@ -244,10 +244,10 @@ namespace Tests.TeldaNixConfigurationTests.Engine
             return frame.ToArray();
         }
 
-        // A tunnel connection: a command that comes in two TCP pieces after the handshake
-        // arrives whole.
+        // A tunnel connection: the handshake reply and a command that each come in two TCP
+        // pieces arrive whole.
         [Fact]
-        public void ATunnelCommandInTwoPiecesArrivesWhole()
+        public void ATunnelFrameInTwoPiecesArrivesWhole()
         {
             TcpListener panel = PanelPort(true, out int port);
             var link = new ConnectionTypeIP { IsTunnelingMode = true };
@@ -256,19 +256,26 @@ namespace Tests.TeldaNixConfigurationTests.Engine
             link.OnConnectionTypeRcv += (sender, e) => { received += Encoding.ASCII.GetString(e.BuffArrByte); arrived.Set(); };
             var panelSide = new Thread(() =>
             {
-                using (TcpClient accepted = panel.AcceptTcpClient())
+                // A link that refused the handshake is shut: the panel's next write fails.
+                try
                 {
-                    NetworkStream stream = accepted.GetStream();
-                    stream.Read(new byte[64], 0, 64);
-                    byte[] reply = TunnelFrame(link.StrCPID, new byte[] { 0x43 });
-                    stream.Write(reply, 0, reply.Length);
-                    Thread.Sleep(300);
-                    byte[] command = TunnelFrame(link.StrCPID, Encoding.ASCII.GetBytes("ZONE=1"));
-                    stream.Write(command, 0, 10);
-                    Thread.Sleep(300);
-                    stream.Write(command, 10, command.Length - 10);
-                    arrived.WaitOne(5000);
+                    using (TcpClient accepted = panel.AcceptTcpClient())
+                    {
+                        NetworkStream stream = accepted.GetStream();
+                        stream.Read(new byte[64], 0, 64);
+                        byte[] reply = TunnelFrame(link.StrCPID, new byte[] { 0x43 });
+                        stream.Write(reply, 0, 5);
+                        Thread.Sleep(300);
+                        stream.Write(reply, 5, reply.Length - 5);
+                        Thread.Sleep(300);
+                        byte[] command = TunnelFrame(link.StrCPID, Encoding.ASCII.GetBytes("ZONE=1"));
+                        stream.Write(command, 0, 10);
+                        Thread.Sleep(300);
+                        stream.Write(command, 10, command.Length - 10);
+                        arrived.WaitOne(5000);
+                    }
                 }
+                catch (IOException) { }
             }) { IsBackground = true };
             panelSide.Start();
             try
