@@ -115,7 +115,7 @@ namespace WpfBatchControlLib.ViewModel
                     // stored parameters.
                     DeviceItem deviceItem = _device_manager.GetDevice(panelDB.DeviceSignature);
                     TeldaNix.Configuration.Data.BankStorage device_bank_db = new BankStorage();
-                    List<KeyValuePair<string, string>> listParam = device_bank_db.GetParametersForBatchOperation(panelDB.Id, deviceItem.Device);
+                    List<KeyValuePair<string, string>> listParam = device_bank_db.GetParametersForBatchOperation(panelDB.Id, deviceItem?.Device);
 
                     string strRemoteID = "";
                     KeyValuePair<string, string> kvp = listParam.FirstOrDefault(x => x.Key == "UDRMTID");
